@@ -1,0 +1,6 @@
+namespace AccountManager
+{
+    partial class frmAuditReport
+    {
+    }
+}
