@@ -60,6 +60,27 @@ namespace AccountManager
         }
         #endregion
 
+        #region 재고이관종류
+        public enum 재고이관종류
+        {
+            입고 = 1,
+            출고 = 2,
+            입출고 = 3,
+        }
+        #endregion
+
+        #region Language
+        /// <summary>
+        /// Language suffixes of the multi-language columns (e.g. NM_KOR); the names are used as text.
+        /// </summary>
+        public enum Language
+        {
+            KOR,
+            ENG,
+            VIET,
+        }
+        #endregion
+
         #region enum
 
         /// <summary>

@@ -5,20 +5,13 @@ using DevExpress.XtraEditors.Controls;
 using System.Data;
 using System.Data.SqlClient;
 using System.Management;
-using NetManager;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using AM_BaseData.BaseInfo;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using AM_Net_Manager.BaseInfo;
 using AM_Net_Manager;
-using AM_Logic_Valid;
-using AM_Logic;
-using AM_GlobalData;
-using AM_Net_Manager.Tables;
 using DevExpress.XtraEditors.Repository;
 
 namespace AccountManager

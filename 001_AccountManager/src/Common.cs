@@ -103,6 +103,7 @@ namespace AccountManager
         public static string VarNumberFormat0 = "N0";
         public static string VarNumberFormat2 = "N2";
         public static string VarNumberFormatSharp = "#,##0.##";
+        public static string VarDEFAULT_VALUE_999 = "999";  // 예약된 기본 관리코드 (입력/삭제 불가)
         public static int NUMBER_DIGIT = 2;
         public static int NUMBER_DIGIT_QTY = 2;
         public static int INVENTORY_TYPE = 0;
@@ -180,6 +181,19 @@ namespace AccountManager
 
         [DllImport("user32.dll")]
         public static extern bool ReleaseCapture();
+
+        public const int WM_NCLBUTTONDOWN = 0xA1;
+        public const int HTCAPTION = 0x2;
+
+        /// <summary>
+        /// Index of the print language, getCountry() - 1: 0 reads the Korean name columns, 1 the
+        /// English ones.
+        /// </summary>
+        public enum EnCountryType
+        {
+            KR,
+            VN,
+        }
 
         #endregion
 
@@ -857,7 +871,7 @@ namespace AccountManager
 
             try {
                 string Query = "call isActive(" + BaseSingleton<Config>.Instance.configData.companyCD + ")";
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Query, Net_DB.MainDB);
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Query, Net_DB.Net_DB_Manager);
 
                 if(ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0) {
 
@@ -899,7 +913,7 @@ namespace AccountManager
                                 int licCD = int.Parse(licInfo["LIC_CD"].ToString());
                                 VarLicenseType = "LIC_EXPIRED";
 
-                                BaseSingleton<Net_Procedur>.Instance.execute("call setlicense(" + licCD + ",'" + BaseSingleton<Config>.Instance.configData.companyCD + "')", Net_DB.MainDB);
+                                BaseSingleton<Net_Procedur>.Instance.execute("call setlicense(" + licCD + ",'" + BaseSingleton<Config>.Instance.configData.companyCD + "')", Net_DB.Net_DB_Manager);
 
                                 rtn = false;
                             }
@@ -1131,8 +1145,8 @@ namespace AccountManager
             try
             {
                 rtn = BaseSingleton<Net_Procedur>.Instance.executeTable(
-                    Net_Define.getOpeningBalance,
-                    Net_DB.MainDB == Net_DB.MainDB ? default(Net_DB) : default(Net_DB),
+                    Net_Define.Net_PcsOpeningBalance,
+                    Net_DB.Net_DB_Company,
                     BaseSingleton<Config>.Instance.configData.companyCD,
                     BaseSingleton<Config>.Instance.configData.languages,
                     (int)OpeningInputType.STAY_PREVIOUS,
@@ -2944,7 +2958,7 @@ namespace AccountManager
             string sSQL = string.Format("select USERNM from user_info where USERID = '{0}' AND COMPANY_CD = '{1}' AND IFNULL(ISDEL,'0') != '1';"
                 , EscapeSql(BaseSingleton<Config>.Instance.configData.userID), EscapeSql(BaseSingleton<Config>.Instance.configData.companyCD));
 
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.MainDB);
+            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
             if (dt != null && dt.Rows.Count > 0)
             {
                 DataRow dr = dt.Rows[0];
@@ -2966,7 +2980,7 @@ namespace AccountManager
 
             string sSQL = string.Format("SELECT NOW();");
 
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.MainDB);
+            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
             if (dt != null && dt.Rows.Count > 0)
             {
                 DataRow dr = dt.Rows[0];
@@ -3907,7 +3921,7 @@ namespace AccountManager
 
             // 총괄계정에 대한 시작일은 로그인 사용자 회계년도 시작일/종료일 참조
             string sql = "SELECT ACCSTART_YMD, ACCEND_YMD FROM company_accdate_info WHERE COMPANY_CD = '" + EscapeSql(BaseSingleton<Config>.Instance.configData.companyCD) + "' AND (ISDEL IS NULL OR ISDEL = 'N') ORDER BY ACCOUNT_CNT DESC LIMIT 1";
-            dr = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.MainDB).Rows[0];
+            dr = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager).Rows[0];
 
             Year = dr["ACCSTART_YMD"].ToString().Substring(0, 4);
 

@@ -38,7 +38,7 @@ namespace AccountManager
         chitTypeTable.Rows.Add(title4, ((int)AM_Enums.전표종류.Service).ToString());
         string title5 = LanguageManager.Instance.getLanguage("rpt_txttitle_05");
         title5 = title5 == string.Empty ? "Reciprocal Slip" : title5;        
-        chitTypeTable.Rows.Add(title5, ((int)AM_Enums.전표종류.Recipro).ToString());
+        chitTypeTable.Rows.Add(title5, ((int)AM_Enums.전표종류.Clearing_debt).ToString());
 
         DataView dataView = new DataView(chitTypeTable);
         return dataView;
@@ -109,7 +109,7 @@ namespace AccountManager
       get
       {
         // (0)회사정보, (1)국가정보, (2)계정정보, (3)합본계정정보, (4)저장 및 프로시저, (5)기타, (6)모바일
-        DataTable table = Net_Procedur.Instance.executeTable(Net_Define.FN_Select, Net_DB.HumMetaData, new object[] {
+        DataTable table = Net_Procedur.Instance.executeTable(Net_Define.Net_Items_Select, Net_DB.Net_DB_Company, new object[] {
           1, 
         });
 
@@ -137,7 +137,7 @@ namespace AccountManager
         string sqlQueryStr = "select MG_CD as VALUE,MG_DESC_" + Config.Instance.configData.languages + " as NAME from management_info where (ISDEL IS NULL OR ISDEL != '1') ORDER BY MG_CD, MG_DESC_" + Config.Instance.configData.languages;
         DataTable table = null;
 
-        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.HumMetaData);
+        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.Net_DB_Company);
         if (ds != null && ds.Tables.Count > 0)
         {
           table = ds.Tables[0];
@@ -169,7 +169,7 @@ namespace AccountManager
         string sqlQueryStr = "select CUSTOMER_CD,CUSTOMER_USER_CD,CUSTOMER_NM from customer_info where (ISDEL IS NULL OR ISDEL != '1') ORDER BY CUSTOMER_CD, CUSTOMER_NM";
         DataTable table = null;
 
-        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.HumMetaData);
+        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.Net_DB_Company);
         if (ds != null && ds.Tables.Count > 0)
         {
           table = ds.Tables[0];
@@ -194,7 +194,7 @@ namespace AccountManager
         string sqlQueryStr = "select BANK_CD as VALUE,BANK_NM as NAME from bank_info  where (ISDEL IS NULL OR ISDEL != '1') ORDER BY BANK_CD,BANK_NM";
         DataTable table = null;
 
-        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.HumMetaData);
+        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.Net_DB_Company);
         if (ds != null && ds.Tables.Count > 0)
         {
           table = ds.Tables[0];
@@ -224,7 +224,7 @@ namespace AccountManager
         string sqlQueryStr = "select UNIT_CD,UNIT_NM, 1 AS UNIT_CONVERT_RATE,'*' AS UNIT_CONVERT_TYPE from productunit_info  where (ISDEL IS NULL OR ISDEL != '1') ORDER BY UNIT_NM";
         DataTable table = null;
 
-        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.HumMetaData);
+        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.Net_DB_Company);
         if (ds != null && ds.Tables.Count > 0)
         {
           table = ds.Tables[0];
@@ -249,7 +249,7 @@ namespace AccountManager
         string sqlQueryStr = "select PRODUCT_CD as VALUE,PRODUCT_NM as NAME from product_info  where (ISDEL IS NULL OR ISDEL != '1') ORDER BY PRODUCT_CD,PRODUCT_NM";
         DataTable table = null;
 
-        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.HumMetaData);
+        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.Net_DB_Company);
         if (ds != null && ds.Tables.Count > 0)
         {
           table = ds.Tables[0];
@@ -276,7 +276,7 @@ namespace AccountManager
       string sqlQueryStr = "select PRODUCT_CD as VALUE,PRODUCT_NM as NAME from product_info  where (ISDEL IS NULL OR ISDEL != '1') AND DIVISION LIKE '" + EscapeSql(sAcc) + "%' ORDER BY PRODUCT_CD,PRODUCT_NM";
       DataTable table = null;
 
-      DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.HumMetaData);
+      DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.Net_DB_Company);
       if (ds != null && ds.Tables.Count > 0)
       {
         table = ds.Tables[0];
@@ -305,7 +305,7 @@ namespace AccountManager
         string sqlQueryStr = "select STORE_CD as VALUE,STORE_NM as NAME from store_info ORDER BY STORE_CD,STORE_NM";
         DataTable table = null;
 
-        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.HumMetaData);
+        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.Net_DB_Company);
         if (ds != null && ds.Tables.Count > 0)
         {
           table = ds.Tables[0];
@@ -335,7 +335,7 @@ namespace AccountManager
         string sqlQueryStr = "select ACC_CD as VALUE,ACCTITLE_NM_" + Config.Instance.configData.languages + " as NAME from acclist_info  where (ISDEL IS NULL OR ISDEL != '1') AND ISABLEINPUT = 1 AND DECISION = '" + EscapeSql(GlobalData.Instance.data.decision) + "' ORDER BY ACC_CD";
         DataTable table = null;
 
-        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.HumMetaData);
+        DataSet ds = Net_Procedur.Instance.execute(sqlQueryStr, Net_DB.Net_DB_Company);
         if (ds != null && ds.Tables.Count > 0)
         {
           table = ds.Tables[0];
@@ -360,7 +360,7 @@ namespace AccountManager
     {
       get
       {
-        DataTable dataTable = Net_Procedur.Instance.executeTable(Net_Define.FN_SelectCostObject, Net_DB.HumMetaData, 
+        DataTable dataTable = Net_Procedur.Instance.executeTable(Net_Define.Net_Department_Select, Net_DB.Net_DB_Company, 
           new object[] { Config.Instance.configData.languages});
         DataView view = null;
         if (null != dataTable)
@@ -407,7 +407,7 @@ namespace AccountManager
     {
       // The procedure must return at least one row whose first value parses as an integer. An
       // empty table or a non-numeric value throws.
-      DataTable table = Net_Procedur.Instance.executeTable(Net_Define.FN_GetMaxChitData, Net_DB.HumMetaData, new object[] { ChitCode });
+      DataTable table = Net_Procedur.Instance.executeTable(Net_Define.Net_GetCD_info, Net_DB.Net_DB_Company, new object[] { ChitCode });
       return Convert.ToInt32(table.Rows[0].ItemArray[0].ToString());
     }
 
@@ -573,7 +573,7 @@ namespace AccountManager
 
       // 부문코드 데이터를 가져와서 테이블 형태로 deserialize 한다.
       string strQuery = "select MG_CD , MG_DESC_ENG, MG_DESC_VIET, MG_DESC_KOR  from management_info where (isdel is null or isdel != '1') order by MG_CD";
-      DataTable dt = Net_Procedur.Instance.executeTable(strQuery, Net_DB.HumMetaData);
+      DataTable dt = Net_Procedur.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
       if (null == dt) return result;
 
       // Single quotes are doubled so the value can sit inside the DataTable.Select literal. The
@@ -674,7 +674,7 @@ namespace AccountManager
 
       // 부문코드 데이터를 가져와서 테이블 형태로 deserialize 한다.
       string strQuery = "select MG_CD , MG_DESC_ENG, MG_DESC_VIET, MG_DESC_KOR  from management_info where (isdel is null or isdel != '1') order by MG_CD";
-      DataTable dt = Net_Procedur.Instance.executeTable(strQuery, Net_DB.HumMetaData);
+      DataTable dt = Net_Procedur.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
       if (null == dt) return result;
 
       string textValue = _value.ToString().Replace("'", "''");
@@ -848,19 +848,19 @@ namespace AccountManager
 
         if (_inputType == AM_Enums.입력상태.입력)
         {
-          queryX = Net_Procedur.Instance.getSQLQuery(Net_Define.chit_Insert,
+          queryX = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_Chit_Insert,
             chit.CHIT_CD, chit.CHIT_NO, chit.CHIT_YMD, chit.CHIT_TYPE, chit.ISDEL, chit.USERID, chit.ISEXCEL, chit.AMOUNT, chit.INPUT_TYPE, chit.INVENTORY_CHITDETAIL_CD,
             chit.Modify_UserID, chit.PAYER_INFO, chit.RECENT_IP, chit.NOTE);
         }
         else if (_inputType == AM_Enums.입력상태.수정)
         {
-          queryX = Net_Procedur.Instance.getSQLQuery(Net_Define.chit_Update,
+          queryX = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_Chit_Update,
                       chit.CHIT_CD, chit.CHIT_NO, chit.CHIT_YMD, chit.CHIT_TYPE, chit.ISDEL, chit.USERID, chit.ISEXCEL, chit.AMOUNT, chit.INPUT_TYPE, chit.INVENTORY_CHITDETAIL_CD,
                       chit.Modify_UserID, chit.PAYER_INFO, chit.RECENT_IP, chit.NOTE);
         }
         else if (_inputType == AM_Enums.입력상태.삭제)
         {
-          queryX = Net_Procedur.Instance.getSQLQuery(Net_Define.chit_Delete, chit.CHIT_CD, chit.RECENT_IP);
+          queryX = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_Chit_Delete, chit.CHIT_CD, chit.RECENT_IP);
         }
         else
         {
@@ -870,14 +870,14 @@ namespace AccountManager
         // Double quotes are stripped only from the copy sent to the audit call. The statement that
         // actually runs is queryX as built.
         string query = queryX.Replace("\"", string.Empty);
-        Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { query, StringEx.ToInt32(Common.VarUSERSN) });
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { query, StringEx.ToInt32(Common.VarUSERSN) });
         Net_Procedur.Instance.execute(queryX);
         return true;
 
       }
       catch (Exception e)
       {
-        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, e.Message);
+        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
         throw new Exception(e.Message, e);
       }
     }
@@ -918,7 +918,7 @@ namespace AccountManager
           }
           else 
           {
-            Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, type.Name + " Wrong Type [InputDataProcess]");
+            Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, type.Name + " Wrong Type [InputDataProcess]");
           }
         }
 
@@ -1012,7 +1012,7 @@ namespace AccountManager
               queryX = Net_Procedur.Instance.getSQLQueryOnceParameter(spName, queryParamArray);
               break;
             default:
-              Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, "InputDataProcess<T> Wrong Procedur : " + spName);
+              Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, "InputDataProcess<T> Wrong Procedur : " + spName);
               return false;
           }
 
@@ -1020,14 +1020,14 @@ namespace AccountManager
           // with the current user serial. The unmodified query then runs, so every statement is
           // logged before it executes.
           string query = queryX.Replace("'", string.Empty);
-          Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { query, StringEx.ToInt32(Common.VarUSERSN) });
+          Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { query, StringEx.ToInt32(Common.VarUSERSN) });
           Net_Procedur.Instance.execute(queryX);
         }
         return true;
       }
       catch (Exception e)
       {
-        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, e.Message);
+        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
         throw new Exception(e.Message, e);
       }
     }
@@ -1040,11 +1040,11 @@ namespace AccountManager
     {
       foreach (string chitdetail_cd in deleteChitDetailList)
       {
-        string deletequery = Net_Procedur.Instance.getSQLQuery(Net_Define.deleteChitDetail, chitdetail_cd);
+        string deletequery = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDetail_Delete, chitdetail_cd);
         // Here the delete runs before the audit call, which is the reverse of the order used in
         // InputDataProcess.
         DataSet df = Net_Procedur.Instance.execute(deletequery);
-        Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
       }
       // The list is cleared only after every queued delete has run. If a delete throws, the
       // remaining entries stay queued.
@@ -1062,7 +1062,7 @@ namespace AccountManager
       {
         string deletequery = "delete from chitdescriptioninfo where DESC_CD = '" + EscapeSql(desc.DESC_CD) + "' and CHIT_CD = '" + EscapeSql(desc.CHIT_CD) + "'";
         DataSet df = Net_Procedur.Instance.execute(deletequery);
-        Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
       }
       deleteChitDescriptionList.Clear();
     }
@@ -1078,7 +1078,7 @@ namespace AccountManager
       {
         string deletequery = "delete from chitDetailDescriptionInfo where DESC_CD = '" + EscapeSql(desc.DESC_CD) + "' and CHITDETAIL_CD = '" + EscapeSql(desc.CHITDETAIL_CD) + "'";
         DataSet df = Net_Procedur.Instance.execute(deletequery);
-        Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
       }
       deleteChitDetailDescriptionList.Clear();
     }
@@ -1113,14 +1113,14 @@ namespace AccountManager
         }
 
         string query = queryX.Replace("\"", string.Empty);
-        Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { query, StringEx.ToInt32(Common.VarUSERSN) });
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { query, StringEx.ToInt32(Common.VarUSERSN) });
         Net_Procedur.Instance.execute(queryX);
         return true;
 
       }
       catch (Exception e)
       {
-        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, e.Message);
+        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
         throw new Exception(e.Message, e);
       }
     }
@@ -1152,17 +1152,17 @@ namespace AccountManager
           {
             queryX = string.Format("call ChangeStoreDetail_Delete('{0}')", EscapeSql(CHANGE_STORE_CD));
             ds = Net_Procedur.Instance.execute(queryX);
-            Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { queryX, StringEx.ToInt32(Common.VarUSERSN) });
+            Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { queryX, StringEx.ToInt32(Common.VarUSERSN) });
           }
           else if (type.Name == "ChangeStoreDescription_Insert")
           {
             queryX = string.Format("call ChangeStoreDescription_Delete('{0}')", EscapeSql(CHANGE_STORE_CD));
             ds = Net_Procedur.Instance.execute(queryX);
-            Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { queryX, StringEx.ToInt32(Common.VarUSERSN) });
+            Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { queryX, StringEx.ToInt32(Common.VarUSERSN) });
           }
           else
           {
-            Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, type.Name + " Wrong Type [InputDataProcess]");
+            Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, type.Name + " Wrong Type [InputDataProcess]");
           }
         }
 
@@ -1220,14 +1220,14 @@ namespace AccountManager
           // here, unlike InputDataProcess<T>.
           queryX = Net_Procedur.Instance.getSQLQueryOnceParameter(spName, queryParamArray);
           string query = queryX.Replace("'", string.Empty);
-          Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { query, StringEx.ToInt32(Common.VarUSERSN) });
+          Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { query, StringEx.ToInt32(Common.VarUSERSN) });
           Net_Procedur.Instance.execute(queryX);
         }
         return true;
       }
       catch (Exception e)
       {
-        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, e.Message);
+        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
         throw new Exception(e.Message, e);
       }
     }
@@ -1243,7 +1243,7 @@ namespace AccountManager
       {
         string deletequery = "delete from change_store_descriptioninfo where DESC_CD = '" + EscapeSql(desc.DESC_CD) + "' and CHANGE_STORE_CD = '" + EscapeSql(desc.CHANGE_STORE_CD) + "'";
         DataSet df = Net_Procedur.Instance.execute(deletequery);
-        Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
       }
       deleteChangeStoreDescriptionList.Clear();
     }
@@ -1259,7 +1259,7 @@ namespace AccountManager
       {
         string deletequery = "delete from change_store_detaildescriptioninfo where DESC_CD = '" + EscapeSql(desc.DESC_CD) + "' and CHANGE_STORE_DETAIL_CD = '" + EscapeSql(desc.CHANGE_STORE_DETAIL_CD) + "'";
         DataSet df = Net_Procedur.Instance.execute(deletequery);
-        Net_Procedur.Instance.execute(Net_Define.FN_CallSP, Net_DB.HumMetaData, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { deletequery, StringEx.ToInt32(Common.VarUSERSN) });
       }
       deleteChangeStoreDetailDescriptionList.Clear();
     }

@@ -40,6 +40,66 @@ namespace AccountManager
         IconsMenu_Close = 128,
     }
 
+    /// <summary>
+    /// LIC_TYPE of the licence row that isActive returns (Common.CheckLic). DONE is the common
+    /// tail of the accepted kinds, never a stored value.
+    /// </summary>
+    public enum license_type
+    {
+        DONE = -1,
+        LIC_FREE = 1,
+        LIC_PAID = 2,
+        LIC_STOP = 3,
+    }
+
+    /// <summary>
+    /// Initial choice of Common.BinddingPeriodYear.
+    /// </summary>
+    public enum SelectIndex
+    {
+        No = 0,
+        Frist,
+        Current,
+        End,
+    }
+
+    /// <summary>
+    /// Numbering keys of Common.GetMAXCode; the member name is the key.
+    /// </summary>
+    public enum CodeKind
+    {
+        재고입력번호,
+    }
+
+    /// <summary>
+    /// Kind of opening balance (pcsOpeningBalance's input type, ISABLETYPE of an account row in
+    /// the carry-forward screen): NONE has nothing to enter, LAW_CLOSE is the account itself, the
+    /// others are broken down by customer, department or bank.
+    /// </summary>
+    public enum OpeningInputType
+    {
+        NONE = 0,
+        LAW_CLOSE = 1,
+        CLIENT_CLOSE = 2,
+        DEPARTMENT_CLOSE = 3,
+        BANK_CLOSE = 4,
+        ACCOUNT_OPEN = 5,
+        CLOSING_BALANCE = 6,
+        STAY_PREVIOUS = 7,
+    }
+
+    /// <summary>
+    /// company_info.COMPANY_TYPE as held in Common.VarCOMPANY_TYPE: 3 is a biller company, 4 works
+    /// in Vietnamese and English only, 5 in Vietnamese only.
+    /// </summary>
+    public enum COMPANY_TYPE
+    {
+        NORMAL = 1,
+        BILLER = 3,
+        VIET_ENG = 4,
+        VIET = 5,
+    }
+
     #endregion 공통 열거형
 
     #region 공통 델리게이트

@@ -71,7 +71,7 @@ namespace AccountManager
             }
             else
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARN, "CompanySerial file load Failed!!!");
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARNING, "CompanySerial file load Failed!!!");
             }
         }
 
@@ -89,7 +89,7 @@ namespace AccountManager
             }
             catch (Exception ex)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.FATAL, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
         }
 
@@ -127,7 +127,7 @@ namespace AccountManager
             companySerialInfoList.Add(csInfo);
 
             // The serial is masked in the trace so it is not written to the log.
-            Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARN, "Add CompanySerialInfo!!! [CompanyCD=" + companyCD + ", SN=***]");
+            Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARNING, "Add CompanySerialInfo!!! [CompanyCD=" + companyCD + ", SN=***]");
         }
 
         public String getSN(String companyCD)
@@ -141,7 +141,7 @@ namespace AccountManager
                 String safeCompanyCD = companyCD == null ? null : companyCD.Replace("\\", "\\\\").Replace("'", "''");
                 String sqlCall = "CALL getCompanySerial ('" + safeCompanyCD + "');";
 
-                System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sqlCall, Net_DB.MAIN);
+                System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sqlCall, Net_DB.Net_DB_Manager);
 
                 if (ds != null)
                 {
@@ -159,7 +159,7 @@ namespace AccountManager
             {
                 // Any database failure is traced and an empty serial is returned instead of
                 // throwing.
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.FATAL, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
 
             return ret;

@@ -1174,7 +1174,7 @@ namespace AccountManager
                 // This runs inside a draw event, so a failing row shows a message box every time
                 // it is repainted.
                 Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.Close);
-                Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.Error, ex.Message);
+                Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
         }
 

@@ -587,7 +587,7 @@ namespace AccountManager
                 if(ex.GetType() != typeof(System.MissingMethodException))
                 {
                     Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
-                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.DEBUG, ex.Message);
+                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.HINT, ex.Message);
                 }
             }
             finally

@@ -27,7 +27,7 @@ namespace AccountManager
             // empty string. The procedure therefore gets year type '1' with no state, input,
             // customer, store or product filter.
             string query = "CALL getInventory_Input('1', '', '', '', '', '" + EscapeSql(BaseSingleton<Config>.Instance.configData.languages)  + "', '', '', '');";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.MAIN);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 
             return ds;
         }
@@ -56,7 +56,7 @@ namespace AccountManager
             // still runs the query, with the null escaping to nothing inside the quotes.
             if (string.Empty != yearType)
             {
-                dataSet = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.MAIN);
+                dataSet = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             }
             return dataSet;
         }
@@ -101,7 +101,7 @@ namespace AccountManager
                 // A new input number is drawn from the shared code counter for every insert. The
                 // positional order of the arguments must match the parameter list of the procedure
                 // behind 재고입력.
-                string sqlQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.재고입력, "1", BaseSingleton<Config>.Instance.configData.userID,
+                string sqlQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_SetInventory_Input, "1", BaseSingleton<Config>.Instance.configData.userID,
                                                                                       Common.GetMAXCode(CodeKind.재고입력번호.ToString()).ToString()
                                                                                  , this.invertoryInput_Info.ProductCD
                                                                                  , this.invertoryInput_Info.CustomerCD
@@ -131,8 +131,8 @@ namespace AccountManager
 
                 // The 재고마감 call receives the same query text and the user serial before the query
                 // itself runs. Keep this order so that the call runs before the row is written.
-                BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.재고마감, Net_DB.MAIN, sqlQuery, StringEx.ToInt32(Common.VarUSERSN)); 
-                BaseSingleton<Net_Procedur>.Instance.execute(sqlQuery, Net_DB.MAIN);
+                BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, sqlQuery, StringEx.ToInt32(Common.VarUSERSN)); 
+                BaseSingleton<Net_Procedur>.Instance.execute(sqlQuery, Net_DB.Net_DB_Company);
             }
             catch (System.Exception ex)
             {
@@ -166,7 +166,7 @@ namespace AccountManager
             {
                 // Process code "2" keeps the existing InputCD instead of drawing a new number. The
                 // foreign-currency type slot is sent empty here, unlike Insert and Delete.
-                string sqlQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.재고입력, "2", BaseSingleton<Config>.Instance.configData.userID,
+                string sqlQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_SetInventory_Input, "2", BaseSingleton<Config>.Instance.configData.userID,
                                                                                       this.invertoryInput_Info.InputCD
                                                                                  , this.invertoryInput_Info.ProductCD
                                                                                  , this.invertoryInput_Info.CustomerCD
@@ -194,8 +194,8 @@ namespace AccountManager
                                                                                  , this.invertoryInput_Info.vat_etc
 
                                                                               );
-                BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.재고마감, Net_DB.MAIN, sqlQuery, StringEx.ToInt32(Common.VarUSERSN)); 
-                BaseSingleton<Net_Procedur>.Instance.execute(sqlQuery, Net_DB.MAIN);
+                BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, sqlQuery, StringEx.ToInt32(Common.VarUSERSN)); 
+                BaseSingleton<Net_Procedur>.Instance.execute(sqlQuery, Net_DB.Net_DB_Company);
             }
             catch (System.Exception ex)
             {
@@ -227,7 +227,7 @@ namespace AccountManager
             {
                 // Process code "3" sends the full row, not just the key, so the argument list
                 // stays identical to Insert and Update.
-                string sqlQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.재고입력, "3", BaseSingleton<Config>.Instance.configData.userID,
+                string sqlQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_SetInventory_Input, "3", BaseSingleton<Config>.Instance.configData.userID,
                                                                                       this.invertoryInput_Info.InputCD
                                                                                  , this.invertoryInput_Info.ProductCD
                                                                                  , this.invertoryInput_Info.CustomerCD
@@ -256,8 +256,8 @@ namespace AccountManager
 
                                                                               );
 
-                BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.재고마감, Net_DB.MAIN, sqlQuery, StringEx.ToInt32(Common.VarUSERSN)); 
-                BaseSingleton<Net_Procedur>.Instance.execute(sqlQuery, Net_DB.MAIN);
+                BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, sqlQuery, StringEx.ToInt32(Common.VarUSERSN)); 
+                BaseSingleton<Net_Procedur>.Instance.execute(sqlQuery, Net_DB.Net_DB_Company);
             }
             catch (System.Exception ex)
             {

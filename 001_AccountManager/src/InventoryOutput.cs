@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Utils;
 using System.Data;
 using Utils;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 
 
 namespace AccountManager
@@ -24,7 +24,7 @@ namespace AccountManager
     {
       // Type '1' with only the language filled lists all issue records.
       string query = string.Format("CALL getInventory_Output('1', '', '', '', '', '{0}', '', '', '');", EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.languages));
-      DataSet inoutput_DataSet = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.CCTNS);
+      DataSet inoutput_DataSet = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 
       return inoutput_DataSet;
     }
@@ -54,7 +54,7 @@ namespace AccountManager
       // An empty type skips the query and returns null; a null type is not equal to the empty
       // string, so the query still runs.
       if(string.Empty != type)
-        inoutput_DataSet = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.CCTNS);
+        inoutput_DataSet = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 
       return inoutput_DataSet;
     }
@@ -99,7 +99,7 @@ namespace AccountManager
       {
 
         //DB반영
-        string query = Net_Procedur.Instance.getSQLQuery(Net_Define.PROCEDURE_setInventory_Output,
+        string query = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetInventory_Output,
                                                             "1",
                                                             Utils.BaseSingleton<Config>.Instance.configData.userID,
 
@@ -124,13 +124,13 @@ namespace AccountManager
                                                           );
         // The query text is first sent to the showSQL procedure with the user serial number, then
         // run for real below; a failure in the first call skips the second.
-        Net_Procedur.Instance.execute(Net_Define.PROCEDURE_showSQL, Net_DB.CCTNS,query, StringEx.ToInt32(Common.VarUSERSN));
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company,query, StringEx.ToInt32(Common.VarUSERSN));
 
 
 
         // The procedure is called with action "1" (insert); Update and Delete send "2" and "3"
         // with the same argument layout.
-        Net_Procedur.Instance.execute(query, Net_DB.CCTNS);
+        Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
       }
       catch (Exception e)
       {
@@ -173,7 +173,7 @@ namespace AccountManager
       {
 
         //DB반영
-        string query = Net_Procedur.Instance.getSQLQuery(Net_Define.PROCEDURE_setInventory_Output,
+        string query = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetInventory_Output,
                                                             "2",
                                                             Utils.BaseSingleton<Config>.Instance.configData.userID,
 
@@ -197,9 +197,9 @@ namespace AccountManager
                                                             invertoryOutput_Info.ShareType
                                                           );
 
-        Net_Procedur.Instance.execute(Net_Define.PROCEDURE_showSQL, Net_DB.CCTNS, query, StringEx.ToInt32(Common.VarUSERSN));
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, query, StringEx.ToInt32(Common.VarUSERSN));
 
-        Net_Procedur.Instance.execute(query, Net_DB.CCTNS);
+        Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
       }
       catch (Exception e)
@@ -244,7 +244,7 @@ namespace AccountManager
       {
 
         //DB반영
-        string query = Net_Procedur.Instance.getSQLQuery(Net_Define.PROCEDURE_setInventory_Output,
+        string query = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetInventory_Output,
                                                             "3",
                                                             Utils.BaseSingleton<Config>.Instance.configData.userID,
 
@@ -268,9 +268,9 @@ namespace AccountManager
                                                             invertoryOutput_Info.ShareType
                                                           );
 
-        Net_Procedur.Instance.execute(Net_Define.PROCEDURE_showSQL, Net_DB.CCTNS, query, StringEx.ToInt32(Common.VarUSERSN));
+        Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, query, StringEx.ToInt32(Common.VarUSERSN));
 
-        Net_Procedur.Instance.execute(query, Net_DB.CCTNS);
+        Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
       }
       catch (Exception e)
@@ -630,7 +630,7 @@ namespace AccountManager
         //쿼리 검사
         if (query.Trim() != "")
         {
-          Net_Procedur.Instance.executeTable(query, Net_DB.CCTNS);
+          Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Company);
         }
         else
           return false;

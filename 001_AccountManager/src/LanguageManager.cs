@@ -36,7 +36,7 @@ namespace AccountManager
 
             if (getDBQuaryFromLanguage(query))
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.INFO, "OK!!! make LanguageTable");
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, "OK!!! make LanguageTable");
             }
             else
             {
@@ -194,7 +194,7 @@ namespace AccountManager
             Common.ShowWaitForm(null);
             try
             {
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(quary, Net_DB.SYSTEM);
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(quary, Net_DB.Net_DB_Manager);
 
 
                 if (null == ds || ds.Tables.Count <= 0)

@@ -21,7 +21,7 @@ namespace AccountManager
         {
             // Returns the first result table, or null when no DataSet or no table came back. The
             // same rule holds for every Get method below.
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetLookUpDivisionFilter, Net_DB.LOCAL, new object[]{ "9", 
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Items_Select, Net_DB.Net_DB_Company, new object[]{ "9", 
                                                                                                                                     BaseSingleton<Config>.Instance.configData.languages, 
                                                                                                                                     where});
 
@@ -32,7 +32,7 @@ namespace AccountManager
         //제품군------------------------------ 
         static DataTable GetProductKind(string where = "")
         {
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetLookUpProductKind, Net_DB.LOCAL, new object[] { "9", 
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProductKind_Info, Net_DB.Net_DB_Company, new object[] { "9", 
                                                                                                                                    where});
 
             if (ds != null && ds.Tables.Count > 0)
@@ -45,7 +45,7 @@ namespace AccountManager
         {
             // Besides the filter, this query also receives the current language and the decision
             // value from GlobalData.
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetCodeNmFilter, Net_DB.LOCAL, new object[] { "4", BaseSingleton<Config>.Instance.configData.languages,
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, new object[] { "4", BaseSingleton<Config>.Instance.configData.languages,
                                                                                                                               BaseSingleton<GlobalData>.Instance.data.decision, where});
 
             if (ds != null && ds.Tables.Count > 0)
@@ -57,7 +57,7 @@ namespace AccountManager
         //창고------------------------------ 
         static DataTable GetStore(string where = "")
         {
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetLookUpStore, Net_DB.LOCAL,
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company,
                                                                                      new object[]{  "9", 
                                                                                                      where});
 
@@ -68,7 +68,7 @@ namespace AccountManager
         //부서------------------------------ 
         static DataTable GetDepartment(string where = "")
         {
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetLookUpDepartment, Net_DB.LOCAL,
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetDepartment_Info, Net_DB.Net_DB_Company,
                                                                       new object[]{ "2",
                                                                                    BaseSingleton<Config>.Instance.configData.languages,
                                                                                     where
@@ -89,7 +89,7 @@ namespace AccountManager
                 where = " WHERE " + where;
 
             DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(string.Concat(
-                 "select * from cultures_vw", where), Net_DB.LOCAL);
+                 "select * from cultures_vw", where), Net_DB.Net_DB_Company);
 
 
             if (ds != null && ds.Tables.Count > 0)
@@ -110,7 +110,7 @@ namespace AccountManager
                                                        "WHERE DECISION = '", BaseSingleton<GlobalData>.Instance.data.decision,
                                                        "' AND (ACC_CD LIKE '211_' OR ACC_CD LIKE '212' OR ACC_CD LIKE '213_' OR ACC_CD LIKE '217' OR ACC_CD LIKE '142' OR ACC_CD LIKE '242');" });
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.LOCAL);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0)
                 return ds.Tables[0];

@@ -351,17 +351,21 @@ namespace AccountManager
         #endregion
 
         #region class/enum
+        /// <summary>
+        /// The gateway's address is the setting SmsGatewayUrl (Properties.Settings), which points at
+        /// this machine.
+        /// </summary>
         private class SMS_Func_URL
         {
-            public const string login = "http://mkt.vivas.vn:9080/SMSBNAPI/login";
+            public static string login { get { return AccountManager.Properties.Settings.Default.SmsGatewayUrl + "login"; } }
 
-            public const string send_sms = "http://mkt.vivas.vn:9080/SMSBNAPI/send_sms";
+            public static string send_sms { get { return AccountManager.Properties.Settings.Default.SmsGatewayUrl + "send_sms"; } }
 
-            public const string send_sms_ext = "http://mkt.vivas.vn:9080/SMSBNAPI/send_sms_ext";
+            public static string send_sms_ext { get { return AccountManager.Properties.Settings.Default.SmsGatewayUrl + "send_sms_ext"; } }
 
-            public const string verify = "http://mkt.vivas.vn:9080/SMSBNAPI/verify";
+            public static string verify { get { return AccountManager.Properties.Settings.Default.SmsGatewayUrl + "verify"; } }
 
-            public const string logout = "http://mkt.vivas.vn:9080/SMSBNAPI/logout";
+            public static string logout { get { return AccountManager.Properties.Settings.Default.SmsGatewayUrl + "logout"; } }
         }
 
         private enum SMS_Func
@@ -402,7 +406,7 @@ namespace AccountManager
                             from sms_history where BILL_CD = '{0}' and STATUS = '0' 
                             order by DATE_SENT,REQUEST_ID
                             limit 1", (bill_CD ?? "").Replace("'", "''"));
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.procedure);
+            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
             if (dt != null && dt.Rows.Count > 0)
             {
                 ret[0] = "" + dt.Rows[0]["DATE_SENT"];

@@ -114,6 +114,33 @@ namespace AccountManager
             }
             return false;
         }
+
+        public static bool IsNullOrWhiteSpace(this String str)
+        {
+            return StringUtil.IsNullOrWhiteSpace(str);
+        }
+
+        /// <summary>
+        /// True when the text reads as a number with the current culture's separators, as ToDouble
+        /// reads it.
+        /// </summary>
+        public static bool IsDouble(this String str)
+        {
+            NumberFormatInfo numberInfo = new NumberFormatInfo();
+            numberInfo.NumberDecimalSeparator = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            numberInfo.NumberGroupSeparator = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberGroupSeparator;
+
+            double value;
+            return double.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, numberInfo, out value);
+        }
+
+        /// <summary>
+        /// yyyyMMdd (or a 10-character date) to DateTime, as Common.StringToDateTime.
+        /// </summary>
+        public static DateTime StringToDateTime(this String str)
+        {
+            return Common.StringToDateTime(str);
+        }
     }
 
 

@@ -44,9 +44,9 @@ namespace AccountManager
         #region Functions
         private void setLanguageforControls()
         {
-            lblPassword.Text = BaseSingleton<Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("EBanking_Pass", true);
-            btnCheckingPWD.Text = BaseSingleton<Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("btnOK", true);
-            btnCancel2.Text = BaseSingleton<Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("TSClose", true);
+            lblPassword.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("EBanking_Pass", true);
+            btnCheckingPWD.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnOK", true);
+            btnCancel2.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("TSClose", true);
         }
         private void txtPW_KeyDown(object sender, KeyEventArgs e)
         {
@@ -71,7 +71,7 @@ namespace AccountManager
                             + ";";
                 sSQL = string.Format(sSQL, EscapeSql(BaseSingleton<Config>.Instance.configData.companyCD), EscapeSql(BaseSingleton<Config>.Instance.configData.userID));
 
-                DataTable CheckingTable = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.DB_Global);
+                DataTable CheckingTable = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
 
                 if (CheckingTable != null)
                 {
@@ -82,15 +82,15 @@ namespace AccountManager
                             DialogResult = DialogResult.OK;
                         else
                         {
-                            MessageBox.Show(BaseSingleton<Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("ERR_LOGIN_PWD2", true),
-                                                BaseSingleton<Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("Confirm", true),
+                            MessageBox.Show(BaseSingleton<LanguageManager>.Instance.getLanguage("ERR_LOGIN_PWD2", true),
+                                                BaseSingleton<LanguageManager>.Instance.getLanguage("Confirm", true),
                                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             DialogResult = DialogResult.Cancel;
                         }
                         provider = null;
                     }
                     else
-                        MessageBox.Show(BaseSingleton<Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("MsgNoHavePermission", true), BaseSingleton<Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("Confirm", true), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgNoHavePermission", true), BaseSingleton<LanguageManager>.Instance.getLanguage("Confirm", true), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 CheckingTable = null;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using AccountManager.ApplicationData.DataSetReport;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
@@ -14,7 +13,6 @@ using System.Threading;
 namespace AccountManager
 {
     // Delegate function
-    public delegate void GetExchangeRateInfo(Exrate_Info data);
 
 
     public partial class frmExrate1122 : DevExpress.XtraEditors.XtraForm
@@ -232,10 +230,10 @@ namespace AccountManager
 							LEFT JOIN CHITDETAILINFO AS CHITDT ON CV.STATE_CD = CHITDT.CHITDETAIL_CD AND (CHITDT.ISDEL IS NULL OR CHITDT.ISDEL != '1') ,company_info as CPN
 							WHERE (CV.ISDEL IS NULL OR CV.ISDEL !='1') AND CV.CURRENCY_CD = '{0}' AND CV.ACC_CD = '{1}' AND CHITDT.FC_DATETIME < '{2}' AND CV.STATE = '1' AND CHITDT.CHIT_YMD > ifnull(CPN.CURRENCY_YMD,'0')
 							GROUP BY CV.CURRENCY_CD, CV.ACC_CD", safeCurrencyCD, safeAccCD, fcDateTime.ToString("yyyy-MM-dd HH:mm:ss"));
-            DataTable dtBaseIn = global::Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(qBaseInCurrency, Net_DB.Local);
-            DataTable dtBaseOut = global::Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(qBaseOutCurrency, Net_DB.Local);
-            DataTable dtChitIn = global::Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(qInChitCurrency, Net_DB.Local);
-            DataTable dtChitOut = global::Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(qOutChitCurrency, Net_DB.Local);
+            DataTable dtBaseIn = global::Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(qBaseInCurrency, Net_DB.Net_DB_Company);
+            DataTable dtBaseOut = global::Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(qBaseOutCurrency, Net_DB.Net_DB_Company);
+            DataTable dtChitIn = global::Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(qInChitCurrency, Net_DB.Net_DB_Company);
+            DataTable dtChitOut = global::Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(qOutChitCurrency, Net_DB.Net_DB_Company);
 
             DataTable dtCurrencyLedger = calculateOpenningCurrencyInfo(dtBaseIn, dtBaseOut, dtChitIn, dtChitOut);
 

@@ -115,11 +115,11 @@ namespace AccountManager
             // below carry that same timestamp, so a rerun for the same month removes the previous
             // run's opening rows before new ones go in.
             string sSql = "Delete from inventory_status_info WHERE STOCK_YMD <= '" + dDateTime.ToString("yyyy-MM-dd") + " 00:00:00'";
-            BaseSingleton<Utils.Net_Procedur>.Instance.execute(sSql);
+            BaseSingleton<Net_Procedur>.Instance.execute(sSql);
 
             DataTable dtResult = null;
-            string sQuery = BaseSingleton<Utils.Net_Procedur>.Instance.getSQLQuery("getEtcData_info", 14, BaseSingleton<Config>.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
-            dtResult = BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(sQuery);
+            string sQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getEtcData_info", 14, BaseSingleton<Config>.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
+            dtResult = BaseSingleton<Net_Procedur>.Instance.executeTable(sQuery);
 
             // With a null result or no rows, the close-month check is skipped and the conversion
             // goes ahead.
@@ -182,7 +182,7 @@ namespace AccountManager
                 // Stored as yyyyMMdd, such as 20231231, and only after at least one opening row
                 // was written.
                 string sqlCompanyInfo = "UPDATE company_info set FIFO_CHANGE_DATE = '" + dDateTime.ToString("yyyyMMdd") + "' where COMPANY_CD = " + BaseSingleton<Config>.Instance.configData.companyCD;
-                BaseSingleton<Utils.Net_Procedur>.Instance.execute(sqlCompanyInfo, Utils.Net_DB.MARIADB);
+                BaseSingleton<Net_Procedur>.Instance.execute(sqlCompanyInfo, Net_DB.Net_DB_Manager);
             }
 
             DialogResult = DialogResult.OK;
@@ -270,11 +270,11 @@ namespace AccountManager
             DateTime dDateTime = DateTime.ParseExact(sInventoryDate + DateTime.DaysInMonth(int.Parse(sInventoryDate.Substring(0, 4)), int.Parse(sInventoryDate.Substring(4, 2))), "yyyyMMdd", null);
             string sSql = "Delete from inventory_status_info WHERE STOCK_YMD <= '" + dDateTime.ToString("yyyy-MM-dd") + " 00:00:00'";
 
-            BaseSingleton<Utils.Net_Procedur>.Instance.execute(sSql);
+            BaseSingleton<Net_Procedur>.Instance.execute(sSql);
 
             DataTable dtResult = null;
-            string sQuery = BaseSingleton<Utils.Net_Procedur>.Instance.getSQLQuery("getEtcData_info", 14, BaseSingleton<Config>.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
-            dtResult = BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(sQuery);
+            string sQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getEtcData_info", 14, BaseSingleton<Config>.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
+            dtResult = BaseSingleton<Net_Procedur>.Instance.executeTable(sQuery);
 
             if (dtResult.Rows.Count > 0)
             {
@@ -320,7 +320,7 @@ namespace AccountManager
                 }
 
                 string sqlCompanyInfo = "UPDATE company_info set FIFO_CHANGE_DATE = '" + dDateTime.ToString("yyyyMMdd") + "' where COMPANY_CD = " + BaseSingleton<Config>.Instance.configData.companyCD;
-                BaseSingleton<Utils.Net_Procedur>.Instance.execute(sqlCompanyInfo, Utils.Net_DB.MARIADB);
+                BaseSingleton<Net_Procedur>.Instance.execute(sqlCompanyInfo, Net_DB.Net_DB_Manager);
             }
 
             DialogResult = DialogResult.OK;
@@ -399,19 +399,19 @@ namespace AccountManager
             string endDateMonth = sDateCalc + DateTime.DaysInMonth(int.Parse(sDateCalc.Substring(0, 4)), int.Parse(sDateCalc.Substring(4, 2)));
 
             string sql = "call getInventoryStock('1',  '" + startDate + "', '" + endDateMonth + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-            System.Data.DataSet dsInput = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.execute(sql);
+            System.Data.DataSet dsInput = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql);
 
             sql = "call getInventoryStock('2','" + startDate + "', '" + endDateMonth + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-            System.Data.DataSet dsOutput = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.execute(sql);
+            System.Data.DataSet dsOutput = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql);
 
             sql = "call getInventoryStock('3', '" + startDate + "', '" + endDateMonth + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-            System.Data.DataSet dsInputNotStock = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.execute(sql);
+            System.Data.DataSet dsInputNotStock = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql);
 
             sql = "call getInventoryStock('4', '" + startDate + "', '" + endDateMonth + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-            System.Data.DataSet dsOutputNotStock = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.execute(sql);
+            System.Data.DataSet dsOutputNotStock = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql);
 
             sql = "call getInventoryStock('5','" + startDate + "', '" + endDateMonth + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-            System.Data.DataSet dsStock = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.execute(sql);
+            System.Data.DataSet dsStock = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql);
 
             Common.CloseWaitForm();
 

@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraNavBar.ViewInfo;
 using DevExpress.Data;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using Utils;
 using Language;
 using DevExpress.XtraLayout;
@@ -30,7 +30,7 @@ namespace AccountManager
         #region 전역변수 & 초기화
         private System.ComponentModel.IContainer components = null;
         private bool isWindowsMode = false;     // 윈도우 독립모드
-        private const AccessMenuCode menuCode = AccessMenuCode.FormLanguageInfoForm; //테이블접근코드
+        private const AccessMenuCode menuCode = AccessMenuCode.LANGUAGE_INFO; //테이블접근코드
         private 입력상태 inputState = 입력상태.조회;
         private bool bTool = false;  //툴에서 호출됬는지 여부
 
@@ -58,7 +58,7 @@ namespace AccountManager
             simpleButton_TestServer.Text = "[" + GlobalData.Instance.getCurrentComment() + "] " + GlobalData.Instance.getCurrentServerAdress();
             
             //접근메뉴 셋팅
-            ucGridNavBar1.init(AccessMenuCode.FormLanguageInfoForm);
+            ucGridNavBar1.init(AccessMenuCode.LANGUAGE_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
         }
@@ -71,7 +71,7 @@ namespace AccountManager
             simpleButton_TestServer.Text = "[" + GlobalData.Instance.getCurrentComment() + "] " + GlobalData.Instance.getCurrentServerAdress();
             
             //접근메뉴 셋팅
-            ucGridNavBar1.init(AccessMenuCode.FormLanguageInfoForm);
+            ucGridNavBar1.init(AccessMenuCode.LANGUAGE_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
 
@@ -587,7 +587,7 @@ namespace AccountManager
                 DBConnectManager.Instance.init();
 
                 string sqlQuery = "select `KEY`, KR, US, VN, JP, TH, CN, COMMENT from t_message_info;";
-                DataSet originalServerDataSet = Net_Procedur.Instance.execute(sqlQuery, Net_DB.SQL);
+                DataSet originalServerDataSet = Net_Procedur.Instance.execute(sqlQuery, Net_DB.Net_DB_Manager);
                 if (originalServerDataSet != null && originalServerDataSet.Tables.Count > 0)
                 {
                     // The test-server side of the comparison is the grid's bound table, so unsaved
@@ -629,7 +629,7 @@ namespace AccountManager
                     // exception stops the loop and leaves the earlier statements applied.
                     foreach (string query in queries)
                     {
-                        Net_Procedur.Instance.execute(query, Net_DB.SQL);
+                        Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Manager);
                     }
 
                     success = true;
@@ -704,7 +704,7 @@ namespace AccountManager
             {
                 string sqlQuery = "select `KEY`, KR, US, VN, JP, TH, CN, COMMENT from t_message_info;";
 
-                DataSet ds = Net_Procedur.Instance.execute(sqlQuery, Net_DB.SQL);
+                DataSet ds = Net_Procedur.Instance.execute(sqlQuery, Net_DB.Net_DB_Manager);
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -895,7 +895,7 @@ namespace AccountManager
                 // The delete runs even if an exception is shown, and the method returns true
                 // afterward, so the caller removes the grid row either way.
                 string sqlQuery = "delete from t_message_info where `KEY` = '" + escapeSqlString(info.key) + "';";
-                Net_Procedur.Instance.execute(sqlQuery, Net_DB.SQL);
+                Net_Procedur.Instance.execute(sqlQuery, Net_DB.Net_DB_Manager);
             }
             catch (Exception err)
             {
@@ -1001,7 +1001,7 @@ namespace AccountManager
                     string sqlQuery = "insert into t_message_info (`KEY`, KR, US, VN, JP, TH, CN, COMMENT) "
                         + "values ('" + escapeSqlString(info.key) + "', '" + escapeSqlString(info.kr) + "', '" + escapeSqlString(info.us) + "', '" + escapeSqlString(info.vn) + "', '" + escapeSqlString(info.jp) + "', '" + escapeSqlString(info.th) + "', '" + escapeSqlString(info.cn) + "', '" + escapeSqlString(info.comment) + "');";
                     
-                    Net_Procedur.Instance.execute(sqlQuery, Net_DB.SQL);
+                    Net_Procedur.Instance.execute(sqlQuery, Net_DB.Net_DB_Manager);
                     return true;
                 }
 
@@ -1029,7 +1029,7 @@ namespace AccountManager
                 {
                     //수정 실행
                     string sqlQuery = "update t_message_info set KR = '" + escapeSqlString(info.kr) + "', US = '" + escapeSqlString(info.us) + "', VN = '" + escapeSqlString(info.vn) + "', JP = '" + escapeSqlString(info.jp) + "', TH = '" + escapeSqlString(info.th) + "', CN = '" + escapeSqlString(info.cn) + "', COMMENT = '" + escapeSqlString(info.comment) + "' where `KEY` = '" + escapeSqlString(info.key) + "';";
-                    Net_Procedur.Instance.execute(sqlQuery, Net_DB.SQL);
+                    Net_Procedur.Instance.execute(sqlQuery, Net_DB.Net_DB_Manager);
                     return true;
                 }
 

@@ -211,7 +211,7 @@ namespace AccountManager
                 string sql = @"UPDATE User_Info SET PASSWD_LV2 = '{0}'  WHERE  COMPANY_CD = '{1}' AND USERID = '{2}' ;";
                 sql = String.Format(sql, (ariaProvider.EncryptToString(pass) ?? "").Replace("'", "''"),
                     (BaseSingleton<Config>.Instance.configData.companyCD ?? "").Replace("'", "''"), (USERID ?? "").Replace("'", "''"));
-                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.process);
+                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
                 DialogResult = DialogResult.OK;
             }
         }

@@ -47,7 +47,7 @@ namespace AccountManager
 			initControl();
 
             string queryStr = "select no, serverAdress, port, id, pw, updateFolder, `comment` from testserverlist_info;";
-            DataTable serverListTable = BaseSingleton<Net_Procedur>.Instance.executeTable(queryStr, Net_DB.SUB);
+            DataTable serverListTable = BaseSingleton<Net_Procedur>.Instance.executeTable(queryStr, Net_DB.Net_DB_Manager);
             setTestserverlist(serverListTable, 0);
             // Rows are appended to the global test-server list without clearing it first. Opening
             // the dialog twice therefore adds duplicate entries.
@@ -66,7 +66,7 @@ namespace AccountManager
 			initControl();
  
             string queryStr = "select no, serverAdress, port, id, pw, updateFolder, `comment` from testserverlist_info;";
-            DataTable serverListTable = BaseSingleton<Net_Procedur>.Instance.executeTable(queryStr, Net_DB.SUB);
+            DataTable serverListTable = BaseSingleton<Net_Procedur>.Instance.executeTable(queryStr, Net_DB.Net_DB_Manager);
             // The index is applied only when the list has at least one row. It must lie within the
             // row count.
             setTestserverlist(serverListTable, index);

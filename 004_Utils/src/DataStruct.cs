@@ -45,18 +45,18 @@ namespace Utils
         public FTPDData m_ftpData;                // FTP 업로드 정보.
     };
 
-    internal enum COLUMN_INFO
+    internal enum NE_TRACE_COLUMN_NAME
     {
 	    COLUMN_NONE,
-	    COLUMN_TYPE,
-	    COLUMN_TIME,
-	    COLUMN_FILE_NAME,
-	    COLUMN_LINE,
-	    COLUMN_METHOD_NAME,
-	    COLUMN_LOG,
-        COLUMN_GRID_DATA,
+	    TYPE,
+	    TIME,
+	    FILENAME,
+	    LINE,
+	    METHODNAME,
+	    LOG,
+        GRIDDATA,
 	    /// <summary>
-	    /// Fixed at 7, the same value as COLUMN_GRID_DATA, so adding a column does not change it.
+	    /// Fixed at 7, the same value as GRIDDATA, so adding a column does not change it.
 	    /// </summary>
 	    COLUMN_COUNT = 7
     };
@@ -77,6 +77,12 @@ namespace Utils
         MessageBoxExResult_CANCEL = 2,
         MessageBoxExResult_ESC = 3,
         MessageBoxExResult_COUNT,
+
+        // Names the callers use.
+        OK = MessageBoxExResult_OK,
+        Yes = MessageBoxExResult_OK,
+        YES = MessageBoxExResult_OK,
+        No = MessageBoxExResult_CANCEL,
     };
 
     public enum MessageBoxExButton
@@ -84,5 +90,22 @@ namespace Utils
         MessageBoxExButton_NULL = 0,
         MessageBoxExButton_OK = 1,
         MessageBoxExButton_OKCANCEL = 3,
+        // Yes / No buttons: Yes answers MessageBoxExResult_OK, No MessageBoxExResult_CANCEL.
+        YesNo = 4,
+
+        // Names the callers use.
+        OK = MessageBoxExButton_OK,
+        Ok = MessageBoxExButton_OK,
+        OKOnly = MessageBoxExButton_OK,
+        Close = MessageBoxExButton_OK,
+        Confirm = MessageBoxExButton_OK,
+        BtnOnly = MessageBoxExButton_OK,
+        Warning = MessageBoxExButton_OK,
+        Message = MessageBoxExButton_OK,
+        Customize01 = MessageBoxExButton_OK,
+        OKCancel = MessageBoxExButton_OKCANCEL,
+        Delete_Cancel = MessageBoxExButton_OKCANCEL,
+        YESNO = YesNo,
+        Yes_No_Cancel = YesNo,
     };
 }

@@ -10,6 +10,9 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
+using AccountManager;
+using AriaSecurity;
+using Utils;
 
 namespace Update
 {
@@ -193,19 +196,27 @@ namespace Update
             if (tempConnect == true)
             {
                 tempConnect = false;
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT NetConnectionStatus FROM Win32_NetworkAdapter");
-                foreach (ManagementObject mo in searcher.Get())
+                try
                 {
-                    if (mo["NetConnectionStatus"] != null)
+                    ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT NetConnectionStatus FROM Win32_NetworkAdapter");
+                    foreach (ManagementObject mo in searcher.Get())
                     {
-                        if (Convert.ToInt32(mo["NetConnectionStatus"]).Equals(2))
+                        if (mo["NetConnectionStatus"] != null)
                         {
-                            tempConnect = true;
-                            break;
+                            if (Convert.ToInt32(mo["NetConnectionStatus"]).Equals(2))
+                            {
+                                tempConnect = true;
+                                break;
+                            }
                         }
                     }
+                    searcher.Dispose();
                 }
-                searcher.Dispose();
+                catch (NotImplementedException)
+                {
+                    // WMI 가 없는 환경(Mono): SystemInformation.Network 로 판단
+                    tempConnect = true;
+                }
             }
 
             return tempConnect;

@@ -4,10 +4,7 @@ using System.Collections;
 using System.Threading;
 using System.Windows.Forms;
 using Utils;
-using AM_GlobalData;
-using Acc_Manager;
 using System.Diagnostics;
-using AMBelbevexTransfer;
 
 namespace AccountManager
 {

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AriaSecurity;
-using Package.Auth_Package;
 using DevExpress.XtraBars;
-using Ini;
 using Utils;
 namespace AccountManager
 {
@@ -96,7 +94,7 @@ namespace AccountManager
             {
                 string sql = string.Format("UPDATE user_info SET IS_NEXT_6MONTH='1' WHERE COMPANY_CD='{0}' AND USERID='{1}'",
                                 escapeSql(BaseSingleton<Config>.Instance.configData.companyCD), escapeSql(BaseSingleton<Config>.Instance.configData.userID));
-                Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.PRO_K_ACC);
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 // In six-month mode the result is Cancel even after the flag is written, so the
@@ -117,7 +115,7 @@ namespace AccountManager
                 // change.
                 string sql = string.Format("UPDATE user_info SET IS_NEXT_6MONTH='0', LASTEST_UPDATE_PW='{2}', PASSWD='{3}' WHERE COMPANY_CD='{0}' AND USERID='{1}'",
                                 escapeSql(BaseSingleton<Config>.Instance.configData.companyCD), escapeSql(BaseSingleton<Config>.Instance.configData.userID), DateTime.Today.ToString("yyyy-MM-dd"), escapeSql(passWord));
-                Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.PRO_K_ACC);
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();

@@ -173,7 +173,7 @@ namespace AccountManager
                 " VALUES " +
                 " ('" + escapeSqlValue(Utils.BaseSingleton<Config>.Instance.configData.companyCD) + "','" + escapeSqlValue(Utils.BaseSingleton<Config>.Instance.configData.userID) + "', NOW(), " +
                 "'" + escapeSqlValue(ip) + "','" + escapeSqlValue(arr[0]) + "','" + escapeSqlValue(arr[1]) + "'); ";
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(strsql, Net_DB.MANAGER);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(strsql, Net_DB.Net_DB_Manager);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace AccountManager
             string strsql = string.Format(@"
             DELETE FROM C133_convert_status WHERE COMPANY_CD = '{0}';
             INSERT INTO `am_manager`.`C133_convert_status` (`COMPANY_CD`, `CONVERT_FINISH`) VALUES ('{0}', '0');", Utils.BaseSingleton<Config>.Instance.configData.companyCD);
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(strsql, Net_DB.MANAGER);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(strsql, Net_DB.Net_DB_Manager);
 
             createNewDatabase();
             transferBasicData();
@@ -313,7 +313,7 @@ namespace AccountManager
             // Reached only if no earlier step threw. Any exception goes to the catch in
             // btStart_Click and skips this update.
             strsql = string.Format(@"UPDATE `am_manager`.`C133_convert_status` SET `CONVERT_FINISH`='1' WHERE  `COMPANY_CD` = '{0}';", Utils.BaseSingleton<Config>.Instance.configData.companyCD);
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(strsql, Net_DB.MANAGER);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(strsql, Net_DB.Net_DB_Manager);
 
             BeginInvoke(new Action(() => btnCancel.Text = LanguageManager.Instance.getLanguage("btn_Finish")));
             BeginInvoke(new Action(() => btnStart.Visible = false));
@@ -336,7 +336,7 @@ namespace AccountManager
 
             if (resultCreateDatabase)
             {
-                // From here on, Net_DB.DEFAULT calls go to the database with the "C133_" prefix.
+                // From here on, Net_DB.Net_DB_Company calls go to the database with the "C133_" prefix.
                 // The setting stays in force for the following steps until something sets it
                 // again.
                 Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = "C133_";
@@ -344,7 +344,7 @@ namespace AccountManager
                 // The creation scripts run in RUN_INDEX order because later scripts can depend on
                 // objects made by earlier ones. Soft-deleted rows are skipped.
                 string strSql = "SELECT * FROM db_create_info_133 WHERE (ISDEL is null or ISDEL <> '1') ORDER BY RUN_INDEX";
-                var dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.MANAGER);
+                var dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Manager);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     // One step per script plus one for the closing cleanup, so the bar reaches
@@ -353,17 +353,17 @@ namespace AccountManager
                     foreach (DataRow dr in dt.Rows)
                     {
                         p_CONTENT = dr["CONTENT"].ToString();
-                        Utils.BaseSingleton<Net_Procedur>.Instance.execute(p_CONTENT, Net_DB.DEFAULT);
+                        Utils.BaseSingleton<Net_Procedur>.Instance.execute(p_CONTENT, Net_DB.Net_DB_Company);
                         progressBarPerform(progressBarControl);
                     }
 
                     // Both forms are dropped because the name may exist as either a view or a
                     // table after the scripts run.
                     string strSql2 = "DROP VIEW IF EXISTS `inventory_inout_vw`; DROP TABLE IF EXISTS `inventory_inout_vw`;";
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql2, Net_DB.DEFAULT);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql2, Net_DB.Net_DB_Company);
 
                     string strSql3 = string.Format(@"call buildDatabaseC133Exception('{0}')", Utils.BaseSingleton<Config>.Instance.configData.companyCD);
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql3, Net_DB.MANAGER);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql3, Net_DB.Net_DB_Manager);
                     progressBarPerform(progressBarControl);
                 }
 
@@ -395,13 +395,13 @@ namespace AccountManager
             progressBarInit(progressBarControl, queryList.Count);
             foreach (string query in queryList)
             {
-                Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.DEFAULT);
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                 progressBarPerform(progressBarControl);
             }
 
 
             string query_buildBasicItemsC133_D_MENU = string.Format(@"call buildBasicItemsC133_D_MENU('{0}');", Utils.BaseSingleton<Config>.Instance.configData.companyCD);
-            Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(query_buildBasicItemsC133_D_MENU, Net_DB.MANAGER);
+            Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(query_buildBasicItemsC133_D_MENU, Net_DB.Net_DB_Manager);
 
             BeginInvoke(new Action(() =>
             {
@@ -432,27 +432,27 @@ namespace AccountManager
 
             // insert acclist
             string strExQuery = string.Format(@"call buildBasicAccountCodeC133('{0}');", Utils.BaseSingleton<Config>.Instance.configData.companyCD);
-            Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strExQuery, Net_DB.MANAGER);
+            Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strExQuery, Net_DB.Net_DB_Manager);
 
 
             //get change information
             string strSql = @"SELECT c.ACC_CD_OLD, c.ACC_CD_NEW, c.CHANGE_TYPE FROM acc_C133_change c WHERE (c.ISDEL is null or c.ISDEL <> '1'); ";
-            decision48AccExceptTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.MANAGER);
+            decision48AccExceptTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Manager);
 
             // An empty prefix reads the old database's account list; "C133_" reads the new one.
             // Both calls use the same filter, and the prefix is left at "C133_" for the later
             // steps.
             Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = string.Empty;
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.DP0036_AMController_GetAcclistInfo,
-              Net_DB.DEFAULT, "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + Utils.BaseSingleton<GlobalData>.Instance.data.decision + "'");
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info,
+              Net_DB.Net_DB_Company, "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + Utils.BaseSingleton<GlobalData>.Instance.data.decision + "'");
             if (ds != null && ds.Tables.Count > 0)
             {
                 decisionAccTable = ds.Tables[0];
             }
 
             Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = "C133_";
-            ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.DP0036_AMController_GetAcclistInfo,
-              Net_DB.DEFAULT, "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + Utils.BaseSingleton<GlobalData>.Instance.data.decision + "'");
+            ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info,
+              Net_DB.Net_DB_Company, "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + Utils.BaseSingleton<GlobalData>.Instance.data.decision + "'");
             if (ds != null && ds.Tables.Count > 0)
             {
                 accCD48NewTable = ds.Tables[0];
@@ -558,8 +558,8 @@ namespace AccountManager
             //add id48 not exist in 133
             foreach (AccountCode_Info info in addAccountCD48List)
             {
-                string strSqlExe = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.DP0037_AMController_ManageAcclistInfo,
-                    Net_DB.DEFAULT, "1",
+                string strSqlExe = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetAcclist_Info,
+                    Net_DB.Net_DB_Company, "1",
                       Utils.BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),
                       info.AccountCD, string.Empty, info.IsAbleInput, StringEx.ToInt32(info.IsAbleType), info.IsUserAdd, info.Decision,
                     info.AccTitleNM_KOR, info.AccTitleNM_ENG, info.AccTitleNM_VIET, info.AccTitleNM_JAPAN, info.AccTitleNM_CHINA, string.Empty);
@@ -585,7 +585,7 @@ namespace AccountManager
             // example, a five-character code gets LEVEL 3.
             strSqlDecision48Added.Append(@"UPDATE acclist_info SET LEVEL = length(ACC_CD) - 2 WHERE DECISION = 48 and ISUSERADD = 1;");
 
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSqlDecision48Added.ToString(), Net_DB.DEFAULT);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSqlDecision48Added.ToString(), Net_DB.Net_DB_Company);
 
             // END: import decision 48 to DB
             BeginInvoke(new Action(() =>
@@ -640,7 +640,7 @@ namespace AccountManager
                         Utils.BaseSingleton<Config>.Instance.configData.companyCD, strFinalMonth);
                 // The copy runs on its own, before the re-coding batch is built. The later queries
                 // against closingmonth_detail read the copied rows in the new database.
-                Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSqlCopyClosingFromC133, Net_DB.DEFAULT);
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSqlCopyClosingFromC133, Net_DB.Net_DB_Company);
 
                 // Change account value belong to new account if account money in 2 accounts
                 StringBuilder sb = new StringBuilder();
@@ -681,7 +681,7 @@ namespace AccountManager
                         string strSqlGetAccBalance = @"SELECT close_ymd, sum(debit) as debit, sum(credit) as credit, sum(debit_usd) as debit_usd, sum(credit_usd) as credit_usd 
                                         FROM closingmonth_detail WHERE acc_cd in " + strAccToUpdateClosingValue + " GROUP BY close_ymd";
 
-                        DataTable accountDetailInfoTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSqlGetAccBalance, Net_DB.DEFAULT);
+                        DataTable accountDetailInfoTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSqlGetAccBalance, Net_DB.Net_DB_Company);
                         if (accountDetailInfoTable != null && accountDetailInfoTable.Rows.Count > 0)
                         {
                             foreach (DataRow item2 in accountDetailInfoTable.Rows)
@@ -690,7 +690,7 @@ namespace AccountManager
                                 // group. That row is rewritten to hold the summed values under the
                                 // new code.
                                 DataTable checkAccClosingMonthData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(
-                                    string.Format("SELECT ACC_CD FROM closingmonth_detail WHERE CLOSE_YMD = '{0}'", item2["CLOSE_YMD"].ToString()), Net_DB.DEFAULT);
+                                    string.Format("SELECT ACC_CD FROM closingmonth_detail WHERE CLOSE_YMD = '{0}'", item2["CLOSE_YMD"].ToString()), Net_DB.Net_DB_Company);
                                 if (checkAccClosingMonthData != null && checkAccClosingMonthData.Rows.Count > 0)
                                 {
                                     foreach (DataRow item3 in checkAccClosingMonthData.Rows)
@@ -747,7 +747,7 @@ namespace AccountManager
                 // All the closing SQL goes out as one execute call, so the bar jumps from 0 to
                 // 100% in a single step.
                 progressBarInit(progressBarControl, 1);
-                Utils.BaseSingleton<Net_Procedur>.Instance.execute(sb.ToString(), Net_DB.DEFAULT);
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(sb.ToString(), Net_DB.Net_DB_Company);
                 progressBarPerform(progressBarControl);
             }
 
@@ -796,7 +796,7 @@ namespace AccountManager
                 progressBarInit(progressBarControl, queryList.Count);
                 foreach (string query in queryList)
                 {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.DEFAULT);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                     progressBarPerform(progressBarControl);
                 }
             }
@@ -841,7 +841,7 @@ namespace AccountManager
                 progressBarInit(progressBarControl, queryList.Count);
                 foreach (string query in queryList)
                 {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.DEFAULT);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                     progressBarPerform(progressBarControl);
                 }
             }
@@ -864,7 +864,7 @@ namespace AccountManager
             List<string> amCDList = new List<string>();
 
             string strGetCurrentAccMapping = @"SELECT AM_CD, ACC_CD_FROM, ACC_CD_TO FROM account_mapping WHERE (ISDEL is null OR ISDEL <> '1')";
-            DataTable curAccMapping = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strGetCurrentAccMapping, Net_DB.DEFAULT);
+            DataTable curAccMapping = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strGetCurrentAccMapping, Net_DB.Net_DB_Company);
             if (curAccMapping != null && curAccMapping.Rows.Count > 0)
             {
                 foreach (DataRow row in curAccMapping.Rows)
@@ -958,15 +958,15 @@ namespace AccountManager
         {
             try
             {
-                string strSqlExe = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.DP0037_AMController_ManageAcclistInfo,
-                  Net_DB.DEFAULT, "1",
+                string strSqlExe = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetAcclist_Info,
+                  Net_DB.Net_DB_Company, "1",
                     Utils.BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),
                     info.AccountCD, string.Empty, info.IsAbleInput, StringEx.ToInt32(info.IsAbleType), info.IsUserAdd, info.Decision,
                   info.AccTitleNM_KOR, info.AccTitleNM_ENG, info.AccTitleNM_VIET, info.AccTitleNM_JAPAN, info.AccTitleNM_CHINA, string.Empty);
 
                 if (string.Empty != strSqlExe)
                 {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSqlExe, Net_DB.DEFAULT);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSqlExe, Net_DB.Net_DB_Company);
                 }
 
                 return true;
@@ -1001,19 +1001,19 @@ namespace AccountManager
 
             //get change information
             string strSql = @"SELECT c.ACC_CD_OLD, c.ACC_CD_NEW, c.CHANGE_TYPE FROM acc_C133_change c WHERE (c.ISDEL is null or c.ISDEL <> '1'); ";
-            decision48AccExceptTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.MANAGER);
+            decision48AccExceptTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Manager);
 
             Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = string.Empty;
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.DP0036_AMController_GetAcclistInfo,
-              Net_DB.DEFAULT, "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + Utils.BaseSingleton<GlobalData>.Instance.data.decision + "'");
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info,
+              Net_DB.Net_DB_Company, "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + Utils.BaseSingleton<GlobalData>.Instance.data.decision + "'");
             if (ds != null && ds.Tables.Count > 0)
             {
                 decision48AccTable = ds.Tables[0];
             }
 
             Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = "C133_";
-            ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.DP0036_AMController_GetAcclistInfo,
-              Net_DB.DEFAULT, "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + Utils.BaseSingleton<GlobalData>.Instance.data.decision + "'");
+            ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info,
+              Net_DB.Net_DB_Company, "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + Utils.BaseSingleton<GlobalData>.Instance.data.decision + "'");
             if (ds != null && ds.Tables.Count > 0)
             {
                 accCD48NewTable = ds.Tables[0];
@@ -1099,8 +1099,8 @@ namespace AccountManager
             //add id48 not exist in 133
             foreach (AccountCode_Info info in addAccountCD48List)
             {
-                string strSqlExe = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.DP0037_AMController_ManageAcclistInfo,
-                    Net_DB.DEFAULT, "1",
+                string strSqlExe = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetAcclist_Info,
+                    Net_DB.Net_DB_Company, "1",
                       Utils.BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),
                       info.AccountCD, string.Empty, info.IsAbleInput, StringEx.ToInt32(info.IsAbleType), info.IsUserAdd, info.Decision,
                     info.AccTitleNM_KOR, info.AccTitleNM_ENG, info.AccTitleNM_VIET, info.AccTitleNM_JAPAN, info.AccTitleNM_CHINA, string.Empty);
@@ -1137,11 +1137,11 @@ namespace AccountManager
             BeginInvoke(new Action(() => ProcessFinished = false));
             BeginInvoke(new Action(() => btnCancel.Enabled = false));
 
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.DP0004_AMController_SYS_WRITEUXLOG, Net_DB.DEFAULT,
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company,
                 "START: Synchronize data from Decision 48 at " + DateTime.Now.ToString(), StringEx.ToInt32(Common.VarUSERSN));
 
             string strSql = @"SELECT AM_CD, ACC_CD_FROM, ACC_CD_TO FROM account_mapping WHERE (ISDEL is null OR ISDEL <> '1')";
-            DataTable mappingAccInfo = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.DEFAULT);
+            DataTable mappingAccInfo = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
             // Only when the new database holds no active mapping rows is the mapping SQL built
             // here. The string that comes back is not executed.
             if (mappingAccInfo != null && mappingAccInfo.Rows.Count == 0)
@@ -1157,7 +1157,7 @@ namespace AccountManager
 
             convertFinalYearBalance(mappingAccArr);
 
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.DP0004_AMController_SYS_WRITEUXLOG, Net_DB.DEFAULT,
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company,
               "END: Synchronize data from Decision 48 at " + DateTime.Now.ToString(), StringEx.ToInt32(Common.VarUSERSN));
 
             BeginInvoke(new Action(() => btnCancel.Text = LanguageManager.Instance.getLanguage("btn_Finish")));
@@ -1216,7 +1216,7 @@ namespace AccountManager
                 progressBarInit(progressBarControl, queryList.Count);
                 foreach (string query in queryList)
                 {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.DEFAULT);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                     progressBarPerform(progressBarControl);
                 }
             }

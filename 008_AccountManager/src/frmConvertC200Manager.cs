@@ -5,8 +5,6 @@ using System.Data;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using AM_GlobalData;
-using AM_GlobalData.Module;
 using AM_Net_Manager;
 using DevExpress.Data;
 using DevExpress.Skins;
@@ -180,7 +178,7 @@ namespace AccountManager
             DELETE FROM c200_convert_status WHERE COMPANY_CD = '{0}';
             INSERT INTO `am_manager`.`c200_convert_status` (`COMPANY_CD`, `CONVERT_FINISH`) VALUES ('{0}', '0');",
             sqlText(Config.Instance.configData.companyCD));
-            Net_Procedur.Instance.execute(query, Net_DB.admin);
+            Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Manager);
 
             // The steps depend on their order. Account codes and the mapping table have to exist
             // before balances, vouchers and fixed assets are rewritten with the mapping.
@@ -194,7 +192,7 @@ namespace AccountManager
             convertFixedAssets(arrMappingAcc);
 
             query = string.Format(@"UPDATE `am_manager`.`c200_convert_status` SET `CONVERT_FINISH`='1' WHERE  `COMPANY_CD` = '{0}';", sqlText(Config.Instance.configData.companyCD));
-            Net_Procedur.Instance.execute(query, Net_DB.admin);
+            Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Manager);
 
             this.BeginInvoke(new Action(() => btnCancel.Text = LanguageManager.Instance.getLanguage("btn_Finish", true)));
             this.BeginInvoke(new Action(() => btnStart.Visible = false));
@@ -212,13 +210,13 @@ namespace AccountManager
 
             if (bExcuteQuery)
             {
-                // From this point on, calls made through Net_DB.db use the "c200_" database
+                // From this point on, calls made through Net_DB.Net_DB_Company use the "c200_" database
                 // prefix, so the table scripts below create the new schema.
                 Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = "c200_";
                 
                 string content = string.Empty;
                 string query = "SELECT * FROM db_create_info WHERE (ISDEL is null or ISDEL <> '1') ORDER BY RUN_INDEX";
-                DataTable dataTable = Net_Procedur.Instance.executeTable(query, Net_DB.admin);
+                DataTable dataTable = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Manager);
                 //Excute query to create tables and update sequence
                 if (dataTable != null && dataTable.Rows.Count > 0)
                 {
@@ -229,17 +227,17 @@ namespace AccountManager
                     {
                         //Create tables
                         content = row["CONTENT"].ToString();
-                        Net_Procedur.Instance.execute(content, Net_DB.db);
+                        Net_Procedur.Instance.execute(content, Net_DB.Net_DB_Company);
                         progressBarPerform(progressBarControl);
                     }
 
                     //Drop view DataBase 2005 use EXCEPTION on DataBase 2015
                     string sqlDropView = "DROP VIEW IF EXISTS `inventory_inout_vw`; DROP TABLE IF EXISTS `inventory_inout_vw`;";
-                    Net_Procedur.Instance.execute(sqlDropView, Net_DB.db);
+                    Net_Procedur.Instance.execute(sqlDropView, Net_DB.Net_DB_Company);
 
                     //Call BuilDataBaseException
                     string sqlIns = string.Format("call buildDatabaseC200Exception('{0}')", sqlText(Config.Instance.configData.companyCD));
-                    Net_Procedur.Instance.execute(sqlIns, Net_DB.admin);
+                    Net_Procedur.Instance.execute(sqlIns, Net_DB.Net_DB_Manager);
 
                     //ProgressBar
                     progressBarPerform(progressBarControl);
@@ -264,13 +262,13 @@ namespace AccountManager
 
             foreach (string q in arrQuery)
             {
-                Net_Procedur.Instance.execute(q, Net_DB.db);
+                Net_Procedur.Instance.execute(q, Net_DB.Net_DB_Company);
                 progressBarPerform(progressBarControl);
             }
 
             //copy d_menu of datatbase decision to database c200
             string querybuildBasicItemsC200 = string.Format("call buildBasicItemsC200_D_MENU('{0}');", sqlText(Config.Instance.configData.companyCD));
-            Net_Procedur.Instance.executeTable(querybuildBasicItemsC200, Net_DB.admin);
+            Net_Procedur.Instance.executeTable(querybuildBasicItemsC200, Net_DB.Net_DB_Manager);
             this.BeginInvoke(new Action(() => memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("msgMoveBasicDataFinish", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"));
         }
 
@@ -288,25 +286,25 @@ namespace AccountManager
 
             //Call buildBasicAccountCodeC200() procedure to copy basic account
             string query = string.Format("call buildBasicAccountCodeC200('{0}');", sqlText(Config.Instance.configData.companyCD));
-            Net_Procedur.Instance.executeTable(query, Net_DB.admin);
+            Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Manager);
 
             //Getting Change Account from Excel
             query = @"SELECT c.ACC_CD_OLD, c.ACC_CD_NEW, c.CHANGE_TYPE FROM acc_c200_change c WHERE (c.ISDEL is null or c.ISDEL <> '1'); ";
-            accC200DataTable = Net_Procedur.Instance.executeTable(query, Net_DB.admin);
+            accC200DataTable = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Manager);
 
             //Getting List Account in working Language 
             Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = string.Empty;
             // type_DB selects which database the call goes to. It is cleared here to read the old
             // chart and set back to "c200_" below to read the new one, so the order of these two
             // calls matters.
-            DataSet dataSet = Net_Procedur.Instance.execute(AM_Net_Manager.Net_Define.ACCLIST_SP_GetAccListDecision, Net_DB.db, "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'");
+            DataSet dataSet = Net_Procedur.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'");
             if (dataSet != null && dataSet.Tables.Count > 0)
             {
                 accDecisionDataTable = dataSet.Tables[0];
             }
 
             Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = "c200_";
-            dataSet = Net_Procedur.Instance.execute(AM_Net_Manager.Net_Define.ACCLIST_SP_GetAccListDecision, Net_DB.db, "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'");
+            dataSet = Net_Procedur.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'");
             if (dataSet != null && dataSet.Tables.Count > 0)
             {
                 accC200Decision = dataSet.Tables[0];
@@ -395,7 +393,7 @@ namespace AccountManager
             StringBuilder result = new StringBuilder();
             foreach (AccountCode_Info infor in arrNewAcc)
             {
-                string sqlResult = Net_Procedur.Instance.executeProcess(Net_Define.ACCLIST_SP_SetAcc, Net_DB.db, "1", Config.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), infor.AccountCD, string.Empty, infor.IsAbleInput, StringEx.ToInt32(infor.IsAbleType), infor.IsUserAdd, infor.Decision, infor.AccTitleNM_KOR, infor.AccTitleNM_ENG, infor.AccTitleNM_VIET, infor.AccTitleNM_JAPAN, infor.AccTitleNM_CHINA, string.Empty);
+                string sqlResult = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetAcclist_Info, Net_DB.Net_DB_Company, "1", Config.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), infor.AccountCD, string.Empty, infor.IsAbleInput, StringEx.ToInt32(infor.IsAbleType), infor.IsUserAdd, infor.Decision, infor.AccTitleNM_KOR, infor.AccTitleNM_ENG, infor.AccTitleNM_VIET, infor.AccTitleNM_JAPAN, infor.AccTitleNM_CHINA, string.Empty);
                 if (string.Empty != sqlResult)
                 {
                     result.Append(string.Format("{0}\n", sqlResult));
@@ -416,7 +414,7 @@ namespace AccountManager
             // Sets LEVEL from the code length for user-added accounts in decision 15. A five-digit
             // code gets level 3.
             result.Append("UPDATE acclist_info SET LEVEL = length(ACC_CD) - 2 WHERE DECISION = 15 and ISUSERADD = 1;");
-            Net_Procedur.Instance.execute(result.ToString(), Net_DB.db);
+            Net_Procedur.Instance.execute(result.ToString(), Net_DB.Net_DB_Company);
             this.BeginInvoke(new Action(() => memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("msgMoveAccFinish", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"));
         }
 
@@ -451,10 +449,10 @@ namespace AccountManager
                 //Copy closingmonth_detail from DECISION
                 var finalYearMonth = DatabaseC200Query.getFinalYearMonth(Config.Instance.configData.companyCD);
                 // Closing details are copied first so that the UPDATE and DELETE statements below,
-                // run against Net_DB.db, work on the copied rows. Only closings up to the final
+                // run against Net_DB.Net_DB_Company, work on the copied rows. Only closings up to the final
                 // year month are copied.
                 var strSql = string.Format("INSERT INTO `am_c200_{0}`.`closingmonth_detail` SELECT * FROM `am_{0}`.`closingmonth_detail` WHERE CLOSE_YMD <= '{1}';", sqlName(Config.Instance.configData.companyCD), sqlText(Convert.ToString(finalYearMonth)));
-                Net_Procedur.Instance.execute(strSql, Net_DB.db);
+                Net_Procedur.Instance.execute(strSql, Net_DB.Net_DB_Company);
 
                 StringBuilder result = new StringBuilder();
                 foreach (DictionaryEntry b in mappingCountList)
@@ -482,7 +480,7 @@ namespace AccountManager
                         string queryGetCloseMonthDetail = @"SELECT close_ymd, sum(debit) as debit, sum(credit) as credit, sum(debit_usd) as debit_usd, sum(credit_usd) as credit_usd 
                                         FROM closingmonth_detail WHERE acc_cd in " + arrAccFrom + " GROUP BY close_ymd";
 
-                        DataTable closeMonthDetailDataTable = Net_Procedur.Instance.executeTable(queryGetCloseMonthDetail, Net_DB.db);
+                        DataTable closeMonthDetailDataTable = Net_Procedur.Instance.executeTable(queryGetCloseMonthDetail, Net_DB.Net_DB_Company);
                         if (closeMonthDetailDataTable != null && closeMonthDetailDataTable.Rows.Count > 0)
                         {
                             foreach (DataRow row in closeMonthDetailDataTable.Rows)
@@ -492,7 +490,7 @@ namespace AccountManager
                                 // summed amounts. This choice replaces the longest-code pick made
                                 // above, so the row kept can change from one closing date to the
                                 // next.
-                                DataTable closeMonthDetailOfRow = Net_Procedur.Instance.executeTable(string.Format("SELECT ACC_CD FROM closingmonth_detail WHERE CLOSE_YMD = '{0}'", sqlText(row["CLOSE_YMD"].ToString())), Net_DB.db);
+                                DataTable closeMonthDetailOfRow = Net_Procedur.Instance.executeTable(string.Format("SELECT ACC_CD FROM closingmonth_detail WHERE CLOSE_YMD = '{0}'", sqlText(row["CLOSE_YMD"].ToString())), Net_DB.Net_DB_Company);
                                 if (closeMonthDetailOfRow != null && closeMonthDetailOfRow.Rows.Count > 0)
                                 {
                                     foreach (DataRow row2 in closeMonthDetailOfRow.Rows)
@@ -539,7 +537,7 @@ namespace AccountManager
                 progressBarInit(progressBarControl, 1);
                 // All renames, merges and the closingmonth_info copy are sent as one batch, so the
                 // progress bar counts a single step.
-                Net_Procedur.Instance.execute(result.ToString(), Net_DB.db);
+                Net_Procedur.Instance.execute(result.ToString(), Net_DB.Net_DB_Company);
                 progressBarPerform(progressBarControl);
             }
             this.BeginInvoke(new Action(() => memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("msgMoveCloseBalanceFinish", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"));
@@ -572,7 +570,7 @@ namespace AccountManager
                 progressBarInit(progressBarControl, arrQuery.Count);
                 foreach (string query in arrQuery)
                 {
-                    Net_Procedur.Instance.execute(query, Net_DB.db);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     progressBarPerform(progressBarControl);
                 }
             }
@@ -606,7 +604,7 @@ namespace AccountManager
 
                 foreach (string q in arrQuery)
                 {
-                    Net_Procedur.Instance.execute(q, Net_DB.db);
+                    Net_Procedur.Instance.execute(q, Net_DB.Net_DB_Company);
                     progressBarPerform(progressBarControl);
                 }
             }
@@ -627,7 +625,7 @@ namespace AccountManager
 
             //Query to mapping account from excel
             string sql = "SELECT AM_CD, ACC_CD_FROM, ACC_CD_TO FROM account_mapping WHERE (ISDEL is null OR ISDEL <> '1')";
-            DataTable dataTable = Net_Procedur.Instance.executeTable(sql, Net_DB.db);
+            DataTable dataTable = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Company);
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
                 //Get original Account
@@ -734,10 +732,10 @@ namespace AccountManager
         {
             try
             {
-                string result = Net_Procedur.Instance.executeProcess(Net_Define.ACCLIST_SP_SetAcc, Net_DB.db, "1", Config.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.AccountCD, string.Empty, info.IsAbleInput, StringEx.ToInt32(info.IsAbleType), info.IsUserAdd, info.Decision, info.AccTitleNM_KOR, info.AccTitleNM_ENG, info.AccTitleNM_VIET, info.AccTitleNM_JAPAN, info.AccTitleNM_CHINA, string.Empty);
+                string result = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetAcclist_Info, Net_DB.Net_DB_Company, "1", Config.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.AccountCD, string.Empty, info.IsAbleInput, StringEx.ToInt32(info.IsAbleType), info.IsUserAdd, info.Decision, info.AccTitleNM_KOR, info.AccTitleNM_ENG, info.AccTitleNM_VIET, info.AccTitleNM_JAPAN, info.AccTitleNM_CHINA, string.Empty);
                 if (string.Empty != result)
                 {
-                    Net_Procedur.Instance.execute(result, Net_DB.db);
+                    Net_Procedur.Instance.execute(result, Net_DB.Net_DB_Company);
                 }
                 return true;
             }
@@ -766,18 +764,18 @@ namespace AccountManager
 
             //Getting Change Account from Excel
             string query = @"SELECT c.ACC_CD_OLD, c.ACC_CD_NEW, c.CHANGE_TYPE FROM acc_c200_change c WHERE (c.ISDEL is null or c.ISDEL <> '1'); ";
-            accC200DataTable = Net_Procedur.Instance.executeTable(query, Net_DB.admin);
+            accC200DataTable = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Manager);
 
             //Getting List Account in working Language 
             Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = string.Empty;
-            DataSet dataSet = Net_Procedur.Instance.execute(AM_Net_Manager.Net_Define.ACCLIST_SP_GetAccListDecision, Net_DB.db, "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'");
+            DataSet dataSet = Net_Procedur.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'");
             if (dataSet != null && dataSet.Tables.Count > 0)
             {
                 accDecisionDataTable = dataSet.Tables[0];
             }
 
             Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = "c200_";
-            dataSet = Net_Procedur.Instance.execute(AM_Net_Manager.Net_Define.ACCLIST_SP_GetAccListDecision, Net_DB.db, "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'");
+            dataSet = Net_Procedur.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'");
             if (dataSet != null && dataSet.Tables.Count > 0)
             {
                 accC200Decision = dataSet.Tables[0];
@@ -857,7 +855,7 @@ namespace AccountManager
             StringBuilder result = new StringBuilder();
             foreach (AccountCode_Info infor in arrNewAcc)
             {
-                string sqlResult = Net_Procedur.Instance.executeProcess(Net_Define.ACCLIST_SP_SetAcc, Net_DB.db, "1", Config.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), infor.AccountCD, string.Empty, infor.IsAbleInput, StringEx.ToInt32(infor.IsAbleType), infor.IsUserAdd, infor.Decision, infor.AccTitleNM_KOR, infor.AccTitleNM_ENG, infor.AccTitleNM_VIET, infor.AccTitleNM_JAPAN, infor.AccTitleNM_CHINA, string.Empty);
+                string sqlResult = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetAcclist_Info, Net_DB.Net_DB_Company, "1", Config.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), infor.AccountCD, string.Empty, infor.IsAbleInput, StringEx.ToInt32(infor.IsAbleType), infor.IsUserAdd, infor.Decision, infor.AccTitleNM_KOR, infor.AccTitleNM_ENG, infor.AccTitleNM_VIET, infor.AccTitleNM_JAPAN, infor.AccTitleNM_CHINA, string.Empty);
                 if (string.Empty != sqlResult)
                 {
                     result.Append(string.Format("{0}\n", sqlResult));
@@ -887,11 +885,11 @@ namespace AccountManager
             this.BeginInvoke(new Action(() => btnCancel.Enabled = false));
 
             //Lưu lịch sử convert
-            Net_Procedur.Instance.execute(Net_Define.SYNC_SVR_SP_Set_SyncLog, Net_DB.db,
+            Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company,
                 "START: Synchronize data from Decision 15 at " + DateTime.Now.ToString(), StringEx.ToInt32(Common.VarUSERSN));
 
             string sql = @"SELECT AM_CD, ACC_CD_FROM, ACC_CD_TO FROM account_mapping WHERE (ISDEL is null OR ISDEL <> '1')";
-            DataTable accMapping = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.db);
+            DataTable accMapping = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
             // The mapping is rebuilt only when the table exists and holds no active rows. A null
             // result skips the rebuild.
             if (accMapping != null && accMapping.Rows.Count == 0)
@@ -910,7 +908,7 @@ namespace AccountManager
             convertFinalYearBalance(arrMappingAcc);
 
             //Lưu lịch sử convert
-            Net_Procedur.Instance.execute(Net_Define.SYNC_SVR_SP_Set_SyncLog, Net_DB.db,
+            Net_Procedur.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company,
                 "END: Synchronize data from Decision 15 at " + System.DateTime.Now.ToString(), StringEx.ToInt32(Common.VarUSERSN));
 
             this.BeginInvoke(new Action(() => btnCancel.Text = LanguageManager.Instance.getLanguage("btn_Finish", true)));
@@ -957,7 +955,7 @@ namespace AccountManager
                 progressBarInit(progressBarControl, arrQuery.Count);
                 foreach (string query in arrQuery)
                 {
-                    Net_Procedur.Instance.execute(query, Net_DB.db);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     progressBarPerform(progressBarControl);
                 }
             }

@@ -9,11 +9,8 @@ using DevExpress.XtraEditors;
 using System.Data;
 using DevExpress.XtraEditors.Repository;
 using System.Data.Sql;
-using mySolution;
 using Utils;
 
-using imports = NETMaker.Net_Maker_Common;
-using AccountManager.AccountManager;
 using Microsoft.VisualBasic;
 
 namespace AccountManager
@@ -293,7 +290,7 @@ namespace AccountManager
 				String companyCD = txtSender.Text.Trim();
 				String sIsVietCountry = "SELECT COMPANY_TYPE FROM company_info WHERE COMPANY_CD = '{0}'";
 				sIsVietCountry = string.Format(sIsVietCountry, EscapeSql(companyCD));
-				DataTable dtVietInfo = Net_Procedur.Instance.executeTable(sIsVietCountry, Net_DB.Web);
+				DataTable dtVietInfo = Net_Procedur.Instance.executeTable(sIsVietCountry, Net_DB.Net_DB_Manager);
 
 				if (null != dtVietInfo && dtVietInfo.Rows.Count > 0)
 				{
@@ -378,7 +375,7 @@ namespace AccountManager
 					return false;
 				}
 
-				DataSet ds = Net_Procedur.Instance.execute(Net_Define.NET_FC_INQUERY_LOGIN, Net_DB.Web, new object[] { companyCD, pwUser });
+				DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Login, Net_DB.Net_DB_Manager, new object[] { companyCD, pwUser });
 				if (ds == null || ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0)
 				{
 					//사용자가 존재하지만 시스템은 존재하지 않습니다. 
@@ -447,10 +444,10 @@ namespace AccountManager
 					return false;
 				}
 
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.INFO, "CompanyCD =" + companyCD);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.INFO, "User Name =" + GlobalData.Instance.data.userName);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.INFO, "User SN =" + Common.VarUSERSN);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.INFO, "User ID=" + pwUser);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, "CompanyCD =" + companyCD);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, "User Name =" + GlobalData.Instance.data.userName);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, "User SN =" + Common.VarUSERSN);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, "User ID=" + pwUser);
                 //현재 작업중인 회사코드와 User ID를 로그파일 별로 저장한다.
                 Ne_TraceOutput.Instance.changeLogFileName(companyCD + "_" + pwUser + ".txt");
 
@@ -459,7 +456,7 @@ namespace AccountManager
 			catch (Exception ex)
 			{
 				Ne_MessageBox.Instance.show(ex.Message, MessageBoxExButton.OK);
-				Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERR, ex.Message);
+				Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
 				return false;
 			}
 			finally
@@ -545,7 +542,7 @@ namespace AccountManager
 			
 			//프로그램 언어에 맞춰 파라미터를 유니코드로 표현한다.            
 			String qUni = "select Unicode_Cop,Unicode_Stand,id from unicode_char";
-			GlobalData.Instance.data.Unicode = Net_Procedur.Instance.execute(qUni, Net_DB.Web).Tables[0];
+			GlobalData.Instance.data.Unicode = Net_Procedur.Instance.execute(qUni, Net_DB.Net_DB_Manager).Tables[0];
 
 			if (dr["ACCOUNT_CNT"] != null && !StringUtil.IsNullOrWhiteSpace(dr["ACCOUNT_CNT"].ToString()))
 			{
@@ -558,7 +555,7 @@ namespace AccountManager
 			String qUserinfo = String.Format(
 					@"SELECT * FROM user_info WHERE COMPANY_CD='{0}' AND USERID='{1}'",
 					companyCD, Config.Instance.configData.userID);
-			DataTable dtUserinfo = Net_Procedur.Instance.executeTable(qUserinfo, Net_DB.Web);
+			DataTable dtUserinfo = Net_Procedur.Instance.executeTable(qUserinfo, Net_DB.Net_DB_Manager);
 			if (dtUserinfo != null && dtUserinfo.Rows.Count > 0)
 			{
                 GlobalData.Instance.data.isSixMonth = dtUserinfo.Rows[0]["IS_NEXT_6MONTH"] + "";
@@ -616,13 +613,13 @@ namespace AccountManager
 			String sCompanyFirmCode = "SELECT c.CODE_FIRM_BANKING, c.IS_CHILD_ACCOUNT, k.SEND_PP, k.RECEIVE_PP FROM company_info c " +
 			"	LEFT JOIN company_fb_key k on c.CODE_FIRM_BANKING = k.CODE_FIRM_BANKING WHERE COMPANY_CD = '{0}'";
 			sCompanyFirmCode = string.Format(sCompanyFirmCode, Config.Instance.configData.companyCD);
-			DataTable dt = Net_Procedur.Instance.executeTable(sCompanyFirmCode, Net_DB.Web);
+			DataTable dt = Net_Procedur.Instance.executeTable(sCompanyFirmCode, Net_DB.Net_DB_Manager);
 			Common.FIRM_BANKING_CODE1 = dt.Rows[0]["CODE_FIRM_BANKING"].ToString();
 
 			if (dt.Rows[0]["CODE_FIRM_BANKING"].ToString() != "")
 			{
 				sCompanyFirmCode = string.Format("CALL company_bankaccount_child_select('{0}')", Config.Instance.configData.companyCD);
-				Common.dtcompany_bankaccount_child_info = Net_Procedur.Instance.executeTable(sCompanyFirmCode, Net_DB.Web);
+				Common.dtcompany_bankaccount_child_info = Net_Procedur.Instance.executeTable(sCompanyFirmCode, Net_DB.Net_DB_Manager);
 
 				DataRow _dr = Common.dtcompany_bankaccount_child_info.NewRow();
 				_dr["ACCOUNT_NUM"] = "";
@@ -637,7 +634,7 @@ namespace AccountManager
 			AriaSecurity.AriaProvider aes = new AriaSecurity.AriaProvider();
 			Common.Email_Supplier = "-1";
 			sCompanyFirmCode = string.Format(@"SELECT Email_Supplier, Email_Server, Email_Port, Email_SendName, Email_MailFrom, Email_User, Email_Pass, Email_SecurityType, SMS_ID, SMS_PASS, SMS_BRAND_NM, SMS_SHAREKEY, Website_User, Website_Pass, WebRequest_Authorization_PW FROM einvoice_config_user WHERE COMPANY_CD = '{0}' AND IFNULL(ISDEL, '0') <> '1';", Config.Instance.configData.companyCD);
-			dt = Net_Procedur.Instance.executeTable(sCompanyFirmCode, Net_DB.Web);
+			dt = Net_Procedur.Instance.executeTable(sCompanyFirmCode, Net_DB.Net_DB_Manager);
 			if (dt != null && dt.Rows.Count > 0)
 			{
 				Common.Email_Supplier = (dt.Rows[0]["Email_Supplier"] + "").Trim();
@@ -660,13 +657,13 @@ namespace AccountManager
 
 			//dataset amnote control           
 			String qEnx = "select * from amnote_control";
-			DataTable dt5 = Net_Procedur.Instance.executeTable(qEnx, Net_DB.Web);
+			DataTable dt5 = Net_Procedur.Instance.executeTable(qEnx, Net_DB.Net_DB_Manager);
 			Common.dicAmNoteControl = dt5.AsEnumerable().ToDictionary<DataRow, string, string>(row => row.Field<string>("KEY"), row => row.Field<string>("VALUE"));
 			dt5 = null;
 
 			//dataset antivirus
 			String qAnti = "select * from antivirus_info where ifnull(is_del,'') != '1'";
-			Common.dtAntiVirus = Net_Procedur.Instance.executeTable(qAnti, Net_DB.Web);
+			Common.dtAntiVirus = Net_Procedur.Instance.executeTable(qAnti, Net_DB.Net_DB_Manager);
 
 			//User에 Access Menu      
 			if (ds.Tables[0].Columns.Contains("USER_ACCESS_MENU"))
@@ -690,7 +687,7 @@ namespace AccountManager
 			{
 				//회계시작일 년이 오늘의 년보다 작을경우, 회계시작일 년을 오늘의 년으로 세팅해준다.
 				String sqlNew = @"CALL setCompany_Accdate_Info ('NEW', '" + companyCD + "', '" + Config.Instance.configData.userID + "');";
-				Net_Procedur.Instance.execute(sqlNew, Net_DB.Web);
+				Net_Procedur.Instance.execute(sqlNew, Net_DB.Net_DB_Manager);
 			}
 
 			//회사의 일련번호가 없는 경우, 작성하고 번호 저장시킴			
@@ -706,7 +703,7 @@ namespace AccountManager
 				{
 					String sErrMsg = "Failed!!! Create Company Serial";
 					Ne_MessageBox.Instance.show(sErrMsg, "error", MessageBoxExButton.OK);
-					Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERR, sErrMsg);
+					Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, sErrMsg);
 					return false;
 				}
 			}
@@ -732,7 +729,7 @@ namespace AccountManager
 			String sqlDupMAC_IP = "SELECT  MAC_ADDR,IP_ADDR FROM am_manager.t_session_info where user_id = '{0}' and Company_CD = {1} AND CURRENT_YMD = '{2}'";
 
 			String sqlDupUser = String.Format(sqlDupUserCount, EscapeSql(sUserID), sCompanyCD);
-			DataSet dsDupUser = Net_Procedur.Instance.execute(sqlDupUser, Net_DB.Web);
+			DataSet dsDupUser = Net_Procedur.Instance.execute(sqlDupUser, Net_DB.Net_DB_Manager);
 			DataRow drDupUser = dsDupUser.Tables[0].Rows[0];
 			count = Convert.ToInt32(drDupUser["ExistCount"].ToString());
 			//count가 0이 아니면 연결 갯수와 현재 시간을 가져옴
@@ -744,7 +741,7 @@ namespace AccountManager
 				DateTime sDupTime = Convert.ToDateTime(drDupUser["CURRENT_YMD"].ToString());
 				string sDupHourMinSec = sDupTime.TimeOfDay.ToString();
 				string[] sDupYearMonDay = sDupTime.ToString().Split(' ');
-				DataSet ds = Net_Procedur.Instance.execute(qDuplicate, Net_DB.Web);
+				DataSet ds = Net_Procedur.Instance.execute(qDuplicate, Net_DB.Net_DB_Manager);
 				DataRow dr = ds.Tables[0].Rows[0];
 
 				DateTime sTime = Convert.ToDateTime(dr["ServerNowTime"].ToString());
@@ -757,7 +754,7 @@ namespace AccountManager
 				else
 				{
 					String sqlDupMACIP = string.Format(sqlDupMAC_IP, EscapeSql(sUserID), sCompanyCD, string.Format("{0} {1}", sDupYearMonDay[0], sDupHourMinSec));
-					DataSet dsDupMACIP = Net_Procedur.Instance.execute(sqlDupMACIP, Net_DB.Web);
+					DataSet dsDupMACIP = Net_Procedur.Instance.execute(sqlDupMACIP, Net_DB.Net_DB_Manager);
 					DataRow drDupMACIP = dsDupMACIP.Tables[0].Rows[0];
 
 					if (drDupMACIP["MAC_ADDR"].ToString() == sNetworkDetail[0] && drDupMACIP["IP_ADDR"].ToString() == sNetworkDetail[1])

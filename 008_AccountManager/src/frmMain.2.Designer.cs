@@ -1,4 +1,3 @@
-using CommonLib;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -355,28 +354,28 @@ namespace AccountManager
             this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.iPaintStyle)});
             this.bar1.Text = "Tools";
-            this.panel1_D15.BackgroundImage = global::AccountManager.Properties.Resources.amnote_2014_Decision15_R;
+            this.panel1_D15.BackgroundImage = global::AccountManager.Properties.Resources.calvolix_2014_Decision15_R;
             this.panel1_D15.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel1_D15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1_D15.Location = new System.Drawing.Point(0, 43);
             this.panel1_D15.Name = "panel1_D15";
             this.panel1_D15.Size = new System.Drawing.Size(1152, 597);
             this.panel1_D15.TabIndex = 10;
-            this.panel2_C200.BackgroundImage = global::AccountManager.Properties.Resources.amnote_2015_circular200;
+            this.panel2_C200.BackgroundImage = global::AccountManager.Properties.Resources.calvolix_2015_circular200;
             this.panel2_C200.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel2_C200.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2_C200.Location = new System.Drawing.Point(0, 43);
             this.panel2_C200.Name = "panel2_C200";
             this.panel2_C200.Size = new System.Drawing.Size(1152, 597);
             this.panel2_C200.TabIndex = 15;
-            this.panel1_D48.BackgroundImage = global::AccountManager.Properties.Resources.amnote_2014_Decision48;
+            this.panel1_D48.BackgroundImage = global::AccountManager.Properties.Resources.calvolix_2014_Decision48;
             this.panel1_D48.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel1_D48.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1_D48.Location = new System.Drawing.Point(0, 43);
             this.panel1_D48.Name = "panel1_D48";
             this.panel1_D48.Size = new System.Drawing.Size(1152, 597);
             this.panel1_D48.TabIndex = 20;
-            this.panel2_C133.BackgroundImage = global::AccountManager.Properties.Resources.amnote_2015_circular133;
+            this.panel2_C133.BackgroundImage = global::AccountManager.Properties.Resources.calvolix_2015_circular133;
             this.panel2_C133.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel2_C133.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2_C133.Location = new System.Drawing.Point(0, 43);

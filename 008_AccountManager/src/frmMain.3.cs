@@ -18,10 +18,7 @@ using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 
 using Utils;
-using CommonLib;
-using AM_GlobalData;
 using AM_Net_Manager;
-using AMBelbevexTransfer;
 
 using AriaSecurity;
 using System.ComponentModel;
@@ -35,12 +32,6 @@ namespace AccountManager
     /// </summary>
     public partial class frmMain : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// 필수 디자이너 변수입니다.
-        /// </summary>
-        
-        private System.ComponentModel.IContainer components = null;
-        
         private MenuManager menuList = new MenuManager();
 
         //deCompanyCD :  원래 Procurement회사코드, companyCD :지사등의회사코드 companyUserID :원래 Procurement유저 아이디(EX : {%d_1234%}) dePassword :원래 Procurement 비밀번호
@@ -135,7 +126,7 @@ namespace AccountManager
                 InitTestServerList();
   
                 string TraceString = "deCompanyCD=[" + deCompanyCD + "], companyCD=[" + companyCD + "]";
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.INFO, TraceString);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, TraceString);
                 
                 //xml config file load
                 Utils.BaseSingleton<Config>.Instance.getConfig( companyCD );
@@ -307,7 +298,7 @@ namespace AccountManager
         {
             string sql = string.Format("select distinct us.Company_CD,cp.COMPANY_NM from usercharge us left join company_info cp on us.Company_CD=cp.COMPANY_CD left join user_info usif on us.User_SN=usif.SN where usif.USERID='{0}' and cp.DE_COMPANY_CD = '{1}';" ,EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.userID), EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.companyCD));                                                      // config
 
-            DataSet dsAssignWorking = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.PROCUREMENT);
+            DataSet dsAssignWorking = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 			// Tables[0] is read before checking it exists, so a DataSet with no tables throws here
 			// rather than skipping.
 			if (dsAssignWorking.Tables[0] != null && dsAssignWorking.Tables[0].Rows.Count > 0)
@@ -360,7 +351,7 @@ namespace AccountManager
 		    // caption shorter than five characters throws.
 		    string companyCD = e.Item.Caption.Substring(e.Item.Caption.Length-5,4);
             string sql = string.Format("select distinct us.Company_CD,cp.COMPANY_NM from usercharge us left join company_info cp on us.COMPANY_CD=cp.COMPANY_CD  left join user_info usif on us.User_SN=usif.SN where usif.USERID='{0}' and us.COMPANY_CD='{1}';", EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.userID) , EscapeSql(companyCD));
-			DataSet dsAssignWorking = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.PROCUREMENT);
+			DataSet dsAssignWorking = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 			if (dsAssignWorking.Tables[0] != null && dsAssignWorking.Tables[0].Rows.Count > 0)
 			{
 				foreach (DataRow dr in dsAssignWorking.Tables[0].Rows)
@@ -642,8 +633,10 @@ namespace AccountManager
             // 일부 회사는 안띄우기
             if (Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1483" && Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1876" && Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1303")
             {
+#if AMBELBEVEXTRANSFER // part 005 (AMBelbevexTransfer.dll) is not in the build yet: see Acc_Manager.csproj
                 Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.eAlertControl += new EventHandler(ShowAlertControl);
                 Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.Start_Firm_Banking(this);
+#endif
             }
         }
 
@@ -674,7 +667,7 @@ namespace AccountManager
             try
             {
                 string query = "SELECT CM.COMPANY_CD , CM.CURRENCY_YMD FROM company_info AS CM WHERE CM.COMPANY_CD = '" + EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.companyCD) + "'";
-                System.Data.DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(query);
+                System.Data.DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.Net_DB_Manager);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     Common.VarCURRENCY_YMD = dt.Rows[0]["CURRENCY_YMD"].ToString();
@@ -700,7 +693,7 @@ namespace AccountManager
                 {
                     Common.isHaveOldDB = true;
 
-                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT CONVERT_FINISH FROM c133_convert_status WHERE COMPANY_CD ='{0}'" , EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.companyCD)), Net_DB.PROCUREMENT);
+                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT CONVERT_FINISH FROM c133_convert_status WHERE COMPANY_CD ='{0}'" , EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.companyCD)), Net_DB.Net_DB_Manager);
                     if (dt != null && dt.Rows.Count > 0)
                     {                        
                         string Convert_finish = dt.Rows[0]["CONVERT_FINISH"].ToString();
@@ -786,7 +779,7 @@ namespace AccountManager
             {
                 Common.isHaveOldDB = true;
 
-                DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT CONVERT_FINISH FROM c200_convert_status WHERE COMPANY_CD ='{0}'", EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.companyCD)), Net_DB.PROCUREMENT);
+                DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT CONVERT_FINISH FROM c200_convert_status WHERE COMPANY_CD ='{0}'", EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.companyCD)), Net_DB.Net_DB_Manager);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     string Convert_finish = dt.Rows[0]["CONVERT_FINISH"].ToString();
@@ -861,7 +854,7 @@ namespace AccountManager
                 EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.companyCD)
             );
 
-            DataSet dsAssignWorking = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.PROCUREMENT);
+            DataSet dsAssignWorking = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 
             // Returns true only when this company's DECISION column is '48'; a missing company
             // returns false.

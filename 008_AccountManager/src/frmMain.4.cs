@@ -2,14 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using CommonLib;
 
-using AM_GlobalData;
-using AM_GlobalData.Structure;
 
 using AM_Net_Manager;
 
-using AccountManager.ClientProcRule;
 
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
@@ -100,8 +96,8 @@ namespace AccountManager
         {
             // 2016-12-12 1612 마감여부 체크
             System.Data.DataTable dt = null;
-            string query = Base.Instance.getSQLQuery("getEtcData_info", 14, Config.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
-            dt = Base.Instance.executeTable(query);
+            string query = Net_Procedur.Instance.getSQLQuery("getEtcData_info", 14, Config.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
+            dt = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Company);
             // The C133 wizard runs only when month "201612" appears among the closed months; with
             // no such row the user is told and false is returned.
             DataRow[] aprows = dt.Select("close_ymd = '201612'");
@@ -296,7 +292,7 @@ namespace AccountManager
             // code "X1" give "am_c200_X1"; an empty prefix gives "am_X1". Backslashes are doubled
             // and single quotes doubled before the code goes into the string literal.
             string query = "SELECT SCHEMA_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = 'am_" + db + companyCD_ + "'";
-            DataSet ds = Base.Instance.execute(query, Net_DB.LOGIN);
+            DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Manager);
             // True only when the schema lookup returns at least one row.
             if (ds.Tables[0].Rows.Count > 0) return true;
             return false;

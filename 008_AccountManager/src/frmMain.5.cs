@@ -3,11 +3,7 @@ using System.Windows.Forms;
 
 using Utils;
 
-using Common;
-using AccountManager.common;
 
-using AMBelbevexTransfer.efDarkBlue;
-using AMBelbevexTransfer.frmTransferOnline;
 
 using DevExpress.XtraBars;
 using DevExpress.BonusSkins;
@@ -233,7 +229,7 @@ namespace AccountManager
                 // Any failure in this method is shown to the user and also traced. The form is not
                 // closed, so a language change can leave some items in the old font or caption.
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.Ok);
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.BOTH, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ALL, ex.Message);
             }
         }
     }

@@ -13,8 +13,6 @@ using DevExpress.XtraBars;
 using System.Text.RegularExpressions;
 using System.Net;
 using System.IO;
-using Net_Manager;
-using DE_Net_Manager;
 using AriaSecurity;
 using Microsoft.VisualBasic;
 
@@ -245,7 +243,7 @@ namespace AccountManager
 
                     string sProc = "select de_company_cd from company_info where company_cd='" + sqlValue(companyCD) + "'";
 
-                    DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sProc);
+                    DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sProc, Net_DB.Net_DB_Manager);
 
                     if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
@@ -298,7 +296,7 @@ namespace AccountManager
                                "    AND u.userid = '" + sqlValue(BaseSingleton<Config>.Instance.configData.userID) + "'";
 
 
-                     DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sQry);
+                     DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sQry, Net_DB.Net_DB_Manager);
 
 
                     if (dt.Rows.Count > 0)
@@ -361,7 +359,7 @@ namespace AccountManager
                          sQry = "select * from company_einvoice_info a " +
                                  "where a.company_cd='" + sqlValue(BaseSingleton<Config>.Instance.configData.companyCD) + "'";
 
-                        dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sQry);
+                        dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sQry, Net_DB.Net_DB_Manager);
 
                         // 등록된 e-invoice 사용 정보가 없거나, 
                         // 활성화된 항목이 없을 경우 또한, 전자세금계산서를 사용하지 않음
@@ -412,7 +410,7 @@ namespace AccountManager
                     string sQryPop = "select c.IS_POPUP_ADS  FROM company_info c " +
                                       "WHERE c.company_cd='" + sqlValue(BaseSingleton<Config>.Instance.configData.companyCD) + "' " +
                                       " AND IFNULL(c.IS_POPUP_ADS, '0') = '1' ";
-                    dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sQryPop);
+                    dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sQryPop, Net_DB.Net_DB_Manager);
                     if (dt.Rows.Count > 0)
                     {
                         bool isShowBelbevexNoticeText = (Common.dicAmNoteControl["IS_SHOW_UPDATE_CONTENTS"] == "1");
@@ -428,7 +426,7 @@ namespace AccountManager
                     BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgAgainStart"), 
                                                                BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"),
                                                                MessageBoxExButton.OK);
-                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_PGMINFO, BaseSingleton<LanguageManager>.Instance.getLanguage("MsgAgainStart"));
+                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, BaseSingleton<LanguageManager>.Instance.getLanguage("MsgAgainStart"));
                     Close();
                 }
                 else
@@ -439,7 +437,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show("Close the Software : " + ex.Message, MessageBoxExButton.OK);
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 Close();
             }
         }
@@ -504,7 +502,7 @@ namespace AccountManager
                 {
 
                     BaseSingleton<Ne_MessageBox>.Instance.show(exception.Message, MessageBoxExButton.OK);
-                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, exception.Message);
+                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, exception.Message);
                 }
             }
 
@@ -541,7 +539,7 @@ namespace AccountManager
                     return;
                 }
             }
-            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_MENU, "Menu Click : " + menuItem.Name);
+            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, "Menu Click : " + menuItem.Name);
 
             if (false == menuList.IsActive(menuItem.Name))
             {
@@ -584,7 +582,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, MessageBoxExButton.OK);
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
         }
 
@@ -616,7 +614,7 @@ namespace AccountManager
         private void setBasicData()
         {
             string sQueryBasicStr = "CALL getBasicData('" + sqlValue(BaseSingleton<Config>.Instance.configData.companyCD) + "')";
-            DataSet dsBasic = BaseSingleton<Net_Procedur>.Instance.execute(sQueryBasicStr);
+            DataSet dsBasic = BaseSingleton<Net_Procedur>.Instance.execute(sQueryBasicStr, Net_DB.Net_DB_Manager);
             
             if (dsBasic != null && dsBasic.Tables.Count > 0)
             {
@@ -682,7 +680,7 @@ namespace AccountManager
             }
             catch (Exception exception)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_WARRING, exception.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.WARNING, exception.Message);
                 return;
             }
             PatchFileList patchList = getPatchFile(filLocation);
@@ -703,7 +701,7 @@ namespace AccountManager
         {
             try
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TYPE_PGMINFO, "");
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, "");
 
                 int version = 1001;//초기버전
                 string exePath = AppDomain.CurrentDomain.BaseDirectory + "AMUpdate.exe";
@@ -740,7 +738,7 @@ namespace AccountManager
                                 if (version < int.Parse(dt.Replace(".", "").Trim()))
                                 {
                                     lstVersion.Add(dt);
-                                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TYPE_PGMINFO, dt);
+                                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, dt);
                                 }
                             }
                             else
@@ -751,14 +749,14 @@ namespace AccountManager
                                     if (version < int.Parse(newDt.Replace(".", "").Trim()))
                                     {
                                         lstVersion.Add(newDt);
-                                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TYPE_PGMINFO, newDt);
+                                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, newDt);
                                     }
                                 }
                             }
                         }
                         if (lstVersion.Count > 0)
                         {
-                            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TYPE_PGMINFO, target.Host + " Update!!! AMUpdate.exe");
+                            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, target.Host + " Update!!! AMUpdate.exe");
 
                             target = new Uri("ftp://" + updateAdress + "//home//amnote//AMUpdate//" + lstVersion[(lstVersion.Count - 1)] + "//AMUpdate.exe");
 
@@ -796,7 +794,7 @@ namespace AccountManager
             }
             catch (Exception exception)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, exception.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, exception.Message);
                 throw new Exception("Download Fail /" + exception.Message);
             }            
         }

@@ -5,39 +5,20 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Common;
-using Package;
 using AriaSecurity;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraBars.Helpers;
-using AM_GlobalData;
 using Utils;
 using System.Net.NetworkInformation;
 using DevExpress.XtraSplashScreen;
-using AccountManager.Utils;
-using AccountManager.SocketManager;
-using AccountManager.Network;
 using DevExpress.XtraBars.Alerter;
 namespace AccountManager
 {
     public partial class frmMain : XtraForm
     {
-        /// <summary>
-        /// 패치파일 리스트 구조
-        /// </summary>
-        public class PatchFileList
-        {
-            public string patchVer = string.Empty;
-            public string[] files = null;
-            public string[] hashs = null;
-
-            public PatchFileList()
-            {
-            }
-        }
         /// <summary>
         /// XML파일을 객체로 DeSerialize해서 객체를 리턴한다.
         /// </summary>
@@ -78,7 +59,7 @@ namespace AccountManager
             DataSet ds1 = null;
             string[] sString = null;
 
-            ds = BaseSingleton<Net_Procedur>.Instance.execute("call get_Interval()", Net_DB.PRO_K_ACC);
+            ds = BaseSingleton<Net_Procedur>.Instance.execute("call get_Interval()", Net_DB.Net_DB_Manager);
 
             if (ds == null || ds.Tables.Count <= 0)
                 return;
@@ -107,7 +88,7 @@ namespace AccountManager
                         _bTroubleActive = true;
                     }
 
-                    if (BaseSingleton<Net_Procedur>.Instance.isDBConn(Net_DB.PRO_K_ACC))
+                    if (BaseSingleton<Net_Procedur>.Instance.isDBConn(Net_DB.Net_DB_Manager))
                     {
                         barStaticDBItem.Caption = "DB OnLine!";
                     }
@@ -127,7 +108,7 @@ namespace AccountManager
                     {
                         if (!_bLogOffCheck)
                         {
-                            dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.INS_SESSION_INFO, Net_DB.PRO_K_ACC, BaseSingleton<Config>.Instance.configData.companyCD,
+                            dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_SetSessionInfo, Net_DB.Net_DB_Manager, BaseSingleton<Config>.Instance.configData.companyCD,
                             Common.VarUSERSN, BaseSingleton<Config>.Instance.configData.userID, sString[0], sString[1]);
                             DataRow _row = dt.Rows[0];
                             _sRetSessionKey = _row[0].ToString();
@@ -154,7 +135,7 @@ namespace AccountManager
                 }
 
 
-                if (BaseSingleton<Net_Procedur>.Instance.isDBConn(Net_DB.PRO_K_ACC))
+                if (BaseSingleton<Net_Procedur>.Instance.isDBConn(Net_DB.Net_DB_Manager))
                 {
                     barStaticDBItem.Caption = "DB OnLine!";
                 }
@@ -166,7 +147,7 @@ namespace AccountManager
 
                 var exeVersion = System.Windows.Forms.Application.ProductVersion.Substring(0, 5);
 
-                var verResultDB = BaseSingleton<Net_Procedur>.Instance.execute("call get_VersionInfo()", Net_DB.PRO_K_ACC);
+                var verResultDB = BaseSingleton<Net_Procedur>.Instance.execute("call get_VersionInfo()", Net_DB.Net_DB_Manager);
 
                 if (verResultDB != null && verResultDB.Tables.Count != 0)
                 {
@@ -196,7 +177,7 @@ namespace AccountManager
                     {
                         // Keeps the session row alive with the key returned by the first insert;
                         // it runs on every pass while logged on and fault-free.
-                        BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.UPD_SESSION_INFO, Net_DB.PRO_K_ACC, _sRetSessionKey);
+                        BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_UpdateSessionInfo, Net_DB.Net_DB_Manager, _sRetSessionKey);
                     }
                 }
 

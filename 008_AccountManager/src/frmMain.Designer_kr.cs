@@ -1,14 +1,6 @@
 using System.ComponentModel;
 using DevExpress.XtraBars;
-using AccountManager.ClosingInfo;
-using AccountManager.Code;
-using AccountManager.Fund;
-using AccountManager.Inventory;
 using AccountManager.Properties;
-using AccountManager.VAT;
-using CommonLib.function;
-using AccountManager.FormFinancialStatements;
-using S_INVOICE_ISSUE;
 
 namespace AccountManager
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.Skins;
 
-using CommonLib;
 using Microsoft.VisualBasic;
 
 namespace AccountManager

@@ -27,7 +27,7 @@ namespace AccountManager
                     // Single quotes are doubled so the version stays one SQL string literal.
                     String sql = String.Format("select * from update_contents where version = '{0}'", version.Replace("'", "''"));
 
-                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.AIS);
+                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
                     // Column name is CON_ plus the language code; no row or empty text keeps the
                     // plain popup.
                     if (dt.Rows.Count > 0 && "" + dt.Rows[0]["CON_" + Utils.BaseSingleton<Config>.Instance.configData.languages] != "")

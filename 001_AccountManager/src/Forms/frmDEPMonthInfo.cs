@@ -30,10 +30,10 @@ namespace AccountManager.Forms
 
         private void UpdateUI()
         {
-            this.Text = BaseSingleton<Utils.Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("DEPMONTH", true);
-            labelControl1.Text = BaseSingleton<Utils.Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("lblMONTH", true);
-            labelControl2.Text = BaseSingleton<Utils.Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("lblDAY", true);
-            btn_Apply.Text = BaseSingleton<Utils.Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("lblOK", true);
+            this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("DEPMONTH", true);
+            labelControl1.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("lblMONTH", true);
+            labelControl2.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("lblDAY", true);
+            btn_Apply.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("lblOK", true);
         }
    
         private void btn_Apply_Click(object sender, EventArgs e)
@@ -46,7 +46,7 @@ namespace AccountManager.Forms
             }
             else
             {
-                BaseSingleton<Utils.Ne_MessageBox>.Instance.show(BaseSingleton<Utils.Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("LIMIT_MAX_DAY", true), BaseSingleton<Utils.Ne_LanguageHandler.LanguageManager>.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
+                BaseSingleton<Utils.Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("LIMIT_MAX_DAY", true), BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
             }
         }
 

@@ -47,5 +47,37 @@ namespace AccountManager.Properties
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+
+        internal static string API_SMS_ID
+        {
+            get
+            {
+                return ResourceManager.GetString("API_SMS_ID", resourceCulture);
+            }
+        }
+
+        internal static string API_SMS_PASS
+        {
+            get
+            {
+                return ResourceManager.GetString("API_SMS_PASS", resourceCulture);
+            }
+        }
+
+        internal static string API_SMS_BRANCH_NM
+        {
+            get
+            {
+                return ResourceManager.GetString("API_SMS_BRANCH_NM", resourceCulture);
+            }
+        }
+
+        internal static string API_SMS_SHAREKEY
+        {
+            get
+            {
+                return ResourceManager.GetString("API_SMS_SHAREKEY", resourceCulture);
+            }
+        }
     }
 }

@@ -26,5 +26,17 @@ namespace AccountManager.Properties {
                 this["ConnectString"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:9080/SMSBNAPI/")]
+        public string SmsGatewayUrl {
+            get {
+                return ((string)(this["SmsGatewayUrl"]));
+            }
+            set {
+                this["SmsGatewayUrl"] = value;
+            }
+        }
     }
 }

@@ -40,4 +40,53 @@ namespace Utils.Network
         /// </summary>
         Login,
     };
+
+    /// <summary>
+    /// 비동기 소켓 base: the id of the client and the events it raises.
+    /// </summary>
+    public class AsyncSocketClass
+    {
+        protected int id = 0;
+
+        public event AsyncSocketErrorEventHandler OnError;
+        public event AsyncSocketConnectEventHandler OnConnect;
+        public event AsyncSocketCloseEventHandler OnClose;
+        public event AsyncSocketSendEventHandler OnSend;
+        public event AsyncSocketReceiveEventHandler OnReceive;
+
+        public int ID
+        {
+            get { return id; }
+        }
+
+        protected virtual void ErrorOccured(AsyncSocketErrorEventArgs e)
+        {
+            AsyncSocketErrorEventHandler handler = OnError;
+            if (handler != null) handler(this, e);
+        }
+
+        protected virtual void Connected(AsyncSocketConnectionEventArgs e)
+        {
+            AsyncSocketConnectEventHandler handler = OnConnect;
+            if (handler != null) handler(this, e);
+        }
+
+        protected virtual void Closed(AsyncSocketConnectionEventArgs e)
+        {
+            AsyncSocketCloseEventHandler handler = OnClose;
+            if (handler != null) handler(this, e);
+        }
+
+        protected virtual void Sent(AsyncSocketSendEventArgs e)
+        {
+            AsyncSocketSendEventHandler handler = OnSend;
+            if (handler != null) handler(this, e);
+        }
+
+        protected virtual void Received(AsyncSocketReceiveEventArgs e)
+        {
+            AsyncSocketReceiveEventHandler handler = OnReceive;
+            if (handler != null) handler(this, e);
+        }
+    }
 }

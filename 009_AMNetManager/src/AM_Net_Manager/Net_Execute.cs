@@ -41,7 +41,7 @@ namespace AM_Net_Manager
         private DataSet sqlExeDataSet(string query, MySqlConnection conn)
         {
             // trace
-            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_QUERY, query);
+            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.HINT, query);
             // end
 
             DataSet retDataSet = new DataSet();
@@ -64,7 +64,7 @@ namespace AM_Net_Manager
                 }
                 catch (MySqlException ex)
                 {
-                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, ex.Message);
+                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
 
                     // Unable to connect to any of the specified MySQL hosts.
                     if (ex.ErrorCode == -2147467259)
@@ -82,7 +82,7 @@ namespace AM_Net_Manager
         public List<object> executeProcess(MySqlCommand cmd)
         {
             // trace
-            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_QUERY, cmd.CommandText);
+            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.HINT, cmd.CommandText);
             // end
 
             List<object> retParam = new List<object>();
@@ -102,7 +102,7 @@ namespace AM_Net_Manager
             }
             catch (MySqlException ex)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
 
                 if (ex.ErrorCode == -2147467259)
                 {

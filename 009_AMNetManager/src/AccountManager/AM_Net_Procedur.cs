@@ -206,11 +206,11 @@ namespace AccountManager
                     // Procedure rows must be loaded before parameter rows, because each parameter
                     // row is attached to an already loaded procedure and an unknown ProcedureNo
                     // fails the load.
-                    Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.DEBUG, "Success!!! procedureInfo Parsing");
+                    Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.HINT, "Success!!! procedureInfo Parsing");
                     //ParametersInfo 파싱
                     if (this.procedureParameterInfoParsing())
                     {
-                        Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.DEBUG, "Success!!! procedurParameterInfo Parsing");
+                        Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.HINT, "Success!!! procedurParameterInfo Parsing");
                     }
                     else
                     {
@@ -521,8 +521,8 @@ namespace AccountManager
             return dataSet;
         }
 
-        //xmlQuery문(SQL문) 요청
-        public DataSet execute(string query, Net_DB dbType)
+        //xmlQuery문(SQL문) 요청 (no DB named: the company DB)
+        public DataSet execute(string query, Net_DB dbType = Net_DB.Net_DB_Company)
         {
             DataSet dataSet = null;
 
@@ -540,7 +540,7 @@ namespace AccountManager
             return dataSet;
         }
 
-        public DataTable executeTable(string query, Net_DB dbType)
+        public DataTable executeTable(string query, Net_DB dbType = Net_DB.Net_DB_Company)
         {
             lock (this)
             {

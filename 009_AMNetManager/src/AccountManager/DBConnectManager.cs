@@ -68,7 +68,7 @@ namespace AccountManager
             }
             catch (Exception e)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_ERROR, "failed!!! createCompanyDBConnect\r\n" + e.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, "failed!!! createCompanyDBConnect\r\n" + e.Message);
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show("Please check the DB information\r\n" + e.Message, "Error");
             }
             finally
@@ -94,7 +94,7 @@ namespace AccountManager
             }
             catch (Exception e)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_ERROR, "failed!!! createCompanyDBConnect\r\n" + e.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, "failed!!! createCompanyDBConnect\r\n" + e.Message);
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show("Please check the DB information\r\n" + e.Message, "Error");
             }
             finally
@@ -120,7 +120,7 @@ namespace AccountManager
             }
             catch (Exception e)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_ERROR, "failed!!! createCompanyDBConnect\r\n" + e.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, "failed!!! createCompanyDBConnect\r\n" + e.Message);
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show("Please check the DB information\r\n" + e.Message, "Error");
             }
             finally
@@ -152,7 +152,7 @@ namespace AccountManager
             }
             catch (Exception e)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_ERROR, "failed!!! createCompanyDBConnect\r\n" + e.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, "failed!!! createCompanyDBConnect\r\n" + e.Message);
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show("Please check the DB information\r\n" + e.Message, "Error");
             }
         }
@@ -211,7 +211,7 @@ namespace AccountManager
                        + ";uid=" + mysqlID
                        + ";pwd=" + mysqlPW
                        + ";port=" + port
-                       + ";Use Procedure Bodies=false;allow user variables=true;default command timeout=10000";
+                       + ";allow user variables=true;default command timeout=10000";
             #endregion
 
             return retStr;
@@ -235,7 +235,7 @@ namespace AccountManager
                        + ";uid=" + mysqlID
                        + ";pwd=" + mysqlPW
                        + ";port=" + port
-                       + ";Use Procedure Bodies=false;allow user variables=true;default command timeout=10000";
+                       + ";allow user variables=true;default command timeout=10000";
             #endregion
 
             return retStr;
@@ -259,7 +259,7 @@ namespace AccountManager
                        + ";uid=" + mysqlID
                        + ";pwd=" + mysqlPW
                        + ";port=" + port
-                       + ";Use Procedure Bodies=false;allow user variables=true;default command timeout=10000";
+                       + ";allow user variables=true;default command timeout=10000";
             #endregion
 
             return retStr;
@@ -281,7 +281,7 @@ namespace AccountManager
                        + ";uid=" + mysqlID
                        + ";pwd=" + mysqlPW
                        + ";port=" + port
-                       + ";Use Procedure Bodies=false;allow user variables=true;default command timeout=10000";
+                       + ";allow user variables=true;default command timeout=10000";
             #endregion
 
             return retStr;
@@ -303,7 +303,7 @@ namespace AccountManager
                        + ";uid=" + mysqlID
                        + ";pwd=" + mysqlPW
                        + ";port=" + port
-                       + ";Use Procedure Bodies=false;allow user variables=true;default command timeout=10000";
+                       + ";allow user variables=true;default command timeout=10000";
             #endregion
 
             return retStr;

@@ -1,0 +1,60 @@
+namespace AccountManager
+{
+    /// <summary>
+    /// 화면/목록 구분 코드: what a shared helper is working for (Common.SetCombo's first row,
+    /// Common.CASH_BANK_FilterSetting, GridControlSetting's layout per report, frmMoveToOtherCode's
+    /// code kind, the list kinds of the pickers). Values start at 100, so that (int)code used as a
+    /// numbering key (cdgen_info.TYPE_CD through Common.GetMAXCode) does not meet the voucher kinds
+    /// 1..6 of AM_Enums.전표종류.
+    /// </summary>
+    public enum code
+    {
+        // 콤보 첫 행 (Common.SetCombo)
+        Show_All = 100,
+        Please_Select,
+        Done_select,
+
+        // 목록 종류
+        ACC_CD,
+        CUSTOMER_CD,
+        PRODUCT_CD,
+        STORE,
+        BANK,
+        NORMAL_TYPE,
+        BILL_KIND,
+
+        // 현금/예금 필터 (Common.CASH_BANK_FilterSetting)
+        cash_days_manager,
+
+        // 초기이월 잔액
+        balance,
+
+        // 마감 설정
+        CLOSE_SET_TYPE_CLOSE,
+        CLOSE_SET_TYPE_CANCEL,
+
+        // 코드 이동 (frmMoveToOtherCode)
+        STORE_CD_POPUP,
+        BANK_CD_POPUP,
+        BILL_BOOK,
+        DEPARTMENT_POPUP,
+
+        // 보고서 그리드 설정 (GridControlSetting)
+        회계전표_계정별원장,
+        재고수불부_제품재고,
+        재고수불부_창고별재고,
+        재고수불부_재고수불카드,
+        재고수불부_재고실사,
+        고정자산_자산장부,
+        고정자산_자산내역,
+        고정자산_자산명세서,
+        생산소요량관리_자재소요량모부품,
+        생산소요량관리_자재소요량자부품,
+        기초정보_창고,
+        기초정보_제품,
+        발주_견적서관리,
+        발주_입고현황,
+        발주_입고현황_계정,
+        발주_입고현황_사업,
+    }
+}

@@ -1,0 +1,35 @@
+#!/usr/bin/env bash
+# Starts the update source: a real FTP server (Debian's python3-pyftpdlib) on 127.0.0.1:${AM_FTP_PORT:-21},
+# serving $AM_BUILD/ftp, which this script fills with the update folders the program lists:
+#   /home/amnote/AMUpdate/<AMUpdate.exe version>/AMUpdate.exe  (frmMain.checkAMUpdate)
+#   /home/amnote/Update/patch_list.xml + files                 (frmMain.checkUpdate, AMUpdate.exe)
+# The patch version is the one Acc_Manager.exe carries, so the start goes on to the login.
+# Does nothing if the server already answers. The user and password are the ones in the settings (Server.xml).
+set -eu
+cd "$(dirname "$0")/.."
+: "${AM_BUILD:=$PWD/build}"
+root="$AM_BUILD/ftp"; bin="$AM_BUILD/bin"
+port="${AM_FTP_PORT:-21}"; user="${AM_FTP_USER:-amnote}"; pass="${AM_FTP_PW:-amnote}"
+ver() { monodis --assembly "$1" 2>/dev/null | sed -n 's/^Version: *//p'; }
+if [ -z "${AM_FTP_KEEP:-}" ]; then
+  rm -rf "$root"; mkdir -p "$root/home/amnote/AMUpdate" "$root/home/amnote/Update"
+  if [ -f "$bin/AMUpdate.exe" ]; then
+    v=$(ver "$bin/AMUpdate.exe"); mkdir -p "$root/home/amnote/AMUpdate/$v"; cp "$bin/AMUpdate.exe" "$root/home/amnote/AMUpdate/$v/"
+  fi
+  patchver=$(ver "$bin/Acc_Manager.exe" | cut -d. -f1-3); patchver=${patchver:-1.0.0}
+  echo "update $patchver" > "$root/home/amnote/Update/update_notes.txt"
+  h=$(md5sum "$root/home/amnote/Update/update_notes.txt" | cut -d' ' -f1 | tr a-f A-F)
+  cat > "$root/home/amnote/Update/patch_list.xml" <<XML
+<?xml version="1.0"?>
+<PatchFileList xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance" xmlns:xsd="http://www.w3.org/2001/XMLSchema">
+  <patchVer>$patchver</patchVer>
+  <files><string>update_notes.txt</string></files>
+  <hashs><string>$h</string></hashs>
+</PatchFileList>
+XML
+fi
+if (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then exit 0; fi
+nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$port" -d "$root" -u "$user" -P "$pass" \
+  > "$AM_BUILD/ftp.log" 2>&1 &
+for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && exit 0; sleep 0.2; done
+echo "FTP server did not start (see $AM_BUILD/ftp.log)"; exit 1

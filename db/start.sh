@@ -1,0 +1,66 @@
+#!/usr/bin/env bash
+# Starts MariaDB bound to 127.0.0.1 with a data folder of its own and loads db/*.sql in name order.
+# Port, DB user and password come from the program's server settings (009_AMNetManager/Server.xml).
+# Does nothing when a server already answers on that port ("db/start.sh reload" then loads
+# db/*.sql again into it). Works as root (CI) and as a user.
+#   AM_DB_DIR     data folder (default: <repo>/build/mariadb)
+#   AM_SERVER_XML settings file (default: <repo>/009_AMNetManager/Server.xml)
+set -eu
+here=$(cd "$(dirname "$0")" && pwd)
+root=$(dirname "$here")
+dir=${AM_DB_DIR:-$root/build/mariadb}
+settings=${AM_SERVER_XML:-$root/009_AMNetManager/Server.xml}
+
+setting() { sed -n "s:.*<$1>\(.*\)</$1>.*:\1:p" "$settings" | head -n1; }
+port=$(setting dBConnectPort)
+user=$(setting dBConnectID)
+pass=$(setting dBConnectPW)
+
+load() {
+  for f in "$here"/*.sql; do
+    [ -e "$f" ] || continue
+    mariadb --no-defaults -h127.0.0.1 -P"$port" -u"$user" -p"$pass" <"$f" \
+      || { echo "db/start.sh: loading $(basename "$f") failed"; exit 1; }
+  done
+}
+
+if mariadb-admin --no-defaults -h127.0.0.1 -P"$port" --connect-timeout=2 ping >/dev/null 2>&1; then
+  echo "MariaDB already running on 127.0.0.1:$port"
+  if [ "${1:-}" = reload ]; then load; echo "db/*.sql loaded"; fi
+  exit 0
+fi
+
+mkdir -p "$dir"
+dir=$(cd "$dir" && pwd)
+sock="$dir/mysqld.sock"
+osuser=$(id -un)
+opts=(--no-defaults --datadir="$dir/data" --lower-case-table-names=1 --user="$osuser")
+
+if [ ! -d "$dir/data/mysql" ]; then
+  mariadb-install-db "${opts[@]}" --auth-root-authentication-method=normal \
+      --skip-test-db >"$dir/install.log" 2>&1 || { cat "$dir/install.log"; exit 1; }
+fi
+
+# sql_mode without STRICT: the program sends '' for empty numbers/dates, as MySQL 5 accepted.
+# max-connections: Net_Procedur opens a new connection per call and leaves it to the GC.
+setsid mariadbd "${opts[@]}" --bind-address=127.0.0.1 --port="$port" --socket="$sock" \
+    --pid-file="$dir/mariadb.pid" --log-error="$dir/error.log" \
+    --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
+    --sql-mode=NO_ENGINE_SUBSTITUTION --max-connections=1000 >/dev/null 2>&1 &
+
+for _ in $(seq 1 60); do
+  mariadb-admin --no-defaults --socket="$sock" -uroot ping >/dev/null 2>&1 && break
+  sleep 0.5
+done
+mariadb-admin --no-defaults --socket="$sock" -uroot ping >/dev/null 2>&1 || { tail -20 "$dir/error.log"; exit 1; }
+
+sql() { mariadb --no-defaults --socket="$sock" -uroot "$@"; }
+sql <<SQL
+CREATE USER IF NOT EXISTS '$user'@'127.0.0.1' IDENTIFIED BY '$pass';
+CREATE USER IF NOT EXISTS '$user'@'localhost' IDENTIFIED BY '$pass';
+GRANT ALL PRIVILEGES ON *.* TO '$user'@'127.0.0.1';
+GRANT ALL PRIVILEGES ON *.* TO '$user'@'localhost';
+SQL
+
+load
+echo "MariaDB started on 127.0.0.1:$port (data: $dir)"

@@ -1,0 +1,50 @@
+// Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>A Graphics with cached brushes and pens, used while painting.</summary>
+    public partial class GraphicsCache : IDisposable
+    {
+        readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
+        readonly Dictionary<Color, Pen> pens = new Dictionary<Color, Pen>();
+
+        public GraphicsCache(Graphics graphics) { Graphics = graphics; }
+        public GraphicsCache(PaintEventArgs e) : this(e.Graphics) { }
+
+        public Graphics Graphics { get; private set; }
+
+        public Brush GetSolidBrush(Color color)
+        {
+            SolidBrush b;
+            if (!brushes.TryGetValue(color, out b)) brushes[color] = b = new SolidBrush(color);
+            return b;
+        }
+
+        public Pen GetPen(Color color)
+        {
+            Pen p;
+            if (!pens.TryGetValue(color, out p)) pens[color] = p = new Pen(color);
+            return p;
+        }
+
+        public void DrawString(string text, Font font, Brush foreBrush, Rectangle bounds, StringFormat format)
+        {
+            Graphics.DrawString(text ?? "", font, foreBrush, bounds, format);
+        }
+
+        public void FillRectangle(Brush brush, Rectangle rect) { Graphics.FillRectangle(brush, rect); }
+        public void FillRectangle(Color color, Rectangle rect) { Graphics.FillRectangle(GetSolidBrush(color), rect); }
+
+        public void Dispose()
+        {
+            foreach (SolidBrush b in brushes.Values) b.Dispose();
+            foreach (Pen p in pens.Values) p.Dispose();
+            brushes.Clear();
+            pens.Clear();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
+namespace DevExpress.XtraEditors
+{
+    public partial class CheckedListBoxControl : BaseCheckedListBoxControl
+    {
+    }
+}

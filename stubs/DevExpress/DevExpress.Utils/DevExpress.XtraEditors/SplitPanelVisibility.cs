@@ -1,0 +1,5 @@
+// Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
+namespace DevExpress.XtraEditors
+{
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+}

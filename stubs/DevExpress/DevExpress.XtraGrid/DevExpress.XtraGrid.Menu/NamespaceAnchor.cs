@@ -1,0 +1,6 @@
+// Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
+namespace DevExpress.XtraGrid.Menu
+{
+    /// <summary>Anchor: the code only names this namespace in a using line.</summary>
+    internal static class NamespaceAnchor { }
+}

@@ -1,0 +1,8 @@
+// Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class ColumnViewOptionsView
+    {
+        public bool ShowViewCaption { get; set; }
+    }
+}

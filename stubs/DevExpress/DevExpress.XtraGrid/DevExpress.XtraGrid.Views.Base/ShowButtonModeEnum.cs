@@ -1,0 +1,5 @@
+// Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GridState { Normal, Editing, ColumnDragging, ColumnSizing, Selection, RowSizing, Scrolling, IncrementalSearch, FilterRowEditing }
+}

@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Builds the solution and runs every test assembly (tests/*/ -> build/bin/*.Tests.dll) under Mono and Xvfb.
+# Results: build/test-results/<name>.xml (xunit v2 XML). Exit code: non-zero if the build or a test fails.
+set -u
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+: "${AM_BUILD:=$PWD/build}"
+export AM_BUILD
+dotnet build AccountManager.sln -nologo -v q -clp:ErrorsOnly || exit 1
+runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+db/start.sh || exit 1
+mkdir -p "$AM_BUILD/test-results"
+rc=0
+for proj in tests/*/*.Tests.csproj; do
+  name=$(basename "$proj" .csproj)
+  dll="$AM_BUILD/bin/$name.dll"
+  [ -f "$dll" ] || { echo "missing $dll"; rc=1; continue; }
+  (cd "$AM_BUILD/bin" && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$dll" -noappdomain -parallel none \
+      -xml "$AM_BUILD/test-results/$name.xml") || rc=1
+done
+exit $rc

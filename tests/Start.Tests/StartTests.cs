@@ -1,0 +1,331 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using AccountManager;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace StartTests
+{
+    /// <summary>
+    /// The jobs of the program's start, each from a fresh start of frmMain (db/21-manager-data.sql:
+    /// demo company 1483 with admin / 123456; the licence stand-in refuses every company).
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void FreeWareLogsInTheDemoUserAndShowsTheMainWindowWithItsMenusDisabledByTheLicence()
+        {
+            InProgram.Run(() =>
+            {
+                string title = null, fileCaption = null, companyCaption = null;
+                bool fileEnabled = false, companyEnabled = true;
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { Dialogs.Log.Add("frmpopup"); f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    title = m.Text;
+                    fileCaption = Dialogs.Item(m, "TSFile").Caption;
+                    fileEnabled = Dialogs.Item(m, "TSFile").Enabled;
+                    companyCaption = Dialogs.Item(m, "TSCompanyManager").Caption;
+                    companyEnabled = Dialogs.Item(m, "TSCompanyManager").Enabled;
+                    m.Close();
+                    return true;
+                });
+                Assert.Contains("Ne_MessageBox: No valid licence: the menus are disabled", Dialogs.Log);
+                Assert.Contains("frmpopup", Dialogs.Log);
+                Assert.Contains("[1483 - AMNote Demo Company (", title);
+                Assert.EndsWith("] File", fileCaption);
+                Assert.EndsWith("] Company", companyCaption);
+                Assert.True(fileEnabled);
+                Assert.False(companyEnabled);
+                Assert.Equal("LIC_NOT", Common.VarLicenseType);
+            });
+        }
+
+        [Fact]
+        public void LoginRefusesAnEmptyPasswordAWrongPasswordAWrongCaptchaAndAnUnknownUser()
+        {
+            InProgram.Run(() =>
+            {
+                string warning = null;
+                bool stillOpen = false;
+                frmMain main = Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (!(f is frmLogin)) return false;
+                    Dialogs.Login(f, "1483", "admin", "");
+                    Dialogs.Login(f, "1483", "admin", "654321");
+                    Dialogs.Login(f, "1483", "admin", "123456", "0000");
+                    warning = Dialogs.Text(f, "lblWarning");
+                    Dialogs.Login(f, "1483", "nobody", "123456");
+                    Dialogs.Login(f, "1483", "locked", "123456");
+                    stillOpen = f.Visible;
+                    Dialogs.Press(f, "btncancel");
+                    return true;
+                });
+                Assert.Equal(new[]
+                {
+                    "Ne_MessageBox: Please enter the password",
+                    "Ne_MessageBox: The password is wrong",
+                    "Ne_MessageBox: The user is not registered",
+                    "Ne_MessageBox: The user is not registered",
+                }, Dialogs.Log.Where(l => l.StartsWith("Ne_MessageBox")).ToArray());
+                Assert.Equal("The captcha is wrong", warning);
+                Assert.True(stillOpen);
+                Assert.True(main.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void AnOldPasswordMustBeChangedAfterLoginAndTheNewOneIsStoredEncrypted()
+        {
+            InProgram.Run(() =>
+            {
+                InProgram.Sql("UPDATE user_info SET PASSWD = @p0, LASTEST_UPDATE_PW = DATE_SUB(CURDATE(), INTERVAL 1 YEAR), IS_NEXT_6MONTH = '0' WHERE COMPANY_CD = '1483' AND USERID = 'olduser'",
+                    new AriaSecurity.AriaProvider().EncryptToString("demo1234"));
+                string question = null, title = null;
+                Dialogs.Start("1483", "olduser", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Login(f, "1483", "olduser", "demo1234"); return true; }
+                    if (f is frmCheckChangePW)
+                    {
+                        question = Dialogs.Text(f, "lblConfirm");
+                        Dialogs.Press(f, "btnYes");
+                        f.Controls.Find("txtPassOld", true)[0].Text = "demo1234";
+                        f.Controls.Find("txtPass", true)[0].Text = "newpass99";
+                        f.Controls.Find("txtPassConfirm", true)[0].Text = "newpass99";
+                        Dialogs.Press(f, "btnSave");
+                        return true;
+                    }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    if (f is frmMain) { title = f.Text; f.Close(); return true; }
+                    return false;
+                });
+                Assert.Equal("Your password is older than 3 months. Change it now?", question);
+                Assert.Contains("[1483 - AMNote Demo Company (", title);
+                DataRow row = InProgram.Sql("SELECT PASSWD, LASTEST_UPDATE_PW FROM user_info WHERE COMPANY_CD = '1483' AND USERID = 'olduser'").Rows[0];
+                Assert.Equal(new AriaSecurity.AriaProvider().EncryptToString("newpass99"), row["PASSWD"]);
+                Assert.Equal(DateTime.Today, (DateTime)row["LASTEST_UPDATE_PW"]);
+            });
+        }
+
+        [Fact]
+        public void LanguageSwitchReCaptionsTheMenusAfterTheUserConfirms()
+        {
+            InProgram.Run(() =>
+            {
+                string before = null, after = null, language = null;
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    before = Dialogs.Item(m, "TSFile").Caption;
+                    Dialogs.Click(m, "TSLanguage_VIET");
+                    after = Dialogs.Item(m, "TSFile").Caption;
+                    language = Config.Instance.configData.languages;
+                    m.Close();
+                    return true;
+                });
+                Assert.EndsWith("] File", before);
+                Assert.EndsWith("] Tệp", after);
+                Assert.Equal("VIET", language);
+                Assert.Contains("Ne_MessageBox: Tất cả cửa sổ đang mở sẽ bị đóng. Tiếp tục?", Dialogs.Log);
+            });
+        }
+
+        [Fact]
+        public void SkinsMenuListsTheSkinsAndAppliesTheChosenOne()
+        {
+            InProgram.Run(() =>
+            {
+                string[] skins = null;
+                string applied = null, saved = null;
+                bool down = false;
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    BarSubItem menu = (BarSubItem)Dialogs.Item(m, "barSubItemSkins");
+                    skins = menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption).ToArray();
+                    BarButtonItem coffee = (BarButtonItem)menu.ItemLinks.Cast<BarItemLink>().First(l => l.Item.Caption == "Coffee").Item;
+                    Dialogs.Click(coffee);
+                    applied = DevExpress.LookAndFeel.UserLookAndFeel.Default.ActiveSkinName;
+                    saved = Config.Instance.configData.skinName;
+                    down = coffee.Down;
+                    m.Close();
+                    return true;
+                });
+                Assert.Contains("Coffee", skins);
+                Assert.Equal("Coffee", applied);
+                Assert.Equal("Coffee", saved);
+                Assert.True(down);
+            });
+        }
+
+        [Fact]
+        public void TabbedMdiShowsChildrenAsTabsAndCascadeTurnsItOff()
+        {
+            InProgram.Run(() =>
+            {
+                Form tabsParent = null, afterCascade = null;
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    Form child = new Form { MdiParent = m, Text = "child" };
+                    child.Show();
+                    DevExpress.XtraTabbedMdi.XtraTabbedMdiManager tabs = Dialogs.Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(m, "xtraTabbedMdiManager");
+                    Dialogs.Click(m, "biTabbedMDI");
+                    tabsParent = tabs.MdiParent;
+                    Dialogs.Click(m, "iCascade");
+                    afterCascade = tabs.MdiParent;
+                    m.Close();
+                    return true;
+                });
+                Assert.IsType<frmMain>(tabsParent);
+                Assert.Null(afterCascade);
+            });
+        }
+
+        [Fact]
+        public void ResponsibleCompaniesSubmenuListsTheCompaniesTheManagerIsInChargeOf()
+        {
+            InProgram.Run(() =>
+            {
+                string[] companies = null;
+                bool visible = false;
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    BarSubItem menu = (BarSubItem)Dialogs.Item(m, "barSubItemResponsibleCompanys");
+                    visible = menu.Visibility == BarItemVisibility.Always;
+                    companies = menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption).ToArray();
+                    m.Close();
+                    return true;
+                });
+                Assert.True(visible);
+                Assert.Single(companies);
+                Assert.EndsWith("AMNote Demo Branch [1484]", companies[0]);
+            });
+        }
+
+        [Fact]
+        public void ACompanyWithItsOldAndItsC200DbIsAskedWhichOneToUse()
+        {
+            InProgram.Run(() =>
+            {
+                string title = null, db = null;
+                Dialogs.Start("1485", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Login(f, "1485", "admin", "123456"); return true; }
+                    if (f is frmSelectC200) { title = Dialogs.Text(f, "lb_SelectFormTitle"); Dialogs.MouseClick(f, "pn_C200"); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    db = Utils.BaseSingleton<DBConnectManager>.Instance.CompanyDBConnect.Database;
+                    m.Close();
+                    return true;
+                });
+                Assert.Equal("Choose the database to work with", title);
+                Assert.Equal("am_c200_1485", db);
+                Assert.True(Common.is200);
+            });
+        }
+
+        [Fact]
+        public void ACompanyWithItsOldDbOnlyIsOfferedTheC200Conversion()
+        {
+            InProgram.Run(() =>
+            {
+                bool wizard = false;
+                string db = null;
+                Dialogs.Start("1486", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Login(f, "1486", "admin", "123456"); return true; }
+                    if (f.Name == "Ne_MessageBox" && Dialogs.Text(f, "lblMessage") == "Create the C200 database?") return Dialogs.Answer(f, "btnYes");
+                    if (f is frmConvertC200Manager) { wizard = true; Dialogs.Press(f, "btnCancel"); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    db = Utils.BaseSingleton<DBConnectManager>.Instance.CompanyDBConnect.Database;
+                    m.Close();
+                    return true;
+                });
+                Assert.Contains("Ne_MessageBox: Create the C200 database?", Dialogs.Log);
+                Assert.True(wizard);
+                Assert.Equal("am_1486", db);
+                Assert.False(Common.isHave200);
+            });
+        }
+
+        [Fact]
+        public void ADecision48CompanyIsAskedBetweenItsOldAndItsC133Db()
+        {
+            InProgram.Run(() =>
+            {
+                string db = null;
+                bool asked = false;
+                Dialogs.Start("1487", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Login(f, "1487", "admin", "123456"); return true; }
+                    if (f is frmSelectC133) { asked = true; Dialogs.MouseClick(f, "pn_C15"); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    db = Utils.BaseSingleton<DBConnectManager>.Instance.CompanyDBConnect.Database;
+                    m.Close();
+                    return true;
+                });
+                Assert.True(asked);
+                Assert.Equal("am_1487", db);
+                Assert.False(Common.is133);
+            });
+        }
+
+        [Fact]
+        public void CloseEndsTheProgram()
+        {
+            InProgram.Run(() =>
+            {
+                frmMain main = Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    if (f is frmMain) { Dialogs.Click((frmMain)f, "TSClose"); return true; }
+                    return false;
+                });
+                Assert.True(main.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void AScreenWhosePartIsNotBuiltEndsInTheProgramsOwnErrorMessage()
+        {
+            InProgram.Run(() =>
+            {
+                Form child = null;
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    child = new MenuManager().CreateChildForm("TSCompanyManager");
+                    m.Close();
+                    return true;
+                });
+                Assert.Null(child);
+                Assert.Contains(Dialogs.Log, l => l.StartsWith("Ne_MessageBox: ") && l.Contains("AccountManager.dll"));
+            });
+        }
+    }
+}
