@@ -7,7 +7,8 @@ export MONO_IOMAP=all
 : "${AM_BUILD:=$PWD/build}"
 export AM_BUILD
 dotnet build AccountManager.sln -nologo -v q -clp:ErrorsOnly || exit 1
-runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# The runner is copied beside the program's assemblies, so that AppDomain.BaseDirectory is the exe folder.
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.* "$AM_BUILD/bin/" || exit 1
 db/start.sh || exit 1
 mkdir -p "$AM_BUILD/test-results"
 rc=0
@@ -15,7 +16,7 @@ for proj in tests/*/*.Tests.csproj; do
   name=$(basename "$proj" .csproj)
   dll="$AM_BUILD/bin/$name.dll"
   [ -f "$dll" ] || { echo "missing $dll"; rc=1; continue; }
-  (cd "$AM_BUILD/bin" && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$dll" -noappdomain -parallel none \
+  (cd "$AM_BUILD/bin" && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe "$dll" -noappdomain -parallel none \
       -xml "$AM_BUILD/test-results/$name.xml") || rc=1
 done
 exit $rc

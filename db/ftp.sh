@@ -4,27 +4,34 @@
 #   /home/amnote/AMUpdate/<AMUpdate.exe version>/AMUpdate.exe  (frmMain.checkAMUpdate)
 #   /home/amnote/Update/patch_list.xml + files                 (frmMain.checkUpdate, AMUpdate.exe)
 # The patch version is the one Acc_Manager.exe carries, so the start goes on to the login.
-# Does nothing if the server already answers. The user and password are the ones in the settings (Server.xml).
+# Does nothing more if the server already answers. The FTP account is the one in the settings (Server.xml).
 set -eu
 cd "$(dirname "$0")/.."
 : "${AM_BUILD:=$PWD/build}"
 root="$AM_BUILD/ftp"; bin="$AM_BUILD/bin"
-port="${AM_FTP_PORT:-21}"; user="${AM_FTP_USER:-amnote}"; pass="${AM_FTP_PW:-amnote}"
-ver() { monodis --assembly "$1" 2>/dev/null | sed -n 's/^Version: *//p'; }
+settings=${AM_SERVER_XML:-$PWD/009_AMNetManager/Server.xml}
+setting() { sed -n "s:.*<$1>\(.*\)</$1>.*:\1:p" "$settings" | head -n1; }
+port="${AM_FTP_PORT:-21}"; user=$(setting ftpID); pass=$(setting ftpPW)
+ver() { ikdasm -assembly "$1" 2>/dev/null | sed -n 's/^Version: *//p'; }
 if [ -z "${AM_FTP_KEEP:-}" ]; then
   rm -rf "$root"; mkdir -p "$root/home/amnote/AMUpdate" "$root/home/amnote/Update"
   if [ -f "$bin/AMUpdate.exe" ]; then
     v=$(ver "$bin/AMUpdate.exe"); mkdir -p "$root/home/amnote/AMUpdate/$v"; cp "$bin/AMUpdate.exe" "$root/home/amnote/AMUpdate/$v/"
   fi
   patchver=$(ver "$bin/Acc_Manager.exe" | cut -d. -f1-3); patchver=${patchver:-1.0.0}
-  echo "update $patchver" > "$root/home/amnote/Update/update_notes.txt"
-  h=$(md5sum "$root/home/amnote/Update/update_notes.txt" | cut -d' ' -f1 | tr a-f A-F)
+  # A small test update: two files, listed with their MD5 as AMUpdate.exe checks them.
+  files=""; hashs=""
+  for f in update_notes.txt update_readme.txt; do
+    echo "$f of update $patchver" > "$root/home/amnote/Update/$f"
+    files="$files<string>$f</string>"
+    hashs="$hashs<string>$(md5sum "$root/home/amnote/Update/$f" | cut -d' ' -f1 | tr a-f A-F)</string>"
+  done
   cat > "$root/home/amnote/Update/patch_list.xml" <<XML
 <?xml version="1.0"?>
 <PatchFileList xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance" xmlns:xsd="http://www.w3.org/2001/XMLSchema">
   <patchVer>$patchver</patchVer>
-  <files><string>update_notes.txt</string></files>
-  <hashs><string>$h</string></hashs>
+  <files>$files</files>
+  <hashs>$hashs</hashs>
 </PatchFileList>
 XML
 fi

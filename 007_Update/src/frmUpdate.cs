@@ -116,7 +116,7 @@ namespace Update
             String pwd = BaseSingleton<GlobalData>.Instance.getCurrentPW();
             String database = ariaProvider.DecryptFromString(BaseSingleton<GlobalData>.Instance.connectData.managerDB).Replace("\0", "").Trim();
 
-            connectStr = "server=" + serverip + ";database=" + database + ";uid=" + uid + ";pwd=" + pwd + ";port=" + port + ";Use Procedure Bodies=false;default command timeout=3600";
+            connectStr = "server=" + serverip + ";database=" + database + ";uid=" + uid + ";pwd=" + pwd + ";port=" + port + ";default command timeout=3600";
 
             return connectStr;
         }

@@ -115,22 +115,6 @@ namespace DevExpress.LookAndFeel
             OnStyleChanged();
         }
 
-        public void SetStyle(LookAndFeelStyle style, bool useWindowsXPTheme, bool useDefaultLookAndFeel)
-        {
-            this.style = style;
-            this.useWindowsXPTheme = useWindowsXPTheme;
-            this.useDefaultLookAndFeel = useDefaultLookAndFeel;
-            OnStyleChanged();
-        }
-
-        public void Assign(UserLookAndFeel source)
-        {
-            if (source == null) return;
-            skinName = source.skinName; style = source.style; useWindowsXPTheme = source.useWindowsXPTheme;
-            useDefaultLookAndFeel = source.useDefaultLookAndFeel;
-            OnStyleChanged();
-        }
-
         void OnParentStyleChanged(object sender, EventArgs e)
         {
             if (useDefaultLookAndFeel) OnStyleChanged();

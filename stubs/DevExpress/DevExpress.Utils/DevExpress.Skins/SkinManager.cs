@@ -40,12 +40,9 @@ namespace DevExpress.Skins
         public static bool AllowMdiFormSkins { get; private set; }
 
         public static void EnableFormSkins() { AllowFormSkins = true; }
-        public static void DisableFormSkins() { AllowFormSkins = false; }
         public static void EnableMdiFormSkins() { AllowMdiFormSkins = true; }
 
         /// <summary>The skin registered under that name, or null.</summary>
         public SkinContainer GetSkin(string skinName) { return string.IsNullOrEmpty(skinName) ? null : skins[skinName]; }
-
-        public void RegisterSkin(SkinContainer skin) { skins.Add(skin); }
     }
 }

@@ -6,11 +6,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils.Drawing
 {
-    /// <summary>A Graphics with cached brushes and pens, used while painting.</summary>
+    /// <summary>A Graphics with cached brushes, used while painting.</summary>
     public partial class GraphicsCache : IDisposable
     {
         readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
-        readonly Dictionary<Color, Pen> pens = new Dictionary<Color, Pen>();
 
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
         public GraphicsCache(PaintEventArgs e) : this(e.Graphics) { }
@@ -24,13 +23,6 @@ namespace DevExpress.Utils.Drawing
             return b;
         }
 
-        public Pen GetPen(Color color)
-        {
-            Pen p;
-            if (!pens.TryGetValue(color, out p)) pens[color] = p = new Pen(color);
-            return p;
-        }
-
         public void DrawString(string text, Font font, Brush foreBrush, Rectangle bounds, StringFormat format)
         {
             Graphics.DrawString(text ?? "", font, foreBrush, bounds, format);
@@ -42,9 +34,7 @@ namespace DevExpress.Utils.Drawing
         public void Dispose()
         {
             foreach (SolidBrush b in brushes.Values) b.Dispose();
-            foreach (Pen p in pens.Values) p.Dispose();
             brushes.Clear();
-            pens.Clear();
         }
     }
 }

@@ -92,12 +92,6 @@ namespace DevExpress.Utils
             return new Size((int)Math.Ceiling(size.Width), (int)Math.Ceiling(size.Height));
         }
 
-        public Size CalcTextSize(Graphics g, string text, int width)
-        {
-            SizeF size = g.MeasureString(text ?? "", GetFont(), width <= 0 ? int.MaxValue : width, GetStringFormat());
-            return new Size((int)Math.Ceiling(size.Width), (int)Math.Ceiling(size.Height));
-        }
-
         public virtual void Assign(AppearanceObject source)
         {
             if (source == null) return;
@@ -108,19 +102,6 @@ namespace DevExpress.Utils
                 borderColor = source.borderColor; image = source.image; imageAlign = source.imageAlign; Name = Name ?? source.Name;
                 textOptions.Assign(source.textOptions);
                 options.Assign(source.options);
-            }
-            finally { lockUpdate--; }
-            OnChanged();
-        }
-
-        public void Reset()
-        {
-            lockUpdate++;
-            try
-            {
-                font = null; backColor = backColor2 = foreColor = borderColor = Color.Empty; image = null;
-                textOptions.Assign(new TextOptions());
-                options.Assign(new AppearanceOptions());
             }
             finally { lockUpdate--; }
             OnChanged();

@@ -7,16 +7,9 @@ namespace DevExpress.Utils
     public partial struct PointFloat
     {
         public PointFloat(float x, float y) { X = x; Y = y; }
-        public PointFloat(PointF point) { X = point.X; Y = point.Y; }
 
         public float X { get; set; }
         public float Y { get; set; }
-
-        public bool IsEmpty { get { return X == 0 && Y == 0; } }
-
-        public PointF ToPointF() { return new PointF(X, Y); }
-        public static implicit operator PointF(PointFloat p) { return new PointF(p.X, p.Y); }
-        public static implicit operator PointFloat(PointF p) { return new PointFloat(p.X, p.Y); }
 
         public override string ToString() { return "{X=" + X + ", Y=" + Y + "}"; }
     }

@@ -48,14 +48,6 @@ namespace DevExpress.Utils
             return sf;
         }
 
-        /// <summary>The ContentAlignment these options give (Default counts as near/centre).</summary>
-        public ContentAlignment ToContentAlignment()
-        {
-            int col = hAlignment == HorzAlignment.Center ? 1 : hAlignment == HorzAlignment.Far ? 2 : 0;
-            int row = vAlignment == VertAlignment.Top ? 0 : vAlignment == VertAlignment.Bottom ? 2 : 1;
-            return (ContentAlignment)(1 << (row * 4 + col));
-        }
-
         static StringAlignment ToStringAlignment(HorzAlignment h)
         {
             return h == HorzAlignment.Center ? StringAlignment.Center : h == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;

@@ -48,6 +48,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal GridDataSource Source { get { return source; } }
 
+        /// <summary>The list the view shows: a DataTable is shown through its DefaultView (a DataView).</summary>
+        public override object DataSource
+        {
+            get
+            {
+                if (GridControl == null || GridControl.DataSource == null) return null;
+                EnsureSource();
+                return source.List;
+            }
+        }
+
         // ---- data source -----------------------------------------------------------------------
 
         /// <summary>The grid's DataSource or DataMember changed.</summary>
