@@ -93,9 +93,11 @@ namespace StandIn.Tests
                 // Grouped by city: group rows come first, each group's data rows below it once expanded.
                 view.Columns["CITY"].GroupIndex = 0;
                 view.ExpandAllGroups();
-                Assert.True(view.IsGroupRow(view.GetVisibleRowHandle(0)));
-                Assert.Equal("Busan", view.GetGroupRowValue(view.GetVisibleRowHandle(0)));
-                Assert.Equal(2, view.GetChildRowCount(view.GetParentRowHandle(view.LocateByValue("CODE", "A3"))));
+                int busan = view.GetVisibleRowHandle(0), seoul = view.GetVisibleRowHandle(2);
+                Assert.True(view.IsGroupRow(busan));
+                Assert.Equal("Busan", view.GetRowCellValue(busan, view.Columns["CITY"]));
+                Assert.Equal(2, view.GetChildRowCount(seoul));
+                Assert.Equal(seoul, view.GetParentRowHandle(view.GetVisibleRowHandle(4)));
 
                 string path = Path.Combine(Path.GetTempPath(), "grid-export-test.xlsx");
                 view.ExportToXlsx(path);

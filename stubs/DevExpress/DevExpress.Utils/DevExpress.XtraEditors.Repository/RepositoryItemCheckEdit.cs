@@ -33,7 +33,8 @@ namespace DevExpress.XtraEditors.Repository
             if (Matches(value, valueUnchecked)) return CheckState.Unchecked;
             if (AllowGrayed && Matches(value, valueGrayed)) return CheckState.Indeterminate;
             if (value is bool) return (bool)value ? CheckState.Checked : CheckState.Unchecked;
-            if (value != null && !(value is DBNull))
+            // With the default true/false values a stored 1 / "1" / "Y" / "true" reads as checked.
+            if (valueChecked is bool && value != null && !(value is DBNull))
             {
                 string s = value.ToString().Trim();
                 if (s == "1" || string.Equals(s, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(s, "Y", StringComparison.OrdinalIgnoreCase)) return CheckState.Checked;

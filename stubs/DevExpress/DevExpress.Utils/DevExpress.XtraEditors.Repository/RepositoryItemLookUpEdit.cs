@@ -50,10 +50,10 @@ namespace DevExpress.XtraEditors.Repository
         }
         /// <summary>Reads the data source now (columns are made from it when none are set).</summary>
         public void ForceInitialize() { if (columns.Count == 0 && DataSource != null) PopulateColumns(); }
-        /// <summary>Widens the columns to their longest text.</summary>
-        public void BestFit()
+        /// <summary>Widens the columns to their longest text; answers the width they take together.</summary>
+        public int BestFit()
         {
-            if (DataSource == null) return;
+            if (DataSource == null) return 0;
             ForceInitialize();
             DataSourceRows rows = Rows;
             System.Drawing.Font font = AppearanceDropDown.GetFont();
@@ -66,6 +66,7 @@ namespace DevExpress.XtraEditors.Repository
                 if (c.Visible) total += w;
             }
             if (BestFitMode == BestFitMode.BestFitResizePopup) PopupWidth = total + 20;
+            return total;
         }
 
         protected override string FormatDisplayValue(object displayValue)

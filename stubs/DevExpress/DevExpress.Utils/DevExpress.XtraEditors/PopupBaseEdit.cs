@@ -41,7 +41,7 @@ namespace DevExpress.XtraEditors
 
         public virtual void ShowPopup()
         {
-            if (IsPopupOpen || !Enabled || Properties.ReadOnly) return;
+            if (IsPopupOpen || !Enabled || Properties.ReadOnly || !Visible || !IsHandleCreated) return;
             CancelEventArgs q = new CancelEventArgs();
             if (QueryPopUp != null) QueryPopUp(this, q);
             Properties.RaiseQueryPopUp(this, q);

@@ -73,7 +73,8 @@ namespace DevExpress.XtraEditors
         {
             int n = buttons.Count;
             if (n == 0) return;
-            int cols = Properties.Columns > 0 ? Properties.Columns : n;
+            // Without a set column count the items go one under another when there is room, else side by side.
+            int cols = Properties.Columns > 0 ? Properties.Columns : (panel.ClientSize.Height >= n * 20 && panel.ClientSize.Height > panel.ClientSize.Width / 2 ? 1 : n);
             int rows = (n + cols - 1) / cols;
             Rectangle r = panel.ClientRectangle;
             int w = Math.Max(1, r.Width / cols), h = Math.Max(1, r.Height / rows);

@@ -54,7 +54,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get { return caption ?? ""; } set { caption = value; Changed(); } }
         public string GetCaption() { return string.IsNullOrEmpty(caption) ? fieldName : caption; }
         public string GetTextCaption() { return GetCaption(); }
-        public string CustomizationCaption { get; set; }
 
         public FormatInfo DisplayFormat { get { return displayFormat; } }
         public AppearanceObjectEx AppearanceCell { get { return appearanceCell; } }
@@ -72,7 +71,6 @@ namespace DevExpress.XtraGrid.Columns
         internal void OnSummaryChanged() { if (View != null) View.OnSummaryChanged(); }
 
         public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
-        public RepositoryItem RealColumnEdit { get { return columnEdit; } }
 
         public int Width
         {
@@ -139,11 +137,6 @@ namespace DevExpress.XtraGrid.Columns
                 if (View != null) View.OnColumnSortChanged(this);
             }
         }
-        public int SortIndex
-        {
-            get { return sortOrder == ColumnSortOrder.None ? -1 : sortIndex; }
-            set { sortIndex = value; if (value < 0) sortOrder = ColumnSortOrder.None; else if (sortOrder == ColumnSortOrder.None) sortOrder = ColumnSortOrder.Ascending; if (View != null) View.OnColumnSortChanged(this); }
-        }
         internal int SortIndexCore { get { return sortIndex; } set { sortIndex = value; } }
 
         /// <summary>Grouping level (-1 when the view is not grouped by this column).</summary>
@@ -171,8 +164,10 @@ namespace DevExpress.XtraGrid.Columns
         public void ClearFilter() { FilterInfo = ColumnFilterInfo.Empty; }
 
         public UnboundColumnType UnboundType { get { return unboundType; } set { unboundType = value; if (View != null) View.OnColumnDataChanged(this); } }
-        public string UnboundExpression { get; set; }
-        public bool IsUnbound { get { return unboundType != UnboundColumnType.Bound; } }
+        /// <summary>Arithmetic over the row's fields (e.g. "[QTY] * [PRICE]") giving an unbound column's value.</summary>
+        public string UnboundExpression { get { return unboundExpression; } set { unboundExpression = value; if (View != null) View.OnColumnDataChanged(this); } }
+        string unboundExpression;
+        internal bool IsUnbound { get { return unboundType != UnboundColumnType.Bound; } }
 
         /// <summary>The type of the column's values: the data field's type, or the unbound type.</summary>
         public Type ColumnType

@@ -27,7 +27,7 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string name)
+        internal GridColumn ColumnByName(string name)
         {
             if (string.IsNullOrEmpty(name)) return null;
             foreach (GridColumn c in items) if (c.Name == name) return c;
@@ -46,24 +46,6 @@ namespace DevExpress.XtraGrid.Columns
             column.View = View;
             if (View != null) View.OnColumnAdded(column);
             return column;
-        }
-        public GridColumn AddField(string fieldName)
-        {
-            GridColumn c = CreateColumn();
-            c.FieldName = fieldName;
-            return Add(c);
-        }
-        public GridColumn AddVisible(string fieldName)
-        {
-            GridColumn c = AddField(fieldName);
-            c.Visible = true;
-            return c;
-        }
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            GridColumn c = AddVisible(fieldName);
-            c.Caption = caption;
-            return c;
         }
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
         public void Insert(int index, GridColumn column)

@@ -11,10 +11,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public new BandedGridColumn this[int index] { get { return base[index] as BandedGridColumn; } }
         public new BandedGridColumn this[string fieldName] { get { return base[fieldName] as BandedGridColumn; } }
         public new BandedGridColumn ColumnByFieldName(string fieldName) { return base.ColumnByFieldName(fieldName) as BandedGridColumn; }
-        public new BandedGridColumn ColumnByName(string name) { return base.ColumnByName(name) as BandedGridColumn; }
         public new BandedGridColumn Add() { return base.Add() as BandedGridColumn; }
         public BandedGridColumn Add(BandedGridColumn column) { return base.Add(column) as BandedGridColumn; }
-        public new BandedGridColumn AddField(string fieldName) { return base.AddField(fieldName) as BandedGridColumn; }
         public void AddRange(BandedGridColumn[] columns) { foreach (BandedGridColumn c in columns) base.Add(c); }
     }
 }

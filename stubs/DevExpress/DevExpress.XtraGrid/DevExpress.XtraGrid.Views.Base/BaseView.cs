@@ -87,11 +87,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { if (initCount > 0 && --initCount == 0) OnEndInit(); }
         protected virtual void OnEndInit() { LayoutChanged(); }
 
-        public bool IsLockUpdate { get { return updateCount > 0 || initCount > 0; } }
+        internal bool IsLockUpdate { get { return updateCount > 0 || initCount > 0; } }
         public virtual void BeginUpdate() { updateCount++; }
         public virtual void EndUpdate() { if (updateCount > 0 && --updateCount == 0) LayoutChanged(); }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { RefreshData(); EndUpdate(); }
 
         /// <summary>Reads the data source again and shows it.</summary>
         public virtual void RefreshData() { LayoutChanged(); }
@@ -119,7 +117,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseMove { add { Events.AddHandler(mouseMove, value); } remove { Events.RemoveHandler(mouseMove, value); } }
         public event KeyEventHandler KeyDown { add { Events.AddHandler(keyDown, value); } remove { Events.RemoveHandler(keyDown, value); } }
         public event KeyEventHandler KeyUp { add { Events.AddHandler(keyUp, value); } remove { Events.RemoveHandler(keyUp, value); } }
-        public event KeyPressEventHandler KeyPress { add { Events.AddHandler(keyPress, value); } remove { Events.RemoveHandler(keyPress, value); } }
 
         protected internal virtual void RaiseDoubleClick(EventArgs e) { Raise<EventHandler>(doubleClick, h => h(this, e)); }
         protected internal virtual void RaiseClick(EventArgs e) { Raise<EventHandler>(click, h => h(this, e)); }
@@ -131,7 +128,6 @@ namespace DevExpress.XtraGrid.Views.Base
         protected internal virtual void RaiseMouseMove(MouseEventArgs e) { Raise<MouseEventHandler>(mouseMove, h => h(this, e)); }
         protected internal virtual void RaiseKeyDown(KeyEventArgs e) { Raise<KeyEventHandler>(keyDown, h => h(this, e)); }
         protected internal virtual void RaiseKeyUp(KeyEventArgs e) { Raise<KeyEventHandler>(keyUp, h => h(this, e)); }
-        protected internal virtual void RaiseKeyPress(KeyPressEventArgs e) { Raise<KeyPressEventHandler>(keyPress, h => h(this, e)); }
 
         protected override void Dispose(bool disposing)
         {

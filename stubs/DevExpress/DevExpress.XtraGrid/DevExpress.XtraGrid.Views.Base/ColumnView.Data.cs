@@ -180,9 +180,17 @@ namespace DevExpress.XtraGrid.Views.Base
             List<GridColumn> groupCols = GroupColumnList();
             List<GridColumn> sortCols = new List<GridColumn>(groupCols);
             sortCols.AddRange(SortColumnList());
+            sortValues = new Dictionary<GridColumn, object[]>();
+            foreach (GridColumn c in sortCols)
+            {
+                if (sortValues.ContainsKey(c)) continue;
+                object[] vals = new object[count];
+                foreach (int i in rows) vals[i] = GetSourceValue(i, c);
+                sortValues[c] = vals;
+            }
             if (sortCols.Count > 0)
             {
-                Dictionary<int, int> order = new Dictionary<int, int>(rows.Count);
+                int[] order = new int[count];
                 for (int i = 0; i < rows.Count; i++) order[rows[i]] = i;
                 rows.Sort((a, b) =>
                 {
@@ -199,6 +207,14 @@ namespace DevExpress.XtraGrid.Views.Base
             sourceToHandle = new int[count];
             for (int i = 0; i < count; i++) sourceToHandle[i] = GridControl.InvalidRowHandle;
             for (int h = 0; h < dataRows.Count; h++) sourceToHandle[dataRows[h]] = h;
+            try { BuildGroupsAndDisplay(groupCols); }
+            finally { sortValues = null; }
+        }
+
+        Dictionary<GridColumn, object[]> sortValues;
+
+        void BuildGroupsAndDisplay(List<GridColumn> groupCols)
+        {
             // group
             groups.Clear();
             dataRowParent.Clear();
@@ -252,7 +268,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         int CompareRows(GridColumn c, int srcA, int srcB, bool group)
         {
-            object a = GetSourceValue(srcA, c), b = GetSourceValue(srcB, c);
+            object[] cached;
+            object a, b;
+            if (sortValues != null && sortValues.TryGetValue(c, out cached)) { a = cached[srcA]; b = cached[srcB]; }
+            else { a = GetSourceValue(srcA, c); b = GetSourceValue(srcB, c); }
             if (c.SortMode == ColumnSortMode.Custom || group)
             {
                 CustomColumnSortEventArgs e = new CustomColumnSortEventArgs(c, a, b, srcA, srcB, c.SortOrder);
@@ -300,9 +319,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public ViewFilter ActiveFilter { get { return activeFilter; } }
-        public bool ActiveFilterEnabled { get; set; } = true;
 
-        public string GetFilterDisplayText()
+        internal string GetFilterDisplayText()
         {
             List<string> parts = new List<string>();
             if (!string.IsNullOrEmpty(activeFilterString)) parts.Add(activeFilterString);
@@ -312,7 +330,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         HashSet<DataRow> EvaluateFilterString()
         {
-            if (string.IsNullOrEmpty(activeFilterString) || !ActiveFilterEnabled) return null;
+            if (string.IsNullOrEmpty(activeFilterString)) return null;
             DataView dv = source.View;
             if (dv == null) return null;
             string expr = TranslateCriteria(activeFilterString);
@@ -424,13 +442,11 @@ namespace DevExpress.XtraGrid.Views.Base
             return rowVisibleIndex >= 0 && rowVisibleIndex < displayRows.Count ? displayRows[rowVisibleIndex] : GridControl.InvalidRowHandle;
         }
 
-        public int GetVisibleIndex(int rowHandle) { EnsureData(); return displayRows.IndexOf(rowHandle); }
+        internal int GetVisibleIndex(int rowHandle) { EnsureData(); return displayRows.IndexOf(rowHandle); }
 
         public bool IsDataRow(int rowHandle) { EnsureData(); return rowHandle >= 0 && rowHandle < dataRows.Count; }
         public bool IsGroupRow(int rowHandle) { EnsureData(); return rowHandle < 0 && rowHandle >= -groups.Count; }
-        public bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
-        public bool IsFilterRow(int rowHandle) { return rowHandle == GridControl.AutoFilterRowHandle; }
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
+        internal bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
 
         internal GroupRow GetGroup(int rowHandle) { return IsGroupRow(rowHandle) ? groups[-rowHandle - 1] : null; }
 
@@ -459,8 +475,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return IsDataRow(rowHandle) ? GroupColumnList().Count : 0;
         }
 
-        public object GetGroupRowValue(int rowHandle) { GroupRow g = GetGroup(rowHandle); return g != null ? g.Value : null; }
-        public object GetGroupRowValue(int rowHandle, GridColumn column) { return GetGroupRowValue(rowHandle); }
 
         /// <summary>"Caption: value" of a group row.</summary>
         public string GetGroupRowDisplayText(int rowHandle)
@@ -470,32 +484,21 @@ namespace DevExpress.XtraGrid.Views.Base
             return g.Column.GetCaption() + ": " + GetDisplayTextCore(rowHandle, g.Column, g.Value);
         }
 
-        public bool GetRowExpanded(int rowHandle) { GroupRow g = GetGroup(rowHandle); return g != null && g.Expanded; }
-        public void SetRowExpanded(int rowHandle, bool expanded) { SetRowExpanded(rowHandle, expanded, false); }
-        public void SetRowExpanded(int rowHandle, bool expanded, bool recursive)
+        internal bool GetRowExpanded(int rowHandle) { GroupRow g = GetGroup(rowHandle); return g != null && g.Expanded; }
+        internal void SetRowExpanded(int rowHandle, bool expanded) { SetRowExpanded(rowHandle, expanded, false); }
+        internal void SetRowExpanded(int rowHandle, bool expanded, bool recursive)
         {
             GroupRow g = GetGroup(rowHandle);
             if (g == null) return;
             SetExpandedCore(g, expanded, recursive);
             RebuildDisplayRows();
         }
-        public void ExpandGroupRow(int rowHandle) { SetRowExpanded(rowHandle, true); }
-        public void CollapseGroupRow(int rowHandle) { SetRowExpanded(rowHandle, false); }
 
         public void ExpandAllGroups()
         {
             EnsureData();
             expandAll = true;
             foreach (GroupRow g in groups) { g.Expanded = true; expandedKeys[g.Key] = true; }
-            RebuildDisplayRows();
-        }
-
-        public void CollapseAllGroups()
-        {
-            EnsureData();
-            expandAll = false;
-            expandedKeys.Clear();
-            foreach (GroupRow g in groups) g.Expanded = false;
             RebuildDisplayRows();
         }
 
@@ -516,27 +519,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>The index of a row in the data source (the DataView), or -1.</summary>
-        public int GetDataSourceRowIndex(int rowHandle) { EnsureData(); return rowHandle >= 0 && rowHandle < dataRows.Count ? dataRows[rowHandle] : -1; }
-        public int GetRowHandle(int dataSourceIndex) { EnsureData(); return sourceToHandleSafe(dataSourceIndex); }
-
-        /// <summary>Where the row with the value in the column is shown, or InvalidRowHandle.</summary>
-        public int LocateByValue(string fieldName, object value)
-        {
-            GridColumn c = columns[fieldName];
-            EnsureData();
-            for (int h = 0; h < dataRows.Count; h++)
-            {
-                object v = c != null ? GetSourceValue(dataRows[h], c) : source.GetValue(dataRows[h], fieldName);
-                if (CompareValues(v, value) == 0) return h;
-            }
-            return GridControl.InvalidRowHandle;
-        }
-        public int LocateByValue(int startRowHandle, GridColumn column, object value)
-        {
-            EnsureData();
-            for (int h = Math.Max(0, startRowHandle); h < dataRows.Count; h++) if (CompareValues(GetSourceValue(dataRows[h], column), value) == 0) return h;
-            return GridControl.InvalidRowHandle;
-        }
+        internal int GetDataSourceRowIndex(int rowHandle) { EnsureData(); return rowHandle >= 0 && rowHandle < dataRows.Count ? dataRows[rowHandle] : -1; }
+        internal int GetRowHandle(int dataSourceIndex) { EnsureData(); return sourceToHandleSafe(dataSourceIndex); }
 
         // ---- values ----------------------------------------------------------------------------
 
@@ -553,7 +537,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 Dictionary<object, object> store;
                 object v;
-                return row != null && unboundValues.TryGetValue(c, out store) && store.TryGetValue(row, out v) ? v : null;
+                if (row != null && unboundValues.TryGetValue(c, out store) && store.TryGetValue(row, out v)) return v;
+                if (string.IsNullOrEmpty(c.UnboundExpression) || row == null) return null;
+                try { return UnboundExpression.Evaluate(c.UnboundExpression, f => source.GetValue(src, f)); }
+                catch (FormatException) { return null; }
             }
             return source.GetValue(src, c.FieldName);
         }
@@ -562,12 +549,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
         public DataRow GetDataRow(int rowHandle) { DataRowView drv = GetRow(rowHandle) as DataRowView; return drv != null ? drv.Row : null; }
         public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
-        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
-        {
-            GridColumn c = columns[fieldName];
-            return c != null ? GetSourceValue(listSourceRowIndex, c) : source.GetValue(listSourceRowIndex, fieldName);
-        }
-        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) { return GetSourceValue(listSourceRowIndex, column); }
 
         /// <summary>
         /// A cell's value: a data row's field, a group row's value (for its grouped column), or the value typed
@@ -712,13 +693,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         protected internal virtual void OnFocusedColumnChangedCore() { }
 
-        public void MoveFirst() { if (RowCount > 0) FocusedRowHandle = GetVisibleRowHandle(0); }
-        public void MoveLast() { if (RowCount > 0) FocusedRowHandle = GetVisibleRowHandle(RowCount - 1); }
-        public void MoveNext() { int i = GetVisibleIndex(FocusedRowHandle); if (i + 1 < RowCount) FocusedRowHandle = GetVisibleRowHandle(i + 1); }
-        public void MovePrev() { int i = GetVisibleIndex(FocusedRowHandle); if (i > 0) FocusedRowHandle = GetVisibleRowHandle(i - 1); }
-        public bool IsFirstRow { get { return GetVisibleIndex(FocusedRowHandle) == 0; } }
-        public bool IsLastRow { get { return GetVisibleIndex(FocusedRowHandle) == RowCount - 1; } }
-
         // ---- selection -------------------------------------------------------------------------
 
         internal virtual bool IsMultiSelectCore { get { return false; } }
@@ -752,7 +726,7 @@ namespace DevExpress.XtraGrid.Views.Base
             OnSelectionChangedCore(new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle));
         }
 
-        public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
+        internal void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
 
         /// <summary>Selects every row shown between two rows (inclusive).</summary>
         public void SelectRange(int startRowHandle, int endRowHandle)
@@ -763,15 +737,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (a > b) { int t = a; a = b; b = t; }
             if (!IsMultiSelectCore) { a = b; selectedRows.Clear(); }
             for (int i = a; i <= b; i++) if (!selectedRows.Contains(displayRows[i])) selectedRows.Add(displayRows[i]);
-            OnSelectionChangedCore(new SelectionChangedEventArgs());
-        }
-
-        public void SelectAll()
-        {
-            EnsureData();
-            if (!IsMultiSelectCore) return;
-            selectedRows.Clear();
-            selectedRows.AddRange(displayRows);
             OnSelectionChangedCore(new SelectionChangedEventArgs());
         }
 
@@ -791,7 +756,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 OnSelectionChangedCore(new SelectionChangedEventArgs());
             }
         }
-        public void CancelSelection() { EndSelection(); }
 
         protected internal virtual void OnSelectionChangedCore(SelectionChangedEventArgs e)
         {
@@ -825,18 +789,6 @@ namespace DevExpress.XtraGrid.Views.Base
             int h = sourceToHandleSafe(src);
             if (h == GridControl.InvalidRowHandle) return;
             FocusedRowHandle = h;
-            RaiseInitNewRow(h);
-        }
-
-        public void DeleteRow(int rowHandle)
-        {
-            EnsureData();
-            if (!IsDataRow(rowHandle)) return;
-            object row = source.GetRow(dataRows[rowHandle]);
-            DataRowView drv = row as DataRowView;
-            if (drv != null) drv.Delete();
-            else if (!source.List.IsFixedSize && !source.List.IsReadOnly) source.List.Remove(row);
-            InvalidateData();
         }
 
         public void DeleteSelectedRows()
@@ -864,9 +816,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public virtual bool CloseEditor() { return PostEditor(); }
-        public virtual bool PostEditor() { return true; }
+        internal virtual bool PostEditor() { return true; }
         public virtual void ShowEditor() { }
-        public virtual void HideEditor() { }
-        public void CancelUpdateCurrentRow() { IEditableObject eo = GetFocusedRow() as IEditableObject; if (eo != null) eo.CancelEdit(); }
     }
 }

@@ -33,10 +33,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     item.SummaryValueCore = ComputeSummary(item, all, true, GridControl.InvalidRowHandle, -1);
         }
 
-        public void UpdateTotalSummary() { summariesDirty = true; EnsureSummaries(); OnDataValuesChanged(); }
-        public void UpdateGroupSummary() { UpdateTotalSummary(); }
-        public void UpdateSummary() { UpdateTotalSummary(); }
-
         /// <summary>The value of a column's total summary (its first summary item), computed over the rows that pass the filters.</summary>
         internal object GetTotalSummaryValue(GridColumnSummaryItem item) { EnsureSummaries(); return item.SummaryValueCore; }
 
@@ -49,7 +45,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>A group summary's value for a group row.</summary>
-        public object GetGroupSummaryValue(int rowHandle, GridGroupSummaryItem item)
+        internal object GetGroupSummaryValue(int rowHandle, GridGroupSummaryItem item)
         {
             EnsureSummaries();
             GroupRow g = GetGroup(rowHandle);
@@ -64,13 +60,13 @@ namespace DevExpress.XtraGrid.Views.Base
             return v;
         }
 
-        public string GetGroupSummaryDisplayText(int rowHandle, GridGroupSummaryItem item)
+        internal string GetGroupSummaryDisplayText(int rowHandle, GridGroupSummaryItem item)
         {
             return item == null ? "" : item.GetDisplayText(GetGroupSummaryValue(rowHandle, item), false);
         }
 
         /// <summary>The group row's summaries not shown in footers, as "(a, b)" text.</summary>
-        public string GetGroupSummaryText(int rowHandle)
+        internal string GetGroupSummaryText(int rowHandle)
         {
             List<string> parts = new List<string>();
             foreach (GridSummaryItem i in groupSummary)

@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid.Views.Base
             customColumnDisplayText = new object(), customColumnSort = new object(), customColumnGroup = new object(),
             customRowFilter = new object(), customUnboundColumnData = new object(), showingEditor = new object(),
             validatingEditor = new object(), columnWidthChanged = new object(), customSummaryCalculate = new object(),
-            initNewRow = new object(), hiddenEditor = new object(), shownEditor = new object();
+            initNewRow = new object();
 
         readonly GridColumnCollection columns;
         readonly ViewFilter activeFilter;
@@ -50,9 +50,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>The visible columns in display order.</summary>
         public GridColumnReadOnlyCollection VisibleColumns { get { return new GridColumnReadOnlyCollection(VisibleColumnList()); } }
-        public GridColumnReadOnlyCollection GroupedColumns { get { return new GridColumnReadOnlyCollection(GroupColumnList()); } }
-        public GridColumnReadOnlyCollection SortedColumns { get { return new GridColumnReadOnlyCollection(SortColumnList()); } }
-        public int GroupCount { get { return GroupColumnList().Count; } }
+        internal int GroupCount { get { return GroupColumnList().Count; } }
 
         internal virtual List<GridColumn> VisibleColumnList()
         {
@@ -114,13 +112,6 @@ namespace DevExpress.XtraGrid.Views.Base
             InvalidateData();
         }
 
-        public void ClearSorting()
-        {
-            BeginUpdate();
-            try { foreach (GridColumn c in columns.Items) if (c.GroupIndex < 0) c.SortOrder = ColumnSortOrder.None; }
-            finally { EndUpdate(); }
-        }
-
         int sortCounter;
         internal void OnColumnSortChanged(GridColumn column)
         {
@@ -168,7 +159,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal List<GridColumn> FilteredColumnsOrder { get { return filteredColumnsOrder; } }
 
-        public void ClearColumnsFilter()
+        internal void ClearColumnsFilter()
         {
             BeginUpdate();
             try
@@ -244,12 +235,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event RowFilterEventHandler CustomRowFilter { add { Events.AddHandler(customRowFilter, value); } remove { Events.RemoveHandler(customRowFilter, value); } }
         public event CustomColumnDataEventHandler CustomUnboundColumnData { add { Events.AddHandler(customUnboundColumnData, value); } remove { Events.RemoveHandler(customUnboundColumnData, value); } }
         public event CancelEventHandler ShowingEditor { add { Events.AddHandler(showingEditor, value); } remove { Events.RemoveHandler(showingEditor, value); } }
-        public event EventHandler ShownEditor { add { Events.AddHandler(shownEditor, value); } remove { Events.RemoveHandler(shownEditor, value); } }
-        public event EventHandler HiddenEditor { add { Events.AddHandler(hiddenEditor, value); } remove { Events.RemoveHandler(hiddenEditor, value); } }
         public event BaseContainerValidateEditorEventHandler ValidatingEditor { add { Events.AddHandler(validatingEditor, value); } remove { Events.RemoveHandler(validatingEditor, value); } }
         public event ColumnEventHandler ColumnWidthChanged { add { Events.AddHandler(columnWidthChanged, value); } remove { Events.RemoveHandler(columnWidthChanged, value); } }
         public event CustomSummaryEventHandler CustomSummaryCalculate { add { Events.AddHandler(customSummaryCalculate, value); } remove { Events.RemoveHandler(customSummaryCalculate, value); } }
-        public event InitNewRowEventHandler InitNewRow { add { Events.AddHandler(initNewRow, value); } remove { Events.RemoveHandler(initNewRow, value); } }
 
         internal bool HasCustomUnboundData { get { return Events[customUnboundColumnData] != null; } }
         internal bool HasCustomSummary { get { return Events[customSummaryCalculate] != null; } }
@@ -270,15 +258,12 @@ namespace DevExpress.XtraGrid.Views.Base
             Raise<CancelEventHandler>(showingEditor, h => h(this, e));
             return !e.Cancel;
         }
-        protected internal void RaiseShownEditor() { Raise<EventHandler>(shownEditor, h => h(this, EventArgs.Empty)); }
-        protected internal void RaiseHiddenEditor() { Raise<EventHandler>(hiddenEditor, h => h(this, EventArgs.Empty)); }
         protected internal BaseContainerValidateEditorEventArgs RaiseValidatingEditor(object value)
         {
             BaseContainerValidateEditorEventArgs e = new BaseContainerValidateEditorEventArgs(value);
             Raise<BaseContainerValidateEditorEventHandler>(validatingEditor, h => h(this, e));
             return e;
         }
-        protected internal void RaiseInitNewRow(int rowHandle) { Raise<InitNewRowEventHandler>(initNewRow, h => h(this, new InitNewRowEventArgs(rowHandle))); }
 
         // ---- display text ----------------------------------------------------------------------
 
@@ -291,9 +276,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, columns[fieldName]); }
         public string GetRowCellDisplayText(int rowHandle, GridColumn column, object value) { return GetDisplayTextCore(rowHandle, column, value); }
-        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
-        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
-        public string GetFocusedDisplayText() { return GetRowCellDisplayText(FocusedRowHandle, FocusedColumn); }
 
         internal string GetDisplayTextCore(int rowHandle, GridColumn column, object value)
         {
@@ -335,14 +317,5 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             finally { EndUpdate(); }
         }
-    }
-
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
-
-    /// <summary>A new row was added (AddNewRow); RowHandle is its handle.</summary>
-    public partial class InitNewRowEventArgs : EventArgs
-    {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; private set; }
     }
 }

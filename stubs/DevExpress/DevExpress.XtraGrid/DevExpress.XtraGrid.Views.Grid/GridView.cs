@@ -88,7 +88,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ColumnPanelRowHeight { get { return columnPanelRowHeight; } set { columnPanelRowHeight = value; OnColumnsLayoutChanged(); } }
 
         /// <summary>The view info (from the registrator of this view's kind) that lays out rows and group footers.</summary>
-        public GridViewInfo ViewInfo
+        internal GridViewInfo ViewInfo
         {
             get
             {
@@ -183,11 +183,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (d != null) d.MakeRowVisible(rowHandle);
         }
 
-        public int TopRowIndex
-        {
-            get { GridDisplay d = Display; return d != null ? d.TopRowVisibleIndex : 0; }
-            set { GridDisplay d = Display; if (d != null) d.TopRowVisibleIndex = value; }
-        }
         public int LeftCoord
         {
             get { GridDisplay d = Display; return d != null ? d.HorizontalScrollingOffset : 0; }
@@ -198,10 +193,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Opens the focused cell's editor (if the cell may be edited).</summary>
         public override void ShowEditor() { GridDisplay d = Display; if (d != null) d.ShowEditor(); }
-        public override void HideEditor() { GridDisplay d = Display; if (d != null) d.HideEditor(); }
         /// <summary>Writes the open editor's value into the cell and closes it. False when the value was refused.</summary>
         public override bool CloseEditor() { GridDisplay d = Display; return d == null || d.CloseEditor(); }
-        public override bool PostEditor() { GridDisplay d = Display; return d == null || d.PostEditor(); }
+        internal override bool PostEditor() { GridDisplay d = Display; return d == null || d.PostEditor(); }
 
         public void SelectCell(int rowHandle, GridColumn column)
         {
@@ -209,8 +203,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (column != null) FocusedColumn = column;
             SelectRow(rowHandle);
         }
-
-        public void FocusInvalidRow() { FocusedRowHandle = GridControl.InvalidRowHandle; }
 
         // ---- find panel --------------------------------------------------------------------------
 
@@ -227,7 +219,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             RaiseLayout();
         }
 
-        public void HideFindPanel()
+        internal void HideFindPanel()
         {
             if (OptionsFind.AlwaysVisible) return;
             findPanelVisible = false;
@@ -325,7 +317,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void RaiseCalcRowHeight(RowHeightEventArgs e) { Raise<RowHeightEventHandler>(calcRowHeight, h => h(this, e)); }
 
         /// <summary>The in-place editor of a cell: the column's ColumnEdit, or what a CustomRowCellEdit handler picks.</summary>
-        public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
+        internal RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
         {
             RepositoryItem item = column != null ? column.ColumnEdit : null;
             if (Events[customRowCellEdit] != null && column != null)

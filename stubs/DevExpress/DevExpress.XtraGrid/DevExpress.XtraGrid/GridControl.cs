@@ -63,7 +63,7 @@ namespace DevExpress.XtraGrid
             collection.Add(new BandedGridInfoRegistrator());
         }
 
-        public InfoCollection AvailableViews { get { return availableViews; } }
+        internal InfoCollection AvailableViews { get { return availableViews; } }
 
         /// <summary>The view made when none was given: a GridView.</summary>
         protected virtual BaseView CreateDefaultView() { return CreateView("GridView"); }
@@ -112,16 +112,14 @@ namespace DevExpress.XtraGrid
 
         /// <summary>The view currently shown (the main view).</summary>
         public BaseView DefaultView { get { return MainView; } }
-        public BaseView FocusedView { get { return focusedView ?? MainView; } set { focusedView = value; } }
+        internal BaseView FocusedView { get { return focusedView ?? MainView; } set { focusedView = value; } }
 
         public ViewRepositoryCollection ViewCollection { get { return viewCollection; } }
         public ViewRepositoryCollection Views { get { return viewCollection; } }
         public RepositoryItemCollection RepositoryItems { get { return repositoryItems; } }
         public ControlNavigator EmbeddedNavigator { get { return embeddedNavigator; } }
-        public bool UseEmbeddedNavigator { get; set; }
         public AppearanceObject Appearance { get { return appearance; } }
         public AppearanceObject AppearanceCaption { get { return appearanceCaption; } }
-        public bool ShowOnlyPredefinedDetails { get; set; }
 
         // ---- data ------------------------------------------------------------------------------
 
@@ -153,7 +151,7 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>Reads the data source again.</summary>
-        public void RefreshDataSource()
+        internal void RefreshDataSource()
         {
             ColumnView cv = MainView as ColumnView;
             if (cv != null) cv.RefreshData();
@@ -179,6 +177,9 @@ namespace DevExpress.XtraGrid
             else AttachMainView();
         }
 
+        /// <summary>The grid has the keyboard focus (its rows do; an open cell editor has it instead).</summary>
+        public new bool Focused { get { return base.Focused || Display.Focused; } }
+
         /// <summary>Converts a point of this control into the display's coordinates.</summary>
         internal Point ToDisplay(Point p) { return Display.PointToClient(PointToScreen(p)); }
 
@@ -188,6 +189,20 @@ namespace DevExpress.XtraGrid
         {
             GridView gv = MainView as GridView;
             if (gv != null) gv.CreatePrintArea(areaName, graph);
+        }
+
+        /// <summary>Rows take the grid's font unless the view's row appearance sets one.</summary>
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            if (Display.View != null) Display.RequestRebuild();
+        }
+
+        /// <summary>The grid's context menu opens over its rows too.</summary>
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            Display.ContextMenuStrip = ContextMenuStrip;
         }
 
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); if (MainView != null) MainView.RaiseGotFocus(); }

@@ -1,0 +1,25 @@
+// Stand-in for Microsoft.Office.Interop.Excel (Office is not available here): see stubs/Office/README.md.
+using System.Linq;
+using ClosedXML.Excel;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    /// <summary>Some characters of a cell's text (Start from 1); their Font formats that part of the text.</summary>
+    public partial class Characters
+    {
+        readonly IXLCell cell;
+        readonly int start, length;
+
+        internal Characters(IXLCell cell, int start, int length) { this.cell = cell; this.start = start; this.length = length; }
+
+        public Font Font
+        {
+            get
+            {
+                return new Font(() => Part().First(), () => Part().ToList());
+            }
+        }
+
+        IXLFormattedText<IXLRichText> Part() { return cell.GetRichText().Substring(start - 1, length); }
+    }
+}
