@@ -13,7 +13,7 @@ using DevExpress.XtraPrintingLinks;
 
 using AccountManager;
 using HideableGroupRowFooters;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System.IO;
 using System.Text;
 using System.Threading;

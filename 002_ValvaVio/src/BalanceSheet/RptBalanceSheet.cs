@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Utils;
 using AccountManager;
 

@@ -17,7 +17,7 @@ namespace ValvaVio.ChitReport
         private DevExpress.XtraReports.UI.XRLabel xrRSIGN_SUB;
         private DevExpress.XtraReports.UI.XRLabel xrLSIGN;
         private DevExpress.XtraReports.UI.XRLabel xrRSIGN;
-        private ValvaVio.ChitReport.AM_Report AM_ChitReport;
+        private ValvaVio.AM_Report AM_ChitReport;
         private DevExpress.XtraReports.UI.GroupHeaderBand GroupHeader1;
         private DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
         private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
@@ -78,7 +78,7 @@ namespace ValvaVio.ChitReport
             this.xrLHeader = new DevExpress.XtraReports.UI.XRLabel();
             this.xrRHeader = new DevExpress.XtraReports.UI.XRLabel();
             this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
-            this.AM_ChitReport = new ValvaVio.ChitReport.AM_Report();
+            this.AM_ChitReport = new ValvaVio.AM_Report();
             this.GroupHeader1 = new DevExpress.XtraReports.UI.GroupHeaderBand();
             this.xrEInvoice_Unit = new DevExpress.XtraReports.UI.XRLabel();
             this.xrCHIT_NO = new DevExpress.XtraReports.UI.XRLabel();

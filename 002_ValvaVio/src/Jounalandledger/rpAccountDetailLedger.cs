@@ -7,7 +7,7 @@ using System.Linq;
 using AccountManager;
 using DevExpress.XtraReports.UI;
 using ValvaVio;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;

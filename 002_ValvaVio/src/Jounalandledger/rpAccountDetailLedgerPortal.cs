@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data;
 using DevExpress.XtraGrid.Columns;

@@ -13,7 +13,7 @@
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
-    using ReportManager;
+    using static ValvaVio.ReportManager;
 using AccountManager;
 using Utils;
 

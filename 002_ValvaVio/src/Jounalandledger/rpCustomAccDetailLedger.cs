@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using AccountManager;
 using System.Data;
 using System.Drawing;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Microsoft.Office.Interop;
 using AccountManager;
 

@@ -6,7 +6,7 @@ namespace ValvaVio.Jounalandledger
     using DevExpress.Utils;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
-    using ReportManager;
+    using static ValvaVio.ReportManager;
 
     public partial class rpJournalGeneralLedger : DevExpress.XtraReports.UI.XtraReport
     {

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Linq;
-using ReportManager;
+using static ValvaVio.ReportManager;
 
 namespace ValvaVio.Jounalandledger
 {

@@ -1,5 +1,5 @@
 using AccountManager;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System;
 using System.Collections.Generic;
 using System.Data;

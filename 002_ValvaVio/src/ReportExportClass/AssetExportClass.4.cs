@@ -10,7 +10,7 @@ using Utils;
 using System.Threading;
 using System.Globalization;
 using ValvaVio.ExcelClass;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Common = AccountManager.Common;
 namespace ValvaVio.ReportExportClass
 {

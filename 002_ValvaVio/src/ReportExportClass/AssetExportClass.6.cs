@@ -9,7 +9,7 @@ using System.Linq;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
-using ReportManager;
+using static ValvaVio.ReportManager;
 
 using AccountManager;
 using DEV2 = DevExpress.XtraEditors;

@@ -6,7 +6,7 @@ using System.Threading;
 using System.Globalization;
 using ValvaVio.ExcelClass;
 using Microsoft.Office.Interop.Excel;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Utils;
 using AccountManager;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Globalization;

@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using ValvaVio.ExcelClass;
 using AM_GlobalData;
 

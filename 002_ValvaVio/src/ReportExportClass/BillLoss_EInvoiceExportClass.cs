@@ -2,7 +2,7 @@ using System;
 
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System.Threading;
 using System.Windows.Forms;
 

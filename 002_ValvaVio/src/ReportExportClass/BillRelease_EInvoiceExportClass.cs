@@ -2,7 +2,7 @@ using ValvaVio.ExcelClass;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System;
 using System.Globalization;
 using System.Reflection;

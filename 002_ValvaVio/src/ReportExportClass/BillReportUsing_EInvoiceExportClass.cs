@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Reflection;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using ValvaVio.ExcelClass;
 
 using DevExpress.XtraEditors;

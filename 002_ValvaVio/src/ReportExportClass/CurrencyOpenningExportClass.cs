@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System.Globalization;
 using ValvaVio.ExcelClass;
 using Utils;

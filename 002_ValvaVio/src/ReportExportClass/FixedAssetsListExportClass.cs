@@ -1,4 +1,4 @@
-        using ReportManager;
+        using static ValvaVio.ReportManager;
 using System.Globalization;
 using System.Threading;
 using Utils;

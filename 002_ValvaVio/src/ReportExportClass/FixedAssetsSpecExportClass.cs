@@ -15,7 +15,7 @@ using Microsoft.Office.Interop.Excel;
 using System.Threading;
 using Excel = Microsoft.Office.Interop.Excel;
 using AccountManager;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Utils;
 using CommonLib;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using AccountManager;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using ValvaVio.ExcelClass;
 using Utils;
 

@@ -21,7 +21,7 @@ namespace ValvaVio.ReportExportClass
 
     using ExcelApplication = Microsoft.Office.Interop.Excel.Application;
     using ExcelEndDirection = Microsoft.Office.Interop.Excel.XlDirection;
-    using ReportManager;
+    using static ValvaVio.ReportManager;
     #endregion
 
     class InventorySummerylExportClass

@@ -1,4 +1,4 @@
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Office.Interop.Excel;

@@ -2,7 +2,7 @@ using Microsoft.Office.Interop.Excel;
 using System;
 using System.Windows.Forms;
 using System.Reflection;
-using ReportManager;
+using static ValvaVio.ReportManager;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System.Windows.Forms;
 
 

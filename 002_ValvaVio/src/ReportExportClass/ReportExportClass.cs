@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Utils;
 
 namespace ValvaVio.ReportExportClass

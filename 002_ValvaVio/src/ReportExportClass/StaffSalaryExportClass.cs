@@ -1,4 +1,4 @@
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid;

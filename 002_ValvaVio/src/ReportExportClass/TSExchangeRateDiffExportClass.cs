@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using ValvaVio.ExcelClass;
 using Utils;
 using System.Reflection;

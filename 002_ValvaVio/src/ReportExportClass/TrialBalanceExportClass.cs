@@ -1,7 +1,7 @@
         using System;
 using System.Collections.Generic;
 using System.Linq;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System.Reflection;
 using System.Globalization;
 using System.Threading;

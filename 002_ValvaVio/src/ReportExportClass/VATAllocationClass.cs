@@ -1,7 +1,7 @@
 using ValvaVio.ExcelClass;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;

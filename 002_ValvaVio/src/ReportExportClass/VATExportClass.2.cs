@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System.Data;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using AccountManager;

@@ -6,7 +6,7 @@ using System.Reflection;
 using ValvaVio.ExcelClass;
 using Microsoft.Office.Interop.Excel;
 using CommonLib.Structs;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Utils;
 using AccountManager;
 using System.Drawing;

@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Excel = Microsoft.Office.Interop.Excel;
 using Utils;
 using ValvaVio.ExcelClass;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using System.Globalization;
 using System.Threading;
 using System.Data;

@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Utils;
 using Excel = Microsoft.Office.Interop.Excel;
 

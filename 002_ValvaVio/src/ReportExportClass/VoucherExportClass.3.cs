@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ValvaVio.ExcelClass;
-using ReportManager;
+using static ValvaVio.ReportManager;
 using Excel=Microsoft.Office.Interop.Excel;
 using Utils;
 

@@ -11,7 +11,7 @@ using System.Reflection;
 using System.Globalization;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using ReportManager;
+using static ValvaVio.ReportManager;
 
 using AM_GlobalDefinedTaxMgmtProg;
 using DevExpress.XtraGrid.Views.Grid;

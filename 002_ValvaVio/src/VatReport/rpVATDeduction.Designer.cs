@@ -4,7 +4,7 @@ namespace ValvaVio.VatReport {
     using System.Data;
     using System.Drawing;
     using DevExpress.XtraReports.UI;
-    using ReportManager;
+    using static ValvaVio.ReportManager;
     using AccountManager;
     using Utils;
     using CommonLib;

@@ -40,6 +40,20 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic HeaderMargin { get { return ps.Margins.Header * 72; } set { ps.Margins.Header = Points(value) / 72; } }
         public dynamic FooterMargin { get { return ps.Margins.Footer * 72; } set { ps.Margins.Footer = Points(value) / 72; } }
 
+        /// <summary>Header and footer texts (Excel's codes such as &amp;P are kept as written).</summary>
+        public string LeftHeader { get { return Get(ps.Header.Left); } set { Put(ps.Header.Left, value); } }
+        public string RightHeader { get { return Get(ps.Header.Right); } set { Put(ps.Header.Right, value); } }
+        public string LeftFooter { get { return Get(ps.Footer.Left); } set { Put(ps.Footer.Left, value); } }
+        public string RightFooter { get { return Get(ps.Footer.Right); } set { Put(ps.Footer.Right, value); } }
+
+        static string Get(IXLHFItem item) { return item.GetText(XLHFOccurrence.OddPages); }
+
+        static void Put(IXLHFItem item, string text)
+        {
+            item.Clear(XLHFOccurrence.AllPages);
+            if (!string.IsNullOrEmpty(text)) item.AddText(text, XLHFOccurrence.AllPages);
+        }
+
         /// <summary>Rows printed on every page, e.g. "$1:$3".</summary>
         public string PrintTitleRows
         {

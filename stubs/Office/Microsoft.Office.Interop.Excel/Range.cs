@@ -95,6 +95,9 @@ namespace Microsoft.Office.Interop.Excel
             return Sub(r1, c1, Math.Min(r2, MaxRow), Math.Min(c2, MaxColumn), Kind.Cells);
         }
 
+        /// <summary>Number of the first row / column.</summary>
+        public int Row { get { return R1; } }
+
         public Range Rows { get { return Sub(R1, C1, R2, C2, Kind.Rows); } }
         public Range Columns { get { return Sub(R1, C1, R2, C2, Kind.Columns); } }
         public Range EntireRow { get { return Sub(R1, 1, R2, MaxColumn, Kind.Rows); } }
@@ -244,6 +247,13 @@ namespace Microsoft.Office.Interop.Excel
         {
             get { return Ws.Row(R1).Height; }
             set { Ws.Rows(R1, R2).Height = Convert.ToDouble(value, CultureInfo.InvariantCulture); }
+        }
+
+        /// <summary>Column width in characters.</summary>
+        public dynamic ColumnWidth
+        {
+            get { return Ws.Column(C1).Width; }
+            set { Ws.Columns(C1, C2).Width = Convert.ToDouble(value, CultureInfo.InvariantCulture); }
         }
 
         /// <summary>Merges the cells into one (Across: one merged cell per row).</summary>

@@ -85,7 +85,7 @@ namespace Microsoft.Office.Interop.Excel
 
         void Write(string file)
         {
-            using (FileStream fs = new FileStream(file, FileMode.Create, FileAccess.Write))
+            using (FileStream fs = new FileStream(file, FileMode.Create, FileAccess.ReadWrite))
                 Xl.SaveAs(fs);
         }
     }

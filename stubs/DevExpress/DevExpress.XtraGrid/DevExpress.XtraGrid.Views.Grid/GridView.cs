@@ -43,6 +43,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             appearancePrint = CreateAppearancePrint();
             optionsView = CreateOptionsView();
             optionsView.Changed = () => OnColumnsLayoutChanged();
+            // A new row or header font changes the row and header heights.
+            appearance.Row.Changed += (s, e) => OnColumnsLayoutChanged();
+            appearance.HeaderPanel.Changed += (s, e) => OnColumnsLayoutChanged();
         }
 
         public GridView(GridControl ownerGrid) : this()
