@@ -12,7 +12,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using ValvaVio.ReportExportClass;
 using System.Data;
-using FIDs;
 using DevExpress.XtraPrinting.Drawing;
 
 #endregion Using Derectives

@@ -10,7 +10,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using CommonLib;
 
 using DevExpress.XtraPrinting.Preview;
 using System.Windows.Forms;

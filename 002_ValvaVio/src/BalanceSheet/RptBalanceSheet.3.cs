@@ -5,7 +5,6 @@ using System.Data;
 using DevExpress.XtraReports.UI;
 using AccountManager;
 using DevExpress.XtraPrinting;
-using ValvaVio.AuditStatement;
 
 namespace ValvaVio.BalanceSheet
 {

@@ -4,11 +4,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using AccountManager;
-using AccountManager.Class;
-using AM_GlobalData;
 using ValvaVio;
-using CommonLib;
-using CommonLib.Class;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
@@ -16,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraReports.UI;
 using Utils;
-using Utils.Db.Interface;
 using Common = AccountManager.Common;
 
 #endregion

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using AM_GlobalData;
 using Utils;
 
 namespace ValvaVio.ChitReport

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Reflection;
 
-using CommonLib;
 using Utils;
 
 

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using static ValvaVio.ReportManager;
 using ValvaVio.ExcelClass;
-using AM_GlobalData;
 
 namespace ValvaVio.ReportExportClass
 {

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Utils;
 using System.Data.Odbc;
 using System.Windows.Forms;
-using AM_GlobalData;
-using CommonLib;
 using ValvaVio.ExcelClass;
 namespace ValvaVio.ReportExportClass
 {

@@ -6,14 +6,12 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Utils;
-using CommonLib;
 
 using Excel=Microsoft.Office.Interop.Excel;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ValvaVio.ExcelClass;
-using AM_GlobalData;
 
 namespace ValvaVio.ReportExportClass
 {

@@ -4,8 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Globalization;
 using ValvaVio.ExcelClass;
-using ValvaVio.ReportSummary;
-using ValvaVio.PreviewClass;
 using AccountManager;
 using Utils;
 using System.Threading;

@@ -11,7 +11,6 @@ using System.Data;
 using System.Reflection;
 using ValvaVio.ExcelClass;
 using System;
-using CommonLib;
 
 namespace ValvaVio.ReportExportClass
 {

@@ -17,7 +17,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using AccountManager;
 using static ValvaVio.ReportManager;
 using Utils;
-using CommonLib;
 
 namespace ValvaVio.ReportExportClass
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid;
-using AM_GlobalData;
 using Utils;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;

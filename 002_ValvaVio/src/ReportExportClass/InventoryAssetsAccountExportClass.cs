@@ -14,7 +14,6 @@ using System.Globalization;
 using Excel = Microsoft.Office.Interop.Excel;
 using static ValvaVio.ReportManager;
 
-using AM_GlobalDefinedTaxMgmtProg;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 using Utils;
-using CommonLib;
 
 using DevExpress.XtraPrinting;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Reflection;
 using ValvaVio.ExcelClass;
 using Microsoft.Office.Interop.Excel;
-using CommonLib.Structs;
 using static ValvaVio.ReportManager;
 using Utils;
 using AccountManager;

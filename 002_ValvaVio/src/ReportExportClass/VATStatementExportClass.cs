@@ -4,8 +4,6 @@ using ValvaVio.ExcelClass;
 using Microsoft.Office.Interop.Excel;
 using System.Reflection;
 using System.Threading;
-using ValvaVio.PrintClass;
-using ValvaVio.Reports.Statistic.VAT;
 
 namespace ValvaVio.ReportExportClass
 {

@@ -4,13 +4,11 @@ using System.Windows.Forms;
 
 using Utils;
 
-using AM_GlobalData.Global_GlobalBasis;
 
 using AccountManager;
 
 using ValvaVio.ExcelClass;
 
-using CommonLib.AM_COMMONLib;
 
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office;

@@ -7,7 +7,6 @@ namespace ValvaVio.VatReport {
     using static ValvaVio.ReportManager;
     using AccountManager;
     using Utils;
-    using CommonLib;
 
     public class rpVATDeduction : DevExpress.XtraReports.UI.XtraReport {
         ReportManager.ReportData rptData;
