@@ -14,7 +14,8 @@ namespace ValvaVio.ExcelClass
     public partial class ExcelManagement
     {
         public enum TextAlignType { CENTER, LEFTAlign, RIGHAlign, NONE }
-        public enum EHeadTextAlign { None, Left, Lined }
+        // Header blocks by the number of columns they merge to the right (None: the cell alone).
+        public enum EHeadTextAlign { None, Left, Lined, Normal }
 
         public Application _ExcelApp = new Application();
         public Workbook _xlWorkBook = null;
@@ -86,7 +87,7 @@ namespace ValvaVio.ExcelClass
         /// iSpan more columns when bMerge, in bold when bBold, with the row height given (0: keep).
         /// </summary>
         public Worksheet ExcelDataInfoInput(Worksheet xlWorkSheet, string sData, int iRow, int iCol, double dRowHeight, string sCellName,
-            bool bMerge = false, int iSpan = 0, bool bBold = false, TextAlignType alignType = TextAlignType.NONE)
+            bool bMerge = false, int iSpan = 0, bool bBold = false, TextAlignType ModuleAlign = TextAlignType.NONE)
         {
             GetCell(iRow, iCol, sCellName, out int row, out int col);
             Range cell = (Range)xlWorkSheet.Cells[row, col];
@@ -100,10 +101,19 @@ namespace ValvaVio.ExcelClass
             cell.Value2 = sData ?? string.Empty;
             if (bBold)
                 area.Font.Bold = true;
-            SetAlign(area, alignType);
+            SetAlign(area, ModuleAlign);
             if (dRowHeight > 0)
                 area.EntireRow.RowHeight = dRowHeight;
             return xlWorkSheet;
+        }
+
+        /// <summary>
+        /// 헤더 블록 입력: as above, the block width given by eHeadAlign.
+        /// </summary>
+        public Worksheet ExcelDataInfoInput(Worksheet xlWorkSheet, string sData, int iRow, int iCol, double dRowHeight, string sCellName,
+            bool bMerge, EHeadTextAlign eHeadAlign, bool bBold, TextAlignType ModuleAlign)
+        {
+            return ExcelDataInfoInput(xlWorkSheet, sData, iRow, iCol, dRowHeight, sCellName, bMerge, (int)eHeadAlign, bBold, ModuleAlign);
         }
 
         /// <summary>

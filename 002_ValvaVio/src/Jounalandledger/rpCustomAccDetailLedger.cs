@@ -152,7 +152,7 @@ namespace ValvaVio.Jounalandledger
             // right-hand titles, date labels and signature blocks onto that width, and hide the
             // single-currency detail band. Any other display mode uses portrait and hides the FC
             // band.
-            if (dc.DCWayCode == DisplayCurrencyWay.BOTH)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 this.Landscape = true;
                 this.DetailReport.Visible = false;
@@ -221,7 +221,7 @@ namespace ValvaVio.Jounalandledger
                 // vouchers.
                 rule1.Condition = "[CHIT_NO] = String.Empty";
 
-                if (dc.DCWayCode == DisplayCurrencyWay.BOTH)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                     this.DetailReportFC.DataSource = filterDT;
                 else
                 {
@@ -283,7 +283,7 @@ namespace ValvaVio.Jounalandledger
             rule1.Formatting.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
 
 
-            if (dc.DCWayCode == DisplayCurrencyWay.BOTH)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 foreach (XRControl c in GroupHeader5.Controls)
                 {
@@ -414,7 +414,7 @@ namespace ValvaVio.Jounalandledger
                     // Cells in the two-currency row also end in "_FC", so three more characters
                     // are cut, e.g. "xrFC_PAID_AMOUNT_FC" becomes "FC_PAID_AMOUNT". A cell added
                     // to that row without the suffix would lose its last three letters.
-                    if (dc.DCWayCode == DisplayCurrencyWay.BOTH)
+                    if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                         sHeaderName = xrCell.Name.Substring(2, xrCell.Name.Length - 5);
 
                     if (xrCell.Name.Contains("CHIT_YMD"))
@@ -428,7 +428,7 @@ namespace ValvaVio.Jounalandledger
                             xrCell.Name.Contains("BALANCE"))
                     {
                         sFormat = sDecimalFormat;
-                        if (dc.DCWayCode == DisplayCurrencyWay.FCONLY)
+                        if (dc.DCWayCode == DisplayCurrencyWay.FC)
                         {
                             // The STILL_PAYABLE check must come first because
                             // "STILL_PAYABLE_AMOUNT" also contains "PAYABLE_AMOUNT". Without it

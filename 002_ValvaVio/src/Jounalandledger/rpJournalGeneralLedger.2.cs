@@ -130,7 +130,7 @@ namespace ValvaVio.Jounalandledger
             DataTable outgoingDtSource = incomingDtSource.Copy();
             dsdataset.Tables.Add("tbJournal");
             dsdataset.Tables["tbJournal"].Merge(outgoingDtSource);
-            if (dc.DCWayCode == DisplayCurrencyWay.CWContinues)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 DetailReport1FC.DataSource = dsdataset.Tables["tbJournal"];
                 DetailReport1FC.DataMember = "tbJournal";
@@ -158,7 +158,7 @@ namespace ValvaVio.Jounalandledger
             rule1.Formatting.Font = new Font("Times New Roman", 9, FontStyle.Bold);
             // Only the layout chosen by DCWayCode gets captions and bindings. The other layout's
             // tables are left unbound.
-            if (dc.DCWayCode == DisplayCurrencyWay.CWContinues)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 setHeaderDataBinding(xrTable21.Rows[0]);
                 setHeaderDataBinding(xrTable20.Rows[0]);
@@ -203,7 +203,7 @@ namespace ValvaVio.Jounalandledger
 
             // Applies only to non-VND modes in English. xrTable17 becomes 82 units tall and
             // xrTable18 moves down 7 units below it.
-            if ( dc.DCWayCode != DisplayCurrencyWay.CWVND
+            if ( dc.DCWayCode != DisplayCurrencyWay.VND
                 && Config.Instance.configData.languages == "ENG" )
             {
                 xrTable17.HeightF = 82F;
@@ -239,7 +239,7 @@ namespace ValvaVio.Jounalandledger
                     // Strips the "xr" prefix. In continuous mode the last three characters are
                     // also dropped, so "xrDEB_AMOUNT_FC" gives "DEB_AMOUNT".
                     string colname = ((XRControl)ctr).Name.Substring(2, ((XRControl)ctr).Name.Length - 2);
-                    if (dc.DCWayCode == DisplayCurrencyWay.CWContinues)
+                    if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                         colname = ((XRControl)ctr).Name.Substring(2, ((XRControl)ctr).Name.Length - 5);
                     if (((XRControl)ctr).Name.Contains("CHIT_YMD"))
                     {
@@ -258,7 +258,7 @@ namespace ValvaVio.Jounalandledger
                         format = strSoNguyen;
                         // In CWFC mode, amount cells bind to the "FC_"-prefixed column with the
                         // decimal format instead of the integer one.
-                        if (dc.DCWayCode == DisplayCurrencyWay.CWFC)
+                        if (dc.DCWayCode == DisplayCurrencyWay.FC)
                         {
                             format = nhapphansonguyen;
                             curCode = "FC_";

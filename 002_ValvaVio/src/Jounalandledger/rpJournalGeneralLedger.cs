@@ -408,7 +408,7 @@ namespace ValvaVio.Jounalandledger
             // Only the BothCurrency mode shows the foreign-currency bands; every other display
             // mode, including any added later, falls through to the local-currency bands. Exactly
             // one of the two band sets stays visible, so a mode must never need both or neither.
-            if (dc.DCWayCode != AccountManager.DisplayCurrencyWay.BothCurrency)
+            if (dc.DCWayCode != AccountManager.DisplayCurrencyWay.VND_FC)
             {
                 // The chained assignment hides all three foreign-currency detail reports at once;
                 // the local ones keep their designed visibility.

@@ -6,6 +6,7 @@ using System.Drawing;
 using AccountManager;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrinting;
 using static ValvaVio.ReportManager;
 
 namespace ValvaVio.Jounalandledger

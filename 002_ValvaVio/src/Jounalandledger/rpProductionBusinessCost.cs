@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrinting;
 using AccountManager;
 using System.Drawing;
 using System.Data;
@@ -161,7 +162,7 @@ namespace ValvaVio.Jounalandledger
             // Only one of the two column-header bands is shown. Its controls are the ones labelled
             // in InitDetails and resized at print time. fWidthNum_Header is the width of that
             // band's amount area.
-            if (dc.DCWayCode == DisplayCurrencyWay.ON)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 fWidthNum_Header = xrNum_AMOUNT_FC.WidthF;
                 GroupHeader1.Visible = false;
@@ -203,7 +204,7 @@ namespace ValvaVio.Jounalandledger
                 string tkCode = rpt.GetCurrentColumnValue("GROUP_CD") + "";
                 int index_num = 1;
 
-                if (dc.DCWayCode == DisplayCurrencyWay.ON)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
                     xrDEBIT_C132_1_HeaderFC.Text = LanguageManager.Instance.getLanguage("DEBIT_C132_1", true) + " " + tkCode;
                     xrAMOUNT_HeaderFC132.Text = LanguageManager.Instance.getLanguage("AMOUNT_VND_C132", true);
@@ -252,7 +253,7 @@ namespace ValvaVio.Jounalandledger
                     // A column is used when it belongs to this group's account (prefix "TK_" +
                     // code). In the foreign-currency layout, the FC_AMOUNT total column is used as
                     // well. FC columns are skipped in VND mode and non-FC columns in FC mode.
-                    if (col.ColumnName.StartsWith("TK_" + tkCode) || (dc.DCWayCode == DisplayCurrencyWay.ON && col.ColumnName == "FC_AMOUNT"))
+                    if (col.ColumnName.StartsWith("TK_" + tkCode) || (dc.DCWayCode == DisplayCurrencyWay.VND_FC && col.ColumnName == "FC_AMOUNT"))
                     {
                         if (col.ColumnName.Contains("_FC") || col.ColumnName.Contains("FC_"))
                         {
@@ -270,7 +271,7 @@ namespace ValvaVio.Jounalandledger
                         // In the foreign-currency layout, an account header cell is added only for
                         // the VND column of each pair. Both columns get a currency sub-header and
                         // a number cell.
-                        if (dc.DCWayCode == DisplayCurrencyWay.ON)
+                        if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                         {
                             if (!col.ColumnName.Contains("_FC") && !col.ColumnName.Contains("FC_"))
                             {
@@ -355,7 +356,7 @@ namespace ValvaVio.Jounalandledger
 
 
                 int Num_DataColumnsNum = 0;
-                if (dc.DCWayCode == DisplayCurrencyWay.ON)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
                     Num_DataColumnsNum = xrTableRowNum_HeaderFC.Cells.Count;
                     // The amount area is split evenly and rounded to two decimals, and the first
@@ -494,7 +495,7 @@ namespace ValvaVio.Jounalandledger
 
 
 
-            if (dc.DCWayCode == DisplayCurrencyWay.ON)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 foreach (XRControl c in GroupHeader3.Controls)
                 {

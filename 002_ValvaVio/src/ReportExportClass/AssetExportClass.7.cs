@@ -17,7 +17,6 @@ namespace ValvaVio.ReportExportClass
 {
     partial class AssetExportClass
     {
-        ExcelManagement excelManager;
 
         /// <summary>
         /// Exports the transfer-history grid and then lays out the sheet in Excel: headers, title,

@@ -17,10 +17,8 @@ namespace ValvaVio.ReportExportClass
     using DevExpress.Data;
 
 
-    using ucDisplay = Utils.TRSUtils.ucTextBox;
 
     using ExcelApplication = Microsoft.Office.Interop.Excel.Application;
-    using ExcelEndDirection = Microsoft.Office.Interop.Excel.XlDirection;
     using static ValvaVio.ReportManager;
     #endregion
 

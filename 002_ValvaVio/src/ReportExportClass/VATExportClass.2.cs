@@ -321,7 +321,7 @@ namespace ValvaVio.ReportExportClass
                     curRow++;
 
                     excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet,
-                        Utils.BaseSingleton<ReportManager.ReportManager>.Instance._rptStruct._totalStr, curRow, 2, 0, 
+                        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._totalStr, curRow, 2, 0, 
                         string.Format("B{0}", curRow), false, 1, true, ExcelManagement.TextAlignType.NONE);
 
                     excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet,
@@ -635,7 +635,7 @@ namespace ValvaVio.ReportExportClass
                     curRow++;
 
                     excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet,
-                        Utils.BaseSingleton<ReportManager.ReportManager>.Instance._rptStruct._totalStr, curRow, 2, 0,
+                        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._totalStr, curRow, 2, 0,
                         string.Format("B{0}", curRow), false, 1, true, ExcelManagement.TextAlignType.NONE);
 
                     excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet,

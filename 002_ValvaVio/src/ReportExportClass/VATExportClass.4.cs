@@ -393,7 +393,7 @@ namespace ValvaVio.ReportExportClass
                         // on 19.
                         if (listTmpChit.Count == 0) icalRowTmp += 2;
                         else icalRowTmp += 1;
-                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ReportManager.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
+                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ValvaVio.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
 
                         ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 9 + ichecktext]).NumberFormat = "#,###";
                         excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dAmount1.ToString(), icalRowTmp, 9 + ichecktext, 0, "J" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
@@ -674,7 +674,7 @@ namespace ValvaVio.ReportExportClass
                         if (listTmpChit.Count == 0) icalRowTmp += 2;
                         else icalRowTmp += 1;
 
-                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ReportManager.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
+                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ValvaVio.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
 
                         ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 9 + ichecktext]).NumberFormat = "#,###";
                         excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dAmount1.ToString(), icalRowTmp, 9 + ichecktext, 0, "K" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
@@ -853,7 +853,7 @@ namespace ValvaVio.ReportExportClass
                         }
                         if (listTmpChit.Count == 0) icalRowTmp += 2;
                         else icalRowTmp += 1;
-                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ReportManager.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
+                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ValvaVio.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
 
                         // Totals go in columns 10 and 11, under the amount and VAT values.
                         excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dAmount1.ToString(), icalRowTmp, 10, 0, "I" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
@@ -1014,7 +1014,7 @@ namespace ValvaVio.ReportExportClass
                         }
                         if (listTmpChit.Count == 0) icalRowTmp += 2;
                         else icalRowTmp += 1;
-                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ReportManager.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
+                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ValvaVio.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
 
                         excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dAmount1.ToString(), icalRowTmp, 10, 0, "I" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
                         // The VAT total goes in column 12, under the VAT values.

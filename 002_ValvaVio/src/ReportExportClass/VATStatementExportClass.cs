@@ -517,7 +517,7 @@ namespace ValvaVio.ReportExportClass
             {
                 string strError = @"String: " + str + Environment.NewLine + "Error Message: " + ex.Message;
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(strError, "error", Utils.MessageBoxExButton.OK);
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_ERROR, strError);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, strError);
             }
             return result;
         }

@@ -17,7 +17,6 @@ namespace ValvaVio.ReportExportClass
     
     partial class VoucherExportClass
     {
-        ValvaVio.ExcelClass.ExcelManagement excelManager = new ValvaVio.ExcelClass.ExcelManagement();
 
 
         //Progress 설정

@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using AM_GlobalData;
 using Utils;
 
 namespace LorbeZo.Base

@@ -1,7 +1,6 @@
 using AccountManager;
 using Utils;
 using System.Drawing.Printing;
-using AM_GlobalData;
 
 namespace LorbeZo.Books
 {

@@ -6,7 +6,6 @@ using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-using AM.CommonLib;
 
 namespace LorbeZo.Books {
     /// <summary>

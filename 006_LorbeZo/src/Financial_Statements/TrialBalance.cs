@@ -2,7 +2,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using AccountManager;
 using Utils;
-using CommonLib;
  
 
 namespace LorbeZo.Financial_Statements

@@ -1,7 +1,6 @@
 using DevExpress.XtraReports.UI;
 using AccountManager;
 using Utils;
-using CommonLib;
 
 namespace LorbeZo.Inventory
 {

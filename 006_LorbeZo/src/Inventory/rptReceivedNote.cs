@@ -5,11 +5,8 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
-using CommonLib;
 using AccountManager;
 using System.Data.SqlTypes;
-using AM_GlobalData.Report;
-using AM_GlobalData;
 using Utils;
 
 
