@@ -177,12 +177,12 @@ namespace ValvaVio
                     }
                     else
                     {
-                        RptDeliveryInventoryNew rp = new RptDeliveryInventoryNew();
+                        RptDeliveryInventory rp = new RptDeliveryInventory();
                         rp.DataSource = _strReportData.dsData;
-                        rp.HeaderVisibleFunc(RptDeliveryInventoryNew.HeaderFooterType.ALL, _strReportData._sLHeader, _strReportData._sRHeader);
-                        rp.TitleVisibleFunc(RptDeliveryInventoryNew.TITLEType.ALL, _strReportData._sTitle, _strReportData._sDateInfo);
+                        rp.HeaderVisibleFunc(RptDeliveryInventory.HeaderFooterType.ALL, _strReportData._sLHeader, _strReportData._sRHeader);
+                        rp.TitleVisibleFunc(RptDeliveryInventory.TITLEType.ALL, _strReportData._sTitle, _strReportData._sDateInfo);
                         rp.SetLabelColumn();
-                        rp.ETCVisibleFunc(RptDeliveryInventoryNew.ETCType.ALL, _strReportData._sETCInfo, _strReportData._sRegistDate);
+                        rp.ETCVisibleFunc(RptDeliveryInventory.ETCType.ALL, _strReportData._sETCInfo, _strReportData._sRegistDate);
 
 
                         if (Common.VarisDisplaySignatureAllReport == true)
@@ -373,12 +373,12 @@ namespace ValvaVio
         {
             if (menuinfo == ReportCode.VAT_LIST)
             {
-                VATList VATLIST = new VATList(strReportData);
+                rpVATOutput VATLIST = new rpVATOutput(strReportData);
                 return VATLIST;
             }
             else
             {
-                VATDeclare VATDECLARE = new VATDeclare(strReportData);
+                rpVATDeduction VATDECLARE = new rpVATDeduction(strReportData);
                 return VATDECLARE;
             }
 
@@ -429,7 +429,7 @@ namespace ValvaVio
                     if (strReportData.Orientation == true)
                     {
 
-                        ValvaVio.Jounalandledger.rpJournal reports = new ValvaVio.Jounalandledger.rpJournal(strReportData);
+                        ValvaVio.Jounalandledger.rpJournalPortal reports = new ValvaVio.Jounalandledger.rpJournalPortal(strReportData);
                         reports.GroupHeader1.RepeatEveryPage = Common.RepeatEveryPage;
                         return reports;
                     }

@@ -120,23 +120,23 @@ namespace ValvaVio
         }
 
         /// <summary>
-        /// 기간 출력: report of the period sFrom ~ sTo, laid out from the preview's grid.
+        /// 기간 출력: report of the period sFrom ~ sTo, laid out from the preview's grid and data
+        /// sets in the orientation the screen set (_rptStruct.Orientation).
         /// </summary>
         public void SetReportData(string sFrom, string sTo, ReportCode menuInfo)
         {
             FillReportData(sFrom, sTo, menuInfo);
-            Preview.GridPreviewSetting(_rptStruct);
+            LayOutPreview();
             ShowPreview();
         }
 
         /// <summary>
-        /// 기간 출력 with the page orientation given (true: landscape), laid out by the custom builders.
+        /// 기간 출력 in the orientation given (true: landscape).
         /// </summary>
         public void SetReportData(string sFrom, string sTo, ReportCode menuInfo, bool bLandscape)
         {
-            FillReportData(sFrom, sTo, menuInfo);
-            Preview.GirdPreviewSettingCustom(_rptStruct, bLandscape);
-            ShowPreview();
+            _rptStruct.Orientation = bLandscape;
+            SetReportData(sFrom, sTo, menuInfo);
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace ValvaVio
         {
             FillReportData(sPrintDate, null, menuInfo);
             _rptStruct._sPrintDate = sPrintDate;
-            Preview.GridPreviewSetting(_rptStruct);
+            LayOutPreview();
             ShowPreview();
         }
 
@@ -186,18 +186,12 @@ namespace ValvaVio
         }
 
         /// <summary>
-        /// 계정 목록 of the journal / ledger reports: added to the report data as table "ACCLIST".
+        /// 계정 목록 of the journal / ledger reports: they look account names up in Tables[0]
+        /// (ACC_CD, ACCTITLE_NM_*) and department names in Tables[1] of dsLocationFields.
         /// </summary>
         public void SetAccListForJounalLedger(DataSet dsAccList)
         {
-            if (dsAccList == null || dsAccList.Tables.Count == 0)
-                return;
-
-            DataTable dtAcc = dsAccList.Tables[0].Copy();
-            dtAcc.TableName = "ACCLIST";
-            if (_rptStruct.dsData.Tables.Contains(dtAcc.TableName))
-                _rptStruct.dsData.Tables.Remove(dtAcc.TableName);
-            _rptStruct.dsData.Tables.Add(dtAcc);
+            _rptStruct.dsLocationFields = dsAccList;
         }
 
         /// <summary>
@@ -242,6 +236,21 @@ namespace ValvaVio
             rpt._sChiefAccSignature = Common.VarChiefAccName;
             rpt._sOwnerSignature = Common.VarOwnerName;
             rpt._sReparedSignature = Common.VarReparedName;
+        }
+
+        /// <summary>
+        /// Builds the document in the preview. The R0nn report family (budget, asset and payroll
+        /// lists) has its own builder; every other report goes through the grid preview.
+        /// </summary>
+        private void LayOutPreview()
+        {
+            string code = _rptStruct.menuInfo.ToString();
+            bool customFamily = code.Length > 5 && code[0] == 'R' && char.IsDigit(code[1]) && char.IsDigit(code[2])
+                && char.IsDigit(code[3]) && code[4] == '_';
+            if (customFamily)
+                Preview.GirdPreviewSettingCustom(_rptStruct, _rptStruct.Orientation);
+            else
+                Preview.GridPreviewSetting(_rptStruct);
         }
 
         /// <summary>

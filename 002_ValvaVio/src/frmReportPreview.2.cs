@@ -326,7 +326,7 @@ namespace ValvaVio
                     Invoke(new EventHandler(delegate(object e, EventArgs i) {
                         payroll._strReportData = _strReportData;
                         payroll.gridControl = gridControl;
-                        payroll._ReportXLS = ValvaVio.Common.GetPrintingExcel(_strReportData.menuInfo, _strReportData, gridControl, _sSavePath);
+                        payroll._ReportXLS = _sSavePath;
                     }));
                 }
 
@@ -369,7 +369,7 @@ namespace ValvaVio
                     Invoke(new EventHandler(delegate(object e, EventArgs i) {
                         payroll._strReportData = _strReportData;
                         payroll.gridControl = gridControl;
-                        payroll._ReportXLS = ValvaVio.Common.GetPrintingExcel(_strReportData.menuInfo, _strReportData, gridControl, _sSavePath);
+                        payroll._ReportXLS = _sSavePath;
                     }));
                 }
 

@@ -134,12 +134,12 @@ namespace ValvaVio
             // getTransferslip_A5 branch the same way.
             if (_strReportData.menuInfo == ReportCode.CHIT_MANAGEMENT_DEAL || _strReportData.menuInfo == ReportCode.CHIT_MANAGEMENT_DEAL_DETAIL)
             {
-                Transferslip_management tmpReport = new Transferslip_management(_strReportData.dsData.Tables[1]);
+                Transferslip_Twice_management tmpReport = new Transferslip_Twice_management(_strReportData.dsData.Tables[1]);
 
                 tmpReport.DataSource = _strReportData.dsData;
                 tmpReport.SetGrid(_strReportData.arrColumnName);
 
-                tmpReport.HeaderVisibleFunc(Transferslip_management.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
+                tmpReport.HeaderVisibleFunc(Transferslip_Twice_management.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
                                           _strReportData._sRHeader);
 
                 if (Common.VarisDisplaySignatureAllReport)
@@ -161,12 +161,12 @@ namespace ValvaVio
                 // block. Without it, AddRange would be adding pages that were never generated.
                 tmpReport.CreateDocument();
 
-                Transferslip_Twince_VietKor_management tmpReport_Kor = new Transferslip_Twince_VietKor_management(_strReportData.dsData.Tables[1]);
+                Transferslip_Twince_VietKor tmpReport_Kor = new Transferslip_Twince_VietKor(_strReportData.dsData.Tables[1]);
 
                 tmpReport_Kor.DataSource = _strReportData.dsData;
                 tmpReport_Kor.SetGrid(_strReportData.arrColumnName_Kor);
 
-                tmpReport_Kor.HeaderVisibleFunc(Transferslip_Twince_VietKor_management.HeaderFooterType.LEFTONLY,
+                tmpReport_Kor.HeaderVisibleFunc(Transferslip_Twince_VietKor.HeaderFooterType.LEFTONLY,
                                                 _strReportData._sLHeader_Kor, _strReportData._sRHeader_Kor);
 
                 // Both signature paths use the _Kor variant of each field, so the second copy
@@ -195,12 +195,12 @@ namespace ValvaVio
             }
             else
             {
-                Transferslip tmpReport = new Transferslip(_strReportData.dsData.Tables[1]);
+                Transferslip_Twice tmpReport = new Transferslip_Twice(_strReportData.dsData.Tables[1]);
 
                 tmpReport.DataSource = _strReportData.dsData;
                 tmpReport.SetGrid(_strReportData.arrColumnName);
 
-                tmpReport.HeaderVisibleFunc(Transferslip.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
+                tmpReport.HeaderVisibleFunc(Transferslip_Twice.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
                                           _strReportData._sRHeader);
 
                 if (Common.VarisDisplaySignatureAllReport)
@@ -333,15 +333,15 @@ namespace ValvaVio
         {
             XtraReport tmpReport = new XtraReport();
             // The management layout is used only for the two CHIT_MANAGEMENT_DEAL menu codes, and
-            // any other code gets the plain Transferslip.
+            // any other code gets the plain Transferslip_Twice.
             if (_strReportData.menuInfo == ReportCode.CHIT_MANAGEMENT_DEAL || _strReportData.menuInfo == ReportCode.CHIT_MANAGEMENT_DEAL_DETAIL)
             {
-                Transferslip_management tmpReport_M = new Transferslip_management(_strReportData.dsData.Tables[1]);
+                Transferslip_Twice_management tmpReport_M = new Transferslip_Twice_management(_strReportData.dsData.Tables[1]);
 
                 tmpReport_M.DataSource = _strReportData.dsData;
                 tmpReport_M.SetGrid(_strReportData.arrColumnName);
 
-                tmpReport_M.HeaderVisibleFunc(Transferslip_management.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
+                tmpReport_M.HeaderVisibleFunc(Transferslip_Twice_management.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
                                           _strReportData._sRHeader);
 
                 if (Common.VarisDisplaySignatureAllReport)
@@ -366,12 +366,12 @@ namespace ValvaVio
             {
                 // Tables[1] goes to the constructor, while the whole DataSet becomes the
                 // DataSource. dsData therefore needs a second table, or this indexer throws.
-                Transferslip tmpReport_N = new Transferslip(_strReportData.dsData.Tables[1]);
+                Transferslip_Twice tmpReport_N = new Transferslip_Twice(_strReportData.dsData.Tables[1]);
 
                 tmpReport_N.DataSource = _strReportData.dsData;
                 tmpReport_N.SetGrid(_strReportData.arrColumnName);
 
-                tmpReport_N.HeaderVisibleFunc(Transferslip.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
+                tmpReport_N.HeaderVisibleFunc(Transferslip_Twice.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
                                           _strReportData._sRHeader);
 
                 if (Common.VarisDisplaySignatureAllReport)
@@ -443,12 +443,12 @@ namespace ValvaVio
                 }
                 else
                 {
-                    Transferslip_A5 tmpReport = new Transferslip_A5(ds.Tables[1]);
+                    Transferslip_A5_management tmpReport = new Transferslip_A5_management(ds.Tables[1]);
 
                     tmpReport.DataSource = ds;
                     tmpReport.SetGrid(_strReportData.arrColumnName);
 
-                    tmpReport.HeaderVisibleFunc(Transferslip_A5.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
+                    tmpReport.HeaderVisibleFunc(Transferslip_A5_management.HeaderFooterType.LEFTONLY, _strReportData._sLHeader,
                                                 _strReportData._sRHeader);
 
                     if (Common.VarisDisplaySignatureAllReport)

@@ -48,12 +48,12 @@ namespace AccountManager
             grdView.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;
 
             ucDate11.init(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), DateTime.Now);
-            ucGridNavBar1.init(AccessMenuCode.Transfer_History);
+            ucGridNavBar1.init(AccessMenuCode.INQUIRY_HISTORY);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
 
             string sCommand = string.Format("SELECT ACCOUNT_NUM, ACCOUNT_NUM AS AC, CAST(0 as decimal) AS CURRENT_AMOUNT, 0 AS EDIT, REMARK FROM company_bankaccount_info " +
                                 " WHERE BANK_NM like '%belbevex%' AND Company_CD = '{0}' AND IFNULL(ISDEL, '0') <> '1' ; ", EscapeSql(Config.Instance.configData.companyCD));
-            tbBankInfo = Net_Procedur.Instance.executeTable(sCommand, Net_DB.MY);
+            tbBankInfo = Net_Procedur.Instance.executeTable(sCommand, Net_DB.Net_DB_Manager);
             DataRow nRow = tbBankInfo.NewRow();
             tbBankInfo.Rows.InsertAt(nRow, 0);
             nRow["ACCOUNT_NUM"] = "";
@@ -107,7 +107,7 @@ namespace AccountManager
             if (tbBankInfo !=  null)
             {
                 string sCommand = "SELECT ACCOUNT_NUM, AMOUNT FROM balance_history WHERE IFNULL(ISDEL, '0') <> '1' ; ";
-                DataTable dtBalance = Net_Procedur.Instance.executeTable(sCommand, Net_DB.News);
+                DataTable dtBalance = Net_Procedur.Instance.executeTable(sCommand, Net_DB.Net_DB_Company);
                 DataRow[] DR;
                 #region Account별 Balance 표시
                 foreach (DataRow dr in tbBankInfo.Rows)
@@ -193,7 +193,7 @@ namespace AccountManager
                     DataTable tmpDT = tmpDV.Table.Copy();
                     if (tmpDT.Select("CHOICE=True AND CHIT_CD <> '' ").Length > 0)
                     {
-                        BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("VoucherCreated", true), UPMU_TYPE.INFO, MessageBoxExButton.OK);
+                        BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("VoucherCreated", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
                         return;
                     }
                     if (tmpDT.Select("CHOICE=True").Length > 0)
@@ -279,7 +279,7 @@ namespace AccountManager
                     }
                 }
             }
-            BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("msgNoSelectData", true), UPMU_TYPE.INFO, MessageBoxExButton.OK);
+            BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("msgNoSelectData", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
         }
 
         private void Update_InquiryHistory(object sender, EventArgs e)
@@ -289,7 +289,7 @@ namespace AccountManager
             {
                 string sCommand = string.Format("UPDATE Inquiry_History SET Chit_CD = '{0}' WHERE Inquiry_History_CD = {1}; SELECT NOW();",
                     EscapeSql(dr["CHIT_CD"]), dr["Inquiry_History_CD"]);
-                Net_Procedur.Instance.execute(sCommand, Net_DB.News);
+                Net_Procedur.Instance.execute(sCommand, Net_DB.Net_DB_Company);
             }
         }
 
@@ -306,7 +306,7 @@ namespace AccountManager
                 {
                     int ChitType = 3; //3 : 입금, 출금전표;
                     string slQuery = string.Format("SELECT CHIT_TYPE FROM chitinfo WHERE CHIT_CD = '{0}'; ", EscapeSql(dr["CHIT_CD"]));
-                    DataTable dt = Net_Procedur.Instance.executeTable(slQuery, Net_DB.News);
+                    DataTable dt = Net_Procedur.Instance.executeTable(slQuery, Net_DB.Net_DB_Company);
                     if (dt.Rows.Count > 0 && string.Concat(dt.Rows[0]["CHIT_TYPE"]) != "")
                     {
                         ChitType = int.Parse(string.Concat(dt.Rows[0]["CHIT_TYPE"]));
@@ -336,7 +336,7 @@ namespace AccountManager
         {
             if (grdView.RowCount == 0)
             {
-                BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData", true), UPMU_TYPE.INFO, MessageBoxExButton.OK);
+                BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
                 return;
             }
             Common.ShowWaitForm(this);
@@ -362,7 +362,7 @@ namespace AccountManager
 
                 BaseSingleton<ReportManager>.Instance._rptStruct.Orientation = true;                
                 BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(stDate)),
-                    Common.StringToShortDateString(Common.DateTimeToString(endDate)), ReportCode.Statement_Transaction);
+                    Common.StringToShortDateString(Common.DateTimeToString(endDate)), ReportCode.Asset_frmTransferMoney_MoneyTransferInquiry);
             }
             catch (Exception)
             {
@@ -620,12 +620,12 @@ namespace AccountManager
                     if (exQuery != "")
                     {
                         
-                        Net_Procedur.Instance.executeTable(exQuery, Net_DB.News);
+                        Net_Procedur.Instance.executeTable(exQuery, Net_DB.Net_DB_Company);
                     }
 
                     exQuery = DBalaQuery + sQuery + " VALUES " + VALUES + "; SELECT Now(); ";
                     
-                    DataTable dtResult = Net_Procedur.Instance.executeTable(exQuery, Net_DB.News);
+                    DataTable dtResult = Net_Procedur.Instance.executeTable(exQuery, Net_DB.Net_DB_Company);
                     bool Check_Errors = dtResult.Rows.Count > 0;                    
                     dtResult = null;
                     return Check_Errors;
@@ -684,7 +684,7 @@ namespace AccountManager
                 sCommand += "ORDER BY ACCOUNT_NUM, Transfer_DateTime ";
                 sCommand = string.Format(sCommand, stDate.ToString("yyyyMMdd"), endDate.ToString("yyyyMMdd"));
 
-                DataTable dt = Net_Procedur.Instance.executeTable(sCommand, Net_DB.News);
+                DataTable dt = Net_Procedur.Instance.executeTable(sCommand, Net_DB.Net_DB_Company);
                 List<string> listTransactionType = dt.AsEnumerable().Select(r => r.Field<string>("TransactionType")).ToList();
 
                 DataColumn dc = new DataColumn("CHOICE", typeof(Boolean));
@@ -701,7 +701,7 @@ namespace AccountManager
                     //query all data but not care about sACCOUNT_NUM
                     sCommand = "SELECT DISTINCT ACCOUNT_NUM, CURRENCY_TYPE AS CURRENCY FROM inquiry_history h WHERE h.Inquiry_Date BETWEEN '{0}' AND '{1}' ";
                     sCommand = string.Format(sCommand, stDate.ToString("yyyyMMdd"), endDate.ToString("yyyyMMdd"));
-                    DataTable tmpDT = Net_Procedur.Instance.executeTable(sCommand, Net_DB.News);
+                    DataTable tmpDT = Net_Procedur.Instance.executeTable(sCommand, Net_DB.Net_DB_Company);
                     tmpTB = tmpDT;
                 }
                 foreach (DataRow dr in tmpTB.Rows)
@@ -822,7 +822,7 @@ namespace AccountManager
             catch (Exception ex)
             {
 
-                Ne_MessageBox.Instance.show(ex.Message, UPMU_TYPE.ERROR, MessageBoxExButton.OK);
+                Ne_MessageBox.Instance.show(ex.Message, MessageBoxIcon.Error, MessageBoxExButton.OK);
             }
             finally
             {
@@ -875,14 +875,14 @@ namespace AccountManager
 
                     if (chitCD != "" && chitCD != "0" && chitCD != "-1")
                     {
-                        BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("VoucherCreated", true), UPMU_TYPE.INFO, MessageBoxExButton.OK);
+                        BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("VoucherCreated", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
                         grdView.GetDataRow(grdView.FocusedRowHandle)["CHOICE"] = false;
                         chk.Checked = false;
                     }
                     //송금 전표 생성 불가
                     else if (string.Concat(drN["Transaction_CODE"]).ToUpper() == "CMS" && string.Concat(drN["DEPOSIT"]) == "")
                     {
-                        BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("WITHDRAW_CreateVOUCHER", true), UPMU_TYPE.INFO, MessageBoxExButton.OK);
+                        BaseSingleton<Ne_MessageBox>.Instance.show(LanguageManager.Instance.getLanguage("WITHDRAW_CreateVOUCHER", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
                         grdView.GetDataRow(grdView.FocusedRowHandle)["CHOICE"] = false;
                         chk.Checked = false;
                     }

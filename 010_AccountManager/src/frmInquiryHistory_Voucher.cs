@@ -15,7 +15,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using AccountManager.Forms.InformationManagement.ExcelImportManagement;
 using HideableGroupRowFooters;
-using AccountManager.SearchPopupView;
 using DataRow = System.Data.DataRow;
 
 namespace AccountManager
@@ -199,7 +198,7 @@ namespace AccountManager
             //전표입력이 완료되면 다이알로그결과
             if (DialogResult != System.Windows.Forms.DialogResult.OK)
             {
-                AM_Enums.입력상태 enInputStatus = AM_Enums.입력상태.신규;
+                AM_Enums.입력상태 enInputStatus = AM_Enums.입력상태.입력;
                 // Saving is refused for the whole grid if any row lacks either a debit or a credit
                 // account. No row is written in that case.
                 if (dtTemp.Select("DEBIT IS NULL OR DEBIT = '' OR CREDIT IS NULL OR CREDIT = '' ").Length > 0)
@@ -370,23 +369,23 @@ namespace AccountManager
                     //정상적으로 처리가 안되면 거래를 취소한다.
                     if (!CommonFunc.InputDataProcess(enInputStatus, importChitInfo.chit))
                     {
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.DEBUG, importChitInfo.chit.CHIT_CD + " Chit save error!!!");
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, importChitInfo.chit.CHIT_CD + " Chit save error!!!");
                         return;
                     }
                     if (!CommonFunc.InputDataProcess<chitDetail_Insert>(enInputStatus, importChitInfo.chitDetail, 1))
                     {
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.DEBUG, importChitInfo.chit.CHIT_CD + " Chit Detail save error!!!");
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, importChitInfo.chit.CHIT_CD + " Chit Detail save error!!!");
                         return;
                     }
                     // This is called even when the description list is empty, with a count of 0.
                     if (!CommonFunc.InputDataProcess<chitDescription_Insert>(enInputStatus, importChitInfo.chitDescription, importChitInfo.chitDescription.Count))
                     {
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.DEBUG, importChitInfo.chit.CHIT_CD + " Chit Description save error!!!");
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, importChitInfo.chit.CHIT_CD + " Chit Description save error!!!");
                         return;
                     }
                     if (lstDetailDescritpion.Count > 0 && !CommonFunc.InputDataProcess<chitDetailDescription_Insert>(enInputStatus, lstDetailDescritpion, lstDetailDescritpion.Count))
                     {
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.DEBUG, importChitInfo.chit.CHIT_CD + " Chit Detail Description save error!!!");
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, importChitInfo.chit.CHIT_CD + " Chit Detail Description save error!!!");
                         return;
                     }
                     // The code is written back to the row so a later save of the same grid reuses

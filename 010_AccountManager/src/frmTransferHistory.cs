@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using AM_GlobalData;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -15,9 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using HideableGroupRowFooters;
 using Utils;
 using AM_Net_Manager;
-using ENG_AMBelbevexTransfer.Utility;
 using AMBelbevexTransfer;
-using AMBelbevexTransfer.Message;
 using System.IO;
 
 namespace AccountManager
@@ -75,9 +72,9 @@ namespace AccountManager
             grdView.OptionsSelection.EnableAppearanceFocusedCell = false;
 
             ucDate11.init(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), DateTime.Now.Date);
-            ucType12.init(GetDTStatus(), AMCodes.TS_STATUS_CODE, "MSG_STATUS");
+            ucType12.init(GetDTStatus(), code.NORMAL_TYPE, "MSG_STATUS");
 
-            ucGridNavBar1.init(AccessMenuCode.ForeignCurrencyTransferHistory);
+            ucGridNavBar1.init(AccessMenuCode.TRANSFER_HISTORY);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "NavBar_chkPrintAll" });
 
@@ -85,7 +82,7 @@ namespace AccountManager
                                             FROM company_bankaccount_info "
                                         + " WHERE BANK_NM like '%belbevex%' AND Company_CD = '{0}' AND IFNULL(ISDEL, '0') <> '1' ; ", escapeSql(Config.Instance.configData.companyCD));
 
-            tbBankInfo = Net_Procedur.Instance.executeTable(query, Net_DB.telrizo);
+            tbBankInfo = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Manager);
 
             this.cboxBankInfo.DataBindings.Clear();
             this.cboxBankInfo.Properties.DataSource = tbBankInfo;
@@ -291,7 +288,7 @@ namespace AccountManager
                             foreach (DataRow dr in dtVoucher.Rows)
                             {
                                 dr["ReceiverPayer"] = String.Concat(dr["BeneficiaryName"]);
-                                dr["CHIT_KIND"] = (int)M_SG_CONSOLEID.傳票種類.出金傳票;
+                                dr["CHIT_KIND"] = (int)AM_Enums.전표종류.출금전표;
                                 dr["CHIT_NO"] = LanguageManager.Instance.getLanguage("AUTO_INSERT");
                                 dr["CHIT_TYPE"] = LanguageManager.Instance.getLanguage("CHIT_NO_MANAGER");
                                 // The voucher date prefers RECEIVE_DATE and falls back to
@@ -366,7 +363,7 @@ namespace AccountManager
                                                , escapeSql(dr["History_CD"])
                                                );
 
-                Net_Procedur.Instance.execute(query, Net_DB.etcDB);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             }
         }
 
@@ -392,19 +389,19 @@ namespace AccountManager
                 {
                     // If chitinfo has no row or an empty CHIT_TYPE for this code, the editor opens
                     // as a withdrawal voucher.
-                    short chitType = (short)M_SG_CONSOLEID.傳票種類.出金傳票;
+                    short chitType = (short)AM_Enums.전표종류.출금전표;
                     string query = String.Format(@"SELECT CHIT_TYPE FROM chitinfo WHERE CHIT_CD = '{0}'; "
                                         , escapeSql(CurDr["CHIT_CD"])
                                         );
 
-                    DataTable dt = Net_Procedur.Instance.executeTable(query, Net_DB.telrizo);
+                    DataTable dt = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Company);
                     if (dt.Rows.Count > 0 && String.Concat(dt.Rows[0]["CHIT_TYPE"]) != "")
                     {
                         chitType = Convert.ToInt16(String.Concat(dt.Rows[0]["CHIT_TYPE"]));
                     }
                     dt = null;
 
-                    FormCHIT_INPUT f = new FormCHIT_INPUT((AM_Enums.전표종류)chitType, CHIT_CD, CHIT_NO, dateFrom, dateTo);
+                    FormCHIT_INPUT f = new FormCHIT_INPUT((AM_Enums.전표종류)chitType, CHIT_CD, dateFrom, dateTo);
                     f.WindowState = FormWindowState.Maximized;
                     if (f.ShowDialog() == DialogResult.OK)
                     {
@@ -523,7 +520,7 @@ namespace AccountManager
                         view.Columns["CHOICE"].Visible = false;
 
                     ValvaVio.ReportManager.Instance._rptStruct.Orientation = true;
-                    ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dateFrom)), Common.StringToShortDateString(Common.DateTimeToString(dateTo)), ReportCode.TransferHistoryPrint);
+                    ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dateFrom)), Common.StringToShortDateString(Common.DateTimeToString(dateTo)), ValvaVio.ReportCode.Asset_frmTransferMoney);
                 }
                 catch (Exception ex)
                 {
@@ -591,7 +588,7 @@ namespace AccountManager
                     ds.Tables.Add(dt);
                     ValvaVio.ReportManager.Instance.Preview.dsChitInfo = ds;
 
-                    ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.TransferHistory, false);
+                    ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.TRANSFER_MONEY_HISTORY, false);
                 }
                 catch (Exception ex)
                 {
@@ -648,7 +645,7 @@ namespace AccountManager
                                                     escapeSql(objBankInfo),
                                                     escapeSql(statusData));
 
-                dtTransferHistory = Net_Procedur.Instance.executeTable(query, Net_DB.etcDB);
+                dtTransferHistory = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Company);
 
                 // CHOICE is added on the client and starts false. Adding it twice would throw,
                 // which is why each load takes a fresh table from the procedure.
@@ -953,7 +950,7 @@ namespace AccountManager
         {
             ucDate11.changeLanguage();
             lblACCOUNT_NUM.Text = LanguageManager.Instance.getLanguage("lblAccountNumber");
-            ucType12.changeLanguage(GetDTStatus(), AMCodes.TS_STATUS_CODE);
+            ucType12.changeLanguage(GetDTStatus(), code.NORMAL_TYPE);
 
             buttonSearch.Text = LanguageManager.Instance.getLanguage("btnSer");
             

@@ -60,13 +60,13 @@ namespace AccountManager
             ucDate11.init(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), DateTime.Now.Date);
 
 
-            ucGridNavBar1.init(AccessMenuCode.BelbevexHistory);
+            ucGridNavBar1.init(AccessMenuCode.TRANSFER_REQUEST);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
 
             string sQuery = "select u.is_firm_banking FROM User_info u WHERE u.company_cd='" + EscapeSql(BaseSingleton<Config>.Instance.configData.companyCD) + "'"
                 + "      AND u.userid = '" + EscapeSql(BaseSingleton<Config>.Instance.configData.userID) + "'"
                 + "    AND IFNULL(u.is_firm_banking,'') <> ''     and ifnull(u.isdel,'') != '1' ";
-            DataTable dtFirmBanking = Net_Procedur.Instance.executeTable(sQuery, Net_DB.DB_2);
+            DataTable dtFirmBanking = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Manager);
             if (dtFirmBanking.Rows.Count > 0)
                 IS_FIRM_BANKING1 = string.Concat(dtFirmBanking.Rows[0]["is_firm_banking"]);
             dtFirmBanking = null;
@@ -227,7 +227,7 @@ namespace AccountManager
                                     sQuery_Update = string.Format("UPDATE transfer_request SET ISDEL = '1', Approve_Date = NOW() WHERE Transfer_Request_CD IN ({0}) ;", sUpdateTrans_Request_CD);
 
                                 sQuery_Update += sUpdateTrans_Chit_CD;
-                                Net_Procedur.Instance.executeTable(sQuery_Update, Net_DB.DB_1);
+                                Net_Procedur.Instance.executeTable(sQuery_Update, Net_DB.Net_DB_Company);
 
                                 Ne_MessageBox.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("btn_Finish", true), MessageBoxExButton.OK);
 
@@ -389,7 +389,7 @@ namespace AccountManager
             bool result = false;
 
             string sQuery = "SELECT 1 FROM transfer_request WHERE IFNULL(Is_Approve,'0') = '1' AND Transfer_Request_CD = " + sTransfer_Request_CD;
-            DataTable dt = Net_Procedur.Instance.executeTable(sQuery, Net_DB.DB_1);
+            DataTable dt = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
 
             result = dt.Rows.Count > 0;
 
@@ -670,7 +670,7 @@ namespace AccountManager
                 FileInfo f = new FileInfo(sLocalFile);
                 string IsOK = "";
 
-                DataTable Insert_Query_dt = Net_Procedur.Instance.executeTable(Insert_Query, Net_DB.DB_1);
+                DataTable Insert_Query_dt = Net_Procedur.Instance.executeTable(Insert_Query, Net_DB.Net_DB_Company);
                 if (Insert_Query_dt.Rows.Count > 0)
                     IsOK = Convert.ToString(Insert_Query_dt.Rows[0][0]);
                 Insert_Query_dt = null;
@@ -793,7 +793,7 @@ namespace AccountManager
                     BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(
                     Common.StringToShortDateString(Common.DateTimeToString(sFromDay)),
                     Common.StringToShortDateString(Common.DateTimeToString(sToDay)),
-                    ReportCode.TransferRequest
+                    ValvaVio.ReportCode.Asset_frmTransferMoney_Inquiry
                     );
                     if (cultureIsVI)
                     {
@@ -856,7 +856,7 @@ namespace AccountManager
                     BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.dsChitInfo = ds;
 
                     BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now))
-                        , ReportCode.TransferSuccess, false);
+                        , ValvaVio.ReportCode.TRANSFER_MONEY_HISTORY, false);
 
                 }
                 catch (Exception ex)
@@ -922,12 +922,12 @@ namespace AccountManager
                         "   WHERE b.Company_CD = '{0}'   " +
                         "   AND IFNULL(ISDEL, '0') <> '1'   " +
                         "   ; ", EscapeSql(BaseSingleton<Config>.Instance.configData.companyCD));
-                DataTable dtCurrency = Net_Procedur.Instance.executeTable(sQuery, Net_DB.DB_2);
+                DataTable dtCurrency = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Manager);
 
                 sQuery = string.Format("CALL transfer_request_select('{0}','{1}','{2}','{3}')",
                     fromDate.ToString("yyyyMMdd"), toDate.ToString("yyyyMMdd"), sIN, sIs_NotApprove);
 
-                dtTransferRequest = Net_Procedur.Instance.executeTable(sQuery, Net_DB.DB_1);
+                dtTransferRequest = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
 
                 DataColumn dc = new DataColumn("CHOICE", typeof(Boolean));
                 dc.DefaultValue = false;

@@ -5,23 +5,14 @@ using System.Windows.Forms;
 using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using CommonLib;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using AM_GlobalData;
 using DevExpress.XtraGrid.Views.Grid;
 using Utils;
 using AM_Net_Manager;
 using DevExpress.XtraNavBar;
-using Org.BouncyCastle.Security;
-using Org.BouncyCastle;
-using Org.BouncyCastle.OpenSsl;
-using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Asn1.X509;
-using Org.BouncyCastle.X509;
-using Org.BouncyCastle.Math;
 using DevExpress.XtraLayout.Utils;
 using System.IO;
 using System.IO.Compression;
@@ -29,7 +20,6 @@ using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraCharts.Wizard;
 using DevExpress.XtraLayout;
 using ValvaVio;
-using AM_Net_Manager.AM_DataStruct.db;
 
 namespace AccountManager
 {

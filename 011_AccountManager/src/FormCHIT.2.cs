@@ -7,13 +7,8 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using AccountManager.Class;
-using AccountManager.FormReport;
-using AccountManager_Dev;
-using AM_CommonAPI;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using ValvaVio;
-using AR_Net_Manager;
-using CommonLib;
 using DevExpress.Data;
 using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors.Filtering.Templates;
@@ -26,7 +21,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.Drawing;
 using DevExpress.XtraGrid.Views.Layout.Base;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using LogManager;
 using Utils;
 
 #endregion
@@ -319,7 +313,7 @@ namespace AccountManager
                             string sChitDescribeTwice = string.Empty;
                             // One database call is made for each detail row to fetch that line's
                             // translated descriptions.
-                            var net_chitDetail = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CJ_getChitTranslateByChitGroup, Net_DB.BCMALL, dr_1["CHITDETAIL_CD"].ToString());
+                            var net_chitDetail = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CJ_getChitTranslateByChitGroup, Net_DB.Net_DB_Company, dr_1["CHITDETAIL_CD"].ToString());
 
                             if (net_chitDetail != null && net_chitDetail.Tables.Count > 0)
                             {
@@ -591,7 +585,7 @@ namespace AccountManager
             string safeChitCD = (chit_CD ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''");
             // Rows with ISDEL = '1' count as deleted. A NULL ISDEL counts as live.
             string sql = "SELECT TEMPLATE_CD FROM voucher_template WHERE CHIT_CD = '" + safeChitCD + "' AND (ISDEL IS NULL OR ISDEL != '1')";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.BCMALL);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)
@@ -805,7 +799,7 @@ namespace AccountManager
                 }
             }
             string sql = "CALL getChitInventoryService('2','');";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.BCMALL);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             string additionalExp = string.Empty;
 
             foreach (DataRow drData in ds.Tables[0].Rows)

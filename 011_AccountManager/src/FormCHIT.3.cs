@@ -381,7 +381,7 @@ namespace AccountManager
             tb.Columns.Add("Select", typeof(bool));
             this.RowHandleSelected.Clear();
             string query = @"CALL getChitInventoryService('2','');";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Product);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             List<String> allChitCode = new List<string>();
             List<String> sameChitCode = new List<string>();
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)

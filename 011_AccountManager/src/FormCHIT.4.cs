@@ -8,13 +8,6 @@ namespace AccountManager
 {
     public partial class FormCHIT : XtraForm
     {
-        private LookUpEdit lookUpEditChitType;
-        private HideableGroupRowFooters.MyGridView grdView;
-        private SimpleButton btnShare;
-        
-        private DataSet chitDS, printChitDS;
-        private bool printDiffLanguage = false;
-        private DataTable managementTable;
         
         /// <summary>
         /// 전표를 조회하기 위해 데이터 테이블을 기본으로
@@ -35,12 +28,12 @@ namespace AccountManager
             // language does not overwrite chitDS.
             if (!printDiffLanguage)
             {
-                chitDS = Net_Procedur.Instance.execute(Net_Define.GET_CHIT_TYPE, Net_DB.TYPE_SELECT
+                chitDS = Net_Procedur.Instance.execute(Net_Define.GET_CHIT_TYPE, Net_DB.Net_DB_Company
                 , begin, end, Utils.BaseSingleton<Config>.Instance.configData.languages, (int)_chitType, string.Empty, Utils.BaseSingleton<GlobalData>.Instance.data.decision);
             }
             else
             {
-                printChitDS = Net_Procedur.Instance.execute(Net_Define.GET_CHIT_TYPE, Net_DB.TYPE_SELECT
+                printChitDS = Net_Procedur.Instance.execute(Net_Define.GET_CHIT_TYPE, Net_DB.Net_DB_Company
                 , begin, end, Utils.BaseSingleton<Config>.Instance.configData.languages, (int)_chitType, string.Empty, Utils.BaseSingleton<GlobalData>.Instance.data.decision);
             }
 
@@ -216,7 +209,7 @@ namespace AccountManager
         {
             if (dt != null && dt.Rows.Count > 0)
             {
-                DataSet MGDS = Net_Procedur.Instance.execute(Net_Define.MG_CD_SEARCH, Net_DB.TYPE_SELECT, "1"
+                DataSet MGDS = Net_Procedur.Instance.execute(Net_Define.MG_CD_SEARCH, Net_DB.Net_DB_Company, "1"
                     , Utils.BaseSingleton<Config>.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'");
 
                 // managementTable keeps its previous contents when the query returns nothing, so

@@ -1,6 +1,5 @@
 namespace AccountManager
 {
-    using AccountManager.Controls;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.DXErrorProvider;

@@ -154,7 +154,7 @@ namespace AccountManager
                                     + "'";
 
                 btnTransferBankAccount.Visible = false;
-                DataTable firmtable = Net_Procedur.Instance.executeTable(sfirmbankingquery, Net_DB.AM_001);
+                DataTable firmtable = Net_Procedur.Instance.executeTable(sfirmbankingquery, Net_DB.Net_DB_Manager);
                 if (firmtable.Rows.Count > 0)
                 {
                     // The button shows only when ShowOnly_BelbevexHistory is "0" and
@@ -176,7 +176,7 @@ namespace AccountManager
                     + "' AND u.company_cd='" + EscapeSql(Config.Instance.configData.companyCD) + "'";
 
                 btnTransferBankAccount.Visible = true;
-                DataTable firmtable = Net_Procedur.Instance.executeTable(sfirmbankingquery, Net_DB.AM_001);
+                DataTable firmtable = Net_Procedur.Instance.executeTable(sfirmbankingquery, Net_DB.Net_DB_Manager);
                 if (firmtable.Rows.Count > 0)
                 {
                     if (("0").Equals(firmtable.Rows[0]["ShowOnly_BelbevexHistory"] + ""))
@@ -196,7 +196,7 @@ namespace AccountManager
                     + "' AND u.company_cd='" + EscapeSql(Config.Instance.configData.companyCD) + "' ";
             // IS_Not_Delete = "1" hides the delete button and sets the flag that makes
             // ucGridNavBar1_NavBarDelete return at once.
-            DataTable temp = Net_Procedur.Instance.executeTable(selquery, Net_DB.AM_001);
+            DataTable temp = Net_Procedur.Instance.executeTable(selquery, Net_DB.Net_DB_Manager);
             if (temp.Rows.Count > 0)
                 if (("1").Equals(temp.Rows[0]["IS_Not_Delete"] + ""))
                 {
@@ -294,7 +294,7 @@ namespace AccountManager
                     string ip = Common.NetworkInformation();
                     string[] ips = ip.Split(',');
 
-                    List<DataStructs.chit_Delete> listSave = new List<DataStructs.chit_Delete>();
+                    List<chit_Delete> listSave = new List<chit_Delete>();
                     string query = "";
 
                     foreach (int row in selectedRows)
@@ -329,7 +329,7 @@ namespace AccountManager
                         }
                         else if (chitLock != "1")
                         {
-                            listSave.Add(new DataStructs.chit_Delete()
+                            listSave.Add(new chit_Delete()
                             {
                                 CHIT_CD = chitCd,
                                 RECENT_IP = ips[1],
@@ -361,7 +361,7 @@ namespace AccountManager
 
                     // A linked bill or payment voucher on any voucher in listSave cancels the
                     // whole batch before the history is written or anything is deleted.
-                    foreach (DataStructs.chit_Delete structure in listSave)
+                    foreach (chit_Delete structure in listSave)
                     {
                         // 자동전표에 연결된 계산서는 계산서 관리에서만 삭제할 수 있음.
                         string billCd = Common.getBillCD_Of_AutoChit(structure.CHIT_CD);
@@ -383,10 +383,10 @@ namespace AccountManager
 
                     // The history is written before the deletion, so it is kept even if
                     // InputDataProcess fails; rows skipped for permission or lock are logged too.
-                    if (query != "") Net_Procedur.Instance.executeTable(query, Net_DB.AM_000);
+                    if (query != "") Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Company);
 
                     // The grid is reloaded only when the deletion reports success.
-                    if (CommonFunc.InputDataProcess<DataStructs.chit_Delete>(AM_Enums.입력상태.일반저장, listSave, 0))
+                    if (CommonFunc.InputDataProcess<chit_Delete>(AM_Enums.입력상태.일반저장, listSave, 0))
                     {
                         getData(this.gridControl, this.gridControlDetail);
                     }

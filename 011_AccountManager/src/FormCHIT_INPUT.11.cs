@@ -10,7 +10,6 @@ using HideableGroupRowFooters;
 using Net;
 using DevExpress.XtraGrid.Columns;
 using Utils;
-using AM_BizRule;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Views.Grid;
@@ -22,10 +21,8 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Drawing;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Card.ViewInfo;
-using DevExpress.Accessibility;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.DataNavigator;
-using AM_GlobalData;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraVerticalGrid.Rows;
@@ -329,7 +326,7 @@ namespace AccountManager
 
             string userNM = string.Empty;
             // 사용자 이름
-            DataSet resultSet = BaseSingleton<Net_Procedur>.Instance.execute("SELECT USERID, USERNM FROM user_info WHERE (ISDEL IS NULL OR ISDEL != '1')", Net_DB.MAIN1);
+            DataSet resultSet = BaseSingleton<Net_Procedur>.Instance.execute("SELECT USERID, USERNM FROM user_info WHERE (ISDEL IS NULL OR ISDEL != '1')", Net_DB.Net_DB_Manager);
             if (resultSet != null && resultSet.Tables.Count > 0)
             {
                 DataRow[] rows_USER = resultSet.Tables[0].Select("USERID = '" + chitInfo.CHIT_INFO.CHIT_INFO.USERID + "'");
@@ -766,7 +763,7 @@ namespace AccountManager
                 string userID = (BaseSingleton<Config>.Instance.configData.userID ?? "").Replace("'", "''");
                 string companyCD = (BaseSingleton<Config>.Instance.configData.companyCD ?? "").Replace("'", "''");
                 string sql = "select u.IS_Not_Delete FROM user_info u WHERE u.userid = '" + userID + "' AND u.company_cd='" + companyCD + "' ";
-                DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.MAIN2);
+                DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
                 if (dt.Rows.Count > 0)
                 {
                     buttonDelete.Enabled = dt.Rows[0]["IS_Not_Delete"] + "" != "1";

@@ -7,8 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using AccountManager.C200.View.Work_Cost;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using AM_Net_Manager;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -23,19 +22,13 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraVerticalGrid.Rows;
-using DevReportHelper;
 using HideableGroupRowFooters;
 using MSExcel = Microsoft.Office.Interop.Excel;
 using Utils;
-using AccountManager.C200.Model;
 using DevExpress.XtraVerticalGrid;
-using AccountManager.C000.View;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList;
-using AccountManager.Code;
-using AccountManager.C000.Common;
 using System.Security.AccessControl;
-using Utils.ReportManager;
 #endregion
 
 namespace AccountManager

@@ -1,14 +1,9 @@
 namespace AccountManager
 {
     using AM_Net_Manager;
-    using Drametec.ControlKit.Common;
     using ValvaVio;
     using HideableGroupRowFooters;
     using Microsoft.VisualBasic;
-    using BelbevexTransfer;
-    using BelbevexTransfer.Enums;
-    using BelbevexTransfer.Helpers;
-    using BelbevexTransfer.Services;
     using DevExpress.Utils;
     using DevExpress.Utils.Controls;
     using DevExpress.Utils.Drawing;
@@ -29,7 +24,6 @@ namespace AccountManager
     using System.Runtime.CompilerServices;
     using System.Timers;
     using System.Windows.Forms;
-    using AMReportViewer;
     using Utils;
 
     public partial class FormCHIT_INPUT : XtraForm

@@ -6,8 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using AM_Enums;
-using AM_Interfaces;
+using static AccountManager.AM_Enums;
 using System.Collections;
 
 using Utils;
@@ -200,9 +199,9 @@ namespace AccountManager
                             string sql =
                                 @"SELECT COUNT(ACC_CD)ACC_CNT FROM ACCLIST_INFO WHERE ISABLETYPE = '2' AND ISABLEINPUT = '1' AND ACC_CD = '{0}';";
                             DataSet dsCNT_D =
-                                Net_Procedur.Instance.execute(string.Format(sql, dr["DEBIT"].ToString().Replace("'", "''")), Net_DB.한국본사);
+                                Net_Procedur.Instance.execute(string.Format(sql, dr["DEBIT"].ToString().Replace("'", "''")), Net_DB.Net_DB_Company);
                             DataSet dsCNT_C =
-                                Net_Procedur.Instance.execute(string.Format(sql, dr["CREDIT"].ToString().Replace("'", "''")), Net_DB.한국본사);
+                                Net_Procedur.Instance.execute(string.Format(sql, dr["CREDIT"].ToString().Replace("'", "''")), Net_DB.Net_DB_Company);
 
                             異客D = 0;
                             異客C = 0;
@@ -256,8 +255,8 @@ namespace AccountManager
                             // Same rule as the customer check, for accounts flagged as needing a
                             // bank (ISABLETYPE '3').
                             string sql = @"SELECT COUNT(ACC_CD)ACC_CNT FROM ACCLIST_INFO WHERE ISABLETYPE = '3' AND ISABLEINPUT = '1' AND ACC_CD = '{0}';";
-                            DataSet dsCNT_D = Net_Procedur.Instance.execute(string.Format(sql, dr["DEBIT"].ToString().Replace("'", "''")), Net_DB.한국본사);
-                            DataSet dsCNT_C = Net_Procedur.Instance.execute(string.Format(sql, dr["CREDIT"].ToString().Replace("'", "''")), Net_DB.한국본사);
+                            DataSet dsCNT_D = Net_Procedur.Instance.execute(string.Format(sql, dr["DEBIT"].ToString().Replace("'", "''")), Net_DB.Net_DB_Company);
+                            DataSet dsCNT_C = Net_Procedur.Instance.execute(string.Format(sql, dr["CREDIT"].ToString().Replace("'", "''")), Net_DB.Net_DB_Company);
 
                             異客D = 0;
                             異客C = 0;

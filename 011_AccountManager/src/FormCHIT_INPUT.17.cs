@@ -21,20 +21,13 @@ using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Controls;
 
 using Utils;
-using Common_Lib;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using AM_Net_Manager;
-using AM_GlobalData;
 
-using AccountManager.Commons;
-using AccountManager.DataSource;
-using AccountManager.Report;
 using AccountManager.Forms;
 
-using Org.BouncyCastle.Security;
-using Org.BouncyCastle.Crypto;
 
 using ValvaVio;
 
@@ -66,7 +59,7 @@ namespace AccountManager
                 {
                     // The number is passed through EscapeSqlValue because it is spliced into the
                     // SQL text.
-                    DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sqlCheck, EscapeSqlValue(_chitNo), _chitYMD.Month, _chitYMD.Year, ((int)_chitType).ToString()), Net_DB.청구);
+                    DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sqlCheck, EscapeSqlValue(_chitNo), _chitYMD.Month, _chitYMD.Year, ((int)_chitType).ToString()), Net_DB.Net_DB_Company);
                     if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                         throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("msgSameChitNo", true) + " : " + _chitNo);
                 }
@@ -220,7 +213,7 @@ namespace AccountManager
                         {
                             sTypeName = "TSOther";
                             string sql = "SELECT 1 FROM chitinventoryservice WHERE IFNULL(ISDEL, '0') <> '1' AND CHIT_CD = '" + EscapeSqlValue(_chitCD) + "' ";
-                            DataTable dtTemp = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.청구);
+                            DataTable dtTemp = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
                             if (dtTemp.Rows.Count > 0)
                             {
                                 throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_Allocate", true));
@@ -332,7 +325,7 @@ namespace AccountManager
                 if (strText.Length <= 20)
                 {
                     strSql = "SELECT * FROM chitinfo where CHIT_CD ='" + EscapeSqlValue(strTemp) + "' AND (ISDEL IS NULL OR ISDEL ='0')";
-                    dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.청구);
+                    dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
 
                     if (dt.Rows.Count > 0)
                         strText += dt.Rows[0]["CHIT_NO"] + "; ";
@@ -361,13 +354,6 @@ namespace AccountManager
             return strText;
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            // Backslashes are doubled before quotes are doubled so the string stays valid as a
-            // quoted SQL literal for a backslash-escaping server; null is returned unchanged.
-            return value == null ? value : value.Replace("\\", "\\\\").Replace("'", "''");
-        }
-
 
         #endregion
 
@@ -377,13 +363,5 @@ namespace AccountManager
             frmAttachCHIT.ShowDialog();
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -13,9 +13,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid;
 using Utils;
 using System.Linq;
-using AccountManager.LioAPI;
-using Bussiness;
-using DatabaseAttribute;
 namespace AccountManager
 {
     public partial class FormCHIT_INPUT : XtraForm
@@ -103,7 +100,7 @@ namespace AccountManager
                     // Rows with ISDEL null are treated as '0', so only rows flagged '1' are
                     // skipped.
                     string sQuery = "select * from ChitDetailDescriptionInfo WHERE IFNULL(ISDEL, '0') <> '1' AND CHITDETAIL_CD = '" + escapeSqlValue(sCHITDETAIL_CD) + "' ";
-                    DataTable tb = Net_Procedur.Instance.executeTable(sQuery,Net_DB.HW);
+                    DataTable tb = Net_Procedur.Instance.executeTable(sQuery,Net_DB.Net_DB_Company);
                     if (tb.Rows.Count > 0)
                     {
                         if (tb.Select("LANG_TYPE = 'VIET'").Length > 0)
@@ -143,7 +140,7 @@ namespace AccountManager
                     row["FC_TYPE"] = tbChitCollect.Select("choice = True","")[0]["FC_TYPE"];
                     string sCHITDETAIL_CD = tbChitCollect.Select("choice = True","")[0]["RECEIVABLES_CHITDETAIL_CD"] + "";
                     string sQuery = "select * from ChitDetailDescriptionInfo WHERE IFNULL(ISDEL, '0') <> '1' AND CHITDETAIL_CD = '" + escapeSqlValue(sCHITDETAIL_CD) + "' ";
-                    DataTable tb = Net_Procedur.Instance.executeTable(sQuery,Net_DB.HW);
+                    DataTable tb = Net_Procedur.Instance.executeTable(sQuery,Net_DB.Net_DB_Company);
                     if (tb.Rows.Count > 0)
                     {
                         if (tb.Select("LANG_TYPE = 'VIET'").Length > 0)
@@ -274,7 +271,7 @@ namespace AccountManager
                 "%' and CHIT_YMD like '" + escapeSqlValue(sChitYYYYmm) +
                 "%' and (ISDEL IS NULL OR ISDEL != '1') order by SUBSTRING_INDEX(SUBSTRING_INDEX(CHIT_NO, '-', -1), '/', -1)*1 desc;";
             DataTable tb = null;
-            DataSet ds = Net_Procedur.Instance.execute(query,Net_DB.HW);
+            DataSet ds = Net_Procedur.Instance.execute(query,Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0)
             {
                 tb = ds.Tables[0];
@@ -391,17 +388,17 @@ namespace AccountManager
                 string C200Start_DATE = DatabaseC200Query.getStartC200Date(Config.Instance.configData.companyCD);
                 DateTime dtC200Start = Common.StringToDateTime(C200Start_DATE);
                 string sDB_TYPE = Common.is200 ? 
-                    Utils.LanguageManager.Instance.getLanguage("TSAMNote_Decision15",true) : 
-                    Utils.LanguageManager.Instance.getLanguage("TSAMNote_C200",true);
-                string s = Utils.LanguageManager.Instance.getLanguage("nf_changeDBInfo", true) + " " + sDB_TYPE;
+                    LanguageManager.Instance.getLanguage("TSAMNote_Decision15",true) : 
+                    LanguageManager.Instance.getLanguage("TSAMNote_C200",true);
+                string s = LanguageManager.Instance.getLanguage("nf_changeDBInfo", true) + " " + sDB_TYPE;
                 if (Common.is200 && dt.Date < dtC200Start.Date)
                 {
-                    string sMessage = Utils.LanguageManager.Instance.getLanguage("CHIT_YMD") + " " + Utils.LanguageManager.Instance.getLanguage("FILE_MANAGER_25");
+                    string sMessage = LanguageManager.Instance.getLanguage("CHIT_YMD") + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_25");
                     Utils.Ne_MessageBox.Instance.show(sMessage + " " + s,"Warning",Utils.MessageBoxExButton.Warning);
                     isOk = false;
                 } else if (!Common.is200 && dt.Date >= dtC200Start.Date)
                 {
-                    string sMessage = Utils.LanguageManager.Instance.getLanguage("CHIT_YMD") + " " + Utils.LanguageManager.Instance.getLanguage("FILE_MANAGER_25");
+                    string sMessage = LanguageManager.Instance.getLanguage("CHIT_YMD") + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_25");
                     Utils.Ne_MessageBox.Instance.show(sMessage + " " + s,"Warning",Utils.MessageBoxExButton.Warning);
                     isOk = false;
                 }
@@ -412,18 +409,18 @@ namespace AccountManager
                 string C133Start_DATE = DatabaseC133Query.getStartC133Date(Config.Instance.configData.companyCD);
                 DateTime dtC133Start = Common.StringToDateTime(C133Start_DATE);
                 string sDB_TYPE = Common.is133 ?
-                   Utils.LanguageManager.Instance.getLanguage("TSAMNote_Decision48", true) :
-                   Utils.LanguageManager.Instance.getLanguage("TSAMNote_C133", true);
-                string s = Utils.LanguageManager.Instance.getLanguage("nf_changeDBInfo", true) + " " + sDB_TYPE;
+                   LanguageManager.Instance.getLanguage("TSAMNote_Decision48", true) :
+                   LanguageManager.Instance.getLanguage("TSAMNote_C133", true);
+                string s = LanguageManager.Instance.getLanguage("nf_changeDBInfo", true) + " " + sDB_TYPE;
                 if (Common.is133 && dt.Date < dtC133Start.Date)
                 {
-                    string sMessage = Utils.LanguageManager.Instance.getLanguage("CHIT_YMD") + " " + Utils.LanguageManager.Instance.getLanguage("FILE_MANAGER_25");
+                    string sMessage = LanguageManager.Instance.getLanguage("CHIT_YMD") + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_25");
                     Utils.Ne_MessageBox.Instance.show(sMessage + " " + s, "Warning", Utils.MessageBoxExButton.Warning);
                     isOk = false;
                 }
                 else if (!Common.is133 && dt.Date >= dtC133Start.Date)
                 {
-                    string sMessage = Utils.LanguageManager.Instance.getLanguage("CHIT_YMD") + " " + Utils.LanguageManager.Instance.getLanguage("FILE_MANAGER_25");
+                    string sMessage = LanguageManager.Instance.getLanguage("CHIT_YMD") + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_25");
                     Utils.Ne_MessageBox.Instance.show(sMessage + " " + s, "Warning", Utils.MessageBoxExButton.Warning);
                     isOk = false;
                 }
@@ -582,45 +579,45 @@ namespace AccountManager
             switch (chitType)
             {
                 case AM_Enums.전표종류.입금:
-                    this.Text = Utils.LanguageManager.Instance.getLanguage("TSIn");
+                    this.Text = LanguageManager.Instance.getLanguage("TSIn");
                     break;
                 case AM_Enums.전표종류.출금:
-                    this.Text = Utils.LanguageManager.Instance.getLanguage("TSOut");
+                    this.Text = LanguageManager.Instance.getLanguage("TSOut");
                     break;
                 case AM_Enums.전표종류.대체:
-                    this.Text = Utils.LanguageManager.Instance.getLanguage("TSOther");
+                    this.Text = LanguageManager.Instance.getLanguage("TSOther");
                     break;
                 case AM_Enums.전표종류.반제:
-                    this.Text = Utils.LanguageManager.Instance.getLanguage("TS_Clearing_debt");
+                    this.Text = LanguageManager.Instance.getLanguage("TS_Clearing_debt");
                     break;
             }
 
-            lblRemarks.Text = Utils.LanguageManager.Instance.getLanguage("lblREMARK");
-            lblVisibleColumns.Text = Utils.LanguageManager.Instance.getLanguage("NAVBAR_GROUP_1");
-            label1.Text = Utils.LanguageManager.Instance.getLanguage("CHIT_CD");
-            label3.Text = Utils.LanguageManager.Instance.getLanguage("DESCRIPTION");
-            label2.Text = Utils.LanguageManager.Instance.getLanguage("lblYMD");
-            label4.Text = Utils.LanguageManager.Instance.getLanguage("lblCHITKIND");
-            label5.Text = Utils.LanguageManager.Instance.getLanguage("CHIT_REPORT_MIX");
-            label6.Text = Utils.LanguageManager.Instance.getLanguage("lblkind_nm");
-            chk_IsLock.Text = Utils.LanguageManager.Instance.getLanguage("IS_LOCK");
-            buttonSave.Text = Utils.LanguageManager.Instance.getLanguage("btnSave");
-            buttonDelete.Text = Utils.LanguageManager.Instance.getLanguage("btndelete2") + "(D)";
-            buttonModify.Text = Utils.LanguageManager.Instance.getLanguage("UPDATE");
-            buttonAutoInputChitNo.Text = Utils.LanguageManager.Instance.getLanguage("AUTO_INSERT");
-            btnSelect_ChitNo_Style.Text = Utils.LanguageManager.Instance.getLanguage("Chit_No_Style") + "(T)";
-            btn_ChitNoManage.Text = Utils.LanguageManager.Instance.getLanguage("CHIT_NO_MANAGER_ADD");
-            buttonPrint.Text = Utils.LanguageManager.Instance.getLanguage("btnprint") + "(P)";
-            btImportTemplate.Text = Utils.LanguageManager.Instance.getLanguage("btImportTemplate") + "(Ctrl+Enter)";
+            lblRemarks.Text = LanguageManager.Instance.getLanguage("lblREMARK");
+            lblVisibleColumns.Text = LanguageManager.Instance.getLanguage("NAVBAR_GROUP_1");
+            label1.Text = LanguageManager.Instance.getLanguage("CHIT_CD");
+            label3.Text = LanguageManager.Instance.getLanguage("DESCRIPTION");
+            label2.Text = LanguageManager.Instance.getLanguage("lblYMD");
+            label4.Text = LanguageManager.Instance.getLanguage("lblCHITKIND");
+            label5.Text = LanguageManager.Instance.getLanguage("CHIT_REPORT_MIX");
+            label6.Text = LanguageManager.Instance.getLanguage("lblkind_nm");
+            chk_IsLock.Text = LanguageManager.Instance.getLanguage("IS_LOCK");
+            buttonSave.Text = LanguageManager.Instance.getLanguage("btnSave");
+            buttonDelete.Text = LanguageManager.Instance.getLanguage("btndelete2") + "(D)";
+            buttonModify.Text = LanguageManager.Instance.getLanguage("UPDATE");
+            buttonAutoInputChitNo.Text = LanguageManager.Instance.getLanguage("AUTO_INSERT");
+            btnSelect_ChitNo_Style.Text = LanguageManager.Instance.getLanguage("Chit_No_Style") + "(T)";
+            btn_ChitNoManage.Text = LanguageManager.Instance.getLanguage("CHIT_NO_MANAGER_ADD");
+            buttonPrint.Text = LanguageManager.Instance.getLanguage("btnprint") + "(P)";
+            btImportTemplate.Text = LanguageManager.Instance.getLanguage("btImportTemplate") + "(Ctrl+Enter)";
             AM_CommonAPI.SetDataTimePickerForCountry(false,dateTimePickerChit);
-            simpleButton_VoucherPayment.Text = Utils.LanguageManager.Instance.getLanguage("VoucherPayment");
-            simpleButton_VoucherCollect.Text = Utils.LanguageManager.Instance.getLanguage("VoucherCollect");
+            simpleButton_VoucherPayment.Text = LanguageManager.Instance.getLanguage("VoucherPayment");
+            simpleButton_VoucherCollect.Text = LanguageManager.Instance.getLanguage("VoucherCollect");
 
             // For company 2097, a new voucher starts with an extra description entry.
             if (inputState == AM_Enums.입력상태.추가 && Config.Instance.configData.companyCD == "2097")
                 AddDescription_Click(null,null);
 
-            lblReference.Text = Utils.LanguageManager.Instance.getLanguage("ReferenceCHIT");
+            lblReference.Text = LanguageManager.Instance.getLanguage("ReferenceCHIT");
         }
         public void changeLanguage()
         {

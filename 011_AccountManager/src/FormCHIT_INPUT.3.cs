@@ -11,13 +11,9 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ValvaVio.Class;
-using AM_GlobalData;
 using System.Linq;
-using AccountManager.DataSet;
 using AccountManager.Class;
 using DevExpress.XtraGrid.Views.Base;
-using AM_API;
 
 namespace AccountManager
 {
@@ -364,7 +360,7 @@ namespace AccountManager
                 // An empty query means the procedure call could not be built, so neither statement
                 // runs.
                 if (String.Empty != query) {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ConnectionType.OLEDB);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company.OLEDB);
                     //vat 번호와 ymd값은 cd별로 따로 설정하기에 아래 쿼리로 따로 설정
                     string vatquery = "UPDATE fixedassets_info set " +
                     " VAT_CHIT_NO = '{0}'," +
@@ -373,7 +369,7 @@ namespace AccountManager
                     // Every value is passed through escapeSqlValue before it is placed between
                     // quotes in the statement.
                     string finalvatquery = String.Format(vatquery, escapeSqlValue(fixedAsset.VAT_CHIT_NO), escapeSqlValue(fixedAsset.VAT_YMD), escapeSqlValue(fixedAsset.FA_CD));
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(finalvatquery, Net_DB.ConnectionType.OLEDB);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(finalvatquery, Net_DB.Net_DB_Company.OLEDB);
                 }
 
             } catch (Exception ex) {
@@ -469,14 +465,14 @@ namespace AccountManager
                         fixedAsset.MANAGEMENT_CD
                     });
                 if (String.Empty != query) {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ConnectionType.OLEDB);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company.OLEDB);
                     //vat 번호와 ymd값은 cd별로 따로 설정하기에 아래 쿼리로 따로 설정
                     string vatquery = "UPDATE fixedassets_info set " +
                     " VAT_CHIT_NO = '{0}'," +
                     "VAT_YMD = '{1}' " +
                     "WHERE FA_CD='{2}';";
                     string finalvatquery = String.Format(vatquery, escapeSqlValue(fixedAsset.VAT_CHIT_NO), escapeSqlValue(fixedAsset.VAT_YMD), escapeSqlValue(fixedAsset.FA_CD));
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(finalvatquery, Net_DB.ConnectionType.OLEDB);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(finalvatquery, Net_DB.Net_DB_Company.OLEDB);
                 }
             } catch (Exception ex) {
                 Utils.BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
@@ -487,11 +483,11 @@ namespace AccountManager
             // asset row is removed from fixedassets_info.
             string queryDeleteFA_Info = "UPDATE fixedassets_info SET ISDEL = '1' WHERE FA_CD = '{0}'";
             string queryDeleteFA_exception = "UPDATE fixedassets_exception SET ISDEL = '1' WHERE FA_CD = '{0}'";
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(String.Format(queryDeleteFA_Info, escapeSqlValue(deleting.FA_CD)), Net_DB.ConnectionType.OLEDB);
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(String.Format(queryDeleteFA_exception, escapeSqlValue(deleting.FA_CD)), Net_DB.ConnectionType.OLEDB);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(String.Format(queryDeleteFA_Info, escapeSqlValue(deleting.FA_CD)), Net_DB.Net_DB_Company.OLEDB);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(String.Format(queryDeleteFA_exception, escapeSqlValue(deleting.FA_CD)), Net_DB.Net_DB_Company.OLEDB);
 
             string query = "DELETE FROM fixedassets_info WHERE FA_CD='" + escapeSqlValue(deleting.FA_CD) + "'";
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ConnectionType.OLEDB);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company.OLEDB);
         }
 
         /// <summary>
@@ -586,7 +582,7 @@ namespace AccountManager
 
             selqry = String.Format(selqry, escapeSqlValue(chitdetail_cd));
 
-            System.Data.DataSet resultList = Utils.BaseSingleton<Net_Procedur>.Instance.execute(selqry, Net_DB.ConnectionType.OLEDB);
+            System.Data.DataSet resultList = Utils.BaseSingleton<Net_Procedur>.Instance.execute(selqry, Net_DB.Net_DB_Company.OLEDB);
 
             // If the database already has assets for this line, the saved VAT data is looked up
             // first.
@@ -599,7 +595,7 @@ namespace AccountManager
                 // non-empty VAT_YMD.
                 string fqry = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + escapeSqlValue(fa_cd) + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
-                DataTable dtVat = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(fqry, Net_DB.ConnectionType.OLEDB);
+                DataTable dtVat = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(fqry, Net_DB.Net_DB_Company.OLEDB);
                 if (dtVat != null && dtVat.Rows.Count > 0)
                 {
                     VATNUMBER = dtVat.Rows[0]["VAT_CHIT_NO"].ToString();
@@ -614,7 +610,7 @@ namespace AccountManager
                               WHERE CDI.CHIT_CD = '{0}' AND (CDI.ISDEL IS NULL OR CDI.ISDEL != '1') AND CDI.VAT_YMD != ''";
                     selvatqry = String.Format(selvatqry, escapeSqlValue(my_chit_cd));
 
-                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(selvatqry, Net_DB.ConnectionType.OLEDB);
+                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(selvatqry, Net_DB.Net_DB_Company.OLEDB);
 
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -639,7 +635,7 @@ namespace AccountManager
                     string chitqry = @"SELECT CHIT_NO FROM chitinfo WHERE (ISDEL IS NULL OR ISDEL != '1') AND CHIT_CD = '{0}'";
                     chitqry = String.Format(chitqry, escapeSqlValue(my_chit_cd));
 
-                    DataTable dtChit = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(chitqry, Net_DB.ConnectionType.OLEDB);
+                    DataTable dtChit = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(chitqry, Net_DB.Net_DB_Company.OLEDB);
                     if (dtChit != null && dtChit.Rows.Count > 0) {
                         chit_no = dtChit.Rows[0]["CHIT_NO"].ToString();
                     }
@@ -670,7 +666,7 @@ namespace AccountManager
                               WHERE CI.CHIT_CD = '{0}' AND (CI.ISDEL IS NULL OR CI.ISDEL != '1') AND CDI.VAT_YMD != ''";
                     selvatqry = String.Format(selvatqry, escapeSqlValue(my_chit_cd));
 
-                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(selvatqry, Net_DB.ConnectionType.OLEDB);
+                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(selvatqry, Net_DB.Net_DB_Company.OLEDB);
 
                     if (dt != null && dt.Rows.Count > 0)
                     {

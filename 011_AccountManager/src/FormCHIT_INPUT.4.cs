@@ -14,15 +14,11 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Data;
 using System.Collections;
 using DevExpress.XtraCharts;
-using MyControl;
 using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraGrid;
 using DevExpress.Skins;
-using NetUtility;
 using System.Xml.Serialization;
 using DevExpress.XtraGrid.Region;
-using frnDanhSachImage;
-using CommonLib;
 using DevExpress.XtraPrinting;
 using System.Drawing.Drawing2D;
 using AccountManager.Class;
@@ -30,7 +26,6 @@ using AccountManager;
 using AM_Net_Manager;
 using ValvaVio;
 using Utils;
-using ReportUtils;
 
 
 namespace AccountManager
@@ -276,7 +271,7 @@ namespace AccountManager
         {
             string query = "select CHIT_CD from chitinfo where chitinfo.CHIT_CD='" + EscapeSql(globalChitCD) + "'";
 
-            DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.Global);
+            DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             DataTable table = ds.Tables[0];
             if (table.Rows.Count < 1)
             {
@@ -615,7 +610,7 @@ namespace AccountManager
 
             // All inserts are joined into one batch and sent in a single execute; nothing is sent
             // when no row qualifies.
-            if (sql.Trim() != "") Net_Procedur.Instance.execute(sql, Net_DB.Global);
+            if (sql.Trim() != "") Net_Procedur.Instance.execute(sql, Net_DB.Net_DB_Company);
         }
         private void saveChitCollect()
         {
@@ -638,7 +633,7 @@ namespace AccountManager
                     , _globalChitCD, dr["COLLECT_CHITDETAIL_CD"], dr["RECEIVABLES_CHIT_CD"], dr["RECEIVABLES_CHITDETAIL_CD"], dr["COLLECTAMOUNT"], dr["COLLECTAMOUNT_FC"] });
             }
 
-            if (sql.Trim() != "") Net_Procedur.Instance.execute(sql, Net_DB.Global);
+            if (sql.Trim() != "") Net_Procedur.Instance.execute(sql, Net_DB.Net_DB_Company);
         }
 
 
@@ -662,7 +657,7 @@ namespace AccountManager
                     // This links the parent chitinfo row to the code of the cost voucher that was
                     // just saved.
                     string query = "UPDATE chitinfo SET CHIT_CD_COGS ='" + EscapeSql(frm.globalChitCD) + "'  where CHIT_CD='" + EscapeSql(globalChitCD) + "'";
-                    Net_Procedur.Instance.execute(query, Net_DB.Global);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 }
             }
         }
@@ -686,7 +681,7 @@ namespace AccountManager
             }
 
             if (!string.IsNullOrEmpty(Query))
-                Net_Procedur.Instance.execute(Query, Net_DB.Global);
+                Net_Procedur.Instance.execute(Query, Net_DB.Net_DB_Company);
 
             // The list is emptied even when it held nothing, so a later save never inserts the
             // same links again.

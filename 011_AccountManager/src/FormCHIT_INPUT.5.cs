@@ -15,9 +15,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using HideableGroupRowFooters;
 using DevExpress.XtraEditors.Mask;
-using AM_GlobalData;
 using ValvaVio;
-using AM_Component;
 using Utils;
 
 namespace AccountManager
@@ -164,7 +162,7 @@ namespace AccountManager
                         // This is one database query per detail line. When several descriptions
                         // share the configured language, the last one wins. The voucher-level loop
                         // above keeps the first instead.
-                        DataSet dsDesc = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CHK_CHITDETAIL_DESCRIPTION, Net_DB.SELECT, dr["CHITDETAIL_CD"].ToString());
+                        DataSet dsDesc = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CHK_CHITDETAIL_DESCRIPTION, Net_DB.Net_DB_Company, dr["CHITDETAIL_CD"].ToString());
                         if (dsDesc != null && dsDesc.Tables.Count > 0)
                         {
                             foreach (DataRow rDesc in dsDesc.Tables[0].Rows)
@@ -310,7 +308,7 @@ namespace AccountManager
                     query = string.Format(query, EscapeSqlValue(chitCD), EscapeSqlValue(chitNO), ipModem, EscapeSqlValue(ipPc), EscapeSqlValue(pcNm), EscapeSqlValue(netInfo), EscapeSqlValue(BaseSingleton<Config>.Instance.configData.userID));
                     // The deletion-history row is written before the delete itself runs. If the
                     // delete then fails, the history row still exists.
-                    BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.SELECT);
+                    BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.Net_DB_Company);
 
                     // The delete is sent as a one-element chit_Delete list in the delete input
                     // state. Only a true result marks success, which closes the form and notifies
@@ -455,7 +453,7 @@ namespace AccountManager
             string customerAddress =string.Empty;
             string billcustomer = selectedRow["CUSTOMER_CD"].ToString();
             string query = "SELECT ADDRESS FROM customer_info WHERE CUSTOMER_CD ='" + EscapeSqlValue(billcustomer) + "'";
-            DataTable table = BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.SELECT);
+            DataTable table = BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.Net_DB_Company);
             if (table != null && table.Rows.Count > 0)
             {
                 customerAddress = table.Rows[0]["ADDRESS"].ToString();
@@ -694,7 +692,7 @@ namespace AccountManager
             // acc_cd puts the lowest inputtable, non-deleted sub-account first.
             string query = "select acc_cd from acclist_info where isableinput = 1 and (isdel is null or isdel != '1') and  ACC_CD like '"
                 + EscapeSqlValue(s_acc) + "%'order by acc_cd;";
-            DataTable tableFirstSubAcc = BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.SELECT);
+            DataTable tableFirstSubAcc = BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.Net_DB_Company);
             if (tableFirstSubAcc != null && tableFirstSubAcc.Rows.Count > 0)
             {
                 rValue = tableFirstSubAcc.Rows[0]["ACC_CD"].ToString();

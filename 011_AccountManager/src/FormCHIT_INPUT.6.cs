@@ -11,19 +11,6 @@ namespace AccountManager
 {
     public partial class FormCHIT_INPUT : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Escapes a value so it can be pasted into a single-quoted literal in the hand-built
-        /// queries of this form.
-        /// </summary>
-        private static string escapeSqlValue(string value)
-        {
-            if (null == value)
-                return value;
-            // Doubles backslashes first and then single quotes, so the value can sit inside a
-            // single-quoted SQL literal without ending it early. A null value is returned
-            // unchanged.
-            return value.Replace("\\", "\\\\").Replace("'", "''");
-        }
 
         public void grdView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
@@ -126,7 +113,7 @@ namespace AccountManager
 
                                     //세금 코드
                                     string query = string.Format("SELECT TAX_CD FROM customer_info WHERE CUSTOMER_CD = '{0}' AND (ISDEL is null or ISDEL <> '1')", escapeSqlValue(customerCD));
-                                    DataTable dtTmp = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(query);
+                                    DataTable dtTmp = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(query);
                                     if (dtTmp != null && dtTmp.Rows.Count > 0)
                                     {
                                         DataRow drTmp = dtTmp.Rows[0];
@@ -175,11 +162,11 @@ namespace AccountManager
             {
                 List<string> list = new List<string>() { Account_C200_Manager._s002, Account_C200_Manager._s152, "153", Account_C200_Manager._s154, Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s158, Account_C200_Manager._s159, Account_C200_Manager._s511, Account_C200_Manager._s3387 };
                 // 재고회계사용(회사별로 처리 필요)
-                if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1450" || Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1438")
+                if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "1450" || Utils.BaseSingleton<Config>.Instance.configData.companyCD == "1438")
                     list.Add("1552");
                 // Extra stock prefixes apply only for the listed company codes. The check is by
                 // exact code string.
-                if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "2059")
+                if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2059")
                     list.Add("151");
 
                 foreach (string text in list)
@@ -226,12 +213,12 @@ namespace AccountManager
             {
                 //입고 출고 데이터가 있는지 체크
                 var sqlIn = "Select INPUT_CD from inventory_input where ifnull(isdel, 0) <> 1 AND state_cd='" + escapeSqlValue(chitDetailCD) + "'";
-                var inDt = BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(sqlIn);
+                var inDt = BaseSingleton<Net_Procedur>.Instance.executeTable(sqlIn);
 
                 var invalInput = inDt.Rows.Count;
 
                 var sqlOut = "Select OUTPUT_CD from inventory_output where ifnull(isdel, 0) <> 1 AND state_cd='" + escapeSqlValue(chitDetailCD) + "'";
-                var outDt = BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(sqlOut);
+                var outDt = BaseSingleton<Net_Procedur>.Instance.executeTable(sqlOut);
 
                 var invalOutput = outDt.Rows.Count;
                 InventoryData inventoryData = null;
@@ -387,7 +374,7 @@ namespace AccountManager
                     string chitDetailCD = grdView.GetRowCellValue(rowHandle, "CHITDETAIL_CD").ToString();
                     bool hasInventoryData = true;
                     
-                    System.Data.DataTable invenoryDT = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SELECT_INVENTORY_CHIT_INFO, Net_DB.SELECTED_DB, InventoryIO, BaseSingleton<Config>.Instance.configData.languages, "STATE_CD = '" + escapeSqlValue(chitDetailCD) + "'");
+                    System.Data.DataTable invenoryDT = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SELECT_INVENTORY_CHIT_INFO, Net_DB.Net_DB_Company, InventoryIO, BaseSingleton<Config>.Instance.configData.languages, "STATE_CD = '" + escapeSqlValue(chitDetailCD) + "'");
                     // One cached entry with no input rows and no output rows is enough to stop
                     // keeping the stock data for this row.
                     if (inventoryDataHashList.Count > 0)
@@ -439,7 +426,7 @@ namespace AccountManager
                         }
                     }
 
-                    System.Data.DataSet businessDS = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SELECT_INVENTORY_ETC_CHIT_INFO, Net_DB.SELECTED_DB, chitDetailCD);
+                    System.Data.DataSet businessDS = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SELECT_INVENTORY_ETC_CHIT_INFO, Net_DB.Net_DB_Company, chitDetailCD);
 
                     // Other vouchers generated from this line's stock data are looked up by the
                     // line code. If the user agrees, they are deleted through the common delete
@@ -527,9 +514,9 @@ namespace AccountManager
                 rowView.Row.BeginEdit();
                 rowView.Row["HASINVENTORY"] = "1";
                 // The amount is rounded to a whole number. The foreign-currency amount is rounded
-                // to INVENTORYSCH.Common.NUMBER_DIGIT places.
+                // to Common.NUMBER_DIGIT places.
                 rowView.Row["AMOUNT"] = Math.Round(inventoryData.amount, 0);
-                rowView.Row["FC_AMOUNT"] = Math.Round(inventoryData.fc_amount, INVENTORYSCH.Common.NUMBER_DIGIT);
+                rowView.Row["FC_AMOUNT"] = Math.Round(inventoryData.fc_amount, Common.NUMBER_DIGIT);
                 
                 //회계처리의 조정유형(환율/운임비) 셋팅.
                 if (inventoryData.adjustType == AM_Enums.AdjustType.INPUT)
@@ -650,13 +637,13 @@ namespace AccountManager
             string DEBIT = rowView.Row["DEBIT"].ToString();
             string CREDIT = rowView.Row["CREDIT"].ToString();
 
-            if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1450" || Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1438")
+            if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "1450" || Utils.BaseSingleton<Config>.Instance.configData.companyCD == "1438")
             {
                 if (DEBIT.StartsWith("1552") || CREDIT.StartsWith("1552"))
                     return true;
             }
-            else if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "2081" ||
-                     Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1602")
+            else if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2081" ||
+                     Utils.BaseSingleton<Config>.Instance.configData.companyCD == "1602")
             {
                 // && binds tighter than ||, so this is true for either debit 157 with credit 111,
                 // 112 or 331, or for debit 632 with credit 157.
@@ -665,7 +652,7 @@ namespace AccountManager
                     DEBIT.StartsWith(Account_C200_Manager._s632) && CREDIT.StartsWith(Account_C200_Manager._s157)) // 공사미수금
                     return true;
             }
-            else if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "2059")
+            else if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2059")
             {
                 if (DEBIT.StartsWith("151"))
                     return true;

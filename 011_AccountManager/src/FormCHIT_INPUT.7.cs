@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 
-using AMNet;
 
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -21,17 +20,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 
-using AMNet;
-using AMSoft.BasicFrame;
-using AMSoft.BasicForm;
-using AMSoft.BasicClass;
-using AMSoft.CommonCore;
-using AMSoft.TableDesignerConfig;
 
 using Utils;
 using AccountManager;
-using KeyHandling;
-using CommonLib;
 using HideableGroupRowFooters;
 
 #endregion

@@ -17,7 +17,6 @@ namespace AccountManager
 {
     public partial class FormCHIT_INPUT : DevExpress.XtraEditors.XtraForm
     {
-        private HideableGroupRowFooters.MyGridView grdView;
 
         // 사용자 콤보박스 호출
         private void fillCustomer_Own_LookUpEdit()

@@ -4,24 +4,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using AccountManager.Properties;
-using AM_BASE.Configs;
-using AM_BASE.Datas.Chit;
-using AM_Controls;
-using AM_Enums;
-using AM_GlobalData;
-using AM_NetWork;
-using CommonLib;
-using CommonLib.Collections;
-using CommonLib.Control;
-using CommonLib.Data;
-using CommonLib.DataTools;
-using CommonLib.Helpers;
-using CommonLib.Modules;
-using CommonLib.NetWork;
-using CommonLib.Sql;
-using CommonLib.Sql.Database;
-using CommonLib.Types;
-using CommonLib.Utils;
+using static AccountManager.AM_Enums;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -42,7 +25,7 @@ namespace AccountManager
 	/// Voucher entry form. The grid holds one row per voucher line, bound to the CHIT_DETAIL table
 	/// in chitDS.
 	/// </summary>
-	public class FormCHIT_INPUT : XtraForm
+	public partial class FormCHIT_INPUT : XtraForm
 	{
 		/// <summary>
 		/// Binds the voucher detail table to grdView and attaches a custom editor to each known
@@ -72,7 +55,7 @@ namespace AccountManager
 					// The argument order is positional and must match what the voucher service
 					// expects. The order is an empty key, the voucher type as an int, the
 					// configured language and the global decision value.
-					table = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.전표서비스, Net_DB.DBTYPE_MSSQL, new object[]
+					table = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.전표서비스, Net_DB.Net_DB_Company, new object[]
 					{
 						string.Empty,
 						(int)chitType,

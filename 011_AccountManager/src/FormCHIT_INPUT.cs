@@ -15,8 +15,6 @@ using DevExpress.XtraEditors.ViewInfo;
 using System.Linq;
 
 using Utils;
-using BelbeVex;
-using AM_GlobalData;
 using System.Security;
 using System.Windows.Forms;
 
@@ -52,9 +50,6 @@ namespace AccountManager
         public string globalChitNo = string.Empty;
 
 
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
 
 
 
@@ -124,61 +119,19 @@ namespace AccountManager
         private string bank_cd_cpy = string.Empty;
         private string bank_own_cd_cpy = string.Empty;
         private string mg_cd_cpy = string.Empty;
-        private SplitContainerControl splMain;
-        private SimpleButton buttonAutoInputChitNo;
-        private Label label1;
-        private Label label2;
-        private DateTimePicker dateTimePickerChit;
-        private Label label3;
-        private SimpleButton buttonDescription;
-        private PanelControl panelActionButton;
-        private SimpleButton buttonSave;
-        private SimpleButton buttonModify;
-        private PanelControl plBottom;
-        private PanelControl plTop;
-        private TextEdit textBoxDescription;
-        private TextEdit textBoxChitNo;
-        private LookUpEdit lookUpEditDescription;
-        private HideableGroupRowFooters.MyGridControl dataGridViewDetail;
-        private HideableGroupRowFooters.MyGridView grdView;
-        private LookUpEdit lookUpEditChitType;
-        private Label label4;
-        private PanelControl panelControl1;
-        private SimpleButton buttonDelete;
-        private TextEdit textBoxPayer;
-        private Label label5;
-        private Label label6;
-        private ComboBoxEdit cb_chitType;
-        private SimpleButton btn_ChitNoManage;
-        private SimpleButton buttonPrint;
-        private CheckedComboBoxEdit ChkCb_colums_edit;
-        private SimpleButton btImportTemplate;
-        private SimpleButton btnSelect_ChitNo_Style;
         private string isLock = string.Empty;
-        private CheckEdit chk_IsLock;
         private Hashtable chitDataNumList = new Hashtable();
         private DataTable managementTable = null;
         public bool bFixedMixVoucher = false;
-        private SimpleButton simpleButton_VoucherPayment;
         private string inventory_cd = "";
         private double amount_share = 0;
         public bool bBasicAccountCode = false;
-        private SimpleButton simpleButton_VoucherCollect;
         public bool bIsCallFromBill = false;
         private DataTable tbChitPayment = null;
         private DataTable tbChitCollect = null;
-        private TextEdit textBoxNote;
-        private Label lblVisibleColumns;
-        private Label lblRemarks;
-        private PanelControl panelControl2;
         private double _dFcSum_Amount = 0;
         private List<string> listFC_Sum = new List<string>();
-        private Label lblRef;
-        private Label lblReference;
         private string chit_cd="";
-        private SimpleButton btnSearchRef;
-        private SimpleButton simpleButton1;
-        private System.ComponentModel.IContainer components = null;
         public FormCHIT_INPUT()
         {
             InitializeComponent();
@@ -259,7 +212,7 @@ namespace AccountManager
 
                 // A 1900-01-01 to 1900-01-01 range with type 0 and an empty code is used to load
                 // the table structure for a new voucher with no existing rows.
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.MODE_READ, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                 , new System.DateTime(1900,1,1)                               
                                                                                                 , Config.Instance.configData.languages
                                                                                                 , 0                               
@@ -275,7 +228,7 @@ namespace AccountManager
                 // date.
                 this.inputState = AM_Enums.입력상태.조회; //input 상태
 
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.MODE_READ, new object[6]{fromDate    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{fromDate    
                                                                                                 , fromDate                               
                                                                                                 , Config.Instance.configData.languages                               
                                                                                                 , (int)_chitType                               
@@ -325,7 +278,7 @@ namespace AccountManager
 
             // Unlike the other constructors, inputState is left at its field default of view mode,
             // so the form opens read-only.
-            chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.MODE_READ, new object[6]{_dateTimeBegin    
+            chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{_dateTimeBegin    
                                                                                                 , _dateTimeEnd                               
                                                                                                 , Config.Instance.configData.languages                               
                                                                                                 , (int)_chitType                               
@@ -362,7 +315,7 @@ namespace AccountManager
 
             // Loads only the structure (1900 range, empty code); the history rows come from
             // setChitData afterwards, which relies on Init having built the controls.
-            chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.MODE_READ, new object[6]{new System.DateTime(1900,1,1)    
+            chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                 , new System.DateTime(1900,1,1)                               
                                                                                                 , Config.Instance.configData.languages
                                                                                                 , (int)this.chitType                               
@@ -386,7 +339,7 @@ namespace AccountManager
             {
                 this.inputState = AM_Enums.입력상태.입력; //input 상태
 
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.MODE_READ, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                     , new System.DateTime(1900,1,1)                               
                                                                                                     , Config.Instance.configData.languages
                                                                                                     , 0                               
@@ -399,7 +352,7 @@ namespace AccountManager
                 this.inputState = AM_Enums.입력상태.조회; //input 상태
 
                 // _chitCD 해당되는 전표만 조회
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.MODE_READ, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                 , new System.DateTime(9999,1,1)                               
                                                                                                 , Config.Instance.configData.languages
                                                                                                 , 0                               
@@ -447,7 +400,7 @@ namespace AccountManager
             {
                 this.inputState = AM_Enums.입력상태.입력; //input 상태
 
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.MODE_READ, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                     , new System.DateTime(1900,1,1)                               
                                                                                                     , Config.Instance.configData.languages
                                                                                                     , 0                               
@@ -460,7 +413,7 @@ namespace AccountManager
                 this.inputState = AM_Enums.입력상태.조회; //input 상태
 
                 // _chitCD 해당되는 전표만 조회
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.MODE_READ, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                 , new System.DateTime(9999,1,1)                               
                                                                                                 , Config.Instance.configData.languages
                                                                                                 , 0                               

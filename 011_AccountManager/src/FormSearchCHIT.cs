@@ -20,13 +20,9 @@ using Utils;
 using System.Linq;
 using System.Collections.Generic;
 using System.Collections;
-using AccountManager.PrintForms;
 using ValvaVio;
-using AM.Classes;
 using HideableGroupRowFooters;
 using System.Drawing.Drawing2D;
-using CommonLib;
-using AccountManager.Forms.AssetManagement;
 
 namespace AccountManager
 {

@@ -21,8 +21,6 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
-using Entity;
-using Entity.Manager;
 
 using Utils;
 
@@ -837,7 +835,7 @@ namespace AccountManager
             int iMax = 0;
 
             string sql = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = Net_Procedur.GetInstance().execute(sql, Net_DB.GBSA);
+            DataSet ds = Net_Procedur.GetInstance().execute(sql, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using AM_GlobalDataManager;
-using AccountDN;
-using AccountBiz;
 namespace AccountManager
 {
     public partial class Function_Statements

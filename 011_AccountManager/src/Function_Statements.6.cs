@@ -1,7 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using CommonLib.Class;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Repository;
@@ -13,10 +12,7 @@ using DevExpress.XtraEditors.Controls;
 
 using AccountManager.Class;
 using AM_Net_Manager;
-using AM_GlobalData;
 
-using ValvaVio.Finance;
-using CommonLib;
 using Utils;
 
 namespace AccountManager
@@ -32,7 +28,7 @@ namespace AccountManager
             string qry = string.Format("SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET, ISABLEINPUT FROM acclist_info where (isdel is null or isdel<>'1') and decision={0}",
                     BaseSingleton<GlobalData>.Instance.data.decision);
             // The query runs against the Bravo database.
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.Bravo);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.Net_DB_Company);
 
             return ds;
         }

@@ -11,10 +11,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Utils;
-using Config = Utils.Config;
 using Font = System.Drawing.Font;
-using Message = Utils.Message;
-using AMNetManager;
 
 namespace AccountManager
 {

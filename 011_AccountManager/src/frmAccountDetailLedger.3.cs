@@ -1,6 +1,5 @@
 namespace AccountManager
 {
-    using AM_GlobalData;
     using AM_Net_Manager;
     using DevExpress.Data;
     using DevExpress.XtraBars;
@@ -218,7 +217,7 @@ namespace AccountManager
                 // UseOneConnection opened above.
                 if (noPass) return;
 
-                var Ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CMD_GET_ACCOUNT_DETAIL_LEDGER_INFO, Net_DB.IL_FINANCE, new object[]{
+                var Ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CMD_GET_ACCOUNT_DETAIL_LEDGER_INFO, Net_DB.Net_DB_Company, new object[]{
                     ucFCType1.getResult().FC_TYPE,
                     ucCheckedCombobox1.getResult(),
                     Common.DateTimeToString(dt1),
@@ -238,7 +237,7 @@ namespace AccountManager
                     // literal below.
                     string decision = ("" + BaseSingleton<GlobalData>.Instance.data.decision).Replace("'", "''");
                     string accQurey = string.Format("SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET FROM acclist_info WHERE decision ='{0}' AND (ISDEL IS NULL OR ISDEL != '1')", decision);
-                    accountTable = BaseSingleton<Net_Procedur>.Instance.executeTable(accQurey, Net_DB.IL_FINANCE);
+                    accountTable = BaseSingleton<Net_Procedur>.Instance.executeTable(accQurey, Net_DB.Net_DB_Company);
 
                     // The department table is reset on every load. It is only filled when grouping
                     // by department is on, so later code must allow for null.
@@ -246,7 +245,7 @@ namespace AccountManager
                     if(chk_By_Departerment.Checked)
                     {
                         accQurey = string.Format("SELECT DEPARTMENT_CD, DEP_NAME_KOR, DEP_NAME_ENG, DEP_NAME_VIET FROM department_info WHERE (ISDEL IS NULL OR ISDEL != '1')", decision);
-                        departermentTable = BaseSingleton<Net_Procedur>.Instance.executeTable(accQurey, Net_DB.IL_FINANCE);
+                        departermentTable = BaseSingleton<Net_Procedur>.Instance.executeTable(accQurey, Net_DB.Net_DB_Company);
                     }
                     // This needs accountTable, which is loaded just above, because each row's
                     // group text is built from the account list.

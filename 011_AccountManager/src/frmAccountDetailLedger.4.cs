@@ -17,12 +17,6 @@ using System.Windows.Forms;
 #endregion
 
 #region 사용자정의;
-using AM_BaseInfo;
-using AM_CloseAccount;
-using AM_GlobalData;
-using AM_Net_Manager.L_PositionManager;
-using AM_CommonAPI;
-using AM_Net_Manager.Create_Base_Account;
 using Utils;
 #endregion
 
@@ -702,7 +696,7 @@ namespace AccountManager
                     endDate_2,
                     escapeSqlLiteral(where),
                     GlobalData.Instance.data.decision,
-                    escapeSqlLiteral(department)), Net_DB.Default);
+                    escapeSqlLiteral(department)), Net_DB.Net_DB_Company);
 
                 if (sqlResult != null && sqlResult.Tables.Count > 0)
                 {

@@ -18,7 +18,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Native;
 using System.Drawing.Drawing2D;
 using Utils;
-using CommonLib;
 using System.Linq;
 
 namespace AccountManager
@@ -259,7 +258,7 @@ namespace AccountManager
                 editor.ValidateOnEnterKey = true;
 
                 //Datasource bind to look up edit
-                editor.DataSource = Utils.CommonFunc.chitType;                          //표찰종류 DS 설정
+                editor.DataSource = CommonFunc.chitType;                          //표찰종류 DS 설정
                 // PopulateColumns needs the initialized data source, and DisplayMember/ValueMember
                 // refer to its NAME and VALUE fields, so this order must be kept.
                 editor.ForceInitialize();                                             //리피지토리아이템 초기화

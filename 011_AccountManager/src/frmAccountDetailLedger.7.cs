@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
-using AccountManager.Forms.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -282,7 +281,7 @@ namespace AccountManager
             int result = 0;
             String strQuery = "select max(INPUT_LOG_CD) as MAX from log_data_input";
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strQuery, Net_DB.AccountManager);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strQuery, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

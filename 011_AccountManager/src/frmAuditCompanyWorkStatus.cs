@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using HideableGroupRowFooters;
 using DevExpress.XtraGrid.GridSkins;
 using DevExpress.XtraCharts;
-using ConnectionConfiguration;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraLayout;
@@ -23,7 +22,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Controls;
 using DevExpress.Utils;
 using AMBelbevexTransfer;
-using AccountManager.PopupForm;
 namespace AccountManager
 {
     /// <summary>
@@ -610,7 +608,7 @@ namespace AccountManager
                 DataTable dt = new DataTable();
                 // The procedure returns the company list for the configured language, company and
                 // user. The count columns are added client-side afterward.
-                ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_AM_REPORT_POINT, Net_DB.AM, BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<Config>.Instance.configData.companyCD, BaseSingleton<Config>.Instance.configData.userID);
+                ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_AM_REPORT_POINT, Net_DB.Net_DB_Company, BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<Config>.Instance.configData.companyCD, BaseSingleton<Config>.Instance.configData.userID);
                 if (ds != null) dt = ds.Tables[0];
 
                 if (dt != null)
@@ -751,7 +749,7 @@ namespace AccountManager
                                "from UserCharge us left join User_info ui on us.User_SN=ui.SN " +
                                "where us.Company_cd=" + Company_CD;
 
-                DataTable dt = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.AM).Tables[0];
+                DataTable dt = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Manager).Tables[0];
 
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -763,7 +761,7 @@ namespace AccountManager
                 //2.담당자명
                 string query1 = "Select us.User_SN,ui.USERNM from UserCharge us left join User_info ui on us.User_SN=ui.SN where us.Company_cd=" + Company_CD;
 
-                DataTable dt1 = BaseSingleton<Net_Procedur>.Instance.execute(query1, Net_DB.AM).Tables[0];
+                DataTable dt1 = BaseSingleton<Net_Procedur>.Instance.execute(query1, Net_DB.Net_DB_Manager).Tables[0];
 
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {
@@ -784,7 +782,7 @@ namespace AccountManager
                 {
                     string HaveColumn = string.Format("SELECT SCHEMA_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = 'am_c133_{0}'", Company_CD);
 
-                    DataTable dtHaveC133 = BaseSingleton<Net_Procedur>.Instance.execute(HaveColumn, Net_DB.AM).Tables[0];
+                    DataTable dtHaveC133 = BaseSingleton<Net_Procedur>.Instance.execute(HaveColumn, Net_DB.Net_DB_Manager).Tables[0];
 
                     if (dtHaveC133.Rows.Count > 0) T = string.Format("am_c133_{0}", Company_CD);
                     else T = string.Format("am_{0}", Company_CD);
@@ -806,7 +804,7 @@ namespace AccountManager
                                          "WHERE {2} BETWEEN '{3}' AND '{4}' AND (ISDEL IS NULL OR ISDEL != '1')  AND (INPUT_TYPE IS NULL OR (INPUT_TYPE != '1' AND INPUT_TYPE != '2' AND INPUT_TYPE != '3')) " +
                                          "group by {5}", USERFIELD, T, DATEFIELD, YearMonth, YearMonth1, USERFIELD);
 
-                DataTable dtM = BaseSingleton<Net_Procedur>.Instance.execute(M, Net_DB.AM).Tables[0];
+                DataTable dtM = BaseSingleton<Net_Procedur>.Instance.execute(M, Net_DB.Net_DB_Company).Tables[0];
                 for (int i = 0; i < dtM.Rows.Count; i++)
                 {
                     // The total is the sum of the per-user counts. Users U1 with 3 and U2 with 5
@@ -825,7 +823,7 @@ namespace AccountManager
                                             "WHERE {1} BETWEEN '{2}' AND '{3}' AND (ISDEL IS NULL OR ISDEL != '1') AND (INPUT_TYPE IS NULL OR (INPUT_TYPE != '1' AND INPUT_TYPE != '2' AND INPUT_TYPE != '3')) " +
                                             "group by CHIT_TYPE", T, DATEFIELD, YearMonth, YearMonth1);
 
-                DataTable dtTYPE = BaseSingleton<Net_Procedur>.Instance.execute(TYPE, Net_DB.AM).Tables[0];
+                DataTable dtTYPE = BaseSingleton<Net_Procedur>.Instance.execute(TYPE, Net_DB.Net_DB_Company).Tables[0];
                 for (int i = 0; i < dtTYPE.Rows.Count; i++)
                 {
                     string CHIT_TYPE = dtTYPE.Rows[i]["CHIT_TYPE"].ToString();
@@ -874,7 +872,7 @@ namespace AccountManager
                     if (!isSafeCode(Company_CD)) return;
                     string query = "Select us.User_SN,ui.USERID,ui.USERID from UserCharge us left join User_info ui on us.User_SN=ui.SN where us.Company_cd=" + Company_CD;
 
-                    DataTable dt = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.AM).Tables[0];
+                    DataTable dt = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Manager).Tables[0];
 
                     string txt = string.Empty;
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -895,7 +893,7 @@ namespace AccountManager
                     if (!isSafeCode(Company_CD)) return;
                     string query = "Select us.User_SN,ui.USERNM from UserCharge us left join User_info ui on us.User_SN=ui.SN where us.Company_cd=" + Company_CD;
 
-                    DataTable dt = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.AM).Tables[0];
+                    DataTable dt = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Manager).Tables[0];
 
                     string txt = string.Empty;
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -1303,7 +1301,7 @@ namespace AccountManager
         {
             int result = 0;
             string parmSql = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(parmSql, Net_DB.OLAP);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(parmSql, Net_DB.Net_DB_Company);
             // An empty result or a NULL MAX yields 0, which never triggers a reload.
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

@@ -4,10 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using AM_GlobalData;
-using CommonLib;
 using Utils;
-using Common = Utils.Common;
 using System.Data.SqlClient;
 using System.Data.Common;
 

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using AccountManager.Common;
-using CommonLib;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CommonLib;
 using Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using CommonLib.UserControls;
-using CommonLib.DataItems;
 
 namespace AccountManager
 {

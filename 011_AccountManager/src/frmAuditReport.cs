@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AM_GlobalData;
 using DevExpress.LookAndFeel;
 using Utils;
 using System.Data;
@@ -11,14 +10,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTreeList;
-using CommonLib;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 using ValvaVio;
 using AMBelbevexTransfer;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.ComponentModel;
-using ArrayAndDataTable;
 using System.IO.Compression;
 using AM_Net_Manager;
 
@@ -28,7 +25,6 @@ using System.Data.SqlClient;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using System.Linq;
-using AccountManager.Controls.Forms;
 
 namespace AccountManager
 {
@@ -245,7 +241,7 @@ namespace AccountManager
                 frBDTSCD.Dispose();
                 #endregion  
                 #region ACC CD-NM
-                dtClone = Net_Procedur.Instance.executeTable(Net_Define.Dbo_searchAcc, Net_DB.CREDIT,
+                dtClone = Net_Procedur.Instance.executeTable(Net_Define.Dbo_searchAcc, Net_DB.Net_DB_Company,
                     new object[] { "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'" });
 
                 dsAuditReport.Tables.Add("tb_AccCode");
@@ -310,7 +306,7 @@ namespace AccountManager
         {
             Common.ShowWaitForm();
             string sSQL = Net_Procedur.Instance.getSQLQuery("Audit_Report_Select",startDay.ToString("yyyyMMdd"),endDay.ToString("yyyyMMdd"));
-            DataSet ds = Net_Procedur.Instance.execute(sSQL, Net_DB.CREDIT);
+            DataSet ds = Net_Procedur.Instance.execute(sSQL, Net_DB.Net_DB_Company);
             Common.CloseWaitForm();
             if (ds != null)
             {
@@ -336,7 +332,7 @@ namespace AccountManager
             Common.ShowWaitForm();
             isDifDay = false;
             string sSQL = Net_Procedur.Instance.getSQLQuery("Audit_Report_Select", "19000101", "19000101");
-            DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.CREDIT);
+            DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Company);
             Common.CloseWaitForm();
             return dt;
         }
@@ -345,7 +341,7 @@ namespace AccountManager
             // Only template rows that are not deleted and are flagged as tabs feed the tab
             // selector, in report order.
             string sSQL = "SELECT * FROM audit_report WHERE FROM_DATE = '19000101' AND `TO_DATE` = '19000101' AND IFNULL(IS_DEL,'') != '1' AND IFNULL(IS_TAB,'') ='1' ORDER BY AUDIT_ORDER; ";
-            DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.CREDIT);
+            DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Company);
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Linq;
 using System.Globalization;
 
-using CommonLib;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
@@ -2132,7 +2131,7 @@ namespace AccountManager
             int iReturn = 0;
             string sQuery = "select max(INPUT_LOG_CD) as MAX from log_data_input";
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.Net_DBInfoType);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.Net_DB_Company);
             if (null != ds && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 iReturn = StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());

@@ -22,9 +22,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using HideableGroupRowFooters;
 using Utils;
 
-using Config = Utils.Config;
 using AM_Msg = Utils.Ne_MessageBox;
-using LanguageManager = Utils.LanguageManager;
 
 namespace AccountManager
 {
@@ -788,9 +786,9 @@ namespace AccountManager
                     return;
                 }
 
-                DataSet dsOne = Utils.BaseSingleton<Net.Net_Procedur>.Instance.execute(
+                DataSet dsOne = Utils.BaseSingleton<Net_Procedur>.Instance.execute(
 
-                    (Net.Net_Define)Net.Net_Define.PROCEDURE_ACCOUNT.USP_BANKBOOK,
+                    (Net_Define)Net_Define.PROCEDURE_ACCOUNT.USP_BANKBOOK,
                         (Net.Net_DB)Net.Net_DB.ENUM_PRODUCT_DB.MYSQL,
                         new object[] { ucType11.getResult(), strBankCD, Common.DateTimeToString(dtBegin), Common.DateTimeToString(dtEnd), 
                             ucFCType1.getResult().FC_TYPE, ucDepartment1.getResult(), sortby_amount});
@@ -946,7 +944,7 @@ namespace AccountManager
                     string query = @"
 SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_KRW, DEBIT_EUR, CREDIT_EUR, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY, DEBIT_SGD, CREDIT_SGD FROM before_states_bank WHERE (ISDEL IS NULL OR ISDEL != '1')";
 
-                    DataSet ds1 = Utils.BaseSingleton<Net.Net_Procedur>.Instance.execute(
+                    DataSet ds1 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(
                         query,
                         Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
 
@@ -978,7 +976,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                     {
                         sDep = string.Format("AND DEPARTMENT_CD = '{0}'", sDepartmentCD);
 
-                        DataSet dsData2 = Utils.BaseSingleton<Net.Net_Procedur>.Instance.execute(string.Format(queryGL, dateTimeMonth, EndDay), Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
+                        DataSet dsData2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(queryGL, dateTimeMonth, EndDay), Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
 
                         filter = string.Format("{0} {1}", filter, sDep);
 
@@ -1020,7 +1018,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                     }
                     else
                     {
-                        DataSet dsData2 = Utils.BaseSingleton<Net.Net_Procedur>.Instance.execute(string.Format(queryGL, dateTimeMonth, EndDay), Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
+                        DataSet dsData2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(queryGL, dateTimeMonth, EndDay), Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
 
                         DataRow[] filteredRow2 = dsData2.Tables[0].Select(filter);
 
@@ -2206,7 +2204,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
 
             string query = @"select max(INPUT_LOG_CD) as MAX from log_data_input";
 
-            DataSet ds = Utils.BaseSingleton<Net.Net_Procedur>.Instance.execute(query, Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
 
             // An empty log table gives 0, so any later entry counts as newer.
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)

@@ -25,7 +25,7 @@ partial class frmBankInfo : DevExpress.XtraEditors.XtraForm
 	[System.Diagnostics.DebuggerStepThrough()]
 	private void InitializeComponent()
 	{
-            System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(frmBankInfo));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmBankInfo));
             this.splBody = new DevExpress.XtraEditors.SplitContainerControl();
             this.plBody = new DevExpress.XtraEditors.PanelControl();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();

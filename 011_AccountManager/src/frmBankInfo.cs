@@ -144,7 +144,7 @@ namespace AccountManager
         private void initCb_Abbreviated_NM()
         {
             string selectsql = string.Format("SELECT DISTINCT b.Abbreviated_Name, bank_name FROM bank_branch_info b   WHERE b.ISDEL <> '1' ;");
-            DataTable dt = Net_Procedur.Instance.executeTable( selectsql, Net_DB.EMR );
+            DataTable dt = Net_Procedur.Instance.executeTable( selectsql, Net_DB.Net_DB_Manager );
 
             // Index 0 of each cascade list is a localized "select" placeholder. The form treats
             // ItemIndex 0 as "nothing chosen" throughout: in checkData, insertData, updateData and
@@ -352,7 +352,7 @@ namespace AccountManager
             string sRegion = cb_Region_NM.Text;
 
             string selectsql = string.Format("SELECT DISTINCT b.CITAD_CODE , b.VIETNAM_CITAD_BANK_NAME FROM bank_branch_info b WHERE Abbreviated_Name = '{0}' AND Jurisdiction_Region_Name = '{1}'   AND b.ISDEL <> '1'  ORDER BY b.VIETNAM_CITAD_BANK_NAME ;", escapeSqlValue(sAbbreviated_Name), escapeSqlValue(sRegion));
-            DataTable dt = Net_Procedur.Instance.executeTable(selectsql, Net_DB.EMR);
+            DataTable dt = Net_Procedur.Instance.executeTable(selectsql, Net_DB.Net_DB_Manager);
 
             DataRow dr = dt.NewRow();
             // The placeholder row gets the same localized text as both code and name. checkData
@@ -383,7 +383,7 @@ namespace AccountManager
             string sAbbreviated_Name = cb_Abbreviated_NM.Text;
 
             string selectsql = string.Format("SELECT DISTINCT b.Jurisdiction_Region_Name FROM bank_branch_info b WHERE Abbreviated_Name = '{0}'   AND b.ISDEL <> '1' ORDER BY b.Jurisdiction_Region_Name ;", escapeSqlValue(sAbbreviated_Name));
-            DataTable dt = Net_Procedur.Instance.executeTable(selectsql, Net_DB.EMR);
+            DataTable dt = Net_Procedur.Instance.executeTable(selectsql, Net_DB.Net_DB_Manager);
 
             DataRow dr = dt.NewRow();
             dr["Jurisdiction_Region_Name"] = LanguageManager.Instance.getLanguage("ERR_SELECT_DEFAULT1");
@@ -805,7 +805,7 @@ namespace AccountManager
 			Common.ShowWaitForm(this);
 			try
 			{
-				DataSet ds = Net_Procedur.Instance.execute(Net_Define.PROC_SEL_GRD_BANK_INFO, Net_DB.ACC, new object[] { "1", string.Empty });
+				DataSet ds = Net_Procedur.Instance.execute(Net_Define.PROC_SEL_GRD_BANK_INFO, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
 				if (null != ds && ds.Tables.Count > 0)
 				{
 					DataView dv = ds.Tables[0].DefaultView;
@@ -986,7 +986,7 @@ namespace AccountManager
         {
             DataRow dr = null;
             string selectsql = string.Format("SELECT DISTINCT b.CITAD_CODE , b.VIETNAM_CITAD_BANK_NAME, b.Abbreviated_Name, b.Jurisdiction_Region_Name FROM bank_branch_info b WHERE CITAD_CODE = '{0}'   AND b.ISDEL <> '1' ;", escapeSqlValue(sCITAD_CODE));
-            DataTable dt = Net_Procedur.Instance.executeTable(selectsql, Net_DB.EMR);
+            DataTable dt = Net_Procedur.Instance.executeTable(selectsql, Net_DB.Net_DB_Manager);
 
             if (dt.Rows.Count > 0)
                 dr = dt.Rows[0];
@@ -1048,7 +1048,7 @@ namespace AccountManager
 																		string.Empty });
 				if (string.Empty != sql)
 				{
-					Net_Procedur.Instance.execute(sql, Net_DB.ACC);
+					Net_Procedur.Instance.execute(sql, Net_DB.Net_DB_Company);
 				}
 			}
 			catch (Exception ex)
@@ -1154,7 +1154,7 @@ namespace AccountManager
                                                                             sCITAD_CODE });
 					if (string.Empty != sql)
 					{
-						Net_Procedur.Instance.execute(sql, Net_DB.ACC);
+						Net_Procedur.Instance.execute(sql, Net_DB.Net_DB_Company);
 					}
 					return true;
 				}
@@ -1204,7 +1204,7 @@ namespace AccountManager
                                                                             sCITAD_CODE });
 					if (string.Empty != sql)
 					{
-						Net_Procedur.Instance.execute(sql, Net_DB.ACC);
+						Net_Procedur.Instance.execute(sql, Net_DB.Net_DB_Company);
 					}
 					return true;
 				}
@@ -1257,7 +1257,7 @@ namespace AccountManager
 			string queryStr = "CALL isUseBank(\"" + escapeSqlValue(bankCD) + "\");";
 			try
 			{
-				DataSet dsRet = Net_Procedur.Instance.execute(queryStr,Net_DB.ACC);
+				DataSet dsRet = Net_Procedur.Instance.execute(queryStr,Net_DB.Net_DB_Company);
 				if (null != dsRet && 0 < dsRet.Tables.Count && 0 < dsRet.Tables[0].Rows.Count)
 				{
 					if (!dsRet.Tables[0].Rows[0][0].ToString().Equals("0"))
@@ -1285,7 +1285,7 @@ namespace AccountManager
 			// Counts input-log rows whose body mentions setBank_Info. This count is used only to
 			// compare before and after deactivation, not as an identifier.
 			string sql = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setBank_Info%'";
-			DataSet dsRet = Net_Procedur.Instance.execute(sql, Net_DB.ACC);
+			DataSet dsRet = Net_Procedur.Instance.execute(sql, Net_DB.Net_DB_Company);
 			if (null != dsRet && 0 < dsRet.Tables.Count && 0 < dsRet.Tables[0].Rows.Count)
 			{
 				iRet = StringEx.ToInt32(dsRet.Tables[0].Rows[0]["Count"].ToString());

@@ -1,4 +1,3 @@
-using CommonLib;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -455,11 +454,11 @@ namespace AccountManager
                         if (!string.IsNullOrEmpty(chit_CD))
                         {
                             string qMain = "call chit_Delete('" + escapeSql(chit_CD) + "','" + escapeSql(nets[1]) + "');";
-                            BaseSingleton<Net_Procedur>.Instance.execute(qMain, Net_DB.DaTaBase_1);
+                            BaseSingleton<Net_Procedur>.Instance.execute(qMain, Net_DB.Net_DB_Company);
                         }
 
                         string queryChitMainDelete = "UPDATE bill_info SET ISDEL = 1 WHERE BILL_CD ='" + escapeSql(delPara.BILL_CD) + "'; UPDATE billdetail_info SET ISDEL = 1 WHERE BILL_CD = '" + escapeSql(delPara.BILL_CD) + "';";
-                        BaseSingleton<Net_Procedur>.Instance.execute(queryChitMainDelete, Net_DB.DaTaBase_1);
+                        BaseSingleton<Net_Procedur>.Instance.execute(queryChitMainDelete, Net_DB.Net_DB_Company);
                     }
 
                     Common.CloseWaitForm();
@@ -1037,9 +1036,9 @@ namespace AccountManager
             // While printing in another language the result goes to printBillDS, so billDS and the
             // on-screen grid keep their data.
             if (printDiffLanguage)
-                printBillDS = BaseSingleton<Net_Procedur>.Instance.execute(strQuery, Net_DB.DaTaBase_1);
+                printBillDS = BaseSingleton<Net_Procedur>.Instance.execute(strQuery, Net_DB.Net_DB_Company);
             else
-                billDS = BaseSingleton<Net_Procedur>.Instance.execute(strQuery, Net_DB.DaTaBase_1);
+                billDS = BaseSingleton<Net_Procedur>.Instance.execute(strQuery, Net_DB.Net_DB_Company);
             DataTable originMainDataTable = getBillDataTable();
             if (null == originMainDataTable)
                 return;
@@ -1570,7 +1569,7 @@ namespace AccountManager
                     // The bill is re-read before the editor opens, so one deleted since the last
                     // refresh is refused with a message instead of being edited.
                     string Sql = "SELECT BILL_CD FROM bill_info WHERE BILL_CD ='" + escapeSql(billCD) + "' and (ISDEL IS NULL OR ISDEL != '1')";
-                    DataSet dataSetTemp = BaseSingleton<Net_Procedur>.Instance.execute(Sql, Net_DB.DaTaBase_1);
+                    DataSet dataSetTemp = BaseSingleton<Net_Procedur>.Instance.execute(Sql, Net_DB.Net_DB_Company);
                     if (dataSetTemp != null && dataSetTemp.Tables.Count > 0)
                     {
                         if (dataSetTemp.Tables[0].Rows.Count > 0)

@@ -12,9 +12,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using Utils;
-using CommonLib;
 
 #endregion
 

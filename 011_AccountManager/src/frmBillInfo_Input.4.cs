@@ -177,7 +177,7 @@ namespace AccountManager
             string sql = Net_Procedur.Instance.getSQLQuery("getCD_info", ChitCode);
 
             DataTable data = null;
-            data = Net_Procedur.Instance.executeTable(sql, Net_DB.common);
+            data = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
             if (data != null && data.Rows.Count > 0)
             {
@@ -490,7 +490,7 @@ namespace AccountManager
         private void setPaymentForm(DevExpress.XtraEditors.LookUpEdit lookupEdit)
         {
             string strQuery = "SELECT PAYMENT_CD AS VALUE, PAYMENT_NM AS NAME FROM bill_payment_form WHERE (ISDEL IS NULL OR ISDEL != '1') ORDER BY PAYMENT_ORDER ASC";
-            DataTable tdBillList = Net_Procedur.Instance.executeTable(strQuery, Net_DB.manager);
+            DataTable tdBillList = Net_Procedur.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
 
             if (null != tdBillList)
             {

@@ -10,7 +10,7 @@ using System.ComponentModel;
 using DevExpress.XtraGrid.Views.Base;
 using Utils;
 using DevExpress.XtraGrid.Columns;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils.Menu;
 
@@ -19,14 +19,12 @@ namespace AccountManager
     /// <summary>
     /// Carries the bill affected by a save or delete to subscribers.
     /// </summary>
-    public delegate void DelegateBillInfo(Bill_Info billInfo);
 
     public partial class frmBillInfo_Input : DevExpress.XtraEditors.XtraForm
     {
         public event DelegateBillInfo saveBillInfo;
         public event DelegateBillInfo deleteBillInfo;
 
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// 입력창 입력시 거래처코드

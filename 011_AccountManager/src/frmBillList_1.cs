@@ -366,7 +366,7 @@ namespace AccountManager
                 // Dates are passed as yyyyMMdd text, and the condition is spliced into the call as
                 // a quoted SQL fragment.
                 string maxQstr = "CALL bill_Select('" + dtFrom.ToString("yyyyMMdd") + "', '" + dtTo.ToString("yyyyMMdd") + "', '" + string.Empty + "', '" + condition + "' );";
-                billDS = BaseSingleton<Net_Procedur>.Instance.execute(maxQstr, Net_DB.AM_SELECT);
+                billDS = BaseSingleton<Net_Procedur>.Instance.execute(maxQstr, Net_DB.Net_DB_Company);
 
                 DataTable dt = getBillDataTable();
                 // If the result set has no table, the grid keeps its old rows; finally still
@@ -894,7 +894,7 @@ namespace AccountManager
             // The highest input log id serves as a cheap marker for whether any data was entered;
             // an empty table or a NULL result gives 0.
             string maxQstr = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(maxQstr, Net_DB.AM_SELECT);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(maxQstr, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 iMax = StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data;
 using Utils;
-using AM_BasicInfo;
 using HideableGroupRowFooters;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -805,7 +804,7 @@ namespace AccountManager
                 @"SELECT BILL_RELEASE_CD,RELEASE_COUNT,FORM_SYMBOL,BILL_SYMBOL,RELEASE_YMD,USE_YMD,FROM_NUM,TO_NUM FROM BILL_RELEASE WHERE BILL_RELEASE_CD='{0}' AND (ISDEL IS NULL OR ISDEL=0);"
                 , EscapeSqlValue(txtBillReleaseCD.Text.Trim()));
 
-            System.Data.DataSet oDs = Net_Procedur.Instance.execute(sql, Net_DB.UM3_CONNECTION_NO);
+            System.Data.DataSet oDs = Net_Procedur.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (oDs != null && oDs.Tables.Count > 0)
             {
                 if (oDs.Tables[0].Rows.Count > 0)
@@ -1121,7 +1120,7 @@ namespace AccountManager
 
                 string sSql = @"CALL getBillLoss('1');";
 
-                oDs = Net_Procedur.Instance.execute(sSql, Net_DB.UM3_CONNECTION_NO);
+                oDs = Net_Procedur.Instance.execute(sSql, Net_DB.Net_DB_Company);
                 if (oDs != null && oDs.Tables.Count > 0)
                 {
                     System.Data.DataView dv = oDs.Tables[0].DefaultView;
@@ -1363,7 +1362,7 @@ namespace AccountManager
 
                 if (string.Empty != sSql)
                 {
-                    Net_Procedur.Instance.execute(sSql, Net_DB.UM3_CONNECTION_NO);
+                    Net_Procedur.Instance.execute(sSql, Net_DB.Net_DB_Company);
                 }
 
                 return true;
@@ -1490,7 +1489,7 @@ namespace AccountManager
 
                     if (string.Empty != sSql)
                     {
-                        Net_Procedur.Instance.execute(sSql, Net_DB.UM3_CONNECTION_NO);
+                        Net_Procedur.Instance.execute(sSql, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -1557,7 +1556,7 @@ namespace AccountManager
                                                               "'" + "2" + "','" + procRs + "');";
                     if (string.Empty != sSql)
                     {
-                        Net_Procedur.Instance.execute(sSql, Net_DB.UM3_CONNECTION_NO);
+                        Net_Procedur.Instance.execute(sSql, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -1627,7 +1626,7 @@ namespace AccountManager
                 @"SELECT BILL_RELEASE_CD,RELEASE_COUNT,FORM_SYMBOL,BILL_SYMBOL,RELEASE_YMD,USE_YMD,FROM_NUM,TO_NUM FROM BILL_RELEASE WHERE BILL_RELEASE_CD='{0}' AND (ISDEL IS NULL OR ISDEL=0);"
                 , EscapeSqlValue(txtBillReleaseCD.Text.Trim()));
 
-            System.Data.DataSet oDs = Net_Procedur.Instance.execute(sql, Net_DB.UM3_CONNECTION_NO);
+            System.Data.DataSet oDs = Net_Procedur.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (oDs != null && oDs.Tables.Count > 0)
             {
                 if (oDs.Tables[0].Rows.Count > 0)
@@ -1693,7 +1692,7 @@ namespace AccountManager
 
                     // Indexes Tables[0] directly; unlike the earlier queries, this result is not
                     // checked for null.
-                    DataTable tbDupil = Net_Procedur.Instance.execute(qry, Net_DB.UM3_CONNECTION_NO).Tables[0];
+                    DataTable tbDupil = Net_Procedur.Instance.execute(qry, Net_DB.Net_DB_Company).Tables[0];
                     if (tbDupil.Rows.Count > 0)
                     {
                         Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("IMENU_MSG30"),    //이미 발급한 계산서 입니다.

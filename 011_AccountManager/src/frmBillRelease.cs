@@ -1316,7 +1316,7 @@ namespace AccountManager
 			{
 				// An empty argument is passed to getBillRelease_Info on every load.
 				string query = "CALL getBillRelease_Info('" + string.Empty +  "')";
-				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ERP);
+				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 				if(null != ds && ds.Tables.Count > 0)
 				{
 					DataView dv = ds.Tables[0].DefaultView;
@@ -1525,7 +1525,7 @@ namespace AccountManager
 
 				if (string.Empty != query)
 				{
-					BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ERP);
+					BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 				}
 			}
 			catch(System.Exception ex)
@@ -1632,7 +1632,7 @@ namespace AccountManager
 
 					if (string.Empty != query)
 					{
-						BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ERP);
+						BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 					}
 					return true;
 				}
@@ -1671,7 +1671,7 @@ namespace AccountManager
 
 					if(string.Empty != query)
 					{
-						BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ERP);
+						BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 					}
 					return true;
 				}
@@ -1850,7 +1850,7 @@ namespace AccountManager
 
 			try
 			{
-				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ERP);
+				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 				if(null != ds && ds.Tables.Count > 0)
 				{
 					//--- 등록된 계산서 번호의 계산서 양식번호
@@ -1879,7 +1879,7 @@ namespace AccountManager
 			// Counts every logged call whose body contains the procedure name. It is used only as
 			// a growing change counter.
 			string strSql = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setBillRelease_Info%'";
-			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.ERP);
+			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.Net_DB_Company);
 			if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
 			{
 				iCount = StringEx.ToInt32(ds.Tables[0].Rows[0]["Count"].ToString());
@@ -1902,7 +1902,7 @@ namespace AccountManager
 			// names in the current language. Column 0 (value) and column 2 (symbol) are hidden
 			// below.
 			string strQuery = "SELECT BILLKIND_CD AS VALUE, BILLKIND_NM_" + BaseSingleton<Config>.Instance.configData.languages + " AS NAME, BILLKIND_SYMBOL FROM bill_kind WHERE (ISDEL IS NULL OR ISDEL != '1') ORDER BY BILLKIND_CD";
-			DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.ERP);
+			DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
 			if(null == dt) return;
 
 			// The selected position is kept across a reload, falling back to the first item when

@@ -697,7 +697,7 @@ namespace AccountManager
                                     "WHERE BR.FORM_SYMBOL = '" + escapeSqlValue(oDataRow["FORM_SYMBOL"].ToString()) + "' AND BR.BILL_SYMBOL = '" + escapeSqlValue(oDataRow["BILL_SYMBOL"].ToString()) + 
                                     "' AND (BR.ISDEL IS NULL OR BR.ISDEL != 1) GROUP BY BR.FORM_SYMBOL,BR.BILL_SYMBOL";
 
-                    DataTable dataPrev = BaseSingleton<Net_Procedur>.Instance.executeTable(oSql2, Net_DB.APPVICT);
+                    DataTable dataPrev = BaseSingleton<Net_Procedur>.Instance.executeTable(oSql2, Net_DB.Net_DB_Company);
 
                     if (dataPrev != null && dataPrev.Rows.Count > 0)
                     {

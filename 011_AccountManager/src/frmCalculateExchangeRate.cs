@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using AM_Net_Manager;
-using ComLib;
 using DevExpress.Skins;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
@@ -19,7 +18,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
-using ComStructure;
 
 namespace AccountManager
 {
@@ -84,7 +82,7 @@ namespace AccountManager
 
             string sql = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setUser_info%'";
 
-            DataSet temp = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.LEDGER);
+            DataSet temp = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 
             if (temp != null && temp.Tables.Count > 0 && temp.Tables[0].Rows.Count > 0)
             {
@@ -208,7 +206,7 @@ namespace AccountManager
                 string sql = "SELECT FIELD_VALUE AS CURRENCY_CD, DESC_" + Utils.BaseSingleton<Config>.Instance.configData.languages + " AS CURRENCY_NM "
                     + "FROM codedesc_info WHERE TABLE_NM = 'currency_info' AND FIELD_NM='CURRENCY_CD'";
 
-                DataTable temp = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.LEDGER);
+                DataTable temp = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
                 if (null != temp)
                 {
@@ -509,7 +507,7 @@ namespace AccountManager
                                + "', '" + endDate
                                + "');";
 
-                        DataTable dtDiffData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.LEDGER);
+                        DataTable dtDiffData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
                         List<Currency_Ledger> list = new List<Currency_Ledger>();
 
@@ -543,7 +541,7 @@ namespace AccountManager
                                                    + calculateRate.ToString().Replace(',', '.') + ","
                                                    + convertRate.ToString().Replace(',', '.') + ");";
 
-                                Utils.BaseSingleton<Net_Procedur>.Instance.execute(sqlUpdate, Net_DB.LEDGER);
+                                Utils.BaseSingleton<Net_Procedur>.Instance.execute(sqlUpdate, Net_DB.Net_DB_Company);
 
                                 this.memoEditWindowStatus.BeginInvoke(new Action(() => this.memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("UpdateExChangeRate", true) + "\r\n"));
                             }
@@ -594,10 +592,10 @@ namespace AccountManager
                                 WHERE (CV.ISDEL IS NULL OR CV.ISDEL !='1') AND CV.CURRENCY_CD = '{0}' AND CV.ACC_CD = '{1}' AND CHITDT.FC_DATETIME < '{2}' AND CV.STATE = '1' AND CHITDT.CHIT_YMD > ifnull(CPN.CURRENCY_YMD,'0')
                                 GROUP BY CV.CURRENCY_CD, CV.ACC_CD", currencyValue, accValue, fcDateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 
-            DataTable baseInData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlInput, Net_DB.LEDGER);
-            DataTable baseOutData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlOutput, Net_DB.LEDGER);
-            DataTable chitInData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(accClosingQueryOnlyIn, Net_DB.LEDGER);
-            DataTable chitOutData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(accClosingQueryOnlyOut, Net_DB.LEDGER);
+            DataTable baseInData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlInput, Net_DB.Net_DB_Company);
+            DataTable baseOutData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlOutput, Net_DB.Net_DB_Company);
+            DataTable chitInData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(accClosingQueryOnlyIn, Net_DB.Net_DB_Company);
+            DataTable chitOutData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(accClosingQueryOnlyOut, Net_DB.Net_DB_Company);
 
             DataTable resultCalculated = calculateOpenningCurrencyInfo(baseInData, baseOutData, chitInData, chitOutData);
 

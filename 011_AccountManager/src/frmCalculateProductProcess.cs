@@ -116,7 +116,7 @@ namespace AccountManager
 
             if (fieldName == "STORE_CD")
             {
-                DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.SMT_SP_SL_GRID, Net_DB.FENSABEX, new object[]{'1', ""});
+                DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.SMT_SP_SL_GRID, Net_DB.Net_DB_Company, new object[]{'1', ""});
                 if (dt != null)
                 {
                     bool bNot_Found = false;
@@ -144,7 +144,7 @@ namespace AccountManager
             }
             else if (fieldName == "STORE_NM")
             {
-                DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.SMT_SP_SL_GRID, Net_DB.FENSABEX, new object[] { '1', "" });
+                DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.SMT_SP_SL_GRID, Net_DB.Net_DB_Company, new object[] { '1', "" });
                 if (dt != null)
                 {
                     bool bNot_Found = false;
@@ -190,7 +190,7 @@ namespace AccountManager
                     double debitAmount = 0;
                     double incompletePrice = 0;
                     String sqlQuery = string.Format("select SUM(CREDIT_AMOUNT) as AMOUNT from chitdetailinfo_oneline where ACC_CD LIKE '1521%' AND DEPARTMENT_CD = '{0}' AND CHIT_YMD BETWEEN '{1}' AND '{2}';", departmentCD, fromDate, toDate);
-                    DataTable dataResult = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.FENSABEX);
+                    DataTable dataResult = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.Net_DB_Company);
 
                     if (dataResult != null && dataResult.Rows.Count > 0)
                     {
@@ -340,7 +340,7 @@ namespace AccountManager
                 DataView input_dv = (DataView)this.dataGridViewProduct.DataSource;
                 List<string> queryList = new List<string>();
                 String selectAccList = string.Format("SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET FROM acclist_info WHERE decision ='{0}' AND (ISDEL IS NULL OR ISDEL != '1') ORDER BY ACC_CD", GlobalData.Instance.data.decision);
-                DataTable accList_dt = Net_Procedur.Instance.executeTable(selectAccList, Net_DB.FENSABEX);
+                DataTable accList_dt = Net_Procedur.Instance.executeTable(selectAccList, Net_DB.Net_DB_Company);
                 string debitCD2 = getRealAccountTransfer(accList_dt, Account_C200_Manager._s154);
                 string creditCD2 = getRealAccountTransfer(accList_dt, Account_C200_Manager._s155);
                 double d154To155 = 0;
@@ -396,19 +396,19 @@ namespace AccountManager
                 if (queryList.Count > 0)
                 {
                     string sDelete = string.Format("delete ct,cdt from chitinfo ct inner join chitdetailinfo cdt on ct.chit_cd = cdt.chit_cd where ct.chit_ymd between '{0}01' and '{0}31' and input_type = '4' and cdt.department_cd in ({1})", yearMonth, this.strDepartmentCD);
-                    Net_Procedur.Instance.execute(sDelete, Net_DB.FENSABEX);
+                    Net_Procedur.Instance.execute(sDelete, Net_DB.Net_DB_Company);
 
                     string sUpdate = string.Format(@"UPDATE inventory_input set ISDEL = '1' where STATE_CD in (
                                                         SELECT CHITDETAIL_CD FROM CHITDETAILINFO WHERE CHIT_CD IN (
                                                         SELECT CHIT_CD FROM CHITINFO WHERE  chit_ymd between '{0}01' and '{0}01' and input_type = '4') and department_cd in ({1}));", yearMonth, this.strDepartmentCD);
-                    Net_Procedur.Instance.execute(sUpdate, Net_DB.FENSABEX);
+                    Net_Procedur.Instance.execute(sUpdate, Net_DB.Net_DB_Company);
 
                     sDelete = @"call setLogDataInput(" + "\"" + selectAccList + "\"" + ",'3')";
-                    Net_Procedur.Instance.execute(sDelete, Net_DB.FENSABEX);
+                    Net_Procedur.Instance.execute(sDelete, Net_DB.Net_DB_Company);
                         
                     foreach (string query in queryList)
                     {
-                        Net_Procedur.Instance.execute(query, Net_DB.FENSABEX);
+                        Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     }
                     queryList.Clear();
                 }
@@ -482,8 +482,8 @@ namespace AccountManager
 
             if (Common.VarCOMPANY_TYPE == 4)
             {
-                creditCont = Utils.LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 1);
-                departmentCont = Utils.LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
+                creditCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 1);
+                departmentCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
 
                 if (sFA_NM != string.Empty)
                 {
@@ -508,7 +508,7 @@ namespace AccountManager
             }
             else if (Common.VarCOMPANY_TYPE == 5)
             {
-                departmentCont = Utils.LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
+                departmentCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
 
                 if (sFA_NM != string.Empty)
                 {
@@ -528,9 +528,9 @@ namespace AccountManager
             }
             else
             {
-                debitCont = Utils.LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 0);
-                creditCont = Utils.LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 1);
-                departmentCont = Utils.LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
+                debitCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 0);
+                creditCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 1);
+                departmentCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
 
                 if (sFA_NM != string.Empty)
                 {
@@ -598,7 +598,7 @@ namespace AccountManager
                     double d154To155 = 0;
                     double beforeIncomplete = incompletePrice.beforeIncomplete;
                     String sqlProductPrice = string.Format("select SUM(DEBIT_AMOUNT) as AMOUNT from chitdetailinfo_oneline where ACC_CD LIKE '1541%' AND DEPARTMENT_CD = '{0}' AND CHIT_YMD BETWEEN '{1}' AND '{2}';", strDepartmentCD, fromDate, toDate);
-                    DataTable productPriceResult = Net_Procedur.Instance.executeTable(sqlProductPrice, Net_DB.FENSABEX);
+                    DataTable productPriceResult = Net_Procedur.Instance.executeTable(sqlProductPrice, Net_DB.Net_DB_Company);
 
                     if (productPriceResult != null && productPriceResult.Rows.Count > 0)
                     {
@@ -1083,7 +1083,7 @@ namespace AccountManager
                 string fromDate = strFromDateCondition;
                 string departmentCD = dr["DEPARTMENT_CD"].ToString();
                 string sqlHistoryAmount = string.Format("SELECT AMOUNT_RESULT FROM incomplete_price WHERE DEPARTMENT_CD = '{0}' AND TO_YMD < '{1}' AND (ISDEL IS NULL OR ISDEL != '1') ORDER BY TO_YMD DESC;", departmentCD, fromDate);
-                DataTable dt = Net_Procedur.Instance.executeTable(sqlHistoryAmount, Net_DB.FENSABEX);
+                DataTable dt = Net_Procedur.Instance.executeTable(sqlHistoryAmount, Net_DB.Net_DB_Company);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     beforeIncomplete = !string.IsNullOrEmpty(dt.Rows[0]["AMOUNT_RESULT"].ToString()) ? Convert.ToDouble(dt.Rows[0]["AMOUNT_RESULT"].ToString()) : 0;
@@ -1105,7 +1105,7 @@ namespace AccountManager
                     String sqlQuery = string.Format(@"SELECT D.DEPARTMENT_CD,P.PRODUCT_CD,P.PRODUCT_NM,0.0 AS COMPLETE_QUANTITY,0.0 AS INCOMPLETE_QUANTITY,0.0 AS BEFORE_AMOUNT,DEPARTMENT_USER_CD, DEP_NAME_{0} FROM department_info D
                                                         LEFT JOIN PRODUCT_INFO P  ON D.PRODUCT_CD = P.PRODUCT_CD WHERE (D.ISDEL IS NULL OR D.ISDEL != '1') AND D.DEPARTMENT_CD IN ({1});", Config.Instance.configData.languages, strDepartmentCD);
 
-                    DataTable dt = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.FENSABEX);
+                    DataTable dt = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.Net_DB_Company);
                     if (null != dt)
                     {
                         DataView dv = dt.DefaultView;
@@ -1135,7 +1135,7 @@ namespace AccountManager
                     String sqlQuery = string.Format(@"SELECT D.DEPARTMENT_CD,DEPARTMENT_USER_CD, DEP_NAME_{0},0.0 AS AMOUNT_RESULT FROM department_info D
                                                          WHERE (D.ISDEL IS NULL OR D.ISDEL != '1') AND D.DEPARTMENT_CD IN ({1});", Config.Instance.configData.languages, strDepartmentCD);
 
-                    DataTable dt = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.FENSABEX);
+                    DataTable dt = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.Net_DB_Company);
                     if (null != dt)
                     {
                         DataView dv = dt.DefaultView;
@@ -1166,7 +1166,7 @@ namespace AccountManager
                                                                 LEFT JOIN PRODUCT_INFO P ON D.PRODUCT_CD = P.PRODUCT_CD
                                                                 WHERE (D.ISDEL IS NULL OR D.ISDEL != '1') AND D.DEPARTMENT_CD IN ({1});", Config.Instance.configData.languages, strDepartmentCD);
 
-                    DataTable dt = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.FENSABEX);
+                    DataTable dt = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.Net_DB_Company);
                     if (null != dt)
                     {
                         DataView dv = dt.DefaultView;
@@ -1309,7 +1309,7 @@ namespace AccountManager
                     String sqlQuery = string.Format(@"SELECT D.DEPARTMENT_CD,P.PRODUCT_CD,P.PRODUCT_NM,0.0 AS PRODUCT_PRICE FROM department_info D
                                                         LEFT JOIN PRODUCT_INFO P  ON D.PRODUCT_CD = P.PRODUCT_CD WHERE (D.ISDEL IS NULL OR D.ISDEL != '1') AND D.DEPARTMENT_CD IN ({1});", Config.Instance.configData.languages, strDepartmentCD);
 
-                    DataTable dt = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.FENSABEX);
+                    DataTable dt = Net_Procedur.Instance.executeTable(sqlQuery, Net_DB.Net_DB_Company);
                     if (null != dt)
                     {
                         DataView dv = dt.DefaultView;

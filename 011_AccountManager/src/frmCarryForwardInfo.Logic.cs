@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CommonLib;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Utils;
@@ -92,7 +91,7 @@ namespace AccountManager
                                 // company, language, 1, input type, account, debit, credit, user,
                                 // key, then each currency's debit followed by each currency's
                                 // credit. The same procedure serves all four input types.
-                                Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.TRANSACTION
+                                Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.Net_DB_Company
                                 , new object[] {
                                                     Config.Instance.configData.companyCD
                                                     , Config.Instance.configData.languages
@@ -173,7 +172,7 @@ namespace AccountManager
 
                                     // Each non-zero row is written with its customer code as the
                                     // key.
-                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.TRANSACTION
+                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.Net_DB_Company
                                         , new object[] {
                                             Config.Instance.configData.companyCD
                                                                    , Config.Instance.configData.languages
@@ -236,7 +235,7 @@ namespace AccountManager
 
                                     // Each non-zero row is written with its department code as the
                                     // key.
-                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.TRANSACTION
+                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.Net_DB_Company
                                         , new object[] {
                                                                      Config.Instance.configData.companyCD
                                                                    , Config.Instance.configData.languages
@@ -297,7 +296,7 @@ namespace AccountManager
                                     }
 
                                     // Each non-zero row is written with its bank code as the key.
-                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.TRANSACTION
+                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.Net_DB_Company
                                         , new object[] {
                                                                      Config.Instance.configData.companyCD
                                                                    , Config.Instance.configData.languages
@@ -373,17 +372,17 @@ namespace AccountManager
             //close day flags clear
             string sqlClosingData = string.Format("delete from closingmonth_detail where close_ymd = '{0}'", _date);
             // This removes the closing flags for the month.
-            Net_Procedur.Instance.execute(sqlClosingData, Net_DB.TRANSACTION);
+            Net_Procedur.Instance.execute(sqlClosingData, Net_DB.Net_DB_Company);
             //logging
             sqlClosingData = "call setLogDataInput(" + "\"" + sqlClosingData + "\"" + ",'3')";
-            Net_Procedur.Instance.execute(sqlClosingData, Net_DB.TRANSACTION);
+            Net_Procedur.Instance.execute(sqlClosingData, Net_DB.Net_DB_Company);
 
             //delete chitinfo
             sqlClosingData = string.Format("delete from chitinfo where chit_ymd between '{0}01' and '{0}31' and input_type = '1'", _date);
-            Net_Procedur.Instance.execute(sqlClosingData, Net_DB.TRANSACTION);
+            Net_Procedur.Instance.execute(sqlClosingData, Net_DB.Net_DB_Company);
             //logging
             sqlClosingData = "call setLogDataInput(" + "\"" + sqlClosingData + "\"" + ",'3')";
-            Net_Procedur.Instance.execute(sqlClosingData, Net_DB.TRANSACTION);
+            Net_Procedur.Instance.execute(sqlClosingData, Net_DB.Net_DB_Company);
         }
 
         /// <summary>
@@ -446,7 +445,7 @@ namespace AccountManager
         {
             int max = 0;
             string sqlSelect = "select count(INPUT_LOG_CD) as Count from log_data_input";
-            DataSet ds = Net_Procedur.Instance.execute(sqlSelect, Net_DB.TRANSACTION);
+            DataSet ds = Net_Procedur.Instance.execute(sqlSelect, Net_DB.Net_DB_Company);
             
             // When there is no result set or it has no rows, the count stays 0.
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)

@@ -19,8 +19,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Utils;
-using Utils.DevEx;
-using Utils.Encryption;
 
 namespace AccountManager
 {
@@ -283,7 +281,7 @@ namespace AccountManager
       Common.ShowWaitForm(this);
       try
       {
-        DataSet ds = Net_Procedur.Instance.execute(Net_Define.SP_FIN_NM, Net_DB.AccountManager,
+        DataSet ds = Net_Procedur.Instance.execute(Net_Define.SP_FIN_NM, Net_DB.Net_DB_Company,
                                                new object[] 
                                                   {                     
                                                     Config.Instance.configData.companyCD,//00.단위  20160825

@@ -686,7 +686,7 @@ namespace AccountManager
 
                 //// DataSet
                 DataSet dsInDataListTable = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.P_S_FINDER_2300_4,
-                                                        Net_DB.DBConnection1, ucType11.getResult(),
+                                                        Net_DB.Net_DB_Company, ucType11.getResult(),
                                                         Common.DateTimeToString(beginDate),
                                                         Common.DateTimeToString(endDate),
                                                         ucFCType1.getResult().FC_TYPE, 
@@ -1719,7 +1719,7 @@ namespace AccountManager
             // The highest input-log code works as a change counter. A larger value than the one
             // saved on Deactivate means another form changed data.
             string cmdText = @"select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(cmdText, Net_DB.DBConnection1);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(cmdText, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 currentMax = StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());

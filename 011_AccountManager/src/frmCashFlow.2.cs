@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTab;
 
-using CommonLib;
 using Utils;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Core;
 using Utils;
 
 using DevExpress.Data;

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 
-using CommonLib;
-using AM_GlobalData;
 using AM_Net_Manager;
-using AM_Simulation;
 using ValvaVio;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -13,7 +10,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraCharts.Printing;
-using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Columns;
 
 

@@ -8,7 +8,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 
 using Utils;
-using CommonLib;
 using AM_Net_Manager;
 using ValvaVio;
 

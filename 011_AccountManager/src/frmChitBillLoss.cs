@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Utils;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
@@ -258,7 +258,7 @@ namespace AccountManager
             sql = string.Format("SELECT BILL_RELEASE_CD,RELEASE_COUNT,FORM_SYMBOL,BILL_SYMBOL,RELEASE_YMD,USE_YMD,FROM_NUM,TO_NUM FROM chit_bill_release WHERE BILL_RELEASE_CD='{0}' AND (ISDEL IS NULL OR ISDEL=0);",
                 escapeSql(txtBillReleaseCD.Text.Trim()));
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Config);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0)
             {
@@ -722,7 +722,7 @@ namespace AccountManager
 
                 string query = string.Format("CALL getChitBillLoss('1');");
 
-                ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Config);
+                ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -1021,7 +1021,7 @@ namespace AccountManager
 
                 if (string.Empty != sqlString)
                 {
-                    BaseSingleton<Net_Procedur>.Instance.execute(sqlString, Net_DB.Config);
+                    BaseSingleton<Net_Procedur>.Instance.execute(sqlString, Net_DB.Net_DB_Company);
                 }
                 return true;
             }
@@ -1155,7 +1155,7 @@ namespace AccountManager
 
                     if (string.Empty != sqlString)
                     {
-                        BaseSingleton<Net_Procedur>.Instance.execute(sqlString, Net_DB.Config);                        
+                        BaseSingleton<Net_Procedur>.Instance.execute(sqlString, Net_DB.Net_DB_Company);                        
                     }
                     return true;
                 }
@@ -1223,7 +1223,7 @@ namespace AccountManager
 
                     if (string.Empty != sqlString)
                     {
-                        BaseSingleton<Net_Procedur>.Instance.execute(sqlString, Net_DB.Config);
+                        BaseSingleton<Net_Procedur>.Instance.execute(sqlString, Net_DB.Net_DB_Company);
                     }
                     return true;
                 }
@@ -1324,7 +1324,7 @@ namespace AccountManager
                 sql = string.Format("SELECT BILL_RELEASE_CD,RELEASE_COUNT,FORM_SYMBOL,BILL_SYMBOL,RELEASE_YMD,USE_YMD,FROM_NUM,TO_NUM FROM chit_bill_release WHERE BILL_RELEASE_CD='{0}' AND (ISDEL IS NULL OR ISDEL=0);",
                     escapeSql(txtBillReleaseCD.Text.Trim()));
 
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Config);
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 
                 if (ds != null && ds.Tables.Count > 0)
                 {

@@ -8,7 +8,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Utils;
-using CommonLib;
 using ValvaVio;
 using AM_Net_Manager;
 

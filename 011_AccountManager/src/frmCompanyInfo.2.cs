@@ -19,7 +19,6 @@ using DevExpress.XtraLayout;
 using Utils;
 using AriaSecurity;
 
-using Config = Utils.Config;
 using System.Diagnostics;
 using AM_Net_Manager;
 
@@ -337,7 +336,7 @@ namespace AccountManager
             string modulePath = AppDomain.CurrentDomain.BaseDirectory + "Acc_Manager.exe";
             Process pro = new Process();
             string compCD = grdView.GetRowCellValue(grdView.FocusedRowHandle, "COMPANY_CD").ToString();
-            if (BaseSingleton<Utils.Config>.Instance.configData.companyCD == compCD)
+            if (BaseSingleton<Config>.Instance.configData.companyCD == compCD)
                 return;
             if (GlobalData.Instance.amProcessList.Contains(compCD))
             {
@@ -352,8 +351,8 @@ namespace AccountManager
             }
             // Only the first company level qualifies, and within it only the first user level, a
             // manager or a leader may launch another company's module.
-            if (AM_Net_Manager.Common.COMPANY_LV[0] == BaseSingleton<GlobalData>.Instance.data.companyLV && (
-                AM_Net_Manager.Common.USER_LV[0] == BaseSingleton<GlobalData>.Instance.data.userLV ||
+            if (Common.COMPANY_LV[0] == BaseSingleton<GlobalData>.Instance.data.companyLV && (
+                Common.USER_LV[0] == BaseSingleton<GlobalData>.Instance.data.userLV ||
                 BaseSingleton<GlobalData>.Instance.data.is_Manager ||
                 BaseSingleton<GlobalData>.Instance.data.is_Leader))
             {
@@ -366,10 +365,10 @@ namespace AccountManager
                         // Passes four space-separated encrypted arguments in a fixed order:
                         // current company, target company, user ID, password. The launched module
                         // depends on this order.
-                        pro.StartInfo.Arguments = aria.EncryptToString(BaseSingleton<Utils.Config>.Instance.configData.companyCD)
+                        pro.StartInfo.Arguments = aria.EncryptToString(BaseSingleton<Config>.Instance.configData.companyCD)
                             + " " + aria.EncryptToString(compCD)
-                            + " " + aria.EncryptToString(BaseSingleton<Utils.Config>.Instance.configData.userID)
-                            + " " + aria.EncryptToString(BaseSingleton<Utils.Config>.Instance.configData.PWUser);
+                            + " " + aria.EncryptToString(BaseSingleton<Config>.Instance.configData.userID)
+                            + " " + aria.EncryptToString(BaseSingleton<Config>.Instance.configData.PWUser);
                         pro.Start();
                         // Records the process only after Start succeeds, so a failed launch leaves
                         // no stale entry.
@@ -468,11 +467,11 @@ namespace AccountManager
                 if (BaseSingleton<GlobalData>.Instance.data.companyLV == "1" && BaseSingleton<GlobalData>.Instance.data.is_Manager == true && BaseSingleton<GlobalData>.Instance.data.team_number != 0)
                 {
                     string SQL = string.Format("Call getCompany_InfoTeam('{0}','{1}','{2}')", EscapeSqlValue(Config.Instance.configData.languages), EscapeSqlValue(Config.Instance.configData.companyCD), EscapeSqlValue(Config.Instance.configData.userID));
-                    ds = BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.PROGRAM_ACCOUNT);
+                    ds = BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.Net_DB_Manager);
                 }
                 else
                 {
-                    ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GET_COMPANY_INFO_COMMON, Net_DB.PROGRAM_ACCOUNT, new object[] { Config.Instance.configData.languages
+                    ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GET_COMPANY_INFO_COMMON, Net_DB.Net_DB_Company, new object[] { Config.Instance.configData.languages
                                                                                                                                   , Config.Instance.configData.companyCD
                                                                                                                                   , Config.Instance.configData.userID });
                 }
@@ -569,7 +568,7 @@ namespace AccountManager
             {
                 string companyCD = row["COMPANY_CD"].ToString();
                 string sql = "Select us.User_SN,ui.USERID,ui.USERID from UserCharge us left join User_info ui on us.User_SN=ui.SN where us.Company_cd='" + EscapeSqlValue(companyCD) + "'";
-                System.Data.DataTable dt_charge = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.PROGRAM_ACCOUNT).Tables[0];
+                System.Data.DataTable dt_charge = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager).Tables[0];
                 for (int i = 0; i < dt_charge.Rows.Count; i++)
                 {
                     // Joins the names with commas and adds no leading comma. For example, users
@@ -578,7 +577,7 @@ namespace AccountManager
                     row["DE_USER_ID"] = row["DE_USER_ID"] + (row["DE_USER_ID"].ToString() == string.Empty ? dt_charge.Rows[i]["USERID"].ToString() : "," + dt_charge.Rows[i]["USERID"].ToString());
                 }
                 string sql2 = "Select us.User_SN,ui.USERNM from UserCharge us left join User_info ui on us.User_SN=ui.SN where us.Company_cd='" + EscapeSqlValue(companyCD) + "'";
-                System.Data.DataTable dt_charge2 = BaseSingleton<Net_Procedur>.Instance.execute(sql2, Net_DB.PROGRAM_ACCOUNT).Tables[0];
+                System.Data.DataTable dt_charge2 = BaseSingleton<Net_Procedur>.Instance.execute(sql2, Net_DB.Net_DB_Manager).Tables[0];
                 for (int i = 0; i < dt_charge2.Rows.Count; i++)
                 {
                     row["DE_USER_NM"] = row["DE_USER_NM"] + (row["DE_USER_NM"].ToString() == string.Empty ? dt_charge2.Rows[i]["USERNM"].ToString() : "," + dt_charge2.Rows[i]["USERNM"].ToString());

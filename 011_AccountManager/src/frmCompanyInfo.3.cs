@@ -196,7 +196,7 @@ namespace AccountManager
 
 		    string sql = $"select User_SN from usercharge where company_cd={companyCode}";
 
-			DataTable dataTableCompUser = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_Utils.Net_DB.ACT_1).Tables[0];
+			DataTable dataTableCompUser = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager).Tables[0];
 
             for (int loop = 0; loop< ckResponsibleUser.Items.Count; loop++)
             {

@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using AM_Net_Manager;
-using AM_GlobalData;
 using Utils;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 namespace AccountManager
 {
 	public partial class frmCompanyInfo : XtraForm
@@ -154,12 +153,12 @@ namespace AccountManager
 						parameters[8] = setClause;
 						parameters[9] = info.sVATMethod;
 						parameters[10] = info.sClosingDay;
-						BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.sp_Company_Update, Net_DB.ServiceType, parameters);
+						BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.sp_Company_Update, Net_DB.Net_DB_Company, parameters);
 						// The close-info flag is written in a separate statement after the stored
 						// procedure. It only touches rows not marked deleted, so a failure here
 						// leaves the main update already applied.
 						string sql = string.Format("update company_info set IS_CLOSE_INFO_PROCESS = '{0}' where company_cd = '{1}' and ISDEL = 'N';", sqlText(info.sCLOSE_INFO_PROCESS.ToString()), sqlText(info.companyCD.ToString()));
-						BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ServiceType);
+						BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 						// Responsible users are saved only when the group is visible.
 						// setLookUpResponsibleUser shows it only for an admin user at an admin
 						// company level.
@@ -191,9 +190,9 @@ namespace AccountManager
 									// The schema names are built as am_, am_c200_ and am_c133_
 									// followed by the company code. The user-creation branches
 									// below depend on which of the three exist.
-									DataTable amSchema = BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT SCHEMA_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = 'am_{0}'", sqlText(info.companyCD)), Net_DB.ServiceType);
-									DataTable c200Schema = BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT SCHEMA_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = 'am_c200_{0}'", sqlText(info.companyCD)), Net_DB.ServiceType);
-									DataTable c133Schema = BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT SCHEMA_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = 'am_c133_{0}'", sqlText(info.companyCD)), Net_DB.ServiceType);
+									DataTable amSchema = BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT SCHEMA_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = 'am_{0}'", sqlText(info.companyCD)), Net_DB.Net_DB_Manager);
+									DataTable c200Schema = BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT SCHEMA_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = 'am_c200_{0}'", sqlText(info.companyCD)), Net_DB.Net_DB_Manager);
+									DataTable c133Schema = BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format("SELECT SCHEMA_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = 'am_c133_{0}'", sqlText(info.companyCD)), Net_DB.Net_DB_Manager);
 									if (amSchema != null && amSchema.Rows.Count > 0)
 									{
 										hasAmSchema = true;
@@ -214,7 +213,7 @@ namespace AccountManager
 									if (!hasAmSchema && hasC200Schema && !hasC133Schema)
 									{
 										userSql = string.Format("select USERID, USERNM from {0}.user_info where userid='{1}'", sqlName("am_c200_" + info.companyCD), sqlText(userRow["userid"].ToString()));
-										DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.ServiceType);
+										DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.Net_DB_Company);
 										if (users.Tables[0].Rows.Count == 0)
 										{
 											loginSql += string.Format(" call CreateUserInAMCompany('{0}','{1}','{2}');", sqlText(userRow["userid"].ToString()), sqlText(userRow["usernm"].ToString()), string.Format("am_c200_{0}", sqlText(info.companyCD)));
@@ -225,7 +224,7 @@ namespace AccountManager
 										if (!hasAmSchema && !hasC200Schema && hasC133Schema)
 										{
 											userSql = string.Format("select USERID, USERNM from {0}.user_info where userid='{1}'", sqlName("am_c133_" + info.companyCD), sqlText(userRow["userid"].ToString()));
-											DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.ServiceType);
+											DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.Net_DB_Company);
 											if (users.Tables[0].Rows.Count == 0)
 											{
 												loginSql += string.Format(" call CreateUserInAMCompany('{0}','{1}','{2}');", sqlText(userRow["userid"].ToString()), sqlText(userRow["usernm"].ToString()), string.Format("am_c133_{0}", sqlText(info.companyCD)));
@@ -239,7 +238,7 @@ namespace AccountManager
 											if (hasAmSchema && !hasC200Schema && !hasC133Schema)
 											{
 												userSql = string.Format("select USERID, USERNM from {0}.user_info where userid='{1}'", sqlName("am_" + info.companyCD), sqlText(userRow["userid"].ToString()));
-												DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.ServiceType);
+												DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.Net_DB_Company);
 												if (users.Tables[0].Rows.Count == 0)
 												{
 													loginSql += string.Format(" call CreateUserInAMCompany('{0}','{1}','{2}');", sqlText(userRow["userid"].ToString()), sqlText(userRow["usernm"].ToString()), string.Format("am_{0}", sqlText(info.companyCD)));
@@ -250,7 +249,7 @@ namespace AccountManager
 												if (hasAmSchema && hasC200Schema && !hasC133Schema)
 												{
 													userSql = string.Format("select USERID, USERNM from {0}.user_info where userid='{1}'", sqlName("am_" + info.companyCD), sqlText(userRow["userid"].ToString()));
-													DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.ServiceType);
+													DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.Net_DB_Company);
 													if (users.Tables[0].Rows.Count == 0)
 													{
 														loginSql += string.Format(" call CreateUserInAMCompany('{0}','{1}','{2}');", sqlText(userRow["userid"].ToString()), sqlText(userRow["usernm"].ToString()), string.Format("am_{0}", sqlText(info.companyCD)));
@@ -259,7 +258,7 @@ namespace AccountManager
 													// checked and created in each one. Either, both or
 													// neither creation call may be added.
 													secondUserSql = string.Format("select USERID, USERNM from {0}.user_info where userid='{1}'", sqlName("am_c200_" + info.companyCD), sqlText(userRow["userid"].ToString()));
-													DataSet secondUsers = BaseSingleton<Net_Procedur>.Instance.execute(secondUserSql, Net_DB.ServiceType);
+													DataSet secondUsers = BaseSingleton<Net_Procedur>.Instance.execute(secondUserSql, Net_DB.Net_DB_Company);
 													if (secondUsers.Tables[0].Rows.Count == 0)
 													{
 														loginSql += string.Format(" call CreateUserInAMCompany('{0}','{1}','{2}');", sqlText(userRow["userid"].ToString()), sqlText(userRow["usernm"].ToString()), string.Format("am_c200_{0}", sqlText(info.companyCD)));
@@ -270,13 +269,13 @@ namespace AccountManager
 													if (hasAmSchema && !hasC200Schema && hasC133Schema)
 													{
 														userSql = string.Format("select USERID, USERNM from {0}.user_info where userid='{1}'", sqlName("am_" + info.companyCD), sqlText(userRow["userid"].ToString()));
-														DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.ServiceType);
+														DataSet users = BaseSingleton<Net_Procedur>.Instance.execute(userSql, Net_DB.Net_DB_Company);
 														if (users.Tables[0].Rows.Count == 0)
 														{
 															loginSql += string.Format(" call CreateUserInAMCompany('{0}','{1}','{2}');", sqlText(userRow["userid"].ToString()), sqlText(userRow["usernm"].ToString()), string.Format("am_{0}", sqlText(info.companyCD)));
 														}
 														secondUserSql = string.Format("select USERID, USERNM from {0}.user_info where userid='{1}'", sqlName("am_c133_" + info.companyCD), sqlText(userRow["userid"].ToString()));
-														DataSet secondUsers = BaseSingleton<Net_Procedur>.Instance.execute(secondUserSql, Net_DB.ServiceType);
+														DataSet secondUsers = BaseSingleton<Net_Procedur>.Instance.execute(secondUserSql, Net_DB.Net_DB_Company);
 														if (secondUsers.Tables[0].Rows.Count == 0)
 														{
 															loginSql += string.Format(" call CreateUserInAMCompany('{0}','{1}','{2}');", sqlText(userRow["userid"].ToString()), sqlText(userRow["usernm"].ToString()), string.Format("am_c133_{0}", sqlText(info.companyCD)));
@@ -293,9 +292,9 @@ namespace AccountManager
 							// returns false, but the company update above has already run.
 							if (loginSql != string.Empty)
 							{
-								BaseSingleton<Net_Procedur>.Instance.execute(loginSql, Net_DB.ServiceType);
+								BaseSingleton<Net_Procedur>.Instance.execute(loginSql, Net_DB.Net_DB_Company);
 							}
-							BaseSingleton<Net_Procedur>.Instance.execute(userChargeSql, Net_DB.ServiceType);
+							BaseSingleton<Net_Procedur>.Instance.execute(userChargeSql, Net_DB.Net_DB_Manager);
 						}
 						result = true;
 					}
@@ -453,7 +452,7 @@ namespace AccountManager
 		private void setCharge()
 		{
 			string sql = "SELECT COMPANY_CD, COMPANY_NM FROM company_info WHERE COMPANY_LV = '1'";
-			DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ServiceType);
+			DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 			if (dataSet != null && dataSet.Tables.Count > 0)
 			{
 				// The current selection is kept by index, not value, so it can point at a
@@ -482,7 +481,7 @@ namespace AccountManager
 			// Only users of the logged-in company with level 21 or 31 are offered. Rows with ISDEL
 			// set to 1 are excluded, while a null ISDEL counts as not deleted.
 			string sql = "select userid, usernm,concat(userid,'-',usernm) as fullname,SN from user_info where company_cd='" + sqlText(BaseSingleton<Config>.Instance.configData.companyCD) + "' and (userlv='21' or userlv='31') and (ISDEL is null OR ISDEL != '1')";
-			this.dsUser = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ServiceType);
+			this.dsUser = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 			if (this.dsUser != null && this.dsUser.Tables.Count > 0)
 			{
 				this.ckResponsibleUser.DataSource = this.dsUser.Tables[0];
@@ -689,7 +688,7 @@ namespace AccountManager
 		private void getAddress(DevExpress.XtraEditors.LookUpEdit lookUpEdit, string type)
 		{
 			string sql = "CALL getAddress('" + sqlText(type) + "')";
-			DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ServiceType);
+			DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 			if (dataSet != null && dataSet.Tables.Count > 0)
 			{
 				lookUpEdit.DataBindings.Clear();
@@ -720,7 +719,7 @@ namespace AccountManager
 			// This counts every input-log row whose body mentions setCompany_Info. It runs against
 			// the pay database, not the service database.
 			string sql = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setCompany_Info%'";
-			DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.PayType);
+			DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 			if (dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
 			{
 				result = StringEx.ToInt32(dataSet.Tables[0].Rows[0]["Count"].ToString());

@@ -8,7 +8,6 @@ using System.Net.NetworkInformation;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-using CommonLib;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -19,7 +18,6 @@ using HideableGroupRowFooters;
 using ValvaVio;
 
 using Utils;
-using AM_Enums = CommonLib.AM_Enums;
 
 namespace AccountManager
 {
@@ -37,7 +35,7 @@ namespace AccountManager
         private DataSet dsUser = null;
 
         private const int MaxUser = 6;
-        private CommonLib.AM_Enums.입력상태 inputState = AM_Enums.입력상태.None;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.None;
                 
 
         /// <summary>
@@ -54,7 +52,7 @@ namespace AccountManager
         /// </summary>
         private void init()
         {
-            CommonLib.Common.SetFont(this);
+            Common.SetFont(this);
             
             registEvent(); // 이벤트 등록
             initControl();
@@ -103,7 +101,7 @@ namespace AccountManager
             lblResponsibleUser.Visible = false;
             lookUpResponsibleUser.Visible = false;
             
-            inputState = CommonLib.AM_Enums.입력상태.None;
+            inputState = AM_Enums.입력상태.None;
 
             grdView.OptionsMenu.EnableColumnMenu = false;
 
@@ -183,7 +181,7 @@ namespace AccountManager
                 // is "1"; NULL columns are read as "0" by IFNULL.
                 string V_STRQUERY = string.Format("SELECT IS_SMS_CONFIRM, SMS_MOBILE_NUMBER, IS_QUESTION_CONFIRM, IS_SHOW_SETUP_SMS, IS_SHOW_SETUP_QUESTION FROM company_info WHERE COMPANY_CD = '{0}' AND IFNULL(ISDEL, '0') <> '1' AND IFNULL(IS_FIRM_BANKING,'0') = '1' ; ", escapeQuery(Config.Instance.configData.companyCD));
 
-                System.Data.DataTable V_DT_SETUP = Net_Procedur.Instance.executeTable(V_STRQUERY, CommonLib.Net_DB.MARIA_AM);
+                System.Data.DataTable V_DT_SETUP = Net_Procedur.Instance.executeTable(V_STRQUERY, Net_DB.Net_DB_Manager);
 
                 vIsFirmBanking = V_DT_SETUP.Rows.Count > 0;
                 
@@ -198,7 +196,7 @@ namespace AccountManager
                         + " AND IFNULL(U.IS_FIRM_BANKING,'0') = '1' "
                         + " AND IFNULL(U.ISDEL, '0') <> '1' "
                         + " ; ", escapeQuery(Config.Instance.configData.companyCD), escapeQuery(Config.Instance.configData.userID));
-                System.Data.DataTable V_DT_CHECK = Net_Procedur.Instance.executeTable(V_STRQUERY, CommonLib.Net_DB.MARIA_AM);
+                System.Data.DataTable V_DT_CHECK = Net_Procedur.Instance.executeTable(V_STRQUERY, Net_DB.Net_DB_Manager);
                 vIsSMS_Confirm = false;
                 vIs_Question_Confirm = false;
                 
@@ -214,7 +212,7 @@ namespace AccountManager
                     {
                         V_STRQUERY = "SELECT 1 FROM security_answer WHERE COMPANY_CD = '{0}' AND USERID = '{1}' AND ISDEL = '0'; ";
                         V_STRQUERY = string.Format(V_STRQUERY, escapeQuery(Config.Instance.configData.companyCD), escapeQuery(Config.Instance.configData.userID));
-                        System.Data.DataTable V_DT_Security = Net_Procedur.Instance.executeTable(V_STRQUERY, CommonLib.Net_DB.MARIA_AM);
+                        System.Data.DataTable V_DT_Security = Net_Procedur.Instance.executeTable(V_STRQUERY, Net_DB.Net_DB_Manager);
                         // The question button is shown when the user has no stored security answer
                         // yet, or when IS_SHOW_SETUP_QUESTION asks for it.
                         vIs_Question_Confirm = V_DT_Security.Rows.Count == 0;
@@ -303,7 +301,7 @@ namespace AccountManager
             // The first press while not in Insert mode only clears the form and switches to
             // Insert, and only a top company-level admin may do this; a second press in Insert
             // mode saves.
-            if (inputState != CommonLib.AM_Enums.입력상태.Insert)
+            if (inputState != AM_Enums.입력상태.Insert)
             {
                 bool superSite = Common.COMPANY_LV[0] == GlobalData.Instance.data.companyLV;
                 bool superUser = (Common.USER_LV[0] == GlobalData.Instance.data.userLV || Common.USER_LV[1] == GlobalData.Instance.data.userLV);
@@ -322,7 +320,7 @@ namespace AccountManager
 
                 initControl();
 
-                inputState = CommonLib.AM_Enums.입력상태.Insert;
+                inputState = AM_Enums.입력상태.Insert;
 
                 // The company code and charge are editable only while inserting; decision and
                 // closing day can also change during Modify.
@@ -348,7 +346,7 @@ namespace AccountManager
         /// </summary>
         public void ucGridNavBar1_NavBarModify()
         {
-            if (inputState == CommonLib.AM_Enums.입력상태.Modify)
+            if (inputState == AM_Enums.입력상태.Modify)
             {
                 Common.UseOneConnection();
 
@@ -532,7 +530,7 @@ namespace AccountManager
                     // the outside IP and the machine details, any of which could hold a quote or a
                     // backslash.
                     V_STRQUERY = string.Format("CALL setLogDataInput('{0}',{1});", escapeQuery(Config.Instance.configData.userID + " Convert to FIFO: " + vIP_Info + ", " + vComputerInfo), 2);
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(V_STRQUERY, default(CommonLib.Net_DB));
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(V_STRQUERY, default(Net_DB));
                     Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("msg_Complete", true), "Note", MessageBoxExButton.OK);
                 }
                 else
@@ -631,7 +629,7 @@ namespace AccountManager
 
                     // This query runs every time a cell is drawn, once for each visible row and
                     // column repaint.
-                    DataTable dtData = Net_Procedur.Instance.execute(query, Net_DB.MARIA_AM).Tables[0];
+                    DataTable dtData = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Manager).Tables[0];
 
                     string txtdisplay = string.Empty;
                     for (int i = 0; i < dtData.Rows.Count; i++)
@@ -648,7 +646,7 @@ namespace AccountManager
                     string comcd = grdView.GetRowCellValue(e.RowHandle, AM_DB.COMPANY_INFO.COMPANY_CD).ToString();
                     string query = "Select us.User_SN,ui.USERNM from UserCharge us left join User_info ui on us.User_SN=ui.SN where us.Company_cd='" + escapeQuery(comcd) + "'";
 
-                    DataTable dtData = Net_Procedur.Instance.execute(query, Net_DB.MARIA_AM).Tables[0];
+                    DataTable dtData = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Manager).Tables[0];
 
                     string txtdisplay = string.Empty;
                     for (int i = 0; i < dtData.Rows.Count; i++)

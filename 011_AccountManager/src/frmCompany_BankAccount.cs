@@ -9,8 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Repository;
-using DevExpress.XtraListBox;
-using DevExpress.XtraListBox.ViewInfo;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 

@@ -62,10 +62,10 @@ namespace AccountManager
     }
     private void setLanguageforControls()
     {
-      this.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("OTP_MOBILE_NUMBER", true);
+      this.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("OTP_MOBILE_NUMBER", true);
       
-      buttonSave.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("TIT_SAVE", true);
-      buttonCancel.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("btncancel2", true);
+      buttonSave.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TIT_SAVE", true);
+      buttonCancel.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btncancel2", true);
     }
 
     /// <summary>
@@ -104,15 +104,15 @@ namespace AccountManager
       string Query = string.Format(
             @"UPDATE company_info SET SMS_MOBILE_NUMBER = '{0}', IS_SHOW_SETUP_SMS = '0' WHERE Company_CD = {1};  "
           , mail
-          , Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD
+          , Utils.BaseSingleton<Config>.Instance.configData.companyCD
           );
       if (Query.Trim() != "")
       {
-        Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(Query, Net_DB.MYSQL);        
-        Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("MsgSaveComplete", true), "info", Utils.MessageBoxExButton.OK);
+        Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(Query, Net_DB.Net_DB_Manager);        
+        Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSaveComplete", true), "info", Utils.MessageBoxExButton.OK);
       }
       else
-        Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("MsgSaveNoData", true), "info", Utils.MessageBoxExButton.OK);
+        Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSaveNoData", true), "info", Utils.MessageBoxExButton.OK);
 
       this.Close();
     }
@@ -154,9 +154,9 @@ namespace AccountManager
                          + "WHERE IFNULL(ISDEL,'0') <> '1' "
                             + "  AND IS_SMS_CONFIRM = '1' "
                             + "  AND IS_FIRM_BANKING = '1' "
-                            + "  AND Company_CD = '" + Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD + "' ";
+                            + "  AND Company_CD = '" + Utils.BaseSingleton<Config>.Instance.configData.companyCD + "' ";
 
-      DataTable dt = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(Query, Net_DB.MYSQL);
+      DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(Query, Net_DB.Net_DB_Manager);
 
       if (dt.Rows.Count > 0)
       {

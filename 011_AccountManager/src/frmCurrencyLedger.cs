@@ -67,7 +67,7 @@ namespace AccountManager
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
 
             string accountCD = string.Format("(ACC_CD like '{0}%')", Account_C200_Manager._s1122);
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_200, Net_DB.C200
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_200, Net_DB.Net_DB_Company
                 , new object[]{"8"
                 , Utils.BaseSingleton<Config>.Instance.configData.languages
                 , accountCD});
@@ -298,7 +298,7 @@ namespace AccountManager
             ucDate31.changeLanguage();
 
             string accountCD = string.Format("(ACC_CD like '{0}%')", Account_C200_Manager._s1122);
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_200, Net_DB.C200
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_200, Net_DB.Net_DB_Company
                 , new object[]{"8"
                 , Utils.BaseSingleton<Config>.Instance.configData.languages
                 , accountCD});
@@ -478,16 +478,16 @@ namespace AccountManager
                 string commandMain = "CALL getCurrency_Ledger('1', '" + Utils.BaseSingleton<Config>.Instance.configData.languages 
                     + "', '" + reportGroup + "', '" + searchTypeInfo + "', '" + startDate + "', '" + endDate + "');";
 
-                DataTable dtData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandMain, Net_DB.C200);
+                DataTable dtData = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandMain, Net_DB.Net_DB_Company);
 
                 // The currency and account name tables are kept in fields.
                 // addCustomGroupTextColumn and setDataProcess read them to build the group
                 // captions, so they must be loaded before either runs.
                 string commandCodeDesc = "SELECT FIELD_VALUE, DESC_KOR, DESC_ENG, DESC_VIET from codedesc_info AS CDI WHERE CDI.TABLE_NM = 'currency_info' AND CDI.FIELD_NM = 'CURRENCY_CD';";
-                currencyTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandCodeDesc, Net_DB.C200);
+                currencyTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandCodeDesc, Net_DB.Net_DB_Company);
 
                 string commandAccountCodeDesc = string.Format("SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET FROM acclist_info WHERE decision ='{0}' AND (ISDEL IS NULL OR ISDEL != '1')", BaseSingleton<GlobalData>.Instance.data.decision);
-                accountTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandAccountCodeDesc, Net_DB.C200);
+                accountTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandAccountCodeDesc, Net_DB.Net_DB_Company);
 
                 // The group text columns must exist before setGridData. setGridControlAttribute
                 // hides and groups them by name.
@@ -615,10 +615,10 @@ namespace AccountManager
             string commandFix_Chit_Out = "CALL getCurrency_Ledger('5', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "', '" + reportGroup
                 + "', '" + searchTypeInfo + "', '" + startDate + "', '" + endDate + "');";
 
-            DataTable dtBaseIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandFix_Base_In, Net_DB.C200);
-            DataTable dtBaseOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandFix_Base_Out, Net_DB.C200);
-            DataTable dtChitIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandFix_Chit_In, Net_DB.C200);
-            DataTable dtChitOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandFix_Chit_Out, Net_DB.C200);
+            DataTable dtBaseIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandFix_Base_In, Net_DB.Net_DB_Company);
+            DataTable dtBaseOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandFix_Base_Out, Net_DB.Net_DB_Company);
+            DataTable dtChitIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandFix_Chit_In, Net_DB.Net_DB_Company);
+            DataTable dtChitOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(commandFix_Chit_Out, Net_DB.Net_DB_Company);
 
             string whereQuery = "CURRENCY_CD = '{0}' AND ACC_CD = '{1}'";
 
@@ -1316,7 +1316,7 @@ namespace AccountManager
                     // The voucher number is matched together with the date, and deleted vouchers
                     // are left out.
                     string query = "select chit_cd,chit_type from chitinfo where chit_no='" + escapeSql(chitno) + "' and (ISDEL IS NULL OR ISDEL != '1') and CHIT_YMD =" + chitYmd;
-                    DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.C200); //4자리 전표 번호 추출 
+                    DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company); //4자리 전표 번호 추출 
 
                     if (null != ds && ds.Tables.Count > 0)
                     {
@@ -1489,7 +1489,7 @@ namespace AccountManager
 
         private DataTable GetProduct()
         {
-            DataSet product = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_2000, Net_DB.C200
+            DataSet product = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_2000, Net_DB.Net_DB_Company
                 , new object[] { "4"
                 , Utils.BaseSingleton<Config>.Instance.configData.languages
                 , Utils.BaseSingleton<GlobalData>.Instance.data.decision
@@ -1507,7 +1507,7 @@ namespace AccountManager
         {
             int iCount = 0;
             string comd = "SELECT COUNT(INPUT_LOG_CD) AS COUNT FROM log_data_input WHERE BODY like '%setFixedassets_Info%'";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(comd, Net_DB.C200);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(comd, Net_DB.Net_DB_Company);
             if (null != ds && ds.Tables.Count > 0 && 0 < ds.Tables[0].Rows.Count)
             {
                 iCount = StringEx.ToInt32(ds.Tables[0].Rows[0]["Count"].ToString());

@@ -26,10 +26,8 @@ using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraLayout;
 using AccountManager.Forms.Controls;
 using ValvaVio;
-using AccountManager.Forms.ConfigurationPanels;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using DevExpress.XtraCharts;
-using AccountManager.AmBelbevexTransfer.Enums;
 using HideableGroupRowFooters;
 using System.Windows.Forms.VisualStyles;
 
@@ -242,7 +240,7 @@ namespace AccountManager {
             DataTable returnDt = null;
             string query = String.Format("SELECT ACC_CD AS CD, ACCTITLE_NM_{0} AS NM FROM acclist_info WHERE (ACC_CD = '111' OR ACC_CD = '112') AND (ISDEL IS NULL OR ISDEL <> '1')", Config.Instance.configData.languages);
 
-            returnDt = Net_Procedur.Instance.executeTable(query, Net_DB.EXCUTE);
+            returnDt = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Company);
             DataRow insRow = returnDt.NewRow();
             insRow["CD"] = "OTHER";
             insRow["NM"] = "Other accounts";
@@ -758,7 +756,7 @@ namespace AccountManager {
                 if ((string)ucType11.getResult() != "ALL") {
                     if ((string)this.ucType21.getResult() != "ALL") {
                         string query = "SELECT ACC_CD FROM acclist_info WHERE DECISION = '{0}' AND ISABLETYPE = '2'";
-                        DataTable dtAccCds = Net_Procedur.Instance.executeTable(string.Format(query, GlobalData.Instance.data.decision), Net_DB.EXCUTE);
+                        DataTable dtAccCds = Net_Procedur.Instance.executeTable(string.Format(query, GlobalData.Instance.data.decision), Net_DB.Net_DB_Company);
                         DataRow[] findrow = dtAccCds.Select(string.Format("ACC_CD = '{0}'", ((string)ucType11.getResult())));
                         if (findrow.Length == 0) {
                             Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_SEARCH_FAIL_2", true), LanguageManager.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
@@ -775,7 +773,7 @@ namespace AccountManager {
 
                 //1. 원본 데이터를 가져온다.
                 DataSet dsGridControl = Net_Procedur.Instance.execute(Net_Define.PROC_CUSTOMER_DETAIL_LEDGER
-                        , Net_DB.EXCUTE
+                        , Net_DB.Net_DB_Company
                         , Common.VarCARRYFORWARD_YMD
                         , "EACH"
                         , Common.DateTimeToString(beginDate)
@@ -792,7 +790,7 @@ namespace AccountManager {
                 // the start date, for all customers. setDataProcess derives opening balances from
                 // it.
                 this.dsAllData = Net_Procedur.Instance.execute(Net_Define.PROC_CUSTOMER_DETAIL_LEDGER
-                        , Net_DB.EXCUTE
+                        , Net_DB.Net_DB_Company
                         , Common.VarCARRYFORWARD_YMD
                         , "ALL"
                         , string.Format("{0}01", Common.VarCARRYFORWARD_YMD.Substring(0, 6))
@@ -1626,7 +1624,7 @@ namespace AccountManager {
             int iRetval = 0;
             string query = "";
             query = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet dataRet = Net_Procedur.Instance.execute(query, Net_DB.EXCUTE);
+            DataSet dataRet = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             if (null != dataRet && null != dataRet.Tables && dataRet.Tables.Count > 0 && dataRet.Tables[0].Rows.Count > 0) {
                 iRetval = StringEx.ToInt32(dataRet.Tables[0].Rows[0]["MAX"].ToString());
             }
@@ -1791,14 +1789,14 @@ namespace AccountManager {
                                     if (dataReturn.Length != 0) {
                                         alCustomerCD.Add(dataRow["CUSTOMER_CD"].ToString());
                                         foreach (DataRow row in dataReturn) {
-                                            priDebit += Utils.AM_CommonAPI.AsDouble(row["preDeb"]);
-                                            priCredit += Utils.AM_CommonAPI.AsDouble(row["preCdt"]);
-                                            priDebitFc += Utils.AM_CommonAPI.AsDouble(row["FC_preDeb"]);
-                                            priCreditFc += Utils.AM_CommonAPI.AsDouble(row["FC_preCdt"]);
-                                            debit += Utils.AM_CommonAPI.AsDouble(row["Deb"]);
-                                            credit += Utils.AM_CommonAPI.AsDouble(row["Cdt"]);
-                                            debit_fc += Utils.AM_CommonAPI.AsDouble(row["FC_Deb"]);
-                                            credit_fc += Utils.AM_CommonAPI.AsDouble(row["FC_Cdt"]);
+                                            priDebit += AM_CommonAPI.AsDouble(row["preDeb"]);
+                                            priCredit += AM_CommonAPI.AsDouble(row["preCdt"]);
+                                            priDebitFc += AM_CommonAPI.AsDouble(row["FC_preDeb"]);
+                                            priCreditFc += AM_CommonAPI.AsDouble(row["FC_preCdt"]);
+                                            debit += AM_CommonAPI.AsDouble(row["Deb"]);
+                                            credit += AM_CommonAPI.AsDouble(row["Cdt"]);
+                                            debit_fc += AM_CommonAPI.AsDouble(row["FC_Deb"]);
+                                            credit_fc += AM_CommonAPI.AsDouble(row["FC_Cdt"]);
                                         }
 
                                         // The carried balance is the sum of the previous balance
@@ -1861,14 +1859,14 @@ namespace AccountManager {
                                 if (dataReturn.Length != 0) {
                                     alCustomerCD.Add(dataRow["CUSTOMER_CD"].ToString());
                                     foreach (DataRow row in dataReturn) {
-                                        priDebit += Utils.AM_CommonAPI.AsDouble(row["preDeb"]);
-                                        priCredit += Utils.AM_CommonAPI.AsDouble(row["preCdt"]);
-                                        priDebitFc += Utils.AM_CommonAPI.AsDouble(row["FC_preDeb"]);
-                                        priCreditFc += Utils.AM_CommonAPI.AsDouble(row["FC_preCdt"]);
-                                        debit += Utils.AM_CommonAPI.AsDouble(row["Deb"]);
-                                        credit += Utils.AM_CommonAPI.AsDouble(row["Cdt"]);
-                                        debit_fc += Utils.AM_CommonAPI.AsDouble(row["FC_Deb"]);
-                                        credit_fc += Utils.AM_CommonAPI.AsDouble(row["FC_Cdt"]);
+                                        priDebit += AM_CommonAPI.AsDouble(row["preDeb"]);
+                                        priCredit += AM_CommonAPI.AsDouble(row["preCdt"]);
+                                        priDebitFc += AM_CommonAPI.AsDouble(row["FC_preDeb"]);
+                                        priCreditFc += AM_CommonAPI.AsDouble(row["FC_preCdt"]);
+                                        debit += AM_CommonAPI.AsDouble(row["Deb"]);
+                                        credit += AM_CommonAPI.AsDouble(row["Cdt"]);
+                                        debit_fc += AM_CommonAPI.AsDouble(row["FC_Deb"]);
+                                        credit_fc += AM_CommonAPI.AsDouble(row["FC_Cdt"]);
                                     }
 
                                     debit += priDebit;
@@ -1981,15 +1979,15 @@ namespace AccountManager {
                     double[] arrayTemp = new double[] { 0, 0, 0, 0 };    //DEBIT_AMOUNT, CREDIT_AMOUNT, DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT
                     List<double> sumOfProcessing = new List<double>(arrayTemp);
                     foreach (DataRow row in dataRow) {
-                        sumOfProcessing[0] += Utils.AM_CommonAPI.AsDouble(row["DEBIT_AMOUNT"]);
-                        sumOfProcessing[1] += Utils.AM_CommonAPI.AsDouble(row["CREDIT_AMOUNT"]);
-                        sumOfProcessing[2] += Utils.AM_CommonAPI.AsDouble(row["DEBIT_FC_AMOUNT"]);
-                        sumOfProcessing[3] += Utils.AM_CommonAPI.AsDouble(row["CREDIT_FC_AMOUNT"]);
+                        sumOfProcessing[0] += AM_CommonAPI.AsDouble(row["DEBIT_AMOUNT"]);
+                        sumOfProcessing[1] += AM_CommonAPI.AsDouble(row["CREDIT_AMOUNT"]);
+                        sumOfProcessing[2] += AM_CommonAPI.AsDouble(row["DEBIT_FC_AMOUNT"]);
+                        sumOfProcessing[3] += AM_CommonAPI.AsDouble(row["CREDIT_FC_AMOUNT"]);
                         row.BeginEdit();
-                        debit = Utils.AM_CommonAPI.AsDouble(row["DEBIT_AMOUNT"]);
-                        credit = Utils.AM_CommonAPI.AsDouble(row["CREDIT_AMOUNT"]);
-                        debit_fc = Utils.AM_CommonAPI.AsDouble(row["DEBIT_FC_AMOUNT"]);
-                        credit_fc = Utils.AM_CommonAPI.AsDouble(row["CREDIT_FC_AMOUNT"]);
+                        debit = AM_CommonAPI.AsDouble(row["DEBIT_AMOUNT"]);
+                        credit = AM_CommonAPI.AsDouble(row["CREDIT_AMOUNT"]);
+                        debit_fc = AM_CommonAPI.AsDouble(row["DEBIT_FC_AMOUNT"]);
+                        credit_fc = AM_CommonAPI.AsDouble(row["CREDIT_FC_AMOUNT"]);
 
                         // The running balance carries forward row by row and is netted to one side
                         // each time. Example: opening credit 50, then a row with debit 120 gives
@@ -2240,14 +2238,14 @@ namespace AccountManager {
                                     if (dataReturn.Length != 0) {
                                         alCustomerCD.Add(dataRow["CUSTOMER_CD"].ToString());
                                         foreach (DataRow row in dataReturn) {
-                                            priDebit += Utils.AM_CommonAPI.AsDouble(row["preDeb"]);
-                                            priCredit += Utils.AM_CommonAPI.AsDouble(row["preCdt"]);
-                                            priDebitFc += Utils.AM_CommonAPI.AsDouble(row["FC_preDeb"]);
-                                            priCreditFc += Utils.AM_CommonAPI.AsDouble(row["FC_preCdt"]);
-                                            debit += Utils.AM_CommonAPI.AsDouble(row["Deb"]);
-                                            credit += Utils.AM_CommonAPI.AsDouble(row["Cdt"]);
-                                            debit_fc += Utils.AM_CommonAPI.AsDouble(row["FC_Deb"]);
-                                            credit_fc += Utils.AM_CommonAPI.AsDouble(row["FC_Cdt"]);
+                                            priDebit += AM_CommonAPI.AsDouble(row["preDeb"]);
+                                            priCredit += AM_CommonAPI.AsDouble(row["preCdt"]);
+                                            priDebitFc += AM_CommonAPI.AsDouble(row["FC_preDeb"]);
+                                            priCreditFc += AM_CommonAPI.AsDouble(row["FC_preCdt"]);
+                                            debit += AM_CommonAPI.AsDouble(row["Deb"]);
+                                            credit += AM_CommonAPI.AsDouble(row["Cdt"]);
+                                            debit_fc += AM_CommonAPI.AsDouble(row["FC_Deb"]);
+                                            credit_fc += AM_CommonAPI.AsDouble(row["FC_Cdt"]);
                                         }
                                         debit += priDebit;
                                         credit += priCredit;
@@ -2298,14 +2296,14 @@ namespace AccountManager {
                                 if (dataReturn.Length != 0) {
                                     alCustomerCD.Add(dataRow["CUSTOMER_CD"].ToString());
                                     foreach (DataRow row in dataReturn) {
-                                        priDebit += Utils.AM_CommonAPI.AsDouble(row["preDeb"]);
-                                        priCredit += Utils.AM_CommonAPI.AsDouble(row["preCdt"]);
-                                        priDebitFc += Utils.AM_CommonAPI.AsDouble(row["FC_preDeb"]);
-                                        priCreditFc += Utils.AM_CommonAPI.AsDouble(row["FC_preCdt"]);
-                                        debit += Utils.AM_CommonAPI.AsDouble(row["Deb"]);
-                                        credit += Utils.AM_CommonAPI.AsDouble(row["Cdt"]);
-                                        debit_fc += Utils.AM_CommonAPI.AsDouble(row["FC_Deb"]);
-                                        credit_fc += Utils.AM_CommonAPI.AsDouble(row["FC_Cdt"]);
+                                        priDebit += AM_CommonAPI.AsDouble(row["preDeb"]);
+                                        priCredit += AM_CommonAPI.AsDouble(row["preCdt"]);
+                                        priDebitFc += AM_CommonAPI.AsDouble(row["FC_preDeb"]);
+                                        priCreditFc += AM_CommonAPI.AsDouble(row["FC_preCdt"]);
+                                        debit += AM_CommonAPI.AsDouble(row["Deb"]);
+                                        credit += AM_CommonAPI.AsDouble(row["Cdt"]);
+                                        debit_fc += AM_CommonAPI.AsDouble(row["FC_Deb"]);
+                                        credit_fc += AM_CommonAPI.AsDouble(row["FC_Cdt"]);
                                     }
                                     debit += priDebit;
                                     credit += priCredit;

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 
-using CommonLib;
 using AccountManager;
 using System.Linq;
 using DevExpress.XtraEditors.Repository;
@@ -720,7 +719,7 @@ namespace AccountManager
 
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.MainDB
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.Net_DB_Company
                     , "1"
                     , Config.Instance.configData.languages
                     , string.Empty);
@@ -809,7 +808,7 @@ namespace AccountManager
             string cdStr = "CUSTOMER_CD = '" + escapeSQL(cd) + "'";
             if (string.Empty == cd) cdStr = string.Empty;
 
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.MainDB
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.Net_DB_Company
                     , type 
                     , Config.Instance.configData.languages
                     , cdStr);
@@ -829,7 +828,7 @@ namespace AccountManager
             string cdStr = "CUSTOMER_CD = '" + escapeSQL(cd) + "'";
             if (string.Empty == cd) cdStr = string.Empty;
 
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.MainDB
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.Net_DB_Company
                     , type
                     , Config.Instance.configData.languages
                     , cdStr);
@@ -957,7 +956,7 @@ namespace AccountManager
                                             " and IFNULL(cb.ISDEL, '0') <> '1'" +
                                             "   AND br.ISDEL <> '1'" +
                                             "  ", escapeSQL(sCUSTOMER_CD));
-                myGridControl2.DataSource = Net_Procedur.Instance.executeTable(sSQL, Net_DB.MainDB);
+                myGridControl2.DataSource = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Company);
 
                 myGridView2.Columns["customer_bankaccount_cd"].Visible = false;
                 myGridView2.Columns["Bank_CD"].Visible = false;
@@ -1021,7 +1020,7 @@ namespace AccountManager
 
                 if (string.Empty != sSQL)
                 {
-                    Net_Procedur.Instance.execute(sSQL, Net_DB.MainDB);
+                    Net_Procedur.Instance.execute(sSQL, Net_DB.Net_DB_Company);
                 }
             }
             catch (System.Exception exc)
@@ -1275,7 +1274,7 @@ namespace AccountManager
                     }
                 }
                 if (sSQL != "")
-                    Net_Procedur.Instance.execute(sSQL, Net_DB.MainDB);
+                    Net_Procedur.Instance.execute(sSQL, Net_DB.Net_DB_Company);
 
                 return true;
 
@@ -1332,7 +1331,7 @@ namespace AccountManager
 
                     if(string.Empty != sSQL)
                     {
-                        DataSet ds = Net_Procedur.Instance.execute(sSQL, Net_DB.MainDB);
+                        DataSet ds = Net_Procedur.Instance.execute(sSQL, Net_DB.Net_DB_Company);
                         if(null != ds)
                             if(null != ds.Tables)
                                 if(ds.Tables[0].Rows.Count > 0)
@@ -1394,7 +1393,7 @@ namespace AccountManager
 
                     if (string.Empty != sSQL)
                     {
-                        Net_Procedur.Instance.execute(sSQL, Net_DB.MainDB);
+                        Net_Procedur.Instance.execute(sSQL, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -1432,7 +1431,7 @@ namespace AccountManager
             // code skips the lookup.
             if (string.Empty != info.BankCD)
             {
-                DataSet ds = Net_Procedur.Instance.execute("select BANK_CD from bank_info where (ISDEL IS NULL OR ISDEL != '1') and BANK_CD = '" + escapeSQL(info.BankCD) + "'", Net_DB.MainDB);
+                DataSet ds = Net_Procedur.Instance.execute("select BANK_CD from bank_info where (ISDEL IS NULL OR ISDEL != '1') and BANK_CD = '" + escapeSQL(info.BankCD) + "'", Net_DB.Net_DB_Company);
                 if (null != ds && ds.Tables.Count > 0)
                 {
                     if (0 == ds.Tables[0].Rows.Count)
@@ -1480,7 +1479,7 @@ namespace AccountManager
             // Loads the province list for the chosen kind, "VIET" for domestic and "ETC" for
             // foreign. It shows only the NAME column, stores VALUE, and selects the first item.
             string sSql = "CALL getAddress('" + type + "')";
-            DataSet ds = Net_Procedur.Instance.execute(sSql, Net_DB.ManagerDB);
+            DataSet ds = Net_Procedur.Instance.execute(sSql, Net_DB.Net_DB_Company);
             if (null != ds && ds.Tables.Count > 0)
             {
                 lookUpEdit.DataBindings.Clear();
@@ -1517,7 +1516,7 @@ namespace AccountManager
 
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(sSql, Net_DB.MainDB);
+                DataSet ds = Net_Procedur.Instance.execute(sSql, Net_DB.Net_DB_Company);
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     // Any first cell other than "0" means the customer is referenced elsewhere.
@@ -1547,7 +1546,7 @@ namespace AccountManager
             int iDataMax = 0;
 
             string sSQL = string.Format("select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setCustomer_Info%'");
-            DataSet ds = Net_Procedur.Instance.execute(sSQL, Net_DB.MainDB);
+            DataSet ds = Net_Procedur.Instance.execute(sSQL, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 iDataMax = ds.Tables[0].Rows[0]["Count"].ToString().ToInt32();

@@ -595,7 +595,7 @@ namespace AccountManager
                     fcValue = ucFCType1.getResult().DCWayCode.ToString();
 
                 DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_ACCLIST_INQ_CUSTOMER,
-                Net_DB.ACC_CURRENT,
+                Net_DB.Net_DB_Company,
                 new object[] { Common.VarCARRYFORWARD_YMD, "ALL", Common.DateTimeToString(FromDate), Common.DateTimeToString(ToDate), "-1",
                     ucType11.getResult(), BaseSingleton<GlobalData>.Instance.data.decision, ucFCType1.getResult().FC_TYPE,
                     fcValue, this.ucDepartment1.getResult()});
@@ -785,7 +785,7 @@ namespace AccountManager
             {
                 string query = "SELECT ACC_CD FROM acclist_info WHERE DECISION = '{0}' AND ISABLETYPE = '2'";
                 string decision = Convert.ToString((object)BaseSingleton<GlobalData>.Instance.data.decision).Replace("'", "''");
-                DataTable table = BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format(query, decision), Net_DB.ACC_CURRENT);
+                DataTable table = BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format(query, decision), Net_DB.Net_DB_Company);
                 foreach (DataRow dataRow in dv.Table.Rows)
                 {
                     // Rows deleted in the loop above are skipped, because reading a field of a
@@ -1256,7 +1256,7 @@ namespace AccountManager
         {
             int iRetunVal = 0;
             string query = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ACC_CURRENT);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 // An empty table, or a null maximum, leaves the result at 0.

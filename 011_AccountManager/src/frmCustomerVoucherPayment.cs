@@ -161,7 +161,7 @@ namespace AccountManager
                 // shown as ticked rows.
                 string query = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("chitpayment_select", "", PAY_CHIT_CD, "", "", "");
 
-                tbChitPayment = BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.TimeOut);
+                tbChitPayment = BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.Net_DB_Company);
 
                 
 
@@ -170,7 +170,7 @@ namespace AccountManager
                 query = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getCustomerVoucherPayment", Common.VarCARRYFORWARD_YMD
                     , strFromDate, strToDate, CUSTOMER_CD, BaseSingleton<GlobalData>.Instance.data.decision, _CUSTOMER_USER_CD, PAY_CHIT_CD);
 
-                DataTable tb = BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.TimeOut);
+                DataTable tb = BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.Net_DB_Company);
 
                 // The tick column is added only if the query did not return one. Ordinal 0 places
                 // it first in the grid.

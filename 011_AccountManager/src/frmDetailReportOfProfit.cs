@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.Data;
 using System.Data;
-using WindowsApp1;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -17,10 +16,8 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraLayout;
 using ValvaVio;
-using AM_Enums;
-using AM_GlobalData;
+using static AccountManager.AM_Enums;
 using AM_Net_Manager;
-using AM_Net_Manager.AMQuery;
 using Utils;
 
 namespace AccountManager
@@ -617,7 +614,7 @@ namespace AccountManager
                
                 if (b) { return; }
 
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.USP_CALOFCOST_SEL, Net_DB.ACCOUNT,
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.USP_CALOFCOST_SEL, Net_DB.Net_DB_Company,
                     new object[] { ucDepartment1.getResult(), Common.DateTimeToString(begin), Common.DateTimeToString(end) });
 
                 if (ds != null && ds.Tables.Count > 0)
@@ -1182,7 +1179,7 @@ namespace AccountManager
             // deactivated and compared when it is activated again, so the grid reloads only if new
             // input was logged in between. An empty log gives 0.
             string query = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.ACCOUNT);
+            DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 result = StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());

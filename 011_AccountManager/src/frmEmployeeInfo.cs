@@ -23,7 +23,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 
-using AM_GlobalDefine.SQLDefine;
 
 using ValvaVio;
 using Microsoft.Win32;
@@ -76,7 +75,7 @@ namespace AccountManager
             this.ucGridNavBar1.init(AccessMenuCode.GetAll);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup1", true);
             this.ucGridNavBar1.setControlVisible(this.ucGridNavBar1, "simpleButton2", false);
-            this.ucGridNavBar1.setControlText(this.ucGridNavBar1, "simpleButton1", Utils.LanguageManager.Instance.getLanguage("TIT_SAVE", true) + "(S)");
+            this.ucGridNavBar1.setControlText(this.ucGridNavBar1, "simpleButton1", LanguageManager.Instance.getLanguage("TIT_SAVE", true) + "(S)");
             this.ucGridNavBar1.showGroup("navBarGroup2");
 
         }
@@ -133,7 +132,7 @@ namespace AccountManager
 
             if (dt.Rows.Count == 0)
             {
-                Ne_MessageBox.Instance.show(Utils.LanguageManager.Instance.getLanguage("MsgNoPrintData", true), "info");
+                Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData", true), "info");
                 return;
             }
 
@@ -198,10 +197,10 @@ namespace AccountManager
 
         private void setLanguageforControls()
         {                        
-            this.Text = Utils.LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_44", true);
+            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_44", true);
 
             this.ucGridNavBar1.changeLanguage(this.grdView, "");
-            this.ucGridNavBar1.setControlText(this.ucGridNavBar1, "simpleButton1", Utils.LanguageManager.Instance.getLanguage("TIT_SAVE", true) + "(S)");
+            this.ucGridNavBar1.setControlText(this.ucGridNavBar1, "simpleButton1", LanguageManager.Instance.getLanguage("TIT_SAVE", true) + "(S)");
             this.ucGridNavBar1.setControlText(this.ucGridNavBar1, "simpleButton2", string.Empty);
         }
 
@@ -220,7 +219,7 @@ namespace AccountManager
             {
                 // Column captions come from the language table keyed by the database field name.
                 // Width is fitted only for visible columns.
-                column.Caption = Utils.LanguageManager.Instance.getLanguage(column.FieldName, true);
+                column.Caption = LanguageManager.Instance.getLanguage(column.FieldName, true);
                 if (column.Visible)
                 {
                     Common.SetWithForGird(grid.Font, column);
@@ -366,7 +365,7 @@ namespace AccountManager
                 iWidth[column] = gridColumn.Width;
             }
 
-            Utils.UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.GetAll, this.grdView.Name, iWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.GetAll, this.grdView.Name, iWidth);
         }
 
         public void grdView_Layout(object sender, EventArgs e)
@@ -425,7 +424,7 @@ namespace AccountManager
 
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.GET_EMPLOYEE_INFO, Net_DB.salary_db, new object[] { string.Empty });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.GET_EMPLOYEE_INFO, Net_DB.Net_DB_Company, new object[] { string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -644,7 +643,7 @@ namespace AccountManager
             {
                 // The stored sex values are "1" and "2", shown with translated captions.
                 // addEmployeeInfoRow defaults new rows to "1".
-                string[] name = new string[2] { Utils.LanguageManager.Instance.getLanguage("MAN", true), Utils.LanguageManager.Instance.getLanguage("WOMAN", true) };
+                string[] name = new string[2] { LanguageManager.Instance.getLanguage("MAN", true), LanguageManager.Instance.getLanguage("WOMAN", true) };
                 string[] value = new string[2] { "1", "2" };
                 column.ColumnEdit = this.getRepositoryItemLookUpEdit(name, value);
             }
@@ -846,7 +845,7 @@ namespace AccountManager
             }
             
             // 너비
-            int[] width = Utils.UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.GetAll, gridView.Name);
+            int[] width = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.GetAll, gridView.Name);
             foreach (GridColumn data in gridView.Columns)
             {
                 // Saved widths are matched by AbsoluteIndex, in the same column order
@@ -890,7 +889,7 @@ namespace AccountManager
                 // message. Saving is blocked later by checkDuplicateEmployeeCode.
                 if (grdView.FocusedRowHandle != i && edit.Text == row["EMPLOYEE_CODE"].ToString())
                 {
-                    Ne_MessageBox.Instance.show(Utils.LanguageManager.Instance.getLanguage("MSG_DUP_EMPCODE", true), "info");
+                    Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_DUP_EMPCODE", true), "info");
                     return;
                 }
             }
@@ -917,7 +916,7 @@ namespace AccountManager
             // later.
             if (!string.IsNullOrEmpty(drCur["RESIGN_DATE"].ToString()) && teJoiningDate >= teReignDate)
             {
-                Ne_MessageBox.Instance.show(Utils.LanguageManager.Instance.getLanguage("MSG_WRONG_JOINING_DATE_RESIGN_DATE", true), "info");
+                Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_WRONG_JOINING_DATE_RESIGN_DATE", true), "info");
             }
         }
 
@@ -940,7 +939,7 @@ namespace AccountManager
 
             if (!string.IsNullOrEmpty(drCur["JOINING_DATE"].ToString()) && teJoiningDate >= teReignDate)
             {
-                Ne_MessageBox.Instance.show(Utils.LanguageManager.Instance.getLanguage("MSG_WRONG_JOINING_DATE_RESIGN_DATE", true), "info");
+                Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_WRONG_JOINING_DATE_RESIGN_DATE", true), "info");
             }
         }
 
@@ -1083,7 +1082,7 @@ namespace AccountManager
                 }
                 else
                 {
-                    if (Ne_MessageBox.Instance.show(Utils.LanguageManager.Instance.getLanguage("MSG_DELETE_EMPLOYEE", true),
+                    if (Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_DELETE_EMPLOYEE", true),
                                                                  "Question",
                                                                  Utils.MessageBoxExButton.OKCancel) == Utils.MessageBoxExResult.OK)
                     {
@@ -1092,9 +1091,9 @@ namespace AccountManager
                         // so the row disappears through the data, not through drv.Delete.
                         int employeeNoValue = StringEx.ToInt32(employeeNo);
                         string query = "DELETE FROM employee_salary_info WHERE EMPLOYEE_NO = " + employeeNoValue.ToString();                            
-                        Net_Procedur.Instance.execute(query, Net_DB.salary_db);
+                        Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                         query = "UPDATE employee_info SET IS_DEL = 1 WHERE EMPLOYEE_NO = " + employeeNoValue.ToString();
-                        Net_Procedur.Instance.execute(query, Net_DB.salary_db);
+                        Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                         getData(this.gridControl);
                         // After the last employee is retired, a blank entry row is added again so
                         // the grid is never left empty.
@@ -1231,7 +1230,7 @@ namespace AccountManager
             // joining date is rejected, and that row is not saved.
             if (string.Empty != currentEmployeeInfo.resignDate && teJoiningDate >= teReginDate)
             {
-                Ne_MessageBox.Instance.show("[" + currentEmployeeInfo.employeeCode + " : " + currentEmployeeInfo.name + "] " + Utils.LanguageManager.Instance.getLanguage("MSG_WRONG_JOINING_DATE_RESIGN_DATE", true), "info");
+                Ne_MessageBox.Instance.show("[" + currentEmployeeInfo.employeeCode + " : " + currentEmployeeInfo.name + "] " + LanguageManager.Instance.getLanguage("MSG_WRONG_JOINING_DATE_RESIGN_DATE", true), "info");
                 return;
             }
 
@@ -1307,7 +1306,7 @@ namespace AccountManager
         {
             if (string.Empty == pcsType) return;
 
-            Net_Procedur.Instance.execute(Net_Define.SET_EMPLOYEE_INFO, Net_DB.salary_db, new object []
+            Net_Procedur.Instance.execute(Net_Define.SET_EMPLOYEE_INFO, Net_DB.Net_DB_Company, new object []
                 {
                     pcsType, employeeInfo.employeeNo,  
                     employeeInfo.employeeCode,  
@@ -1359,7 +1358,7 @@ namespace AccountManager
             // Each logged save adds a row to log_data_input. That raises the count that
             // frmEmployeeInfo_Activated compares against, so other open forms reload when they are
             // next activated.
-            Net_Procedur.Instance.execute(input_log_query, Net_DB.salary_db);
+            Net_Procedur.Instance.execute(input_log_query, Net_DB.Net_DB_Company);
         }
 
         private static string escapeDoubleQuotedLiteral(string value)
@@ -1497,7 +1496,7 @@ namespace AccountManager
             // growth in this number means the register may be stale, whichever form made the
             // change.
             string sql_query = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setEmployee_info%' or BODY like '%setEmployee_Salary%' or BODY like '%setCompany_Salary%'";
-            DataSet ds = Net_Procedur.Instance.execute(sql_query, Net_DB.salary_db);
+            DataSet ds = Net_Procedur.Instance.execute(sql_query, Net_DB.Net_DB_Company);
             if (null != ds && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 count = StringEx.ToInt32( ds.Tables[0].Rows[0]["Count"].ToString() );

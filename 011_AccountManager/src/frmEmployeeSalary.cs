@@ -21,11 +21,7 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.DXErrorProvider;
 using HideableGroupRowFooters;
 
-using AccountManager.Net_Manager;
-using CommonLib;
 using AM_Net_Manager;
-using AM_GlobalData;
-using Ne_Info;
 using Utils;
 using ValvaVio;
 
@@ -1257,10 +1253,10 @@ namespace AccountManager
             DataTable beforeSelectedDataTable = null;
             if (beforeCompanySalaryNo != -1)
             {
-                beforeSelectedDataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.getEmployee_Salary, Net_DB.MySql, new object[] { beforeCompanySalaryNo });
+                beforeSelectedDataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.getEmployee_Salary, Net_DB.Net_DB_Company, new object[] { beforeCompanySalaryNo });
             }
             
-            DataTable selectedDataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.getEmployee_Salary, Net_DB.MySql, new object[] { selectedCompanySalaryNo });
+            DataTable selectedDataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.getEmployee_Salary, Net_DB.Net_DB_Company, new object[] { selectedCompanySalaryNo });
 
             // A failed salary query ends processing here, before any delete or insert.
             if (selectedDataTable == null)
@@ -1679,7 +1675,7 @@ namespace AccountManager
             // amounts are rounded to whole units with MidpointRounding.AwayFromZero, so 2.5
             // becomes 3 rather than 2. MONTH_LEAVE is rounded to one decimal with the default
             // to-even rule, so 1.25 becomes 1.2.
-            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.setEmployee_Salary, Net_DB.MySql,
+            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.setEmployee_Salary, Net_DB.Net_DB_Company,
                                                                                                 pcsType,
                                                                                                 employeeSalary.employeeSalaryNo,
                                                                                                 employeeSalary.companySalaryNo,
@@ -1789,7 +1785,7 @@ namespace AccountManager
                     DataRow row = dv.Table.Rows[i];
                     string companySalaryNo = row["VALUE"].ToString();
 
-                    DataSet dsSalaryInfo = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getEmployee_Salary, Net_DB.MySql, new object[] { companySalaryNo });
+                    DataSet dsSalaryInfo = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getEmployee_Salary, Net_DB.Net_DB_Company, new object[] { companySalaryNo });
                     if (dsSalaryInfo != null && dsSalaryInfo.Tables.Count > 0)
                     {
                         if (!(dsSalaryInfo.Tables[0].Rows.Count > 0))
@@ -1886,7 +1882,7 @@ namespace AccountManager
                 DataRow row = dv.Table.Rows[i];
                 string companySalaryNo = row["VALUE"].ToString();
 
-                DataSet dsSalaryInfo = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getEmployee_Salary, Net_DB.MySql, new object[] { companySalaryNo });
+                DataSet dsSalaryInfo = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getEmployee_Salary, Net_DB.Net_DB_Company, new object[] { companySalaryNo });
                 if (dsSalaryInfo != null && dsSalaryInfo.Tables.Count > 0)
                 {
                     if (!(dsSalaryInfo.Tables[0].Rows.Count > 0))

@@ -15,27 +15,11 @@ using DevExpress.XtraLayout;
 using Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using AM_BizRule;
-using AM_Enums;
-using AM_DB;
-using AM_Net;
+using static AccountManager.AM_Enums;
 using HideableGroupRowFooters;
 using AM_Net_Manager;
-using AM_GlobalData.GlobalDataC200;
-using AM_GlobalData.GlobalDataC133;
-using AccountManager.Report;
 using DevExpress.XtraGrid.Views.Base;
-using AM_EmployeeInfo;
-using AM_BalanceInfo;
-using LogicDaoTemplate;
-using AM_GlobalData;
 using ValvaVio;
-using ReportStructure;
-using ProgressViewerAPI3;
-using AM_Log.LogInventory;
-using AM_Log;
-using AM_PhaseInfo;
-using AM_Chit;
 
 namespace AccountManager
 {

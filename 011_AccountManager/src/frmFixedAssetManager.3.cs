@@ -6,9 +6,6 @@ using System.Media;
 
 using Microsoft.Win32;
 
-using CommonLib;
-using Net_Manager;
-using AM_GlobalData;
 using Utils;
 using ValvaVio;
 
@@ -25,7 +22,7 @@ namespace AccountManager
         /// </summary>
         private void setDepartment()
         {
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.S_DEPART_INFO, Net_DB.SFAMS, new object[] { "3", Config.Instance.configData.languages, "" });
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.S_DEPART_INFO, Net_DB.Net_DB_Company, new object[] { "3", Config.Instance.configData.languages, "" });
             DataTable dt = ds.Tables[0];
 
             rItemLookUpEdit_TeamInfo.ValueMember = dt.Columns[0].ColumnName;
@@ -341,12 +338,12 @@ namespace AccountManager
 
                 if (string.Empty != hasInsertSql)
                 {
-                    Net_Procedur.Instance.execute(hasInsertSql, Net_DB.SFAMS);
+                    Net_Procedur.Instance.execute(hasInsertSql, Net_DB.Net_DB_Company);
                 }
 
                 if ((int)vGridControl_Main.Rows[0].ChildRows[11].Tag != 1)
                 {
-                    Net_Procedur.Instance.executeProcess(Net_Define.I_FA_INSERT, Net_DB.SFAMS, new object[] {
+                    Net_Procedur.Instance.executeProcess(Net_Define.I_FA_INSERT, Net_DB.Net_DB_Company, new object[] {
                         1,
                         FA_CD,
                         datetimeUSE_YMD.ToString("yyyyMMdd"),
@@ -362,7 +359,7 @@ namespace AccountManager
                     _VAT_DATE_STR,
                     FA_CD);
 
-                Net_Procedur.Instance.execute(hasInsertSqls, Net_DB.SFAMS);
+                Net_Procedur.Instance.execute(hasInsertSqls, Net_DB.Net_DB_Company);
 
                 result = true;
             }
@@ -657,7 +654,7 @@ namespace AccountManager
 
                 if (string.Empty != hasInsertSql)
                 {
-                    Net_Procedur.Instance.execute(hasInsertSql, Net_DB.SFAMS);
+                    Net_Procedur.Instance.execute(hasInsertSql, Net_DB.Net_DB_Company);
                 }
 
                 if (null != m_chitInfoIN)
@@ -679,7 +676,7 @@ namespace AccountManager
                     _VAT_DATE_STR,
                     m_faCD);
 
-                Net_Procedur.Instance.execute(hasInsertSqls, Net_DB.SFAMS);
+                Net_Procedur.Instance.execute(hasInsertSqls, Net_DB.Net_DB_Company);
 
                 result = true;
             }

@@ -6,12 +6,9 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using AM_Control;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid.Events;
-using AM;
 using Utils;
-using toolBarManager;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -241,7 +238,7 @@ namespace AccountManager
                 // The date range 1900-01-01 to 2100-12-31 is wide enough to find the voucher by
                 // its code whatever its date. The same range is passed to FormCHIT_INPUT so the
                 // dialog loads it under the same window.
-                DataSet dsRet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Query_CHIT, Net_DB.USP_AM_CHIT_Q1, new object[]
+                DataSet dsRet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Query_CHIT, Net_DB.Net_DB_Company, new object[]
                 {                   
                        new DateTime(1900, 01, 01)
                      , new DateTime(2100, 12, 31)
@@ -328,7 +325,7 @@ namespace AccountManager
             // go to the query instead of opening a new voucher.
             if (string.Empty != chitCDOUT)
             {
-                DataSet dsRet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Query_CHIT, Net_DB.USP_AM_CHIT_Q1, new object[]
+                DataSet dsRet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Query_CHIT, Net_DB.Net_DB_Company, new object[]
                 {                   
                        new DateTime(1900, 01, 01)
                      , new DateTime(2100, 12, 31)

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using Utils;
 
 namespace AccountManager

@@ -2,16 +2,12 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using AccountManager.Class;
-using AccountManager.USERCONTROL;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraVerticalGrid.Events;
 using Utils;
-using AccountManager.Class.AccountData;
-using AccountManager.DBManager;
-using AM_Enums = AccountManager.AM_GlobalData.AM_Enums;
 
 
 namespace AccountManager

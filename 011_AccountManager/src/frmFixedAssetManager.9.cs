@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AccountManager.Class;
 using Utils;
-using AccountManager.Reports.FinancialStatement;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid;
 using System.Data;
-using AccountManager.Reports.Business.FIM;
-using AccountManager.Business.Research;
-using AccountManager.Business.Assets;
-using AccountManager.Controls;
 
 namespace AccountManager
 {
@@ -351,7 +346,7 @@ namespace AccountManager
             string sql = "";
             sql += "SELECT FA_CD FROM fixedassets_info"
                  + " WHERE FA_CD='" + (FA_CODE ?? "").Replace("'", "''") + "' ";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.AM_DB);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             DataTable data = ds.Tables[0];
             if (ds.Tables[0].Rows.Count > 0)
             {

@@ -8,12 +8,10 @@ using System.Data.SqlClient;
 using System.Linq.Expressions;
 using AccountManager.Class;
 using Utils;
-using AccountManager.Main.AM_Loader;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.Repository;
-using AccountManager.AM_Contract;
 
 namespace AccountManager
 {

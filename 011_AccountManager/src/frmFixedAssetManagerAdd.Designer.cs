@@ -76,19 +76,19 @@ private void setFixedAssetInfoIndexWithDataTable()
     switch (this.tableAsset[this.currentIndex].STATE.ToString())
     {
         case "1":
-            vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("State_Use", true);
+            vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("State_Use", true);
             vGridControl_Main.Rows[0].ChildRows[11].Tag = Convert.ToInt32(this.tableAsset[this.currentIndex].STATE.ToString());
             break;
         case "2":
-            vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("State_Pause", true);
+            vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("State_Pause", true);
             vGridControl_Main.Rows[0].ChildRows[11].Tag = Convert.ToInt32(this.tableAsset[this.currentIndex].STATE.ToString());
             break;
         case "3":
-            vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("State_Sell", true);
+            vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("State_Sell", true);
             vGridControl_Main.Rows[0].ChildRows[11].Tag = Convert.ToInt32(this.tableAsset[this.currentIndex].STATE.ToString());
             break;
         case "4":
-            vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("State_Disabled", true);
+            vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("State_Disabled", true);
             vGridControl_Main.Rows[0].ChildRows[11].Tag = Convert.ToInt32(this.tableAsset[this.currentIndex].STATE.ToString());
             break;
         default:

@@ -118,15 +118,15 @@ namespace AccountManager
             if (null == dt) return;
             if (dt.Rows.Count == 0)
             {
-                Utils.Ne_MessageBox.Instance.show(Utils.LanguageManager.Instance.getLanguage("MsgNoPrintData", true), "info");
+                Utils.Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData", true), "info");
                 return;
             }
 
             // When the print language differs from the current one, the language is switched
             // temporarily. The hidden myGridControl1 is filled in that language and printed. The
             // finally block always switches back, even if the report fails.
-            bool sameLanguage = Utils.Config.Instance.configData.languages == cultureName;
-            string orginalLanguage = Utils.Config.Instance.configData.languages;
+            bool sameLanguage = Config.Instance.configData.languages == cultureName;
+            string orginalLanguage = Config.Instance.configData.languages;
             try
             {
                 if (!sameLanguage)
@@ -255,7 +255,7 @@ namespace AccountManager
             {
                 // Fields are matched by substring, so the order of these branches matters.
                 // FA_PRODUCT_CD must be checked before FA_CD, or it would take the FA_CD caption.
-                if (col.FieldName.IndexOf("DEP_NAME_" + Utils.Config.Instance.configData.languages) > -1)
+                if (col.FieldName.IndexOf("DEP_NAME_" + Config.Instance.configData.languages) > -1)
                     col.Caption = LanguageManager.Instance.getLanguage("lblPLACEZONE", true);
                 else if (col.FieldName.IndexOf("FA_ACC_CD") > -1)
                     col.Caption = LanguageManager.Instance.getLanguage("ACC_CD", true);
@@ -271,7 +271,7 @@ namespace AccountManager
                     col.Caption = LanguageManager.Instance.getLanguage("FA_NM", true);
                 else if (col.FieldName.IndexOf("ACQ_YMD") > -1)
                     col.Caption = LanguageManager.Instance.getLanguage("ACQ_YMD", true);
-                else if (col.FieldName.IndexOf("CULTURE_NM_" + Utils.Config.Instance.configData.languages) > -1)
+                else if (col.FieldName.IndexOf("CULTURE_NM_" + Config.Instance.configData.languages) > -1)
                     col.Caption = LanguageManager.Instance.getLanguage("CountryOfOrigin", true);
                 else if (col.FieldName.IndexOf("USE_YMD") > -1)
                     col.Caption = LanguageManager.Instance.getLanguage("USE_YMD", true);
@@ -480,7 +480,7 @@ namespace AccountManager
 
             if (Common.isHave200 && Common.isHaveOldDB)
             {
-                string date = DatabaseC200Query.getStartC200Date(Utils.Config.Instance.configData.companyCD);
+                string date = DatabaseC200Query.getStartC200Date(Config.Instance.configData.companyCD);
                 DateTime dt_200 = Common.StringToDateTime(date);
                 if (Common.is200 && (from.Date < dt_200.Date || to.Date < dt_200.Date))
                     Common.SearchChangeDecisionType(MdiParent);
@@ -494,7 +494,7 @@ namespace AccountManager
             }
             else if (Common.isHave133 && Common.isHaveOldDB)
             {
-                string date = DatabaseC133Query.getStartC133Date(Utils.Config.Instance.configData.companyCD);
+                string date = DatabaseC133Query.getStartC133Date(Config.Instance.configData.companyCD);
                 DateTime dt_133 = Common.StringToDateTime(date);
                 if (Common.is133 && (from.Date < dt_133.Date || to.Date < dt_133.Date))
                     Common.SearchChangeDecisionType(MdiParent);
@@ -539,7 +539,7 @@ namespace AccountManager
                     // Clears the on-screen grid even when grid is the print copy, so the screen
                     // never shows stale data for a period that was refused.
                     gridControl.DataSource = null;
-                    Utils.Ne_MessageBox.Instance.show(Utils.LanguageManager.Instance.getLanguage("ClosingMonthStatus", true), Utils.LanguageManager.Instance.getLanguage("AccountManager", true));
+                    Utils.Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("ClosingMonthStatus", true), LanguageManager.Instance.getLanguage("AccountManager", true));
                     bblclonging = true;
                 }
                 else
@@ -551,8 +551,8 @@ namespace AccountManager
             else
             {
                 DateTime dt = DateTime.ParseExact(Common.VarCARRYFORWARD_YMD, "yyyyMMdd", null);
-                string strMsg = String.Format(Utils.LanguageManager.Instance.getLanguage("MSG_SEARCH_FAIL", true), dt.ToShortDateString());
-                Utils.Ne_MessageBox.Instance.show(strMsg, Utils.LanguageManager.Instance.getLanguage("AccountManager", true));
+                string strMsg = String.Format(LanguageManager.Instance.getLanguage("MSG_SEARCH_FAIL", true), dt.ToShortDateString());
+                Utils.Ne_MessageBox.Instance.show(strMsg, LanguageManager.Instance.getLanguage("AccountManager", true));
                 bblclonging = true;
             }
             try
@@ -567,8 +567,8 @@ namespace AccountManager
 
                 #region 포장를 이용한 db처리
                 // 그리드 데이터 생성
-                DataSet ds = Utils.Net_Procedur.Instance.execute(Utils.Net_Define.FIXED_ASSETS_BOOK
-                                                        , Utils.Net_DB.DEFAULT
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.FIXED_ASSETS_BOOK
+                                                        , Net_DB.Net_DB_Company
                                                         , Common.DateTimeToString(fromDate)
                                                         , Common.DateTimeToString(toDate)
                                                         , ucType12.getResult()
@@ -599,14 +599,14 @@ namespace AccountManager
                             WHERE (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD != '' " + acc_cd + " AND CAST(ACQ_YMD AS datetime) >= CAST('" + fromDate.ToString("yyyy-MM-dd") + "' AS datetime) AND CAST(ACQ_YMD AS datetime) <= CAST('" + toDate.ToString("yyyy-MM-dd") + "' AS datetime) ";
                 // First pass: VAT data stored on the asset itself. Assets without it are filled
                 // from the slip detail by the next query.
-                vatInfoTable = Utils.Net_Procedur.Instance.executeTable(query);
+                vatInfoTable = Net_Procedur.Instance.executeTable(query);
 
                 // The outgoing slip is preferred. The incoming slip is used only when CHIT_CD_OUT
                 // is null or empty.
                 query = @"SELECT FA_CD,CDI.VAT_YMD,CDI.VAT_CHIT_NO from fixedassets_info FX LEFT JOIN chitdetailinfo AS CDI ON ((FX.CHIT_CD_OUT IS NOT NULL AND FX.CHIT_CD_OUT != '' AND CDI.CHIT_CD = FX.CHIT_CD_OUT) OR ((FX.CHIT_CD_OUT IS NULL OR FX.CHIT_CD_OUT = '') AND FX.CHIT_CD_IN IS NOT NULL AND FX.CHIT_CD_IN != '' AND CDI.CHIT_CD = FX.CHIT_CD_IN)) AND CDI.VAT_YMD != '' AND (CDI.ISDEL IS NULL OR CDI.ISDEL != '1')
                             WHERE (FX.ISDEL IS NULL OR FX.ISDEL != '1') " + acc_cd + " AND CAST(ACQ_YMD AS datetime) >= CAST('" + fromDate.ToString("yyyy-MM-dd") + "' AS datetime) AND CAST(ACQ_YMD AS datetime) <= CAST('" + toDate.ToString("yyyy-MM-dd") + "' AS datetime) ";
 
-                DataTable dt = Utils.Net_Procedur.Instance.executeTable(query);
+                DataTable dt = Net_Procedur.Instance.executeTable(query);
 
                 // Slip-based VAT rows are imported only for assets not already found. This gives
                 // vatInfoTable at most one row per FA_CD from these two sources, and the asset's
@@ -621,7 +621,7 @@ namespace AccountManager
                 // 닫힘년도 가져옴
                 String s = string.Format("CALL getMonthlyfixedassets_info('{0}','{1}','2');", Common.VarCARRYFORWARD_YMD.ToString().Substring(0, 6), toDate.ToString("yyyyMM"));
 
-                DataTable tbClosingInfo = Utils.Net_Procedur.Instance.executeTable(s);
+                DataTable tbClosingInfo = Net_Procedur.Instance.executeTable(s);
 
                 // Must run before addCustomColumns and setGridData, because it replaces the
                 // procedure's rows with the expanded detail or total rows.
@@ -662,7 +662,7 @@ namespace AccountManager
 
             // add acc cd 
             DataColumn custom_ACC_CD = new DataColumn("CUSTOM_ACC_CD", typeof(string));
-            custom_ACC_CD.Caption = Utils.LanguageManager.Instance.getLanguage("ACC_CD", true);
+            custom_ACC_CD.Caption = LanguageManager.Instance.getLanguage("ACC_CD", true);
             custom_ACC_CD.MaxLength = 50;
             temp.Columns.Add(custom_ACC_CD);
 
@@ -850,13 +850,13 @@ namespace AccountManager
 
 
 
-                string dep_name = dr[string.Format("DEP_NAME_{0}", Utils.Config.Instance.configData.languages)].ToString();
+                string dep_name = dr[string.Format("DEP_NAME_{0}", Config.Instance.configData.languages)].ToString();
                 string fa_cd = dr["FA_CD"].ToString();
 
                 // The selection covers the rows of this asset that were emitted in the current
                 // department and account. The last of these rows carries the closing accumulated
                 // figure that the group footers use.
-                string AccCd = string.Format("DEP_NAME_{2}='{0}' AND FA_CD='{1}' AND FA_ACC_CD='{3}'", dep_name, fa_cd, Utils.Config.Instance.configData.languages, dr["FA_ACC_CD"].ToString());
+                string AccCd = string.Format("DEP_NAME_{2}='{0}' AND FA_CD='{1}' AND FA_ACC_CD='{3}'", dep_name, fa_cd, Config.Instance.configData.languages, dr["FA_ACC_CD"].ToString());
                 DataRow[] SelectRows = dtNew.Select(AccCd);
 
                 if (SelectRows.Length > 0)
@@ -1080,7 +1080,7 @@ namespace AccountManager
             // current language is tried first, then the others. Example: with KOR selected and
             // only ENG filled, the ENG text is returned. An unknown language setting returns an
             // empty string.
-            switch (Utils.Config.Instance.configData.languages)
+            switch (Config.Instance.configData.languages)
             {
                 case "KOR":
                     if (viet != string.Empty) ret = viet;
@@ -1111,7 +1111,7 @@ namespace AccountManager
             string str = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + escapeSqlValue(FA_CD) + @"' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
 
-            DataTable tb = Utils.Net_Procedur.Instance.executeTable(str);
+            DataTable tb = Net_Procedur.Instance.executeTable(str);
 
             if (tb != null && tb.Rows.Count > 0)
             {
@@ -1121,7 +1121,7 @@ namespace AccountManager
             {
                 string query = "select CHIT_CD_IN,CHIT_CD_OUT from fixedassets_info where FA_CD='" + escapeSqlValue(FA_CD) + "' ";
 
-                DataSet ds = Utils.Net_Procedur.Instance.execute(query);
+                DataSet ds = Net_Procedur.Instance.execute(query);
 
 
 
@@ -1156,7 +1156,7 @@ namespace AccountManager
 
                 query = "select VAT_YMD from chitdetailinfo where chit_cd='" + escapeSqlValue(chit_cd) + "' AND VAT_YMD != ''";
 
-                ds = Utils.Net_Procedur.Instance.execute(query);
+                ds = Net_Procedur.Instance.execute(query);
 
 
                 dt = ds.Tables[0];
@@ -1192,7 +1192,7 @@ namespace AccountManager
             string str = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + escapeSqlValue(FA_CD) + @"' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
 
-            DataTable tb = Utils.Net_Procedur.Instance.executeTable(str);
+            DataTable tb = Net_Procedur.Instance.executeTable(str);
 
             if (tb != null && tb.Rows.Count > 0)
             {
@@ -1203,7 +1203,7 @@ namespace AccountManager
 
                 string query = "select CHIT_CD_IN,CHIT_CD_OUT from fixedassets_info where FA_CD='" + escapeSqlValue(FA_CD) + "'";
 
-                DataSet ds = Utils.Net_Procedur.Instance.execute(query);
+                DataSet ds = Net_Procedur.Instance.execute(query);
 
 
                 DataTable dt = ds.Tables[0];
@@ -1231,7 +1231,7 @@ namespace AccountManager
 
                 query = "select VAT_CHIT_NO from chitdetailinfo where (ISDEL IS NULL OR ISDEL != '1') AND chit_cd='" + escapeSqlValue(chit_cd) + "'  AND VAT_YMD != ''";
 
-                ds = Utils.Net_Procedur.Instance.execute(query);
+                ds = Net_Procedur.Instance.execute(query);
 
 
                 dt = ds.Tables[0];
@@ -1288,8 +1288,8 @@ namespace AccountManager
             bandBefore.Columns.Add(view.Columns["STATE"]);
             bandBefore.Columns.Add(view.Columns["FA_NM"]);
             bandBefore.Columns.Add(view.Columns["FA_PRODUCT_CD"]);
-            bandBefore.Columns.Add(view.Columns["MG_DESC_" + Utils.Config.Instance.configData.languages]);
-            bandBefore.Columns.Add(view.Columns["CULTURE_NM_" + Utils.Config.Instance.configData.languages]);
+            bandBefore.Columns.Add(view.Columns["MG_DESC_" + Config.Instance.configData.languages]);
+            bandBefore.Columns.Add(view.Columns["CULTURE_NM_" + Config.Instance.configData.languages]);
             bandBefore.Columns.Add(view.Columns["ACQ_YMD"]);
             bandBefore.Columns.Add(view.Columns["USE_YMD"]);
             bandBefore.Columns.Add(view.Columns["DEP_MONTH"]);
@@ -1348,7 +1348,7 @@ namespace AccountManager
 
             //(row에 number가 있으면 group row가 숨겨지는 버그가 있음.)
             string[] groupColumns = new string[] { 
-                 "DEP_NAME_" + Utils.Config.Instance.configData.languages
+                 "DEP_NAME_" + Config.Instance.configData.languages
                 ,"CUSTOM_ACC_CD"
                 ,"GROUP_PRODUCT"
             };
@@ -1404,7 +1404,7 @@ namespace AccountManager
             #endregion
 
             // 저장된 Grid Column Width 정보 세팅
-            columnWidthArray = Utils.UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.ACCESS_MENU_NAME_29, view.Name);
+            columnWidthArray = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.ACCESS_MENU_NAME_29, view.Name);
 
             #region GridColumn 공통 프로퍼티 설정
             int columnWidth;
@@ -1460,7 +1460,7 @@ namespace AccountManager
 
                 if (curColumn.FieldName.IndexOf("CULTURE_NM") > -1)
                 {
-                    if (curColumn.FieldName.IndexOf(Utils.Config.Instance.configData.languages) < 0)
+                    if (curColumn.FieldName.IndexOf(Config.Instance.configData.languages) < 0)
                     {
                         curColumn.Visible = false;
                     }
@@ -1474,7 +1474,7 @@ namespace AccountManager
 
             // The current language's description is shown first. Otherwise ENG is shown, then
             // VIET.
-            column = view.Columns.ColumnByFieldName("DESCRIPTION2_" + Utils.Config.Instance.configData.languages);
+            column = view.Columns.ColumnByFieldName("DESCRIPTION2_" + Config.Instance.configData.languages);
             if (null != column)
             {
                 column.Visible = true;
@@ -1487,7 +1487,7 @@ namespace AccountManager
                     view.Columns["DESCRIPTION2_VIET"].Visible = true;
             }
 
-            column = view.Columns.ColumnByFieldName("DESCRIPTION_" + Utils.Config.Instance.configData.languages);
+            column = view.Columns.ColumnByFieldName("DESCRIPTION_" + Config.Instance.configData.languages);
             if (null != column)
             {
                 column.Visible = true;
@@ -1536,12 +1536,12 @@ namespace AccountManager
                                 string fieldName = ((GridGroupSummaryItem)e.Item).FieldName;
 
                                 string cal = "Max(" + fieldName + ")";
-                                object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Utils.Config.Instance.configData.languages.ToString());
+                                object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Config.Instance.configData.languages.ToString());
 
                                 object FA = ((GridView)sender).GetRowCellValue(rowhandle, "FA_CD"); // 고정자산 코드
                                 object ACC = ((GridView)sender).GetRowCellValue(rowhandle, "FA_ACC_CD"); // 계정 코드
 
-                                string sb = string.Format("DEP_NAME_{0}='{1}' AND FA_CD='{2}' AND FA_ACC_CD='{3}'", Utils.Config.Instance.configData.languages, Dep, FA, ACC);
+                                string sb = string.Format("DEP_NAME_{0}='{1}' AND FA_CD='{2}' AND FA_ACC_CD='{3}'", Config.Instance.configData.languages, Dep, FA, ACC);
 
                                 double dblMaxValue = 0;
 
@@ -1571,9 +1571,9 @@ namespace AccountManager
                                 DataView dm = (DataView)((GridView)sender).DataSource;
                                 string fieldName = ((GridGroupSummaryItem)e.Item).FieldName;
 
-                                object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Utils.Config.Instance.configData.languages.ToString());
+                                object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Config.Instance.configData.languages.ToString());
                                 object ACC = ((GridView)sender).GetRowCellValue(rowhandle, "FA_ACC_CD");
-                                string sb = string.Format("DEP_NAME_{0}='{1}' AND FA_ACC_CD='{2}'", Utils.Config.Instance.configData.languages, Dep, ACC);
+                                string sb = string.Format("DEP_NAME_{0}='{1}' AND FA_ACC_CD='{2}'", Config.Instance.configData.languages, Dep, ACC);
 
                                 // The account total is the sum of each asset's closing value
                                 // stored in tbMaxValue. Example: 300 + 450 gives 750.
@@ -1600,9 +1600,9 @@ namespace AccountManager
                                 DataView dm = (DataView)((GridView)sender).DataSource;
                                 string fieldName = ((GridGroupSummaryItem)e.Item).FieldName;
 
-                                object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Utils.Config.Instance.configData.languages.ToString());
+                                object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Config.Instance.configData.languages.ToString());
 
-                                string sb = string.Format("DEP_NAME_{0}='{1}'", Utils.Config.Instance.configData.languages, Dep);
+                                string sb = string.Format("DEP_NAME_{0}='{1}'", Config.Instance.configData.languages, Dep);
 
                                 DataRow[] drGroup = tbMaxValue.Select(sb);
 
@@ -1625,7 +1625,7 @@ namespace AccountManager
                 // footer.
                 if (e.GroupLevel == 2 && e.GroupRowHandle < 0)
                 {
-                    e.TotalValue = string.Format("{0}", Utils.LanguageManager.Instance.getLanguage("lblTOTAL", true));
+                    e.TotalValue = string.Format("{0}", LanguageManager.Instance.getLanguage("lblTOTAL", true));
                 }
                 else if (e.GroupLevel == 1 && e.GroupRowHandle < 0)
                 {
@@ -1636,9 +1636,9 @@ namespace AccountManager
                         string fieldName = ((GridGroupSummaryItem)e.Item).FieldName;
                         int rowhandle = rowhandle2.Last();
 
-                        object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Utils.Config.Instance.configData.languages.ToString());
+                        object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Config.Instance.configData.languages.ToString());
                         object ACC = ((GridView)sender).GetRowCellValue(rowhandle, "FA_ACC_CD");
-                        e.TotalValue = string.Format("{0} ( {1}:{2} )", Utils.LanguageManager.Instance.getLanguage("lblTOTAL", true), Utils.LanguageManager.Instance.getLanguage("FA_ACC_CD", true), ACC);
+                        e.TotalValue = string.Format("{0} ( {1}:{2} )", LanguageManager.Instance.getLanguage("lblTOTAL", true), LanguageManager.Instance.getLanguage("FA_ACC_CD", true), ACC);
                     }
                 }
                 else if (e.GroupLevel == 0 && e.GroupRowHandle < 0)
@@ -1650,9 +1650,9 @@ namespace AccountManager
                         string fieldName = ((GridGroupSummaryItem)e.Item).FieldName;
                         int rowhandle = rowhandle2.Last();
 
-                        object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Utils.Config.Instance.configData.languages.ToString());
+                        object Dep = ((GridView)sender).GetRowCellValue(rowhandle, "DEP_NAME_" + Config.Instance.configData.languages.ToString());
 
-                        e.TotalValue = string.Format("{0} ( {1} )", Utils.LanguageManager.Instance.getLanguage("lblTOTAL", true), Dep);
+                        e.TotalValue = string.Format("{0} ( {1} )", LanguageManager.Instance.getLanguage("lblTOTAL", true), Dep);
                     }
                 }
             }
@@ -1712,7 +1712,7 @@ namespace AccountManager
                 GridColumn c = grdView.Columns[i];
                 columnWidthArray[i] = c.Width;
             }
-            Utils.UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(Utils.Code.AccessMenuCode.ACCESS_MENU_NAME_29, grdView.Name, columnWidthArray);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(Utils.Code.AccessMenuCode.ACCESS_MENU_NAME_29, grdView.Name, columnWidthArray);
         }
 
         /// <summary>
@@ -1946,7 +1946,7 @@ namespace AccountManager
                     GridColumnSummaryItem col_sum = new GridColumnSummaryItem();
                     col_sum.SummaryType = DevExpress.Data.SummaryItemType.Custom;
                     col_sum.FieldName = col.FieldName;
-                    col_sum.DisplayFormat = Utils.LanguageManager.Instance.getLanguage("lblTOTAL", true);
+                    col_sum.DisplayFormat = LanguageManager.Instance.getLanguage("lblTOTAL", true);
                     col.Summary.Add(col_sum);
 
 
@@ -1994,8 +1994,8 @@ namespace AccountManager
             DataTable dt = null;
             // The account list uses the placeholders {0}..{11} filled by string.Format from the
             // shared codes. The decision value is escaped because it is inserted into the query.
-            string str = "SELECT concat(ACC_CD ,' || ', ACCTITLE_NM_" + Utils.Config.Instance.configData.languages + ") AS NM , ACC_CD AS CD FROM acclist_info "
-                + "WHERE (ISDEL IS NULL OR ISDEL != '1') AND DECISION = '" + escapeSqlValue(Convert.ToString(Utils.GlobalData.Instance.data.decision)) + "' AND (ACC_CD LIKE '{0}_' OR ACC_CD LIKE '{1}' "
+            string str = "SELECT concat(ACC_CD ,' || ', ACCTITLE_NM_" + Config.Instance.configData.languages + ") AS NM , ACC_CD AS CD FROM acclist_info "
+                + "WHERE (ISDEL IS NULL OR ISDEL != '1') AND DECISION = '" + escapeSqlValue(Convert.ToString(GlobalData.Instance.data.decision)) + "' AND (ACC_CD LIKE '{0}_' OR ACC_CD LIKE '{1}' "
                 + "OR (ACC_CD LIKE '{2}_' AND (SELECT  COUNT(*) FROM acclist_info WHERE ACC_CD LIKE '{3}_')>0 ) OR  "
                 + "(ACC_CD LIKE '{4}%' AND (SELECT  COUNT(*) FROM acclist_info WHERE ACC_CD LIKE '{5}_')=0 )"
                 + "OR ACC_CD LIKE '{6}' OR ACC_CD LIKE '{7}' OR "
@@ -2003,7 +2003,7 @@ namespace AccountManager
                 + "(ACC_CD LIKE '{10}%' AND (SELECT  COUNT(*) FROM acclist_info WHERE ACC_CD LIKE '{11}_')=0 ));";
 
             string q = string.Format(str, Account_C200_Manager._s211, Account_C200_Manager._s212, Account_C200_Manager._s213, Account_C200_Manager._s213, Account_C200_Manager._s213, Account_C200_Manager._s213, Account_C200_Manager._s217, Account_C200_Manager._s142, Account_C200_Manager._s242, Account_C200_Manager._s242, Account_C200_Manager._s242, Account_C200_Manager._s242);
-            DataSet ds = Utils.Net_Procedur.Instance.execute(q);
+            DataSet ds = Net_Procedur.Instance.execute(q);
 
 
             if (ds != null && ds.Tables.Count > 0)
@@ -2022,15 +2022,15 @@ namespace AccountManager
             tb.Columns.Add("VALUE");
 
             //전체
-            tb.Rows.Add(new object[] { Utils.LanguageManager.Instance.getLanguage("ALL", true), "5" });
+            tb.Rows.Add(new object[] { LanguageManager.Instance.getLanguage("ALL", true), "5" });
             //1,사용중
-            tb.Rows.Add(new object[] { Utils.LanguageManager.Instance.getLanguage("State_Use", true), "1" });
+            tb.Rows.Add(new object[] { LanguageManager.Instance.getLanguage("State_Use", true), "1" });
             //2,일시중지
-            tb.Rows.Add(new object[] { Utils.LanguageManager.Instance.getLanguage("State_Pause", true), "2" });
+            tb.Rows.Add(new object[] { LanguageManager.Instance.getLanguage("State_Pause", true), "2" });
             //3,매각
-            tb.Rows.Add(new object[] { Utils.LanguageManager.Instance.getLanguage("State_Sell", true), "3" });
+            tb.Rows.Add(new object[] { LanguageManager.Instance.getLanguage("State_Sell", true), "3" });
             //4,폐기
-            tb.Rows.Add(new object[] { Utils.LanguageManager.Instance.getLanguage("State_Disabled", true), "4" });
+            tb.Rows.Add(new object[] { LanguageManager.Instance.getLanguage("State_Disabled", true), "4" });
 
             tb.AcceptChanges();
 
@@ -2045,7 +2045,7 @@ namespace AccountManager
             // Counts input log entries for fixed-asset saves. Only a rise in this number is used,
             // to decide whether to reload.
             string query = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setFixedassets_Info%'";
-            DataSet ds = Utils.Net_Procedur.Instance.execute(query);
+            DataSet ds = Net_Procedur.Instance.execute(query);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 count = StringEx.ToInt32(ds.Tables[0].Rows[0]["Count"].ToString());

@@ -522,7 +522,7 @@ namespace AccountManager
             {
                 // The stored procedure takes the account codes, state and department. The VAT
                 // lookups below rebuild their own WHERE from the same state and account values.
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PD_FIXEDASSETS_INFO86, Net_DB.NONE, new object[] {
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PD_FIXEDASSETS_INFO86, Net_DB.Net_DB_Company, new object[] {
                     ACC_CD, ucType12.getResult(), ucDepartment1.getResult()
                 });
 
@@ -550,14 +550,14 @@ namespace AccountManager
                 // non-empty VAT_YMD.
                 string vatCmd = @"SELECT FA_CD,VAT_YMD,VAT_CHIT_NO from fixedassets_info FX
                             WHERE (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD != '' " + where;
-                vatInfoTable = BaseSingleton<Net_Procedur>.Instance.executeTable(vatCmd, Net_DB.NONE);
+                vatInfoTable = BaseSingleton<Net_Procedur>.Instance.executeTable(vatCmd, Net_DB.Net_DB_Company);
 
                 // The fallback source is the slip detail of the outgoing slip, or of the incoming
                 // slip when there is no outgoing slip. Assets without a match still come back
                 // here, with null VAT fields, because of the LEFT JOIN.
                 string dByChitdetail = $@"SELECT FA_CD,CDI.VAT_YMD,CDI.VAT_CHIT_NO from fixedassets_info FX LEFT JOIN chitdetailinfo AS CDI ON ((FX.CHIT_CD_OUT IS NOT NULL AND FX.CHIT_CD_OUT != '' AND CDI.CHIT_CD = FX.CHIT_CD_OUT) OR ((FX.CHIT_CD_OUT IS NULL OR FX.CHIT_CD_OUT = '') AND FX.CHIT_CD_IN IS NOT NULL AND FX.CHIT_CD_IN != '' AND CDI.CHIT_CD = FX.CHIT_CD_IN)) AND CDI.VAT_YMD != '' AND (CDI.ISDEL IS NULL OR CDI.ISDEL != '1')
                             WHERE (FX.ISDEL IS NULL OR FX.ISDEL != '1') {where}";
-                DataTable vatByChitDetailTable = BaseSingleton<Net_Procedur>.Instance.executeTable(dByChitdetail, Net_DB.NONE);
+                DataTable vatByChitDetailTable = BaseSingleton<Net_Procedur>.Instance.executeTable(dByChitdetail, Net_DB.Net_DB_Company);
 
                 // A fallback row is imported only when the asset has no row of its own. VAT data
                 // on the asset row therefore always takes precedence. The FA_CD quote is doubled
@@ -1318,7 +1318,7 @@ namespace AccountManager
         {
             string commandText = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + escapeSql(FA_CD) + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
-            DataTable dataT = BaseSingleton<Net_Procedur>.Instance.executeTable(commandText, Net_DB.NONE);
+            DataTable dataT = BaseSingleton<Net_Procedur>.Instance.executeTable(commandText, Net_DB.Net_DB_Company);
 
             if (dataT != null && dataT.Rows.Count > 0)
             {
@@ -1328,7 +1328,7 @@ namespace AccountManager
             {
                 commandText = "select CHIT_CD_IN,CHIT_CD_OUT from fixedassets_info where FA_CD='" + escapeSql(FA_CD) + "'";
 
-                DataSet dataS = BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.NONE);
+                DataSet dataS = BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_DB_Company);
 
                 DataTable dataT1 = dataS.Tables[0];
 
@@ -1357,7 +1357,7 @@ namespace AccountManager
 
                 commandText = "select VAT_YMD from chitdetailinfo where (ISDEL IS NULL OR ISDEL != '1') AND chit_cd='" + escapeSql(chit_cd) + "' AND VAT_YMD != ''";
 
-                dataS = BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.NONE);
+                dataS = BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_DB_Company);
 
                 DataTable dataT2 = dataS.Tables[0];
 
@@ -1385,7 +1385,7 @@ namespace AccountManager
 
             string commandText = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + escapeSql(FA_CD) + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
-            DataTable dataT = BaseSingleton<Net_Procedur>.Instance.executeTable(commandText, Net_DB.NONE);
+            DataTable dataT = BaseSingleton<Net_Procedur>.Instance.executeTable(commandText, Net_DB.Net_DB_Company);
 
             if (dataT != null && dataT.Rows.Count > 0)
             {
@@ -1395,7 +1395,7 @@ namespace AccountManager
             {
                 commandText = "select CHIT_CD_IN,CHIT_CD_OUT from fixedassets_info where FA_CD='" + escapeSql(FA_CD) + "'";
 
-                DataSet dataS = BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.NONE);
+                DataSet dataS = BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_DB_Company);
 
                 DataTable dataT1 = dataS.Tables[0];
 
@@ -1423,7 +1423,7 @@ namespace AccountManager
 
                 commandText = "select VAT_CHIT_NO from chitdetailinfo where (ISDEL IS NULL OR ISDEL != '1') AND chit_cd='" + escapeSql(chit_cd) + "'  AND VAT_YMD != ''";
 
-                dataS = BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.NONE);
+                dataS = BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_DB_Company);
 
                 DataTable dataT2 = dataS.Tables[0];
 
@@ -1860,7 +1860,7 @@ namespace AccountManager
                                         , Account_C200_Manager._s217, Account_C200_Manager._s142,
                                             Account_C200_Manager._s242, Account_C200_Manager._s242, Account_C200_Manager._s242, Account_C200_Manager._s242);
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(orderby, Net_DB.NONE);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(orderby, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0)
                 dt = ds.Tables[0];
 
@@ -1920,7 +1920,7 @@ namespace AccountManager
                                             , Account_C200_Manager._s242);
             }
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(orderby, Net_DB.NONE);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(orderby, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0)
                 dt = ds.Tables[0];
 
@@ -1957,7 +1957,7 @@ namespace AccountManager
 
             string qry = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setFixedassets_Info%'";
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.NONE);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

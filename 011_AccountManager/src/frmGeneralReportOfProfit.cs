@@ -373,7 +373,7 @@ namespace AccountManager {
 
             try {
                 if (bHasClosed == false) {
-                    ds = Net_Procedur.Instance.execute(Net_Define.PSP_REP_GENERAL_PROFIT_LOSS, Net_DB.OracleDB_MAIN, new object[] { Common.DateTimeToString(dtpStDate), Common.DateTimeToString(dtpEndDate) });
+                    ds = Net_Procedur.Instance.execute(Net_Define.PSP_REP_GENERAL_PROFIT_LOSS, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(dtpStDate), Common.DateTimeToString(dtpEndDate) });
 
                     if (null != ds && ds.Tables.Count > 0) {
                         DataView dataView = ds.Tables[0].DefaultView;
@@ -798,7 +798,7 @@ namespace AccountManager {
         private int getLogDataInputMax() {
             int iMax = 0;
             string strSql = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = Net_Procedur.Instance.execute(strSql, Net_DB.OracleDB_MAIN);
+            DataSet ds = Net_Procedur.Instance.execute(strSql, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0) {
                 // An empty log table gives a null MAX value, and the result then depends on how
                 // StringEx.ToInt32 converts an empty string.

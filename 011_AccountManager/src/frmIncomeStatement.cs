@@ -1220,7 +1220,7 @@ namespace AccountManager
 
             string sql = "select max(INPUT_LOG_CD) as MAX from log_data_input";
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.SOLDARIO);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 iRet = StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());

@@ -16,11 +16,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.Skins;
-using BaseTextFile;
 using HideableGroupRowFooters;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using Utils;
-using AM_GlobalData;
 using ValvaVio;
 
 namespace AccountManager

@@ -197,11 +197,11 @@ namespace AccountManager
                     string sql = "UPDATE product_basic_rate SET PRODUCT_PERCENT= {0} WHERE  PRODUCT_NM= '{1}'";
                     string updateSql = string.Format(sql, sPercent, escapeSqlText(txtProductKindNM.Text));
 
-                    BaseSingleton<Net_Procedur>.Instance.execute(updateSql, Net_DB.CGLDB);
+                    BaseSingleton<Net_Procedur>.Instance.execute(updateSql, Net_DB.Net_DB_Company);
 
                     //Execute_logData -- LOG
                     BaseSingleton<Net_Procedur>.Instance.execute("CALL setLogDataInput (\"" + escapeSqlDoubleQuotedText(updateSql) + "\", '1');",
-                        Net_DB.CGLDB);
+                        Net_DB.Net_DB_Company);
                 }
 
                 txtProductKindPercent.Properties.ReadOnly = true;
@@ -241,10 +241,10 @@ namespace AccountManager
                     // This is a soft delete: the row stays and every query here filters out ISDEL
                     // = '1'. Like the update, it matches by name, not by the focused row's code.
                     string sql = "UPDATE product_basic_rate SET ISDEL='1' WHERE  PRODUCT_NM= '{0}'";
-                    BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sql, escapeSqlText(txtProductKindNM.Text)), Net_DB.CGLDB);
+                    BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sql, escapeSqlText(txtProductKindNM.Text)), Net_DB.Net_DB_Company);
 
                     //-- LOG
-                    BaseSingleton<Net_Procedur>.Instance.execute("CALL setLogDataInput (\"" + escapeSqlDoubleQuotedText(string.Format(sql, escapeSqlText(txtProductKindNM.Text))) + "\", '1');", Net_DB.CGLDB);
+                    BaseSingleton<Net_Procedur>.Instance.execute("CALL setLogDataInput (\"" + escapeSqlDoubleQuotedText(string.Format(sql, escapeSqlText(txtProductKindNM.Text))) + "\", '1');", Net_DB.Net_DB_Company);
                 }
             }
 
@@ -268,7 +268,7 @@ namespace AccountManager
                 @"INSERT INTO product_basic_rate(PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCENT, PRODUCT_GROUP)
                                     VALUES ('{0}', '{1}', {2}, 1);";
 
-            DataSet ds1 = BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sql1, escapeSqlText(sProductKINDCD)), Net_DB.CGLDB);
+            DataSet ds1 = BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sql1, escapeSqlText(sProductKINDCD)), Net_DB.Net_DB_Company);
 
             if (ds1 != null && ds1.Tables.Count > 0)
             {
@@ -277,11 +277,11 @@ namespace AccountManager
                 if (ds1.Tables[0].Rows[0][0].ToString() == "0")
                 {
                     string insertSql = string.Format(sql2, escapeSqlText(sProductKINDCD), escapeSqlText(txtProductKindNM.Text), sPercent);
-                    BaseSingleton<Net_Procedur>.Instance.execute(insertSql, Net_DB.CGLDB);
+                    BaseSingleton<Net_Procedur>.Instance.execute(insertSql, Net_DB.Net_DB_Company);
 
                     //Execute_LOG
                     BaseSingleton<Net_Procedur>.Instance.execute("CALL setLogDataInput (\"" + escapeSqlDoubleQuotedText(insertSql) + "\", '1');",
-                        Net_DB.CGLDB);
+                        Net_DB.Net_DB_Company);
                 }
             }
 
@@ -459,7 +459,7 @@ namespace AccountManager
                 // The query has no format placeholder, so the language argument does not change
                 // the text.
                 DataSet ds = 
-                    BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sql, Config.Instance.configData.languages), Net_DB.CGLDB);
+                    BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sql, Config.Instance.configData.languages), Net_DB.Net_DB_Company);
 
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -711,7 +711,7 @@ namespace AccountManager
             int iMax = 0;
 
             string getQuery = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(getQuery, Net_DB.CGLDB);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(getQuery, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 // A table with no log rows gives a null MAX, which is read through

@@ -11,14 +11,8 @@ using System.Windows.Forms;
 using System.Linq;
 
 using ValvaVio;
-using AMWinFormUtilsLog;
-using AMWinFormCommon;
-using AMWinFormSearchDecisionType;
 
 using Utils;
-using AMControls;
-using AMType;
-using AMEnum;
 
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraGrid;
@@ -441,7 +435,7 @@ namespace AccountManager
                 // is always closed.
                 if (isIgnore) return;
 
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.HR관리_기타_재고자산분개장, Net_DB.RA_VNEO, 
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.HR관리_기타_재고자산분개장, Net_DB.Net_DB_Company, 
                     new object[] {ucType11.getResult(), ucType12.getResult(), Common.DateTimeToString(dtFrom), Common.DateTimeToString(dtTo), GlobalData.Instance.data.decision, ucDepartment1.getResult() });
                 // A null or table-less result leaves the previous data source on the grid
                 // unchanged.
@@ -666,7 +660,7 @@ namespace AccountManager
                     // Each distinct voucher code is queried separately. Single quotes in the code
                     // are doubled before it goes into the string literal, so a quote cannot end
                     // the literal early.
-                    DataTable temp = Net_Procedur.Instance.execute(string.Format(query, a.Replace("'", "''")), Net_DB.RA_VNEO).Tables[0];
+                    DataTable temp = Net_Procedur.Instance.execute(string.Format(query, a.Replace("'", "''")), Net_DB.Net_DB_Company).Tables[0];
 
                     foreach (DataRow temprow in temp.Rows)
                     {
@@ -1195,11 +1189,11 @@ namespace AccountManager
             int iMax = 0;
             string sSql = "select max(INPUT_LOG_CD) as MAX from log_data_input";
 
-            DataSet ds = Net_Procedur.Instance.execute(sSql, Net_DB.RA_VNEO);
+            DataSet ds = Net_Procedur.Instance.execute(sSql, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                iMax = Utils.StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());
+                iMax = StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());
             }
             return iMax;
         }

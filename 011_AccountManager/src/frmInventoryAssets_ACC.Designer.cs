@@ -63,7 +63,7 @@ namespace AccountManager
                 Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154,
                 Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158);
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CLIENT_DATA_SET, Net_DB.ACCOUNT, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CLIENT_DATA_SET, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
 
             if (ds != null && ds.Tables.Count > 0)
                 ucType12.init(ds.Tables[0], code.acc_cd, "FA_ACC_CD");
@@ -329,7 +329,7 @@ namespace AccountManager
                 Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154,
                 Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158);
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CLIENT_DATA_SET, Net_DB.ACCOUNT, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CLIENT_DATA_SET, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
 
             if (ds != null && ds.Tables.Count > 0)
                 ucType12.changeLanguage(ds.Tables[0], code.acc_cd);
@@ -532,12 +532,12 @@ namespace AccountManager
                                         store_cd + "', '" +
                                         insc_depart_cd + "');";
 
-                System.Data.DataTable inputOutputInfo = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlCommandText, Net_DB.ACCOUNT);
+                System.Data.DataTable inputOutputInfo = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlCommandText, Net_DB.Net_DB_Company);
 
                 string getProductsql = "";
                 if (Utils.BaseSingleton<Config>.Instance.configData.languages == "VIET") getProductsql = "SELECT PRODUCT_CD, CASE WHEN (PRODUCT_NM = '') THEN PRODUCT_NM_ENG ELSE PRODUCT_NM END AS PRODUCT_NM FROM product_info WHERE (ISDEL IS NULL OR ISDEL <> '1')";
                 else getProductsql = "SELECT PRODUCT_CD, CASE WHEN (PRODUCT_NM_ENG = '') THEN PRODUCT_NM ELSE PRODUCT_NM_ENG END AS PRODUCT_NM FROM product_info WHERE (ISDEL IS NULL OR ISDEL <> '1')";
-                productTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(getProductsql, Net_DB.ACCOUNT);
+                productTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(getProductsql, Net_DB.Net_DB_Company);
 
                 #region 고객명 국가별 처리.
                 int iLanguage = Common.getCountry() - 1;
@@ -707,13 +707,13 @@ namespace AccountManager
                                             store_cd + "', '" +
                                             insc_depart_cd + "');";
 
-            System.Data.DataTable dtBaseIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql1, Net_DB.ACCOUNT);
+            System.Data.DataTable dtBaseIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql1, Net_DB.Net_DB_Company);
 
-            System.Data.DataTable dtBaseOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql2, Net_DB.ACCOUNT);
+            System.Data.DataTable dtBaseOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql2, Net_DB.Net_DB_Company);
 
-            System.Data.DataTable dtChitIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql3, Net_DB.ACCOUNT);
+            System.Data.DataTable dtChitIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql3, Net_DB.Net_DB_Company);
 
-            System.Data.DataTable dtChitOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql4, Net_DB.ACCOUNT);
+            System.Data.DataTable dtChitOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql4, Net_DB.Net_DB_Company);
 
             #region 재고내역부속명세서 자국통화/외화에 따른 처리
             DisplayCurrencyWay dc = ucFCType1.getResult().DCWayCode;
@@ -1992,7 +1992,7 @@ namespace AccountManager
 
         System.Data.DataTable GetProduct()
         {
-            System.Data.DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PROD_SELECT, Net_DB.ACCOUNT, "4", Utils.BaseSingleton<Config>.Instance.configData.languages, Utils.BaseSingleton<GlobalData>.Instance.data.decision, "");
+            System.Data.DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PROD_SELECT, Net_DB.Net_DB_Company, "4", Utils.BaseSingleton<Config>.Instance.configData.languages, Utils.BaseSingleton<GlobalData>.Instance.data.decision, "");
 
             if (null != ds && ds.Tables.Count > 0)
                 return ds.Tables[0];
@@ -2006,7 +2006,7 @@ namespace AccountManager
 
             string commandText = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setFixedassets_Info%'";
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.ACCOUNT);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_DB_Company);
 
             if (null != ds && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

@@ -28,7 +28,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using _Excel = Microsoft.Office.Interop.Excel;
 
 using Utils;
-using CommonLibrary;
 using ValvaVio;
 
 namespace AccountManager
@@ -579,7 +578,7 @@ namespace AccountManager
                  // 기초재고
                 string sbQuery = "call " + strProcedureName + "('1',  '" + sDateFrom + "', '" + sDateTo + "', '" + Config.Instance.configData.languages + "');";
 
-                DataSet dsOpenInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.AM);
+                DataSet dsOpenInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.Net_DB_Company);
                 // The currency setting is captured here and read again by setDataProcess and
                 // setGridControlAttribute. A print-preview relayout that skips this method keeps
                 // the previous setting.
@@ -725,19 +724,19 @@ namespace AccountManager
 
             // 입고정보
             string sbQuery = "call " + strProcedureName + "('2','" + sDateFrom + "', '" + sDateTo + "', '" + Config.Instance.configData.languages + "');";
-            dsInputInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.AM);
+            dsInputInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.Net_DB_Company);
 
             //출고정보
             sbQuery = "call " + strProcedureName + "('3', '" + sDateFrom + "', '" + sDateTo + "', '" + Config.Instance.configData.languages + "');";
-            dsOutputInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.AM);
+            dsOutputInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.Net_DB_Company);
 
             //무입고정보
             sbQuery = "call " + strProcedureName + "('4', '" + sDateFrom + "', '" + sDateTo + "', '" + Config.Instance.configData.languages + "');";
-            dsNoVatInputInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.AM);
+            dsNoVatInputInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.Net_DB_Company);
 
             //무출고정보
             sbQuery = "call " + strProcedureName + "('5','" + sDateFrom + "', '" + sDateTo + "', '" + Config.Instance.configData.languages + "');";
-            dsNoVatOutputInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.AM);
+            dsNoVatOutputInfo = Net_Procedur.Instance.execute(sbQuery, Net_DB.Net_DB_Company);
 
             // Only when INVENTORY_TYPE is not 0 and the check box is ticked, sets '4' and '5' keep
             // just the rows whose STATE text is exactly "2".
@@ -1533,7 +1532,7 @@ namespace AccountManager
         private DataTable GetProduct()
         {
             // The item combo lists items for the current language and decision value.
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_PG_ITEM_Select_Item, Net_DB.AM, "4", 
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_PG_ITEM_Select_Item, Net_DB.Net_DB_Company, "4", 
                 Config.Instance.configData.languages, GlobalData.Instance.data.decision, "");
             if (null != ds && ds.Tables.Count > 0) return ds.Tables[0];
             else return null;
@@ -1543,7 +1542,7 @@ namespace AccountManager
         {
             // The warehouse combo is loaded with mode "9" and an optional where text, which is
             // empty here.
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_PG_STORE_Select_Store, Net_DB.AM, "9", where);
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_PG_STORE_Select_Store, Net_DB.Net_DB_Company, "9", where);
             if (null != ds && ds.Tables.Count > 0) return ds.Tables[0];
             else return null;
         }
@@ -2310,7 +2309,7 @@ namespace AccountManager
             // growth in it between Deactivate and Activated triggers a reload.
             string sbQuery = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setFixedassets_Info%'";
 
-            DataSet ds = Net_Procedur.Instance.execute(sbQuery, Net_DB.AM);
+            DataSet ds = Net_Procedur.Instance.execute(sbQuery, Net_DB.Net_DB_Company);
 
             if (null != ds && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

@@ -17,10 +17,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using ValvaVio;
-using BaseFrom;
 using DevExpress.Skins;
 using DevExpress.Skins.XtraForm;
-using AccountManager.Functions;
 using DevExpress.Utils;
 
 namespace AccountManager
@@ -538,7 +536,7 @@ namespace AccountManager
                 string query = "CALL getInventory_Ledger_Store('1', '" + escapeSqlValue(Config.Instance.configData.languages) + "', '" + Dep_type + "', '" + strFYMD + "', '" + strTYMD + "', '" + strpdt_cd + "','" +
                     strFDEP + "', '" + escapeSqlValue(strstore_cd) + "');";
 
-                DataTable dt = Net_Procedur.Instance.executeTable(query, Net_DB.baseDB);
+                DataTable dt = Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Company);
 
                 string pdt_query = "";
                 // For Vietnamese the local name is preferred and the English name is the fallback.
@@ -548,7 +546,7 @@ namespace AccountManager
                 else pdt_query = "SELECT PRODUCT_CD, CASE WHEN (PRODUCT_NM_ENG = '') THEN PRODUCT_NM ELSE PRODUCT_NM_ENG END AS PRODUCT_NM FROM product_info WHERE (ISDEL IS NULL OR ISDEL <> '1')";
                 // productTable must be refreshed before addCustomGroupTextColumn, which reads it
                 // for every row.
-                productTable = Net_Procedur.Instance.executeTable(pdt_query, Net_DB.baseDB);
+                productTable = Net_Procedur.Instance.executeTable(pdt_query, Net_DB.Net_DB_Company);
 
                 // The group text column is added before binding so PopulateColumns creates a grid
                 // column for it.
@@ -683,10 +681,10 @@ namespace AccountManager
             // Each result table feeds one slot group in the calculateOpenningInventoryInfo arrays:
             // mode 2 fills slots 0/4/8, mode 4 fills 1/5/9, mode 3 fills 2/6/10, and mode 5 fills
             // 3/7/11.
-            DataTable dtBaseIn = Net_Procedur.Instance.executeTable(base_query, Net_DB.baseDB);
-            DataTable dtBaseOut = Net_Procedur.Instance.executeTable(cr_query, Net_DB.baseDB);
-            DataTable dtChitIn = Net_Procedur.Instance.executeTable(out_query, Net_DB.baseDB);
-            DataTable dtChitOut = Net_Procedur.Instance.executeTable(chitout_query, Net_DB.baseDB);
+            DataTable dtBaseIn = Net_Procedur.Instance.executeTable(base_query, Net_DB.Net_DB_Company);
+            DataTable dtBaseOut = Net_Procedur.Instance.executeTable(cr_query, Net_DB.Net_DB_Company);
+            DataTable dtChitIn = Net_Procedur.Instance.executeTable(out_query, Net_DB.Net_DB_Company);
+            DataTable dtChitOut = Net_Procedur.Instance.executeTable(chitout_query, Net_DB.Net_DB_Company);
 
             #region 통화코드 구분 있으면 조건에 맞는 테이블만
             DisplayCurrencyWay dcw = ucFCType1.getResult().DCWayCode;
@@ -2039,7 +2037,7 @@ namespace AccountManager
         /// </summary>
         private static DataTable GetStore(string where = "")
         {
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.CODE_P_AM_MID, Net_DB.baseDB, "9", where);
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.CODE_P_AM_MID, Net_DB.Net_DB_Company, "9", where);
             if (ds != null && ds.Tables.Count > 0) return ds.Tables[0];
             return null;
         }
@@ -2048,7 +2046,7 @@ namespace AccountManager
         private int getLogDataInputCount()
         {
             string query = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setFixedassets_Info%'";
-            DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.baseDB);
+            DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             int count = 0;
             if (ds != null && ds.Tables.Count > 0)
             {

@@ -229,7 +229,7 @@ namespace AccountManager
                 var strSql = string.Format("call ChangeStore_Select('{0}','{1}','{2}','{3}')", dateTimePickerBegin.Value.ToString("yyyyMMdd"), 
                             dateTimePickerEnd.Value.ToString("yyyyMMdd"),Config.Instance.configData.languages, changestorecd.Replace("'", "''"));
 
-                dsChit = Net_Procedur.Instance.execute(strSql, Net_DB.OLD시스템);
+                dsChit = Net_Procedur.Instance.execute(strSql, Net_DB.Net_DB_Company);
 
                 // The stored procedure must return at least four result sets in this order:
                 // header, detail, description, detail description; fewer makes these lines throw
@@ -855,7 +855,7 @@ namespace AccountManager
             sqlStr = string.Format("CALL ChangeStore_Select('{0}','{1}','{2}','{3}')",
                 begin.ToString("yyyyMMdd"), end.ToString("yyyyMMdd"), Config.Instance.configData.languages, string.Empty);
 
-            chitDS = Net_Procedur.Instance.execute(sqlStr, Net_DB.OLD시스템);
+            chitDS = Net_Procedur.Instance.execute(sqlStr, Net_DB.Net_DB_Company);
 
             // Only the first two result sets are renamed, so the description getters find their
             // tables only if the names they look up match the procedure's own names.

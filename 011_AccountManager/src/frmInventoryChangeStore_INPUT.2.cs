@@ -24,7 +24,6 @@ namespace AccountManager
         public event DelegateChitInfo saveChitInfo;
         public event DelegateChitInfo deleteChitInfo;
 
-        private System.ComponentModel.IContainer components = null;
 
         List<SimpleButton> buttonDescriptionList = new List<SimpleButton>();
         List<TextEdit> textBoxDescriptionList = new List<TextEdit>();

@@ -1,6 +1,5 @@
 namespace AccountManager
 {
-    using CommonLib;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
@@ -15,8 +14,6 @@ namespace AccountManager
 
     public partial class frmInventoryChangeStore_INPUT : XtraForm
     {
-        private MyGridView grdView;
-        private int iNumberDegit2100;
 
         /// <summary>
         /// Sets up every grid column for this form: the product and store pickers, numeric editors

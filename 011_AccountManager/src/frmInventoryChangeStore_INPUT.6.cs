@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Controls;
 using System.Collections;
-using CommonLib;
 using DevExpress.XtraEditors.Repository;
 using Utils;
 using DevExpress.XtraGrid.Columns;

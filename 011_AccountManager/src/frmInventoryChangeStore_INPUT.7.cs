@@ -6,9 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using AccountManager.OriginData;
 using ValvaVio;
-using DBManager;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -25,11 +23,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using AM_GlobalData;
 using ValvaVio;
 using AMBelbevexTransfer;
-using CommonLib;
-using DBManager;
 using AM_Net_Manager;
 using Utils;
 
@@ -135,7 +130,7 @@ namespace AccountManager
                             // For company type 4, 'KOR' is excluded together with each taken
                             // language. Example: taken "ENG" gives the filter "... and VALUE NOT
                             // IN ('ENG', 'KOR')".
-                            if(CommonLib.Common.VarCOMPANY_TYPE == 4)
+                            if(Common.VarCOMPANY_TYPE == 4)
                             {
                                 delLangType = "'" + _langtype + "', 'KOR'";
                             }

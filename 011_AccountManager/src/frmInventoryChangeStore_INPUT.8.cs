@@ -135,7 +135,7 @@ namespace AccountManager
             //Get Receipt No.
             String sqlCode = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getCD_info", new object[] { ChitCode });
             DataTable dtChitCode = null;
-            dtChitCode = BaseSingleton<Net_Procedur>.Instance.executeTable(sqlCode, Net_DB.MSSQL);
+            dtChitCode = BaseSingleton<Net_Procedur>.Instance.executeTable(sqlCode, Net_DB.Net_DB_Company);
 
             if (dtChitCode != null && dtChitCode.Rows.Count > 0)
             {

@@ -11,11 +11,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraBars;
-using LocalDictionary;
-using CommonUnit;
 using AccountManager.Properties;
-using CommonLibrary;
-using CLData;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
 

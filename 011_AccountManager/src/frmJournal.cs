@@ -17,9 +17,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using Utils;
-using CommonLib;
 using AM_Net_Manager;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 
 namespace AccountManager
 {
@@ -352,7 +351,7 @@ namespace AccountManager
                     query += string.Format("UPDATE chitinfo set IS_LOCK = '{0}' WHERE CHIT_CD  = '{1}' AND (ISDEL IS NULL OR ISDEL != '1'); ", cbIsLock.SelectedValue.ToString().Replace("'", "''"), DESC.Replace("'", "''"));
                 }
                 if (query != "")
-                    Net_Procedur.Instance.execute(query, Net_DB.OpenType.OpenSvr);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company.OpenSvr);
             }
             Common.CloseWaitForm();
         }
@@ -377,7 +376,7 @@ namespace AccountManager
 
                 if (!string.IsNullOrEmpty(query))
                 {
-                    Net_Procedur.Instance.execute(query, Net_DB.OpenType.OpenSvr);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company.OpenSvr);
                     
                 }
             }
@@ -745,7 +744,7 @@ namespace AccountManager
                 if (closedcheck)
                     return;
 
-                System.Data.DataSet ds = Net_Procedur.Instance.execute(Net_Define.AccReportData.JOURNAL, Net_DB.OpenType.OpenSvr, ucType11.getResult(), ucFCType1.getResult().FC_TYPE, Common.DateTimeToString(begin), Common.DateTimeToString(end), BaseSingleton<GlobalData>.Instance.data.decision, ucDepartment1.getResult());
+                System.Data.DataSet ds = Net_Procedur.Instance.execute(Net_Define.AccReportData.JOURNAL, Net_DB.Net_DB_Company.OpenSvr, ucType11.getResult(), ucFCType1.getResult().FC_TYPE, Common.DateTimeToString(begin), Common.DateTimeToString(end), BaseSingleton<GlobalData>.Instance.data.decision, ucDepartment1.getResult());
 
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -1866,7 +1865,7 @@ namespace AccountManager
             int iMax = 0;
 
             string db_query = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            System.Data.DataSet ds = Net_Procedur.Instance.execute(db_query, Net_DB.OpenType.OpenSvr);
+            System.Data.DataSet ds = Net_Procedur.Instance.execute(db_query, Net_DB.Net_DB_Company.OpenSvr);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

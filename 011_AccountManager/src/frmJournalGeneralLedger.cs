@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using ValvaVio;
 using AMBelbevexTransfer;
 using DevExpress.Data;
@@ -23,8 +23,6 @@ using HideableGroupRowFooters;
 
 namespace AccountManager
 {
-    using Config = Utils.BaseSingleton<global::Config>;
-    using LanguageManager = Utils.BaseSingleton<global::LanguageManager>;
 
     public partial class frmJournalGeneralLedger : XtraForm
     {

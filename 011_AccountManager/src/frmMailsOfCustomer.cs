@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using Utils;
 
 namespace AccountManager

@@ -519,7 +519,7 @@ namespace AccountManager
                 }
 
                 var dsData = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.ManagementCodeLledger,
-                                        Net_DB.Default,
+                                        Net_DB.Net_DB_Company,
                                         ucFCType1.getResult().FC_TYPE,           //통화구분
                                         ucType61.getResult(),   //MG_CD              			//관리코드
                                         Common.DateTimeToString(fdate),          //DATE1                      //from date
@@ -1224,7 +1224,7 @@ namespace AccountManager
             int MaxNo = 0;
             string sql = "select max(INPUT_LOG_CD) as MAX from log_data_input";
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Default);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0)
             {

@@ -624,7 +624,7 @@ namespace AccountManager
             {
                 // The filter excludes the AUTO code and the default code, so those reserved codes
                 // are never listed, edited or deleted from this grid.
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.CONTROLSET_MANAGEMENT_INFO, Net_DB.IGLOO, new object[] { "1", Config.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '"+ Common.VarDEFAULT_VALUE_999 + "'" });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.CONTROLSET_MANAGEMENT_INFO, Net_DB.Net_DB_Company, new object[] { "1", Config.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '"+ Common.VarDEFAULT_VALUE_999 + "'" });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -794,7 +794,7 @@ namespace AccountManager
                 string result = string.Empty;
                 // A code that the server reports as in use ("Y") is kept, and the user is told
                 // why.
-                if ("Y" == Net_Procedur.Instance.executeProcess(Net_Define.COMMON_IS_USED, Net_DB.IGLOO, new object[] { info.ManagementCD, string.Empty }))
+                if ("Y" == Net_Procedur.Instance.executeProcess(Net_Define.COMMON_IS_USED, Net_DB.Net_DB_Company, new object[] { info.ManagementCD, string.Empty }))
                 {
                     string msg = "[" + info.ManagementCD + "] " + LanguageManager.Instance.getLanguage("MsgHaveUse", true);
                     Ne_MessageBox.Instance.show(msg, "info", Utils.MessageBoxExButton.OK);
@@ -804,7 +804,7 @@ namespace AccountManager
                 Common.ShowWaitForm(this);
                 try
                 {
-                    result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.IGLOO, new object[] {
+                    result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.Net_DB_Company, new object[] {
                         "3"          //AccessType(S:Select, I:Insert, U:Update, D:Delete)
                         , StringEx.ToInt32(Common.VarUSERSN) //[POS_ENUM_INT_NUM] ex) 1234, (logUser = null)
                         , Config.Instance.configData.userID
@@ -822,7 +822,7 @@ namespace AccountManager
                     // A non-empty result from the procedure is run as a further statement.
                     if (string.Empty != result)
                     {
-                        Net_Procedur.Instance.execute(result, Net_DB.IGLOO);
+                        Net_Procedur.Instance.execute(result, Net_DB.Net_DB_Company);
                     }
                 }
                 catch (Exception ex)
@@ -911,7 +911,7 @@ namespace AccountManager
                 {
                     // Access type "1" inserts, "2" updates and "3" deletes through the same
                     // procedure and with the same argument order.
-                    string result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.IGLOO, new object[] {
+                    string result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.Net_DB_Company, new object[] {
                         "1"          //AccessType(S:Select, I:Insert, U:Update, D:Delete)
                         , StringEx.ToInt32(Common.VarUSERSN) //[POS_ENUM_INT_NUM] ex) 1234, (logUser = null)
                         , Config.Instance.configData.userID
@@ -928,7 +928,7 @@ namespace AccountManager
 
                     if (string.Empty != result)
                     {
-                        Net_Procedur.Instance.execute(result, Net_DB.IGLOO);
+                        Net_Procedur.Instance.execute(result, Net_DB.Net_DB_Company);
                     }
                     return true;
                 }
@@ -954,7 +954,7 @@ namespace AccountManager
                 //AccessType(S:Select, I:Insert, U:Update, D:Delete)
                 if (checkData(info)) //필수체크
                 {
-                    string result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.IGLOO, new object[] {
+                    string result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.Net_DB_Company, new object[] {
                         "2"          //AccessType(S:Select, I:Insert, U:Update, D:Delete)
                         , StringEx.ToInt32(Common.VarUSERSN) //[POS_ENUM_INT_NUM] ex) 1234, (logUser = null)
                         , Config.Instance.configData.userID
@@ -971,7 +971,7 @@ namespace AccountManager
 
                     if (string.Empty != result)
                     {
-                        Net_Procedur.Instance.execute(result, Net_DB.IGLOO);
+                        Net_Procedur.Instance.execute(result, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -1050,7 +1050,7 @@ namespace AccountManager
             // this number matters, not its value.
             string query = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setManagement_Info%'";
 
-            DataSet resultSet = Net_Procedur.Instance.execute(query, Net_DB.IGLOO);
+            DataSet resultSet = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             if (resultSet != null && resultSet.Tables.Count > 0 && resultSet.Tables[0].Rows.Count > 0)
             {
                 max = StringEx.ToInt32(resultSet.Tables[0].Rows[0]["Count"].ToString());

@@ -1164,7 +1164,7 @@ namespace AccountManager
             int result = 0;
 
             string sql = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = Net_Procedur.getInstance().execute(sql, Net_DB.NOMALDB);
+            DataSet ds = Net_Procedur.getInstance().execute(sql, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 // An empty log table gives a MAX of DBNull. That converts to an empty string and

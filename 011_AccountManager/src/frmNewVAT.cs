@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using Utils;
 using System.Data;
 using DevExpress.XtraEditors;

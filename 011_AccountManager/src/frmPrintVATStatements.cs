@@ -55,16 +55,16 @@ namespace AccountManager
             string menuName;
             foreach (AccessMenuCode menuCode in listMenu)
             {
-                menuName = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_" + menuCode.GetHashCode());
+                menuName = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_" + menuCode.GetHashCode());
                 if (menuCode == AccessMenuCode.VALUE_ADDED_TAX)
                 {
                     if (bIsBuy)
-                        menuName = string.Format("{0} ({1})", menuName, Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("BUY"));
+                        menuName = string.Format("{0} ({1})", menuName, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("BUY"));
                     else
-                        menuName = string.Format("{0} ({1})", menuName, Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("SELL"));
+                        menuName = string.Format("{0} ({1})", menuName, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("SELL"));
                 } else if (menuCode == AccessMenuCode.NONE)
                 {
-                    menuName = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("lblExportFileAllOnly");
+                    menuName = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblExportFileAllOnly");
                 }
 
                 if (menuName != "")
@@ -118,7 +118,7 @@ namespace AccountManager
                 // characters long. Longer paths are used for this session but not remembered.
                 string sValue = this.txtFolderpath.Text.Trim().Replace("\\", "\\\\");
                 if (sValue.Length <= 100)
-                    Common.setUserSettingInfo(Utils.BaseSingleton<Utils.Config>.Instance.configData.userID, base.Name + "_" + txtFolderpath.Name, "[D-G] Báo cáo tài chính: chọn đường dẫn xuất Excel", sValue);
+                    Common.setUserSettingInfo(Utils.BaseSingleton<Config>.Instance.configData.userID, base.Name + "_" + txtFolderpath.Name, "[D-G] Báo cáo tài chính: chọn đường dẫn xuất Excel", sValue);
             }
         }
 
@@ -128,7 +128,7 @@ namespace AccountManager
 
             // The folder chosen last time is restored when the form is shown, if a setting row
             // exists.
-            DataSet dsList = Common.getUserSettingInfo(Utils.BaseSingleton<Utils.Config>.Instance.configData.userID, base.Name + "_" + txtFolderpath.Name, "");
+            DataSet dsList = Common.getUserSettingInfo(Utils.BaseSingleton<Config>.Instance.configData.userID, base.Name + "_" + txtFolderpath.Name, "");
             if (dsList.Tables.Count > 0)
                 if (dsList.Tables[0].Rows.Count > 0)
                     this.txtFolderpath.Text = string.Format("{0}",dsList.Tables[0].Rows[0]["VALUE"]);
@@ -137,31 +137,31 @@ namespace AccountManager
 
         private void setLanguageforControls()
         {
-            this.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_117");
-            this.groupControlMenuAccess.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("MENU_ACCESS");
+            this.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_117");
+            this.groupControlMenuAccess.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MENU_ACCESS");
             // Rebuilding the list here sets every item back to checked whenever the language
             // changes.
             initMenuAccessControl();
-            this.radioGroup1_Language.Properties.Items[0].Description = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("lblKOR");
-            this.radioGroup1_Language.Properties.Items[1].Description = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("lblVIET");
-            this.radioGroup1_Language.Properties.Items[2].Description = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("lblENG");
+            this.radioGroup1_Language.Properties.Items[0].Description = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblKOR");
+            this.radioGroup1_Language.Properties.Items[1].Description = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblVIET");
+            this.radioGroup1_Language.Properties.Items[2].Description = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblENG");
             // A default is set only while no language is chosen, so the user's earlier choice
             // survives a language change.
             if (string.Format("{0}", this.radioGroup1_Language.EditValue) == "")
             {
-                if (Utils.BaseSingleton<Utils.Config>.Instance.configData.languages == "KOR")
+                if (Utils.BaseSingleton<Config>.Instance.configData.languages == "KOR")
                     this.radioGroup1_Language.EditValue = this.radioGroup1_Language.Properties.Items[0].Value;
-                else if (Utils.BaseSingleton<Utils.Config>.Instance.configData.languages == "VIET")
+                else if (Utils.BaseSingleton<Config>.Instance.configData.languages == "VIET")
                     this.radioGroup1_Language.EditValue = this.radioGroup1_Language.Properties.Items[1].Value;
-                else if (Utils.BaseSingleton<Utils.Config>.Instance.configData.languages == "ENG")
+                else if (Utils.BaseSingleton<Config>.Instance.configData.languages == "ENG")
                     this.radioGroup1_Language.EditValue = this.radioGroup1_Language.Properties.Items[2].Value;
             }
-            this.groupControlProgressBar.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("MSG_STATUS");
-            simpleButtonClearMessage.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("MSG_ALL_CLEAR_MESSAGE");
-            this.simpleButtonExportXLSX.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("FILE_MANAGER_31");
+            this.groupControlProgressBar.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_STATUS");
+            simpleButtonClearMessage.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_ALL_CLEAR_MESSAGE");
+            this.simpleButtonExportXLSX.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31");
             this.ucDate11.changeLanguage();
-            this.lblFolderpath.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("Browse");
-            this.simpleButton1Browse.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("FILE_MANAGER_02");
+            this.lblFolderpath.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("Browse");
+            this.simpleButton1Browse.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_02");
         }
 
         public void changeLanguage()
@@ -197,13 +197,13 @@ namespace AccountManager
                 DateTime dtpToValue = (DateTime)ucDate11.getResult()[1];
 
                 string languageSelected = string.Format("{0}", this.radioGroup1_Language.EditValue);
-                bool bEqualLanguage = Utils.BaseSingleton<Utils.Config>.Instance.configData.languages == languageSelected;
+                bool bEqualLanguage = Utils.BaseSingleton<Config>.Instance.configData.languages == languageSelected;
                 Common.languages_print = languageSelected;
-                string beforeLanguages = Utils.BaseSingleton<Utils.Config>.Instance.configData.languages;
-                string exportEndMessage = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("FILE_MANAGER_38"); // Xuất xong
-                string exportingMessage = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("FILE_MANAGER_37"); // Đang xuất...
-                string btnFinishMessage = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("btn_Finish");// 완료하다
-                string lngErrorMessage = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("lng_Error"); // Lỗi
+                string beforeLanguages = Utils.BaseSingleton<Config>.Instance.configData.languages;
+                string exportEndMessage = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_38"); // Xuất xong
+                string exportingMessage = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_37"); // Đang xuất...
+                string btnFinishMessage = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btn_Finish");// 완료하다
+                string lngErrorMessage = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lng_Error"); // Lỗi
 
                 // The print language is switched globally for the whole export. Every return path
                 // below switches it back to beforeLanguages, so a new early exit must do the same.
@@ -261,15 +261,15 @@ namespace AccountManager
                                 switch ((int)dataCheckItem.menuCode)
                                 {
                                     case (int)AccessMenuCode.VALUE_ADDED_TAX_SELL:
-                                        string strSell = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.VALUE_ADDED_TAX);
-                                        fileName = string.Format("{0} ({1})", strSell, Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("SELL"));
+                                        string strSell = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.VALUE_ADDED_TAX);
+                                        fileName = string.Format("{0} ({1})", strSell, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("SELL"));
                                         break;
                                     case (int)AccessMenuCode.VALUE_ADDED_TAX_BUY:
-                                        string strBuy = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.VALUE_ADDED_TAX);
-                                        fileName = string.Format("{0} ({1})", strBuy, Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("BUY"));
+                                        string strBuy = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.VALUE_ADDED_TAX);
+                                        fileName = string.Format("{0} ({1})", strBuy, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("BUY"));
                                         break;
                                     default:
-                                        fileName = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)dataCheckItem.menuCode);
+                                        fileName = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)dataCheckItem.menuCode);
                                         break;
                                 }
                             }
@@ -277,7 +277,7 @@ namespace AccountManager
                             // Square brackets are stripped from the report name before it becomes
                             // part of the file name. The extension comes from the button Tag,
                             // which is "xlsx" for the export button.
-                            string pathFileName = this.txtFolderpath.Text + @"\" + fileName.Replace("[", "").Replace("]", "") + "_" + Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD + "." + simpleButton.Tag;
+                            string pathFileName = this.txtFolderpath.Text + @"\" + fileName.Replace("[", "").Replace("]", "") + "_" + Utils.BaseSingleton<Config>.Instance.configData.companyCD + "." + simpleButton.Tag;
                             // An older export with the same name is removed first, so a file left
                             // behind by a failed report is not picked up by the merge.
                             if (System.IO.File.Exists(pathFileName))
@@ -304,22 +304,22 @@ namespace AccountManager
                             if (StringEx.ToInt32(Common.DateTimeToString(DateTime.ParseExact(Common.VarCARRYFORWARD_YMD, "yyyyMMdd", null)).Substring(0, 6)) > StringEx.ToInt32(Common.DateTimeToString(dtpFromValue).Substring(0, 6)))
                             {
                                 DateTime dtIlweolYMD = DateTime.ParseExact(Common.VarCARRYFORWARD_YMD, "yyyyMMdd", null);
-                                string MSG_SEARCH_FAIL = string.Format(Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("MSG_SEARCH_FAIL"), dtIlweolYMD.ToShortDateString());
-                                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(MSG_SEARCH_FAIL, Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
+                                string MSG_SEARCH_FAIL = string.Format(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_SEARCH_FAIL"), dtIlweolYMD.ToShortDateString());
+                                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(MSG_SEARCH_FAIL, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
                                 if (!bEqualLanguage)
                                     Common.SetCountry(beforeLanguages);
                                 return;
                             }
                             else if (dtpFromValue.Year != dtpToValue.Year)
                             {
-                                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("CheckSearchMonth"), Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
+                                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("CheckSearchMonth"), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
                                 if (!bEqualLanguage)
                                     Common.SetCountry(beforeLanguages);
                                 return;
                             }
                             else if (Common._bCheckClosing)
                             {
-                                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ClosingMonthStatus"), Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
+                                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ClosingMonthStatus"), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
                                 if (!bEqualLanguage)
                                     Common.SetCountry(beforeLanguages);
                                 return;
@@ -333,7 +333,7 @@ namespace AccountManager
                                 // Slots 1 to 3 stay null for this report. Slot 0 is the currency
                                 // caption, and slots 4 and 5 hold the end month and year as text.
                                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[6];
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("lblmonetary"), Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("UNIT_VN"));
+                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblmonetary"), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("UNIT_VN"));
                                 ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[4] = dtpToValue.Month.ToString("D2"); //End Date month
                                 ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[5] = dtpToValue.Year.ToString(); //End Date year
 
@@ -353,14 +353,14 @@ namespace AccountManager
                             else if ((int)dataCheckItem.menuCode < (int)AccessMenuCode.NONE) //부가세목
                             {
                                 // 부가세목에서 세기 항목들 명칭
-                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._totalStr = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("lblTOTAL");
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._totalStr = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblTOTAL");
                                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[6];
 
                                 // These are caption strings with fixed cell references. Only the
                                 // label in front of them comes from the language table.
-                                string sAdditionalString1 = string.Format("{0}:[32]=[21]+[30]", Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("TIL_TLSIGN_EA03"));
-                                string sAdditionalString2 = string.Format("{0}: [33]=[31]", Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("TIL_TLSIGN_EA03"));
-                                string sAdditionalString3 = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("TIL_TLSIGN_EA03");
+                                string sAdditionalString1 = string.Format("{0}:[32]=[21]+[30]", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TIL_TLSIGN_EA03"));
+                                string sAdditionalString2 = string.Format("{0}: [33]=[31]", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TIL_TLSIGN_EA03"));
+                                string sAdditionalString3 = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TIL_TLSIGN_EA03");
 
                                 ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] = sAdditionalString1;
                                 ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[2] = sAdditionalString2;
@@ -439,7 +439,7 @@ namespace AccountManager
                     {
                         // The merged workbook is named from the form title key and the company
                         // code, and any older copy is removed first.
-                        string pathFileName = this.txtFolderpath.Text + @"/" + Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("TSPrintVATStatements") + "_" + Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD + "." + simpleButton.Tag;
+                        string pathFileName = this.txtFolderpath.Text + @"/" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TSPrintVATStatements") + "_" + Utils.BaseSingleton<Config>.Instance.configData.companyCD + "." + simpleButton.Tag;
                         if (System.IO.File.Exists(pathFileName))
                             System.IO.File.Delete(pathFileName);
                         MergeSheet(listFileNameSave, pathFileName);
@@ -453,13 +453,13 @@ namespace AccountManager
                 // The closing timestamp and the 100 % mark are written even when some items
                 // failed, because those failures were only caught and shown.
                 memoEdit = memoEditWindowStatus;
-                memoEdit.Text = memoEditWindowStatus.Text.Trim() + "\r\n   " + Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("FILE_MANAGER_40") +
+                memoEdit.Text = memoEditWindowStatus.Text.Trim() + "\r\n   " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_40") +
                                 " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n\r\n";
                 progressBarControl.Position = 100;
-                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("FILE_MANAGER_40"), MessageBoxExButton.OK);
+                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_40"), MessageBoxExButton.OK);
             }
             else
-                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("BrowseFolderSelect"), Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("Browse"), MessageBoxExButton.OK);
+                Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("BrowseFolderSelect"), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("Browse"), MessageBoxExButton.OK);
         }
 
         /// <summary>

@@ -12,7 +12,6 @@ namespace AccountManager
 {
     public partial class frmProductInfo : DevExpress.XtraEditors.XtraForm
     {
-        private System.ComponentModel.IContainer components = null;
         private bool isWindowsMode = false;
         private int iInputDataMax = 0;
         private AM_Enums.입력상태 inputState = AM_Enums.입력상태.초기상태;
@@ -556,7 +555,7 @@ namespace AccountManager
                 }
 
                 if (insertQuery != "")
-                    BaseSingleton<Net_Procedur>.Instance.execute(insertQuery, Net_DB.EXECUTENONQUERY); 
+                    BaseSingleton<Net_Procedur>.Instance.execute(insertQuery, Net_DB.Net_DB_Company); 
 
                 return true;
             }
@@ -611,7 +610,7 @@ namespace AccountManager
                 }
 
                 if (insertQuery != "")
-                    BaseSingleton<Net_Procedur>.Instance.execute(insertQuery, Net_DB.EXECUTENONQUERY);
+                    BaseSingleton<Net_Procedur>.Instance.execute(insertQuery, Net_DB.Net_DB_Company);
 
                 return true;
             }

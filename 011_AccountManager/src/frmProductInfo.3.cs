@@ -3,10 +3,8 @@ using System.Linq;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
-using AccountManager.Service;
 using Utils;
 using DevExpress.XtraGrid.Views.Base;
-using CommonLib;
 
 namespace AccountManager
 {
@@ -96,7 +94,7 @@ namespace AccountManager
             // doubled first, then quotes, so a backslash is never read as escaping the doubled
             // quote. A null code becomes an empty string, which matches no formula rows.
             string sql = string.Format("SELECT pf.FORMULA_CD,      pf.PRODUCT_FORMULA_CD, pif.PRODUCT_NM as PRODUCT_FORMULA_NM, pf.QUANTITY,      pui.UNIT_NM FROM product_formula pf      LEFT JOIN product_info pif ON pif.PRODUCT_CD = pf.PRODUCT_FORMULA_CD and IFNULL(pif.ISDEL, '0') <> '1'     LEFT JOIN productunit_info pui ON pui.UNIT_CD = pif.STOCK_UNIT and IFNULL(pui.ISDEL, '0') <> '1' WHERE pf.PRODUCT_CD = '{0}' and IFNULL(pf.ISDEL, '0') <> '1' ", sSafeProductCD);
-            this.myGridControl2.DataSource = Net_Procedur.Instance.executeTable(sql, Net_DB.eDB.거래처DB);
+            this.myGridControl2.DataSource = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Company.거래처DB);
 
             //PK 컬럼을 숨긴다.
             this.myGridView2.Columns["FORMULA_CD"].Visible = false;
@@ -133,7 +131,7 @@ namespace AccountManager
                     textEdit.AppearanceReadOnly.Options.UseFont = true;
 
                     //표시 및 데이터 입력 시 공통 적용 부분
-                    string sExpression = string.Format("N{0}", CommonLib.Common.NUMBER_DIGIT_QTY);
+                    string sExpression = string.Format("N{0}", Common.NUMBER_DIGIT_QTY);
                     textEdit.DisplayFormat.FormatString = sExpression;
                     textEdit.EditFormat.FormatString = sExpression;
 
@@ -259,7 +257,7 @@ namespace AccountManager
 
                 if (gc.Visible)
                 {
-                    CommonLib.Common.SetWithForGird(this.gridControl.Font, gc);
+                    Common.SetWithForGird(this.gridControl.Font, gc);
                 }
             }
 
@@ -453,7 +451,7 @@ namespace AccountManager
             {
                 if (this.grdView.FocusedRowHandle < 0) return;
 
-                Utils.Product_Info info = new Utils.Product_Info();
+                Product_Info info = new Product_Info();
                 info.ProductCD = grdView.GetFocusedRowCellValue("PRODUCT_CD") + "";
                 info.ProductNM = grdView.GetFocusedRowCellValue("PRODUCT_NM") + "";
                 info.DivisionCD = grdView.GetFocusedRowCellValue("DIVISION_CD") + "";

@@ -14,7 +14,6 @@ using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using AccountManager.Properties;
-using Common = AM_Net_Manager.Common;
 using DevExpress.XtraEditors.Repository;
 
 using AM_Net_Manager;
@@ -103,7 +102,7 @@ namespace AccountManager
             {
                 // Type "1" with the current sWhere filter; the language and decision values select
                 // the localized and scoped rows.
-                DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Ax,
+                DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Net_DB_Company,
                     new object[] { "1", 
                                    Config.Instance.configData.languages
 								   , GlobalData.Instance.data.decision
@@ -205,7 +204,7 @@ namespace AccountManager
 			if (string.Empty == cd)
 				sWhere = string.Empty;
 
-			DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Ax,
+			DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Net_DB_Company,
 				new object[] { type, 
                                Config.Instance.configData.languages
 							   , GlobalData.Instance.data.decision
@@ -238,7 +237,7 @@ namespace AccountManager
 			if (string.Empty == cd)
 				sWhere = string.Empty;
 
-			DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Ax,
+			DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Net_DB_Company,
 				new object[] { type, 
                                Config.Instance.configData.languages
 							   , GlobalData.Instance.data.decision
@@ -419,7 +418,7 @@ namespace AccountManager
 
 			// A product that appears in inventory_inout_vw is refused before any delete is
 			// attempted, and the message is shown here, so the caller only sees false.
-			DataSet temp = Net_Procedur.Instance.execute("SELECT DISTINCT PRODUCT_CD FROM inventory_inout_vw WHERE PRODUCT_CD = '" + escapeQuote(info.ProductCD) + "';", Net_DB.Ax);
+			DataSet temp = Net_Procedur.Instance.execute("SELECT DISTINCT PRODUCT_CD FROM inventory_inout_vw WHERE PRODUCT_CD = '" + escapeQuote(info.ProductCD) + "';", Net_DB.Net_DB_Company);
 			if (null != temp && 0 < temp.Tables.Count)
 			{
 				foreach (DataRow item in temp.Tables[0].Rows)
@@ -470,7 +469,7 @@ namespace AccountManager
 
 				if (string.Empty != sResult)
 				{
-					Net_Procedur.Instance.execute(sResult, Net_DB.Ax);
+					Net_Procedur.Instance.execute(sResult, Net_DB.Net_DB_Company);
 				}
 			}
 			catch (Exception ex)
@@ -627,7 +626,7 @@ namespace AccountManager
 
                     if (string.Empty != sResult)
                     {
-                        Net_Procedur.Instance.execute(sResult, Net_DB.Ax);
+                        Net_Procedur.Instance.execute(sResult, Net_DB.Net_DB_Company);
                     }
 
                     // True means the query was built and run; an empty query string from
@@ -691,7 +690,7 @@ namespace AccountManager
 
                     if (string.Empty != sResult)
                     {
-                        Net_Procedur.Instance.execute(sResult, Net_DB.Ax);
+                        Net_Procedur.Instance.execute(sResult, Net_DB.Net_DB_Company);
                     }
 
                     return true;

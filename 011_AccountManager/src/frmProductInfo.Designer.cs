@@ -1,8 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using NORSAREN.Main;
-using CommonLib;
-using CommonLib.Message;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;

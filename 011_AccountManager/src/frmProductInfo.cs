@@ -94,11 +94,6 @@ namespace AccountManager
 
         #region ▣ Event Handler 선언
 
-        /// <summary>
-        /// Private and parameterless with no return value, so only this form can declare or raise
-        /// handlers of this shape.
-        /// </summary>
-        private delegate void ProductInfoEventHandler();
 
         #endregion
 

@@ -6,12 +6,10 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using AM_Enums;
-using AM_GlobalData;
+using static AccountManager.AM_Enums;
 using AM_Net_Manager;
 using AccountManager;
 using ValvaVio;
-using CommonLib;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -534,7 +532,7 @@ namespace AccountManager
             Common.ShowWaitForm(this);
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.getProduct_Info, Net_DB.MySQL_DB, new object[] { @"1", string.Empty });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.getProduct_Info, Net_DB.Net_DB_Company, new object[] { @"1", string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -618,7 +616,7 @@ namespace AccountManager
             // The code is embedded in a filter condition after its quotes and backslashes are
             // escaped. When no row matches, an info object with default fields is returned.
             string productkindCD = "PTK.PRODUCTKIND_CD = '" + escapeSqlValue(cd) + "'";
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.getProduct_Info, Net_DB.MySQL_DB, new object[] { @"1", productkindCD });
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.getProduct_Info, Net_DB.Net_DB_Company, new object[] { @"1", productkindCD });
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 info.ProductKindCD = ds.Tables[0].Rows[0]["PRODUCTKIND_CD"].ToString();
@@ -700,7 +698,7 @@ namespace AccountManager
             {// 데이터 체크
                 // The category may only be deleted when no product row returned here carries its
                 // code; a match shows a message and stops before anything is written.
-                DataSet dsProd = Net_Procedur.Instance.execute("CALL getProduct_Info('1', '" + escapeSqlValue(Config.Instance.configData.languages) + "', '" + escapeSqlValue(Convert.ToString(GlobalData.Instance.data.decision)) + "', '');", Net_DB.MySQL_DB);
+                DataSet dsProd = Net_Procedur.Instance.execute("CALL getProduct_Info('1', '" + escapeSqlValue(Config.Instance.configData.languages) + "', '" + escapeSqlValue(Convert.ToString(GlobalData.Instance.data.decision)) + "', '');", Net_DB.Net_DB_Company);
                 if (dsProd != null && dsProd.Tables.Count > 0)
                 {
                     foreach (DataRow dr in dsProd.Tables[0].Rows)
@@ -719,7 +717,7 @@ namespace AccountManager
             {
                 // The first argument selects the operation: "1" is used by insertData, "2" by
                 // updateData and "3" here.
-                string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.MySQL_DB, new object[] { @"3", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
+                string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"3", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
                                                                                                                           , info.ProductKindCD
                                                                                                                           , info.ProductKindNM
 																	   													  , info.Remark
@@ -728,7 +726,7 @@ namespace AccountManager
                 // empty string means there is nothing more to run.
                 if (string.Empty != logCD)
                 {
-                    Net_Procedur.Instance.execute(logCD, Net_DB.MySQL_DB);
+                    Net_Procedur.Instance.execute(logCD, Net_DB.Net_DB_Company);
                 }
             }
             catch (Exception e)
@@ -798,14 +796,14 @@ namespace AccountManager
             {
                 if (checkData(info))
                 {
-                    string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.MySQL_DB, new object[] { @"1", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
+                    string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"1", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
                                                                                                                           , info.ProductKindCD
                                                                                                                           , info.ProductKindNM
 																	   													  , info.Remark
 																	   													  , string.Empty });
                     if (string.Empty != logCD)
                     {
-                        Net_Procedur.Instance.execute(logCD, Net_DB.MySQL_DB);
+                        Net_Procedur.Instance.execute(logCD, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -831,14 +829,14 @@ namespace AccountManager
             {
                 if (checkData(info))
                 {
-                    string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.MySQL_DB, new object[] { @"2", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
+                    string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"2", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
                                                                                                                           , info.ProductKindCD
                                                                                                                           , info.ProductKindNM
 																	   													  , info.Remark
 																	   													  , string.Empty });
                     if (string.Empty != logCD)
                     {
-                        Net_Procedur.Instance.execute(logCD, Net_DB.MySQL_DB);
+                        Net_Procedur.Instance.execute(logCD, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -896,7 +894,7 @@ namespace AccountManager
             // The count only grows as rows are added to the log; Activated compares it with the
             // value taken when the form lost focus.
             string cmd = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setProductKind_Info%'";
-            DataSet ds = Net_Procedur.Instance.execute(cmd, Net_DB.MySQL_DB);
+            DataSet ds = Net_Procedur.Instance.execute(cmd, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 iInputMax = ds.Tables[0].Rows[0]["Count"].ToString().ToInt32();

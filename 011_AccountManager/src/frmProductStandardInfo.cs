@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using HideableGroupRowFooters;
 
 using Utils;
-using AM_GlobalData;
 
 namespace AccountManager
 {
@@ -670,7 +669,7 @@ namespace AccountManager
 
 			try
 			{
-				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_PRODUCT_Standard_R001_1_, Net_DB.NormalDB, "1", string.Empty);
+				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_PRODUCT_Standard_R001_1_, Net_DB.Net_DB_Company, "1", string.Empty);
 
 				if (ds != null && ds.Tables.Count > 0)
 				{
@@ -772,7 +771,7 @@ namespace AccountManager
 			string rowFilter;
 			rowFilter = "STANDARD_CD = '" + toSqlText(cd) + "'";
 
-			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_PRODUCT_Standard_R001_1_, Net_DB.NormalDB, "1",
+			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_PRODUCT_Standard_R001_1_, Net_DB.Net_DB_Company, "1",
                rowFilter);
 
 			if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -860,7 +859,7 @@ namespace AccountManager
 			if (string.Empty == info.ProductStandardCD)
 				return false;
 
-			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute("CALL getProduct_Info('1', '" + toSqlText(BaseSingleton<Config>.Instance.configData.languages) + "', '" + toSqlText(BaseSingleton<GlobalData>.Instance.data.decision) + "', '');", Net_DB.NormalDB);
+			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute("CALL getProduct_Info('1', '" + toSqlText(BaseSingleton<Config>.Instance.configData.languages) + "', '" + toSqlText(BaseSingleton<GlobalData>.Instance.data.decision) + "', '');", Net_DB.Net_DB_Company);
 
 			if (ds != null && ds.Tables.Count > 0)
 			{
@@ -882,11 +881,11 @@ namespace AccountManager
 				// inserts and "2" updates. An empty query string means there is nothing to
 				// execute.
 				string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.USP_PRODUCT_Standard_S003_,
-					Net_DB.NormalDB, "3", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
+					Net_DB.Net_DB_Company, "3", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 				if (string.Empty != query)
 				{
-					BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.NormalDB);
+					BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 				}
 			}
 			catch (Exception er)
@@ -968,11 +967,11 @@ namespace AccountManager
 				if (this.checkData(info))
 				{
 					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.USP_PRODUCT_Standard_S003_,
-						Net_DB.NormalDB, "1", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
+						Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 					if (string.Empty != query)
 					{
-						BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.NormalDB);
+						BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 					}
 					return true;
 				}
@@ -1005,11 +1004,11 @@ namespace AccountManager
 				if (this.checkData(info))
 				{
 					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.USP_PRODUCT_Standard_S003_,
-					Net_DB.NormalDB, "2", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
+					Net_DB.Net_DB_Company, "2", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 					if (string.Empty != query)
 					{
-						BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.NormalDB);
+						BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 					}
 					return true;
 				}
@@ -1077,7 +1076,7 @@ namespace AccountManager
 		{
 			int iResult = 0;
 			string proc = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setProductStandard_Info%'";
-			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(proc, Net_DB.NormalDB);
+			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(proc, Net_DB.Net_DB_Company);
 			if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
 			{
 				iResult = StringEx.ToInt32(ds.Tables[0].Rows[0]["Count"].ToString());

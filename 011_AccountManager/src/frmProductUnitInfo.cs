@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using Utils;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using ValvaVio;
 
 using DevExpress.XtraGrid;
@@ -541,7 +541,7 @@ namespace AccountManager
             try
             {
 
-                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getProductUnit_Info, Net_DB.Net_STOCK
+                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getProductUnit_Info, Net_DB.Net_DB_Company
                     , new object[] { "1", string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -627,7 +627,7 @@ namespace AccountManager
             string storeKindCD = "UNIT_CD = '" + escapeQuote(cd) + "'";
 
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getProductUnit_Info, Net_DB.Net_STOCK
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getProductUnit_Info, Net_DB.Net_DB_Company
                     , new object[] { "1", storeKindCD });
             if (ds != null && ds.Tables.Count > 0)
             {
@@ -724,7 +724,7 @@ namespace AccountManager
             }
             #region 사용중인 제품검색
             DataSet dstmp = Utils.BaseSingleton<Net_Procedur>.Instance.execute("CALL getProduct_Info('1', '" + escapeQuote(Config.Instance.configData.languages)
-                    + "', '" + escapeQuote(GlobalData.Instance.data.decision) + "', '');", Net_DB.Net_STOCK);
+                    + "', '" + escapeQuote(GlobalData.Instance.data.decision) + "', '');", Net_DB.Net_DB_Company);
             if (dstmp != null && dstmp.Tables.Count > 0)
             {
                 foreach (DataRow row in dstmp.Tables[0].Rows)
@@ -742,7 +742,7 @@ namespace AccountManager
 
             try
             {
-                string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_STOCK
+                string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_DB_Company
                     , new object[] { "3"    //(1: 신규, 2: 수정, 3: 삭제...)
                                      , Config.Instance.configData.userID
                                      , Common.VarUSERSN.ToInt32()
@@ -751,7 +751,7 @@ namespace AccountManager
 
                 if (string.Empty != commandText)
                 {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_STOCK);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_DB_Company);
                 }
             }
             catch (System.Exception ex)
@@ -817,7 +817,7 @@ namespace AccountManager
             {
                 if (checkData(info))
                 {
-                    string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_STOCK
+                    string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_DB_Company
                         , new object[] { "1"    //(1: 신규, 2: 수정, 3: 삭제...)
                                      , Config.Instance.configData.userID
                                      , Common.VarUSERSN.ToInt32()
@@ -826,7 +826,7 @@ namespace AccountManager
 
                     if (string.Empty != commandText)
                     {
-                        Utils.BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_STOCK);
+                        Utils.BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -856,7 +856,7 @@ namespace AccountManager
             {
                 if (checkData(info))
                 {
-                    string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_STOCK
+                    string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_DB_Company
                         , new object[] { "2"    //(1: 신규, 2: 수정, 3: 삭제...)
                                      , Config.Instance.configData.userID
                                      , Common.VarUSERSN.ToInt32()
@@ -865,7 +865,7 @@ namespace AccountManager
 
                     if (string.Empty != commandText)
                     {
-                        Utils.BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_STOCK);
+                        Utils.BaseSingleton<Net_Procedur>.Instance.execute(commandText, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -927,7 +927,7 @@ namespace AccountManager
             string sCommandText = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setProductUnit_Info%'";
 
             //데이터 받아옴.
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCommandText, Net_DB.Net_STOCK);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCommandText, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)

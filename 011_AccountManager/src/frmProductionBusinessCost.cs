@@ -1259,7 +1259,7 @@ namespace AccountManager
         {
             int iInputMax = 0;
             string Qry = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet max = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Qry, Net_DB.MYSQL);
+            DataSet max = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Qry, Net_DB.Net_DB_Company);
 
             
             if (max != null && max.Tables.Count > 0 && max.Tables[0].Rows.Count > 0)

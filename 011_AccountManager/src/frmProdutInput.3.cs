@@ -15,7 +15,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using Utils;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 
 namespace AccountManager
 {
@@ -86,19 +86,19 @@ namespace AccountManager
                             DataSet ds1 = null;
                             // 재고계산 FIFO계산 -> 원가제품의 단가(원가) 설정을 제고 금액/수량으로 설정하는데 단가가 0원이면 에러 남.
                             sCallSP = "call " +sSPName + "('1',  '" + m_strDateAfter15 + "', '" + m_strDateBefore + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-                            ds1 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.CORE_DB);
+                            ds1 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.Net_DB_Company);
 
                             sCallSP = "call " + sSPName + "('2','" + m_strDateAfter15 + "', '" + m_strDateBefore + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-                            DataSet ds2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.CORE_DB);
+                            DataSet ds2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.Net_DB_Company);
 
                             sCallSP = "call " + sSPName + "('3', '" + m_strDateAfter15 + "', '" + m_strDateBefore + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-                            DataSet ds3 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.CORE_DB);
+                            DataSet ds3 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.Net_DB_Company);
 
                             sCallSP = "call " + sSPName + "('4', '" + m_strDateAfter15 + "', '" + m_strDateBefore + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-                            DataSet ds4 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.CORE_DB);
+                            DataSet ds4 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.Net_DB_Company);
 
                             sCallSP = "call " +sSPName + "('5','" + m_strDateAfter15 + "', '" + m_strDateBefore + "', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "');";
-                            DataSet ds5 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.CORE_DB);
+                            DataSet ds5 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sCallSP, Net_DB.Net_DB_Company);
 
                             DataSet retDs = null;
 
@@ -187,12 +187,6 @@ namespace AccountManager
             catch (Exception ex) { }
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Backslashes are doubled before quotes so the escaping added for quotes is not itself
-            // escaped again. A null value is returned unchanged.
-            return value == null ? value : value.Replace("\\", "\\\\").Replace("'", "''");
-        }
 
         /// <summary>
         /// 품목+창고로 외화유형 구하기
@@ -216,7 +210,7 @@ namespace AccountManager
                 selectSql = "SELECT FC_TYPE FROM inventory_input WHERE ifnull(isdel, 0) <> 1 AND state=0 and product_cd= '" + EscapeSqlLiteral(strProductCD) + "'; ";
             }
             
-            DataSet productFCtype = Utils.BaseSingleton<Net_Procedur>.Instance.execute(selectSql, Net_DB.CORE_DB);
+            DataSet productFCtype = Utils.BaseSingleton<Net_Procedur>.Instance.execute(selectSql, Net_DB.Net_DB_Company);
 
             // Rows with state 0 are tried first. Only when none match is a row with state 1 or 2
             // used, and the first one returned is taken.
@@ -235,7 +229,7 @@ namespace AccountManager
                     selectSql = "SELECT DISTINCT FC_TYPE FROM inventory_input WHERE ifnull(isdel, 0) <> 1 AND (state=1 OR state=2) and product_cd= '" + EscapeSqlLiteral(strProductCD) + "' LIMIT 1; ";
                 }
             
-                productFCtype = Utils.BaseSingleton<Net_Procedur>.Instance.execute(selectSql, Net_DB.CORE_DB);
+                productFCtype = Utils.BaseSingleton<Net_Procedur>.Instance.execute(selectSql, Net_DB.Net_DB_Company);
 
                 if (productFCtype.Tables[0].Rows.Count > 0)
                 {
@@ -382,7 +376,7 @@ namespace AccountManager
             grdViewChit.Columns["AMOUNT"].AppearanceCell.TextOptions.VAlignment = VertAlignment.Center;
 
             grdViewChit.Columns["CHIT_YMD"].DisplayFormat.FormatString = "d";
-            grdViewChit.Columns["CHIT_YMD"].DisplayFormat.Format = Utils.AM_CommonAPI.GetDateTimeFormat();
+            grdViewChit.Columns["CHIT_YMD"].DisplayFormat.Format = AM_CommonAPI.GetDateTimeFormat();
 
             grdViewChit.Columns["CHIT_CD"].Visible = false;
             grdViewChit.Columns["CHIT_TYPE"].Visible = false;

@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Utils;
-using Utils.Spread_Manager;
 
-using DataConnection_DLL.core;
 using HideableGroupRowFooters;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
@@ -41,7 +39,7 @@ namespace AccountManager
 
             // Apostrophes in the slip code are doubled because the code is embedded in a quoted
             // filter literal.
-            DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.PROC_CHIDETAIL_AMGEDIT_SEL, Net_DB.XEP_INV
+            DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.PROC_CHIDETAIL_AMGEDIT_SEL, Net_DB.Net_DB_Company
                     , new object[]{type
                     , Config.Instance.configData.languages
                     , "STATE_CD = '" + (m_chitDetailCD ?? "").Replace("'", "''") + "'" });

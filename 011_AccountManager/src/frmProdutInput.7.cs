@@ -1,8 +1,6 @@
 namespace AccountManager
 {
-    using AM_Enums;
-    using AM_GlobalData;
-    using AM_GlobalData.Extension.System;
+    using static AccountManager.AM_Enums;
     using AM_Net_Manager;
     using DevExpress.Data;
     using DevExpress.Utils;
@@ -20,7 +18,6 @@ namespace AccountManager
     using System.Resources;
     using System.Threading;
     using System.Windows.Forms;
-    using Utils.Network.Exception.rte;
 
     public partial class frmProdutInput : XtraForm
     {

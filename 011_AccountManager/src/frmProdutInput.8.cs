@@ -171,7 +171,7 @@ namespace AccountManager
                     break;
                 #region ===========================================창고 체크
                 case "STORE_CD":
-                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_STORE_INFO, Net_DB.InCfg, '1', "");
+                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_STORE_INFO, Net_DB.Net_DB_Company, '1', "");
                     if (null == dt_Temp)
                         break;
 
@@ -196,7 +196,7 @@ namespace AccountManager
                     }
                     break;
                 case "STORE_NM":
-                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_STORE_INFO, Net_DB.InCfg, '1', "");
+                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_STORE_INFO, Net_DB.Net_DB_Company, '1', "");
                     if (null == dt_Temp)
                         break;
 
@@ -224,7 +224,7 @@ namespace AccountManager
                 #endregion
                 #region ===========================================품목코드 체크
                 case "PRODUCT_CD":
-                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_PRODUCT_INFO_INIT, Net_DB.InCfg, '1', BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, "");
+                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_PRODUCT_INFO_INIT, Net_DB.Net_DB_Company, '1', BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, "");
                     if (null == dt_Temp)
                         break;
 
@@ -263,7 +263,7 @@ namespace AccountManager
                 #endregion
                 #region ===========================================품명 체크
                 case "PRODUCT_NM":
-                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_PRODUCT_INFO_INIT, Net_DB.InCfg, '1', BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, "");
+                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_PRODUCT_INFO_INIT, Net_DB.Net_DB_Company, '1', BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, "");
                     if (null == dt_Temp)
                         break;
 
@@ -390,7 +390,7 @@ namespace AccountManager
 
         private void refreshETCChitGrid()
         {
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GET_CHIT_INFO_FOR_INVENTORY, Net_DB.InCfg, m_chitDetailCD);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GET_CHIT_INFO_FOR_INVENTORY, Net_DB.Net_DB_Company, m_chitDetailCD);
 
             if (ds != null && ds.Tables.Count > 0)
             {
@@ -520,9 +520,9 @@ namespace AccountManager
                     "','", EscapeSqlValue(product_CD), 
                     "', '", EscapeSqlValue(store_CD), "');"
             });
-            DataTable dataTable_InventoryInfo_Base_InFIFO = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.InCfg);
-            DataTable dataTable_InventoryInfo_Base_Out = BaseSingleton<Net_Procedur>.Instance.executeTable(sql2, Net_DB.InCfg);
-            DataTable dataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(sql3, Net_DB.InCfg);
+            DataTable dataTable_InventoryInfo_Base_InFIFO = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
+            DataTable dataTable_InventoryInfo_Base_Out = BaseSingleton<Net_Procedur>.Instance.executeTable(sql2, Net_DB.Net_DB_Company);
+            DataTable dataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(sql3, Net_DB.Net_DB_Company);
             foreach (System.Data.DataRow dataRow in dataTable_InventoryInfo_Base_Out.Rows)
             {
                 System.Data.DataRow dataRow2 = dataTable_InventoryInfo_Base_InFIFO.NewRow();
@@ -644,14 +644,6 @@ namespace AccountManager
 
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
         #endregion
     }
 }

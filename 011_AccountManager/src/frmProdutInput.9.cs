@@ -4,7 +4,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using AM_GlobalData;
 using AccountManager;
 using ValvaVio;
 

@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using AM_GlobalData;
 using Utils;
-using CommonLib;
 
 using AccountManager.Forms.InformationManagement.ExcelImportManagement;
 using AccountManager.Forms.InformationManagement.ExcelExportManagement;
 using System.Linq;
 using DevExpress.XtraEditors.Repository;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using DevExpress.XtraGrid.Columns;
 
 namespace AccountManager
@@ -63,7 +61,7 @@ namespace AccountManager
                         // from ending the SQL literal early. If the call returns no table, the
                         // editor is left with no DataSource.
                         string s = string.Format("CALL getProductUnit_Convert('{0}','{1}')", PRODUCT_CD.Replace("'", "''"), '1');
-                        System.Data.DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(s, Net_DB.Local);
+                        System.Data.DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(s, Net_DB.Net_DB_Company);
                         if (ds != null && ds.Tables.Count > 0)
                         {
                             texteditDocCode.DataSource = ds.Tables[0];

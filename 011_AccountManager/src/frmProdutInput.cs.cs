@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data;
 using System.Collections;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using DevExpress.XtraGrid.Views.Base;
 using HideableGroupRowFooters;
 using System.Threading;
@@ -49,7 +49,6 @@ namespace AccountManager
 
         #region Controls
 
-        private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.SplitContainerControl splMain;
         private DevExpress.XtraEditors.PanelControl plTop;
         private DevExpress.XtraEditors.PanelControl panelControl1;
@@ -446,7 +445,7 @@ namespace AccountManager
         {
             DataSet dsRst = new DataSet();
             string query = "CALL getChitInventoryService('1','" + EscapeSqlLiteral(_chitdetailcd) + "');";
-            dsRst = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.ACCOUNT);
+            dsRst = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 
             foreach (DataRow r in dsRst.Tables[0].Rows)
             {
@@ -565,7 +564,7 @@ namespace AccountManager
                     DataTable v_table;
                     foreach (DataRow v_row in dsPrint.Tables[0].Rows)
                     {
-                        v_table = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(strSql, EscapeSqlLiteral(Convert.ToString(v_row["valCHITDETAILCD"]))), Net_DB.ACCOUNT).Tables[0];
+                        v_table = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(strSql, EscapeSqlLiteral(Convert.ToString(v_row["valCHITDETAILCD"]))), Net_DB.Net_DB_Company).Tables[0];
                         if (v_table.Rows.Count > 0)
                         {
                             v_row["VAT_CHIT_NO"] = v_table.Rows[0]["VAT_CHIT_NO"].ToString();
@@ -676,7 +675,7 @@ namespace AccountManager
                         valStockName = _selectedRow["STORE_NM"].ToString();
                         string strQuery = "SELECT ADDRESS FROM store_info WHERE STORE_CD ='" + EscapeSqlLiteral(valStockCode) + "'";
                         DataTable dt = new DataTable();
-                        dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.ACCOUNT);
+                        dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
                         if (dt != null && dt.Rows.Count > 0)
                         {
                             DataRow row = dt.Rows[0];

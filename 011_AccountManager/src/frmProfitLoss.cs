@@ -15,8 +15,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 
 using AMBelbevexTransfer;
-using Oracle.Common;
-using AM_GlobalData;
 using Utils;
 using System.Drawing.Drawing2D;
 
@@ -1623,7 +1621,7 @@ namespace AccountManager
 
             string sSql = @"select max(INPUT_LOG_CD) as MAX from log_data_input";
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sSql, Net_DB.Accounting);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sSql, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 result = StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());

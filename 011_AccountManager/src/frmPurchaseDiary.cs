@@ -72,7 +72,7 @@ namespace AccountManager
             // matches.
             string strWhere = "(ACC_CD like '{0}%' OR ACC_CD like '{1}%' OR ACC_CD like '{2}%' OR ACC_CD like '{3}%' OR ACC_CD like '{4}%' OR ACC_CD like '{5}%' OR ACC_CD like '{6}%' OR ACC_CD like '{7}%' OR ACC_CD like '{8}%')";
             strWhere = string.Format(strWhere, Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154, Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158);
-            System.Data.DataSet rtnDs = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.ACCOUNT_LIST_PROC, Net_DB.LOCAL, new object[] { "8", Utils.BaseSingleton<Config>.Instance.configData.languages, strWhere });
+            System.Data.DataSet rtnDs = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.ACCOUNT_LIST_PROC, Net_DB.Net_DB_Company, new object[] { "8", Utils.BaseSingleton<Config>.Instance.configData.languages, strWhere });
 
 
             ucGridNavBar1.init(AccessMenuCode.PLACEZONE_DIARY2); //NavBar초기화
@@ -585,7 +585,7 @@ namespace AccountManager
                 // the product filter returned by the lookup control.
                 string strProcCode = "CALL getInventory_Purchase('" + escapeSqlValue(Utils.BaseSingleton<Config>.Instance.configData.languages) + "', '" + escapeSqlValue(strWhere) + "', '" + escapeSqlValue(strStMonth) + "', '" + escapeSqlValue(strEdMonth) + "');";
 
-                System.Data.DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strProcCode, Net_DB.LOCAL);
+                System.Data.DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strProcCode, Net_DB.Net_DB_Company);
 
                 // With service charges included, the unit price is recomputed from the total. For
                 // example, AMOUNT_TOTAL 1,050 over QUANTITY 10 gives UNIT_PRICE_CC 105, rounded to
@@ -610,7 +610,7 @@ namespace AccountManager
                     sql = "SELECT PRODUCT_CD, CASE WHEN (PRODUCT_NM_ENG = '') THEN PRODUCT_NM ELSE PRODUCT_NM_ENG END AS PRODUCT_NM FROM product_info WHERE (ISDEL IS NULL OR ISDEL <> '1')";
                 // productTable must be loaded before addCustomGroupTextColumn, which reads it to
                 // build each row's group text.
-                productTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.LOCAL);
+                productTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
                 // getCountry is shifted down by one to line up with the AM_Enums.Country values.
                 int iCountry = Common.getCountry() - 1;
@@ -784,7 +784,7 @@ namespace AccountManager
                 // Runs one query per row. Only the first matching detail line supplies the VAT
                 // number and amount.
                 sql = "SELECT VAT_CHIT_NO, VAT_TAXABLE_AMOUNT FROM CHITDETAILINFO WHERE CHIT_CD ='" + escapeSqlValue(row["CHIT_CD"]) + "' AND LENGTH(VAT_CHIT_NO) != 0 AND IFNULL(ISDEL,0) <> 1";
-                dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.LOCAL);
+                dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
                 if (dt.Rows.Count > 0)
                 {
                     row["VAT_NO"] = dt.Rows[0]["VAT_CHIT_NO"];
@@ -1129,7 +1129,7 @@ namespace AccountManager
             else
                 query = "SELECT PRODUCT_CD AS CD, concat(PRODUCT_CD ,' || ',CASE WHEN (PRODUCT_NM_ENG = '') THEN PRODUCT_NM ELSE PRODUCT_NM_ENG END) AS NM FROM product_info WHERE (ISDEL IS NULL OR ISDEL <> '1') ORDER BY  concat(PRODUCT_NM_ENG,PRODUCT_NM)";
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.LOCAL);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             // Returns null when the query yields no table, and the callers then skip adding the
             // "all" row.
             if (ds != null && ds.Tables.Count > 0)
@@ -1150,7 +1150,7 @@ namespace AccountManager
             // matters to the Activated handler.
             string query = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setFixedassets_Info%'";
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.LOCAL);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 // A missing row leaves the count at 0, so a failed read never triggers a reload by

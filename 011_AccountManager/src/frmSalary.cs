@@ -214,7 +214,7 @@ namespace AccountManager
             // period query instead explicitly allows NULL.
             string sQuery = @"SELECT COMPANY_SALARY_NO FROM company_salary_info WHERE IS_DEL <> '1'";
 
-            DataTable tblCompanySalaryInfo = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Type_DB_Common);
+            DataTable tblCompanySalaryInfo = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
             if (null == tblCompanySalaryInfo || tblCompanySalaryInfo.Rows.Count == 0)
             {
                 Utils.Ne_MessageBox.Instance.show("No have any Company Salary info. Please insert at least one Company Salary info in H-A ", "Attention");
@@ -228,7 +228,7 @@ namespace AccountManager
 
             string sQueryEmployeeSalaryInfo = "SELECT COMPANY_SALARY_NO FROM employee_salary_info WHERE IS_DEL <> '1' AND COMPANY_SALARY_NO = " + toSqlNumber(companySalaryNo);
 
-            DataTable tblEmployeeSalaryInfo = Net_Procedur.Instance.executeTable(sQueryEmployeeSalaryInfo, Net_DB.Type_DB_Common);
+            DataTable tblEmployeeSalaryInfo = Net_Procedur.Instance.executeTable(sQueryEmployeeSalaryInfo, Net_DB.Net_DB_Company);
             if (null == tblEmployeeSalaryInfo || tblEmployeeSalaryInfo.Rows.Count == 0)
             {
                 this.setLanguageforControls();
@@ -479,7 +479,7 @@ namespace AccountManager
 
             string sQueryCompanySalaryInfo = "SELECT cast(START_MONTH as DateTime) as START_MONTH, cast(END_MONTH as DateTime) as END_MONTH FROM company_salary_info WHERE (IS_DEL IS NULL OR IS_DEL != '1') AND COMPANY_SALARY_NO = " + toSqlNumber(companySalaryNo);
 
-            DataTable tblCompanySalaryInfo = Net_Procedur.Instance.executeTable(sQueryCompanySalaryInfo, Net_DB.Type_DB_Common);
+            DataTable tblCompanySalaryInfo = Net_Procedur.Instance.executeTable(sQueryCompanySalaryInfo, Net_DB.Net_DB_Company);
             if (null != tblCompanySalaryInfo && tblCompanySalaryInfo.Rows.Count > 0)
             {
                 DataRow row = tblCompanySalaryInfo.Rows[0];
@@ -593,7 +593,7 @@ namespace AccountManager
             Common.ShowWaitForm(this);
 
             string sQuery = @"SELECT COMPANY_SALARY_NO FROM company_salary_info WHERE IS_DEL <> '1'";
-            DataTable tblQuery = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Type_DB_Common);
+            DataTable tblQuery = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
 
             // 급여 정보 없으면 메세지박스 띄우기
             if (null == tblQuery || tblQuery.Rows.Count == 0)
@@ -613,7 +613,7 @@ namespace AccountManager
             string salaryYearMonth = this.lookUpEdit_Salary_YearMonth.EditValue.ToString();
             string sQueryEmployeeSalaryInfo = "SELECT EMPLOYEE_SALARY_NO FROM employee_salary_info WHERE IS_DEL <> '1' AND COMPANY_SALARY_NO = " + toSqlNumber(salaryYearMonth);
 
-            DataTable tblEmployeeSalaryInfo = Net_Procedur.Instance.executeTable(sQueryEmployeeSalaryInfo, Net_DB.Type_DB_Common);
+            DataTable tblEmployeeSalaryInfo = Net_Procedur.Instance.executeTable(sQueryEmployeeSalaryInfo, Net_DB.Net_DB_Company);
             if (null == tblEmployeeSalaryInfo || tblEmployeeSalaryInfo.Rows.Count == 0)
             {
                 this.setLanguageforControls();
@@ -636,7 +636,7 @@ namespace AccountManager
                 string queryExe = this.createQuery(salaryYearMonth);
 
                 // 변수명을 입력해줌
-                DataSet ds = Net_Procedur.Instance.execute(queryExe, Net_DB.Type_DB_Common);
+                DataSet ds = Net_Procedur.Instance.execute(queryExe, Net_DB.Net_DB_Company);
 
                 if (null != ds && 0 < ds.Tables.Count)
                 {
@@ -756,7 +756,7 @@ namespace AccountManager
             // The rate set is looked up by the selected month's date text, not by the company
             // salary number the main query uses.
             string salaryYearMonth = Common.DateTimeToString(dvEdit.Table.Rows[iSelectedCmbIndex]["NAME"].ToString());
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.COMMON_011, Net_DB.Type_DB_Common, new object[] { salaryYearMonth });
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.COMMON_011, Net_DB.Net_DB_Company, new object[] { salaryYearMonth });
 
             if (null != ds && 0 < ds.Tables.Count)
             {
@@ -1681,7 +1681,7 @@ namespace AccountManager
             int iSelectedCmbIndex = this.lookUpEdit_Salary_YearMonth.ItemIndex;
             string sQuery = "SELECT cast(SHOW_YEAR_MONTH as DateTime) as NAME, COMPANY_SALARY_NO as VALUE, '' as IS_DB_DATA FROM company_salary_info WHERE IS_DEL <> 1";
 
-            DataSet ds = Net_Procedur.Instance.execute(sQuery, Net_DB.Type_DB_Common);
+            DataSet ds = Net_Procedur.Instance.execute(sQuery, Net_DB.Net_DB_Company);
             if (null != ds && 0 < ds.Tables.Count)
             {
                 DataView dv = ds.Tables[0].DefaultView;
@@ -1692,7 +1692,7 @@ namespace AccountManager
                 {
                     DataRow row = dv.Table.Rows[i];
                     string sName = row["VALUE"].ToString();
-                    DataSet ds2 = Net_Procedur.Instance.execute(Net_Define.COMMON_014, Net_DB.Type_DB_Common, new object[] { sName });
+                    DataSet ds2 = Net_Procedur.Instance.execute(Net_Define.COMMON_014, Net_DB.Net_DB_Company, new object[] { sName });
                     if (null != ds2 && 0 < ds2.Tables.Count)
                     {
                         if (0 >= ds2.Tables[0].Rows.Count)
@@ -1783,7 +1783,7 @@ namespace AccountManager
                 DataRow row = dv.Table.Rows[i];
                 string name = row["VALUE"].ToString();
 
-                DataSet ds2 = Net_Procedur.Instance.execute(Net_Define.COMMON_014, Net_DB.Type_DB_Common, new object[] { name });
+                DataSet ds2 = Net_Procedur.Instance.execute(Net_Define.COMMON_014, Net_DB.Net_DB_Company, new object[] { name });
                 if (null != ds2 && 0 < ds2.Tables.Count)
                 {
                     if (0 >= ds2.Tables[0].Rows.Count)
@@ -2825,7 +2825,7 @@ namespace AccountManager
             // the last deactivation triggers a reload.
             string sQuery = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setEmployee_info%' or BODY like '%setEmployee_Salary%' or BODY like '%setCompany_Salary%'";
 
-            DataSet ds = Net_Procedur.Instance.execute(sQuery, Net_DB.Type_DB_Common);
+            DataSet ds = Net_Procedur.Instance.execute(sQuery, Net_DB.Net_DB_Company);
             if (null != ds && 0 < ds.Tables.Count && 0 < ds.Tables[0].Rows.Count)
             {
                 iCount = StringEx.ToInt32(ds.Tables[0].Rows[0]["Count"].ToString());

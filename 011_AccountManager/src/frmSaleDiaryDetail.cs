@@ -701,7 +701,7 @@ namespace AccountManager
                     ("getInventory_Sale",
                         new object[] { Common.DateTimeToString(date_start), Common.DateTimeToString(date_end), sProductCD, this.ucFCType1.getResult().FC_TYPE }
                         );
-                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.SERVER_TYPE_1);
+                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.Net_DB_Company);
                 if (null != ds && ds.Tables.Count > 0)
                 {
                     // getCountry is one-based; after subtracting 1, a value of 1 selects the
@@ -931,7 +931,7 @@ namespace AccountManager
                 // returned.
                 string sQuery = "SELECT VAT_CHIT_NO, VAT_TAXABLE_AMOUNT FROM CHITDETAILINFO WHERE CHIT_CD ='" + sChitCD 
                     + "' AND LENGTH(VAT_CHIT_NO) != 0 AND IFNULL(ISDEL,0) <> 1";
-                DataTable tb = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sQuery, Net_DB.SERVER_TYPE_1);
+                DataTable tb = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
                 if (tb.Rows.Count > 0)
                 {
                     drView["VAT_NO"] = tb.Rows[0]["VAT_CHIT_NO"];
@@ -1599,7 +1599,7 @@ namespace AccountManager
             // refreshes if any log entry exists.
             int iReturn = 0;
             string sQuery = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.SERVER_TYPE_1);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.Net_DB_Company);
             if (null != ds && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 iReturn = StringEx.ToInt32(ds.Tables[0].Rows[0]["MAX"].ToString());
@@ -1653,7 +1653,7 @@ namespace AccountManager
                 sQuery = "SELECT PRODUCT_CD AS CD, concat(PRODUCT_CD ,' || ',CASE WHEN (PRODUCT_NM = '') THEN PRODUCT_NM_ENG ELSE PRODUCT_NM END) AS NM FROM product_info WHERE (ISDEL IS NULL OR ISDEL <> '1') ORDER BY  concat(PRODUCT_NM,PRODUCT_NM_ENG)";
             else
                 sQuery = "SELECT PRODUCT_CD AS CD, concat(PRODUCT_CD ,' || ',CASE WHEN (PRODUCT_NM_ENG = '') THEN PRODUCT_NM ELSE PRODUCT_NM_ENG END) AS NM FROM product_info WHERE (ISDEL IS NULL OR ISDEL <> '1') ORDER BY  concat(PRODUCT_NM_ENG,PRODUCT_NM)";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.SERVER_TYPE_1);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.Net_DB_Company);
 
             // Returns null when the query yields no table. init then skips the "select all" row.
             if (null != ds && ds.Tables.Count > 0) tb = ds.Tables[0];

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System;
 using System.Data;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using Utils;
 using System.Linq;
 
@@ -837,7 +837,7 @@ namespace AccountManager
             Common.ShowWaitForm(this);
             try
             {
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.TABLE_STORE_KIND, Net_DB.SELECT, new object[] { "1", string.Empty });
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.TABLE_STORE_KIND, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -911,7 +911,7 @@ namespace AccountManager
         {
             StoreKind_Info info = new StoreKind_Info();
             string filter = "STORE_KIND_CD = '" + (cd ?? string.Empty).Replace("'", "''") + "'";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.TABLE_STORE_KIND, Net_DB.SELECT, new object[] { "1", filter });
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.TABLE_STORE_KIND, Net_DB.Net_DB_Company, new object[] { "1", filter });
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 info.StoreKindCD = ds.Tables[0].Rows[0]["STORE_KIND_CD"].ToString();
@@ -980,7 +980,7 @@ namespace AccountManager
             }
 
             // Deletion is refused while any store row still carries this category code.
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute("CALL getStore_info('1', '');", Net_DB.SELECT);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute("CALL getStore_info('1', '');", Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0)
             {
                 foreach (DataRow Row in ds.Tables[0].Rows)
@@ -1001,13 +1001,13 @@ namespace AccountManager
                 // SET_STORE_KIND takes a mode as its first argument: "3" here, "1" in insertData
                 // and "2" in updateData. It returns query text, which is run only when it is
                 // non-empty.
-                query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.SELECT, new object[]{
+                query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.Net_DB_Company, new object[]{
                     "3", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),
                     info.StoreKindCD, info.StoreKindNM, string.Empty});
 
                 if (string.Empty != query)
                 {
-                    BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.SELECT);
+                    BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                 }
             }
             catch (Exception ex)
@@ -1069,13 +1069,13 @@ namespace AccountManager
             {
                 if (this.checkData(info))
                 {
-                    string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.SELECT, new object[]{
+                    string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.Net_DB_Company, new object[]{
                     "1", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),                    
                     info.StoreKindCD, info.StoreKindNM, string.Empty});
 
                     if (string.Empty != query)
                     {
-                        BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.SELECT);
+                        BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -1099,13 +1099,13 @@ namespace AccountManager
             {
                 if (this.checkData(info))
                 {
-                    string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.SELECT, new object[]{
+                    string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.Net_DB_Company, new object[]{
                     "2", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),                    
                     info.StoreKindCD, info.StoreKindNM, string.Empty});
 
                     if (string.Empty != query)
                     {
-                        BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.SELECT);
+                        BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                     }
 
                     return true;
@@ -1161,7 +1161,7 @@ namespace AccountManager
         {
             int count = 0;
             string query = "select count(INPUT_LOG_CD) as Count from log_data_input where BODY like '%setStoreKind_Info%'";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.SELECT);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             if (null != ds && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 count = StringEx.ToInt32(ds.Tables[0].Rows[0]["Count"].ToString());

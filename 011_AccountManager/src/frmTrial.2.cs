@@ -20,7 +20,6 @@ namespace AccountManager
 {
     public partial class frmTrial : XtraForm
     {
-        private System.ComponentModel.IContainer components = null;
         private string _sWhere = string.Empty;
         private bool isWindowsMode = false;
         private int iInputDataMax = 0;

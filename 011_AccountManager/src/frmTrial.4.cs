@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Drawing.Design;
 using DevExpress.XtraCharts;
 using System.Windows.Forms;
-using Account;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
@@ -15,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevExpress.XtraEditors.Repository;
-using AccountReportManager;
 using DevExpress.XtraTreeList.Columns;
 using ValvaVio;
 
@@ -764,7 +762,7 @@ namespace AccountManager
                 // filtered by the selected departments. frmCustomerLedger then post-processes the
                 // view in place before the sums below read it. The "-1" argument is passed as the
                 // level argument.
-                DataSet dataSetDebCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetBalancesListByDepart_acccustom, Net_DB.ZACCOUNT, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
+                DataSet dataSetDebCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetBalancesListByDepart_acccustom, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
                                                                                                                  "ALL",//column_name
                                                                                                                  begin,//slip_begin /// 일자
                                                                                                                  end,			/// 일자
@@ -775,7 +773,7 @@ namespace AccountManager
                                                                                                                  string.Empty,
                                                                                                                  ucDepartment1.getResult());
                 new frmCustomerLedger().setDataProcess(dataSetDebCMUserDefineLevelSimple.Tables[0].DefaultView);
-                DataSet dataSetCreditCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetBalancesListByDepart_acccustom, Net_DB.ZACCOUNT, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
+                DataSet dataSetCreditCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetBalancesListByDepart_acccustom, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
                                                                                                                    "ALL",//column_name
                                                                                                                    begin,//slip_begin /// 일자
                                                                                                                    end,			/// 일자
@@ -792,7 +790,7 @@ namespace AccountManager
                 // empty DataSet and is never read.
                 if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "1733")
                 {
-                    dataSetVATCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetBalancesListByDepart_acccustom, Net_DB.ZACCOUNT, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
+                    dataSetVATCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.GetBalancesListByDepart_acccustom, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
                                                                                                                               "ALL",//column_name
                                                                                                                               begin,//slip_begin /// 일자
                                                                                                                               end,			/// 일자

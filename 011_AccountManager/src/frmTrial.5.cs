@@ -18,27 +18,16 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Tile;
 
-using AM_GlobalData;
 using AM_Net_Manager;
-using CommonLib;
-using AccessMenuCode = AM_GlobalData.AM_GlobalData.eAccessMenuCode;
 
-using AMForms;
 
-using code = CommonLib.CommonLib.AccountCodeInfo;
 using DevExpress.Data;
 using DevExpress.Utils.CommonDialogs;
 
 using Microsoft.Office.Interop.Excel;
 
-using InterOp.FCChart;
 using Utils;
-using InterOp.FCCommon;
-using InterOp.FCGrid;
 using System.Linq;
-using AM_GlobalData.Config;
-using SystemConfig = AM_GlobalData.ConfigData.SystemProperty;
-using BondNetAccessor;
 
 #endregion
 

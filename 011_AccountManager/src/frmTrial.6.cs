@@ -6,16 +6,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using AccountManager_DB;
-using AccountManager.ValvaVio;
-using Excel_Report;
 using Utils;
 using System.Drawing;
 using DevExpress.XtraGrid.Columns;
 using System.Windows.Input;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using AccountManager.ValvaVio.RPT_FW_01;
 
 namespace AccountManager
 {
@@ -487,7 +483,7 @@ namespace AccountManager
             // The whole width array is saved on every single resize, indexed in the order of
             // grdView.Columns. Any column added or reordered shifts which width is restored to
             // which column.
-            Utils.UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.MENU_0018, grdView.Name, getWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.MENU_0018, grdView.Name, getWidth);
         }
 
         /// <summary>

@@ -679,7 +679,7 @@ namespace AccountManager
                 // start and end dates, decision type, department.
                 DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(
                     Net_Define.getSEL_TRIAL_BALANCE
-                    , Net_DB.SC1_DB
+                    , Net_DB.Net_DB_Company
                     , new object[] 
                     { 
                         ucFCType1.getResult().FC_TYPE 
@@ -1224,7 +1224,7 @@ namespace AccountManager
         {
             int num = 0;
             string name = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet set = BaseSingleton<Net_Procedur>.Instance.execute(name, Net_DB.SC1_DB);
+            DataSet set = BaseSingleton<Net_Procedur>.Instance.execute(name, Net_DB.Net_DB_Company);
             if (((set != null) && (set.Tables.Count > 0)) && (set.Tables[0].Rows.Count > 0))
             {
                 // A table without rows, or a NULL max, gives 0, so an empty log never triggers a

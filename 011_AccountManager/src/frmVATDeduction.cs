@@ -7,7 +7,7 @@ using Utils;
 using DevExpress.XtraEditors;
 using System.Linq;
 using ValvaVio;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using System.Collections;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Controls;

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Utils;
 using System.Linq;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 namespace AccountManager
 {
     public class frmVatList : DevExpress.XtraEditors.XtraForm
@@ -124,7 +124,7 @@ namespace AccountManager
             // The account code is embedded in the SQL text; the button shows only when that
             // account exists and is not marked deleted. setVisibleButton later re-decides
             // visibility after each load.
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sSelect, Net_DB.pcsAccount);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sSelect, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0) btn_AutoChit.Visible = true;
             else btn_AutoChit.Visible = false;
         }
@@ -544,7 +544,7 @@ namespace AccountManager
             {
                 foreach (string item in queryList)
                 {
-                    BaseSingleton<Net_Procedur>.Instance.execute(item, Net_DB.pcsAccount);
+                    BaseSingleton<Net_Procedur>.Instance.execute(item, Net_DB.Net_DB_Company);
                 }
 
                 // The list is cleared only after full success; after a failure it still holds
@@ -578,7 +578,7 @@ namespace AccountManager
 
                 DataSet ds1 = new DataSet();
 
-                ds1 = Net_Procedur.Instance.execute(Net_Define.preG13883Count, Net_DB.pcsAccount, start, end, BaseSingleton<Config>.Instance.configData.languages, 0, item, BaseSingleton<GlobalData>.Instance.data.decision);
+                ds1 = Net_Procedur.Instance.execute(Net_Define.preG13883Count, Net_DB.Net_DB_Company, start, end, BaseSingleton<Config>.Instance.configData.languages, 0, item, BaseSingleton<GlobalData>.Instance.data.decision);
 
                 // strChitNo stays empty when the count query returns no row. It is used only as
                 // the suffix of the generated description.
@@ -587,7 +587,7 @@ namespace AccountManager
 
                 DataSet ds2 = new DataSet();
 
-                ds2 = Net_Procedur.Instance.execute(Net_Define.preG13883_mod, Net_DB.pcsAccount, item, 0, BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision);
+                ds2 = Net_Procedur.Instance.execute(Net_Define.preG13883_mod, Net_DB.Net_DB_Company, item, 0, BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision);
 
                 if (ds2 != null && ds2.Tables.Count > 0)
                 {
@@ -746,11 +746,11 @@ namespace AccountManager
                 // every day of any month. For example, "20240201" to "20240231" includes all of
                 // February.
                 sDelete = string.Format("delete from chitinfo where chit_ymd between '{0}01' and '{0}31' and input_type = '4'", strYearMonth);
-                BaseSingleton<Net_Procedur>.Instance.execute(sDelete, Net_DB.pcsAccount);
+                BaseSingleton<Net_Procedur>.Instance.execute(sDelete, Net_DB.Net_DB_Company);
                 // The executed delete statement is recorded through setLogDataInput with type '3'.
                 // This raises the log maximum that other open forms compare on activation.
                 sDelete = "call setLogDataInput(" + "\"" + sDelete + "\"" + ",'3')";
-                BaseSingleton<Net_Procedur>.Instance.execute(sDelete, Net_DB.pcsAccount);
+                BaseSingleton<Net_Procedur>.Instance.execute(sDelete, Net_DB.Net_DB_Company);
 
                 bRet = true;
             }
@@ -1104,7 +1104,7 @@ namespace AccountManager
                     return;
                 }
 
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.preG33104, Net_DB.pcsAccount,
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.preG33104, Net_DB.Net_DB_Company,
                     string.Empty,
                     _sTypeResult,
                     Common.DateTimeToString(inputMonth),
@@ -1188,7 +1188,7 @@ namespace AccountManager
 
             string str = string.Format("select CHIT_CD from vat_list_vw where IS_NEXTVAT BETWEEN '{0}' AND '{1}' AND CHAR_LENGTH(IS_NEXTVAT) = 8 AND DEBIT LIKE '{2}%'", inputMonth.ToString("yyyyMMdd"), endMonth.ToString("yyyyMMdd"), Account_C200_Manager._s13883);
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(str, Net_DB.pcsAccount);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(str, Net_DB.Net_DB_Company);
 
             // The button is shown only for purchases, when a carry-over row of the transfer
             // account (IS_NEXTVAT inside the period) exists.
@@ -1513,7 +1513,7 @@ namespace AccountManager
                                         , Common.DateTimeToString(inputMonth)
                                         , Common.DateTimeToString(endMonth));
 
-                dtChitBillLoss = BaseSingleton<Net_Procedur>.Instance.executeTable(strQueryBillLoss, Net_DB.pcsAccount);
+                dtChitBillLoss = BaseSingleton<Net_Procedur>.Instance.executeTable(strQueryBillLoss, Net_DB.Net_DB_Company);
             }
             else
             {
@@ -2215,7 +2215,7 @@ namespace AccountManager
             // When the log table is empty, MAX is null, which is treated as 0.
             int iRetVal = 0;
             string sSelect = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sSelect, Net_DB.pcsAccount);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sSelect, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

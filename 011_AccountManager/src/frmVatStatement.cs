@@ -570,7 +570,7 @@ namespace AccountManager
                     }
                     else
                     {
-                        gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_STATEMENT, Net_DB.ACCMANAGER, new object[] { Common.DateTimeToString(startYear).Substring(0, 6), Common.DateTimeToString(endYear).Substring(0, 6), Common.DateTimeToString(befYear).Substring(0, 6) });
+                        gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_STATEMENT, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(startYear).Substring(0, 6), Common.DateTimeToString(endYear).Substring(0, 6), Common.DateTimeToString(befYear).Substring(0, 6) });
                     }
                     
                     if (gridInfo != null && gridInfo.Tables.Count > 0)
@@ -653,7 +653,7 @@ namespace AccountManager
                 }
 
                 DateTime befYear = startYear.AddMonths(-1);
-                gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_STATEMENT, Net_DB.ACCMANAGER, new object[] { Common.DateTimeToString(startYear).Substring(0, 6), Common.DateTimeToString(endYear).Substring(0, 6), Common.DateTimeToString(befYear).Substring(0, 6) });
+                gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_STATEMENT, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(startYear).Substring(0, 6), Common.DateTimeToString(endYear).Substring(0, 6), Common.DateTimeToString(befYear).Substring(0, 6) });
 
                 if(gridInfo != null && gridInfo.Tables.Count > 0)
                 {
@@ -888,7 +888,7 @@ namespace AccountManager
                             year01 = StringEx.ToDouble(gridInfo.Tables[0].Rows[4]["AMOUNT"].ToString());
 
                             gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_ALLOCATION
-                                               , Net_DB.ACCMANAGER
+                                               , Net_DB.Net_DB_Company
                                                , new object[] { string.Empty, "BUY" //ACC_CD,ACCV
                                , Common.DateTimeToString(startYear), Common.DateTimeToString(endYear)});
 
@@ -944,7 +944,7 @@ namespace AccountManager
                             if (year01 == 0)
                             {
                                 gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_ALLOCATION
-                                                   , Net_DB.ACCMANAGER
+                                                   , Net_DB.Net_DB_Company
                                                    , new object[] { string.Empty, "BUY" //ACC_CD,ACCV
                                    , Common.DateTimeToString(startYear), Common.DateTimeToString(endYear)});
                                 if (gridInfo.Tables.Count > 0)

@@ -4,13 +4,9 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Net_chitgyeolLib;
 using System.Data;
-using Ne_MessageBoxLib;
 using Utils;
-using NetManager;
 using HideableGroupRowFooters;
-using AM_GlobalDataLib;
 using System.Drawing;
 using DevExpress.XtraGrid;
 #endregion

@@ -100,7 +100,7 @@ namespace AccountManager
 
             // The adjustment balance uses the same date window as the cost sums.
             string strQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getDiffMoneyforAcccode", new object[] { Account_C200_Manager._s631, strStartYMD, strEndYMD });
-            System.Data.DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.DB1);
+            System.Data.DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
             if (dt != null && dt.Rows.Count > 0)
                 adjustAmount_600_700 = dt.Rows[0][0].ToString().ToDouble(); // 기초조정계정 금액
 
@@ -484,7 +484,7 @@ namespace AccountManager
                             " from chitdetailinfo_oneline where acc_cd = '{0}' and chit_ymd between '{1}01' and '{2}31' and department_cd = '{3}'",
                             escapeSqlText(Row_Acc_CD), escapeSqlText(strYearMonth), escapeSqlText(strYearMonth), escapeSqlText(row["DEPARTMENT_CD"].ToString()));
 
-                        System.Data.DataSet dsSum = BaseSingleton<Net_Procedur>.Instance.execute(strQuery, Net_DB.DB1);
+                        System.Data.DataSet dsSum = BaseSingleton<Net_Procedur>.Instance.execute(strQuery, Net_DB.Net_DB_Company);
                         if (dsSum != null && dsSum.Tables.Count > 0)
                         {
                             if (dsSum.Tables[0].Rows.Count > 0)
@@ -618,7 +618,7 @@ namespace AccountManager
         private void addClosingDetail_Fixed(string strYearMonth, List<ClosingData> closeDataList, double costofsale)
         {
             string strQuery = string.Format("select ACC_CD,DEBIT,CREDIT,DEPARTMENT_CD from closingmonth_detail_fixed where CLOSE_YMD = '{0}';", escapeSqlText(strYearMonth));
-            System.Data.DataTable dtFixed = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.DB1);
+            System.Data.DataTable dtFixed = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
             foreach (DataRowView row in dtFixed.AsDataView())
             {
                 ClosingData closingData = new ClosingData()
@@ -644,7 +644,7 @@ namespace AccountManager
         private void addClosingDetail_Cost(string strYearMonth, List<ClosingData> closeDataList, ref double costofsale)
         {
             string strQuery = string.Format("select ACC_CD,DEBIT,CREDIT,DEPARTMENT_CD from closingmonth_detail_cost where CLOSE_YMD = '{0}';", escapeSqlText(strYearMonth));
-            System.Data.DataTable dtCost = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.DB1);
+            System.Data.DataTable dtCost = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
             foreach (DataRowView row in dtCost.AsDataView())
             {
                 // The str632 row only sets costofsale from its debit and is never added to the

@@ -6,13 +6,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
 using Excel = Microsoft.Office.Interop.Excel;
-using CommonLib;
 
 using System.Linq;
 
 using Utils;
 using AM_Net_Manager;
-using AM_GlobalData;
 
 namespace AccountManager
 {
@@ -672,7 +670,7 @@ namespace AccountManager
                 foreach (string sQery in queryList)
                 {
                     query = sQery;
-                    DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 }
 
                 queryList.Clear();
@@ -682,7 +680,7 @@ namespace AccountManager
                     foreach (string sQery in queryList)
                     {
                         query = sQery;
-                        Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                        Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
                         // If the connection fails while balances are being written, a full cancel
                         // runs for this month so the month is not left half closed. Then false is
@@ -705,29 +703,29 @@ namespace AccountManager
                 if (ret) { chk = "1"; }
                 query = "INSERT INTO closingmonth_detail_log (CLOSE_YMD, SUCCESS, Modify_UserID) VALUES ('{0}', '{1}', '{2}')";
                 query = string.Format(query, escapeSql(strYearMonth), chk, escapeSql(Config.Instance.configData.userID));
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             }
             else if (type == AM_Enums.Class_Code.CLOSE_CANCLE)
             {
                 // 마감정보(메뉴 1309)
                 query = string.Format("update closingmonth_info set isclose = '0',userid = '{0}' where close_ymd = '{1}'", escapeSql(Config.Instance.configData.userID), escapeSql(strYearMonth));
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 // The statement just run is written to the log wrapped in double quotes. The
                 // second argument is '2' for updates and '3' for deletes.
                 query = "call setLogDataInput(" + "\"" + query + "\"" + ",'2')";
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 
                 query = string.Format("delete from closingmonth_detail where close_ymd = '{0}'", escapeSql(strYearMonth));
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 query = "call setLogDataInput(" + "\"" + query + "\"" + ",'3')";
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
                 // The range '01' to '31' is compared as text on chit_ymd. It covers every day of
                 // the month whatever the month's length, including the capped closing-day dates.
                 query = string.Format("delete from chitinfo where chit_ymd between '{0}01' and '{0}31' and input_type = '1'", escapeSql(strYearMonth));
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 query = "call setLogDataInput(" + "\"" + query + "\"" + ",'3')";
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
                 // When IS_DIFF_CLOSE is "1", the fixed-asset and cost closings and their type 2
                 // and 3 vouchers stay in place. Only the general closing and its type 1 vouchers
@@ -735,42 +733,42 @@ namespace AccountManager
                 if (IS_DIFF_CLOSE != "1")
                 {
                     query = string.Format("update closingmonth_info_fixed set isclose = '0',userid = '{0}' where close_ymd = '{1}'", escapeSql(Config.Instance.configData.userID), escapeSql(strYearMonth));
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     query = "call setLogDataInput(" + "\"" + query + "\"" + ",'2')";
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     
                     query = string.Format("delete from closingmonth_detail_fixed where close_ymd = '{0}'", escapeSql(strYearMonth));
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     query = "call setLogDataInput(" + "\"" + query + "\"" + ",'3')";
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
                     query = string.Format("delete from chitinfo where chit_ymd between '{0}01' and '{0}31' and input_type = '2'", escapeSql(strYearMonth));
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     query = "call setLogDataInput(" + "\"" + query + "\"" + ",'3')";
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
                     query = string.Format("update closingmonth_info_cost set isclose = '0',userid = '{0}' where close_ymd = '{1}'", escapeSql(Config.Instance.configData.userID), escapeSql(strYearMonth));
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     query = "call setLogDataInput(" + "\"" + query + "\"" + ",'2')";
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     
                     query = string.Format("delete from closingmonth_detail_cost where close_ymd = '{0}'", escapeSql(strYearMonth));
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     query = "call setLogDataInput(" + "\"" + query + "\"" + ",'3')";
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
                     query = string.Format("delete from chitinfo where chit_ymd between '{0}01' and '{0}31' and input_type = '3'", escapeSql(strYearMonth));
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     query = "call setLogDataInput(" + "\"" + query + "\"" + ",'3')";
-                    Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 }
 
                 // Monthly fixed-asset links are removed on every cancel, whatever IS_DIFF_CLOSE
                 // is.
                 query = string.Format("delete from Monthlyfixedassets_info where CLOSE_YM = '{0}'", escapeSql(strYearMonth));
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 query = "call setLogDataInput(" + "\"" + query + "\"" + ",'3')";
-                Net_Procedur.Instance.execute(query, Net_DB.Normal);
+                Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 ret = true;
             }
 

@@ -170,7 +170,7 @@ namespace AccountManager
                 if (Common.VarCloseInfoType != "0")
                 {
                     string sql = string.Format("SELECT IS_DIFF_CLOSE FROM company_info WHERE COMPANY_CD = '{0}'", Config.Instance.configData.companyCD);
-                    DataTable dt = Net_Procedur.Instance.executeTable(sql, Net_DB.MASTER);
+                    DataTable dt = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
                     if (dt.Rows.Count > 0) IS_DIFF_CLOSE = dt.Rows[0]["IS_DIFF_CLOSE"] + "";
                     dt = null;
                 }

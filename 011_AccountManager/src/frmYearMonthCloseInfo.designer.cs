@@ -31,7 +31,7 @@ namespace AccountManager
             }
 
             string SQL = string.Format("call getfixedassetsSpec_info('{0}', '{1}', '{2}', '{3}', '{4}');", mStartymd, mEndYmd.Replace("'", "''"), mDepartmentCd, strJob_flag, "");
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.D1);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.Net_DB_Company);
             DataTable dt = new DataTable();
 
 
@@ -191,7 +191,7 @@ namespace AccountManager
                 double tempDepMoney = 0, tempQuantity = 0;
                 int stop_month = 0;
                 SQL = string.Format("call getfixedassetsSpec_info('{0}', '{1}', '{2}', '{3}', '{4}');", mStartymd, mEndYmd.Replace("'", "''"), mDepartmentCd, strJob_flag, "");
-                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.D1);
+                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.Net_DB_Company);
                 dt = new DataTable();
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -380,7 +380,7 @@ namespace AccountManager
 
                 strJob_flag = "4";
                 SQL = string.Format("call getfixedassetsSpec_info('{0}', '{1}', '{2}', '{3}', '{4}');", mStartymd, mEndYmd.Replace("'", "''"), mDepartmentCd, strJob_flag, "");
-                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.D1);
+                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.Net_DB_Company);
                 dt = new DataTable();
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -532,7 +532,7 @@ namespace AccountManager
 
                 strJob_flag = "3";
                 SQL = string.Format("call getfixedassetsSpec_info('{0}', '{1}', '{2}', '{3}', '{4}');", mStartymd, mEndYmd.Replace("'", "''"), mDepartmentCd, strJob_flag, "");
-                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.D1);
+                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.Net_DB_Company);
                 dt = new DataTable();
                 if (ds != null && ds.Tables.Count > 0)
                 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using CommonLib;
 using DevExpress.XtraEditors;
 using Utils;
 

@@ -66,7 +66,7 @@ namespace ValvaVio.ReportExportClass
                 System.Reflection.Missing.Value, System.Reflection.Missing.Value, 
                 true, false, System.Reflection.Missing.Value, 
                 false, false, false);
-            excelManager._xlWorkSheet = (_Worksheet)excelManager._xlWorkBook.Sheets[1];
+            excelManager._xlWorkSheet = (Worksheet)excelManager._xlWorkBook.Sheets[1];
 
             excelManager._xlWorkSheet = excelManager.ExcelPageSetup(excelManager._xlWorkSheet, true, 20, 20, 0, 0, true, false, true, true);
             // 위에서 부터 '시작행' 라인을 '생성' 한다.

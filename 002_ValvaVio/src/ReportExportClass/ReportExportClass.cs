@@ -135,6 +135,11 @@ namespace ValvaVio.ReportExportClass
     {
         ExcelClass.ExcelManagement excelManager = new ExcelClass.ExcelManagement();
 
+        // Set by the preview before the payroll export: its report data, grid and target file.
+        public ReportData _strReportData;
+        public DevExpress.XtraGrid.GridControl gridControl;
+        public string _ReportXLS;
+
         public PayRollExportClass()
         {
         }

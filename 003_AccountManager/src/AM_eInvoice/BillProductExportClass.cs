@@ -36,7 +36,7 @@ namespace AM_eInvoice
                 }
                 catch (Exception ex)
                 {
-                    Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, ex.Message);
+                    Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 }
             }
         }

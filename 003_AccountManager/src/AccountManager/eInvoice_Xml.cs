@@ -12,7 +12,6 @@ using System.Security.Cryptography.Xml;
 using System.Net;
 using System.IO;
 using System.Windows.Forms;
-using CERTENROLLLib;
 
 namespace AccountManager
 {
@@ -650,67 +649,51 @@ namespace AccountManager
         }
         private X509Certificate2 CreateSelfSignedCertificate(string subjectName)
         {
+            // The Windows certificate-enrollment COM library is not available here, so the same
+            // certificate (RSA 2048, SHA512, server-authentication usage, subject = issuer) is
+            // built with BouncyCastle and handed over as PKCS#12 with an empty password.
+            var random = new Org.BouncyCastle.Security.SecureRandom();
+            var keyGenerator = new Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator();
+            keyGenerator.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(random, 2048));
+            var keyPair = keyGenerator.GenerateKeyPair();
+
             // create DN for subject and issuer    
-            var dn = new CX500DistinguishedName();
-            dn.Encode("CN=" + subjectName, X500NameFlags.XCN_CERT_NAME_STR_NONE);
-
-            // create a new private key for the certificate    
-            CX509PrivateKey privateKey = new CX509PrivateKey();
-            privateKey.ProviderName = "Microsoft Base Cryptographic Provider v1.0";
-            // The key and the request both use the machine context, so they must stay consistent
-            // with each other.
-            privateKey.MachineContext = true;
-            privateKey.Length = 2048;
-            privateKey.KeySpec = X509KeySpec.XCN_AT_SIGNATURE;
-            privateKey.ExportPolicy = X509PrivateKeyExportFlags.XCN_NCRYPT_ALLOW_PLAINTEXT_EXPORT_FLAG;
-            privateKey.Create();
-
-            // Use the stronger SHA512 hashing algorithm    
-            var hashobj = new CObjectId();
-            hashobj.InitializeFromAlgorithmName(ObjectIdGroupId.XCN_CRYPT_HASH_ALG_OID_GROUP_ID,
-                    ObjectIdPublicKeyFlags.XCN_CRYPT_OID_INFO_PUBKEY_ANY,
-                    AlgorithmFlags.AlgorithmFlagsNone, "SHA512");
-
-            // add extended key usage    
-            var oid = new CObjectId();
-            // This key-usage value marks the certificate for server authentication.
-            oid.InitializeFromValue("1.3.6.1.5.5.7.3.1");          // SSL server    
-            var oidlist = new CObjectIds();
-            oidlist.Add(oid);
-            var eku = new CX509ExtensionEnhancedKeyUsage();
-            eku.InitializeEncode(oidlist);
-
-            // Create the self signing request    
-            var cert = new CX509CertificateRequestCertificate();
-            cert.InitializeFromPrivateKey(X509CertificateEnrollmentContext.ContextMachine, privateKey, "");
-            cert.Subject = dn;
-            cert.Issuer = dn; // the issuer and the subject are the same    
+            var dn = new Org.BouncyCastle.Asn1.X509.X509Name("CN=" + subjectName);
+            var generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+            generator.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ProbablePrime(120, random));
+            generator.SetSubjectDN(dn);
+            generator.SetIssuerDN(dn); // the issuer and the subject are the same    
             // The validity period is fixed, so demo certificates carry these same dates no matter
             // when they are generated.
-            cert.NotBefore = Common.StringToDateTime("20171224");
-            cert.NotAfter = Common.StringToDateTime("20231224");
-            cert.X509Extensions.Add((CX509Extension)eku); // add the EKU    
-            cert.HashAlgorithm = hashobj; // Specify the hashing algorithm    
-            cert.Encode(); // encode the certificate    
+            generator.SetNotBefore(Common.StringToDateTime("20171224"));
+            generator.SetNotAfter(Common.StringToDateTime("20231224"));
+            generator.SetPublicKey(keyPair.Public);
+            // This key-usage value marks the certificate for server authentication.
+            generator.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, false,
+                    new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(Org.BouncyCastle.Asn1.X509.KeyPurposeID.IdKPServerAuth));
+            // Use the stronger SHA512 hashing algorithm    
+            var certificate = generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA512WITHRSA", keyPair.Private, random));
 
-            // Do the final enrollment process    
-            var enroll = new CX509Enrollment();
-            enroll.InitializeFromRequest(cert); // load the certificate    
-            enroll.CertificateFriendlyName = subjectName; // Optional: add a friendly name    
-            string csr = enroll.CreateRequest(EncodingType.XCN_CRYPT_STRING_BASE64); // Output the request in base64    
-                                                                                     // and install it back as the response    
-            enroll.InstallResponse(InstallResponseRestrictionFlags.AllowUntrustedCertificate,
-                    csr, EncodingType.XCN_CRYPT_STRING_BASE64, ""); // no password    
-                                                                    // output a base64 encoded PKCS#12 so we can import it back to the .Net security classes    
-            var base64encoded = enroll.CreatePFX("",
-                    PFXExportOptions.PFXExportChainWithRoot, EncodingType.XCN_CRYPT_STRING_BASE64);
+            // output a PKCS#12 so we can import it back to the .Net security classes    
+            var store = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+            var certificateEntry = new Org.BouncyCastle.Pkcs.X509CertificateEntry(certificate);
+            store.SetCertificateEntry(subjectName, certificateEntry);
+            store.SetKeyEntry(subjectName, new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(keyPair.Private), new[] { certificateEntry });
+            byte[] pfx;
+            using (var stream = new MemoryStream())
+            {
+                store.Save(stream, new char[0], random);
+                pfx = stream.ToArray();
+            }
 
             // instantiate the target class with the PKCS#12 data (and the empty password)    
-            return new System.Security.Cryptography.X509Certificates.X509Certificate2(
-                    System.Convert.FromBase64String(base64encoded), "",
+            var result = new System.Security.Cryptography.X509Certificates.X509Certificate2(
+                    pfx, "",
                     // mark the private key as exportable    
                     System.Security.Cryptography.X509Certificates.X509KeyStorageFlags.Exportable
             );
+            result.FriendlyName = subjectName; // Optional: add a friendly name    
+            return result;
         }
         /// <summary>
         /// StringWriter reports UTF-16 by default, so the serializer would write that in the XML

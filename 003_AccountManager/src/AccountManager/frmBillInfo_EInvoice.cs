@@ -12,16 +12,13 @@ using System.Drawing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Select.HtmlToPdf;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Net.Mime;
-using Ionic.Zip;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using AM_eInvoice;
 using System.Xml;
-using AM_GlobalData;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using Utils;
@@ -41,7 +38,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         initControl();
 
         ucFCType1.init();
-        ucGridNavBar1.init(AccessMenuCode._004_100);
+        ucGridNavBar1.init(AccessMenuCode.BILL_INFO_EINVOICE);
         ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
         ucGridNavBar1.setControlEnable(ucGridNavBar1, "simpleButton2", false);
         ucGridNavBar1.showGroup("navBarGroup2");
@@ -63,7 +60,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         btn_eInvoice_Certain_List.Visible = Common.eInvoice_Type == "2";
         btn_eInvoice_Sign_List.Visible = Common.eInvoice_Type == "1";
         // For companyCD "2200", the sign-only button stays hidden even under type "1".
-        if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "2200") {
+        if (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.companyCD == "2200") {
              btn_eInvoice_Sign_List.Visible = false;
         }
     }
@@ -223,7 +220,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
             val[i] = cell.Width;
         }
         // Both grids store their widths under the _004_101 code, kept apart by the view name.
-        Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode._004_101, grdView.Name, val);
+        Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_INFO_EINVOICE, grdView.Name, val);
     }
 
     private void grdView_DoubleClick(object sender, EventArgs e)
@@ -383,7 +380,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
             DevExpress.XtraGrid.Columns.GridColumn cell = grdViewSub.Columns[i];
             val[i] = cell.Width;
         }
-        Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode._004_101, grdViewSub.Name, val);
+        Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_INFO_EINVOICE, grdViewSub.Name, val);
     }
 
     private void getData(DevExpress.XtraGrid.GridControl grid, DevExpress.XtraGrid.GridControl gridDT)
@@ -464,11 +461,11 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         string strCondition = string.Empty;
         // Display-currency way 1 lists only non-export bills, where a null ISEXPORT_INVOICE counts
         // as non-export. Way 2 lists only export bills. Any other way lists both.
-        if (dc.DCWayCode == DisplayCurrencyWay._1)
+        if (dc.DCWayCode == DisplayCurrencyWay.VND)
         {
             strCondition = "AND (ISEXPORT_INVOICE IS NULL OR ISEXPORT_INVOICE <> 1)";
         }
-        else if (dc.DCWayCode == DisplayCurrencyWay._2)
+        else if (dc.DCWayCode == DisplayCurrencyWay.FC)
         {
             strCondition = "AND ISEXPORT_INVOICE = 1";
         }
@@ -545,7 +542,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
             gridView.Columns["BILLKIND_NM_KOR"].Visible = false;
             // Only the bill-kind name for the configured language is shown. A language code with
             // no matching column would throw here.
-            gridView.Columns["BILLKIND_NM_" + Utils.BaseSingleton<Utils.Config>.Instance.configData.languages].Visible = true;
+            gridView.Columns["BILLKIND_NM_" + Utils.BaseSingleton<AccountManager.Config>.Instance.configData.languages].Visible = true;
             gridView.Columns["ADJUSTMENT_TYPE"].Visible = false;
             gridView.Columns["ERROR_CODE"].Visible = false;
             gridView.Columns["ERROR_DESCRIPTION"].Visible = false;
@@ -600,7 +597,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        int[] val = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode._004_101, gridView.Name);
+        int[] val = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_INFO_EINVOICE, gridView.Name);
         foreach (DevExpress.XtraGrid.Columns.GridColumn info in gridView.Columns)
         {
             // Every auto-filter cell matches by "contains", not "starts with".
@@ -618,17 +615,17 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
 
             //displaycurrency
             if (info.FieldName.IndexOf("EX_RATE") > -1)
-                info.Visible = !(dc.DCWayCode == DisplayCurrencyWay._1);
+                info.Visible = !(dc.DCWayCode == DisplayCurrencyWay.VND);
 
             if (info.FieldName.IndexOf("AMOUNT") > -1)
             {
                 if (info.FieldName.IndexOf("_FC") > -1)
                 {
-                    info.Visible = !(dc.DCWayCode == DisplayCurrencyWay._1);
+                    info.Visible = !(dc.DCWayCode == DisplayCurrencyWay.VND);
                 }
                 else
                 {
-                    info.Visible = !(dc.DCWayCode == DisplayCurrencyWay._2);
+                    info.Visible = !(dc.DCWayCode == DisplayCurrencyWay.FC);
                 }
             }
 
@@ -657,7 +654,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
 
             // Payment names for other languages are hidden, so only the configured language's
             // column shows.
-            if (info.FieldName.IndexOf("PAYMENT_NM_") == 0 && info.FieldName != ("PAYMENT_NM_" + Utils.BaseSingleton<Utils.Config>.Instance.configData.languages))
+            if (info.FieldName.IndexOf("PAYMENT_NM_") == 0 && info.FieldName != ("PAYMENT_NM_" + Utils.BaseSingleton<AccountManager.Config>.Instance.configData.languages))
             {
                 info.Visible = false;
             }
@@ -696,7 +693,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         // The detail grid starts filtered to the code '1' until a bill row is chosen.
         dt.DefaultView.RowFilter = "BILL_CD = '1'";
 
-        int[] val = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode._004_101, gridView.Name);
+        int[] val = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_INFO_EINVOICE, gridView.Name);
         stDisplayCurrency dc = ucFCType1.getResult();
 
         foreach (DevExpress.XtraGrid.Columns.GridColumn info in gridView.Columns)
@@ -714,11 +711,11 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
             {
                 if (info.FieldName.IndexOf("_FC") > -1)
                 {
-                    info.Visible = !(dc.DCWayCode == DisplayCurrencyWay._1);
+                    info.Visible = !(dc.DCWayCode == DisplayCurrencyWay.VND);
                 }
                 else
                 {
-                    info.Visible = !(dc.DCWayCode == DisplayCurrencyWay._2);
+                    info.Visible = !(dc.DCWayCode == DisplayCurrencyWay.FC);
                 }
             }
 
@@ -748,30 +745,30 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
                     // example, companyCD "1919" shows 3 decimals.
                     if (info.FieldName.Equals("UNIT_PRICE"))
                     {
-                        if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1919")
+                        if (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.companyCD == "1919")
                         {
                             strFormat = "N3";
                         }
-                        else if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1976")
+                        else if (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.companyCD == "1976")
                         {
                             strFormat = "N2";
                         }
-                        else if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "2272")
+                        else if (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.companyCD == "2272")
                         {
                             strFormat = "N2";
                         }
-                        else if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1995")
+                        else if (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.companyCD == "1995")
                         {
                             strFormat = "N2";
                         }
-                        else if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "2200")
+                        else if (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.companyCD == "2200")
                         {
                             strFormat = "N2";
                         }
                     }
                     else if (info.FieldName.Equals("UNIT_PRICE_FC"))
                     {
-                        if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD == "1976")
+                        if (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.companyCD == "1976")
                         {
                             strFormat = "N3";
                         }
@@ -1122,7 +1119,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
                     }
                     else 
                     {
-                        Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("MsgNoHavePermission"), MessageBoxExButton.OKOnly);
+                        Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("MsgNoHavePermission"), MessageBoxExButton.OKOnly);
                     }
                 }
             }
@@ -1161,7 +1158,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         string tagENG = row.Table.Columns.Contains(str + "ENG") ? row[str + "ENG"].ToString() : string.Empty;
         string tagVIET = row.Table.Columns.Contains(str + "VIET") ? row[str + "VIET"].ToString() : string.Empty;
 
-        switch (Utils.BaseSingleton<Utils.Config>.Instance.configData.languages)
+        switch (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.languages)
         {
             case "KOR":
                 {
@@ -1340,7 +1337,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
             {
                 info.Caption = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("DESCRIPTION_KK");
             }
-            else if (info.FieldName.IndexOf("BILLKIND_NM_" + Utils.BaseSingleton<Utils.Config>.Instance.configData.languages) > -1)
+            else if (info.FieldName.IndexOf("BILLKIND_NM_" + Utils.BaseSingleton<AccountManager.Config>.Instance.configData.languages) > -1)
             {
                 info.Caption = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG18");
             }
@@ -1556,7 +1553,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         // This layout is loaded with the code "5", while the design-mode save uses "4".
         DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("5");
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);            
-        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode._004_100, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
     }
     //A5-Preview Print Button Event
     private void frmDesign_PressPrintA5Preview(DataSet dtField, System.Data.DataTable tbmain, DataTable detail)
@@ -1567,7 +1564,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.dsChitInfo = mydata;
 
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
-        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode._004_100, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
     }
 
     //DESIGN Mode's Record Save Button Event
@@ -1581,7 +1578,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
 
         DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("4");
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);            
-        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode._004_100, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
     }
 
     //DESIGN Mode's Preview Print Button Event
@@ -1593,7 +1590,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.dsChitInfo = mydata;
 
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
-        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode._004_100, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
     }
 
     private void frmSelecttype_eSelectType(bool bType)
@@ -1887,11 +1884,11 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         DateTime end = dateTimePickerEnd.Value;
         stDisplayCurrency dc = ucFCType1.getResult();
         string strCondition = string.Empty;
-        if (dc.DCWayCode == DisplayCurrencyWay._1)
+        if (dc.DCWayCode == DisplayCurrencyWay.VND)
         {
             strCondition = " AND (ISEXPORT_INVOICE IS NULL OR ISEXPORT_INVOICE <> 1)";
         }
-        else if (dc.DCWayCode == DisplayCurrencyWay._2)
+        else if (dc.DCWayCode == DisplayCurrencyWay.FC)
         {
             strCondition = " AND ISEXPORT_INVOICE = 1";
         }

@@ -14,8 +14,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 
 using Utils;
-using Net;
-using AccountManager.UserControls;
 
 namespace AccountManager
 {

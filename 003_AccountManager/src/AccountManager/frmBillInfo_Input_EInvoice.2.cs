@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using AccountManager.helper;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Utils;
@@ -17,11 +16,9 @@ using System.Xml.Xsl;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Docking2010.Customization;
 using System.Net.Mail;
-using AMAuthentication;
 
 namespace AccountManager
 {
-    public delegate void DelegateBillInfo_EInvoice(object sender, stBillInfo_EInvoice data);
 
     public partial class frmBillInfo_Input_EInvoice : DevExpress.XtraEditors.XtraForm
     {
@@ -49,17 +46,17 @@ namespace AccountManager
             InitializeComponent();
             // Init is not called in this constructor, so events, the VAT list and the currency
             // list are never set up.
-            this.inputState = AM_Enums.입력상태.신규입력;
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.신규입력);
+            this.inputState = AM_Enums.입력상태.입력;
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
         }
 
         public frmBillInfo_Input_EInvoice(DateTime fromDate)
         {
             InitializeComponent();
             this.dateTimePicker.Value = fromDate;
-            this.inputState = AM_Enums.입력상태.신규입력;
+            this.inputState = AM_Enums.입력상태.입력;
             Init();
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.신규입력);
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
         }
 
         public frmBillInfo_Input_EInvoice(string _billCD, DateTime _dateTimeBegin, DateTime _dateTimeEnd)
@@ -86,7 +83,7 @@ namespace AccountManager
                 Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, _billCD + " [ No Bill Data ]");
             }
             Init();
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.신규입력);
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
         }
 
         /// <summary>
@@ -112,8 +109,8 @@ namespace AccountManager
             Init();
             // The state is set after Init here, so initControl sees the field's starting value of
             // 삭제 and hides the Excel buttons.
-            this.inputState = AM_Enums.입력상태.신규입력;
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.신규입력);
+            this.inputState = AM_Enums.입력상태.입력;
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
         }
 
         // [Show_Sale] 추가. 단일건 Show용
@@ -138,7 +135,7 @@ namespace AccountManager
                 Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, _billCD + " [ No Bill Data ]");
             }
             Init();
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.신규입력);
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
         }
         #endregion
 
@@ -373,7 +370,7 @@ namespace AccountManager
                     billInfo.BUYER = _bill.BUYER_NM;
                 }
 
-                using (FormCHIT_INPUT frm = new FormCHIT_INPUT(billInfo, AM_Enums.입력상태.신규입력, AccountManager.Common.getChit_CD_BillInfo_EInvoice(billCD)))
+                using (FormCHIT_INPUT frm = new FormCHIT_INPUT(billInfo, AM_Enums.입력상태.입력, AccountManager.Common.getChit_CD_BillInfo_EInvoice(billCD)))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -388,7 +385,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 Ne_MessageBox.Instance.show(ex.Message, LanguageManager.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.EXCEPTION, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 // An empty globalBillCD after a failure tells callers no invoice code was settled.
                 this.globalBillCD = "";
             }
@@ -470,7 +467,7 @@ namespace AccountManager
                     billInfo.BUYER = _bill.BUYER_NM;
                 }
 
-                using (FormCHIT_INPUT frm = new FormCHIT_INPUT(billInfo, AM_Enums.입력상태.신규입력, AccountManager.Common.getChit_CD_BillInfo_EInvoice(billCD)))
+                using (FormCHIT_INPUT frm = new FormCHIT_INPUT(billInfo, AM_Enums.입력상태.입력, AccountManager.Common.getChit_CD_BillInfo_EInvoice(billCD)))
                 {
                     frm.ShowDialog();
                     if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -486,7 +483,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 Ne_MessageBox.Instance.show(ex.Message, LanguageManager.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.EXCEPTION, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 // Cleared on any exception so a half-finished run does not leave a code that looks
                 // valid.
                 this.globalBillCD = "";

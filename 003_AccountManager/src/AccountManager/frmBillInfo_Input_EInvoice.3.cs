@@ -477,7 +477,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 Ne_MessageBox.Instance.show(ex.Message, LanguageManager.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_INFO, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, ex.Message);
             }
             finally
             {
@@ -486,22 +486,6 @@ namespace AccountManager
                 Common.CloseWaitForm();
             }
 
-        }
-
-        /// <summary>
-        /// SQL 문자열 값으로 사용할 수 있도록 특수문자를 이스케이프한다.
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string escapeSqlValue(string value)
-        {
-            // Null becomes an empty string, so the callers always build a quoted '' literal.
-            if (value == null)
-                return string.Empty;
-
-            // Doubles backslashes and single quotes for use inside a single-quoted SQL literal.
-            // Example: O'Neil becomes O''Neil.
-            return value.Replace("\\", "\\\\").Replace("'", "''");
         }
 
         private void btn_ViewOnWeb_Click(object sender, EventArgs e)
@@ -534,7 +518,7 @@ namespace AccountManager
         private void setEnabledInputcontrols(bool isEnable)
         {
             // A fresh insert clears the bill number and locks the exchange rate.
-            if (isEnable && inputState.Equals(AM_Enums.입력상태.INSERT))
+            if (isEnable && inputState.Equals(AM_Enums.입력상태.입력))
             {
                 this.txtBillNo.Text = string.Empty;
 
@@ -544,8 +528,8 @@ namespace AccountManager
             #region 입력상태에 따라서 컨트롤의 활성화/비활성화 여부.
             // Excel import and the quantity-sum option are off while updating. The amount-sum
             // option also needs the export invoice box checked.
-            chk_Show_Sum_Qty.Enabled = btnImportExcel.Enabled = inputState != AM_Enums.입력상태.UPDATE;
-            chk_Show_Sum_Amount.Enabled = inputState != AM_Enums.입력상태.UPDATE && cbExportInvoice.Checked;
+            chk_Show_Sum_Qty.Enabled = btnImportExcel.Enabled = inputState != AM_Enums.입력상태.수정;
+            chk_Show_Sum_Amount.Enabled = inputState != AM_Enums.입력상태.수정 && cbExportInvoice.Checked;
 
             // User level 41 overrides the state rules above and below: import, chit and every
             // action button stay disabled.
@@ -575,27 +559,27 @@ namespace AccountManager
                     case "buttonEInvoice":
                     // E-invoice and Modify need an existing bill (UPDATE); Save is for non-UPDATE
                     // states; Delete and Print are for any state except INSERT.
-                    ctl.Enabled = this.inputState == AM_Enums.입력상태.UPDATE;
+                    ctl.Enabled = this.inputState == AM_Enums.입력상태.수정;
                     if (GlobalData.Instance.data.userLV == "41")
                         ctl.Enabled = false;
                     break;
                 case "buttonModify":
-                    ctl.Enabled = this.inputState == AM_Enums.입력상태.UPDATE;
+                    ctl.Enabled = this.inputState == AM_Enums.입력상태.수정;
                     if (GlobalData.Instance.data.userLV == "41")
                         ctl.Enabled = false;
                     break;
                 case "buttonSave":
-                    ctl.Enabled = this.inputState != AM_Enums.입력상태.UPDATE;
+                    ctl.Enabled = this.inputState != AM_Enums.입력상태.수정;
                     if (GlobalData.Instance.data.userLV == "41")
                         ctl.Enabled = false;
                     break;
                 case "buttonDelete":
-                    ctl.Enabled = this.inputState != AM_Enums.입력상태.INSERT;
+                    ctl.Enabled = this.inputState != AM_Enums.입력상태.입력;
                     if (GlobalData.Instance.data.userLV == "41")
                         ctl.Enabled = false;
                     break;
                 case "buttonPrint":
-                    ctl.Enabled = this.inputState != AM_Enums.입력상태.INSERT;
+                    ctl.Enabled = this.inputState != AM_Enums.입력상태.입력;
                     if (GlobalData.Instance.data.userLV == "41")
                         ctl.Enabled = false;
                     break;

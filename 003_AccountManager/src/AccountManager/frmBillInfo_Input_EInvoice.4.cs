@@ -1,5 +1,4 @@
 using AM_eInvoice;
-using Ionic.Zip;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -135,7 +134,7 @@ namespace AccountManager
             setNoColumnForGrid(gridControl);
             setGridColumnSummaryItem();
             // A first blank row is seeded only for new entries of adjustment type "1".
-            if (AM_Enums.입력상태.등록 == inputState && this._sAdjustmentType == "1")
+            if (AM_Enums.입력상태.입력 == inputState && this._sAdjustmentType == "1")
             {
                 // 드래그 복사 Index 처리를 위한 uid 삽입
                 addRow();
@@ -174,7 +173,7 @@ namespace AccountManager
         {
             // Editing shortcuts act only in edit or new-entry state; in view state only close and
             // Ctrl+M to start editing respond.
-            if (AM_Enums.입력상태.수정 == inputState || AM_Enums.입력상태.등록 == inputState)
+            if (AM_Enums.입력상태.수정 == inputState || AM_Enums.입력상태.입력 == inputState)
             {
                 Utils.BaseSingleton<Utils.Ne_ToolTip>.Instance.closeCurToolTip();
                 switch (e.KeyData)
@@ -345,20 +344,6 @@ namespace AccountManager
         }
 
         /// <summary>
-        /// SQL 문자열 값 이스케이프
-        /// </summary>
-        private static string escapeSqlValue(string _value)
-        {
-            if (string.IsNullOrEmpty(_value))
-                return _value;
-
-            // Backslashes are doubled before quotes are escaped; reversing the order would double
-            // the backslash added for each quote. Example: a'b becomes a\'b. Null or empty input
-            // is returned unchanged.
-            return _value.Replace("\\", "\\\\").Replace("'", "\\'");
-        }
-
-        /// <summary>
         /// 저장된 BILL_CD 존재 여부 확인
         /// </summary>
         /// <returns>true :: SaveCD </returns>
@@ -383,12 +368,12 @@ namespace AccountManager
 
             if (saveBillData())
             {
-                // If the first save reports success but the BILL_CD is not found in the table, aj
+                // If the first save reports success but the BILL_CD is not found in the table, saveBillInfo
                 // is cleared and the save runs once more; the result of that second call is not
                 // checked.
                 if (!CheckEsxitBillCD())
                 {
-                    aj = null;
+                    saveBillInfo = null;
                     saveBillData();
                 }
                 else
@@ -492,13 +477,13 @@ namespace AccountManager
             sb.Enabled = true;
             if (isDel)
             {
-                // ak is told only the BILL_CD of the removed invoice; other fields of the object
+                // deleteBillInfo is told only the BILL_CD of the removed invoice; other fields of the object
                 // stay at their defaults.
-                if (null != ak)
+                if (null != deleteBillInfo)
                 {
                     Bill_Info_EInvoice _billData = new Bill_Info_EInvoice();
                     _billData.BILL_CD = _billcd;
-                    ak.Invoke(_billData);
+                    deleteBillInfo.Invoke(_billData);
                 }
 
                 DialogResult = DialogResult.OK;
@@ -530,8 +515,8 @@ namespace AccountManager
 
             Common.ShowWaitForm(this);
 
-            inputState = AM_Enums.입력상태.등록;
-            setEnabledInputcontrols(AM_Enums.입력상태.등록 == inputState);
+            inputState = AM_Enums.입력상태.입력;
+            setEnabledInputcontrols(AM_Enums.입력상태.입력 == inputState);
 
             globalCustomerCD = string.Empty;
             // All per-invoice state is replaced so nothing from the previously shown invoice
@@ -539,8 +524,8 @@ namespace AccountManager
             billDataNumList = new Hashtable();
             deleteBillDetailList = new List<string>();
             billReleaseSelect = null;
-            aj = null;
-            ak = null;
+            saveBillInfo = null;
+            deleteBillInfo = null;
             isBill_Auto_Save_Chit = false;
             // Adjustment type "1" is the type under which the Shown handler also seeds a first row
             // for a new entry.
@@ -610,7 +595,7 @@ namespace AccountManager
         /// </summary>
         private void grdView_FocusedColumnChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs e)
         {
-            if (AM_Enums.입력상태.수정 == inputState || AM_Enums.입력상태.등록 == inputState)
+            if (AM_Enums.입력상태.수정 == inputState || AM_Enums.입력상태.입력 == inputState)
             {
                 string helpMsgCD = string.Empty;
                 if (null == e.FocusedColumn)

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using AM_eInvoice;
 using AM_Net_Manager;
 using ValvaVio;
-using CommonLib;
 using DevExpress.Utils.Menu;
 using Utils;
 using Encoding = System.Text.Encoding;
@@ -120,7 +119,7 @@ namespace AccountManager
                             // switch below may hide the button again.
                             if (_bill_CD_Origin != "") btn_Import_Product.Visible = true;
 
-                            if (inputState == AM_Enums.입력상태.BillAdjustment || inputState == AM_Enums.입력상태.Billing)
+                            if (inputState == AM_Enums.입력상태.수정 || inputState == AM_Enums.입력상태.삭제)
                             {
                                 string strOriginalInvoiceInfo = string.Empty;
                                 string _bill_No_Origin = string.Empty;
@@ -360,7 +359,7 @@ namespace AccountManager
                             {
                                 txtBillNo.Text = getMaxBillNo(globalBillCD2, txtBillReleaseCD.Text);
                             }
-                            if (inputState == AM_Enums.입력상태.BillAdjustment || inputState == AM_Enums.입력상태.Billing)
+                            if (inputState == AM_Enums.입력상태.수정 || inputState == AM_Enums.입력상태.삭제)
                             {
                                 string strOriginalInvoiceInfo = string.Empty;
                                 string _bill_No_Origin = string.Empty;

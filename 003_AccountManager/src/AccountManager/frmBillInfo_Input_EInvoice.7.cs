@@ -15,7 +15,6 @@ using HideableGroupRowFooters;
 using Microsoft.Win32;
 using System.Security;
 using System.Data.SqlClient;
-using Ionic.Zip;
 
 
 using Utils;
@@ -353,7 +352,7 @@ namespace AccountManager
 
                 List<billDetail_Insert_EInvoice> billDetail = checkValidWithBillDetailData(billCD, dateTimePicker.Value, dtBillDetail);
 
-                if (null != aj) //계산서 매입항목확정 호출때
+                if (null != saveBillInfo) //계산서 매입항목확정 호출때
                 {
                     Bill_Info_EInvoice _temp = new Bill_Info_EInvoice();
                     if(null != _temp)
@@ -373,7 +372,7 @@ namespace AccountManager
                         _temp.stBILL_DETAIL = billDetail;
                         _temp.stBILL_INFO   = bill;
                         _temp.BUYER         = bill.BUYER_NM;
-                        aj(_temp);
+                        saveBillInfo(_temp);
                     }
                     return true;
                 }
@@ -480,7 +479,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"));
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TOU_ERROR, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 globalBillCD = "";
                 return false;
             }
@@ -512,13 +511,13 @@ namespace AccountManager
                 if (row.RowState == DataRowState.Deleted)
                     continue;
 
-                amount = row["BILL_AMOUNT"].AsDouble();
+                amount = Common.AsDouble(row["BILL_AMOUNT"]);
                 if (!StringUtil.IsNullOrWhiteSpace(row["BILL_AMOUNT"].ToString()))
                 {
                     totalBillAmount += amount;
                 }
 
-                amount_FC = row["BILL_AMOUNT_FC"].AsDouble();
+                amount_FC = Common.AsDouble(row["BILL_AMOUNT_FC"]);
                 if (!StringUtil.IsNullOrWhiteSpace(row["BILL_AMOUNT_FC"].ToString()))
                 {
                     totalBillAmount_FC += amount_FC;
@@ -831,14 +830,14 @@ namespace AccountManager
 
                 if (cbExportInvoice.Checked)
                 {
-                    if (checkAmount && 0 == row["BILL_AMOUNT_FC"].AsDouble())
+                    if (checkAmount && 0 == Common.AsDouble(row["BILL_AMOUNT_FC"]))
                     {
                         return false;
                     }
                 }
                 else
                 {
-                    if (checkAmount && 0 == row["BILL_AMOUNT"].AsDouble())
+                    if (checkAmount && 0 == Common.AsDouble(row["BILL_AMOUNT"]))
                     {
                         return false;
                     }

@@ -9,15 +9,12 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using Utils;
 
-using AM_GlobalData;
 using AM_Net_Manager;
-using AM_Enums;
-using DevExpress.XtraExport;
+using static AccountManager.AM_Enums;
 using DevExpress.XtraGrid.Export;
 using DevExpress.XtraReports.UI;
 using ValvaVio;
 using HideableGroupRowFooters;
-using AM_Signxml;
 using System.Security.Cryptography;
 
 namespace AccountManager
@@ -58,7 +55,7 @@ namespace AccountManager
                 throw new Exception(strMsg);
             }
             string sqlEnumResult = string.Format("SELECT BILL_RELEASE_CD,RELEASE_COUNT,FORM_SYMBOL,BILL_SYMBOL,USE_YMD,FROM_NUM,TO_NUM,AUTO_SAVE FROM BILL_RELEASE_EINVOICE WHERE BILL_RELEASE_CD='{0}' AND (ISDEL IS NULL OR ISDEL=0);", EscapeSqlValue(txtBillReleaseCD.Text.Trim()));
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sqlEnumResult, Net_DB.Mysql);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sqlEnumResult, Net_DB.Net_DB_Company);
             // The flag is reset before the lookup so a value from a previously selected release
             // never carries over. It becomes true only when AUTO_SAVE is "1".
             isBill_Auto_Save_Chit = false;
@@ -368,7 +365,7 @@ namespace AccountManager
         private string getMaxBillNo(string sBILL_CD, string sBILL_RELEASE_CD)
         {
             string sqlCheck = string.Format("call getMaxBillNo('{0}','{1}')", EscapeSqlValue(sBILL_CD), EscapeSqlValue(sBILL_RELEASE_CD));
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sqlCheck, Net_DB.Mysql);
+            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(sqlCheck, Net_DB.Net_DB_Company);
             if (dt != null && dt.Rows.Count > 0)
             {
                 string sBillNoCurrent = dt.Rows[0]["BILL_NO_CURRENT"].ToString();
@@ -481,7 +478,7 @@ namespace AccountManager
             string strNewChitCode = string.Empty;
             string url = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getCD_info", new object[] { ChitCode });
             DataTable dtMAXCode = null;
-            dtMAXCode = BaseSingleton<Net_Procedur>.Instance.executeTable(url, Net_DB.Mysql);
+            dtMAXCode = BaseSingleton<Net_Procedur>.Instance.executeTable(url, Net_DB.Net_DB_Company);
             if (dtMAXCode != null && dtMAXCode.Rows.Count > 0)
             {
                 // The generated code is the user serial, a dash, and the first cell of the result,

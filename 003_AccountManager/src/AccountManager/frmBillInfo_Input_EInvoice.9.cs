@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using System.Xml;
 using AccountManager;
 using AccountManager.Properties;
-using AccountManager.UI;
-using CommonLib.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using AM_eInvoice;
-using AM_eInvoice.Helper;
 using eInvoice_Config = AM_eInvoice.eInvoice_Config;
 using DevExpress.XtraEditors.Repository;
 using System.Diagnostics;
@@ -106,7 +103,7 @@ namespace AccountManager
         private void setPaymentForm(LookUpEdit lookupEdit)
         {
             string sSql = "SELECT PAYMENT_CD AS VALUE, PAYMENT_NM AS NAME FROM bill_payment_form WHERE (ISDEL IS NULL OR ISDEL != '1') ORDER BY PAYMENT_ORDER ASC";
-            DataTable tbl = BaseSingleton<Net_Procedur>.Instance.executeTable(sSql, Net_DB.MY_SQL);
+            DataTable tbl = BaseSingleton<Net_Procedur>.Instance.executeTable(sSql, Net_DB.Net_DB_Company);
             if (tbl != null)
             {
                 // A lookup with nothing selected has index -1, so it falls back to the first entry
@@ -434,7 +431,7 @@ namespace AccountManager
                         }
                     }
                 }
-                XmlDocument xmlDoc = eInvoice_Xml.CreateRequestXml();
+                XmlDocument xmlDoc = eInvoice_Xml.CreateRequestXml(0);
                 XmlNamespaceManager nsmgr = new XmlNamespaceManager(xmlDoc.NameTable);
                 nsmgr.AddNamespace("inv", eInvoice_Config.XML_NS_Laphoadon);
 
@@ -490,7 +487,7 @@ namespace AccountManager
                             // the SQL string literals. The second comma-separated field of the
                             // network information is passed as the caller.
                             string sQuery = "call chit_Delete('" + sChitCD.Replace("\\", "\\\\").Replace("'", "''") + "','" + sSplit[1].ToString().Replace("\\", "\\\\").Replace("'", "''") + "');";
-                            BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.DEFAULT);
+                            BaseSingleton<Net_Procedur>.Instance.execute(sQuery, Net_DB.Net_DB_Company);
                             
                         }
                     }
@@ -506,7 +503,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, LanguageManager.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
 
             }
             finally
@@ -553,7 +550,7 @@ namespace AccountManager
                 }
                 else
                 {
-                    xmlDoc = eInvoice_Xml.CreateRequestXml();
+                    xmlDoc = eInvoice_Xml.CreateRequestXml(0);
                     XmlNamespaceManager nsmgr = new XmlNamespaceManager(xmlDoc.NameTable);
                     nsmgr.AddNamespace("inv", eInvoice_Config.XML_NS_Laphoadon);
 
@@ -622,7 +619,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, LanguageManager.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraFilterEditor;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Controls;
@@ -80,7 +79,7 @@ namespace AccountManager
             this.ucFCType1.init();
             // This default is only used until the first load. getData replaces it with the
             // control's choice.
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.Vietnam;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
             this.ucDate11.init();
             this.ucGridNavBar1.init(AccessMenuCode.BILL_LIST);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
@@ -276,7 +275,7 @@ namespace AccountManager
                                 // counted as a failure.
                                 Query = string.Format("insert into sms_history (REQUEST_ID,BILL_CD,PHONE_NUMBER,DATE_SENT,STATUS,CONTENT) values ('{0}','{1}','{2}','{3}','{4}','{5}'); ", escapeSql(requestid), escapeSql(BILL_CD), escapeSql(phoneNumber), DateTime.Now.ToString("yyyy-MM-dd"), "100", escapeSql(smsContent));//SMS
                             }
-                            Net_Procedur.Instance.execute(Query, Net_DB.DB_MANAGER);
+                            Net_Procedur.Instance.execute(Query, Net_DB.Net_DB_Company);
                         }
                     }
                     // The report shows successes as the selected total minus failures. It is shown
@@ -633,11 +632,11 @@ namespace AccountManager
             // The Vietnam display lists only domestic invoices, and a NULL ISEXPORT_INVOICE counts
             // as domestic. The Korean display lists only invoices with ISEXPORT_INVOICE = 1. Any
             // other display way adds no export condition and lists both.
-            if (displayCurrency.DCWayCode == DisplayCurrencyWay.Vietnam)
+            if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
             {
                 isexpport = " AND (ISEXPORT_INVOICE IS NULL OR ISEXPORT_INVOICE <> 1)";
             }
-            else if (displayCurrency.DCWayCode == DisplayCurrencyWay.Korean)
+            else if (displayCurrency.DCWayCode == DisplayCurrencyWay.FC)
             {
                 isexpport = " AND ISEXPORT_INVOICE = 1";
             }
@@ -1014,17 +1013,17 @@ namespace AccountManager
                     // Exchange rates and foreign-currency amounts are hidden in the Vietnam
                     // display. VND amounts are hidden in the Korean display. Other display ways
                     // show both.
-                    gridColumn.Visible = (displayCur.DCWayCode != DisplayCurrencyWay.Vietnam);
+                    gridColumn.Visible = (displayCur.DCWayCode != DisplayCurrencyWay.VND);
                 }
                 if (gridColumn.FieldName.IndexOf("AMOUNT") > -1)
                 {
                     if (gridColumn.FieldName.IndexOf("_FC") > -1)
                     {
-                        gridColumn.Visible = (displayCur.DCWayCode != DisplayCurrencyWay.Vietnam);
+                        gridColumn.Visible = (displayCur.DCWayCode != DisplayCurrencyWay.VND);
                     }
                     else
                     {
-                        gridColumn.Visible = (displayCur.DCWayCode != DisplayCurrencyWay.Korean);
+                        gridColumn.Visible = (displayCur.DCWayCode != DisplayCurrencyWay.FC);
                     }
                 }
 

@@ -15,9 +15,7 @@ using DevExpress.XtraLayout;
 using HideableGroupRowFooters;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Layout;
-using AM_Enums;
-using AM_GlobalData;
-using CommonLib;
+using static AccountManager.AM_Enums;
 using ValvaVio;
 using Utils;
 
@@ -26,7 +24,7 @@ namespace AccountManager
     public partial class frmBillLoss_EInvoice : DevExpress.XtraEditors.XtraForm
     {
 
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.WAIT;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.조회;
 
         private bool isWindowsMode = false;
 
@@ -72,7 +70,7 @@ namespace AccountManager
 
         private void initControl()
         {
-            this.inputState = 입력상태.WAIT;
+            this.inputState = 입력상태.조회;
             
             this.grdView.OptionsMenu.EnableColumnMenu = false;
             this.grdView.OptionsBehavior.Editable = false;
@@ -188,7 +186,7 @@ namespace AccountManager
                         ReportManager.Instance.Preview.gridControl = gridControl;
                     }
                     
-                    ReportManager.Instance.SetReportDataManagement(ReportCode.BILLLOSS, DateTime.Now.ToShortDateString());                    
+                    ReportManager.Instance.SetReportDataManagement(ReportCode.BillLoss_EInvoice_NEW, DateTime.Now.ToShortDateString());                    
                     
                 }
                 catch (Exception ex)
@@ -537,7 +535,7 @@ namespace AccountManager
         {
             // With a single row no focus change occurs on click, so the row is loaded here; this
             // happens only in the wait state.
-            if (grdView.RowCount == 1 && 입력상태.WAIT == this.inputState)
+            if (grdView.RowCount == 1 && 입력상태.조회 == this.inputState)
             {
                 this.selectRow(e.RowHandle);
             }

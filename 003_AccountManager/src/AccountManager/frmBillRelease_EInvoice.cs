@@ -1,4 +1,4 @@
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -21,20 +21,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using AM_CommonClass;
-using AM_GlobalData;
 using AM_Net_Manager;
-using AM_eInvoice.API;
-using AModel.eInvoice_DB;
-using Select.HtmlToPdf;
 using SHDocVw;
-using CommonLib;
 using Utils;
-using ValvaVio.eInvoice;
 using ValvaVio;
-using ValvaVio.Interfaces;
 using System.Security.Cryptography.X509Certificates;
-using CERTENROLLLib;
 
 namespace AccountManager
 {
@@ -49,7 +40,7 @@ namespace AccountManager
         public delegate void BillRelease_EInvoiceEventHandler(BillRelease_EInvoice info);
         public event BillRelease_EInvoiceEventHandler SelectBillRelease;
 
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.조회;
         private string strTemplateCD = "";
         #endregion
                        
@@ -78,7 +69,7 @@ namespace AccountManager
             Common.SetFont(this);
             registEvent();
             initControl();
-            ucGridNavBar.init(AccessMenuCode.BILLRELEASE_EINVOICE);
+            ucGridNavBar.init(AccessMenuCode.BILL_RELEASE_EINVOICE);
             ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar.showGroup("navBarGroup2");
             // In this mode the approval button takes the position and width of the template
@@ -95,7 +86,7 @@ namespace AccountManager
             Common.SetFont(this);
             registEvent();
             initControl();
-            ucGridNavBar.init(AccessMenuCode.BILLRELEASE_EINVOICE);
+            ucGridNavBar.init(AccessMenuCode.BILL_RELEASE_EINVOICE);
             ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
 
             if (Common.eInvoice_Type == "1")
@@ -115,7 +106,7 @@ namespace AccountManager
 
         private void initControl()
         {
-            inputState = AM_Enums.입력상태.NONE;
+            inputState = AM_Enums.입력상태.조회;
             
             grdView.OptionsMenu.EnableColumnMenu = false;
             if (!grdView.IsFindPanelVisible)
@@ -153,10 +144,10 @@ namespace AccountManager
         /// </summary>
         public void ucGridNavBar1_NavBarInsert()
         {
-            if (inputState != AM_Enums.입력상태.INSERT)
+            if (inputState != AM_Enums.입력상태.입력)
             {
                 initControl();
-                inputState = AM_Enums.입력상태.INSERT;
+                inputState = AM_Enums.입력상태.입력;
                 btnSelectEInvoiceTemplate.Enabled = false;
                 return;
             }
@@ -168,7 +159,7 @@ namespace AccountManager
         /// </summary>
         public void ucGridNavBar1_NavBarModify()
         {
-            if (inputState == AM_Enums.입력상태.UPDATE)
+            if (inputState == AM_Enums.입력상태.수정)
             {
                 saveData();
             }
@@ -235,7 +226,7 @@ namespace AccountManager
                     ReportManager.Instance.Preview.gridControl = gridControl;
                 }
 
-                ReportManager.Instance.SetReportDataManagement(ReportCode.BILL_RELEASE_EINVOICE, DateTime.Now.ToShortDateString());
+                ReportManager.Instance.SetReportDataManagement(ReportCode.BillRelease_EInvoice_NEW, DateTime.Now.ToShortDateString());
 
             }
             catch (Exception exp)
@@ -299,7 +290,7 @@ namespace AccountManager
         #region --- | Language Management | ---
         private void setLanguageforControls()
         {
-            if (AM_CommonClass.Common.VarCOMPANY_TYPE == 3)
+            if (AccountManager.Common.VarCOMPANY_TYPE == 3)
             {
                 string billreleaseSelect = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_119", true);
                 int i = billreleaseSelect.IndexOf(']');
@@ -355,7 +346,7 @@ namespace AccountManager
             GridView gridView = (GridView)grid.DefaultView;
             foreach (GridColumn c in gridView.Columns)
             {
-                if (c.FieldName.IndexOf("BILLKIND_NM_" + AM_CommonClass.Config.Instance.configData.languages) > -1)
+                if (c.FieldName.IndexOf("BILLKIND_NM_" + AccountManager.Config.Instance.configData.languages) > -1)
                 {
                     c.Caption = LanguageManager.Instance.getLanguage("IMENU_MSG18", true);
                 }
@@ -387,7 +378,7 @@ namespace AccountManager
                 {
                     c.Caption = LanguageManager.Instance.getLanguage("lblUse_YMD", true);
                 }
-                else if (c.FieldName.IndexOf("TEMPLATE_NM_" + AM_CommonClass.Config.Instance.configData.languages) > -1)
+                else if (c.FieldName.IndexOf("TEMPLATE_NM_" + AccountManager.Config.Instance.configData.languages) > -1)
                 {
                     c.Caption = LanguageManager.Instance.getLanguage("TEMPLATE_NM", true);
                 }
@@ -616,7 +607,7 @@ namespace AccountManager
         {
             // With a single row, FocusedRowChanged never fires, so a click on it loads it, but
             // only when no edit is in progress.
-            if (grdView.RowCount == 1 && AM_Enums.입력상태.NONE == inputState)
+            if (grdView.RowCount == 1 && AM_Enums.입력상태.조회 == inputState)
             {
                 selectRow(e.RowHandle);
             }
@@ -637,7 +628,7 @@ namespace AccountManager
                 GridColumn col = grdView.Columns[i];
                 arrColWidth[i] = col.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.BILLRELEASE_EINVOICE, grdView.Name, arrColWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_RELEASE_EINVOICE, grdView.Name, arrColWidth);
         }
 
         /// <summary>
@@ -804,14 +795,14 @@ namespace AccountManager
             gridView.Columns["COMPANY_WEBSITE"].Visible = false;
             
             // 컬럼 정렬 상태 GET
-            UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.BILLRELEASE_EINVOICE, gridView.Name);
+            UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_RELEASE_EINVOICE, gridView.Name);
 
             foreach (GridColumn c in gridView.Columns)
             {
                 c.OptionsColumn.AllowEdit = false;
                 c.OptionsColumn.ReadOnly = true;
                 // Hides kind-name columns for every language except the current one.
-                if (c.FieldName.IndexOf("BILLKIND_NM_") == 0 && c.FieldName != "BILLKIND_NM_" + AM_CommonClass.Config.Instance.configData.languages)
+                if (c.FieldName.IndexOf("BILLKIND_NM_") == 0 && c.FieldName != "BILLKIND_NM_" + AccountManager.Config.Instance.configData.languages)
                 {
                     c.Visible = false;
                 }
@@ -842,7 +833,7 @@ namespace AccountManager
                 chkAuto_Save.Checked = drv["AUTO_SAVE"].ToString() == "1";
                 isNone_Save_Check = false;
 
-                inputState = AM_Enums.입력상태.UPDATE;
+                inputState = AM_Enums.입력상태.수정;
                 
                 btnSelectEInvoiceTemplate.Enabled = true;
                 string registerEInvoice = drv["REGISTER_EINVOICE"].ToString();
@@ -942,7 +933,7 @@ namespace AccountManager
             info.auto_save = chkAuto_Save.Checked ? "1" : "0";
             int focusedRow = -1;
 
-            if (AM_Enums.입력상태.UPDATE != inputState)
+            if (AM_Enums.입력상태.수정 != inputState)
             {
                 // After an insert the new row is expected at the end of the list, so the focus
                 // target is the old row count.
@@ -982,7 +973,7 @@ namespace AccountManager
 
         private bool insertData(BillRelease_EInvoice info)
         {
-            if (AM_Enums.입력상태.INSERT != inputState)
+            if (AM_Enums.입력상태.입력 != inputState)
             {
                 return false;
             }
@@ -1027,7 +1018,7 @@ namespace AccountManager
 
         private bool updateData(BillRelease_EInvoice info)
         {
-            if (AM_Enums.입력상태.UPDATE != inputState)
+            if (AM_Enums.입력상태.수정 != inputState)
             {
                 return false;
             }
@@ -1139,7 +1130,7 @@ namespace AccountManager
             {
                 txtFromNumber.Focus();
                 string msg = string.Format("{0} {1} {2}", LanguageManager.Instance.getLanguage("IMENU_MSG16", true), LanguageManager.Instance.getLanguage("FILE_MANAGER_19", true),
-                    AM_CommonClass.LanguageManager.Instance.getLanguage("IMENU_MSG17", true));
+                    AccountManager.LanguageManager.Instance.getLanguage("IMENU_MSG17", true));
                 Ne_MessageBox.Instance.show(msg, "info", MessageBoxExButton.OK);
                 return false;
             }
@@ -1201,7 +1192,7 @@ namespace AccountManager
             catch (Exception e)
             {
                 Ne_MessageBox.Instance.show(e.Message, "error", MessageBoxExButton.OK);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TRACE_DEBUG, e.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.HINT, e.Message);
             }
 
             return false;
@@ -1231,7 +1222,7 @@ namespace AccountManager
         #region --- | UI Bind Methods | ---
         private void setBillKind(LookUpEdit lookupEdit)
         {
-            string sql = $@"SELECT BILLKIND_CD AS VALUE, BILLKIND_NM_{AM_CommonClass.Config.Instance.configData.languages}
+            string sql = $@"SELECT BILLKIND_CD AS VALUE, BILLKIND_NM_{AccountManager.Config.Instance.configData.languages}
                                 AS NAME, BILLKIND_SYMBOL FROM bill_kind_einvoice WHERE(ISDEL IS NULL OR ISDEL != '1') ORDER BY BILLKIND_CD";
 
             DataTable dt = Net_Procedur.Instance.executeTable(sql);
@@ -1346,7 +1337,7 @@ namespace AccountManager
             }
             // An approved range opens the template dialog in selection mode; any other range opens
             // it for editing.
-            AM_Enums.EInvoiceTemplateInput _enum = sRegisterEInvoice == "1" ? AM_Enums.EInvoiceTemplateInput.SELECT_INVOICE : AM_Enums.EInvoiceTemplateInput.EDIT_TEMPLATE;
+            AM_Enums.EInvoiceTemplateInput _enum = sRegisterEInvoice == "1" ? AM_Enums.EInvoiceTemplateInput.lookupWithReadOnly : AM_Enums.EInvoiceTemplateInput.lookup;
             frmEInvoiceTemplate_Input frm = new frmEInvoiceTemplate_Input(_enum, strTemplateCD, sFormSymbol, sBillSymbol, sCompanyNm, sCompanyTaxCD, sCompanyAddr,
                 sCompanyAccountNo, sCompanyBankNm, sCompanyTel, sCompanyFax, sCompanyEmail, sCompanyWebSite);
             frm.SelectTemplate += new frmEInvoiceTemplate_Input.EInvoiceTemplate_InputEventHandler(frm_SelectTemplate);
@@ -1369,6 +1360,12 @@ namespace AccountManager
         private void frm_SelectTemplate(string _sTemplateCD)
         {
             strTemplateCD = _sTemplateCD;
+        }
+
+        private void btnRegister_Click(object sender, EventArgs e)
+        {
+            // Releases are registered with the tax office on its portal, opened in the browser.
+            System.Diagnostics.Process.Start(AM_eInvoice.eInvoice_Config.Website_Link);
         }
 
         private void btnAcceptRegister_Click(object sender, EventArgs e)
@@ -1434,7 +1431,7 @@ namespace AccountManager
         {
             // Only an existing, loaded record is written at once; in insert mode the check box
             // value is saved with the rest of the form.
-            if (inputState != AM_Enums.입력상태.UPDATE || isNone_Save_Check) return;
+            if (inputState != AM_Enums.입력상태.수정 || isNone_Save_Check) return;
             DataRow drFocuse = grdView.GetFocusedDataRow();
             if (drFocuse != null)
             {
@@ -1449,7 +1446,7 @@ namespace AccountManager
 
         private void chk_RemoveEmail_CheckedChanged(object sender, EventArgs e)
         {
-            if (inputState != AM_Enums.입력상태.UPDATE || isNone_Save_Check) return;
+            if (inputState != AM_Enums.입력상태.수정 || isNone_Save_Check) return;
             DataRow drFocuse = grdView.GetFocusedDataRow();
             if (drFocuse != null)
             {

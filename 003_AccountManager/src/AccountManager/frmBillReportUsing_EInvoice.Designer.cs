@@ -17,7 +17,7 @@ namespace AccountManager
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmBillReportUsing));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmBillReportUsing_EInvoice));
             this.plTop = new DevExpress.XtraEditors.PanelControl();
             this.buttonSearch = new DevExpress.XtraEditors.SimpleButton();
             this.ucDate11 = new AccountManager.ucDate1();

@@ -44,7 +44,7 @@ namespace AccountManager
             initControl();
 
             ucDate11.init();
-            ucGridNavBar1.init(AccessMenuCode.MenuCode62);
+            ucGridNavBar1.init(AccessMenuCode.BILL_REPORT_USING_EINVOICE);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -150,7 +150,7 @@ namespace AccountManager
                 BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[18] = BaseSingleton<LanguageManager>.Instance.getLanguage("txtprepared", true);
                 BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[19] = string.Format("{0} {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("txtcalunit", true), BaseSingleton<LanguageManager>.Instance.getLanguage("txt_No", true));
 
-                BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(sDateTime)), Common.StringToShortDateString(Common.DateTimeToString(eDateTime)), ReportCode.MenuCode74);
+                BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(sDateTime)), Common.StringToShortDateString(Common.DateTimeToString(eDateTime)), ReportCode.BillReportUsing_EInvoice_NEW);
             }
             catch (Exception ex)
             {
@@ -475,7 +475,7 @@ namespace AccountManager
                 // The dates are sent as yyyyMMdd strings to the stored procedure, which returns
                 // one row per form and serial.
                 string strSql = "CALL getBillReportUsing_EInvoice('" + sDateTime.ToString("yyyyMMdd") + "', '" + eDateTime.ToString("yyyyMMdd") + "');";
-                DataSet result = BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.an);
+                DataSet result = BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.Net_DB_Company);
 
                 if (result != null && result.Tables.Count > 0)
                 {
@@ -625,7 +625,7 @@ namespace AccountManager
                     strSql += " WHERE BR.FORM_SYMBOL = '" + escapeSqlValue(drow["FORM_SYMBOL"].ToString()) + "' AND BR.BILL_SYMBOL = '" + escapeSqlValue(drow["BILL_SYMBOL"].ToString()) + "'";
                     strSql += " AND (BR.ISDEL IS NULL OR BR.ISDEL != 1) GROUP BY BR.FORM_SYMBOL,BR.BILL_SYMBOL";
 
-                    DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.an);
+                    DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
 
                     int maxUsedToNum;
 
@@ -909,7 +909,7 @@ namespace AccountManager
             grdView.Columns["LOSS_TOTAL"].Visible = false;
             grdView.Columns["LOSS_NUM_DETAIL"].Visible = false;
 
-            int[] columnWidthInfos = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.MenuCode62, bandGridView.Name);
+            int[] columnWidthInfos = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_REPORT_USING_EINVOICE, bandGridView.Name);
 
             foreach (GridColumn gridColumn in bandGridView.Columns)
             {
@@ -973,7 +973,7 @@ namespace AccountManager
                 "AND IFNULL(ERROR_CODE,'') = '' " +
                 "AND BI.BILL_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "';";
 
-            DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.an);
+            DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
 
             return result;
         }
@@ -992,7 +992,7 @@ namespace AccountManager
                 "AND (BR.ISDEL IS NULL OR BR.ISDEL != '1') " +
                 "AND BILL_LOSS_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "';";
 
-            DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.an);
+            DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
 
             return result;
         }
@@ -1163,7 +1163,7 @@ namespace AccountManager
             // Grouping by form expands every group and puts focus on row 0.
             setGroupColumn(grid, "ITEM_FORM_SYMBOL");
 
-            int[] columnWidthInfos = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.MenuCode62, gridView.Name);
+            int[] columnWidthInfos = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_REPORT_USING_EINVOICE, gridView.Name);
 
             foreach (GridColumn gridColumn in gridView.Columns)
             {
@@ -1219,7 +1219,7 @@ namespace AccountManager
                 columnWidthInfos[i] = gridColumn.Width;
             }
 
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.MenuCode62, grdViewNumber.Name, columnWidthInfos);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_REPORT_USING_EINVOICE, grdViewNumber.Name, columnWidthInfos);
         }
 
 
@@ -1372,7 +1372,7 @@ namespace AccountManager
             int inputDataMax = 0;
 
             string strSql = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet result = BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.an);
+            DataSet result = BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.Net_DB_Company);
 
             if (result != null && result.Tables.Count > 0 && result.Tables[0].Rows.Count > 0)
             {

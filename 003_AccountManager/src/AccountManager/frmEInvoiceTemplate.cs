@@ -20,36 +20,16 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors.Controls;
-using SHDocVw;
-using EnglishNumberToWords;
-using AMWrapper;
-using Ionic;
-using Ionic.Zip;
-using Ionic.Crc;
-using Ionic.Zlib;
-using Ionic.BZip2;
-using CERTENROLLLib;
 
-using AM_Enums;
-using AM_BudgetList;
+using static AccountManager.AM_Enums;
 using AM_eInvoice;
 using ValvaVio;
 
 
 using AM_Net_Manager;
-using Net = AM_Net_Manager.Net_Manager;
-using AM_Net;
-using AM_Net.Forms.Forms_Others;
 
-using AM_GlobalData;
-using GD = AM_GlobalData.Global_Data;
-using AM_Language;
-using AMCWinAddOn;
 
 using Utils;
-using MyLib;
-using CtlLib;
-using UnitCheckData;
 using HideableGroupRowFooters;
 
 namespace AccountManager {
@@ -67,7 +47,7 @@ namespace AccountManager {
             initControl();
             registEvent();
             // 그리드 네비게이션 불러오기
-            ucGridNavBar1.init(AccessMenuCode.FM613);
+            ucGridNavBar1.init(AccessMenuCode.EINVOICE_TEMPLATE);
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
@@ -109,7 +89,7 @@ namespace AccountManager {
                     BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_DATA_USED", true), MessageBoxExButton.OK);
                     return;
                 }
-                selectData(EInvoiceTemplateInput.Update);
+                selectData(EInvoiceTemplateInput.modify);
             }
         }
 
@@ -350,7 +330,7 @@ namespace AccountManager {
         #region gridEvent
 
         private void grdView_DoubleClick(object sender, EventArgs e) {
-            selectData(EInvoiceTemplateInput.ReadOnly);
+            selectData(EInvoiceTemplateInput.view);
         }
 
         private void grdView_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e) {

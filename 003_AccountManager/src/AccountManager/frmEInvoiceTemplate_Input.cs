@@ -46,7 +46,7 @@ namespace AccountManager
         /// </summary>
         DataSet TemplateDS = new DataSet();
 
-        private AM_Enums.EInvoiceTemplateInput inputState = AM_Enums.EInvoiceTemplateInput.Insert;
+        private AM_Enums.EInvoiceTemplateInput inputState = AM_Enums.EInvoiceTemplateInput.insert;
 
         /// <summary>
         /// Document Template CD
@@ -85,7 +85,7 @@ namespace AccountManager
             // form fits above the taskbar whatever the screen size.
             this.Height = Screen.PrimaryScreen.WorkingArea.Height - 70;
 
-            setEnabledControls(AM_Enums.EInvoiceTemplateInput.Insert);
+            setEnabledControls(AM_Enums.EInvoiceTemplateInput.insert);
 
             init();
             setLanguageforControls();
@@ -143,7 +143,7 @@ namespace AccountManager
             // In copy mode the lookup is filled by calling the procedure with an empty code
             // instead of the given one. sTemplateCD still keeps the passed code, so that template
             // is preselected below.
-            if (_inputState == AM_Enums.EInvoiceTemplateInput.SelectTemplateCopy)
+            if (_inputState == AM_Enums.EInvoiceTemplateInput.lookup)
             {
                 _TemplateCD = "";
             }
@@ -178,7 +178,7 @@ namespace AccountManager
             // A null result is only traced. The form still opens with an empty template lookup.
             if (TemplateDS == null)
             {
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.COMMON, _TemplateCD + " [ No Template Data ]");
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, _TemplateCD + " [ No Template Data ]");
             }
 
             init();
@@ -229,7 +229,7 @@ namespace AccountManager
                 
                 // When the form is opened for a given company, the sample shows that company's
                 // details. Otherwise it shows the logged-in company from Common.
-                if (AM_Enums.EInvoiceTemplateInput.SelectTemplateCompany == inputState)
+                if (AM_Enums.EInvoiceTemplateInput.lookupWithReadOnly == inputState)
                 {
                     drValue["COMPANY_NM"] = sCOMPANY_NM;
                     drValue["COMPANY_TAX_CD"] = sCOMPANY_TAX_CD;
@@ -299,7 +299,7 @@ namespace AccountManager
 
             // Insert is hidden outside copy mode. The other buttons move left by about its width
             // so no gap is left.
-            if (inputState != AM_Enums.EInvoiceTemplateInput.SelectTemplateCopy)
+            if (inputState != AM_Enums.EInvoiceTemplateInput.lookup)
             {
                 buttonModify.Location = new System.Drawing.Point(buttonModify.Location.X - 52, buttonModify.Location.Y);
                 buttonSave.Location = new System.Drawing.Point(buttonSave.Location.X - 50, buttonSave.Location.Y);
@@ -332,7 +332,7 @@ namespace AccountManager
 
             // The key is written per user, so no administrator rights are needed. It must exist
             // before the page first renders for it to apply to this process.
-            RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION", RegistryKeyPermissionCheck.ReadWriteSubTree);
+            RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION", RegistryKeyPermissionCheck.ReadWriteSubTree);
             // The value name is the executable name, for example "AccountManager.exe". Renaming
             // the executable means a new entry is written at the next start.
             key.SetValue(Process.GetCurrentProcess().ProcessName + ".exe", iFeatureEngineValue, RegistryValueKind.DWord);
@@ -427,25 +427,25 @@ namespace AccountManager
 
             // The company check reads the field inputState, not the argument. A form opened for a
             // company never enables Delete, whatever state is passed.
-            bEnabledInputControl = AM_Enums.EInvoiceTemplateInput.Insert != _inputState && AM_Enums.EInvoiceTemplateInput.SelectTemplateCompany != inputState;
+            bEnabledInputControl = AM_Enums.EInvoiceTemplateInput.insert != _inputState && AM_Enums.EInvoiceTemplateInput.lookupWithReadOnly != inputState;
             // Delete also needs a selected template. EditValue is an object, so the comparison
             // with "" is by reference.
             buttonDelete.Enabled = bEnabledInputControl && cbEditValue != null && cbEditValue != "";
 
             // Name, image and layout inputs are editable only while inserting or modifying.
-            bEnabledInputControl = AM_Enums.EInvoiceTemplateInput.Insert == _inputState || AM_Enums.EInvoiceTemplateInput.Modify == _inputState;
+            bEnabledInputControl = AM_Enums.EInvoiceTemplateInput.insert == _inputState || AM_Enums.EInvoiceTemplateInput.modify == _inputState;
             setEnabledInputControls(gcTemplateName, bEnabledInputControl);
             setEnabledInputControls(gcImage, bEnabledInputControl);
             setEnabledInputControls(pcReportTemplate, bEnabledInputControl);
             buttonSave.Enabled = bEnabledInputControl;
 
-            bEnabledInputControl = AM_Enums.EInvoiceTemplateInput.SelectTemplateCopy == _inputState;
+            bEnabledInputControl = AM_Enums.EInvoiceTemplateInput.lookup == _inputState;
             // The field is used here, so the template lookup stays enabled only when the form
             // itself was opened in copy mode.
-            setEnabledInputControls(pcInvoiceTemplate, AM_Enums.EInvoiceTemplateInput.SelectTemplateCopy == inputState);
+            setEnabledInputControls(pcInvoiceTemplate, AM_Enums.EInvoiceTemplateInput.lookup == inputState);
 
             // Modify needs a selected template and is offered only in browse or copy mode.
-            bEnabledInputControl = AM_Enums.EInvoiceTemplateInput.Browse == _inputState || AM_Enums.EInvoiceTemplateInput.SelectTemplateCopy == _inputState;
+            bEnabledInputControl = AM_Enums.EInvoiceTemplateInput.view == _inputState || AM_Enums.EInvoiceTemplateInput.lookup == _inputState;
             buttonModify.Enabled = bEnabledInputControl && cbEditValue != null && cbEditValue != "";
         }
 
@@ -655,7 +655,7 @@ namespace AccountManager
             }
 
             //Company Info
-            if (AM_Enums.EInvoiceTemplateInput.SelectTemplateCompany == inputState)
+            if (AM_Enums.EInvoiceTemplateInput.lookupWithReadOnly == inputState)
             {
                 txtAddress.Text = sCOMPANY_ADDRESS;
                 txtTaxCode.Text = sCOMPANY_TAX_CD;
@@ -738,7 +738,7 @@ namespace AccountManager
             cbReportTemplate.EditValueChanged += new EventHandler(cbReportTemplate_EditValueChanged);
             // Setting DocumentStream to null empties the preview.
             webBrowserMain.DocumentStream = null;
-            setEnabledControls(AM_Enums.EInvoiceTemplateInput.Insert);
+            setEnabledControls(AM_Enums.EInvoiceTemplateInput.insert);
         }
 
         /// <summary>
@@ -756,7 +756,7 @@ namespace AccountManager
                 return;
             }
 
-            setEnabledControls(AM_Enums.EInvoiceTemplateInput.Modify);
+            setEnabledControls(AM_Enums.EInvoiceTemplateInput.modify);
         }
         /// <summary>
         /// Saving EInvoice_TemplateSelect
@@ -848,7 +848,7 @@ namespace AccountManager
                     sTemplateCD = template.TEMPLATE_CD;
 
                     // In copy mode the caller also receives the code of the template just saved.
-                    if (inputState == AM_Enums.EInvoiceTemplateInput.SelectTemplateCopy)
+                    if (inputState == AM_Enums.EInvoiceTemplateInput.lookup)
                     {
                         SelectTemplate(sTemplateCD);
                     }
@@ -1075,7 +1075,7 @@ namespace AccountManager
             TemplateDS.Tables["TemplateInfo"].DefaultView.RowFilter = "TEMPLATE_CD = '" + sTemplateCD + "'";
             updateEInvoiceTemplate_Input();
 
-            setEnabledControls(AM_Enums.EInvoiceTemplateInput.SelectTemplateCopy);
+            setEnabledControls(AM_Enums.EInvoiceTemplateInput.lookup);
         }
 
         private void chk_Print_Convert_CheckedChanged(object sender, EventArgs e)
@@ -1321,7 +1321,7 @@ namespace AccountManager
                             "where ifnull(A.ISDEL,'0') <> '1';";
 
             // Layouts are read from the default connection, not the one used for templates.
-            DataTable dt = Net_Procedur.Instance.executeTable(sQuery, Net_DB.DEFAULT);
+            DataTable dt = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
 
             return dt;
         }
@@ -1336,23 +1336,23 @@ namespace AccountManager
             // Print settings for the browser control are read from the per-user IE PageSetup key.
             // The key is created if missing, then overwritten before the print dialog opens.
             string RegPath = "Software\\Microsoft\\Internet Explorer";
-            RegistryKey PageSetup2 = Registry.CurrentUser.OpenSubKey(RegPath, true);
+            RegistryKey PageSetup2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath, true);
 
             if (PageSetup2 != null)
             {
                 RegPath = "Software\\Microsoft\\Internet Explorer\\PageSetup";
-                PageSetup2 = Registry.CurrentUser.OpenSubKey(RegPath, true);
+                PageSetup2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath, true);
 
                 if (PageSetup2 == null)
                 {
                     RegPath = "Software\\Microsoft\\Internet Explorer";
-                    PageSetup2 = Registry.CurrentUser.OpenSubKey(RegPath, true);
+                    PageSetup2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath, true);
                     PageSetup2.CreateSubKey("PageSetup");
                 }
             }
 
             RegPath = "Software\\Microsoft\\Internet Explorer\\PageSetup";
-            PageSetup2 = Registry.CurrentUser.OpenSubKey(RegPath, true);
+            PageSetup2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath, true);
 
             // Empty header and footer strings stop the URL, title and page numbers from being
             // printed on the invoice.

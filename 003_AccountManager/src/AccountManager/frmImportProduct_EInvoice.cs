@@ -551,7 +551,7 @@ namespace AccountManager
                     + (this._bill_cd_origin ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''")
                     + "');";
 
-                dt = BaseSingleton<Net_Procedur>.Instance.executeTable(cmd, Net_DB.NowDB);
+                dt = BaseSingleton<Net_Procedur>.Instance.executeTable(cmd, Net_DB.Net_DB_Company);
 
                 dtTmp = this.prepareData(dt);
 

@@ -619,11 +619,11 @@ namespace AccountManager
             }
             ucSearchCustomer.init(dt, code.CUSTOMER_CD, "CUSTOMER_CD");
 
-            ucType1BillKindCD.init(getBillKind(), code.IMENU_MSG18, "IMENU_MSG18");
+            ucType1BillKindCD.init(getBillKind(), code.BILL_KIND, "IMENU_MSG18");
             ucType21.init("STATUS_MAIL_ALL", "STATUS_MAIL_SENT", "STATUS_MAIL_CONFIRMED");
 
             ucSearchCustomerError.init(dt_copy, code.CUSTOMER_CD, "CUSTOMER_CD");
-            ucType1BillKindCDError.init(getBillKind(), code.IMENU_MSG18, "IMENU_MSG18");
+            ucType1BillKindCDError.init(getBillKind(), code.BILL_KIND, "IMENU_MSG18");
         }
 
         private DataTable getBillKind()
@@ -631,7 +631,7 @@ namespace AccountManager
             // The name column is chosen by the configured language suffix. Kinds with ISDEL = 1
             // are left out, and a null ISDEL counts as active.
             string sqlString = "SELECT BILLKIND_CD AS CD, BILLKIND_NM_" + Utils.BaseSingleton<Config>.Instance.configData.languages + " AS NM, BILLKIND_SYMBOL FROM bill_kind_einvoice WHERE (ISDEL IS NULL OR ISDEL != '1') ORDER BY BILLKIND_CD";
-            DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlString, Net_DB.eStaff);
+            DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlString, Net_DB.Net_DB_Company);
             return dt;
         }
 
@@ -647,7 +647,7 @@ namespace AccountManager
             btn_SendEmail.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btn_SendEmail");
 
             ucSearchCustomer.changeLanguage();
-            ucType1BillKindCD.changeLanguage(getBillKind(), code.IMENU_MSG18);
+            ucType1BillKindCD.changeLanguage(getBillKind(), code.BILL_KIND);
             ucType21.changeLanguage();
 
             xTab_ListInvoiceSendError.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("xTab_ListInvoiceSendError");
@@ -655,7 +655,7 @@ namespace AccountManager
             btn_SendEmailError.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btn_SendEmail");
 
             ucSearchCustomerError.changeLanguage();
-            ucType1BillKindCDError.changeLanguage(getBillKind(), code.IMENU_MSG18);
+            ucType1BillKindCDError.changeLanguage(getBillKind(), code.BILL_KIND);
 
             ucDate_Error.changeLanguage();
             ucDate_Send.changeLanguage();
@@ -866,7 +866,7 @@ namespace AccountManager
 
                 string strSql = @"SELECT 0 AS 'STT', BILL_NO, BILL_CD, BILLKIND_SYMBOL,'' AS BILLKIND_SYMBOL_TEXT, BILL_YMD, EMAIL, DATE_SEND, DATE_RESPONSE, STATE , '' AS STATE_TEXT, USER_ID,  (select u.USERNM from am_manager.user_info u where u.USERID = USER_ID AND u.COMPANY_CD = '" + companyCd + @"' AND IFNULL(u.ISDEL,'0') != '1') AS USER_NM, TAX_CD, VAT_COMPANY_ISSUE, ERROR_DESC
                                               FROM wp_einvoice_mail_history " + query_where + " ORDER BY BILL_YMD,BILL_NO ;";
-                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.ewp);
+                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.Net_DB_WebSite);
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -1039,7 +1039,7 @@ namespace AccountManager
 
                 string strSql = @"SELECT 0 AS 'STT', BILL_NO, BILL_CD, BILLKIND_SYMBOL,'' AS BILLKIND_SYMBOL_TEXT, BILL_YMD, EMAIL, DATE_SEND, DATE_RESPONSE, STATE , '' AS STATE_TEXT, USER_ID, (select u.USERNM from am_manager.user_info u where u.USERID = USER_ID AND u.COMPANY_CD = '" + companyCd + @"' AND IFNULL(u.ISDEL,'0') != '1') AS USER_NM, TAX_CD, VAT_COMPANY_ISSUE, ERROR_DESC
                                               FROM wp_einvoice_mail_history " + query_where + " ORDER BY BILL_YMD,BILL_NO ;";
-                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.ewp);
+                ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.Net_DB_WebSite);
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -1255,7 +1255,7 @@ namespace AccountManager
                 // whole start and end days. For example, 2024-03-05 23:59 becomes '20240305'.
                 string strSql = "CALL bill_Select_EInvoice('" + startYear.ToString("yyyyMMdd") + "', '" + endYear.ToString("yyyyMMdd") + "', '" + string.Empty + "', '" + conditionString + "' );";
 
-                billDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.eStaff);
+                billDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.Net_DB_Company);
                 // Two tables are needed: the first holds bill headers and the second holds bill
                 // lines. If the call returns fewer tables, nothing is sent and no result message
                 // appears.

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 
 using Utils;
-using Common;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
@@ -32,7 +31,7 @@ namespace AccountManager
             // string literal.
             string sFormNMEscaped = (sFormNM ?? "").Replace("\\", "\\\\").Replace("'", "''");
             string strWhere = "select XSL,XSL_EINVOICE from report_template where ifnull(ISDEL,'')<> '1' and FORM_NM = '" + sFormNMEscaped + "'";
-            DataTable dt = Net_Procedur.Instance.executeTable(strWhere, Net_DB.NC_YES);
+            DataTable dt = Net_Procedur.Instance.executeTable(strWhere, Net_DB.Net_DB_Company);
             if (dt != null && dt.Rows.Count > 0)
             {
                 // Only the first matching non-deleted template row is used.
@@ -161,21 +160,21 @@ namespace AccountManager
             // The WebBrowser print dialog takes its header, footer and margins from this per-user
             // page setup key. The PageSetup subkey is created if it is missing.
             string subKey = @"Software\Microsoft\Internet Explorer";
-            Microsoft.Win32.RegistryKey key = Registry.CurrentUser.OpenSubKey(subKey, true);
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subKey, true);
             if (key != null)
             {
                 subKey = @"Software\Microsoft\Internet Explorer\PageSetup";
-                key = Registry.CurrentUser.OpenSubKey(subKey, true);
+                key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subKey, true);
                 if (key == null)
                 {
                     subKey = @"Software\Microsoft\Internet Explorer";
-                    key = Registry.CurrentUser.OpenSubKey(subKey, true);
+                    key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subKey, true);
                     key.CreateSubKey("PageSetup");
                 }
             }
             subKey = @"Software\Microsoft\Internet Explorer\PageSetup";
 
-            key = Registry.CurrentUser.OpenSubKey(subKey, true);
+            key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subKey, true);
 
             // Empty header and footer strings suppress the URL and page numbers. The margins are
             // in inches, and the backgrounds are printed.
@@ -239,7 +238,7 @@ namespace AccountManager
                     doc.Close();
                     Common.CloseWaitForm();
                 
-                    Utils.Ne_MessageBox.Instance.show(Utils.LanguageManager.Instance.getLanguage("msgExportConfirmInvoice"), "info", MessageBoxExButton.OK);
+                    Utils.Ne_MessageBox.Instance.show(AccountManager.LanguageManager.Instance.getLanguage("msgExportConfirmInvoice"), "info", MessageBoxExButton.OK);
                     if (_sBILL_CD != ""  && sDate == "")
                     {
                         eInvoice_Common.Instance.set_Print_Date(_sBILL_CD);

@@ -3,6 +3,23 @@ namespace AMBelbevexTransfer
     public class AMServerConfig
     {
         public AMServerConfig() { }
+
+        /// <summary>
+        /// The server's address and account are read from FirmBanking.xml beside the program, when
+        /// it is there (elements HostName, PortNumber, UserName, Password; any may be left out).
+        /// </summary>
+        static AMServerConfig()
+        {
+            string filepath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(AMServerConfig).Assembly.Location), "FirmBanking.xml");
+            if (!System.IO.File.Exists(filepath)) return;
+            System.Xml.XmlDocument x = new System.Xml.XmlDocument();
+            x.Load(filepath);
+            System.Xml.XmlNode n;
+            if ((n = x.DocumentElement.SelectSingleNode("HostName")) != null) AMServer_HostName = n.InnerText.Trim();
+            if ((n = x.DocumentElement.SelectSingleNode("PortNumber")) != null) AMServer_PortNumber = int.Parse(n.InnerText.Trim());
+            if ((n = x.DocumentElement.SelectSingleNode("UserName")) != null) AMServer_UserName = n.InnerText.Trim();
+            if ((n = x.DocumentElement.SelectSingleNode("Password")) != null) AMServer_Password = n.InnerText.Trim();
+        }
         /// <summary>
         /// These fields are static and not readonly, so any code can change them at runtime, and
         /// the change applies everywhere.

@@ -506,7 +506,7 @@ namespace AMBelbevexTransfer
                                     AND IFNULL(c.IS_FIRM_BANKING, '0') = '1'
                                     AND IFNULL(U.isdel,'') != '1' ; ";
                 sSQL = string.Format(sSQL, EscapeSql(Config.Instance.configData.userID), EscapeSql(Config.Instance.configData.companyCD));
-                DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.그룹원장DB);
+                DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
 
                 if (dt.Rows.Count > 0)
                 {
@@ -562,7 +562,7 @@ namespace AMBelbevexTransfer
 
         private bool checkVirusSoftware()
         {
-            if (Common.dicCalvoLixControl["IS_CHECK_ANTIVIRUS"] == "1")
+            if (Common.dicAmNoteControl["IS_CHECK_ANTIVIRUS"] == "1")
             {
                 if (Common.ISUSED_ANTIVIRUS == "1")
                 {
@@ -720,7 +720,7 @@ namespace AMBelbevexTransfer
                                     AND (IFNULL(U.IS_FIRM_BANKING, '0') = '1' OR IFNULL(U.IS_FIRM_BANKING, '0') = '2' ) ; ";
 
             sSQL = string.Format(sSQL, EscapeSql(Config.Instance.configData.companyCD), EscapeSql(Config.Instance.configData.userID));
-            DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.그룹원장DB);
+            DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
             if (dt.Rows.Count > 0)
             {
                 _FirmBankingTimer = new System.Threading.Thread(FirmBankingThread);
@@ -888,7 +888,7 @@ namespace AMBelbevexTransfer
                     if (sFiles.Trim() != "")
                     {
                         string Query = "UPDATE transfer_history SET Status = '1' WHERE Status = '0' AND FileNM IN( " + sFiles + "); ";
-                        Net_Procedur.Instance.execute(Query, Net_DB.회사DB);
+                        Net_Procedur.Instance.execute(Query, Net_DB.Net_DB_Company);
                     }
                 }
 
@@ -1168,7 +1168,7 @@ namespace AMBelbevexTransfer
                 string sSQL = string.Format(@"UPDATE Transfer_History SET status = '{0}', Receive_Date = '{1}', ErrorMessage = '{2}'  WHERE FileNM = '{3}'        AND seq_no = '{4}'      AND STATUS <> '3' ; ", iStatus, EscapeSql(sWaiting_RES_YMDHIS), EscapeSql(strErrorMessage), EscapeSql(sFileNM), EscapeSql(seq_no));
                 sSQL = sSQL + "SELECT Now(); ";
 
-                DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.회사DB);
+                DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Company);
                 bool iAffected = dt.Rows.Count > 0;
                 dt = null;
 
@@ -1392,7 +1392,7 @@ namespace AMBelbevexTransfer
 
                 if (sAffErr.Trim() != "")
                 {
-                    DataTable dt = Net_Procedur.Instance.executeTable(sAffErr, Net_DB.회사DB);
+                    DataTable dt = Net_Procedur.Instance.executeTable(sAffErr, Net_DB.Net_DB_Company);
                     bool iAffected = dt.Rows.Count > 0;
                     dt = null;
                     if (iAffected)
@@ -2027,7 +2027,7 @@ namespace AMBelbevexTransfer
                 if (iRequest_Approve)
                     sSQL = sSQL + string.Format(@"UPDATE transfer_request SET Is_Approve = '0', Approve_Date = NOW() WHERE FileNM = '{0}' ; ", EscapeSql(_FileNM));
 
-                Net_Procedur.Instance.executeTable(sSQL, Net_DB.회사DB);
+                Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Company);
             }
         }
 
@@ -2127,7 +2127,7 @@ namespace AMBelbevexTransfer
             if (iTime < 60000 || iTime > 200000) return false;
 
             string sSQL = @"SELECT holiday_YMD FROM holidays WHERE holiday_year = " + dt.Year + " AND ISDEL <> '1'; ";
-            DataTable dtTime = Net_Procedur.Instance.executeTable(sSQL, Net_DB.그룹원장DB);
+            DataTable dtTime = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
 
             string iSQL = "holiday_YMD = '" + dt.ToString("yyyyMMdd") + "'";
             if (dtTime.Select(iSQL).Length > 0)
@@ -2150,7 +2150,7 @@ namespace AMBelbevexTransfer
         public bool CheckExists_VietNamBank_CITAD_CODE(string _VN_CITAD_CODE)
         {
             string sSQL = string.Format("SELECT 1 FROM bank_branch_info WHERE CITAD_CODE = '{0}'   AND ISDEL <> '1'  ; ", EscapeSql(_VN_CITAD_CODE));
-            DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.그룹원장DB);
+            DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
             bool result = dt.Rows.Count > 0;
 
             dt = null;
@@ -2177,7 +2177,7 @@ namespace AMBelbevexTransfer
             {
                 string sSQL = @"SELECT IS_NOT_TOKEN, IS_SMS_CONFIRM, SMS_MOBILE_NUMBER FROM company_info WHERE COMPANY_CD = '{0}'  ";
                 sSQL = string.Format(sSQL, EscapeSql(Config.Instance.configData.companyCD));
-                DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.그룹원장DB);
+                DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
                 if (dt.Rows.Count > 0)
                 {
                     if (iCheckToken)
@@ -2231,7 +2231,7 @@ namespace AMBelbevexTransfer
 
                     string sSQL = @"SELECT TOKEN FROM company_fb_key WHERE CODE_FIRM_BANKING = '{0}' AND IFNULL(ISDEL, '0') <> 1; ";
                     sSQL = string.Format(sSQL, EscapeSql(sFIRM_BANKING_CODE));
-                    DataTable _dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.그룹원장DB);
+                    DataTable _dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
                     if (_dt.Rows.Count > 0) certificate_Customer = _dt.Rows[0][0] + "";
                     _dt = null;
 

@@ -52,7 +52,7 @@ namespace AccountManager
 
             string sQuery = Utils.BaseSingleton<Net_Procedur>.Instance.getSQLQuery("transfer_history_insert", sChit_CD, sCUSTOMER_CD, sFileNM, sRegist_Date, Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.ConvertToUnsign(sRemark), sCompany_BankAccount_CD, sCompany_ACCOUNT_NUM, Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.ConvertToUnsign(sCompany_BANK_NM), Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.ConvertToUnsign(sCompany_PASSBOOK_NM), sDEBIT, sCREDIT, sAMOUNT, sCURRENCY_TYPE, sCustomer_BankAccount_CD, sCustomer_ACCOUNT_NUM, Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.ConvertToUnsign(sCustomer_BANK_NM), Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.ConvertToUnsign(sCustomer_PASSBOOK_NM), sCustomer_CITAD_CODE, Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.ConvertToUnsign(sCustomer_VIETNAM_CITAD_BANK_NAME), sCustomer_ACCOUNT_COUNTRY, Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.ConvertToUnsign(sCustomer_ADDRESS), sSTATE, seq_no);
 
-            dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sQuery + sqlQuery2, Net_DB.normal);
+            dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sQuery + sqlQuery2, Net_DB.Net_DB_Company);
             if (dt.Rows.Count > 0) result = dt.Rows[0][0].ToString();
 
             dt = null;
@@ -72,7 +72,7 @@ namespace AccountManager
                 string sqlQuery = "SELECT * FROM transfer_history "
                           + " where FileNM = '" + sSafeFileNM + "' AND STATUS <> '3'  AND IFNULL(ISDEL, '0') <> '1' ";
 
-                DataTable tableLog = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlQuery, Net_DB.normal);
+                DataTable tableLog = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlQuery, Net_DB.Net_DB_Company);
                 bChekingUploadFileNM = tableLog.Rows.Count > 0;
                 tableLog = null;
             }

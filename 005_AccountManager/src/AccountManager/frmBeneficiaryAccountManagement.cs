@@ -1,7 +1,5 @@
-using AccountManager.Control;
-using AM_Enums;
+using static AccountManager.AM_Enums;
 using AM_Net_Manager;
-using CommonLib;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
@@ -20,10 +18,10 @@ namespace AccountManager
     public partial class frmBeneficiaryAccountManagement : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// The state goes 초기값 → 입력 for insert, or 초기값 → 수정 for modify. saveData looks at it to
+        /// The state goes 조회 → 입력 for insert, or 조회 → 수정 for modify. saveData looks at it to
         /// choose between the Update and Insert procedures.
         /// </summary>
-        입력상태 inputState = 입력상태.초기값;
+        입력상태 inputState = 입력상태.조회;
         #region 생성자
         public frmBeneficiaryAccountManagement()
         {
@@ -45,7 +43,7 @@ namespace AccountManager
 
         private void Init()
         {
-            ucGridNavBar1.init(AccessMenuCode.B_5_7);
+            ucGridNavBar1.init(AccessMenuCode.BENEFICIARY_ACCOUNT_MANAGEMENT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
             DataTable dt = new DataTable();
             dt.Columns.Add("VALUE", typeof(Int16));
@@ -327,7 +325,7 @@ namespace AccountManager
                             "ORDER BY " +
                             "    b." + strDataCode + " ;";
 
-            DataTable dt = BaseSingleton<AM_Net_Manager.Net_Procedur>.Instance.executeTable(strQuery, Net_DB.bank) as DataTable;
+            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Manager) as DataTable;
             // The id column is moved to ordinal 0 so that PopulateColumns creates it as
             // Columns[0]. That is the column the ascending sort below is set on.
             dt.Columns["id"].SetOrdinal(0);
@@ -414,7 +412,7 @@ namespace AccountManager
         /// </summary>
         private void ClearControl()
         {
-            inputState = 입력상태.초기값;
+            inputState = 입력상태.조회;
 
             txt_BeneficiaryAccount.Tag = "";
             txt_BeneficiaryAccount.Text = "";
@@ -439,7 +437,7 @@ namespace AccountManager
                 // becomes ''.
                 string strQuery = string.Format("CALL Beneficiary_Account_Management_Select({0},'{1}')", category, cbox_TrxType.EditValue);
 
-                DataTable dt = BaseSingleton<AM_Net_Manager.Net_Procedur>.Instance.executeTable(strQuery, Net_DB.common) as DataTable;
+                DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company) as DataTable;
                 grid.DataSource = dt.DefaultView;
                 g.PopulateColumns();
 
@@ -479,7 +477,7 @@ namespace AccountManager
                 if (saveData())
                 {
                     getData(gridControl);
-                    inputState = 입력상태.초기값;
+                    inputState = 입력상태.조회;
                 }
             }
         }
@@ -495,7 +493,7 @@ namespace AccountManager
             if (saveData())
             {
                 getData(gridControl);
-                inputState = 입력상태.초기값;
+                inputState = 입력상태.조회;
             }
         }
 
@@ -594,7 +592,7 @@ namespace AccountManager
                                                                         );
             }
 
-            DataTable dt = BaseSingleton<AM_Net_Manager.Net_Procedur>.Instance.executeTable(strQuery, Net_DB.common) as DataTable;
+            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company) as DataTable;
             // Success is judged only by the procedure returning at least one row. An empty result
             // counts as a failure, with no message shown.
             if (dt.Rows.Count > 0)
@@ -634,7 +632,7 @@ namespace AccountManager
                     // Deletion is soft: the row stays in the table with ISDEL set to '1'. Only the
                     // parsed long is concatenated into the statement, never the raw cell text.
                     string strQuery = "UPDATE beneficiary_account_management SET ISDEL = '1' WHERE Beneficiary_Account_CD = " + accountCode + "; ";
-                    BaseSingleton<AM_Net_Manager.Net_Procedur>.Instance.executeTable(strQuery, Net_DB.common);
+                    BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
                     return true;
                 }
             }

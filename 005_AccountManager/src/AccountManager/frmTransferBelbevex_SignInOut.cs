@@ -1,7 +1,5 @@
 #region Using Directives
-using AM_GlobalData;
 using AM_Net_Manager;
-using CommonLib;
 using System;
 using System.Data;
 using System.Windows.Forms;

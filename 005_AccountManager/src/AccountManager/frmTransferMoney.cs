@@ -76,7 +76,7 @@ namespace AccountManager
 							+ " ;";
 			sql = String.Format(sql, EscapeSql(Config.Instance.configData.companyCD));
 
-			DataTable dt = Net_Procedur.Instance.executeTable(sql, Net_DB.am_manager);
+			DataTable dt = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
 			if (dt.Rows.Count == 0)
 			{
 				Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("msgbankselect", true), MessageBoxExButton.OK);
@@ -90,7 +90,7 @@ namespace AccountManager
 			dt = null;
 
 			sql = String.Format("CALL getCustomer_Info('{0}','{1}','customer_CD = ''{2}''')", 1, Config.Instance.configData.languages, EscapeSql(EscapeSql(sCustomer_CD)));
-			DataTable dtCustomer_Info = Net_Procedur.Instance.executeTable(sql, Net_DB.am_customer);
+			DataTable dtCustomer_Info = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 			txtCustomerName.Text = dtCustomer_Info.Rows[0]["CUSTOMER_NM"] + "";
 			txtCUSTOMER_Address.Text = dtCustomer_Info.Rows[0]["ADDRESS"] + "";
 			sBank_CD = dtCustomer_Info.Rows[0]["Bank_CD"] + "";
@@ -205,7 +205,7 @@ namespace AccountManager
 					string sqlCITAD = String.Format("SELECT VIETNAM_CITAD_BANK_NAME FROM bank_branch_info WHERE CITAD_CODE = '{0}'  "
 													+ "  AND ISDEL <> '1' "
 													, EscapeSql(dr["CITAD_CODE"] + ""));
-					DataTable dt = Net_Procedur.Instance.executeTable(sqlCITAD, Net_DB.am_manager);
+					DataTable dt = Net_Procedur.Instance.executeTable(sqlCITAD, Net_DB.Net_DB_Manager);
 					if (dt.Rows.Count > 0)
 					{
 						txtBranch_Name.Text = dt.Rows[0]["VIETNAM_CITAD_BANK_NAME"] + "";
@@ -301,7 +301,7 @@ namespace AccountManager
 				}
 
 				String sqlHistory = String.Format("SELECT History_CD FROM Transfer_History h WHERE status <> '3' AND Chit_CD = '{0}'", EscapeSql(sCHIT_CD));
-				DataTable dtHistory = Net_Procedur.Instance.executeTable(sqlHistory, Net_DB.am_customer);
+				DataTable dtHistory = Net_Procedur.Instance.executeTable(sqlHistory, Net_DB.Net_DB_Company);
 				if (dtHistory.Rows.Count > 0)
 				{
 					dtHistory = null;
@@ -559,7 +559,7 @@ namespace AccountManager
                     , _CUSTOMER_CD, _Company_BankAccount_CD, _Company_BANK_NM, _Customer_BankAccount_CD, _Customer_VIETNAM_CITAD_BANK_NAME
                     , sPAID, "0", hdr_upmu_g
                     );
-                DataTable dttempTransferRequset = Net_Procedur.Instance.executeTable(sqlTransferRequest, Net_DB.am_customer);
+                DataTable dttempTransferRequset = Net_Procedur.Instance.executeTable(sqlTransferRequest, Net_DB.Net_DB_Company);
                 if (dttempTransferRequset.Rows.Count > 0)
                     returnString = dttempTransferRequset.Rows[0][0] + "";
                 dttempTransferRequset = null;
@@ -614,7 +614,7 @@ namespace AccountManager
 											+ "     ; "
 										, EscapeSql(Config.Instance.configData.companyCD));
 
-			DataTable dt = Net_Procedur.Instance.executeTable(sql, Net_DB.am_manager);
+			DataTable dt = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
 			this.cboxBankAccount_From.DataBindings.Clear();
 			this.cboxBankAccount_From.Properties.DataSource = dt;
 			this.cboxBankAccount_From.Properties.View.PopulateColumns(dt);
@@ -649,7 +649,7 @@ namespace AccountManager
 									+ " WHERE  br.ISDEL <> '1'"
 									+ "  AND b.bank_CD in (SELECT bc.bank_cd FROM customer_bankaccount bc WHERE bc.customer_cd = '{0}' AND IFNULL(bc.ISDEL, '0') <> '1' {1}); "
 									, EscapeSql(sCustomer_CD), sBankCD_To);
-			DataTable dtB_To = Net_Procedur.Instance.executeTable(sql, Net_DB.am_customer);
+			DataTable dtB_To = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
 			this.cboxBankAccount_To.DataBindings.Clear();
 			this.cboxBankAccount_To.Properties.DataSource = dtB_To;

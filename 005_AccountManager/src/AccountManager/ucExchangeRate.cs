@@ -439,13 +439,13 @@ namespace AccountManager
 
         private void setLanguageforControls()
         {
-            this.grpExchangeRate.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ExchangeRate", true) + " (" + Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ViewDetails", true) + ")";
+            this.grpExchangeRate.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ExchangeRate", true) + " (" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ViewDetails", true) + ")";
             this.lnkViewDetails.Text = "";
-            this.lblFooter.Tag = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("ExchangeRate_LastUpdate", true);
+            this.lblFooter.Tag = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ExchangeRate_LastUpdate", true);
 
-            this.lblCurrency.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("MoneyType", true);
-            this.lblBuying.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("Buying", true);
-            this.lblSelling.Text = Utils.BaseSingleton<Utils.LanguageManager>.Instance.getLanguage("Selling", true);
+            this.lblCurrency.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MoneyType", true);
+            this.lblBuying.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("Buying", true);
+            this.lblSelling.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("Selling", true);
         }
 
         private void RegistEvent()
@@ -482,7 +482,7 @@ namespace AccountManager
             // DATE_FORMAT with '%Y%m%d' gives yyyyMMdd, so sDate must use that form, for example
             // "20150427".
             string sqlGetData = "SELECT * FROM ExchangeRate WHERE DATE_FORMAT(Exchange_Datetime,'%Y%m%d') = '" + EscapeSqlValue(sDate) + "' ";
-            return Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(sqlGetData, Utils.Net_DB.MariaDB);
+            return Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlGetData, Net_DB.Net_DB_Manager);
         }
 
         private DataTable getMAX_Exchange_Datetime(string sDateYMD)
@@ -490,7 +490,7 @@ namespace AccountManager
             // Only days strictly before sDateYMD are considered. This gives the fallback day when
             // today has no rates.
             string sqlGetData = "SELECT MAX(Exchange_Datetime) FROM ExchangeRate WHERE date(Exchange_Datetime) < date('" + sDateYMD + "') ";
-            return Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(sqlGetData, Utils.Net_DB.MariaDB);
+            return Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlGetData, Net_DB.Net_DB_Manager);
         }
 
         /// <summary>
@@ -582,9 +582,9 @@ namespace AccountManager
         {
             // For these company codes the download is skipped entirely. The widget only shows what
             // is already in the database.
-            if (Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD != "1483"
-                && Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD != "1876"
-                && Utils.BaseSingleton<Utils.Config>.Instance.configData.companyCD != "1303")
+            if (Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1483"
+                && Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1876"
+                && Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1303")
             {
                 // The four local working folders are created on demand, because the downloads and
                 // decrypted outputs are written into them.
@@ -703,10 +703,10 @@ namespace AccountManager
                     if (Directory.GetFiles(sPathLocal_Receive_BC_Pre).Length > 0)
                     {
                         string sql = "SELECT CITAD_CODE, Direct_Bank_Code, CFM_Bank_Name, Abbreviated_Name FROM " + tbbank_branch_infoName + " WHERE ISDEL = '0'; ";
-                        DataTable tbbank_branch_info = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(sql, Utils.Net_DB.MariaDB);
+                        DataTable tbbank_branch_info = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
 
                         sql = "SELECT BIC_C FROM bank_abbroad_info WHERE ISDEL = '0'; ";
-                        DataTable tbbank_abbroad_info = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(sql, Utils.Net_DB.MariaDB);
+                        DataTable tbbank_abbroad_info = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
 
                         string prefixLocalBC = "R_601_" + sCODE_FIRM_BANKING;
 
@@ -1036,7 +1036,7 @@ namespace AccountManager
                 {
                     strSQLInsert = strSQLInsert + Save_Dowload_FC(ArrColumnNM_D, ArrLength_D, ArrDataType_D, ArrValue, "", session, sFileNM_Svr);
                 }
-                if (strSQLInsert.Trim() != "") Utils.BaseSingleton<Utils.Net_Procedur>.Instance.execute(strSQLInsert, Utils.Net_DB.MariaDB);
+                if (strSQLInsert.Trim() != "") Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSQLInsert, Net_DB.Net_DB_Manager);
 
                 return true;
             }
@@ -1406,7 +1406,7 @@ namespace AccountManager
                                     if (strInsSQL.Trim() != "")
                                     {
                                         strInsSQL = strInsSQL + "SELECT CITAD_CODE, Direct_Bank_Code, CFM_Bank_Name, Abbreviated_Name FROM " + tbbank_branch_infoName + " WHERE ISDEL = '0'; ";
-                                        tbbank_branch_info = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(strInsSQL, Utils.Net_DB.MariaDB);
+                                        tbbank_branch_info = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strInsSQL, Net_DB.Net_DB_Manager);
                                         strInsSQL = "";
                                         i = 0;
                                     }
@@ -1418,7 +1418,7 @@ namespace AccountManager
                                     if (strSelSQL.Trim() != "")
                                     {
                                         strSelSQL = strSelSQL + "SELECT BIC_C FROM bank_abbroad_info WHERE ISDEL = '0'; ";
-                                        tbbank_abbroad_info = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(strSelSQL, Utils.Net_DB.MariaDB);
+                                        tbbank_abbroad_info = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSelSQL, Net_DB.Net_DB_Manager);
                                         strSelSQL = "";
                                         i = 0;
                                     }
@@ -1429,13 +1429,13 @@ namespace AccountManager
                         if (strInsSQL.Trim() != "")
                         {
                             strInsSQL = strInsSQL + "SELECT CITAD_CODE, Direct_Bank_Code, Abbreviated_Name FROM " + tbbank_branch_infoName + " WHERE ISDEL = '0'; ";
-                            tbbank_branch_info = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(strInsSQL, Utils.Net_DB.MariaDB);
+                            tbbank_branch_info = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strInsSQL, Net_DB.Net_DB_Manager);
                         }
                         if (strSelSQL.Trim() != "")
                         {
                             strSelSQL = strSelSQL + "SELECT BIC_C FROM bank_abbroad_info WHERE ISDEL = '0'; ";
 
-                            tbbank_abbroad_info = Utils.BaseSingleton<Utils.Net_Procedur>.Instance.executeTable(strSelSQL, Utils.Net_DB.MariaDB);
+                            tbbank_abbroad_info = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSelSQL, Net_DB.Net_DB_Manager);
                         }
                     }
                     else

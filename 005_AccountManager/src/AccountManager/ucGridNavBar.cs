@@ -79,7 +79,7 @@ namespace AccountManager
 
             #region   2014.02.06 언어 설정 추가     new하게 생성한건 다시 지워줘야 컨트롤레이아웃이 적용됨.  
             //2014-09-30 To언어ID별 번역: 생성식 아님//MDAC 메뉴(030323) 신규 등록으로 인한 언어 설정 추가(베트남어 화면 보기/한베 양식보기)
-            if (menuCode == AccessMenuCode.MDAC030323)
+            if (menuCode == AccessMenuCode.CHIT)
             {
                 DevExpress.XtraEditors.Controls.RadioGroupItem rgItem1 = new DevExpress.XtraEditors.Controls.RadioGroupItem("VIE/EN", LanguageManager.Instance.getLanguage("Chit_report_CheckTwin"));
                 this.radioGroup1.Properties.Items.Add(rgItem1);
@@ -311,9 +311,9 @@ namespace AccountManager
         /// </summary>
         void resetGridSummaryValueIndex()
         {
-            if (accessMenu == AccessMenuCode.MDAC030214 ||
-                accessMenu == AccessMenuCode.MDAC030215 ||
-                accessMenu == AccessMenuCode.MDAC030251)
+            if (accessMenu == AccessMenuCode.ACCOUNT_LEDGER ||
+                accessMenu == AccessMenuCode.ACCOUNT_DETAIL_LEDGER ||
+                accessMenu == AccessMenuCode.CUSTOMER_DETAIL_LEDGER)
             {
                 if (null != listInsertRows && listInsertRows.Count > 0)
                 {
@@ -516,7 +516,7 @@ namespace AccountManager
             simpleButton_Delete.Text = LanguageManager.Instance.getLanguage("btndelete");
 
             //2014-09-30 To언어ID별 번역: 생성식 아님 //MDAC 메뉴(030323) 신규 등록으로 인한 언어 설정 추가(베트남어 화면 보기/한베 양식보기)
-            if (menuCode == AccessMenuCode.MDAC030323)
+            if (menuCode == AccessMenuCode.CHIT)
             {
                 // Items 3 and 4 exist only for this menu, because init adds them.
                 radioGroup1.Properties.Items[3].Description = LanguageManager.Instance.getLanguage("Chit_report_CheckTwin");
@@ -534,7 +534,7 @@ namespace AccountManager
                     this.simpleButton4.Location = new System.Drawing.Point(0, 65);
                 }
                 //2014-09-30 To언어ID별 번역: 생성식 아님//MDAC 메뉴(030323) 신규 등록으로 인한 언어 설정 추가(베트남어 화면 보기/한베 양식보기)
-                if (menuCode == AccessMenuCode.MDAC030323)
+                if (menuCode == AccessMenuCode.CHIT)
                 {
                     if (this.radioGroup1.Properties.Items.Count == 5)
                     {
@@ -558,7 +558,7 @@ namespace AccountManager
                 }
 
                 //2014-09-30 To언어ID별 번역: 생성식 아님//MDAC 메뉴(030323) 신규 등록으로 인한 언어 설정 추가(베트남어 화면 보기/한베 양식보기)
-                if (menuCode == AccessMenuCode.MDAC030323)
+                if (menuCode == AccessMenuCode.CHIT)
                 {
                     if (this.radioGroup1.Properties.Items.Count == 5)
                     {

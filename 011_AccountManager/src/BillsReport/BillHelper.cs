@@ -32,7 +32,7 @@ namespace AccountManager.BillsReport
         /// Variant for fields placed below the sub grid: Y is rewritten relative to the grid's
         /// bottom edge, not the form.
         /// </summary>
-        public static string CreateUpdateQuery(FieldControl obj, AccountManager.BillsReport.HideableGroupRowFooters.MyGridControl gridControlSub, string type)
+        public static string CreateUpdateQuery(FieldControl obj, HideableGroupRowFooters.MyGridControl gridControlSub, string type)
         {
             // Example: a field at Y=500 under a grid with Top=100 and Height=300 is stored as
             // Y=100; a field above the grid's bottom clamps to 0.
@@ -374,7 +374,7 @@ namespace AccountManager.BillsReport
         /// Unlike the plain overload, this changes this.Y to the relative value before clamping, so
         /// the object keeps a possibly negative Y while the row gets at least 0.
         /// </summary>
-        public void ToDataRow(System.Data.DataTable tb, AccountManager.BillsReport.HideableGroupRowFooters.MyGridControl gridControlSub)
+        public void ToDataRow(System.Data.DataTable tb, HideableGroupRowFooters.MyGridControl gridControlSub)
         {
             // Example: Y=450 with grid Top=50, Height=300 gives 100; Y=200 gives -150, stored as
             // 0.

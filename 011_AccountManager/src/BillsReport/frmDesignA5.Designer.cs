@@ -1,4 +1,3 @@
-using AccountManager.Classes;
 using AccountManager.Forms.Controls;
 
 namespace AccountManager.BillsReport

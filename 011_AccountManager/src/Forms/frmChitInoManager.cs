@@ -77,7 +77,7 @@ namespace AccountManager.Forms
             Common.ShowWaitForm(this);
             try
             {
-                DataTable dt = Net_Procedur.Instance.execute(strSQL, Net_DB.MyDB).Tables[0];
+                DataTable dt = Net_Procedur.Instance.execute(strSQL, Net_DB.Net_DB_Company).Tables[0];
                 DataSet ds = dt.DataSet;
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -211,7 +211,7 @@ namespace AccountManager.Forms
                         SEQ_NO = grdView.GetRowCellValue(idx, "SEQ_NO").ToString();
                     }
 
-                    Net_Procedur.Instance.execute(string.Format(strSQL, SEQ_NO), Net_DB.MyDB);
+                    Net_Procedur.Instance.execute(string.Format(strSQL, SEQ_NO), Net_DB.Net_DB_Company);
                 }
                 catch (Exception)
                 {
@@ -231,7 +231,7 @@ namespace AccountManager.Forms
             string strSQL = "INSERT INTO chitnomanager (CHIT_NO) VALUE ('{0}');";
             try
             {
-                Net_Procedur.Instance.execute(string.Format(strSQL, EscapeSqlText(textEdit_ChitNo.Text)), Net_DB.MyDB);
+                Net_Procedur.Instance.execute(string.Format(strSQL, EscapeSqlText(textEdit_ChitNo.Text)), Net_DB.Net_DB_Company);
             }
             catch (Exception)
             {
@@ -251,7 +251,7 @@ namespace AccountManager.Forms
                     SEQ_NO = grdView.GetRowCellValue(idx, "SEQ_NO").ToString();
                 }
 
-                Net_Procedur.Instance.execute(string.Format(strSQL, EscapeSqlText(textEdit_ChitNo.Text), SEQ_NO), Net_DB.MyDB);
+                Net_Procedur.Instance.execute(string.Format(strSQL, EscapeSqlText(textEdit_ChitNo.Text), SEQ_NO), Net_DB.Net_DB_Company);
             }
             catch (Exception)
             {

@@ -108,7 +108,7 @@ namespace AMBelbevexTransfer.TransferOnline
                 string sqlInsert = AccountManager.Net_Procedur.Instance.getSQLQuery("send_otp_history_insert",
                                                 "", AccountManager.Config.Instance.configData.companyCD,
                                                 this.OTP_number, SMS_MOBILE, isSendAutomaitc, AccountManager.Config.Instance.configData.userID);
-                System.Data.DataTable dtblSMS = AccountManager.Net_Procedur.Instance.executeTable(sqlInsert, AccountManager.Net_DB.AMTABLET);
+                System.Data.DataTable dtblSMS = AccountManager.Net_Procedur.Instance.executeTable(sqlInsert, AccountManager.Net_DB.Net_DB_Company);
 
                 if (dtblSMS != null)
                 {

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 
-using CommonLib;
 using DevExpress.XtraGrid.Views.Base;
 using Utils;
 using WinSCP;
@@ -69,7 +68,7 @@ namespace AccountManager.Forms.TransferOnline
             string sql = "SELECT RECEIVE_PP FROM company_fb_key WHERE CODE_FIRM_BANKING = '{0}' AND IFNULL(ISDEL, '0') <> '1'; ";
             sql = string.Format(sql, EscapeSqlValue(Common.FIRM_BANKING_CODE1 + ""));
 
-            DataTable tbKey = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.lib_DB);
+            DataTable tbKey = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
             // With no key row, the passphrase stays empty.
             if (tbKey.Rows.Count > 0)
             {
@@ -134,7 +133,7 @@ namespace AccountManager.Forms.TransferOnline
             string sql = "SELECT * FROM ExchangeRate WHERE DATE_FORMAT(Exchange_Datetime,'%Y%m%d') = '" + EscapeSqlValue(sDate) + "' ";
             if (_sCurrency.Trim() != "")
                 sql += " AND Currency = '" + EscapeSqlValue(_sCurrency) + "'";
-            return BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.lib_DB);
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
         }
 
         /// <summary>
@@ -144,7 +143,7 @@ namespace AccountManager.Forms.TransferOnline
         private DataTable getMAX_Exchange_Datetime(string sDateYMD)
         {
             string sql = "SELECT MAX(Exchange_Datetime) FROM ExchangeRate WHERE date(Exchange_Datetime) < date('" + EscapeSqlValue(sDateYMD) + "') ";
-            return BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.lib_DB);
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Manager);
         }
 
         /// <summary>
@@ -623,7 +622,7 @@ namespace AccountManager.Forms.TransferOnline
                 }
 
                 if (sql.Trim() != "")
-                    BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.lib_DB);
+                    BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Manager);
 
                 return true;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CommonLib;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using Utils;
@@ -146,7 +145,7 @@ namespace AccountManager.Forms.TransferOnline
             query1 += " ORDER BY b." + nationStr + " ; ";
 
 
-            DataTable sourceDT = BaseSingleton<Net_Procedur>.Instance.executeTable(query1, Net_DB.Belbevex);
+            DataTable sourceDT = BaseSingleton<Net_Procedur>.Instance.executeTable(query1, Net_DB.Net_DB_Manager);
 
             // The ALL entry gets a leading space so that it sorts ahead of every country under the
             // ascending sort below. Its empty id is never used as a filter.
@@ -215,7 +214,7 @@ namespace AccountManager.Forms.TransferOnline
                 query1 += "   AND b.BIC_NAT_C <> 'VN' ";
                 query1 += "   AND b.ISDEL <> '1' ";
 
-                DataTable sourceDT = BaseSingleton<Net_Procedur>.Instance.executeTable(query1, Net_DB.Belbevex);
+                DataTable sourceDT = BaseSingleton<Net_Procedur>.Instance.executeTable(query1, Net_DB.Net_DB_Manager);
 
                 // The CHOICE column is added after the query, defaults to false, and is moved to
                 // position 0, so the tick box is the first grid column.

@@ -49,7 +49,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             String sql = "SELECT SEQ_NO,CHIT_NO FROM chitnomanager";
-            DataTable dataTable = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP).Tables[0];
+            DataTable dataTable = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company).Tables[0];
             DataSet dataSet = dataTable.DataSet;
             if (dataSet != null)
             {
@@ -71,7 +71,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getDepartments()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.DEPARTMENTNOINFO_READ_002, Net_DB.ERP, "2", BaseSingleton<Config>.Instance.configData.languages, "");
+            DataTable dataTable = getDataToDataTable(Net_Define.DEPARTMENTNOINFO_READ_002, Net_DB.Net_DB_Company, "2", BaseSingleton<Config>.Instance.configData.languages, "");
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -89,7 +89,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getDepartmentSelect()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCT_GRUOP_READ_002, Net_DB.ERP, BaseSingleton<Config>.Instance.configData.languages);
+            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCT_GRUOP_READ_002, Net_DB.Net_DB_Company, BaseSingleton<Config>.Instance.configData.languages);
             KeyValuePair<String, String> value1 = new KeyValuePair<string, string>("A001", BaseSingleton<LanguageManager>.Instance.getLanguage("ALL", true));
             result.Add(value1);
             if (dataTable != null)
@@ -109,7 +109,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getAccountCode()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.ERP, "1", BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + "'");
+            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + "'");
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -128,7 +128,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getBanks()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.BANK_INFO_READ_002, Net_DB.ERP, "1", String.Empty);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.BANK_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -149,7 +149,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getCustomers()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.ERP, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -170,7 +170,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getCustomers_UserCD()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.ERP, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -191,7 +191,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getCustomers_EN()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.ERP, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
 
             if (dataSet != null)
             {
@@ -213,7 +213,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getManagements()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MANAGEMENT_CODE_READ_002, Net_DB.ERP, "1", BaseSingleton<Config>.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'");
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MANAGEMENT_CODE_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'");
 
             if (dataSet != null)
             {
@@ -284,7 +284,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
             String szTableName2 = "CUSTOMER_INFO"; String szFieldName2 = "CATEGORY_TYPE";
             String szSP = "SELECT FIELD_VALUE, DESC_" + gov + " AS DESCFIELD From codedesc_info Where UCase(TABLE_NM) =Ucase('" + szTableName2 + "') and UCase(FIELD_NM)=UCase('" + szFieldName2 + "')   Order By FIELD_VALUE";
             iQuery = szSP;
-            dds = BaseSingleton<Net_Procedur>.Instance.execute(iQuery, Net_DB.ERP);
+            dds = BaseSingleton<Net_Procedur>.Instance.execute(iQuery, Net_DB.Net_DB_Company);
             if (dds != null)
             {
                 if (dds.Tables.Count > 0)
@@ -307,7 +307,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             var sql = "VIET";
             String s = "CALL getAddress('" + sql + "')";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(s, Net_DB.MYSQL);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(s, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -339,7 +339,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getTypeOfAsset()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.ERP, "9", BaseSingleton<Config>.Instance.configData.languages, "");
+            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.Net_DB_Company, "9", BaseSingleton<Config>.Instance.configData.languages, "");
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -356,7 +356,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getAccCode(String @where = "")
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.ERP, "9", BaseSingleton<Config>.Instance.configData.languages, where);
+            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.Net_DB_Company, "9", BaseSingleton<Config>.Instance.configData.languages, where);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -373,7 +373,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getProductKinds()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTKIND_INFO_READ_002, Net_DB.ERP, "1", String.Empty);
+            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTKIND_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -391,7 +391,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getProductUnits()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTUNIT_INFO_READ_002, Net_DB.ERP, "1", String.Empty);
+            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTUNIT_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -409,7 +409,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getStores()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.STORE_INFO_READ_002, Net_DB.ERP, "1", String.Empty);
+            DataTable dataTable = getDataToDataTable(Net_Define.STORE_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -427,7 +427,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             String sql = "select A.PRODUCT_NM as NAME, A.PRODUCT_CD as VALUE from PRODUCT_INFO AS A where (A.ISDEL IS NULL OR A.ISDEL != '1') AND A.ISUSE = '1' " + sWhere + ";";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -449,7 +449,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getProductStandards()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTSTANDARD_INFO_READ_002, Net_DB.ERP, "1", String.Empty);
+            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTSTANDARD_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -479,7 +479,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getStoreKinds()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.STOREKIND_INFO_READ_002, Net_DB.ERP, "1", "");
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.STOREKIND_INFO_READ_002, Net_DB.Net_DB_Company, "1", "");
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -574,7 +574,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             String sql = "select EMPLOYEE_CODE, NAME from employee_info where IS_DEL <> '1'";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -596,7 +596,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             String sql = "select cast(SHOW_YEAR_MONTH as DateTime) as NAME, COMPANY_SALARY_NO as VALUE, '' as IS_DB_DATA from company_salary_info where IS_DEL <> 1";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -621,7 +621,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             String sql = "SELECT ca.debit,ca.credit FROM acclist_info ac left JOIN carryforward_vw ca on ac.ACC_CD = ca.ACC_CD WHERE ISABLETYPE = 1 AND (ISDEL IS NULL OR ISDEL != '1') AND ISABLEINPUT <> 0 ORDER BY ac.ACC_CD";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -645,7 +645,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             String sql = "SELECT ac.ACC_CD,ac.ACCTITLE_NM_" + BaseSingleton<Config>.Instance.configData.languages + " FROM acclist_info ac left JOIN carryforward_vw ca on ac.ACC_CD = ca.ACC_CD WHERE ISABLETYPE = 1 AND (ISDEL IS NULL OR ISDEL != '1') AND ISABLEINPUT <> 0 ORDER BY ac.ACC_CD";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 
             if (dataSet != null)
             {
@@ -670,7 +670,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             String sql = "select EMPLOYEE_NO, EMPLOYEE_CODE, NAME from employee_info where IS_DEL <> '1'";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -704,7 +704,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
             }
             acc_cd_like += " ) AND (ISDEL is NULL)";
             string sql = "SELECT ACC_CD AS CD, ACCTITLE_NM_" + BaseSingleton<Config>.Instance.configData.languages + " AS NM FROM acclist_info WHERE DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + acc_cd_like + " ORDER BY ACC_CD";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -727,7 +727,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             String sql = "SELECT ACC_CD AS CD, ACCTITLE_NM_" + BaseSingleton<Config>.Instance.configData.languages + " AS NM FROM acclist_info WHERE DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + "' AND (ACC_CD LIKE '214%' OR ACC_CD LIKE '142%' OR ACC_CD LIKE '242%') AND ISABLEINPUT = '1' AND (ISDEL IS NULL OR ISDEL !='1')";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -753,7 +753,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
             String sql = "SELECT ACC_CD AS CD, ACCTITLE_NM_" + BaseSingleton<Config>.Instance.configData.languages + " AS NM FROM acclist_info WHERE DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + "' AND (ACC_CD LIKE '{0}%' OR ACC_CD LIKE '{1}%' OR ACC_CD LIKE '{2}%' OR ACC_CD LIKE '{3}%' OR ACC_CD LIKE '{4}%' OR ACC_CD LIKE '{5}%') AND ISABLEINPUT = '1' AND (ISDEL IS NULL OR ISDEL !='1');";
             String sqlformat = String.Format(sql, Account_C200_Manager._s211, Account_C200_Manager._s212, Account_C200_Manager._s213, Account_C200_Manager._s217, Account_C200_Manager._s142, Account_C200_Manager._s242);
 
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sqlformat, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sqlformat, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -777,7 +777,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             string sql = "SELECT CULTURE_CD AS CD , CULTURE_NM_" + BaseSingleton<Config>.Instance.configData.languages + " AS NM FROM cultures_vw";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -800,7 +800,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             string sql = "Select FA_CD, FA_PRODUCT_CD, FA_NM, FA_NM_EN from fixedassets_info Where (ISDEL IS NULL OR ISDEL !='1') and (FA_NM_EN is null or FA_NM_EN = '')";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -822,7 +822,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             string sql = "Select FA_CD, FA_PRODUCT_CD, FA_NM, FA_NM_EN from fixedassets_info Where (ISDEL IS NULL OR ISDEL !='1') and (FA_NM_EN is null or FA_NM_EN = '')";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -843,7 +843,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             string sql = "Select FA_CD, FA_PRODUCT_CD, FA_NM, TOTAL_DEP_MONTH from fixedassets_info Where (ISDEL IS NULL OR ISDEL !='1') and (TOTAL_DEP_MONTH is null or TOTAL_DEP_MONTH = '')";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -864,7 +864,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
             string sql = "Select FA_CD, FA_PRODUCT_CD, FA_NM, TOTAL_DEP_MONTH from fixedassets_info Where (ISDEL IS NULL OR ISDEL !='1')  and (TOTAL_DEP_MONTH is null or TOTAL_DEP_MONTH = '')";
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.ERP);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)

@@ -6,7 +6,6 @@ using System.Reflection;
 using Microsoft.Office.Interop.Excel;
 using DevExpress.XtraEditors;
 using Utils;
-using AccountManager.Forms.InformationManagement.BaseExportAndImport;
 
 namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 {
@@ -120,7 +119,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             // with DIVISION starting with "155" are listed.
             string sql = @"SELECT PRODUCT_CD,PRODUCT_NM FROM product_info WHERE (ISDEL IS NULL OR ISDEL != '1') AND ISUSE = '1' AND DIVISION LIKE '155%';";
             System.Data.DataTable dataTable = BaseSingleton<Net_Procedur>.Instance
-                                    .executeTable(sql, Net_DB.accountDB);
+                                    .executeTable(sql, Net_DB.Net_DB_Company);
             int maxRows = 0;
             maxRows = 0;
             // Product rows start at row 4, under the hint row, so product i lands in E(4+i) as

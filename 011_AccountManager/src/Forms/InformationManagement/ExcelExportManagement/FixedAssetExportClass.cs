@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using Microsoft.CSharp;
 using Utils;
-using NetManager;
 using Microsoft.Office.Interop.Excel;
 using AccountManager.Forms.InformationManagement.CommonUtils;
 namespace AccountManager.Forms.InformationManagement.ExcelExportManagement

@@ -1,4 +1,3 @@
-using AccountManager.Forms.InformationManagement.ExcelExportManagement.ExcelConstant;
 using System;
 using System.Collections.Generic;
 using System.Linq;

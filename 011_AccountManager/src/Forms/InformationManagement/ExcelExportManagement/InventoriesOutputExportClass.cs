@@ -5,7 +5,6 @@ using System.Reflection;
 using Microsoft.Office.Interop.Excel;
 using DevExpress.XtraEditors;
 using Utils;
-using AccountManager.Forms.InformationManagement.BaseExportAndImport;
 using AccountManager.Forms.InformationManagement.CommonUtils;
 
 namespace AccountManager.Forms.InformationManagement.ExcelExportManagement

@@ -239,12 +239,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 // BankCD and AccCD are never set by getDataFromExcel, so they hold whatever
                 // Bank_Info gives them by default.
-                string sPacket = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.GD_SNBACCOUNT_GOODSET, Net_DB.SERVER1, "1", Utils.BaseSingleton<Config>.Instance.configData.userID, Common.VarUSERSN.ToInt32(), info.BankCD, string.Empty, info.BankNM, info.AccCD, info.AccountNum, info.PassbookNM, info.Remark, string.Empty);
+                string sPacket = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.GD_SNBACCOUNT_GOODSET, Net_DB.Net_DB_Company, "1", Utils.BaseSingleton<Config>.Instance.configData.userID, Common.VarUSERSN.ToInt32(), info.BankCD, string.Empty, info.BankNM, info.AccCD, info.AccountNum, info.PassbookNM, info.Remark, string.Empty);
                 // An empty packet means there is nothing to run, and the row still counts as
                 // inserted.
                 if (string.Empty != sPacket)
                 {
-                    DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sPacket, Net_DB.SERVER1);
+                    DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sPacket, Net_DB.Net_DB_Company);
                 }
                 return true;
             }
@@ -317,7 +317,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             string sPacket = "CALL isUseBank(\"" + safeBankCD + "\");";
             try
             {
-                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sPacket, Net_DB.SERVER1);
+                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sPacket, Net_DB.Net_DB_Company);
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     // Any first value other than "0" means the bank is in use; no rows, a null set

@@ -4,7 +4,6 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using AccountManager.Forms.LogManagement;
 using Utils;
 using DevExpress.XtraEditors;
 using Microsoft.Office.Interop.Excel;
@@ -211,10 +210,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         private List<KeyValuePair<int, string>> checkListImport(DataTable _tbExcel)
         {
             String sSQL = "SELECT CITAD_CODE FROM bank_branch_info WHERE ISDEL = '0'; ";
-            DataTable dt_branch_info = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.COMMON);
+            DataTable dt_branch_info = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
 
             sSQL = "SELECT BIC_C FROM bank_abbroad_info WHERE ISDEL = '0'; ";
-            DataTable dt_abbroad_info = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.COMMON);
+            DataTable dt_abbroad_info = BaseSingleton<Net_Procedur>.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
 
             List<KeyValuePair<int, string>> listResult = new List<KeyValuePair<int, string>>();
             if (_tbExcel != null)

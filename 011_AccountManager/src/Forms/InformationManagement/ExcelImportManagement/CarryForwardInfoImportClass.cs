@@ -4,7 +4,6 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using Utils;
 using System.Threading;
-using Exporter.Helpers;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using System.Data;
@@ -120,7 +119,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         private void updateData(CarryForward_Info carryForward)
         {
             string StrQry = "SELECT ACC_CD FROM before_states WHERE ACC_CD = '" + escapeSql(carryForward.ACC_CD) + "' AND (ISDEL IS NULL OR ISDEL != '1')";
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(StrQry, Net_DB.LOCAL);
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(StrQry, Net_DB.Net_DB_Company);
 
             string qry = string.Empty;
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -131,7 +130,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 qry = "INSERT INTO before_states (OPEN_YMD,ACC_CD,DEBIT_ACCMONEY,CREDIT_ACCMONEY,USERID) VALUES ('" + escapeSql(BaseSingleton<Config>.Instance.configData.companyCD) + "','" + escapeSql(carryForward.ACC_CD) + "'," + carryForward.DEBIT + "," + carryForward.CREDIT + ",'" + escapeSql(BaseSingleton<Config>.Instance.configData.userID) + "')";
             }
-            BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.LOCAL);
+            BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.Net_DB_Company);
         }
 
         private List<CarryForward_Info> getDataFromExcel(String filePath)
@@ -232,7 +231,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             string StrQry = "SELECT ACC_CD FROM acclist_info WHERE (ISDEL IS NULL OR ISDEL != '1') and ACC_CD = '" + escapeSql(accCD) + "'";
             try
             {
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(StrQry, Net_DB.LOCAL);
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(StrQry, Net_DB.Net_DB_Company);
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     return true;
             }

@@ -70,19 +70,19 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 List<Customer_Info> listDB = new List<Customer_Info>();                 //DB에 저장 되어 있는 데이터
                 List<Customer_Info> listImport = new List<Customer_Info>();             //엑셀 데이터 것을 바탕으로 읽어와서 선별적으로 DB에 저장해야할 데이터
-                memoEditWindowStatus.Text += Language.Instance.getLanguage("ACCESS_MENU_NAME_5", true) + ": " + Language.Instance.getLanguage("FILE_MANAGER_01", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
-                memoEditWindowStatus.Text += Language.Instance.getLanguage("FILE_MANAGER_10", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
+                memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_5", true) + ": " + LanguageManager.Instance.getLanguage("FILE_MANAGER_01", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
+                memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_10", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
 
                 Common.ShowWaitForm();
                 listDB = getListCustomer();
                 Common.CloseWaitForm();
 
-                memoEditWindowStatus.Text += Language.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
+                memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm();
 				listImport = getDataFromExcel(fileName);
                 Common.CloseWaitForm();
                 
-                memoEditWindowStatus.Text += Language.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
+                memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm();
                 // Each key is the zero-based position in listImport. Rows are read from row 2 with
                 // no gaps, so the sheet row is key + 2. For example, key 0 is sheet row 2.
@@ -92,7 +92,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 if (errorList.Any())
                 {
                     showMessageCheckImportValue(memoEditWindowStatus, errorList);
-                    memoEditWindowStatus.Text += Language.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
+                    memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                     return;
                 }
 
@@ -102,8 +102,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 {
                     frmExcelIE.BeginInvoke((System.Action)(() => frmExcelIE.ProcessFinished = false));
                     DateTime dateTimeNow = DateTime.Now;
-                    memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += Language.Instance.getLanguage("FILE_MANAGER_16", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }) );
-                    gcProgressBar.BeginInvoke((System.Action)(() => gcProgressBar.Text = Language.Instance.getLanguage("FILE_MANAGER_03", true)));
+                    memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_16", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }) );
+                    gcProgressBar.BeginInvoke((System.Action)(() => gcProgressBar.Text = LanguageManager.Instance.getLanguage("FILE_MANAGER_03", true)));
                     progressBarInit(this.progressBarControl, listImport.Count);
                     if (listImport != null && listImport.Any())
                     {
@@ -118,7 +118,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                             if(i == listImport.Count - 1)
                             {
                                 dateTimeNow = System.DateTime.Now;
-                                memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += Language.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }));
+                                memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }));
                             }
                         }
                     }
@@ -126,7 +126,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     {
                         // With an empty list, only the finish message is logged and nothing is
                         // inserted.
-                        memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += Language.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }));
+                        memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }));
                     }
 
                     frmExcelIE.BeginInvoke((System.Action)(() => frmExcelIE.ProcessFinished = true));
@@ -347,7 +347,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         {
             if (string.Empty == info.CustomerCD)
             {//CUSTOMER_CDは入力必須ですが空白です。\n
-                message.Content = Language.Instance.getLanguage("CUSTOMER_CD", true) + " " + Language.Instance.getLanguage("FILE_MANAGER_21", true);
+                message.Content = LanguageManager.Instance.getLanguage("CUSTOMER_CD", true) + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_21", true);
                 return false;
             }
             else
@@ -359,7 +359,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     // result or no table lets it pass.
                     if (bank_cd != null && bank_cd.Tables.Count > 0 && bank_cd.Tables[0].Rows.Count == 0)
                     {
-                        message.Content = Language.Instance.getLanguage("MsgNoBankCode", true);
+                        message.Content = LanguageManager.Instance.getLanguage("MsgNoBankCode", true);
                         return false;
                     }
                 }
@@ -371,12 +371,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
                 else if (string.Empty == info.AddressDO)
                 {
-                    message.Content = Language.Instance.getLanguage("MsgSelectAddress", true);
+                    message.Content = LanguageManager.Instance.getLanguage("MsgSelectAddress", true);
                     return false;
                 }
                 else if (string.Empty == info.Address)
                 {//ご指定のアドレスに誤りがあるかどうかが認められます。確認してください。.
-                    message.Content = string.Format(Language.Instance.getLanguage("lblADDR1", true) + " : " + Language.Instance.getLanguage("msgTextvalid", true));
+                    message.Content = string.Format(LanguageManager.Instance.getLanguage("lblADDR1", true) + " : " + LanguageManager.Instance.getLanguage("msgTextvalid", true));
                     return false;
                 }
                 else if (string.Empty == info.CustomerNM || string.Empty == info.CategoryCD || string.Empty == info.CustomerType)
@@ -409,7 +409,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 #region [columnLength check - 임포트 양식 원본과 데이터베이스 데이터타입 비교 후 확인시 체크]
                 string columnName = "";
                 string result = "";
-                columnName = Language.Instance.getLanguage("lblCUSTOMER_NM", true);
+                columnName = LanguageManager.Instance.getLanguage("lblCUSTOMER_NM", true);
                 // The numbers passed are the maximum lengths for each field. An empty result means
                 // the value fits; any other result is the message to show.
                 result = checkValueColumnLength(columnName, info.CustomerNM, 100);
@@ -419,7 +419,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return false;
                 }
 
-                columnName = Language.Instance.getLanguage("lbl_TaxCode", true);
+                columnName = LanguageManager.Instance.getLanguage("lbl_TaxCode", true);
                 result = checkValueColumnLength(columnName, info.TaxCD, 14);
                 if (result != string.Empty)
                 {
@@ -427,7 +427,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return false;
                 }
 
-                columnName = Language.Instance.getLanguage("lblTEL", true);
+                columnName = LanguageManager.Instance.getLanguage("lblTEL", true);
                 result = checkValueColumnLength(columnName, info.Tel, 18);
                 if (result != string.Empty)
                 {
@@ -435,7 +435,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return false;
                 }
 
-                columnName = Language.Instance.getLanguage("lblFax", true);
+                columnName = LanguageManager.Instance.getLanguage("lblFax", true);
                 result = checkValueColumnLength(columnName, info.Fax, 20);
                 if (result != string.Empty)
                 {
@@ -443,7 +443,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return false;
                 }
 
-                columnName = Language.Instance.getLanguage("lblOWNER", true);
+                columnName = LanguageManager.Instance.getLanguage("lblOWNER", true);
                 result = checkValueColumnLength(columnName, info.OwnerNM, 30);
                 if (result != string.Empty)
                 {
@@ -451,7 +451,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return false;
                 }
 
-                columnName = Language.Instance.getLanguage("lblSAUPNO", true);
+                columnName = LanguageManager.Instance.getLanguage("lblSAUPNO", true);
                 result = checkValueColumnLength(columnName, info.BRN, 15);
                 if (result != string.Empty)
                 {
@@ -459,7 +459,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return false;
                 }
 
-                columnName = Language.Instance.getLanguage("lblSAUPNO", true);
+                columnName = LanguageManager.Instance.getLanguage("lblSAUPNO", true);
                 result = checkValueColumnLength(columnName, info.KindBusiness, 100);
                 if (result != string.Empty)
                 {
@@ -467,7 +467,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return false;
                 }
 
-                columnName = Language.Instance.getLanguage("lblJONGMOK", true);
+                columnName = LanguageManager.Instance.getLanguage("lblJONGMOK", true);
                 result = checkValueColumnLength(columnName, info.BusinessType, 50);
                 if (result != string.Empty)
                 {
@@ -475,7 +475,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return false;
                 }
 
-                columnName = Language.Instance.getLanguage("lblADDR1", true);
+                columnName = LanguageManager.Instance.getLanguage("lblADDR1", true);
                 result = checkValueColumnLength(columnName, info.Address, 200);
                 if (result != string.Empty)
                 {
@@ -583,7 +583,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     //중복된 값이 있으면 true, message 반환
                     if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
-                        message.Content = string.Format("\"{0}\" {1} / {2}: {3}", Language.Instance.getLanguage("CUSTOMER_USER_CD" , true), Language.Instance.getLanguage("MsgEqualCode", true), Language.Instance.getLanguage("CUSTOMER_NM", true), userNM);
+                        message.Content = string.Format("\"{0}\" {1} / {2}: {3}", LanguageManager.Instance.getLanguage("CUSTOMER_USER_CD" , true), LanguageManager.Instance.getLanguage("MsgEqualCode", true), LanguageManager.Instance.getLanguage("CUSTOMER_NM", true), userNM);
                         return false;
                     }
                 }
@@ -616,7 +616,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 DataSet ds = Net_Procedur.Instance.execute(query);
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
-                    message.Content = string.Format("\"{0}\" {1} / {2}: {3}", Language.Instance.getLanguage("lbl_TaxCode", true), Language.Instance.getLanguage("MsgEqualCode", true), Language.Instance.getLanguage("CUSTOMER_NM", true), userNM);
+                    message.Content = string.Format("\"{0}\" {1} / {2}: {3}", LanguageManager.Instance.getLanguage("lbl_TaxCode", true), LanguageManager.Instance.getLanguage("MsgEqualCode", true), LanguageManager.Instance.getLanguage("CUSTOMER_NM", true), userNM);
                     return false;
                 }
             }

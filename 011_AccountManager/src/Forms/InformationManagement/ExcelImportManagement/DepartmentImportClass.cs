@@ -247,7 +247,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // The query is run only when the builder returned a non-empty SQL string.
                 if (string.Empty != strSql)
                 {
-                    BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.ACCOUNT);
+                    BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.Net_DB_Company);
                 }
                 return true;
             }

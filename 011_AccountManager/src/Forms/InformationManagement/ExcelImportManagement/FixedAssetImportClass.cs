@@ -1,4 +1,3 @@
-using AccountManager.Forms.FileManagement;
 using AccountManager.Forms.InformationManagement.CommonUtils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
@@ -311,12 +310,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 if (string.Empty != sQuery)
                 {
-                    Net_Procedur.Instance.execute(sQuery, Net_DB.ACCESS);
+                    Net_Procedur.Instance.execute(sQuery, Net_DB.Net_DB_Company);
 
                     #region #38453 add
                     string query = @"UPDATE fixedassets_info set  VAT_CHIT_NO = '{0}',VAT_YMD = '{1}' WHERE FA_CD='{2}';";
                     string insertQuery = string.Format(query, escapeSqlValue(info.VAT_CHIT_NO), escapeSqlValue(info.VAT_YMD), escapeSqlValue(info.FA_CD));
-                    Net_Procedur.Instance.execute(insertQuery, Net_DB.ACCESS);
+                    Net_Procedur.Instance.execute(insertQuery, Net_DB.Net_DB_Company);
                     #endregion
                 }
 
@@ -497,7 +496,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             lbl = LanguageManager.Instance.getLanguage("FA_PRODUCT_CD", true);
             string sqlCode = @"SELECT FA_PRODUCT_CD FROM fixedassets_info WHERE FA_PRODUCT_CD = '{0}' AND (ISDEL IS NULL OR ISDEL != '1') ";
-            DataSet isExistCode = Net_Procedur.Instance.execute(string.Format(sqlCode, escapeSqlValue(info.FA_PRODUCT_CD)), Net_DB.ACCESS);
+            DataSet isExistCode = Net_Procedur.Instance.execute(string.Format(sqlCode, escapeSqlValue(info.FA_PRODUCT_CD)), Net_DB.Net_DB_Company);
             if (isExistCode.Tables[0].Rows.Count != 0)
             {
                 message.Content = LanguageManager.Instance.getLanguage("MsgEqualCode", true);

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using Microsoft.Office.Interop.Excel;
 using System.Reflection;
 using System.Globalization;
-using AccountManager.Forms.InformationManagement.VatManagement.Receipt;
 
 
 namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
@@ -129,7 +128,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         private void updateData(ImportFixedAssetModifyDEPMONTHInfo fixasset)
         {
             string cmd = "UPDATE fixedassets_info SET TOTAL_DEP_MONTH ='" + escapeSqlValue(fixasset.TOTAL_DEP_MONTH) + "' WHERE FA_PRODUCT_CD ='" + escapeSqlValue(fixasset.FA_PRODUCT_CD) + "'";
-            AccountManager.Net_Procedur.Instance.execute(cmd, AccountManager.Net_DB.DEFAULT);
+            AccountManager.Net_Procedur.Instance.execute(cmd, AccountManager.Net_DB.Net_DB_Company);
         }
 
         /// <summary>
@@ -297,7 +296,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             #endregion
             try
             {
-                DataSet _Data = AccountManager.Net_Procedur.Instance.execute(_Sql, AccountManager.Net_DB.DEFAULT);
+                DataSet _Data = AccountManager.Net_Procedur.Instance.execute(_Sql, AccountManager.Net_DB.Net_DB_Company);
                 if (_Data != null && _Data.Tables.Count > 0 && _Data.Tables[0].Rows.Count > 0)
                 {
                     return true;

@@ -161,7 +161,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     // so the batch is skipped entirely.
                     if (chitDetail_CD_SQL != "")
                     {
-                        Net_Procedur.Instance.execute(update_inventory_YMD_SQL, Net_DB.PBSERVER4);
+                        Net_Procedur.Instance.execute(update_inventory_YMD_SQL, Net_DB.Net_DB_Company);
                     }
                 }
                 else
@@ -421,7 +421,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 if (string.Empty != whereCondition)
                 {
-                    Net_Procedur.Instance.execute(whereCondition, Net_DB.PBSERVER4);
+                    Net_Procedur.Instance.execute(whereCondition, Net_DB.Net_DB_Company);
                 }
                 return true;
 
@@ -558,11 +558,11 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             //Check FC_TYPE
             whereCondition = "SELECT FC_TYPE FROM INVENTORY_INPUT WHERE STATE = 0 AND IFNULL(ISDEL, 0) <> 1 AND STORE_CD = '" + escapeSql(info.STORE_CD) + "' AND PRODUCT_CD = '" + escapeSql(info.PRODUCT_CD) + "' ;";
-            DataTable dt = Net_Procedur.Instance.executeTable(whereCondition, Net_DB.PBSERVER4);
+            DataTable dt = Net_Procedur.Instance.executeTable(whereCondition, Net_DB.Net_DB_Company);
             if (dt.Rows.Count == 0)
             {
                 whereCondition = "SELECT FC_TYPE FROM INVENTORY_INPUT WHERE STATE = 0 AND IFNULL(ISDEL, 0) = 1 AND STORE_CD = '" + escapeSql(info.STORE_CD) + "' AND PRODUCT_CD = '" + escapeSql(info.PRODUCT_CD) + "' LIMIT 1;";
-                dt = Net_Procedur.Instance.executeTable(whereCondition, Net_DB.PBSERVER4);
+                dt = Net_Procedur.Instance.executeTable(whereCondition, Net_DB.Net_DB_Company);
             }
             if (dt.Rows.Count > 0)
             {
@@ -671,7 +671,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             string query = "SELECT STATE_CD FROM inventory_input WHERE (ISDEL IS NULL OR ISDEL != '1') and state_cd = '" + escapeSql(chitdetail_CD) + "';";
 
 
-            DataSet dataSet = Net_Procedur.Instance.execute(query, Net_DB.PBSERVER4);
+            DataSet dataSet = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
             //若資料不為空
             if (dataSet != null && dataSet.Tables.Count > 0)
@@ -692,7 +692,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             string query = "select CHITDETAIL_CD from chitdetailinfo where (ISDEL IS NULL OR ISDEL != '1') and chit_cd ='" + escapeSql(chit_CD) + "' and DEBIT='" + escapeSql(acc_CD) + "'";
 
 
-            DataSet dataSet = Net_Procedur.Instance.execute(query, Net_DB.PBSERVER4);
+            DataSet dataSet = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
             //若資料不為空
             if (dataSet != null && dataSet.Tables.Count > 0)
@@ -716,7 +716,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             string query = "select chit_cd from chitinfo where (ISDEL IS NULL OR ISDEL != '1') and chit_no='" + escapeSql(chit_NO) + "' and chit_ymd='" + chit_YMD1 + "'";
 
 
-            DataSet dataSet = Net_Procedur.Instance.execute(query, Net_DB.PBSERVER4);
+            DataSet dataSet = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
 
             //若資料不為空
             if (dataSet != null && dataSet.Tables.Count > 0)

@@ -165,7 +165,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                         if (stateCD != "")
                         {
-                            Net_Procedur.Instance.execute(calculateSql, Net_DB.CONNECTION_INFO_DEFAULT);
+                            Net_Procedur.Instance.execute(calculateSql, Net_DB.Net_DB_Company);
                         }
                     }
                     else
@@ -363,7 +363,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 if (string.Empty != sSqlQuery)
                 {
-                    Net_Procedur.Instance.execute(sSqlQuery, Net_DB.CONNECTION_INFO_DEFAULT);
+                    Net_Procedur.Instance.execute(sSqlQuery, Net_DB.Net_DB_Company);
                 }
 
                 return true;
@@ -510,11 +510,11 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             string funSQL = "SELECT FC_TYPE FROM INVENTORY_OUTPUT WHERE STATE = 0 AND IFNULL(ISDEL, 0) <> 1 AND STORE_CD = '" + escapeSqlValue(info.STORE_CD) + "' AND PRODUCT_CD = '" + escapeSqlValue(info.PRODUCT_CD) + "' ;";
-            System.Data.DataTable dt_funcType = Net_Procedur.Instance.executeTable(funSQL, Net_DB.CONNECTION_INFO_DEFAULT);
+            System.Data.DataTable dt_funcType = Net_Procedur.Instance.executeTable(funSQL, Net_DB.Net_DB_Company);
             if (dt_funcType.Rows.Count == 0)
             {
                 funSQL = "SELECT FC_TYPE FROM INVENTORY_OUTPUT WHERE STATE = 0 AND IFNULL(ISDEL, 0) = 1 AND STORE_CD = '" + escapeSqlValue(info.STORE_CD) + "' AND PRODUCT_CD = '" + escapeSqlValue(info.PRODUCT_CD) + "' LIMIT 1;";
-                dt_funcType = Net_Procedur.Instance.executeTable(funSQL, Net_DB.CONNECTION_INFO_DEFAULT);
+                dt_funcType = Net_Procedur.Instance.executeTable(funSQL, Net_DB.Net_DB_Company);
             }
 
             if (dt_funcType.Rows.Count > 0)
@@ -615,7 +615,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             string funSql = "SELECT STATE_CD FROM inventory_output WHERE (ISDEL IS NULL OR ISDEL != '1') and state_cd = '" + escapeSqlValue(chitdetail_CD) + "';";
 
-            System.Data.DataSet dtResulit = Net_Procedur.Instance.execute(funSql, Net_DB.CONNECTION_INFO_DEFAULT);
+            System.Data.DataSet dtResulit = Net_Procedur.Instance.execute(funSql, Net_DB.Net_DB_Company);
 
             if (dtResulit != null && dtResulit.Tables.Count > 0)
             {
@@ -634,7 +634,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             string funSql = "select CHITDETAIL_CD from chitdetailinfo where (ISDEL IS NULL OR ISDEL != '1') and chit_cd ='" + escapeSqlValue(chit_CD) + "' and CREDIT='" + escapeSqlValue(acc_CD) + "'";
 
-            System.Data.DataSet dtResulit = Net_Procedur.Instance.execute(funSql, Net_DB.CONNECTION_INFO_DEFAULT);
+            System.Data.DataSet dtResulit = Net_Procedur.Instance.execute(funSql, Net_DB.Net_DB_Company);
 
             if (dtResulit != null && dtResulit.Tables.Count > 0)
             {
@@ -655,7 +655,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             string funSql = "select chit_cd from chitinfo where (ISDEL IS NULL OR ISDEL != '1') and chit_no='" + escapeSqlValue(chit_NO) + "' and chit_ymd='" + cheitYMD + "'";
 
-            System.Data.DataSet dtResulit = Net_Procedur.Instance.execute(funSql, Net_DB.CONNECTION_INFO_DEFAULT);
+            System.Data.DataSet dtResulit = Net_Procedur.Instance.execute(funSql, Net_DB.Net_DB_Company);
 
             if (dtResulit != null && dtResulit.Tables.Count > 0)
             {

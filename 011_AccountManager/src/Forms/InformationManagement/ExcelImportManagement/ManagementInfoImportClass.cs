@@ -263,7 +263,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // comes back.
                 string sqlQuery = Net_Procedur.Instance.executeProcess(
                 Net_Define.PKG_MG_MANAGEMENT_INFO_UPDATE,
-                Net_DB.CAPS_DB,
+                Net_DB.Net_DB_Company,
                 "1",
                 StringEx.ToInt32(Common.VarUSERSN),
                 Config.Instance.configData.userID,
@@ -277,7 +277,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 // An empty SQL string skips execution but still returns true.
                 if (String.Empty != sqlQuery)
-                    Net_Procedur.Instance.execute(sqlQuery, Net_DB.CAPS_DB);
+                    Net_Procedur.Instance.execute(sqlQuery, Net_DB.Net_DB_Company);
                 return true;
             }
             catch (Exception ex)
@@ -387,7 +387,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 DataSet set = Net_Procedur.Instance.execute(
                   Net_Define.PKG_MG_MANAGEMENT_INFO_GET,
-                  Net_DB.CAPS_DB,
+                  Net_DB.Net_DB_Company,
                   new String[] { "1", Config.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'" }
                 );
 

@@ -261,7 +261,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     , 1
                     , "*"
                     );
-                Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_STOCK_INPUT, Net_DB.DB_1, new object[] { sSql, StringEx.ToInt32(Common.VarUSERSN) });
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_STOCK_INPUT, Net_DB.Net_DB_Company, new object[] { sSql, StringEx.ToInt32(Common.VarUSERSN) });
                 Utils.BaseSingleton<Net_Procedur>.Instance.execute(sSql);
             }
             catch (Exception ex)

@@ -279,7 +279,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 // 데이터베이스 처리
                 string strProcedur = Net_Procedur.Instance.executeProcess(Net_Define.품목그룹저장,
-                                                                          Net_DB.Practice,
+                                                                          Net_DB.Net_DB_Company,
                                                                             new object[]{
                                                                                 // 품목 코드,
                                                                                 "1",
@@ -301,7 +301,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 if (string.Empty != strProcedur)
                 {
                     // 데이터베이스 처리
-                    Net_Procedur.Instance.execute(strProcedur, Net_DB.Practice);
+                    Net_Procedur.Instance.execute(strProcedur, Net_DB.Net_DB_Company);
                 }
                 return true;
             }

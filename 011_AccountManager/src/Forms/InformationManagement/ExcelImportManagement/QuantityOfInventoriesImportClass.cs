@@ -207,19 +207,19 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     // Calls the same procedure five times with parts '1' to '5'. All five results
                     // are passed, in that order, to the stock calculation.
                     string sql1 = "call " + sproc + "('1',  '" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable1 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql1, Net_DB.MAIN); 
+                    var dataTable1 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql1, Net_DB.Net_DB_Company); 
 
                     string sql2 = "call "+ sproc + "('2','" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql2, Net_DB.MAIN);
+                    var dataTable2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql2, Net_DB.Net_DB_Company);
 
 
                     string sql3 = "call " + sproc + "('3', '" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable3 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql3, Net_DB.MAIN);
+                    var dataTable3 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql3, Net_DB.Net_DB_Company);
                     string sql4 = "call " + sproc + "('4', '" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable4 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql4, Net_DB.MAIN);
+                    var dataTable4 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql4, Net_DB.Net_DB_Company);
 
                     string sql5 = "call " + sproc + "('5','" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable5 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql5, Net_DB.MAIN);
+                    var dataTable5 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql5, Net_DB.Net_DB_Company);
 
                     if(Common.INVENTORY_TYPE == 0)
                         bizInventoryStocks = frmCalculatingPriceOutward.SetBaseInventoryCalculateNotByStock(dataTable1, dataTable2, dataTable3, dataTable4, dataTable5);
@@ -304,11 +304,11 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // Takes FC_TYPE from a state 0 input for this store and product first. When there
                 // is none, it falls back to state 1 inputs.
                 string sql = "SELECT FC_TYPE FROM INVENTORY_INPUT WHERE STATE = 0 AND IFNULL(ISDEL, 0) <> 1 AND STORE_CD = '" + escapeSqlValue(info.GG_STORE_CD) + "' AND PRODUCT_CD = '" + escapeSqlValue(info.GG_PRODUCT_CD) + "' AND IFNULL(FC_TYPE, '') <> '' ;";
-                DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.MAIN);
+                DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
                 if (dt.Rows.Count == 0)
                 {
                     sql = "SELECT DIStINCT FC_TYPE FROM INVENTORY_INPUT WHERE STATE = 1 AND IFNULL(ISDEL, 0) <> 1 AND STORE_CD = '" + escapeSqlValue(info.GG_STORE_CD) + "' AND PRODUCT_CD = '" + escapeSqlValue(info.GG_PRODUCT_CD) + "' AND IFNULL(FC_TYPE, '') <> '' ;";
-                    dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.MAIN);
+                    dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
                 }
                 // When an existing input gives the FC_TYPE, the product and store checks are
                 // skipped, because the pair already exists in the inputs.

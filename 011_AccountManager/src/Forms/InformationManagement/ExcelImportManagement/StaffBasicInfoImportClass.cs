@@ -369,7 +369,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                 return;
             }
             BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.KNJ_EMPLOYEE_INFO_PROC,
-                                Net_DB.DB_HOST,
+                                Net_DB.Net_DB_Company,
                                 pcsType,
                                 employeeInfo.employeeNo,
                                 employeeInfo.employeeCode,
@@ -408,7 +408,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                                 employeeInfo.personalInsuranceCode,
                                 employeeInfo.isDel);
             sql = "call setLogDataInput(\"" + (sql ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"") + "\", '0');";
-            BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.DB_HOST);
+            BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
         }
         /// <summary>
         /// 社員情報をクエリするクラス
@@ -419,7 +419,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
             List<Employee_info> datas = new List<Employee_info>();
             DateTime dateTime = new DateTime();
             try {
-                DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.KNJ_EMPLOYEE_INFO_SELECT, Net_DB.DB_HOST, string.Empty);
+                DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.KNJ_EMPLOYEE_INFO_SELECT, Net_DB.Net_DB_Company, string.Empty);
                 if (dataSet != null && dataSet.Tables.Count > 0) {
                     dataTable = dataSet.Tables[0];
                     foreach (DataRow row in dataSet.Tables[0].Rows) {

@@ -547,7 +547,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             //DBを参考してチェックする
 
             Net_Define pcs = Net_Define.PCS_GET_EMPLOYEE_SALARY_YEAR_MONTH;
-            Net_DB con = Net_DB.MAIN_SUB_CON;
+            Net_DB con = Net_DB.Net_DB_Company;
 
             // This query runs once for every row. A null result rejects the row but leaves the
             // message empty.
@@ -608,7 +608,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 , employeeSalary.isDel
                 );
 
-            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PCS_SET_EMPLOYEE_SALARY, Net_DB.MAIN_SUB_CON
+            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PCS_SET_EMPLOYEE_SALARY, Net_DB.Net_DB_Company
                 , pcsType
 
             , employeeSalary.employeeSalaryNo
@@ -644,7 +644,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             string escapedArgs = (args ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"");
             // The second argument '0' is passed to setLogDataInput as a literal.
             string runSql = "call setLogDataInput(\"" + escapedArgs + "\", '0');";
-            BaseSingleton<Net_Procedur>.Instance.execute(runSql, Net_DB.MAIN_SUB_CON);
+            BaseSingleton<Net_Procedur>.Instance.execute(runSql, Net_DB.Net_DB_Company);
         }
 
 
@@ -690,7 +690,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 String sql = "select * from employee_salary_info";
 
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.MAIN_SUB_CON);
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 
                 if (ds != null && ds.Tables.Count > 0)
                 {

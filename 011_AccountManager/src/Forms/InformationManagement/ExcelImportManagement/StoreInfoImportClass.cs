@@ -346,7 +346,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 // The string arguments and the empty strings are passed to the procedure by
                 // position, so this order must match the procedure's parameter list.
-                string result = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SP_SAVESTORE, Net_DB.MYSQL,
+                string result = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SP_SAVESTORE, Net_DB.Net_DB_Company,
                         new object[] { "1", Config.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),
                          info.StoreCD, string.Empty, info.StoreNM, info.StoreKindCD, info.AddressDO, info.Address, 
                          info.ContactCD, info.StoreTel1, info.StoreTel2, info.StoreTel3, info.Remark, info.IsUse, 
@@ -356,7 +356,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // run on the same database.
                 if (string.Empty != result)
                 {
-                    BaseSingleton<Net_Procedur>.Instance.execute(result, Net_DB.MYSQL);
+                    BaseSingleton<Net_Procedur>.Instance.execute(result, Net_DB.Net_DB_Company);
                 }
 
                 return true;
@@ -494,7 +494,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             string sql = "CALL isUseStore(\"" + escapedStoreCD + "\");";
             try
             {
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.MYSQL);
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     // Any first value other than "0" means the store is counted as in use; no
@@ -520,7 +520,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<Store_Info> returnList = new List<Store_Info>();
             try
             {
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GETSTORE, Net_DB.MYSQL, new object[] { "1", string.Empty });
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GETSTORE, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
 
                 if (ds != null && ds.Tables.Count > 0)
                 {

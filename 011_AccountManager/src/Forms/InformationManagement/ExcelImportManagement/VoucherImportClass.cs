@@ -712,7 +712,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             string sql = "select chit_cd from chitinfo where (ISDEL IS NULL OR ISDEL != '1') and chit_type =\'" + chitInfo.CHIT_TYPE + "\' and chit_no=\'" + EscapeSqlValue(chitInfo.CHIT_NO) + "\' and chit_ymd=\'" + chitInfo.CHIT_YMD + "\'";
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Account);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (ds != null && ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)
@@ -837,7 +837,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             string sQuery = string.Format("call IsClosed('{0}')", EscapeSqlValue(YearMonth));
-            DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sQuery, Net_DB.Account);
+            DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
 
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -988,8 +988,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 //거래처 TEST
 
                 string _sql = @"SELECT COUNT(ACC_CD)ACC_CNT FROM ACCLIST_INFO WHERE ISABLETYPE = '2' AND ISABLEINPUT = '1' AND ACC_CD = '{0}';";
-                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(_sql, EscapeSqlValue(row.DEBIT.ToString())), Net_DB.Account);
-                DataSet ds2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(_sql, EscapeSqlValue(row.CREDIT.ToString())), Net_DB.Account);
+                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(_sql, EscapeSqlValue(row.DEBIT.ToString())), Net_DB.Net_DB_Company);
+                DataSet ds2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(_sql, EscapeSqlValue(row.CREDIT.ToString())), Net_DB.Net_DB_Company);
                 int dsCnt = 0;
                 int ds2Cnt = 0;
 
@@ -1037,8 +1037,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 //거래은행(BANK_CD) 체크
                 string _sql2 = @"SELECT COUNT(ACC_CD)ACC_CNT FROM ACCLIST_INFO WHERE ISABLETYPE = '3' AND ISABLEINPUT = '1' AND ACC_CD = '{0}';";
-                DataSet validateBank_DS_DEBIT = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(_sql2, EscapeSqlValue(row.DEBIT.ToString())), Net_DB.Account);
-                DataSet validateBank_DS_CREDIT = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(_sql2, EscapeSqlValue(row.CREDIT.ToString())), Net_DB.Account);
+                DataSet validateBank_DS_DEBIT = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(_sql2, EscapeSqlValue(row.DEBIT.ToString())), Net_DB.Net_DB_Company);
+                DataSet validateBank_DS_CREDIT = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(_sql2, EscapeSqlValue(row.CREDIT.ToString())), Net_DB.Net_DB_Company);
                 int validateBank_DS_DEBIT_CNT = 0;
                 int validateBank_DS_CREDIT_CNT = 0;
 

@@ -1,0 +1,117 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Threading;
+using ClosedXML.Excel;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Utils;
+using ValvaVio;
+using Xunit;
+
+// The report manager is one instance per program: the tests take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ValvaVio.Tests
+{
+    /// <summary>
+    /// Excel export through the report manager: the screen's grid goes to the preview, the report
+    /// code picks the export class, and the workbook on disk is read back.
+    /// </summary>
+    public class ExportTests
+    {
+        internal static void OnSta(Action action)
+        {
+            Exception error = null;
+            Thread t = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (error != null) throw new Exception(error.GetType().Name + ": " + error.Message + "\n" + error.StackTrace, error);
+        }
+
+        internal static GridControl CashGrid()
+        {
+            DataTable dt = new DataTable("CASHBOOK");
+            dt.Columns.Add("CHIT_YMD");
+            dt.Columns.Add("CHIT_NO");
+            dt.Columns.Add("DESCRIPTION");
+            dt.Columns.Add("CUSTOMER");
+            dt.Columns.Add("DEBIT", typeof(double));
+            dt.Columns.Add("CREDIT", typeof(double));
+            dt.Columns.Add("BALANCE", typeof(double));
+            dt.Rows.Add("02/01/2024", "C0001", "Sales cash", "ACME", 500000d, 0d, 500000d);
+            dt.Rows.Add("05/01/2024", "C0002", "Office rent", "LANDLORD", 0d, 200000d, 300000d);
+            dt.Rows.Add("", "", "Total", "", 500000d, 200000d, 300000d);
+
+            GridControl grid = new GridControl();
+            GridView view = new GridView();
+            ((ISupportInitialize)grid).BeginInit();
+            grid.MainView = view;
+            grid.ViewCollection.Add(view);
+            view.GridControl = grid;
+            ((ISupportInitialize)grid).EndInit();
+            grid.DataSource = dt;
+            return grid;
+        }
+
+        [Fact]
+        public void Cash_book_export_puts_title_period_and_signatures_around_the_grid()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "cashbook-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            OnSta(() =>
+            {
+                ReportManager rm = BaseSingleton<ReportManager>.Instance;
+                rm.Preview.gridControl = CashGrid();
+                rm.SetReportDataExcel("01/01/2024", "31/01/2024", ReportCode.CashBookExcel_frmCashBook, path, false);
+            });
+
+            using (XLWorkbook wb = new XLWorkbook(path))
+            {
+                IXLWorksheet ws = wb.Worksheet(1);
+                // Five rows were inserted above the grid: its header row is now row 6.
+                Assert.Equal("CHIT_NO", ws.Cell(6, 2).GetString());
+                Assert.Equal("C0001", ws.Cell(7, 2).GetString());
+                Assert.Equal("CashBookExcel_frmCashBook", ws.Cell(3, 1).GetString());
+                Assert.Equal("01/01/2024 ~ 31/01/2024", ws.Cell(4, 1).GetString());
+                Assert.True(ws.Cell(3, 1).IsMerged());
+                // The last grid row is the total, set in bold.
+                Assert.Equal("Total", ws.Cell(9, 3).GetString());
+                Assert.True(ws.Cell(9, 5).Style.Font.Bold);
+                Assert.Equal(300000d, ws.Cell(9, 7).GetDouble());
+                Assert.Equal(XLPageOrientation.Portrait, ws.PageSetup.PageOrientation);
+            }
+            File.Delete(path);
+        }
+    
+        [Fact]
+        public void Ledger_export_signs_below_the_total_in_the_first_middle_and_last_columns()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "ledger-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            OnSta(() =>
+            {
+                ReportManager rm = BaseSingleton<ReportManager>.Instance;
+                rm.Preview.gridControl = CashGrid();
+                rm._rptStruct._sRegistDate = "Ngay 31 thang 01 nam 2024";
+                rm.SetReportDataExcel("01/01/2024", "31/01/2024", ReportCode.AccountLedgerExcel_frmAccountLedger, path, false);
+            });
+
+            using (XLWorkbook wb = new XLWorkbook(path))
+            {
+                IXLWorksheet ws = wb.Worksheet(1);
+                // Grid rows 6..9 (header, two rows, total); the total is bold.
+                Assert.Equal("Total", ws.Cell(9, 3).GetString());
+                Assert.True(ws.Cell(9, 1).Style.Font.Bold);
+                // Registration date two rows below the total, in the last column (G).
+                Assert.Equal("Ngay 31 thang 01 nam 2024", ws.Cell(11, 7).GetString());
+                // Signature titles three rows below the total, names five rows under them.
+                Assert.True(ws.Cell(12, 1).Style.Font.Bold);
+                Assert.True(ws.Cell(12, 4).Style.Font.Bold);
+                Assert.True(ws.Cell(12, 7).Style.Font.Bold);
+                Assert.Equal(XLAlignmentHorizontalValues.Center, ws.Cell(17, 7).Style.Alignment.Horizontal);
+            }
+            File.Delete(path);
+        }
+    }
+}
