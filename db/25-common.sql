@@ -1,19 +1,6 @@
--- Part 001 (AccountManager.Common): what its tests read from the manager DB.
--- t_message_info (captions, LanguageManager / frmLanguageInfo) and getCompanySerial (CompanySerial.getSN)
--- are created here only when the start-up data (20-*.sql) has not made them; rows are added only
--- when the key is missing. Loadable again on a loaded DB.
+-- Part 001 (AccountManager.Common): the captions its tests read (t_message_info of 20-manager.sql;
+-- a key already loaded keeps its text) and test company 9001. Loadable again on a loaded DB.
 USE am_manager;
-
-CREATE TABLE IF NOT EXISTS t_message_info (
-  `KEY`   VARCHAR(100) NOT NULL PRIMARY KEY,
-  KR      TEXT,
-  US      TEXT,
-  VN      TEXT,
-  JP      TEXT,
-  TH      TEXT,
-  CN      TEXT,
-  COMMENT TEXT
-) DEFAULT CHARACTER SET utf8mb4;
 
 INSERT IGNORE INTO t_message_info (`KEY`, KR, US, VN, JP, TH, CN, COMMENT) VALUES
   ('lblYEAR',     '년도',       'Year',             'Năm',              '年度', '', '年度', ''),
@@ -26,22 +13,8 @@ INSERT IGNORE INTO t_message_info (`KEY`, KR, US, VN, JP, TH, CN, COMMENT) VALUE
   ('rpt_txttitle_02', '출금전표', 'Payment voucher',  'Phiếu chi', '', '', '', ''),
   ('rpt_txttitle_03', '대체전표', 'Transfer voucher', 'Phiếu kế toán', '', '', '', '');
 
--- One serial per company, made on first request (the user serial that prefixes voucher codes).
-CREATE TABLE IF NOT EXISTS company_serial_info (
-  SN         INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  COMPANY_CD VARCHAR(20) NOT NULL UNIQUE
-);
-
-DELIMITER //
-CREATE PROCEDURE IF NOT EXISTS getCompanySerial(IN pCOMPANY_CD VARCHAR(20))
-BEGIN
-  INSERT IGNORE INTO company_serial_info (COMPANY_CD) VALUES (pCOMPANY_CD);
-  SELECT CAST(SN AS CHAR) AS xSN FROM company_serial_info WHERE COMPANY_CD = pCOMPANY_CD;
-END //
-DELIMITER ;
-
 -- Test company 9001 (company DB am_9001, as DBConnectManager names it with no C200/C133 prefix):
--- just what the FIFO switch of frmIventoryDate reads and writes.
+-- just what the FIFO switch of frmIventoryDate and the per-user settings (chit number style) use.
 CREATE DATABASE IF NOT EXISTS am_9001 DEFAULT CHARACTER SET utf8mb4;
 USE am_9001;
 
@@ -75,7 +48,29 @@ CREATE TABLE IF NOT EXISTS closemonth_info (
   CLOSE_YMD VARCHAR(6) NOT NULL PRIMARY KEY
 );
 
+-- Per-user screen settings (Common.getUserSettingInfo / setUserSettingInfo).
+CREATE TABLE IF NOT EXISTS user_setting_info (
+  USER_ID  VARCHAR(20)  NOT NULL,
+  KEY_NAME VARCHAR(50)  NOT NULL,
+  NAME     VARCHAR(50)  NOT NULL,
+  VALUE    VARCHAR(500) NOT NULL DEFAULT '',
+  PRIMARY KEY (USER_ID, KEY_NAME, NAME)
+);
+
+-- The statements the program logs (setLogDataInput(text, user serial)).
+CREATE TABLE IF NOT EXISTS log_data_input (
+  INPUT_LOG_CD INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BODY         TEXT        NOT NULL,
+  USERSN       VARCHAR(20) NOT NULL DEFAULT '',
+  REGIST_DT    DATETIME    NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 DELIMITER //
+CREATE OR REPLACE PROCEDURE setLogDataInput(IN pBODY TEXT, IN pUSERSN VARCHAR(20))
+BEGIN
+  INSERT INTO log_data_input (BODY, USERSN) VALUES (pBODY, pUSERSN);
+END //
+
 -- pcsType '1' adds a stock row (the FIFO switch adds one opening row per product and store).
 CREATE OR REPLACE PROCEDURE setInventory_Status_Info(IN pcsType VARCHAR(2), IN pPRODUCT_CD VARCHAR(20), IN pSTORE_CD VARCHAR(20),
     IN pSTATE_CD VARCHAR(40), IN pSTOCK_YMD DATETIME, IN pINOUT_TYPE VARCHAR(2), IN pUNIT_CONVERT_TYPE VARCHAR(2),

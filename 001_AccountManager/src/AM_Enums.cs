@@ -54,6 +54,7 @@ namespace AccountManager
         #region Change_Stock
         public enum Change_Stock
         {
+            NONE = 0,   // 변경 없음
             Change_Store=1,
             Change_Amount=2,
             Change_Quantity=3,            
@@ -92,12 +93,14 @@ namespace AccountManager
             /// The numbering continues from 1: 입금전표=1, 출금전표=2, 대체전표=3, Service=4, Clearing_debt=5,
             /// Change_store=6. Inserting a member renumbers every member after it.
             /// </summary>
+            NONE = 0,   // 종류 미선택 (조회 조건으로는 전체)
             입금전표 = 1,
             출금전표,
             대체전표,
             Service,
             Clearing_debt,
-            Change_store
+            Change_store,
+            AUTO = 99   // 전표조회를 다른 전표의 참조/배분 선택으로 열 때 (저장되는 종류가 아님)
         }
 
         public enum AdjustType
@@ -114,6 +117,7 @@ namespace AccountManager
             /// <summary>
             /// Counts up from 1, so 입력=1, 수정=2, 삭제=3, 조회=4.
             /// </summary>
+            NONE = 0,   // 입력/수정 중이 아님
             입력 = 1,
             수정,
             삭제,

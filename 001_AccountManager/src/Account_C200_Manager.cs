@@ -212,6 +212,8 @@ namespace AccountManager
         }
 
 
+        public static string STRING_EMPTY = string.Empty;   // 빈 인자
+
         /***************科目定义***************/
         public static string _s001 = "001";
         public static string _s002 = "002";

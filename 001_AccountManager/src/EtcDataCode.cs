@@ -34,5 +34,9 @@ namespace AccountManager
 
         // 공통코드 (table, kind)
         datBasicCode = 17,
+
+        // 목록 (CD, NM)
+        Bank = 18,
+        Customer = 19,
     }
 }

@@ -62,7 +62,7 @@ namespace AccountManager
                         ((Control)memoEditWindowStatus).Text = ((Control)memoEditWindowStatus).Text + ex.Message + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
                         // Errors are written to both the on-screen log and the trace output, and
                         // are not rethrown to the caller.
-                        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERR, ex.Message);
+                        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                     }
                     finally
                     {

@@ -106,7 +106,7 @@ namespace AccountManager
 
             if (selectionIndex.Length == 0)
             {
-                Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData"), Ne_MessageBoxIcon.Info, MessageBoxExButton.OK);
+                Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData"), MessageBoxIcon.Information, MessageBoxExButton.OK);
                 return;
             }
             else
@@ -131,15 +131,15 @@ namespace AccountManager
                         if (sSelChitType != tmpType)
                         {
                             string msg = LanguageManager.Instance.getLanguage("MSG_Print_Same_Chit");
-                            Ne_MessageBox.Instance.show(msg, Ne_MessageBoxIcon.Info, MessageBoxExButton.OK);
+                            Ne_MessageBox.Instance.show(msg, MessageBoxIcon.Information, MessageBoxExButton.OK);
                             return;
                         }
                     }
                 }
 
                 //현재 설정된 언어가 선택적출력언어(cultureName)와 같은 것인지 확인한다.
-                bool isMainLang = WC.configData.languages == cultureName;
-                string tmpLang = WC.configData.languages;
+                bool isMainLang = Config.Instance.configData.languages == cultureName;
+                string tmpLang = Config.Instance.configData.languages;
                 // These Common flags are static and outlive a single print. They are cleared first
                 // so one bilingual print does not leak into the next.
                 Common.Twice = false;
@@ -174,8 +174,8 @@ namespace AccountManager
                 // cannot carry over.
                 if (ucGridNavBar1.getResult_Chk("PrintVoucher_USD") && !cultureName.Equals("VIE/EN")&&!cultureName.Equals("VIE/KOR"))
                 {
-                    if (ChitType == AM_Enums.전표종류.출금
-                        || ChitType == AM_Enums.전표종류.입금)
+                    if (ChitType == AM_Enums.전표종류.출금전표
+                        || ChitType == AM_Enums.전표종류.입금전표)
                         Common.bPrintVoucher_USD = true;
                     else
                         Common.bPrintVoucher_USD = false;
@@ -186,7 +186,7 @@ namespace AccountManager
 
                 // Transfer vouchers get the dialog variant created with true, but only in the
                 // bilingual modes or with the new transfer-slip form. Every other case uses false.
-                if (ChitType != AM_Enums.전표종류.대체)
+                if (ChitType != AM_Enums.전표종류.대체전표)
                 {
                     frmPreviewTypeSelectChitNo frm = new frmPreviewTypeSelectChitNo(false);
                     frm.eSelectType += new frmPreviewTypeSelectChitNo.SelectType(frmPreviewTypeSelect_eSelectType);
@@ -243,7 +243,7 @@ namespace AccountManager
                     }
 
                     #region Report Data 작성.
-                    string language = WC.configData.languages;
+                    string language = Config.Instance.configData.languages;
 
                     DataTable dtChitData = getChitDataTable();
                     // A missing table ends the print silently. The finally block still restores
@@ -420,8 +420,8 @@ namespace AccountManager
 
                             // Description fallback: the working-language column first, then ENG
                             // (only when the working language is KOR), then VIET.
-                            string caption = string.Concat(drChit["DESCRIPTION_" + WC.configData.languages]).Trim();
-                            if (WC.configData.languages == "KOR")
+                            string caption = string.Concat(drChit["DESCRIPTION_" + Config.Instance.configData.languages]).Trim();
+                            if (Config.Instance.configData.languages == "KOR")
                                 if (caption.Trim() == "") caption = string.Concat(drChit["DESCRIPTION_ENG"]).Trim();
                             if (caption.Trim() == "") caption = string.Concat(drChit["DESCRIPTION_VIET"]).Trim();
 
@@ -441,7 +441,7 @@ namespace AccountManager
                                            Common.ToCurrency(supplyValue - vatValue),
                                            Common.ToCurrency(vatValue),
                                            Common.ToCurrency(fcSumValue, true) + " USD",
-                                           Common.ConvertToCurrencyRate(fcSumValue, WC.configData.languages),
+                                           Common.ConvertToCurrencyRate(fcSumValue, Config.Instance.configData.languages),
                                            drChit["PAYER_INFO"].ToString(),
                                            chitDescribe,
                                            string.Concat(drChit["NOTE"])
@@ -460,7 +460,7 @@ namespace AccountManager
                                            Common.ToCurrency(supplyValue - vatValue),
                                            Common.ToCurrency(vatValue),
                                            Common.ToCurrency(supplyValue),
-                                           Common.ConvertToCurrency(supplyValue, WC.configData.languages),
+                                           Common.ConvertToCurrency(supplyValue, Config.Instance.configData.languages),
                                            drChit["PAYER_INFO"].ToString(),
                                            chitDescribe,
                                            string.Concat(drChit["NOTE"])
@@ -493,7 +493,7 @@ namespace AccountManager
                     // After a failure the error is shown instead of rethrown. The finally block
                     // below still resets the language.
                     printDiffLanguage = false;
-                    Ne_MessageBox.Instance.show(ex.Message, Ne_MessageBoxIcon.Error, MessageBoxExButton.OK);
+                    Ne_MessageBox.Instance.show(ex.Message, MessageBoxIcon.Error, MessageBoxExButton.OK);
                 }
                 finally
                 {
@@ -667,7 +667,7 @@ namespace AccountManager
                 // department caption in this chain.
                 if (col.FieldName.IndexOf("DEP_NAME_") != -1)
                 {
-                    if (col.FieldName.IndexOf("DEP_NAME_" + WC.configData.languages) != -1)
+                    if (col.FieldName.IndexOf("DEP_NAME_" + Config.Instance.configData.languages) != -1)
                     {
                         col.Caption = LanguageManager.Instance.getLanguage("DEPARTMENT_NAME");
                     }
@@ -683,7 +683,7 @@ namespace AccountManager
                 // languages keep the caption from the first chain.
                 if (col.FieldName.IndexOf("DESCRIPTION_") != -1)
                 {
-                    if (col.FieldName.IndexOf("DESCRIPTION_" + WC.configData.languages) != -1)
+                    if (col.FieldName.IndexOf("DESCRIPTION_" + Config.Instance.configData.languages) != -1)
                     {
                         col.Caption = LanguageManager.Instance.getLanguage("DESCRIPTION");
                     }
@@ -728,21 +728,21 @@ namespace AccountManager
             {
                 if (col.FieldName.IndexOf("DEP_NAME_") != -1)
                 {
-                    if (col.FieldName.IndexOf("DEP_NAME_" + WC.configData.languages) != -1)
+                    if (col.FieldName.IndexOf("DEP_NAME_" + Config.Instance.configData.languages) != -1)
                     {
                         col.Caption = LanguageManager.Instance.getLanguage("DEPARTMENT_NAME");
                     }
                 }
                 else if (col.FieldName.IndexOf("ACC_NM_DEBIT_") != -1)
                 {
-                    if (col.FieldName.IndexOf("ACC_NM_DEBIT_" + WC.configData.languages) != -1)
+                    if (col.FieldName.IndexOf("ACC_NM_DEBIT_" + Config.Instance.configData.languages) != -1)
                     {
                         col.Caption = LanguageManager.Instance.getLanguage("ACC_NM_DEBIT");
                     }
                 }
                 else if (col.FieldName.IndexOf("ACC_NM_CREDIT_") != -1)
                 {
-                    if (col.FieldName.IndexOf("ACC_NM_CREDIT_" + WC.configData.languages) != -1)
+                    if (col.FieldName.IndexOf("ACC_NM_CREDIT_" + Config.Instance.configData.languages) != -1)
                     {
                         col.Caption = LanguageManager.Instance.getLanguage("ACC_NM_CREDIT");
                     }

@@ -461,7 +461,7 @@ namespace AccountManager
             }
             // All column widths are saved in column order under this menu and view name. Any
             // change to the columns shifts the saved widths.
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.강제전표, view.Name, columnsWidth);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.CHIT, view.Name, columnsWidth);
         }
         private void grdView_DoubleClick(Object sender, EventArgs e)
         {
@@ -665,7 +665,7 @@ namespace AccountManager
                 columnsWidth[i] = col.Width;
             }
             // Saves under grdViewDetail.Name whatever view raised the event.
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.강제전표, grdViewDetail.Name, columnsWidth);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.CHIT, grdViewDetail.Name, columnsWidth);
         }
 
         #endregion 그리드이벤트

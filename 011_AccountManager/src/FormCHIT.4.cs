@@ -135,7 +135,7 @@ namespace AccountManager
             }
 
             // 사용자 그리드 정보 적용
-            int[] columnWidthInfo = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.전표조회, gridView.Name);
+            int[] columnWidthInfo = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT, gridView.Name);
             foreach (DevExpress.XtraGrid.Columns.GridColumn gridColumn in gridView.Columns)
             {
                 // Saved widths are indexed by AbsoluteIndex. Columns beyond the saved array keep

@@ -484,7 +484,7 @@ namespace AccountManager
             // Saved widths are stored as an array indexed by the column's absolute index under the
             // CHITLIST menu code and this grid's name. Reordering the table's columns shifts which
             // saved width goes to which column.
-            int[] gridColumnList = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CHITLIST, grid.Name);
+            int[] gridColumnList = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT, grid.Name);
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in grid.Columns)
             {
                 // Applies a width only when the saved array is long enough for this index. A null

@@ -216,7 +216,7 @@ namespace AccountManager
                 return;
             }
             
-            // The dialog gets the computed total. Its option callback sets ShareType, which im
+            // The dialog gets the computed total. Its option callback sets ShareType, which SelectedChit
             // reads only after the dialog returns OK.
             frmChoseTranfer frmChose = new frmChoseTranfer(Total);
             frmChose.SetVisibleButtonEdit();
@@ -225,10 +225,10 @@ namespace AccountManager
             frmChose.ShowDialog();
             if(frmChose.DialogResult == DialogResult.OK)
             {
-                // DialogResult is set before im runs and Close is called, so this form reports OK
-                // to its caller even when im changes data.
+                // DialogResult is set before SelectedChit runs and Close is called, so this form reports OK
+                // to its caller even when SelectedChit changes data.
                 this.DialogResult = DialogResult.OK;
-                im(RowHandleSelected, ShareType, Total);
+                SelectedChit(RowHandleSelected, ShareType, Total);
                 this.Close();
             }
         }
@@ -299,7 +299,7 @@ namespace AccountManager
                             if (frmChose.DialogResult == DialogResult.OK)
                             {
                                 this.DialogResult = DialogResult.OK;
-                                im(ListProductChosed, ShareType, totalChitDetail);
+                                SelectedChit(ListProductChosed, ShareType, totalChitDetail);
                                 this.Close();
                             }
                             else if (frmChose.DialogResult == DialogResult.No)
@@ -377,7 +377,7 @@ namespace AccountManager
                                             // totalAmount; both come from the same table, so they
                                             // match unless the table changed while the dialog was
                                             // open.
-                                            im(ListProductChosed, ShareType, GetTotalChitDetail(ListProductChosed));
+                                            SelectedChit(ListProductChosed, ShareType, GetTotalChitDetail(ListProductChosed));
                                             this.Close();
                                             return;
                                         }

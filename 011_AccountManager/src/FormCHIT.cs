@@ -85,7 +85,7 @@ namespace AccountManager
             registEvent();
 
             initControl();
-            ucGridNavBar1.init(AccessMenuCode.ACCESS_PMEMU_ACCOUNT_CHIT_MG);
+            ucGridNavBar1.init(AccessMenuCode.CHIT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setControlEnable(ucGridNavBar1, "simpleButton2", false);
             ucGridNavBar1.showGroup("navBarGroup2");

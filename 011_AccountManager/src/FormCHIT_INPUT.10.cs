@@ -207,7 +207,7 @@ namespace AccountManager
 
                     if (null == chitDetailDataTable)
                     {
-                        Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.AM_BASE, " null == chitDetailDataTable!!!");
+                        Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, " null == chitDetailDataTable!!!");
                     }
                 }
             }

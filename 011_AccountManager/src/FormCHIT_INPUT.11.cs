@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using HideableGroupRowFooters;
-using Net;
 using DevExpress.XtraGrid.Columns;
 using Utils;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
@@ -209,7 +208,7 @@ namespace AccountManager
             // The description is filled from the first product only when the voucher is new, so an
             // edited voucher keeps its text. An invoice without detail rows leaves the description
             // as it is.
-            if (inputState == AM_Enums.입력상태.신규입력 && billInfo.BILL_DETAIL_DT.Rows.Count > 0)
+            if (inputState == AM_Enums.입력상태.입력 && billInfo.BILL_DETAIL_DT.Rows.Count > 0)
                 this.textBoxDescription.Text = billInfo.BILL_DETAIL_DT.Rows[0]["PRODUCT_NM"].ToString();
             this.dateTimePickerChit.Value = billInfo.BILL_YMD;
             this.textBoxPayer.Text = billInfo.BILL_INFO.BILL_INFO.VAT_COMPANY_ISSUE;
@@ -221,7 +220,7 @@ namespace AccountManager
             if (chitDT.Rows.Count == 0)
             {
                 chitRowEdit = chitDT.NewRow();
-                chitRowEdit["CHIT_TYPE"] = AM_Enums.전표종류.대체.GetHashCode();
+                chitRowEdit["CHIT_TYPE"] = AM_Enums.전표종류.대체전표.GetHashCode();
                 chitRowEdit["PAYER_INFO"] = billInfo.BILL_INFO.BILL_INFO.VAT_COMPANY_ISSUE;
                 chitRowEdit["CHIT_YMD"] = Common.StringToDateTime(billInfo.BILL_INFO.BILL_INFO.BILL_YMD);
                 chitDT.Rows.Add(chitRowEdit);
@@ -430,7 +429,7 @@ namespace AccountManager
                 // For settlement vouchers the customer and bank columns are split into debit
                 // (CUSTOMER_CD, BANK_CD) and credit (CUSTOMER_OWN_CD, BANK_OWN_CD) captions. Every
                 // other field is captioned by its own name through LanguageManager.
-                if (chitType != AM_Enums.전표종류.청산)
+                if (chitType != AM_Enums.전표종류.Clearing_debt)
                 {
                     if (column.FieldName == "CUSTOMER_CD")
                     {
@@ -513,7 +512,7 @@ namespace AccountManager
         /// </summary>
         private void setGrid_ClearingDebt()
         {
-            if (chitType == AM_Enums.전표종류.청산)
+            if (chitType == AM_Enums.전표종류.Clearing_debt)
             {
                 // Item 4 of the column chooser is taken to be the bank column. The list must keep
                 // at least five items, or this index throws.
@@ -574,7 +573,7 @@ namespace AccountManager
             {
                 GridColumn column = grdView.Columns[i];
 
-                if (chitType != AM_Enums.전표종류.청산)
+                if (chitType != AM_Enums.전표종류.Clearing_debt)
                 {
                     if (column.FieldName == "CUSTOMER_CD")
                     {
@@ -683,7 +682,7 @@ namespace AccountManager
             {
                 // A new voucher clears the extra descriptions and the number before the inputs are
                 // enabled.
-                if (inputState.Equals(AM_Enums.입력상태.신규입력))
+                if (inputState.Equals(AM_Enums.입력상태.입력))
                 {
                     // 설명값 초기화
                     InitDescription();
@@ -702,9 +701,9 @@ namespace AccountManager
                     if (isEnable && controlName.Equals("buttonAutoInputChitNo"))
                         continue;
                 }
-                else if (inputState.Equals(AM_Enums.입력상태.신규입력))
+                else if (inputState.Equals(AM_Enums.입력상태.입력))
                 {
-                    if (isEnable && chitType != AM_Enums.전표종류.수입 && controlName.Equals("lookUpEditChitType"))
+                    if (isEnable && chitType != AM_Enums.전표종류.입금전표 && controlName.Equals("lookUpEditChitType"))
                         continue;
                 }
 
@@ -738,7 +737,7 @@ namespace AccountManager
                         if (isLock == "1") control.Enabled = false;
                         break;
                     case "buttonDelete":
-                        control.Enabled = !inputState.Equals(AM_Enums.입력상태.신규입력);
+                        control.Enabled = !inputState.Equals(AM_Enums.입력상태.입력);
                         if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == "41")
                         {
                             control.Enabled = false;

@@ -125,7 +125,7 @@ namespace AccountManager
 
             // When editing an existing voucher, the stored language is set before filtering. That
             // lets the check below keep it in the list instead of filtering it out.
-            if (inputState == AM_Enums.입력상태.내용변경 && langType != null)
+            if (inputState == AM_Enums.입력상태.수정 && langType != null)
             {
                 comboBox.EditValue = langType;
             }
@@ -243,7 +243,7 @@ namespace AccountManager
             dataView = (DataView)lookUpEditDescription.Properties.DataSource;
             if (dataView != null && senderLookUpEdit != lookUpEditDescription)
             {
-                if (inputState == AM_Enums.입력상태.내용변경 && lookUpEditDescription.EditValue.ToString() == seqCode)
+                if (inputState == AM_Enums.입력상태.수정 && lookUpEditDescription.EditValue.ToString() == seqCode)
                 { }
                 else
                 {
@@ -263,7 +263,7 @@ namespace AccountManager
                 dataView = (DataView)cBox.Properties.DataSource;
                 if (dataView != null && senderLookUpEdit != cBox)
                 {
-                    if (inputState == AM_Enums.입력상태.내용변경 && cBox.EditValue.ToString() == seqCode)
+                    if (inputState == AM_Enums.입력상태.수정 && cBox.EditValue.ToString() == seqCode)
                     { }
                     else
                     {
@@ -308,7 +308,7 @@ namespace AccountManager
             // Rows are added only when not in 내용변경 state. A row is added only when focus is on the
             // last row, and not while a lookup cell is being edited, so a key press in a dropdown
             // does not add a row.
-            if(입력상태.내용변경 == this.inputState)
+            if(입력상태.수정 == this.inputState)
             { }
             else
             {
@@ -367,10 +367,10 @@ namespace AccountManager
                     // sides empty.
                     switch (this.chitType)
                     {
-                        case 전표종류.출금:
+                        case 전표종류.출금전표:
                             dataRow["DEBIT"] = this.getFirstSubAcc(Account_C200_Manager._s1111);
                             break;
-                        case 전표종류.입금:
+                        case 전표종류.입금전표:
                             dataRow["CREDIT"] = this.getFirstSubAcc(Account_C200_Manager._s1111);
                             break;
                     }
@@ -402,14 +402,14 @@ namespace AccountManager
                 case 1:
                     break;
                 case 2:
-                    iInputType = 입력상태.추가;
+                    iInputType = 입력상태.입력;
                     break;
             }
 
             if (CommonFunc.InputDataProcess(iInputType, chit) == false)
             {
                 sLogMsg = chit.CHIT_CD + " Chit Save Error!!!";
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, sLogMsg);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, sLogMsg);
                 return false;
             }
 
@@ -423,7 +423,7 @@ namespace AccountManager
             if (CommonFunc.InputDataProcess(iInputType, chitDetail, saveTempCount) == false)
             {
                 sLogMsg = chit.CHIT_CD + " Chit Detail Save Error!!!";
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, sLogMsg);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, sLogMsg);
                 return false;
             }
 
@@ -434,7 +434,7 @@ namespace AccountManager
             if (CommonFunc.InputDataProcess(iInputType, chitDescription, saveTempCount) == false)
             {
                 sLogMsg = chit.CHIT_CD + " Chit Description Save Error!!!";
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, sLogMsg);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, sLogMsg);
                 return false;
             }
             
@@ -448,7 +448,7 @@ namespace AccountManager
                     if (CommonFunc.InputDataProcess(iInputType, vCdd, saveTempCount) == false)
                     {
                         sLogMsg = chit.CHIT_CD + " Chit Detail Description2 Save Error!!!";
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, sLogMsg);
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, sLogMsg);
                         return false;
                     }
                 }

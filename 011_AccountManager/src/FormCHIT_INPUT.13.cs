@@ -22,7 +22,7 @@ namespace AccountManager
                 Common.ShowWaitForm(this);
                 //check data
                 if (grdView.RowCount <= 0) return false;
-                if ((inputState != AM_Enums.입력상태.삽입 && inputState != AM_Enums.입력상태.개정)) return false;
+                if ((inputState != AM_Enums.입력상태.입력 && inputState != AM_Enums.입력상태.수정)) return false;
 
                 if (!checkVoucherDate()) return false;
                 
@@ -106,7 +106,7 @@ namespace AccountManager
                 }
                 
                 //재고 입력인 경우는 적용 전까지 저장 할 수 없음.
-                if (null != qt)
+                if (null != saveChitInfo)
                 {
                     if (isEnableInventory())
                     {
@@ -139,7 +139,7 @@ namespace AccountManager
                         chitInfo.chitDetailDescriptionHashList = chitDetailDescriptionHashList;
                         chitInfo.PAYER = chitDataSet.PAYER_INFO; // 지급처정보
                         chitInfo.NOTE = chitDataSet.NOTE; // 적요입력
-                        qt(chitInfo);
+                        saveChitInfo(chitInfo);
                     }
 
                     return true;
@@ -180,7 +180,7 @@ namespace AccountManager
                         chitInfo.chitDetailDescriptionHashList = chitDetailDescriptionHashList;
                         chitInfo.PAYER = chitDataSet.PAYER_INFO; // 지급처정보
                         chitInfo.NOTE = chitDataSet.NOTE; // 적요입력
-                        qt(chitInfo);
+                        saveChitInfo(chitInfo);
                     }
 
                     return true;
@@ -202,12 +202,12 @@ namespace AccountManager
                 {
                     if (chitDataSet2.Tables[0].Rows.Count > 0)
                     {
-                        if (inputState == AM_Enums.입력상태.삽입)
+                        if (inputState == AM_Enums.입력상태.입력)
                         {
                             Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("SAME_CHIT_INFO"), "Information", Utils.MessageBoxExButton.OK);
                             return false;
                         }
-                        else if (inputState == AM_Enums.입력상태.개정 && chitDataSet2.Tables[0].Rows.Count > 1)
+                        else if (inputState == AM_Enums.입력상태.수정 && chitDataSet2.Tables[0].Rows.Count > 1)
                         {
                             Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("SAME_CHIT_INFO"), "Information", Utils.MessageBoxExButton.OK);
                             return false;
@@ -238,7 +238,7 @@ namespace AccountManager
                         var val = (CurrencyData)item.Value;
                         var key = (String)item.Key;
 
-                        if (val.adjustType == AM_Enums.AdjustType.입력)
+                        if (val.adjustType == AM_Enums.AdjustType.입고)
                         {
                             var cuItem = new Currency_Input();
                             cuItem.currencyCD = val.currencyCD;
@@ -349,7 +349,7 @@ namespace AccountManager
                         var setInventoryOutputs = new List<setInventory_Output>();
                         var chitDetailCD = (string)de.Key;
 
-                        if (inventoryData.adjustType == AM_Enums.AdjustType.입력)
+                        if (inventoryData.adjustType == AM_Enums.AdjustType.입고)
                         {
                             setInventoryInputs = InventoryInput.InputDataProcess_Inventory_Input(inventoryData, chitDetailCD, dateTimePickerChit.Value);
 
@@ -438,7 +438,7 @@ namespace AccountManager
             catch (Exception err)
             {
                 Ne_MessageBox.Instance.show(err.Message, LanguageManager.Instance.getLanguage("AccountManager"), Utils.MessageBoxExButton.OK);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.EXCEPTION, err.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, err.Message);
 
                 return false;
             }
@@ -536,7 +536,7 @@ namespace AccountManager
         
         private void setChitDataNumList(string key, int value)
         {
-            if (inputState != AM_Enums.입력상태.개정)
+            if (inputState != AM_Enums.입력상태.수정)
                 return;
 
             if (!chitDataNumList.ContainsKey(key))

@@ -67,13 +67,13 @@ namespace AccountManager
 				if (Common.sVATMethodType == "1")
 				{
 					Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_ONLY_VAT", true), LanguageManager.Instance.getLanguage("AccountManager", true));
-					Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.MSG_INFO, LanguageManager.Instance.getLanguage("MSG_ONLY_VAT", true));
+					Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, LanguageManager.Instance.getLanguage("MSG_ONLY_VAT", true));
 					return;
 				}
 				else
 				{
 					Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_ONLY_VAT_DIRECT", true), LanguageManager.Instance.getLanguage("AccountManager", true));
-					Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.MSG_INFO, LanguageManager.Instance.getLanguage("MSG_ONLY_VAT_DIRECT", true));
+					Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, LanguageManager.Instance.getLanguage("MSG_ONLY_VAT_DIRECT", true));
 				}
 			}
 

@@ -63,7 +63,7 @@ namespace AccountManager
 
                 // Transfer and exchange-rate vouchers may leave one side empty. Every other
                 // voucher type needs both a debit and a credit on each row.
-                if(_chitType == AM_Enums.전표종류.대체 || _chitType == AM_Enums.전표종류.환율산정)
+                if(_chitType == AM_Enums.전표종류.대체전표 || _chitType == AM_Enums.전표종류.환율산정)
                 {
                     if(!대변 || !차변)
                     {
@@ -147,7 +147,7 @@ namespace AccountManager
                             }
                             // A withdrawal voucher may not debit account 1111. The matching
                             // deposit rule is on the credit side.
-                            if(chitType == AM_Enums.전표종류.출금 && value.Equals("1111"))
+                            if(chitType == AM_Enums.전표종류.출금전표 && value.Equals("1111"))
                             {
                                 throw new Exception(LanguageManager.Instance.getLanguage("MSG_WRONG_CHITTYPE"));
                             }
@@ -169,7 +169,7 @@ namespace AccountManager
                                 }
                             }
                             // A deposit voucher may not credit account 1111.
-                            if(chitType == AM_Enums.전표종류.입금 && value.Equals("1111"))
+                            if(chitType == AM_Enums.전표종류.입금전표 && value.Equals("1111"))
                             {
                                 throw new Exception(LanguageManager.Instance.getLanguage("MSG_WRONG_CHITTYPE"));
                             }
@@ -321,7 +321,7 @@ namespace AccountManager
                 if(dr["VAT_YMD"].ToString() != "")
                 {
                     DateTime vPYCDate;
-                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.DEBUG, string.Format("ChitDetailValidCheck : {0}", dr["VAT_YMD"].ToString()));
+                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.HINT, string.Format("ChitDetailValidCheck : {0}", dr["VAT_YMD"].ToString()));
                     // An 8-character value with no '/' is read as yyyyMMdd. With slashes it is
                     // read as dd/MM/yy in the 21st century: "31/12/23" becomes "20231231". Any
                     // other length goes to Convert.ToDateTime.
@@ -679,7 +679,7 @@ namespace AccountManager
             // is set, a zero amount. An empty table passes.
             foreach(DataRow row in _chitDetailDataTable.Rows)
             {
-                if(_chitType == AM_Enums.전표종류.대체 || _chitType == AM_Enums.전표종류.환율산정)
+                if(_chitType == AM_Enums.전표종류.대체전표 || _chitType == AM_Enums.전표종류.환율산정)
                 {
                     if(StringUtil.IsNullOrWhiteSpace(row["DEBIT"] as string) && StringUtil.IsNullOrWhiteSpace(row["CREDIT"] as string))
                     {
@@ -695,7 +695,7 @@ namespace AccountManager
                 }
                 // AMOUNT is compared only when checkAmount is true. Callers can pass false to skip
                 // it, for example while entry is still in progress.
-                if(checkAmount && row["AMOUNT"].AsDouble() == 0)
+                if(checkAmount && Common.AsDouble(row["AMOUNT"]) == 0)
                 {
                     return false;
                 }

@@ -51,7 +51,7 @@ namespace AccountManager
 
                 // When editing, a voucher whose number and type are unchanged would match its own
                 // row, so the duplicate lookup is skipped in that case only.
-                if (inputState == AM_Enums.입력상태.UPDATE)
+                if (inputState == AM_Enums.입력상태.수정)
                     if (oldChitNo == _chitNo && oldChitType == _chitType)
                         sqlCheck = string.Empty;
 
@@ -102,7 +102,7 @@ namespace AccountManager
             }
             else
             {
-                if (inputState == AM_Enums.입력상태.UPDATE)
+                if (inputState == AM_Enums.입력상태.수정)
                 {
                     string[] strings = _chitNo.Split('-');
                     if (strings.Length == 5 && cb_chitType.SelectedIndex != 0)
@@ -133,7 +133,7 @@ namespace AccountManager
 
             // Every type except PettyCash and TS_Clearing_debt must balance exactly, and the
             // stored amount is then the debit total.
-            if (_chitType != AM_Enums.전표종류.PettyCash && _chitType != AM_Enums.전표종류.TS_Clearing_debt)
+            if (_chitType != AM_Enums.전표종류.PettyCash && _chitType != AM_Enums.전표종류.Clearing_debt)
             {
                 if (AM_CommonAPI.AsDouble(_debitAmount) - AM_CommonAPI.AsDouble(_creditAmount) != 0)
                     throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_COMPARE_ACC1", true));
@@ -175,16 +175,16 @@ namespace AccountManager
             {
                 switch (oldChitType)
                 {
-                    case AM_Enums.전표종류.TSIn:
-                        if (_chitType == AM_Enums.전표종류.Clearing_debt || _chitType == AM_Enums.전표종류.TSOut)
+                    case AM_Enums.전표종류.입금전표:
+                        if (_chitType == AM_Enums.전표종류.Clearing_debt || _chitType == AM_Enums.전표종류.출금전표)
                         {
                             string sType = _chitType == AM_Enums.전표종류.Clearing_debt ? "rpt_txttitle_04" : "TSOut";
                             throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("msgCantChangeChitType", true) + " : " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TSIn", true) + " >> " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(sType, true));
                         }
                         break;
 
-                    case AM_Enums.전표종류.TSOut:
-                        if (_chitType == AM_Enums.전표종류.Clearing_debt || _chitType == AM_Enums.전표종류.TSIn)
+                    case AM_Enums.전표종류.출금전표:
+                        if (_chitType == AM_Enums.전표종류.Clearing_debt || _chitType == AM_Enums.전표종류.입금전표)
                         {
                             string sType = _chitType == AM_Enums.전표종류.Clearing_debt ? "rpt_txttitle_04" : "TSIn";
                             throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("msgCantChangeChitType", true) + " : " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TSOut", true) + " >> " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(sType, true));
@@ -224,13 +224,13 @@ namespace AccountManager
                             break;
                         }
 
-                        if (_chitType == AM_Enums.전표종류.TSOut) sTypeName = "TSOut";
-                        else if (_chitType == AM_Enums.전표종류.TSIn) sTypeName = "TSIn";
-                        else if (_chitType == AM_Enums.전표종류.TS_Clearing_debt) sTypeName = "TS_Clearing_debt";
+                        if (_chitType == AM_Enums.전표종류.출금전표) sTypeName = "TSOut";
+                        else if (_chitType == AM_Enums.전표종류.입금전표) sTypeName = "TSIn";
+                        else if (_chitType == AM_Enums.전표종류.Clearing_debt) sTypeName = "TS_Clearing_debt";
 
                         throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("msgCantChangeChitType", true) + " : " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_04", true) + " >> " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(sTypeName, true));
 
-                    case AM_Enums.전표종류.TS_Clearing_debt:
+                    case AM_Enums.전표종류.Clearing_debt:
                         if (_chitType == AM_Enums.전표종류.Clearing_debt)
                         {
                             string sType = "rpt_txttitle_05";
@@ -299,7 +299,7 @@ namespace AccountManager
         private void grdView_ValidatingEditor(object sender, BaseContainerValidateEditorEventArgs e)
         {
             // Balance is rechecked on every cell edit, but only while inserting or updating.
-            if (inputState == 입력상태.UPDATE || inputState == 입력상태.INSERT)
+            if (inputState == 입력상태.수정 || inputState == 입력상태.입력)
             {
                 checkDebitAndCredit();
             }

@@ -180,7 +180,7 @@ namespace AccountManager
             // Numbers are regenerated only while adding or modifying and while the number box is
             // editable. This keeps a stored or manually locked voucher number from being
             // overwritten.
-            if (inputState == AM_Enums.입력상태.추가 || inputState == AM_Enums.입력상태.수정)
+            if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정)
             {
                 if (textBoxChitNo.Properties.ReadOnly == false)
                 {
@@ -342,7 +342,7 @@ namespace AccountManager
                 // BANK_CD.
                 grdView.Columns["BANK_CD"].VisibleIndex = grdView.VisibleColumns.Count;
 
-                if (chitType == AM_Enums.전표종류.반제)
+                if (chitType == AM_Enums.전표종류.Clearing_debt)
                 {
                     grdView.Columns["CUSTOMER_CD"].VisibleIndex = grdView.Columns["DEBIT"].VisibleIndex + 1;
                     grdView.Columns["CUSTOMER_OWN_CD"].VisibleIndex = grdView.Columns["CREDIT"].VisibleIndex + 1;
@@ -578,16 +578,16 @@ namespace AccountManager
         {
             switch (chitType)
             {
-                case AM_Enums.전표종류.입금:
+                case AM_Enums.전표종류.입금전표:
                     this.Text = LanguageManager.Instance.getLanguage("TSIn");
                     break;
-                case AM_Enums.전표종류.출금:
+                case AM_Enums.전표종류.출금전표:
                     this.Text = LanguageManager.Instance.getLanguage("TSOut");
                     break;
-                case AM_Enums.전표종류.대체:
+                case AM_Enums.전표종류.대체전표:
                     this.Text = LanguageManager.Instance.getLanguage("TSOther");
                     break;
-                case AM_Enums.전표종류.반제:
+                case AM_Enums.전표종류.Clearing_debt:
                     this.Text = LanguageManager.Instance.getLanguage("TS_Clearing_debt");
                     break;
             }
@@ -614,7 +614,7 @@ namespace AccountManager
             simpleButton_VoucherCollect.Text = LanguageManager.Instance.getLanguage("VoucherCollect");
 
             // For company 2097, a new voucher starts with an extra description entry.
-            if (inputState == AM_Enums.입력상태.추가 && Config.Instance.configData.companyCD == "2097")
+            if (inputState == AM_Enums.입력상태.입력 && Config.Instance.configData.companyCD == "2097")
                 AddDescription_Click(null,null);
 
             lblReference.Text = LanguageManager.Instance.getLanguage("ReferenceCHIT");
@@ -643,7 +643,7 @@ namespace AccountManager
 
             updateChitData();
 
-            if (AM_Enums.입력상태.추가 == inputState)
+            if (AM_Enums.입력상태.입력 == inputState)
             {
                 if (isCOGS == false) addRow();
 

@@ -22,7 +22,7 @@ namespace AccountManager
         #region KeyDown Listener
         private void FormCHIT_INPUT_KeyDown(object sender, KeyEventArgs e) {
             
-            if (inputState == AM_Enums.입력상태.추가 || inputState == AM_Enums.입력상태.수정) {
+            if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정) {
                 Utils.BaseSingleton<Ne_ToolTip>.Instance.closeCurToolTip();
                 switch (e.KeyData) {
                     case Keys.Escape:
@@ -278,7 +278,7 @@ namespace AccountManager
         /// other voucher types pass every rule.
         /// </summary>
         private bool CheckRule(AM_Enums.VourcherRule rule) {
-            if (chitType == AM_Enums.전표종류.서비스)
+            if (chitType == AM_Enums.전표종류.Service)
             {
                 if (rule == AM_Enums.VourcherRule.MUST_BUT_NOT_SAVE)
                 {
@@ -301,15 +301,15 @@ namespace AccountManager
             // A receipt voucher fills only the incoming voucher number, while payment and transfer
             // vouchers fill only the outgoing one. Any other type fills both with the same code.
             switch(chitType) {
-                case AM_Enums.전표종류.입금:
+                case AM_Enums.전표종류.입금전표:
                     in_chit_no = globalChitCD;
                     break;
 
-                case AM_Enums.전표종류.출금:
+                case AM_Enums.전표종류.출금전표:
                     out_chit_no = globalChitCD;
                     break;
 
-                case AM_Enums.전표종류.대체:
+                case AM_Enums.전표종류.대체전표:
                     out_chit_no = globalChitCD;
                     break;
 
@@ -320,7 +320,7 @@ namespace AccountManager
             }
             try {
                 // MANAGEMENT_CODE : 고정자산 관리코드 항목
-                string query = Utils.BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.PROCEDURE_SAVE_MANAGEMENT_OF_FIXEDASSETS,
+                string query = Utils.BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_Setfixedassets_info,
                     new object[] {
                         1,
                         fixedAsset.FA_CD,
@@ -360,7 +360,7 @@ namespace AccountManager
                 // An empty query means the procedure call could not be built, so neither statement
                 // runs.
                 if (String.Empty != query) {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company.OLEDB);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                     //vat 번호와 ymd값은 cd별로 따로 설정하기에 아래 쿼리로 따로 설정
                     string vatquery = "UPDATE fixedassets_info set " +
                     " VAT_CHIT_NO = '{0}'," +
@@ -369,7 +369,7 @@ namespace AccountManager
                     // Every value is passed through escapeSqlValue before it is placed between
                     // quotes in the statement.
                     string finalvatquery = String.Format(vatquery, escapeSqlValue(fixedAsset.VAT_CHIT_NO), escapeSqlValue(fixedAsset.VAT_YMD), escapeSqlValue(fixedAsset.FA_CD));
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(finalvatquery, Net_DB.Net_DB_Company.OLEDB);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(finalvatquery, Net_DB.Net_DB_Company);
                 }
 
             } catch (Exception ex) {
@@ -408,15 +408,15 @@ namespace AccountManager
             string in_chit_no = string.Empty;
             string out_chit_no = string.Empty;
             switch (chitType) {
-                case AM_Enums.전표종류.입금:
+                case AM_Enums.전표종류.입금전표:
                     in_chit_no = globalChitCD;
                     break;
 
-                case AM_Enums.전표종류.출금:
+                case AM_Enums.전표종류.출금전표:
                     out_chit_no = globalChitCD;
                     break;
 
-                case AM_Enums.전표종류.대체:
+                case AM_Enums.전표종류.대체전표:
                     out_chit_no = globalChitCD;
                     break;
 
@@ -427,7 +427,7 @@ namespace AccountManager
             }
             try {
                 // MANAGEMENT_CODE : 고정자산 관리코드 항목
-                string query = Utils.BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.PROCEDURE_SAVE_MANAGEMENT_OF_FIXEDASSETS,
+                string query = Utils.BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_Setfixedassets_info,
                     new object[] {
                         2,
                         fixedAsset.FA_CD,
@@ -465,14 +465,14 @@ namespace AccountManager
                         fixedAsset.MANAGEMENT_CD
                     });
                 if (String.Empty != query) {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company.OLEDB);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
                     //vat 번호와 ymd값은 cd별로 따로 설정하기에 아래 쿼리로 따로 설정
                     string vatquery = "UPDATE fixedassets_info set " +
                     " VAT_CHIT_NO = '{0}'," +
                     "VAT_YMD = '{1}' " +
                     "WHERE FA_CD='{2}';";
                     string finalvatquery = String.Format(vatquery, escapeSqlValue(fixedAsset.VAT_CHIT_NO), escapeSqlValue(fixedAsset.VAT_YMD), escapeSqlValue(fixedAsset.FA_CD));
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(finalvatquery, Net_DB.Net_DB_Company.OLEDB);
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(finalvatquery, Net_DB.Net_DB_Company);
                 }
             } catch (Exception ex) {
                 Utils.BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
@@ -483,11 +483,11 @@ namespace AccountManager
             // asset row is removed from fixedassets_info.
             string queryDeleteFA_Info = "UPDATE fixedassets_info SET ISDEL = '1' WHERE FA_CD = '{0}'";
             string queryDeleteFA_exception = "UPDATE fixedassets_exception SET ISDEL = '1' WHERE FA_CD = '{0}'";
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(String.Format(queryDeleteFA_Info, escapeSqlValue(deleting.FA_CD)), Net_DB.Net_DB_Company.OLEDB);
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(String.Format(queryDeleteFA_exception, escapeSqlValue(deleting.FA_CD)), Net_DB.Net_DB_Company.OLEDB);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(String.Format(queryDeleteFA_Info, escapeSqlValue(deleting.FA_CD)), Net_DB.Net_DB_Company);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(String.Format(queryDeleteFA_exception, escapeSqlValue(deleting.FA_CD)), Net_DB.Net_DB_Company);
 
             string query = "DELETE FROM fixedassets_info WHERE FA_CD='" + escapeSqlValue(deleting.FA_CD) + "'";
-            Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company.OLEDB);
+            Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace AccountManager
                 if (assets != null && assets.Count > 0) {
                     for (int i = 0; i < assets.Count; i++) {
                         switch (assets[i].Type) {
-                            case AM_Enums.입력상태.추가:
+                            case AM_Enums.입력상태.입력:
                                 insertAssetToDatabase(assets[i]);
                                 break;
                             case AM_Enums.입력상태.수정:
@@ -558,10 +558,10 @@ namespace AccountManager
             string chitypeStr = selectedRow.Row["CHIT_TYPE"].ToString();
             // CHIT_TYPE "1", "2", "3" and "5" choose the voucher type; any other value keeps the
             // receipt type.
-            AM_Enums.전표종류 ct = AM_Enums.전표종류.입금;
-            if (chitypeStr == "1") { ct = AM_Enums.전표종류.입금; }
-            if (chitypeStr == "2") { ct = AM_Enums.전표종류.출금; }
-            if (chitypeStr == "3") { ct = AM_Enums.전표종류.대체; }
+            AM_Enums.전표종류 ct = AM_Enums.전표종류.입금전표;
+            if (chitypeStr == "1") { ct = AM_Enums.전표종류.입금전표; }
+            if (chitypeStr == "2") { ct = AM_Enums.전표종류.출금전표; }
+            if (chitypeStr == "3") { ct = AM_Enums.전표종류.대체전표; }
             if (chitypeStr == "5") { ct = AM_Enums.전표종류.선급금; }
             string date_chit = Common.DateTimeToString(dateTimePickerChit.Value);
 
@@ -582,7 +582,7 @@ namespace AccountManager
 
             selqry = String.Format(selqry, escapeSqlValue(chitdetail_cd));
 
-            System.Data.DataSet resultList = Utils.BaseSingleton<Net_Procedur>.Instance.execute(selqry, Net_DB.Net_DB_Company.OLEDB);
+            System.Data.DataSet resultList = Utils.BaseSingleton<Net_Procedur>.Instance.execute(selqry, Net_DB.Net_DB_Company);
 
             // If the database already has assets for this line, the saved VAT data is looked up
             // first.
@@ -595,7 +595,7 @@ namespace AccountManager
                 // non-empty VAT_YMD.
                 string fqry = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + escapeSqlValue(fa_cd) + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
-                DataTable dtVat = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(fqry, Net_DB.Net_DB_Company.OLEDB);
+                DataTable dtVat = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(fqry, Net_DB.Net_DB_Company);
                 if (dtVat != null && dtVat.Rows.Count > 0)
                 {
                     VATNUMBER = dtVat.Rows[0]["VAT_CHIT_NO"].ToString();
@@ -610,7 +610,7 @@ namespace AccountManager
                               WHERE CDI.CHIT_CD = '{0}' AND (CDI.ISDEL IS NULL OR CDI.ISDEL != '1') AND CDI.VAT_YMD != ''";
                     selvatqry = String.Format(selvatqry, escapeSqlValue(my_chit_cd));
 
-                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(selvatqry, Net_DB.Net_DB_Company.OLEDB);
+                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(selvatqry, Net_DB.Net_DB_Company);
 
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -635,7 +635,7 @@ namespace AccountManager
                     string chitqry = @"SELECT CHIT_NO FROM chitinfo WHERE (ISDEL IS NULL OR ISDEL != '1') AND CHIT_CD = '{0}'";
                     chitqry = String.Format(chitqry, escapeSqlValue(my_chit_cd));
 
-                    DataTable dtChit = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(chitqry, Net_DB.Net_DB_Company.OLEDB);
+                    DataTable dtChit = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(chitqry, Net_DB.Net_DB_Company);
                     if (dtChit != null && dtChit.Rows.Count > 0) {
                         chit_no = dtChit.Rows[0]["CHIT_NO"].ToString();
                     }
@@ -666,7 +666,7 @@ namespace AccountManager
                               WHERE CI.CHIT_CD = '{0}' AND (CI.ISDEL IS NULL OR CI.ISDEL != '1') AND CDI.VAT_YMD != ''";
                     selvatqry = String.Format(selvatqry, escapeSqlValue(my_chit_cd));
 
-                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(selvatqry, Net_DB.Net_DB_Company.OLEDB);
+                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(selvatqry, Net_DB.Net_DB_Company);
 
                     if (dt != null && dt.Rows.Count > 0)
                     {

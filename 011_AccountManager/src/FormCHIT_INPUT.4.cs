@@ -134,7 +134,7 @@ namespace AccountManager
                                                                                    table.Rows[i]["FA_PRODUCT_CD"].ToString(),  //양도제품
                                                                                    chitType,  //전표종류
                                                                                    sChitCDInfo,  //전표CD
-                                                                                   AM_Enums.입력상태.신규, //입력상태
+                                                                                   AM_Enums.입력상태.입력, //입력상태
                                                                                    chitDetailCD, // 전표상세 CD
                                                                                    table.Rows[i]["TOTAL_DEP_MONTH"].ToString(), // 총상각 월수
                                                                                    table.Rows[i]["VAT_CHIT_NO"].ToString(), // 계산서 번호 -> 전표번호
@@ -555,11 +555,11 @@ namespace AccountManager
                 if (saveChitData())
                 {
                     // When the save returned true but no chitinfo row exists for globalChitCD, the
-                    // cached hash data and qt are reset and the save runs once more. The result of
+                    // cached hash data and saveChitInfo are reset and the save runs once more. The result of
                     // that second save is not checked.
                     if (!CheckEsxitChitCD())
                     {
-                        qt = null;
+                        saveChitInfo = null;
                         ResetDataHashList();
                         saveChitData();
                     }

@@ -312,7 +312,7 @@ namespace AccountManager
 
                     // The delete is sent as a one-element chit_Delete list in the delete input
                     // state. Only a true result marks success, which closes the form and notifies
-                    // qu.
+                    // deleteChitInfo.
                     if (CommonFunc.InputDataProcess<chit_Delete>(AM_Enums.입력상태.삭제, chitDetailList, 0))
                     {
                         deleteSuccess = true;
@@ -324,11 +324,11 @@ namespace AccountManager
 
                 if (deleteSuccess)
                 {
-                    if (null != qu)
+                    if (null != deleteChitInfo)
                     {
                         ChitInfo info = new ChitInfo();
                         info.CHIT_CD = chitCD;
-                        qu(info);
+                        deleteChitInfo(info);
                     }
                     DialogResult = DialogResult.OK;
                 }
@@ -370,8 +370,8 @@ namespace AccountManager
                 }
             }
 
-            // An active qt blocks the entry with the same message as an existing inventory link.
-            if (null != qt)
+            // An active saveChitInfo blocks the entry with the same message as an existing inventory link.
+            if (null != saveChitInfo)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NOT_INPUT_INVENTORY2", true), BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
                 return;
@@ -486,7 +486,7 @@ namespace AccountManager
                 chitDate, chitDetailDescriptionHashList,
                 selectedRow["DEPARTMENT_CD"].ToString(), payerName
                 , customerAddress
-                , AM_Enums.전표종류.대체
+                , AM_Enums.전표종류.대체전표
                 , divisonName
                 , selectedRow["FC_TYPE"].ToString()
                 );
@@ -603,19 +603,19 @@ namespace AccountManager
 
             switch (chitType)
             {
-                case AM_Enums.전표종류.입금:
+                case AM_Enums.전표종류.입금전표:
                     this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("TSIn", true);
                     break;
-                case AM_Enums.전표종류.출금:
+                case AM_Enums.전표종류.출금전표:
                     this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("TSOut", true);
                     break;
-                case AM_Enums.전표종류.전표대체:
+                case AM_Enums.전표종류.대체전표:
                     this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_04", true);
                     break;
-                case AM_Enums.전표종류.대체:
+                case AM_Enums.전표종류.대체전표:
                     this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("TSOther", true);
                     break;
-                case AM_Enums.전표종류.반제:
+                case AM_Enums.전표종류.Clearing_debt:
                     this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("TS_Clearing_debt", true);
                     break;
             }
@@ -646,25 +646,25 @@ namespace AccountManager
                     DataRowView r = (DataRowView)this.grdView.GetRow(0);
                     switch (chitType)
                     {
-                        case AM_Enums.전표종류.입금:
+                        case AM_Enums.전표종류.입금전표:
                             // A deposit puts cash on the debit side and clears credit. The
                             // withdrawal case below mirrors this.
                             r["DEBIT"] = getFirstSubAcc(Account_C200_Manager._s1111);
                             r["CREDIT"] = "";
                             break;
-                        case AM_Enums.전표종류.출금:
+                        case AM_Enums.전표종류.출금전표:
                             r["CREDIT"] = getFirstSubAcc(Account_C200_Manager._s1111);
                             r["DEBIT"] = "";
                             break;
-                        case AM_Enums.전표종류.전표대체:
+                        case AM_Enums.전표종류.대체전표:
                             r["CREDIT"] = "";
                             r["DEBIT"] = "";
                             break;
-                        case AM_Enums.전표종류.대체:
+                        case AM_Enums.전표종류.대체전표:
                             r["CREDIT"] = "";
                             r["DEBIT"] = "";
                             break;
-                        case AM_Enums.전표종류.반제:
+                        case AM_Enums.전표종류.Clearing_debt:
                             r["CREDIT"] = "";
                             r["DEBIT"] = "";
                             break;

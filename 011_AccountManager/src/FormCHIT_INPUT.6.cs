@@ -277,7 +277,7 @@ namespace AccountManager
             }
             #endregion
 
-            if (this.inputState == AM_Enums.입력상태.UPDATE)
+            if (this.inputState == AM_Enums.입력상태.수정)
             {
                 bool hasInventory = rowView.Row["HASINVENTORY"].ToString() == "1" ? true : false;
                 // 계정이 VAT 계정이 아닌 경우는 부가세 정보를 삭제한다.
@@ -302,19 +302,19 @@ namespace AccountManager
                     switch (this.chitType)
                     {
                         // 출고전표
-                        case AM_Enums.전표종류.출금:
+                        case AM_Enums.전표종류.출금전표:
                             // "4" selects stock output and "3" selects stock input. The same code
                             // later picks which table is cleared.
                             InventoryIO = "4";
                             chit_sel_Type = Net_Define.SELECT_CHIT_OUTPUT_INFO;
                             break;
                         // 입고전표
-                        case AM_Enums.전표종류.입금:
+                        case AM_Enums.전표종류.입금전표:
                             InventoryIO = "3";
                             chit_sel_Type = Net_Define.SELECT_CHIT_INPUT_INFO;
                             break;
                         // 일반전표
-                        case AM_Enums.전표종류.대체:
+                        case AM_Enums.전표종류.대체전표:
                         case AM_Enums.전표종류.일반:
                             List<string> list = new List<string>() { Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154, Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158, 
                                 Account_C200_Manager._s159 };
@@ -459,7 +459,7 @@ namespace AccountManager
                                     }
                                 }
 
-                                CommonFunc.InputDataProcess<chit_Delete>(AM_Enums.입력상태.DELETE, chitList, 0);
+                                CommonFunc.InputDataProcess<chit_Delete>(AM_Enums.입력상태.삭제, chitList, 0);
                             }
                             else
                             {
@@ -481,7 +481,7 @@ namespace AccountManager
         {
             // Account edits are only checked against stock and VAT data in update mode. New
             // vouchers skip this.
-            if (AM_Enums.입력상태.UPDATE == this.inputState)
+            if (AM_Enums.입력상태.수정 == this.inputState)
             {
                 this.commonCodeModifyProcess(rowHandle);
             }
@@ -489,7 +489,7 @@ namespace AccountManager
 
         private void creditCodeModifyProcess(int rowHandle)
         {
-            if (AM_Enums.입력상태.UPDATE == this.inputState)
+            if (AM_Enums.입력상태.수정 == this.inputState)
             {
                 this.commonCodeModifyProcess(rowHandle);
             }
@@ -519,7 +519,7 @@ namespace AccountManager
                 rowView.Row["FC_AMOUNT"] = Math.Round(inventoryData.fc_amount, Common.NUMBER_DIGIT);
                 
                 //회계처리의 조정유형(환율/운임비) 셋팅.
-                if (inventoryData.adjustType == AM_Enums.AdjustType.INPUT)
+                if (inventoryData.adjustType == AM_Enums.AdjustType.입고)
                 {
                     // The first input row carrying an InventoryInput_Info decides FC_TYPE for both
                     // the grid row and the cached details.
@@ -535,7 +535,7 @@ namespace AccountManager
                         }
                     }
                 }
-                else if (inventoryData.adjustType == AM_Enums.AdjustType.OUTPUT)
+                else if (inventoryData.adjustType == AM_Enums.AdjustType.출고)
                 {
                     foreach (DataRow outputRow in inventoryData.outputList.Rows)
                     {
@@ -591,7 +591,7 @@ namespace AccountManager
             DataTable dataTable = this.getChitDetailDataTable();
             if (null == dataTable)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TT_ERROR, "null == chitDetailDataTable [frm_VATWorkFinished]");
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, "null == chitDetailDataTable [frm_VATWorkFinished]");
                 return;
             }
 
@@ -761,7 +761,7 @@ namespace AccountManager
             string langType = lookUpEdit.EditValue.ToString();
 
             #region 기본 적요정보는 삭제된 쿼리를 작성하여 저장한다.
-            if (this.inputState == AM_Enums.입력상태.UPDATE)
+            if (this.inputState == AM_Enums.입력상태.수정)
             {
                 string chitCD = this.grdView.GetRowCellValue(0, "CHIT_CD").ToString();
                 if (null != chitCD)

@@ -239,7 +239,7 @@ namespace AccountManager
                 // on null so the form opens empty.
                 if (null == chitDS)
                 {
-                    Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.MESSAGE_PRINT, _chitCD + " [ No Chit Data ]");
+                    Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, _chitCD + " [ No Chit Data ]");
                 }
 
             }
@@ -287,7 +287,7 @@ namespace AccountManager
                                                                                                    });
             if (null == chitDS)
             {
-                Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.MESSAGE_PRINT, _chitCD + " [ No Chit Data ]");
+                Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, _chitCD + " [ No Chit Data ]");
             }
 
             this.Init();
@@ -362,7 +362,7 @@ namespace AccountManager
 
                 if (null == chitDS)
                 {
-                    Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.MESSAGE_PRINT, _chitCD + " [ No Chit Data ]");
+                    Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, _chitCD + " [ No Chit Data ]");
                 }
 
                 // Set before buttonModify_Click runs so the modify handler can tell it was
@@ -423,7 +423,7 @@ namespace AccountManager
 
                 if (null == chitDS)
                 {
-                    Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.MESSAGE_PRINT, _chitCD + " [ No Chit Data ]");
+                    Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, _chitCD + " [ No Chit Data ]");
                 }
 
                 this.bIsCallFromBill = true;

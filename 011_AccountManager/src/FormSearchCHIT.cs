@@ -145,7 +145,7 @@ namespace AccountManager
                     "' AND c.is_firm_banking = '1' AND IFNULL(CODE_firm_banking, '') <> '' " +
                     "    AND u.userid = '" + escapeSql(Config.Instance.configData.userID) + "'";
             
-                    System.Data.DataTable isFirmBanking = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(SqlString, Define.DB.DBConn.MasterDB);
+                    System.Data.DataTable isFirmBanking = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(SqlString, Net_DB.Net_DB_Manager);
                     if (isFirmBanking.Rows.Count > 0)
                     {
                         if (isFirmBanking.Rows[0]["ShowOnly_BelbevexHistory"].ToString() == "0")
@@ -159,7 +159,7 @@ namespace AccountManager
                     string SqlString = "select u.is_firm_banking, u.ShowOnly_BelbevexHistory FROM user_info u WHERE u.userid = '" + escapeSql(Config.Instance.configData.userID) +
                     "' AND u.company_cd='" + escapeSql(Config.Instance.configData.companyCD) + "'";
 
-                    System.Data.DataTable isFirmBanking = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(SqlString, Define.DB.DBConn.MasterDB);
+                    System.Data.DataTable isFirmBanking = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(SqlString, Net_DB.Net_DB_Manager);
                     if (isFirmBanking.Rows.Count > 0)
                     {
                         if (isFirmBanking.Rows[0]["ShowOnly_BelbevexHistory"].ToString() == "0")
@@ -296,7 +296,7 @@ namespace AccountManager
         {
             // Rows with ISDEL of '1' count as deleted; NULL or any other value counts as live.
             string sql = "SELECT TEMPLATE_CD FROM voucher_template WHERE CHIT_CD = '" + escapeSql(chit_CD) + "' AND (ISDEL IS NULL OR ISDEL != '1')";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Define.DB.DBConn.DefaultDB);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0)
             {
@@ -451,7 +451,7 @@ namespace AccountManager
 
             //get chitcd of 'Inventory': 2
             string strSQL = "CALL getChitInventoryService('2','');";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSQL, Define.DB.DBConn.DefaultDB);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSQL, Net_DB.Net_DB_Company);
             string filter = string.Empty;
             foreach (DataRow row in ds.Tables[0].Rows)
             {
@@ -820,7 +820,7 @@ namespace AccountManager
                                     {
                                         //Query
                                         string sql = "SELECT * FROM chitinfo where CHIT_CD ='" + escapeSql(grdView.GetRowCellValue(rowhandle, view.Columns["CHIT_CD"]) + "") + "'";
-                                        DataTable dtRefTG = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Define.DB.DBConn.DefaultDB);
+                                        DataTable dtRefTG = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
                                         //End Query
                                         DataRow newRow = dataVG.Table.NewRow();
 
@@ -1066,7 +1066,7 @@ namespace AccountManager
                 tem_chit_detail_cds = tem_chit_detail_cds.Substring(0, tem_chit_detail_cds.Length - 2);
 
                 string strSQL = "SELECT * FROM chitinfo where CHIT_CD IN (" + tem_chit_detail_cds + ") AND (ISDEL IS NULL OR ISDEL ='0')";
-                DataTable dtRef = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSQL, Define.DB.DBConn.DefaultDB);
+                DataTable dtRef = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSQL, Net_DB.Net_DB_Company);
 
                 if (null == dtRef) return;
                 CreateCheckBoxTable(ref dtRef, true);
@@ -1159,7 +1159,7 @@ namespace AccountManager
 
                 // Saved widths are looked up under the view's name, so each grid keeps its own
                 // set.
-                int[] columnWidths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.ChitInput, view.Name);
+                int[] columnWidths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT, view.Name);
                 foreach (DevExpress.XtraGrid.Columns.GridColumn col in this.grdViewRef.Columns)
                 {
                     if (columnWidths != null && columnWidths.Length > col.AbsoluteIndex && 0 <= col.AbsoluteIndex)
@@ -1240,7 +1240,7 @@ namespace AccountManager
             //get chit_cd of 'Inventory' Item
 
             string strSQL = "CALL getChitInventoryService('2','');";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSQL, Define.DB.DBConn.DefaultDB);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSQL, Net_DB.Net_DB_Company);
             List<string> chits_cd = new List<string>();
             List<string> selected_chit_cd = new List<string>() { };
 
@@ -1295,7 +1295,7 @@ namespace AccountManager
             // accessor reads from the same one.
             if (!printDiffLanguage)
             {
-                chitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Define.NetDefine.PDT_GET_CHIT_LIST_ALL2, Define.DB.DBConn.DefaultDB,
+                chitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Define.NetDefine.PDT_GET_CHIT_LIST_ALL2, Net_DB.Net_DB_Company,
                     begin,
                     end,
                     Utils.BaseSingleton<Config>.Instance.configData.languages,
@@ -1305,7 +1305,7 @@ namespace AccountManager
             }
             else
             {
-                printChitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Define.NetDefine.PDT_GET_CHIT_LIST_ALL2, Define.DB.DBConn.DefaultDB,
+                printChitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Define.NetDefine.PDT_GET_CHIT_LIST_ALL2, Net_DB.Net_DB_Company,
                    begin,
                    end,
                    Utils.BaseSingleton<Config>.Instance.configData.languages,
@@ -1402,7 +1402,7 @@ namespace AccountManager
                 isLockColumn.ColumnEdit = check;
             }
 
-            int[] columnWidths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.ChitInput, view.Name);
+            int[] columnWidths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT, view.Name);
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in this.grdView.Columns)
             {
                 // Saved widths are matched by AbsoluteIndex, so a change in the stored procedure's
@@ -1478,7 +1478,7 @@ namespace AccountManager
             {
                 // The management list is fetched again on each call and replaces managementTable
                 // before any lookups.
-                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Define.NetDefine.PDT_GET_MANAGEMENT_LIST, Define.DB.DBConn.DefaultDB,
+                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetManagement_Info, Net_DB.Net_DB_Company,
                     new object[] { "1", Utils.BaseSingleton<Config>.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'" });
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -1562,19 +1562,19 @@ namespace AccountManager
             // returned.
             switch (Utils.BaseSingleton<Config>.Instance.configData.languages)
             {
-                case Define.LANGUAGE.KOR:
+                case "KOR":
                     if (viet != string.Empty) ret = viet;
                     if (eng != string.Empty) ret = eng;
                     if (kor != string.Empty) ret = kor;
                     break;
                 // In English mode Vietnamese outranks Korean as the fallback, which is the reverse
                 // of getLanguage.
-                case Define.LANGUAGE.ENG:
+                case "ENG":
                     if (kor != string.Empty) ret = kor;
                     if (viet != string.Empty) ret = viet;
                     if (eng != string.Empty) ret = eng;
                     break;
-                case Define.LANGUAGE.VIET:
+                case "VIET":
                     if (kor != string.Empty) ret = kor;
                     if (eng != string.Empty) ret = eng;
                     if (viet != string.Empty) ret = viet;
@@ -1977,7 +1977,7 @@ namespace AccountManager
                 view.Columns["FC_RATE"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                 view.Columns["FC_RATE"].AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
 
-                int[] columnWidths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.ChitInput, view.Name);
+                int[] columnWidths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT, view.Name);
                 foreach (DevExpress.XtraGrid.Columns.GridColumn col in view.Columns)
                 {
                     if (columnWidths != null && columnWidths.Length > col.AbsoluteIndex && 0 <= col.AbsoluteIndex)
@@ -2181,18 +2181,18 @@ namespace AccountManager
 
             switch (Utils.BaseSingleton<Config>.Instance.configData.languages)
             {
-                case Define.LANGUAGE.KOR:
+                case "KOR":
                     if (viet != string.Empty) ret = viet;
                     if (eng != string.Empty) ret = eng;
                     if (kor != string.Empty) ret = kor;
                     break;
                 // In English mode Korean outranks Vietnamese as the fallback.
-                case Define.LANGUAGE.ENG:
+                case "ENG":
                     if (viet != string.Empty) ret = viet;
                     if (kor != string.Empty) ret = kor;
                     if (eng != string.Empty) ret = eng;
                     break;
-                case Define.LANGUAGE.VIET:
+                case "VIET":
                     if (kor != string.Empty) ret = kor;
                     if (eng != string.Empty) ret = eng;
                     if (viet != string.Empty) ret = viet;
@@ -2286,7 +2286,7 @@ namespace AccountManager
                     {
                         String strSql = "select chit_cd,AMOUNT from chitinfo where chit_cd='" + escapeSql(chit_cd) +
                             "' and (ISDEL IS NULL OR ISDEL != '1')";
-                        DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql, Define.DB.DBConn.DefaultDB);
+                        DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSql, Net_DB.Net_DB_Company);
                         if (ds != null && ds.Tables.Count > 0)
                         {
                             // No row means the voucher is deleted or absent, which is reported as
@@ -2432,7 +2432,7 @@ namespace AccountManager
             bool result = true;
             //get chitcd of 'Inventory': 2
             string strSQL = "CALL getChitInventoryService('2','');";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSQL, Define.DB.DBConn.DefaultDB);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(strSQL, Net_DB.Net_DB_Company);
             var filter = string.Format("CHIT_CD='{0}'", ChitCD);
             // Returns false when the voucher belongs to the inventory list from
             // getChitInventoryService.

@@ -62,7 +62,7 @@ namespace AccountManager
 
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.BudgetPlan_1_기간별손익계산서);
+            ucGridNavBar1.init(AccessMenuCode.PERIOD_INCOME_STATEMENT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             // getData always works on Tables[0], so this table must be the first one added.
@@ -114,44 +114,44 @@ namespace AccountManager
                 if (!flag)
                 {
                     Common.SetCountry(cultureName);
-                    GridView GridView = (GridView)ReportManager.GetInstance().Preview.gridControl.DefaultView;
+                    GridView GridView = (GridView)ValvaVio.ReportManager.GetInstance().Preview.gridControl.DefaultView;
                     // The print grid reads ISBOLD through grdView by row handle, so bold rows
                     // match only while both grids hold rows in the same order.
                     GridView.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(grdViewPrint_RowStyle);
                     GridView.ClearSelection();
                     GridView.OptionsPrint.UsePrintStyles = false;
-                    this.getData(ReportManager.GetInstance().Preview.gridControl);
+                    this.getData(ValvaVio.ReportManager.GetInstance().Preview.gridControl);
                     // Column visibility in the report copies the screen grid, looked up under the
                     // screen language.
-                    CommonFunc.SetVisibleColumnsForReport(ReportManager.GetInstance().Preview.gridControl, CommonFunc.DetectingColumnsIsVisible(this.gridControl, languages));
+                    CommonFunc.SetVisibleColumnsForReport(ValvaVio.ReportManager.GetInstance().Preview.gridControl, CommonFunc.DetectingColumnsIsVisible(this.gridControl, languages));
                 }
                 else
                 {
-                    GridView GridView = (GridView)ReportManager.GetInstance().Preview.gridControl.DefaultView;
+                    GridView GridView = (GridView)ValvaVio.ReportManager.GetInstance().Preview.gridControl.DefaultView;
                     GridView.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(grdViewPrint_RowStyle);
                     GridView.ClearSelection();
                     GridView.OptionsPrint.UsePrintStyles = false;
-                    this.getData(ReportManager.GetInstance().Preview.gridControl);
-                    CommonFunc.SetVisibleColumnsForReport(ReportManager.GetInstance().Preview.gridControl, CommonFunc.DetectingColumnsIsVisibleWithSameLanguage(this.gridControl, Config.GetInstance().configData.languages));
+                    this.getData(ValvaVio.ReportManager.GetInstance().Preview.gridControl);
+                    CommonFunc.SetVisibleColumnsForReport(ValvaVio.ReportManager.GetInstance().Preview.gridControl, CommonFunc.DetectingColumnsIsVisibleWithSameLanguage(this.gridControl, Config.GetInstance().configData.languages));
                 }
 
                 object[] objs = ucDate31.getResult();
                 DateTime fromDate = (DateTime)objs[1];
                 DateTime toDate = (DateTime)objs[2];
                 stDisplayCurrency result = displayCurrencyInGrid;
-                ReportManager.GetInstance()._rptStruct._oETCData = new object[1];
+                ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData = new object[1];
 
                 // The unit line in the report header follows the currency display from the last
                 // search, not the current selection in ucFCType1.
                 if (result.DCWayCode == DisplayCurrencyWay.Currency_Unit)
-                    ((object[])ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND", LanguageManager.GetInstance().getLanguage("lblUNIT", true));
-                else if (result.DCWayCode == DisplayCurrencyWay.Foreign_Currency)
-                    ((object[])ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : {1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
+                    ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND", LanguageManager.GetInstance().getLanguage("lblUNIT", true));
+                else if (result.DCWayCode == DisplayCurrencyWay.FC)
+                    ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : {1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
                 else if (result.DCWayCode == DisplayCurrencyWay.Unit_All)
-                    ((object[])ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND/{1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
+                    ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND/{1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
 
 
-                ReportManager.GetInstance().SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate)), Common.StringToShortDateString(Common.DateTimeToString(toDate)), ReportCode.Report_기간별손익계산서);
+                ValvaVio.ReportManager.GetInstance().SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate)), Common.StringToShortDateString(Common.DateTimeToString(toDate)), ValvaVio.ReportCode.Report_기간별손익계산서);
 
 
             }
@@ -351,7 +351,7 @@ namespace AccountManager
             catch (Exception e)
             {
                 Ne_MessageBox.GetInstance().show(e.Message, "error", MessageBoxExButton.OK);
-                Ne_TraceOutput.GetInstance().NE_TRACE(TRACE_TYPE.TRACE_INFO, e.Message);
+                Ne_TraceOutput.GetInstance().NE_TRACE(TRACE_TYPE.NORMAL, e.Message);
             }
             finally
             {
@@ -442,7 +442,7 @@ namespace AccountManager
                 }
             }
 
-            int[] iColumnWidth = UserGridColumnWidthInfo.GetInstance().getGridColumnWidthInfo(AccessMenuCode.BudgetPlan_1_기간별손익계산서, view.Name);
+            int[] iColumnWidth = UserGridColumnWidthInfo.GetInstance().getGridColumnWidthInfo(AccessMenuCode.PERIOD_INCOME_STATEMENT, view.Name);
 
             foreach (GridColumn column in view.Columns)
             {
@@ -475,7 +475,7 @@ namespace AccountManager
                     }
                     else
                     {
-                        column.Visible = (ucFCType1.getResult().DCWayCode != DisplayCurrencyWay.Foreign_Currency) ? true : false;
+                        column.Visible = (ucFCType1.getResult().DCWayCode != DisplayCurrencyWay.FC) ? true : false;
                         // Local amounts are shown without decimals. Foreign amounts use
                         // Common.NUMBER_DIGIT decimals.
                         column.DisplayFormat.FormatString = "N0";
@@ -707,7 +707,7 @@ namespace AccountManager
                 iColumnWidth[i] = column.Width;
             }
 
-            UserGridColumnWidthInfo.GetInstance().setGridColumnWidthInfo(AccessMenuCode.BudgetPlan_1_기간별손익계산서, grdView.Name, iColumnWidth);
+            UserGridColumnWidthInfo.GetInstance().setGridColumnWidthInfo(AccessMenuCode.PERIOD_INCOME_STATEMENT, grdView.Name, iColumnWidth);
         }
 
         private void bandedGridView_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)

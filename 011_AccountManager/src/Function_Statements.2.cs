@@ -150,7 +150,7 @@ namespace AccountManager
 			      // Arguments are passed by position and must stay in the stored procedure's
 			      // order: carry-forward date, the date range, the decision flag, currency type
 			      // and department code.
-			      DataSet datasource = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_CUSTOMER_LEDGER,
+			      DataSet datasource = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomerledger,
 				   default(Net_DB), new System.Object[]{Common.VarCARRYFORWARD_YMD, "ALL", startDay, endDay, "-1", "ALL",
 					   glo.data.decision, FC_Type, "", departmentCD});
 			

@@ -31,7 +31,7 @@ namespace AccountManager
             DataTable dtTitle = null;
             // Single quotes in the decision are doubled so the value stays a valid literal inside
             // the filter string.
-            DataSet ds_temp = Net_Procedur.Instance.execute(Net_Define.ACCTITLE_LIST, Net_DB.Net_DB_Company, "1",
+            DataSet ds_temp = Net_Procedur.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "1",
                 Config.Instance.configData.languages,
                 "DECISION = '" + GlobalData.Instance.data.decision.Replace("'", "''") + "'"
                 );

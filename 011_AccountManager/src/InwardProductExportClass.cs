@@ -44,7 +44,7 @@ namespace AccountManager
                 catch (Exception ex)
                 {
                     // Failures are only traced; no message is shown to the user.
-                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_EXCEPTION, ex.Message);
+                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 }
                 finally
                 {

@@ -38,7 +38,7 @@ namespace AccountManager
             {
                 // Exceptions are only traced here, so callers see the same null as for an empty
                 // sheet.
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_EXCEPTION, ex.Message, new object[0]);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message, new object[0]);
             }
             finally
             {

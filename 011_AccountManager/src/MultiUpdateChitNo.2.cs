@@ -497,7 +497,7 @@ namespace AccountManager
             catch(Exception ex)
             {
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"), Utils.MessageBoxExButton.OK);
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.EXCEPTION, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
                 return false;
             }
             finally
@@ -785,7 +785,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"), Utils.MessageBoxExButton.OK);
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.EXCEPTION, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
         }
         /// <summary>

@@ -99,7 +99,7 @@ namespace AccountManager
             ucCheckedCombobox1.CheckAllItems();
 
             ucDepartment1.init();            
-            ucGridNavBar1.init(AccessMenuCode.FORM_NO_2_ACC_DETAIL_LEDGER);
+            ucGridNavBar1.init(AccessMenuCode.ACCOUNT_DETAIL_LEDGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false); // 화폐단위 콤보 박스  감추기
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_ACC_DETAIL_LEDGER" });
         }
@@ -213,7 +213,7 @@ namespace AccountManager
                 }
             }
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.FORM_NO_2_ACC_DETAIL_LEDGER);
+            ucGridNavBar1.init(AccessMenuCode.ACCOUNT_DETAIL_LEDGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2" , false); // 화폐단위 콤보 박스  감추기
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_ACC_DETAIL_LEDGER" });
             // Forms opened from another screen start with account names hidden, open in windowed
@@ -247,7 +247,7 @@ namespace AccountManager
             ucCheckedCombobox1.CheckAllItems();
             _isOtherForm_Call = isOtherForm_Call;
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.FORM_NO_2_ACC_DETAIL_LEDGER);
+            ucGridNavBar1.init(AccessMenuCode.ACCOUNT_DETAIL_LEDGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false); // 화폐단위 콤보 박스  감추기
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_ACC_DETAIL_LEDGER" });
             Chk_AccCode_Only.Checked = true;
@@ -431,7 +431,7 @@ namespace AccountManager
                 }
                 else
                 {
-                    string unit = displayCode.DCWayCode == DisplayCurrencyWay.VNDFC ? "VND/" + displayCode.FC_TYPE : displayCode.FC_TYPE;
+                    string unit = displayCode.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + displayCode.FC_TYPE : displayCode.FC_TYPE;
                     ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), unit);
                 }
                 // sub query report

@@ -217,7 +217,7 @@ namespace AccountManager
                 // UseOneConnection opened above.
                 if (noPass) return;
 
-                var Ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CMD_GET_ACCOUNT_DETAIL_LEDGER_INFO, Net_DB.Net_DB_Company, new object[]{
+                var Ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAccDetail, Net_DB.Net_DB_Company, new object[]{
                     ucFCType1.getResult().FC_TYPE,
                     ucCheckedCombobox1.getResult(),
                     Common.DateTimeToString(dt1),
@@ -267,7 +267,7 @@ namespace AccountManager
                 // succeeded.
                 setLanguageforGridControl(grid);
 
-                if (!bIsVATCall) ucGridNavBar1.setInsertRowOfGridView(AccessMenuCode.GeneralLedgerInquiry01, listNewInsertRow);
+                if (!bIsVATCall) ucGridNavBar1.setInsertRowOfGridView(AccessMenuCode.ACCOUNT_DETAIL_LEDGER, listNewInsertRow);
                 Common.EndUseOneConnection();
                 Common.CloseWaitForm();
             }

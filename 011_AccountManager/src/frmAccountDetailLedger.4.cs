@@ -286,10 +286,10 @@ namespace AccountManager
                         // order from Select decides the order of the balances.
                         if (string.Empty != chitCD)
                         {
-                            arrayList[0] = arrayList[0] + sum_Row["DEBIT_AMOUNT"].AsDouble();       // 차변
-                            arrayList[1] = arrayList[1] + sum_Row["CREDIT_AMOUNT"].AsDouble();      // 대변
-                            arrayList[2] = arrayList[2] + sum_Row["DEBIT_FC_AMOUNT"].AsDouble();    // FC_차변
-                            arrayList[3] = arrayList[3] + sum_Row["CREDIT_FC_AMOUNT"].AsDouble();   // FC_대변
+                            arrayList[0] = arrayList[0] + Common.AsDouble(sum_Row["DEBIT_AMOUNT"]);       // 차변
+                            arrayList[1] = arrayList[1] + Common.AsDouble(sum_Row["CREDIT_AMOUNT"]);      // 대변
+                            arrayList[2] = arrayList[2] + Common.AsDouble(sum_Row["DEBIT_FC_AMOUNT"]);    // FC_차변
+                            arrayList[3] = arrayList[3] + Common.AsDouble(sum_Row["CREDIT_FC_AMOUNT"]);   // FC_대변
 
                             #region 잔액(차변/대변) 처리;
                             // This is a running balance since the start of the period, excluding
@@ -313,10 +313,10 @@ namespace AccountManager
                         }
                         else
                         {
-                            arrayList[4] = arrayList[4] + sum_Row["DEBIT_AMOUNT"].AsDouble();       // 차변
-                            arrayList[5] = arrayList[5] + sum_Row["CREDIT_AMOUNT"].AsDouble();      // 대변
-                            arrayList[6] = arrayList[6] + sum_Row["DEBIT_FC_AMOUNT"].AsDouble();    // FC_차변
-                            arrayList[7] = arrayList[7] + sum_Row["CREDIT_FC_AMOUNT"].AsDouble();   // FC_대변
+                            arrayList[4] = arrayList[4] + Common.AsDouble(sum_Row["DEBIT_AMOUNT"]);       // 차변
+                            arrayList[5] = arrayList[5] + Common.AsDouble(sum_Row["CREDIT_AMOUNT"]);      // 대변
+                            arrayList[6] = arrayList[6] + Common.AsDouble(sum_Row["DEBIT_FC_AMOUNT"]);    // FC_차변
+                            arrayList[7] = arrayList[7] + Common.AsDouble(sum_Row["CREDIT_FC_AMOUNT"]);   // FC_대변
                         }
                     }
 
@@ -342,14 +342,14 @@ namespace AccountManager
                     curmonth_dt = Common.TotalYear_AccumulatedDataInfo(1, startDate_Year + "0101", Common.DateTimeToString(endDate), accCd, depCd);
                     foreach (DataRow _row in curmonth_dt.Rows)
                     {
-                        arrayList[1] = _row["AMOUNT"].AsDouble();
-                        arrayList[3] = _row["FC_AMOUNT"].AsDouble();
+                        arrayList[1] = Common.AsDouble(_row["AMOUNT"]);
+                        arrayList[3] = Common.AsDouble(_row["FC_AMOUNT"]);
                     }
                     accumulate_dt = Common.TotalYear_AccumulatedDataInfo(2, startDate_Year + "0101", Common.DateTimeToString(endDate), accCd, depCd);
                     foreach (DataRow _row in accumulate_dt.Rows)
                     {
-                        arrayList[0] = _row["AMOUNT"].AsDouble();
-                        arrayList[2] = _row["FC_AMOUNT"].AsDouble();
+                        arrayList[0] = Common.AsDouble(_row["AMOUNT"]);
+                        arrayList[2] = Common.AsDouble(_row["FC_AMOUNT"]);
                     }
                     #endregion
 

@@ -283,7 +283,7 @@ namespace AccountManager
 
             // widths is indexed by AbsoluteIndex. A saved array shorter than the column list, or a
             // null array, leaves the remaining columns at their current width.
-            int[] widths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.AccountDetailLedger, view.Name);
+            int[] widths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.ACCOUNT_DETAIL_LEDGER, view.Name);
             string u = string.Empty;
             //Column width, edit allow, separator space, alignment set
             foreach (GridColumn col in view.Columns)
@@ -359,7 +359,7 @@ namespace AccountManager
                     col.Visible = false;
                 }
                 else if (col.FieldName.IndexOf("FC_") > -1)
-                    col.Visible = stDC.DCWayCode != DisplayCurrencyWay.OnlyLocalCurrencyOption;
+                    col.Visible = stDC.DCWayCode != DisplayCurrencyWay.VND;
                 else if (col.FieldName.Equals("AMOUNT") || col.FieldName.Equals("DEBIT_AMOUNT") || col.FieldName.Equals("CREDIT_AMOUNT")
                     || col.FieldName.Equals("BALANCE") || col.FieldName.IndexOf("BAL_") == 0 ||
                     col.FieldName.Equals("preDeb") || col.FieldName.Equals("preCdt") || col.FieldName.Equals("Deb") || col.FieldName.Equals("Cdt") ||
@@ -369,7 +369,7 @@ namespace AccountManager
                 {
                     // Local-currency columns here are hidden when the user chose foreign currency
                     // only.
-                    col.Visible = stDC.DCWayCode != DisplayCurrencyWay.OnlyForeignCurrencyOption; 
+                    col.Visible = stDC.DCWayCode != DisplayCurrencyWay.FC; 
                 }
                 else if (col.FieldName.IndexOf("CHIT_YMD") > -1)
                 {

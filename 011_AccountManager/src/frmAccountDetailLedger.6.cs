@@ -362,7 +362,7 @@ namespace AccountManager
                 GridColumn column = grdView.Columns[i];
                 widthData[i] = column.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.MENU_FRM_ACCOUNTDETAILLEDGER, grdView.Name, widthData);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.ACCOUNT_DETAIL_LEDGER, grdView.Name, widthData);
         }
 
         private void grdView_DoubleClick(object sender, EventArgs e)

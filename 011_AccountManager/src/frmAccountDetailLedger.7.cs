@@ -304,7 +304,7 @@ namespace AccountManager
             GridView view = (GridView)gridControl.DefaultView;
             stDisplayCurrency displaycu = ucFCType1.getResult();
 
-            if (displaycu.DCWayCode == DisplayCurrencyWay.DomesticCurrency)
+            if (displaycu.DCWayCode == DisplayCurrencyWay.VND)
             {
                 // Without a data source the named columns may not exist, so indexing them is
                 // skipped.
@@ -361,7 +361,7 @@ namespace AccountManager
             GridView view = (GridView)gridControl.DefaultView;
             stDisplayCurrency displaycu = ucFCType1.getResult();
 
-            if (displaycu.DCWayCode == DisplayCurrencyWay.DomesticCurrency)
+            if (displaycu.DCWayCode == DisplayCurrencyWay.VND)
             {
                 if (gridControl.DataSource != null)
                 {

@@ -68,10 +68,10 @@ namespace AccountManager
             registEvent();
             initControl();
             ucFCType1.init();
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.BASE;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             ucDate11.init();
-            ucCheckedCombobox1.init(getAccCD(), code.ACCOUNT_CD, "ACC_CD");
+            ucCheckedCombobox1.init(getAccCD(), code.ACC_CD, "ACC_CD");
             ucCheckedCombobox1.CheckAllItems();
             ucDepartment1.init();
 
@@ -93,7 +93,7 @@ namespace AccountManager
             initControl();
             ucFCType1.init();
             ucDate11.init(begin, end);
-            ucCheckedCombobox1.init(getAccCD(), code.ACCOUNT_CD, "ACC_CD");
+            ucCheckedCombobox1.init(getAccCD(), code.ACC_CD, "ACC_CD");
             ucCheckedCombobox1.setSelectValue(Common.makeAccSubList(strAccCd));
 
             ucDepartment1.init();
@@ -119,7 +119,7 @@ namespace AccountManager
 
             ucFCType1.init(dc);
             ucDate11.init(begin, end);
-            ucCheckedCombobox1.init(getAccCD(), code.ACCOUNT_CD, "ACC_CD");
+            ucCheckedCombobox1.init(getAccCD(), code.ACC_CD, "ACC_CD");
             ucCheckedCombobox1.CheckAllItems();
 
             ucDepartment1.init();
@@ -284,7 +284,7 @@ namespace AccountManager
                 {
                     ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = String.Format("{0} : {1}", LanguageManager.Instance.getLanguage("ACC", true), LanguageManager.Instance.getLanguage("ALL", true));
                 }
-                if (dc.DCWayCode == DisplayCurrencyWay.BASE)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND)
                 {
                     ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = String.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT", true));
                 }
@@ -292,7 +292,7 @@ namespace AccountManager
                 {
                     // The dual view labels the unit as VND followed by the foreign currency, for
                     // example "VND/USD".
-                    string sTemp = dc.DCWayCode == DisplayCurrencyWay.DUALITY ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
+                    string sTemp = dc.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
 
                     ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = String.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT", true), sTemp);
                 }
@@ -397,7 +397,7 @@ namespace AccountManager
 
             ucFCType1.changeLanguage();
             ucDate11.changeLanguage();
-            ucCheckedCombobox1.changeLanguage(getAccCD(), code.ACCOUNT_CD);
+            ucCheckedCombobox1.changeLanguage(getAccCD(), code.ACC_CD);
             ucDepartment1.changeLanguage();
 
             stDisplayCurrency dc = ucFCType1.getResult();
@@ -2031,7 +2031,7 @@ namespace AccountManager
                     col.Visible = false;
                 }
                 else if (col.FieldName.IndexOf("FC_") > -1)
-                    col.Visible = dc.DCWayCode != DisplayCurrencyWay.BASE;
+                    col.Visible = dc.DCWayCode != DisplayCurrencyWay.VND;
                 else if (col.FieldName.Equals("AMOUNT") || col.FieldName.Equals("DEBIT_AMOUNT") || col.FieldName.Equals("CREDIT_AMOUNT") || col.FieldName.Equals("BALANCE") || col.FieldName.IndexOf("BAL_") == 0
                      || col.FieldName.Equals("preDeb") || col.FieldName.Equals("preCdt") || col.FieldName.Equals("Deb") || col.FieldName.Equals("Cdt") || col.FieldName.Equals("endDeb") || col.FieldName.Equals("endCdt")
                      || col.FieldName.Equals("DEBTOR_TOT") || col.FieldName.Equals("DEBTOR_CASH") || col.FieldName.Equals("DEBTOR_NOCASH") || col.FieldName.Equals("CREDIT_TOT") || col.FieldName.Equals("CREDIT_CASH") || col.FieldName.Equals("CREDIT_NOCASH"))
@@ -2258,7 +2258,7 @@ namespace AccountManager
             // The band layout follows the currency view. Base shows debit and credit. FC shows the
             // foreign debit and credit. Dual nests base and foreign amount bands under debit and
             // under credit.
-            if (dc.DCWayCode == DisplayCurrencyWay.BASE)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND)
             {
                 GridBand gridBand7 = view.Bands.Add();
                 gridBand7.Caption = LanguageManager.Instance.getLanguage("DEBIT", true);
@@ -2404,7 +2404,7 @@ namespace AccountManager
             string strCond = " DEBIT_{0}AMOUNT <> 0 or CREDIT_{0}AMOUNT <> 0";
 
             stDisplayCurrency dc = ucFCType1.getResult();
-            if (dc.DCWayCode == DisplayCurrencyWay.BASE)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND)
             {
                 return strColFilter + string.Format(strCond, "");
             }
@@ -2735,7 +2735,7 @@ namespace AccountManager
         {
             GridView view = (GridView)gridControl.DefaultView;
             stDisplayCurrency dc = ucFCType1.getResult();
-            if (dc.DCWayCode == DisplayCurrencyWay.BASE)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND)
             {
                 // Nothing is changed before the grid has data, because the amount columns do not
                 // exist until then.

@@ -60,7 +60,7 @@ namespace AccountManager
             initControl();
 
             // 화폐
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.WonOnly;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             // 조회기간 (해당년월 : 당월)
             ucDate11.init();
@@ -69,7 +69,7 @@ namespace AccountManager
             ucType21.init("MONTHLY_VOUCHER", "VoucherInputDate");
 
             // GRIDCONTROL NAVIGATION BAR
-            ucGridNavBar1.init(AccessMenuCode.읽기전용_채팅보고표);
+            ucGridNavBar1.init(AccessMenuCode.AUDIT_COMPANY_WORK_STATUS);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
         }
@@ -220,7 +220,7 @@ namespace AccountManager
                 {
                     BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = gridControl;
                 }
-                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ReportCode.전표목록역분개리스트, DateTime.Now.ToShortDateString());
+                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.전표목록역분개리스트, DateTime.Now.ToShortDateString());
             }
             catch (Exception err)
             {
@@ -1122,7 +1122,7 @@ namespace AccountManager
             }
 
             UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(
-                AccessMenuCode.읽기전용_채팅보고표,
+                AccessMenuCode.AUDIT_COMPANY_WORK_STATUS,
                 grdView.Name,
                 Width);
         }

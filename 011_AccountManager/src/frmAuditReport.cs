@@ -241,7 +241,7 @@ namespace AccountManager
                 frBDTSCD.Dispose();
                 #endregion  
                 #region ACC CD-NM
-                dtClone = Net_Procedur.Instance.executeTable(Net_Define.Dbo_searchAcc, Net_DB.Net_DB_Company,
+                dtClone = Net_Procedur.Instance.executeTable(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company,
                     new object[] { "1", Config.Instance.configData.languages, "DECISION = '" + GlobalData.Instance.data.decision + "'" });
 
                 dsAuditReport.Tables.Add("tb_AccCode");

@@ -88,7 +88,7 @@ namespace AccountManager
             ucFCType1.init();
             displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
-            ucGridNavBar1.init( AccessMenuCode.ACCESS_MENU_CODE_23);
+            ucGridNavBar1.init( AccessMenuCode.BALANCE_SHEET);
             
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
@@ -125,7 +125,7 @@ namespace AccountManager
             ucFCType1.init(dc);
             displayCurrencyInGrid = dc;
 
-            ucGridNavBar1.init( AccessMenuCode.ACCESS_MENU_CODE_23);
+            ucGridNavBar1.init( AccessMenuCode.BALANCE_SHEET);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 
@@ -257,14 +257,14 @@ namespace AccountManager
                     ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND"
                                 , Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT"));
                 }
-                if (dc.DCWayCode == DisplayCurrencyWay.FOREIGNCURRENCY)
+                if (dc.DCWayCode == DisplayCurrencyWay.FC)
                 {
                     ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}"
                                 , Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT")
                                 , dc.FC_TYPE);
                 }
 
-                if (dc.DCWayCode == DisplayCurrencyWay.VND_FOREIGNCURRENCY)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
                     ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND/{1}"
                                 , Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT")
@@ -277,7 +277,7 @@ namespace AccountManager
                     Common.isPrintDate = false;
 
 
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(Dt_begin)), Common.StringToShortDateString(Common.DateTimeToString(Dt_end)), ReportCode.ReportCode_030);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(Dt_begin)), Common.StringToShortDateString(Common.DateTimeToString(Dt_end)), ValvaVio.ReportCode.ReportCode_030);
             }
             catch (Exception ex)
             {
@@ -803,7 +803,7 @@ namespace AccountManager
                 catch (Exception ex)
                 {
                     Utils.BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
-                    Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, ex.Message);
+                    Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 }
                 finally
                 {
@@ -1094,7 +1094,7 @@ namespace AccountManager
 
             }
 
-            int[] iaWidth = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.ACCESS_MENU_CODE_23, gv.Name);
+            int[] iaWidth = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BALANCE_SHEET, gv.Name);
 
             stDisplayCurrency dc = ucFCType1.getResult();
             
@@ -1170,7 +1170,7 @@ namespace AccountManager
                     this.tableLayoutPanel1.ColumnStyles[2].Width = this._fWidthOriginal;
                 }
             }
-            if (dc.DCWayCode == DisplayCurrencyWay.FOREIGNCURRENCY)
+            if (dc.DCWayCode == DisplayCurrencyWay.FC)
             {
                 if (null != gv.DataSource)
                 {
@@ -1194,7 +1194,7 @@ namespace AccountManager
                     this.tableLayoutPanel1.ColumnStyles[4].Width = this._fWidthOriginal;
                 }
             }
-            if (dc.DCWayCode == DisplayCurrencyWay.VND_FOREIGNCURRENCY)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 if (null != gv.DataSource)
                 {
@@ -2006,7 +2006,7 @@ namespace AccountManager
                 iaWidth[idx] = column.Width;
             }
 
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.ACCESS_MENU_CODE_23, this.grdView.Name, iaWidth);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BALANCE_SHEET, this.grdView.Name, iaWidth);
 
         }
 

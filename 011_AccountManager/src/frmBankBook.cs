@@ -71,7 +71,7 @@ namespace AccountManager
 
             ucDate11.init();
 
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), code.Show_All, "ACC_CD");
 
             DataTable dtBank = Common.GetEtcDatas(EtcDataCode.BANK);
 
@@ -86,11 +86,11 @@ namespace AccountManager
                 dtBank.Rows.InsertAt(drBank, 0);
             }
 
-            ucSearchLookUpEditControl1.init(dtBank, AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황, "BANK_CD");
+            ucSearchLookUpEditControl1.init(dtBank, code.Show_All, "BANK_CD");
 
             ucDepartment1.init();
 
-            ucGridNavBar1.init(AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황);
+            ucGridNavBar1.init(AccessMenuCode.BANK_BOOK);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_BANK_BOOK" });
 
@@ -127,7 +127,7 @@ namespace AccountManager
 
             ucDate11.init(begin, end);
 
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), code.Show_All, "ACC_CD");
 
             DataTable dtBank = Common.GetEtcDatas(EtcDataCode.BANK);
 
@@ -140,11 +140,11 @@ namespace AccountManager
                 dtBank.Rows.InsertAt(drBank, 0);
             }
 
-            ucSearchLookUpEditControl1.init(dtBank, AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황, "BANK_CD");
+            ucSearchLookUpEditControl1.init(dtBank, code.Show_All, "BANK_CD");
 
             ucDepartment1.init();
 
-            ucGridNavBar1.init(AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황);
+            ucGridNavBar1.init(AccessMenuCode.BANK_BOOK);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_BANK_BOOK" });
 
@@ -303,7 +303,7 @@ namespace AccountManager
                     Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACC"), AccCD, Common.GetAccCode(AccCD.ToInt32(), Utils.BaseSingleton<Config>.Instance.configData.languages));
 
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(BeginDt)),
-                    Common.StringToShortDateString(Common.DateTimeToString(EndDt)), ReportCode.ACCESS_TAP_183_44);
+                    Common.StringToShortDateString(Common.DateTimeToString(EndDt)), ValvaVio.ReportCode.ACCESS_TAP_183_44);
 
             }
             catch (Exception ex)
@@ -376,7 +376,7 @@ namespace AccountManager
 
             ucDate11.changeLanguage();
 
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), code.Show_All);
 
             ucDepartment1.changeLanguage();
 
@@ -788,8 +788,8 @@ namespace AccountManager
 
                 DataSet dsOne = Utils.BaseSingleton<Net_Procedur>.Instance.execute(
 
-                    (Net_Define)Net_Define.PROCEDURE_ACCOUNT.USP_BANKBOOK,
-                        (Net.Net_DB)Net.Net_DB.ENUM_PRODUCT_DB.MYSQL,
+                    Net_Define.Net_GetBankBook,
+                        Net_DB.Net_DB_Company,
                         new object[] { ucType11.getResult(), strBankCD, Common.DateTimeToString(dtBegin), Common.DateTimeToString(dtEnd), 
                             ucFCType1.getResult().FC_TYPE, ucDepartment1.getResult(), sortby_amount});
 
@@ -946,7 +946,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
 
                     DataSet ds1 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(
                         query,
-                        Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
+                        Net_DB.Net_DB_Company);
 
                     // "112" alone matches every sub-account by prefix. Any other code must match
                     // exactly.
@@ -976,7 +976,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                     {
                         sDep = string.Format("AND DEPARTMENT_CD = '{0}'", sDepartmentCD);
 
-                        DataSet dsData2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(queryGL, dateTimeMonth, EndDay), Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
+                        DataSet dsData2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(queryGL, dateTimeMonth, EndDay), Net_DB.Net_DB_Company);
 
                         filter = string.Format("{0} {1}", filter, sDep);
 
@@ -1018,7 +1018,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                     }
                     else
                     {
-                        DataSet dsData2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(queryGL, dateTimeMonth, EndDay), Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
+                        DataSet dsData2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(string.Format(queryGL, dateTimeMonth, EndDay), Net_DB.Net_DB_Company);
 
                         DataRow[] filteredRow2 = dsData2.Tables[0].Select(filter);
 
@@ -1438,7 +1438,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
 
             #endregion
 
-            int[] intGridColWidth = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황, grdView.Name);
+            int[] intGridColWidth = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BANK_BOOK, grdView.Name);
             
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in grdView.Columns)
             {
@@ -2049,7 +2049,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                 GridColumn grdColumn = grdView.Columns[i];
                 intGridColWidth[i] = grdColumn.Width;
             }
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.ACCESS_MENU_NAME_13_은행계좌현황, grdView.Name, intGridColWidth);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BANK_BOOK, grdView.Name, intGridColWidth);
         }
 
         private void grdView_ShowGroupFooter(object sender, ShowGroupFooterEventArgs e)
@@ -2204,7 +2204,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
 
             string query = @"select max(INPUT_LOG_CD) as MAX from log_data_input";
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net.Net_DB.ENUM_PRODUCT_DB.MYSQL);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
 
             // An empty log table gives 0, so any later entry counts as newer.
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)

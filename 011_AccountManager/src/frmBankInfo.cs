@@ -92,7 +92,7 @@ namespace AccountManager
 
 			initControl();
 
-			ucGridNavBar1.init(AccessMenuCode.은행코드관리);
+			ucGridNavBar1.init(AccessMenuCode.BANK_INFO);
 			ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 			ucGridNavBar1.showGroup("navBarGroup2");
             initCb_Abbreviated_NM();
@@ -126,7 +126,7 @@ namespace AccountManager
 
 			initControl();
 
-			ucGridNavBar1.init(AccessMenuCode.은행코드관리);
+			ucGridNavBar1.init(AccessMenuCode.BANK_INFO);
 			ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 			ucGridNavBar1.showGroup("navBarGroup2");
 
@@ -751,7 +751,7 @@ namespace AccountManager
 				GridColumn gc = grdView.Columns[i];
 				cw[i] = gc.Width;
 			}
-			UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.은행코드관리, grdView.Name, cw);
+			UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.BANK_INFO, grdView.Name, cw);
 		}
 
 		/// <summary>
@@ -805,7 +805,7 @@ namespace AccountManager
 			Common.ShowWaitForm(this);
 			try
 			{
-				DataSet ds = Net_Procedur.Instance.execute(Net_Define.PROC_SEL_GRD_BANK_INFO, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
+				DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetBank_Info, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
 				if (null != ds && ds.Tables.Count > 0)
 				{
 					DataView dv = ds.Tables[0].DefaultView;
@@ -920,7 +920,7 @@ namespace AccountManager
 			// ordered by value.
 			gv.Columns["BANK_CD"].SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;	// Column Custom Sort
 			gv.Columns["BANK_CD"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;	// Column 오름차순 Sort
-			int[] cw = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.은행코드관리, gv.Name);
+			int[] cw = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.BANK_INFO, gv.Name);
 			foreach (GridColumn gc in gv.Columns)
 			{
 				// Saved widths are matched to columns by AbsoluteIndex. If the column set changes,
@@ -1026,7 +1026,7 @@ namespace AccountManager
 			// The chosen code goes into the fifth procedure argument.
 			if (IsUsedBank(info.BankCD))
 			{
-				frmMoveToOtherCode frmMoveOtherCode = new frmMoveToOtherCode(code.청구기관정보, info.BankCD, null);
+				frmMoveToOtherCode frmMoveOtherCode = new frmMoveToOtherCode(code.BANK_CD_POPUP, info.BankCD, null);
 				if (frmMoveOtherCode.ShowDialog() != DialogResult.OK) return false;
 				codeToName = frmMoveOtherCode.ToCode;
 			}
@@ -1035,7 +1035,7 @@ namespace AccountManager
 			try
 			{
 				// 은행정보 삭제
-				string sql = Net_Procedur.Instance.getSQLQuery(Net_Define.PROC_UPD_BANK_INFO, new object[] { "3",
+				string sql = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetBank_Info, new object[] { "3",
 																		Config.Instance.configData.userID,
 																		StringEx.ToInt32(Common.VarUSERSN),
 																		info.BankCD,
@@ -1141,7 +1141,7 @@ namespace AccountManager
                         sCITAD_CODE = string.Empty;
 
 					// 은행정보 추가
-					string sql = Net_Procedur.Instance.getSQLQuery(Net_Define.PROC_UPD_BANK_INFO, new object[] { "1",
+					string sql = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetBank_Info, new object[] { "1",
 																			Config.Instance.configData.userID,
 																			StringEx.ToInt32(Common.VarUSERSN),
 																			info.BankCD,
@@ -1191,7 +1191,7 @@ namespace AccountManager
                     if (cb_CITAD_BANK_NM.ItemIndex == 0)
                         sCITAD_CODE = string.Empty;
 
-                    string sql = Net_Procedur.Instance.getSQLQuery(Net_Define.PROC_UPD_BANK_INFO, new object[] { "2",
+                    string sql = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetBank_Info, new object[] { "2",
 																			Config.Instance.configData.userID,
 																			StringEx.ToInt32(Common.VarUSERSN),
 																			info.BankCD,

@@ -56,7 +56,7 @@ namespace AccountManager
 
             ucFCType1.init();
 
-            ucGridNavBar1.init(AccessMenuCode.BILLINFO);
+            ucGridNavBar1.init(AccessMenuCode.BILL_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setControlEnable(ucGridNavBar1, "simpleButton2", false);
             ucGridNavBar1.showGroup("navBarGroup2");
@@ -595,7 +595,7 @@ namespace AccountManager
                         DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("4");
                         BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
                         #region 기본인쇄 미리보기
-                        BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+                        BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
                         #endregion
                     }
                 }
@@ -617,7 +617,7 @@ namespace AccountManager
                         DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("5");
                         BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
                         #region 기본인쇄 미리보기
-                        BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+                        BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
                         #endregion
                     }
                 }
@@ -651,7 +651,7 @@ namespace AccountManager
             DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("5");
             BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
             #region 인쇄 미리보기
-            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
             #endregion
         }
 
@@ -665,7 +665,7 @@ namespace AccountManager
 
             BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
             #region 인쇄 미리보기
-            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
             #endregion
         }
 
@@ -681,7 +681,7 @@ namespace AccountManager
             DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("4");
             BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
             #region 인쇄 미리보기
-            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
             #endregion
         }
 
@@ -695,7 +695,7 @@ namespace AccountManager
 
             BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
             #region 인쇄 미리보기
-            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
             #endregion
         }
 
@@ -752,7 +752,7 @@ namespace AccountManager
                 GridColumn gridColumn = grdView.Columns[j];
                 columnWIs[j] = gridColumn.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILLINFO_INPUT, grdView.Name, columnWIs);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_INFO, grdView.Name, columnWIs);
         }
 
         // Enter키 또는 더블클릭
@@ -928,7 +928,7 @@ namespace AccountManager
                 GridColumn gridColumn = grdViewSub.Columns[j];
                 columnWIs[j] = gridColumn.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILLINFO_INPUT, grdViewSub.Name, columnWIs);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_INFO, grdViewSub.Name, columnWIs);
         }
         #endregion
 
@@ -1025,9 +1025,9 @@ namespace AccountManager
             // The currency filter is passed to bill_Select as an SQL fragment. Local means bills
             // not flagged as export, including NULL; foreign means ISEXPORT_INVOICE = 1; any other
             // mode adds no condition.
-            if (dcStruct.DCWayCode == DisplayCurrencyWay.displayLocal)
+            if (dcStruct.DCWayCode == DisplayCurrencyWay.VND)
                 dcwCode = "AND (ISEXPORT_INVOICE IS NULL OR ISEXPORT_INVOICE <> 1)";
-            else if (dcStruct.DCWayCode == DisplayCurrencyWay.displayForeign)
+            else if (dcStruct.DCWayCode == DisplayCurrencyWay.FC)
                 dcwCode = "AND ISEXPORT_INVOICE = 1";
             else
                 dcwCode = string.Empty;
@@ -1077,7 +1077,7 @@ namespace AccountManager
                 gridView.Columns["NUM_ORDER"].Visible = gridView.Columns["DELIVERY_NOTES"].Visible = BaseSingleton<Config>.Instance.configData.companyCD == "2026";
             }
 
-            int[] columnWIs = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILLINFO_INPUT, gridView.Name);
+            int[] columnWIs = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_INFO, gridView.Name);
             foreach (GridColumn column in gridView.Columns)
             {
                 column.OptionsFilter.AutoFilterCondition = DevExpress.XtraGrid.Columns.AutoFilterCondition.Contains;
@@ -1100,14 +1100,14 @@ namespace AccountManager
                     // The exchange rate is hidden in local-currency mode. In the local mode only
                     // the non-_FC amounts are shown, and in the foreign mode only the _FC ones;
                     // any other mode shows both.
-                    column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.displayLocal);
+                    column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.VND);
                 }
                 if (column.FieldName.IndexOf("AMOUNT") > -1)
                 {
                     if (column.FieldName.IndexOf("_FC") > -1)
-                        column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.displayLocal);
+                        column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.VND);
                     else
-                        column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.displayForeign);
+                        column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.FC);
                 }
 
                 if (column.FieldName.IndexOf("AMOUNT") > -1)
@@ -1173,7 +1173,7 @@ namespace AccountManager
             // updateBillData when a row is focused.
             originDetailDataTable.DefaultView.RowFilter = "BILL_CD = '1'";
 
-            int[] columnWIs = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILLINFO_INPUT, gridView.Name);
+            int[] columnWIs = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_INFO, gridView.Name);
             stDisplayCurrency dcStruct = ucFCType1.getResult();
             foreach (GridColumn column in gridView.Columns)
             {
@@ -1193,9 +1193,9 @@ namespace AccountManager
                 if (column.FieldName.IndexOf("BILL_AMOUNT") > -1 || column.FieldName.IndexOf("UNIT_PRICE") > -1)
                 {
                     if (column.FieldName.IndexOf("_FC") > -1)
-                        column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.displayLocal);
+                        column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.VND);
                     else
-                        column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.displayForeign);
+                        column.Visible = !(dcStruct.DCWayCode == DisplayCurrencyWay.FC);
                 }
 
                 if (column.FieldName.IndexOf("UNIT_PRICE") > -1

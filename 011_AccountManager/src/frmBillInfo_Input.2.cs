@@ -592,7 +592,7 @@ namespace AccountManager
 
         private void addRow()
         {
-            if (this.inputState == 입력상태.찾기)
+            if (this.inputState == 입력상태.조회)
             {
                 return;
             }

@@ -45,11 +45,11 @@ namespace AccountManager
                 case 1:
                     break;
                 case 2:
-                    saveInputState = AM_Enums.입력상태.신규;
+                    saveInputState = AM_Enums.입력상태.입력;
                     break;
             }
             // setBill_Info reads "1" as insert and "2" as update.
-            string strInputStatus = saveInputState == AM_Enums.입력상태.신규 ? "1" : "2";
+            string strInputStatus = saveInputState == AM_Enums.입력상태.입력 ? "1" : "2";
 
             string strSQL = "CALL setBill_Info('" + strInputStatus
                 + "', '" + EscapeSqlValue(bill.BILL_CD) + "', '" + EscapeSqlValue(bill.BILL_NO)
@@ -82,7 +82,7 @@ namespace AccountManager
                 strSQL = string.Empty;
                 // Each detail row carries its own new-or-update flag, independent of the header's
                 // state.
-                strInputStatus = item.TYPE == (int)AM_Enums.입력상태.신규 ? "1" : "2";
+                strInputStatus = item.TYPE == (int)AM_Enums.입력상태.입력 ? "1" : "2";
                 strSQL = "CALL setBillDetail_Info('" + strInputStatus + "', '"
                     + EscapeSqlValue(item.BILLDETAIL_CD) + "', '" + EscapeSqlValue(item.BILL_CD) + "', '" + EscapeSqlValue(item.BILL_YMD) + "', '"
                     + EscapeSqlValue(item.PRODUCT_NM) + "', '" + EscapeSqlValue(item.UNIT_NM) + "', " + item.QUANTITY.ToString().Replace(',', '.') + ", " + item.UNIT_PRICE + ", "
@@ -111,7 +111,7 @@ namespace AccountManager
                     return false;
                 }
 
-                if (inputState != AM_Enums.입력상태.수정 && inputState != AM_Enums.입력상태.신규)
+                if (inputState != AM_Enums.입력상태.수정 && inputState != AM_Enums.입력상태.입력)
                 {
                     return false;
                 }
@@ -170,7 +170,7 @@ namespace AccountManager
 
 
                 // 거래명세서 금액정보를 넘겨주기 위해서
-                if (jy != null)
+                if (saveBillInfo != null)
                 {
                     Bill_Info bl = new Bill_Info();
 
@@ -192,7 +192,7 @@ namespace AccountManager
                         bl.stBILL_INFO = bill;
                         bl.BUYER = bill.BUYER_NM;
                     }
-                    jy(bl);
+                    saveBillInfo(bl);
                     return true;
                 }
 
@@ -201,7 +201,7 @@ namespace AccountManager
                 // The duplicate check ignores deleted rows. In edit mode it also excludes the
                 // invoice's own code, so re-saving an unchanged number is not reported as a
                 // duplicate.
-                if (inputState == AM_Enums.입력상태.신규)
+                if (inputState == AM_Enums.입력상태.입력)
                 {
                     strSQL = "SELECT BILL_CD FROM bill_info WHERE (ISDEL IS NULL OR ISDEL != '1') and BILL_NO = '" + EscapeSqlValue(bill.BILL_NO) + "' and BILL_RELEASE_CD  ='" + EscapeSqlValue(bill.BILL_RELEASE_CD) + "'";
                 }
@@ -256,9 +256,9 @@ namespace AccountManager
                 if (isBill_Auto_Save_Chit)
                 {
                     //쿱 발행하는 부분
-                    if (inputState == AM_Enums.입력상태.신규)
+                    if (inputState == AM_Enums.입력상태.입력)
                     {
-                        FormCHIT_INPUT chitInput = new FormCHIT_INPUT(billInfo, AM_Enums.입력상태.신규, "");
+                        FormCHIT_INPUT chitInput = new FormCHIT_INPUT(billInfo, AM_Enums.입력상태.입력, "");
                         chitInput.ShowDialog();
 
                         if (chitInput.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -272,7 +272,7 @@ namespace AccountManager
 
                         // Editing still opens the voucher form in new mode but passes the existing
                         // voucher code linked to this invoice.
-                        FormCHIT_INPUT chitInput = new FormCHIT_INPUT(billInfo, AM_Enums.입력상태.신규, Common.getChit_CD_BillInfo(sBILL_CD));
+                        FormCHIT_INPUT chitInput = new FormCHIT_INPUT(billInfo, AM_Enums.입력상태.입력, Common.getChit_CD_BillInfo(sBILL_CD));
                         chitInput.ShowDialog();
 
                         if (chitInput.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -304,7 +304,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 Utils.BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.Exception, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
 
                 return false;
             }

@@ -88,7 +88,7 @@ namespace AccountManager
 
             // Help tooltip for the F1 lookup is only shown when the form is not locked, matching
             // the KeyDown guard.
-            if (!inputState.Equals(AM_Enums.입력상태.Lock))
+            if (!inputState.Equals(AM_Enums.입력상태.조회))
             {
                 Ne_ToolTip.Instance.tooltip.show(LanguageManager.Instance.getLanguage("MGS_HELP_CUSTOMER", true),
                     LanguageManager.Instance.getLanguage("TSHelper", true), p);
@@ -103,7 +103,7 @@ namespace AccountManager
         {
             // F1 opens the invoice template picker only when the form is editable; the chosen
             // template comes back through the SelectBillRelease event.
-            if (!inputState.Equals(AM_Enums.입력상태.Lock) && (e.KeyData == Keys.F1))
+            if (!inputState.Equals(AM_Enums.입력상태.조회) && (e.KeyData == Keys.F1))
             {    
                 Ne_ToolTip.Instance.closeCurToolTip();
 
@@ -121,7 +121,7 @@ namespace AccountManager
         {
             // F1 on the tax code opens the customer picker; the selection fills the tax code, name
             // and address and stores the customer code.
-            if (!inputState.Equals(AM_Enums.입력상태.Lock) && (e.KeyData == Keys.F1))
+            if (!inputState.Equals(AM_Enums.입력상태.조회) && (e.KeyData == Keys.F1))
             {    
                 Ne_ToolTip.Instance.closeCurToolTip();
 
@@ -150,7 +150,7 @@ namespace AccountManager
             Point p = new Point(imeEdit.Location.X, imeEdit.Location.Y);
             p = PointToScreen(p);
 
-            if (!inputState.Equals(AM_Enums.입력상태.Lock))
+            if (!inputState.Equals(AM_Enums.입력상태.조회))
             {
                 Ne_ToolTip.Instance.tooltip.show(LanguageManager.Instance.getLanguage("MGS_HELP_CUSTOMER", true),
                     LanguageManager.Instance.getLanguage("TSHelper", true), p);

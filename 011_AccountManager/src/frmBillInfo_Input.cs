@@ -95,7 +95,7 @@ namespace AccountManager
             }
             if (null == billDS)
             {
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.DB, _billCD + " [ No Bill Data ]");
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.HINT, _billCD + " [ No Bill Data ]");
             }
 
             Init();

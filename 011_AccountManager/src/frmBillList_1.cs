@@ -41,10 +41,10 @@ namespace AccountManager
             initControl();
 
             ucFCType1.init();
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.DEFAULT;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             ucDate11.init();
-            ucGridNavBar1.init(AccessMenuCode.AM_ACCESS_61_SALE_BILL_LIST);
+            ucGridNavBar1.init(AccessMenuCode.BILL_LIST);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -109,11 +109,11 @@ namespace AccountManager
                 // value, so the unit line matches the rows actually shown. For example, DISPLAY_FC
                 // with FC_TYPE "USD" prints "<unit> : USD".
                 stDisplayCurrency dcObj = displayCurrencyInGrid;
-                if (dcObj.DCWayCode == DisplayCurrencyWay.DEFAULT)
+                if (dcObj.DCWayCode == DisplayCurrencyWay.VND)
                 {
                     ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                 }
-                else if (dcObj.DCWayCode == DisplayCurrencyWay.DISPLAY_FC)
+                else if (dcObj.DCWayCode == DisplayCurrencyWay.FC)
                 {
                     ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dcObj.FC_TYPE);
                 }
@@ -122,7 +122,7 @@ namespace AccountManager
                     ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND/{1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dcObj.FC_TYPE);
                 }
 
-                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtFrom)), Common.StringToShortDateString(Common.DateTimeToString(dtTo)), ReportCode.AM_REPORT_71_SALE_BILL_LIST);
+                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtFrom)), Common.StringToShortDateString(Common.DateTimeToString(dtTo)), ValvaVio.ReportCode.AM_REPORT_71_SALE_BILL_LIST);
             }
             catch (Exception ex)
             {
@@ -355,9 +355,9 @@ namespace AccountManager
             string condition = string.Empty;
             #region Sale_List
 
-            if (dcObj.DCWayCode == DisplayCurrencyWay.DEFAULT)
+            if (dcObj.DCWayCode == DisplayCurrencyWay.VND)
                 condition = "AND (ISEXPORT_INVOICE IS NULL OR ISEXPORT_INVOICE <> 1)";
-            else if (dcObj.DCWayCode == DisplayCurrencyWay.DISPLAY_FC)
+            else if (dcObj.DCWayCode == DisplayCurrencyWay.FC)
                 condition = "AND ISEXPORT_INVOICE = 1";
             else
                 condition = string.Empty;
@@ -642,7 +642,7 @@ namespace AccountManager
             // Saved widths are stored as an array indexed by each column's absolute position, and
             // the bounds check skips any column whose position lies past the array after the
             // columns have changed.
-            int[] colWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.AM_ACCESS_61_SALE_BILL_LIST, view.Name);
+            int[] colWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_LIST, view.Name);
 
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
             {
@@ -661,15 +661,15 @@ namespace AccountManager
                 #region Column.Visible
                 if (column.FieldName.IndexOf("EX_RATE") > -1)
                 {
-                    column.Visible = !(dcObj.DCWayCode == DisplayCurrencyWay.DEFAULT);
+                    column.Visible = !(dcObj.DCWayCode == DisplayCurrencyWay.VND);
                 }
 
                 // Amount columns follow the currency mode: DEFAULT hides the _FC columns,
                 // DISPLAY_FC hides the VND columns, and any other mode shows both.
                 if (column.FieldName.IndexOf("AMOUNT") > -1)
                 {
-                    if (column.FieldName.IndexOf("_FC") > -1) column.Visible = !(dcObj.DCWayCode == DisplayCurrencyWay.DEFAULT);
-                    else column.Visible = !(dcObj.DCWayCode == DisplayCurrencyWay.DISPLAY_FC);
+                    if (column.FieldName.IndexOf("_FC") > -1) column.Visible = !(dcObj.DCWayCode == DisplayCurrencyWay.VND);
+                    else column.Visible = !(dcObj.DCWayCode == DisplayCurrencyWay.FC);
                 }
                 #endregion
 
@@ -734,7 +734,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Columns.GridColumn column = grdView.Columns[i];
                 widthInfo[i] = column.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.AM_ACCESS_61_SALE_BILL_LIST, grdView.Name, widthInfo);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_LIST, grdView.Name, widthInfo);
         }
 
         /// <summary>

@@ -616,7 +616,7 @@ namespace AccountManager
 
             registEvent();
             initControl();
-            ucGridNavBar1.init(AccessMenuCode.ACCOUNT_CONFIG_16);
+            ucGridNavBar1.init(AccessMenuCode.BILL_LOSS);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
         }
@@ -726,7 +726,7 @@ namespace AccountManager
                 }
                 else ValvaVio.ReportManager.Instance.Preview.gridControl = gridControl;
 
-                ValvaVio.ReportManager.Instance.SetReportDataManagement(ReportCode.TaxBill_ListReport, DateTime.Now.ToShortDateString());
+                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.TaxBill_ListReport, DateTime.Now.ToShortDateString());
             }
             catch (Exception ie)
             {
@@ -1060,7 +1060,7 @@ namespace AccountManager
                 nColsWidth[i] = col.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.ACCOUNT_CONFIG_16, this.grdView.Name, nColsWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_LOSS, this.grdView.Name, nColsWidth);
 
             #endregion
         }
@@ -1239,7 +1239,7 @@ namespace AccountManager
             setGroupColumn(grid, "FORM_SYMBOL", "BILL_SYMBOL");
 
             #region 그리드 칼럼 폭 고정 지정
-            int[] outWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.ACCOUNT_CONFIG_16, view.Name);
+            int[] outWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_LOSS, view.Name);
             foreach (GridColumn col in view.Columns)
             {
                 // Saved widths are matched by absolute column index. A saved array shorter than

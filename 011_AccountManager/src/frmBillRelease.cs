@@ -30,7 +30,7 @@ namespace AccountManager
 
 		private bool isWindowsMode = false;
 		private int iInputDataMax = 0;
-		private AM_Enums.입력상태 inputState = AM_Enums.입력상태.검색;
+		private AM_Enums.입력상태 inputState = AM_Enums.입력상태.조회;
 
 		private HideableGroupRowFooters.MyGridView myGridView1;
 		private ucGridNavBar ucGridNavBar;
@@ -722,7 +722,7 @@ namespace AccountManager
 			this.registEvent();
 			this.initControl();
 
-			ucGridNavBar.init(AccessMenuCode.INVOICE_RELEASE);
+			ucGridNavBar.init(AccessMenuCode.BILL_RELEASE);
             ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar.showGroup("navBarGroup2");
 		}
@@ -733,7 +733,7 @@ namespace AccountManager
 			this.registEvent();
 			this.initControl();
 
-			ucGridNavBar.init(AccessMenuCode.INVOICE_RELEASE);
+			ucGridNavBar.init(AccessMenuCode.BILL_RELEASE);
 			ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
 
 			// The constructor's string argument is applied as the grid filter expression, and the
@@ -749,7 +749,7 @@ namespace AccountManager
 		/// </summary>
 		private void initControl()
 		{
-			this.inputState = AM_Enums.입력상태.검색;
+			this.inputState = AM_Enums.입력상태.조회;
 
 			// 메뉴 생략.
 			this.grdView.OptionsMenu.EnableColumnMenu = false;
@@ -886,7 +886,7 @@ namespace AccountManager
 						BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = this.gridControl;
 					}
 
-					BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ReportCode.INVOICE_RELEASE, DateTime.Now.ToShortDateString());	// 인쇄업데이트.
+					BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.INVOICE_RELEASE, DateTime.Now.ToShortDateString());	// 인쇄업데이트.
 				}
 				catch(System.Exception ex)
 				{
@@ -1234,7 +1234,7 @@ namespace AccountManager
 		{
 			// With a single row no focus change can happen, so a click while searching loads that
 			// row into the editors.
-			if(this.grdView.RowCount == 1 && AM_Enums.입력상태.검색 == this.inputState)
+			if(this.grdView.RowCount == 1 && AM_Enums.입력상태.조회 == this.inputState)
 			{
 				this.selectRow(e.RowHandle);
 			}
@@ -1261,7 +1261,7 @@ namespace AccountManager
 				DevExpress.XtraGrid.Columns.GridColumn column = this.grdView.Columns[i];
 				widths[i] = column.Width;
 			}
-			BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.INVOICE_RELEASE, this.grdView.Name, widths);
+			BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.BILL_RELEASE, this.grdView.Name, widths);
 		}
 		#endregion
 
@@ -1428,7 +1428,7 @@ namespace AccountManager
 			gv.Columns["BILL_SYMBOL"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 			//---
 
-			int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.INVOICE_RELEASE, gv.Name);
+			int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.BILL_RELEASE, gv.Name);
 
 			foreach(GridColumn gcol in gv.Columns)
 			{
@@ -1863,7 +1863,7 @@ namespace AccountManager
 			catch (System.Exception ex)
 			{
 				BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
-				BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.DEBUG, ex.Message);
+				BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.HINT, ex.Message);
 			}
 			return false;
 		}

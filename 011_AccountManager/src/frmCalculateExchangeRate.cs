@@ -293,7 +293,7 @@ namespace AccountManager
                 c.OptionsFilter.AllowFilter = false;
             }
 
-            int[] widths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.frmLedgerPostingInputLedger, view.Name);
+            int[] widths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CALCULATE_EXCHANGE_RATE, view.Name);
             foreach (GridColumn val in view.Columns)
             {
                 // Sorting is turned off on every column, and only SELECTION can be edited.

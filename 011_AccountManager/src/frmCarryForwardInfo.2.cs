@@ -38,7 +38,7 @@ namespace AccountManager
             gridView.Columns["ACCTITLE_NM_ENG"].Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             gridView.Columns["ACCTITLE_NM_VIET"].Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             gridView.Columns["ACCTITLE_NM_KOR"].Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
-            int[] widArray = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.계정코드별초기잔액관리, gridView.Name);
+            int[] widArray = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CARRY_FORWARD_INFO, gridView.Name);
             int wid = 0;
             foreach (GridColumn col in gridView.Columns)
             {
@@ -300,7 +300,7 @@ namespace AccountManager
                         gridView1.Columns["CREDIT_EUR_VND"].Visible = false;
                     }
                     #region 셀작업
-                    int[] widArray = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.계정코드별초기잔액관리, gridView1.Name);
+                    int[] widArray = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CARRY_FORWARD_INFO, gridView1.Name);
                     int wid = 0;
                     foreach (GridColumn col in gridView1.Columns)
                     {

@@ -156,7 +156,7 @@ namespace AccountManager
       splitscreen.Panel1.MinSize = MinWidthOfLeftScreen + 80;
       // Widths are stored in column collection order, so restoring them depends on the same column
       // order.
-      UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.AN_0040, grdView.Name, recs);
+      UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.CARRY_FORWARD_INFO, grdView.Name, recs);
     }
 
     public void grdView_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
@@ -232,7 +232,7 @@ namespace AccountManager
         GridColumn col = gridView1.Columns[i];
         recs[i] = col.Width;
       }
-      UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.AN_0040, gridView1.Name, recs);
+      UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.CARRY_FORWARD_INFO, gridView1.Name, recs);
     }
 
     public void gridView1_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)

@@ -54,9 +54,9 @@ namespace AccountManager
             initControl();
             ucFCType1.init();
             // The default constructor always starts in local-currency display.
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VNĐ;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
             ucDate11.init();
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.예적금, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.ACC_CD, "ACC_CD");
             ucDepartment1.init();
             ucGridNavBar1.init(AccessMenuCode.CASH_BOOK);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);            
@@ -78,7 +78,7 @@ namespace AccountManager
             displayCurrencyInGrid.DCWayCode = ucFCType1.getResult().DCWayCode;
 
             ucDate11.init(begin, end);
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.예적금, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.ACC_CD, "ACC_CD");
             ucDepartment1.init();
             ucGridNavBar1.init(AccessMenuCode.CASH_BOOK);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -273,13 +273,13 @@ namespace AccountManager
                     //Report_2_CashBook Footer에 들어가는 계정과목 입금은행 등등
                     BaseSingleton<ReportManager>.Instance._rptStruct._oETCData = new Object[2];
                     ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = (String.Format("{0} : {1}({2})", BaseSingleton<LanguageManager>.Instance.getLanguage("ACC", true), account, Common.GetAccCode(account.ToInt32(), BaseSingleton<Config>.Instance.configData.languages)));
-                    if (displayCurrency.DCWayCode == DisplayCurrencyWay.VNĐ)
+                    if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
                         ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[1] = String.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                     else
                     {
                         // Mixed mode shows the unit as "VND/" followed by the FC code; FC mode
                         // shows the FC code only.
-                        String str = displayCurrency.DCWayCode == DisplayCurrencyWay.VNĐConvertFC ? "VND/" + displayCurrency.FC_TYPE : displayCurrency.FC_TYPE;
+                        String str = displayCurrency.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + displayCurrency.FC_TYPE : displayCurrency.FC_TYPE;
                         ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[1] = String.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), str);
                     }
 
@@ -335,7 +335,7 @@ namespace AccountManager
             this.simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
             ucFCType1.changeLanguage();
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.예적금);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.ACC_CD);
             ucDepartment1.changeLanguage();
             stDisplayCurrency displayCurr = ucFCType1.getResult();
             ucGridNavBar1.changeLanguage(this.grdView, displayCurr.FC_TYPE);
@@ -1260,7 +1260,7 @@ namespace AccountManager
                 // FC columns are hidden in local-only mode. Local amount columns are hidden in
                 // FC-only mode, and the mixed mode shows both.
                 if (col.FieldName.IndexOf("FC_") > -1)
-                    col.Visible = displayCurr.DCWayCode != DisplayCurrencyWay.VNĐ;
+                    col.Visible = displayCurr.DCWayCode != DisplayCurrencyWay.VND;
 
                 if (col.FieldName.Equals("AMOUNT") || col.FieldName.Equals("DEBIT_AMOUNT") || col.FieldName.Equals("CREDIT_AMOUNT")
                     || col.FieldName.Equals("BALANCE") || col.FieldName.IndexOf("BAL_") == 0
@@ -1412,7 +1412,7 @@ namespace AccountManager
             view.Columns["CSD_ACC_CD"].Visible = true;
             view.Columns["CSD_ACC_CD"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
-            if (displayCurr.DCWayCode == DisplayCurrencyWay.VNĐ)
+            if (displayCurr.DCWayCode == DisplayCurrencyWay.VND)
             {
                 DevExpress.XtraGrid.Views.BandedGrid.GridBand bandDebit = setHeader(view.Bands.Add(), language.getLanguage("DEBIT", true));
                 DevExpress.XtraGrid.Views.BandedGrid.GridBand bandCredit = setHeader(view.Bands.Add(), language.getLanguage("CREDIT", true));
@@ -1498,7 +1498,7 @@ namespace AccountManager
 
             string s2 = " DEBIT_{0}AMOUNT <> 0 or CREDIT_{0}AMOUNT <> 0";
             stDisplayCurrency displayCurr = ucFCType1.getResult();
-            if (displayCurr.DCWayCode == DisplayCurrencyWay.VNĐ)
+            if (displayCurr.DCWayCode == DisplayCurrencyWay.VND)
             {
                 return s1 + string.Format(s2, "");
             }
@@ -1731,7 +1731,7 @@ namespace AccountManager
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)this.gridControl.DefaultView;
             stDisplayCurrency displayCurrency = ucFCType1.getResult();
-            if (displayCurrency.DCWayCode == DisplayCurrencyWay.VNĐ)
+            if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
             {
                 if (this.gridControl.DataSource != null)
                 {

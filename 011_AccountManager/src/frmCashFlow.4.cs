@@ -505,7 +505,7 @@ namespace AccountManager
 
             if (dsTrmCash == null || dsTrmCash.Tables.Count <= 0)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TT_DATAERROR, "null == dsCashData",
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, "null == dsCashData",
                     "carryForwardYMD = " + Common.DateTimeToString(carryForwardYMD),
                     "ThisYear = " + iThisYear.ToString()
                     );		//===BASIC OUT (CLOSED)===
@@ -1228,7 +1228,7 @@ namespace AccountManager
 
             AccountManager.stDisplayCurrency disCty = ucFCType1.getResult();
 
-			int[] widths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.프로그램_자금종합현황, layview.Name);
+			int[] widths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CASH_FLOW, layview.Name);
 			foreach (DevExpress.XtraGrid.Columns.GridColumn col in layview.Columns)
 			{
 				// A saved width array shorter than the column list leaves the extra columns at
@@ -1265,7 +1265,7 @@ namespace AccountManager
 				// THISPERIOD/PREPERIOD columns are hidden when the mode is DC. Any other mode
 				// shows both.
 				if (col.FieldName.IndexOf("_FC") > -1)
-					col.Visible = disCty.DCWayCode != DisplayCurrencyWay.Default;
+					col.Visible = disCty.DCWayCode != DisplayCurrencyWay.VND;
 
 				if (col.FieldName.Equals("THISPERIOD") || col.FieldName.Equals("PREPERIOD"))
 				{

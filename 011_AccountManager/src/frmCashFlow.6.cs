@@ -364,7 +364,7 @@ namespace AccountManager
             }
             // Widths are stored under a fixed menu code plus the grid's Name, so each grid keeps
             // its own widths.
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.AmountFormStatementFinanacialPosition,
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.CASH_FLOW,
                 grid.Name, nArr);
         }
 

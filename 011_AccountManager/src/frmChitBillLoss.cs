@@ -24,7 +24,7 @@ namespace AccountManager
         private IContainer components = null;
 
         private bool isWindowsMode = false;
-        private 입력상태 inputState = 입력상태.보기;
+        private 입력상태 inputState = 입력상태.조회;
         private BillRelease_Info _billrelease;
         private string PreBillNum = String.Empty;
         #endregion
@@ -44,7 +44,7 @@ namespace AccountManager
             registEvent();
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.ChitBillLoss);
+            ucGridNavBar1.init(AccessMenuCode.CHIT_BILL_LOSS);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 
         }
@@ -55,7 +55,7 @@ namespace AccountManager
         private void initControl()
         {
             // Resets to view mode. Insert switches to new mode only after this reset.
-            inputState = 입력상태.보기;
+            inputState = 입력상태.조회;
 
             grdView.OptionsMenu.EnableColumnMenu = false;
             grdView.OptionsBehavior.Editable = false;
@@ -89,10 +89,10 @@ namespace AccountManager
         {
             // The first Insert clears the form and enters new mode. Pressing Insert again while in
             // new mode saves.
-            if (inputState != 입력상태.신규)
+            if (inputState != 입력상태.입력)
             {
                 initControl();
-                inputState = 입력상태.신규;
+                inputState = 입력상태.입력;
             }
             else saveData();
         }
@@ -180,7 +180,7 @@ namespace AccountManager
                         BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = gridControl;
                     }
                     // Passes today's short date to the report.
-                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ReportCode.chitBillLossRelease, DateTime.Now.ToShortDateString());
+                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.chitBillLossRelease, DateTime.Now.ToShortDateString());
                 }
                 catch (Exception ex)
                 {
@@ -577,18 +577,18 @@ namespace AccountManager
 
             // Numeric values sort by value, so "9" comes before "10". Numbers sort ahead of text.
             // When both values are text, an ordinary comparison is used.
-            if (e.Value1.IsNumberic() && e.Value2.IsNumberic())
+            if (Common.IsNumberic(e.Value1) && Common.IsNumberic(e.Value2))
             {
                 double target = e.Value1.ToString().ToDouble();
                 double sdata = e.Value2.ToString().ToDouble();
                 if (target == sdata) result = 0;
                 result = System.Collections.Comparer.Default.Compare(target, sdata);
             }
-            else if (e.Value1.IsNumberic())
+            else if (Common.IsNumberic(e.Value1))
             {
                 result = -1;
             }
-            else if (e.Value2.IsNumberic())
+            else if (Common.IsNumberic(e.Value2))
             {
                 result = 1;
             }
@@ -615,7 +615,7 @@ namespace AccountManager
         {
             // With a single row, focus never changes, so FocusedRowChanged would not fire. A click
             // fills the form instead, but only in view mode.
-            if (grdView.RowCount == 1 && 입력상태.보기 == inputState)
+            if (grdView.RowCount == 1 && 입력상태.조회 == inputState)
             {
                 selectRow(e.RowHandle);
             }
@@ -640,7 +640,7 @@ namespace AccountManager
             }
             // Widths are saved in column order under this menu and view name.
             // setGridControlAttribute reads them back by AbsoluteIndex.
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.ChitBillLoss, grdView.Name,
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.CHIT_BILL_LOSS, grdView.Name,
                 widths);
         }
 
@@ -862,7 +862,7 @@ namespace AccountManager
             // Groups by form symbol first, then by series. This matches the first two sort keys in
             // setGridData.
             setGroupColumn(grid, "FORM_SYMBOL", "BILL_SYMBOL");
-            int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.ChitBillLoss, grdView.Name);
+            int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT_BILL_LOSS, grdView.Name);
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in grdView.Columns)
             {
                 // Saved widths are applied only where an entry exists for that column index. A
@@ -1092,7 +1092,7 @@ namespace AccountManager
                     BillLoss info = GetBillLossData(txtBillNumber.Text.Trim());
 
                     int nRow = -1;                    
-                    if (입력상태.신규 == inputState)
+                    if (입력상태.입력 == inputState)
                     {
                         nRow = dt.Rows.Count;
                         bBool = insertData(info);
@@ -1129,7 +1129,7 @@ namespace AccountManager
         private bool insertData(BillLoss info)
         {
             // Inserts are allowed only in new mode. This also applies to every number in a range.
-            if (!(입력상태.신규 == inputState)) return false;
+            if (!(입력상태.입력 == inputState)) return false;
             Common.ShowWaitForm(this);
             try
             {
@@ -1266,7 +1266,7 @@ namespace AccountManager
             if (null == dt) return false;
 
             // 신규 정보만..
-            if (입력상태.신규 == inputState)
+            if (입력상태.입력 == inputState)
             {
                 // 영수증취소 CD
                 foreach (DataRow dr in dt.Rows)

@@ -60,7 +60,7 @@ namespace AccountManager
             registEvent();
 
             this.initControl();
-            ucGridNavBar.init(AccessMenuCode.계산서발행관리_ACCESS);
+            ucGridNavBar.init(AccessMenuCode.CHIT_BILL_RELEASE);
             ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
         }
 
@@ -71,7 +71,7 @@ namespace AccountManager
             registEvent();
 
             this.initControl();
-            ucGridNavBar.init(AccessMenuCode.계산서발행관리_ACCESS);
+            ucGridNavBar.init(AccessMenuCode.CHIT_BILL_RELEASE);
             ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
 
             // Opened with a code, the form acts as a picker: the grid is pre-filtered by that
@@ -117,14 +117,14 @@ namespace AccountManager
         {
             // The Insert button toggles: the first press clears the editor for a new block, and a
             // second press while in new-entry mode saves it.
-            if (inputState == AM_Enums.입력상태.신규입력)
+            if (inputState == AM_Enums.입력상태.입력)
             {
                 saveData();
                 return;
             }
 
             this.initControl();
-            inputState = AM_Enums.입력상태.신규입력;
+            inputState = AM_Enums.입력상태.입력;
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace AccountManager
         {
             // Modify saves only while an existing row is shown; in any other state it does
             // nothing.
-            if (inputState == AM_Enums.입력상태.정보표시)
+            if (inputState == AM_Enums.입력상태.조회)
             {
                 saveData();
                 return;
@@ -574,7 +574,7 @@ namespace AccountManager
             }
             // Widths are stored by column position, so the order of columns must match when they
             // are read back in setGridControlAttribute.
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.계산서발행관리_ACCESS, grdView.Name, colWidths);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.CHIT_BILL_RELEASE, grdView.Name, colWidths);
         }
 
         public void grdView_Layout(object sender, EventArgs e)
@@ -739,7 +739,7 @@ namespace AccountManager
             grdView.Columns["BILL_SYMBOL"].SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
             grdView.Columns["BILL_SYMBOL"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 
-            int[] colWidths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.계산서발행관리_ACCESS, grdView.Name);
+            int[] colWidths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT_BILL_RELEASE, grdView.Name);
 
             foreach (GridColumn col in grdView.Columns)
             {
@@ -791,7 +791,7 @@ namespace AccountManager
 
                 // Marks the editor as showing an existing row, which is what lets the Modify
                 // button save it as an update.
-                inputState = AM_Enums.입력상태.정보표시;
+                inputState = AM_Enums.입력상태.조회;
             }
             else
             {
@@ -878,7 +878,7 @@ namespace AccountManager
             int iSelectedRow = -1;
             // Any state other than showing an existing row is treated as a new entry, so the
             // update path runs only while a grid row is loaded into the editor.
-            if (inputState != AM_Enums.입력상태.정보표시)
+            if (inputState != AM_Enums.입력상태.조회)
             {
                 // A new row is expected to appear at the end of the reloaded list, so the current
                 // row count is the handle to focus after the insert.
@@ -915,7 +915,7 @@ namespace AccountManager
         {
             // Each write method checks the editor state itself, so an insert only goes ahead in
             // new-entry mode and an update only with a row shown.
-            if (inputState != AM_Enums.입력상태.신규입력) return false;
+            if (inputState != AM_Enums.입력상태.입력) return false;
 
             Common.ShowWaitForm(this);
 
@@ -963,7 +963,7 @@ namespace AccountManager
         /// </summary>
         private bool updateData(BillRelease_Info info)
         {
-            if (inputState != AM_Enums.입력상태.정보표시) return false;
+            if (inputState != AM_Enums.입력상태.조회) return false;
 
             Common.ShowWaitForm(this);
 
@@ -1178,7 +1178,7 @@ namespace AccountManager
             catch (Exception e1)
             {
                 Ne_MessageBox.Instance.show(e1.Message, "error", MessageBoxExButton.OK);
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TT_ON, e1.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, e1.Message);
             }
 
             return false;

@@ -57,7 +57,7 @@ namespace AccountManager
             ucDate11.init();
             // The navigation bar is bound to this menu code, and column widths are stored under
             // the same code.
-            ucGridNavBar1.init(AccessMenuCode.MNUCB00014);
+            ucGridNavBar1.init(AccessMenuCode.CHIT_BILL_REPORT_USING);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -163,7 +163,7 @@ namespace AccountManager
                 ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[18] = LanguageManager.Instance.getLanguage("txtprepared");
                 ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[19] = string.Format("{0} {1}",LanguageManager.Instance.getLanguage("txtcalunit"),LanguageManager.Instance.getLanguage("txt_No"));
 
-                ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startDate)), Common.StringToShortDateString(Common.DateTimeToString(endDate)),ReportCode.ETCINVOICEUSING);
+                ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startDate)), Common.StringToShortDateString(Common.DateTimeToString(endDate)),ValvaVio.ReportCode.ETCINVOICEUSING);
 
             }
             catch (Exception exp)
@@ -792,7 +792,7 @@ namespace AccountManager
             this.grdView.Columns["MAX_USED_TO_NUM"].Visible = false;
             this.grdView.Columns["MAX_LOSS_TO_NUM"].Visible = false;
 
-            int[] gridColumnWidthInfo = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.MNUCB00014, grdView.Name);
+            int[] gridColumnWidthInfo = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT_BILL_REPORT_USING, grdView.Name);
             foreach (DevExpress.XtraGrid.Columns.GridColumn grdCol in grdView.Columns)
             {
                 grdCol.OptionsColumn.AllowEdit = false;
@@ -1002,7 +1002,7 @@ namespace AccountManager
 
             setGroupColumn(grid, new string[] { "ITEM_FORM_SYMBOL" });
 
-            int[] gridColumnWidthInfo = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.MNUCB00014, grdView.Name);
+            int[] gridColumnWidthInfo = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.CHIT_BILL_REPORT_USING, grdView.Name);
             foreach (DevExpress.XtraGrid.Columns.GridColumn grdCol in grdView.Columns)
             {
                 // Saved widths are applied only when a saved entry exists for the column's
@@ -1055,7 +1055,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Columns.GridColumn grdCol = grdViewNumber.Columns[i];
                 gridColChanged[i] = grdCol.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.MNUCB00014, grdViewNumber.Name, gridColChanged);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.CHIT_BILL_REPORT_USING, grdViewNumber.Name, gridColChanged);
         }
 
         private void grdView_RowStyle(object sender, RowStyleEventArgs e)

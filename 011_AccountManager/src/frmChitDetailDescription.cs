@@ -365,7 +365,7 @@ namespace AccountManager
             else
             {
                 // The database is read only when the caller passed nothing.
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.SP_EX_SELECT_CHITDETAIL_DESCRIPTION, Net_DB.Net_DB_Company, chitDetailCD);
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_ChitDetailDescription_Select, Net_DB.Net_DB_Company, chitDetailCD);
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataRow row;

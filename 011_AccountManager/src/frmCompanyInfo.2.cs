@@ -377,7 +377,7 @@ namespace AccountManager
                     catch (Exception ex)
                     {
                         Ne_MessageBox.Instance.show(ex.Message, MessageBoxExButton.OK);
-                        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERR, ex.Message);
+                        Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                     }
                 }
             }
@@ -391,7 +391,7 @@ namespace AccountManager
             // Clicking the only row does not change focus, so FocusedRowChanged never fires. In
             // navigation state the row is selected here instead.
             if ((1 == grdView.RowCount) &&
-                 (AM_Enums.입력상태.NAVI == inputState))
+                 (AM_Enums.입력상태.조회 == inputState))
             {
                 selectRow(e.RowHandle);
             }
@@ -471,7 +471,7 @@ namespace AccountManager
                 }
                 else
                 {
-                    ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GET_COMPANY_INFO_COMMON, Net_DB.Net_DB_Company, new object[] { Config.Instance.configData.languages
+                    ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCompany_Info, Net_DB.Net_DB_Company, new object[] { Config.Instance.configData.languages
                                                                                                                                   , Config.Instance.configData.companyCD
                                                                                                                                   , Config.Instance.configData.userID });
                 }

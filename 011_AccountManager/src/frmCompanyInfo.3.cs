@@ -61,7 +61,7 @@ namespace AccountManager
 
 			//컬럼 넓이 가져오기
 			int[] columnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(
-				AccessMenuCode.CompanyRepository_MENU, gridView.Name);
+				AccessMenuCode.COMPANY_INFO, gridView.Name);
 			int width;
 			//컬럼 넓이 설정
 			foreach (DevExpress.XtraGrid.Columns.GridColumn gcol in gridView.Columns)
@@ -131,12 +131,12 @@ namespace AccountManager
                 lookUpEdit_NUMBER_DIGIT.EditValue = grdView.GetRowCellValue(index, "NUMBER_DIGIT");
 
 				//읽기전용
-				inputState = AM_Enums.입력상태.표시;
+				inputState = AM_Enums.입력상태.조회;
                 // inputState has just been set to 표시, so the code and charge fields are always
                 // read-only here and Decision always stays editable.
-                txt_CompanyCD.Properties.ReadOnly = AM_Enums.입력상태.신규 != inputState;
-                cbx_Charge.Properties.ReadOnly = AM_Enums.입력상태.신규 != inputState;
-                lookUpEdit_Decision.Properties.ReadOnly = AM_Enums.입력상태.신규 != inputState && AM_Enums.입력상태.표시 != inputState;
+                txt_CompanyCD.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState;
+                cbx_Charge.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState;
+                lookUpEdit_Decision.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState && AM_Enums.입력상태.조회 != inputState;
 
 				// The responsible-user controls are changed only for master-level user admins. For
 				// the company in the current config, the lookup is locked and the charge group is
@@ -306,7 +306,7 @@ namespace AccountManager
 			// Any state other than 표시 takes the insert path, which always refuses with a
 			// permission message and returns false. Only an edit of the focused row can ever be
 			// saved.
-			if (AM_Enums.입력상태.표시 != inputState)
+			if (AM_Enums.입력상태.조회 != inputState)
             {
 				// The new row's index is taken before insertion, so it equals the count before the
 				// save. For example, 5 rows give index 5.

@@ -153,7 +153,7 @@ namespace AccountManager
 						parameters[8] = setClause;
 						parameters[9] = info.sVATMethod;
 						parameters[10] = info.sClosingDay;
-						BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.sp_Company_Update, Net_DB.Net_DB_Company, parameters);
+						BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetCompany_Info, Net_DB.Net_DB_Company, parameters);
 						// The close-info flag is written in a separate statement after the stored
 						// procedure. It only touches rows not marked deleted, so a failure here
 						// leaves the main update already applied.
@@ -343,7 +343,7 @@ namespace AccountManager
 					{
 						BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("msglimitAdmin", true), "info", MessageBoxExButton.OK);
 						string traceText = "create Company [ " + BaseSingleton<Config>.Instance.configData.companyCD + " : " + BaseSingleton<Config>.Instance.configData.userID + " ]";
-						BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.REVIEW, traceText, new object[0]);
+						BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, traceText, new object[0]);
 						result = false;
 						return result;
 					}

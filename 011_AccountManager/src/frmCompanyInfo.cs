@@ -57,7 +57,7 @@ namespace AccountManager
             registEvent(); // 이벤트 등록
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.회사정보);
+            ucGridNavBar1.init(AccessMenuCode.COMPANY_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
             ucGridNavBar1.setControlEnable(ucGridNavBar1, "simpleButton3", false);
@@ -301,7 +301,7 @@ namespace AccountManager
             // The first press while not in Insert mode only clears the form and switches to
             // Insert, and only a top company-level admin may do this; a second press in Insert
             // mode saves.
-            if (inputState != AM_Enums.입력상태.Insert)
+            if (inputState != AM_Enums.입력상태.입력)
             {
                 bool superSite = Common.COMPANY_LV[0] == GlobalData.Instance.data.companyLV;
                 bool superUser = (Common.USER_LV[0] == GlobalData.Instance.data.userLV || Common.USER_LV[1] == GlobalData.Instance.data.userLV);
@@ -313,21 +313,21 @@ namespace AccountManager
                     // A refused create attempt is traced together with the company and user that
                     // tried it.
                     string valueToWriteToEvent = "create Company [ " + Config.Instance.configData.companyCD + " : " + Config.Instance.configData.userID + " ]";
-                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.LOG, valueToWriteToEvent);
+                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, valueToWriteToEvent);
 
                     return;
                 }
 
                 initControl();
 
-                inputState = AM_Enums.입력상태.Insert;
+                inputState = AM_Enums.입력상태.입력;
 
                 // The company code and charge are editable only while inserting; decision and
                 // closing day can also change during Modify.
-                txt_CompanyCD.Properties.ReadOnly = AM_Enums.입력상태.Insert != inputState;
-                cbx_Charge.Properties.ReadOnly = AM_Enums.입력상태.Insert != inputState;
-                lookUpEdit_Decision.Properties.ReadOnly = (AM_Enums.입력상태.Insert != inputState && AM_Enums.입력상태.Modify != inputState);
-                lookUpEdit_ClosingDay.Properties.ReadOnly = (AM_Enums.입력상태.Insert != inputState && AM_Enums.입력상태.Modify != inputState);
+                txt_CompanyCD.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState;
+                cbx_Charge.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState;
+                lookUpEdit_Decision.Properties.ReadOnly = (AM_Enums.입력상태.입력 != inputState && AM_Enums.입력상태.수정 != inputState);
+                lookUpEdit_ClosingDay.Properties.ReadOnly = (AM_Enums.입력상태.입력 != inputState && AM_Enums.입력상태.수정 != inputState);
 
                 return;
             }
@@ -346,7 +346,7 @@ namespace AccountManager
         /// </summary>
         public void ucGridNavBar1_NavBarModify()
         {
-            if (inputState == AM_Enums.입력상태.Modify)
+            if (inputState == AM_Enums.입력상태.수정)
             {
                 Common.UseOneConnection();
 

@@ -72,9 +72,9 @@ namespace AccountManager
                 , Utils.BaseSingleton<Config>.Instance.configData.languages
                 , accountCD});
             if (ds != null && ds.Tables.Count > 0)
-                ucType12.init(ds.Tables[0], code.WHOLE_ALL_CHENG, "FA_ACC_CD");
+                ucType12.init(ds.Tables[0], code.Show_All, "FA_ACC_CD");
 
-            ucGridNavBar1.init(AccessMenuCode.Report_Currency_211);
+            ucGridNavBar1.init(AccessMenuCode.CURRENCY_LEDGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -132,7 +132,7 @@ namespace AccountManager
                 DateTime date2 = (DateTime)getList[2];
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(date1))
                                                    , Common.StringToShortDateString(Common.DateTimeToString(date2))
-                                                   , ReportCode.Report_Currency_211);
+                                                   , ValvaVio.ReportCode.Report_Currency_211);
             }
             catch (Exception ex)
             {
@@ -303,7 +303,7 @@ namespace AccountManager
                 , Utils.BaseSingleton<Config>.Instance.configData.languages
                 , accountCD});
             if (ds != null && ds.Tables.Count > 0)
-                ucType12.changeLanguage(ds.Tables[0], code.WHOLE_ALL_CHENG);
+                ucType12.changeLanguage(ds.Tables[0], code.Show_All);
 
             ucGridNavBar1.changeLanguage(grdView, "");
         }
@@ -1372,7 +1372,7 @@ namespace AccountManager
                 GridColumn gc = grdView.Columns[i];
                 width[i] = gc.Width;
             }
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.Report_Currency_211, grdView.Name, width);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.CURRENCY_LEDGER, grdView.Name, width);
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace AccountManager
 
             initControl();
 
-            this.ucGridNavBar.init(AccessMenuCode.Currency_Openning);
+            this.ucGridNavBar.init(AccessMenuCode.CURRENCY_OPENNING);
             this.ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
             this.ucGridNavBar.showGroup("navBarGroup2");
 
@@ -69,7 +69,7 @@ namespace AccountManager
 
             initControl();
 
-            this.ucGridNavBar.init(AccessMenuCode.Currency_Openning);
+            this.ucGridNavBar.init(AccessMenuCode.CURRENCY_OPENNING);
             this.ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
 
             this.grdView.ActiveFilterString = BillReleaseCD;
@@ -232,7 +232,7 @@ namespace AccountManager
                     Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = this.gridControl;
                 }
 
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ReportCode.Currency_Openning, System.DateTime.Now.ToShortDateString());
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.Currency_Openning, System.DateTime.Now.ToShortDateString());
             }
             catch (Exception e)
             {
@@ -622,7 +622,7 @@ namespace AccountManager
                 widthArray[i] = column.Width;
             }
 
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.Currency_Openning, this.grdView.Name, widthArray);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.CURRENCY_OPENNING, this.grdView.Name, widthArray);
         }
 
         /// <summary>
@@ -756,7 +756,7 @@ namespace AccountManager
             view.Columns["BANK_EXCHANGE_RATE"].Visible = false;
             
 
-            int[] columnArray = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.Currency_Openning, view.Name);
+            int[] columnArray = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CURRENCY_OPENNING, view.Name);
             foreach (GridColumn column in view.Columns)
             {
                 if (null != columnArray &&

@@ -97,19 +97,19 @@ namespace AccountManager {
 
             ucFCType1.init();
 
-            displayCurrencyInGrid.DCWayCode = (DisplayCurrencyWay.VNDONLY);
+            displayCurrencyInGrid.DCWayCode = (DisplayCurrencyWay.VND);
             ucDate11.init();
-            ucType1CorAccCondition.init(this.getCorAccountCode(), ETC_DATA_CODE.ACCLIST_INFO, "CSD_ACC_CD");
-            DataTable dtTemp = Common.GetEtcDatas(ETC_DATA_CODE.CUST_INFO, null, "");
+            ucType1CorAccCondition.init(this.getCorAccountCode(), code.ACC_CD, "CSD_ACC_CD");
+            DataTable dtTemp = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != dtTemp) {
                 DataRow insRow = dtTemp.NewRow();
                 insRow["NM"] = LanguageManager.Instance.getLanguage("MsgSelectedAll", true);
                 insRow["CD"] = "-1";
                 dtTemp.Rows.InsertAt(insRow, 0);
             }
-            ucSearchLookUpEditControl1.init(dtTemp, ETC_DATA_CODE.CUST_INFO, "CUSTOMER_CD");
+            ucSearchLookUpEditControl1.init(dtTemp, code.CUSTOMER_CD, "CUSTOMER_CD");
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.DETAIL_LEDGER);
+            ucGridNavBar1.init(AccessMenuCode.CUSTOMER_DETAIL_LEDGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.init_Ctrl_Chk("SheetAll", "FORM_NO_2_CUS_DETAIL_LEDGER");
             ucType21.init("ALL", "REQUIRED_CUSTOMER");
@@ -139,27 +139,27 @@ namespace AccountManager {
             ucType22.init("FORM_NO_1_CUSTOMER_DT", "FORM_NO_2_CUSTOMER_DT");
             ucGridNavBar1.init_Ctrl_Chk("SheetAll", "FORM_NO_2_CUS_DETAIL_LEDGER");
 
-            ucType1CorAccCondition.init(this.getCorAccountCode(), ETC_DATA_CODE.ACCLIST_INFO, "ACC_CD");
-            DataTable type11Dt = Common.GetEtcDatas(ETC_DATA_CODE.CUST_INFO, null, "");
+            ucType1CorAccCondition.init(this.getCorAccountCode(), code.ACC_CD, "ACC_CD");
+            DataTable type11Dt = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != type11Dt) {
                 DataRow insRow = type11Dt.NewRow();
                 insRow["NM"] = LanguageManager.Instance.getLanguage("MsgSelectedAll", true);
                 insRow["CD"] = "-1";
                 type11Dt.Rows.InsertAt(insRow, 0);
             }
-            DataTable cstmrDt = Common.GetEtcDatas(ETC_DATA_CODE.CUST_INFO, null, "");
+            DataTable cstmrDt = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != cstmrDt) {
                 DataRow insRow = cstmrDt.NewRow();
                 insRow["NM"] = LanguageManager.Instance.getLanguage("MsgSelectedAll", true);
                 insRow["CD"] = "-1";
                 cstmrDt.Rows.InsertAt(insRow, 0);
             }
-            ucSearchLookUpEditControl1.init(cstmrDt, ETC_DATA_CODE.CUST_INFO, "CUSTOMER_CD");
+            ucSearchLookUpEditControl1.init(cstmrDt, code.CUSTOMER_CD, "CUSTOMER_CD");
             ucSearchLookUpEditControl1.setSelectValue(strCustomerCD);
 
             ucDepartment1.init();
             ucDepartment1.setSelectValue(strDepartmentCD);
-            ucGridNavBar1.init(AccessMenuCode.DETAIL_LEDGER);
+            ucGridNavBar1.init(AccessMenuCode.CUSTOMER_DETAIL_LEDGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
 
             ucGridNavBar1.init_Ctrl_Chk("SheetAll");
@@ -186,24 +186,24 @@ namespace AccountManager {
             ucType21.init("ALL", "REQUIRED_CUSTOMER");
             ucType22.init("FORM_NO_1_CUSTOMER_DT", "FORM_NO_2_CUSTOMER_DT");
             ucGridNavBar1.init_Ctrl_Chk("SheetAll", "FORM_NO_2_CUS_DETAIL_LEDGER");
-            ucType1CorAccCondition.init(this.getCorAccountCode(), ETC_DATA_CODE.ACCLIST_INFO, "ACC_CD");
-            DataTable dtTemp = Common.GetEtcDatas(ETC_DATA_CODE.CUST_INFO, null, "");
+            ucType1CorAccCondition.init(this.getCorAccountCode(), code.ACC_CD, "ACC_CD");
+            DataTable dtTemp = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != dtTemp) {
                 DataRow insRow = dtTemp.NewRow();
                 insRow["NM"] = LanguageManager.Instance.getLanguage("MsgSelectedAll", true);
                 insRow["CD"] = "-1";
                 dtTemp.Rows.InsertAt(insRow, 0);
             }
-            DataTable cstmrDt = Common.GetEtcDatas(ETC_DATA_CODE.CUST_INFO, null, "");
+            DataTable cstmrDt = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != cstmrDt) {
                 DataRow insRow = cstmrDt.NewRow();
                 insRow["NM"] = LanguageManager.Instance.getLanguage("MsgSelectedAll", true);
                 insRow["CD"] = "-1";
                 cstmrDt.Rows.InsertAt(insRow, 0);
             }
-            ucSearchLookUpEditControl1.init(cstmrDt, ETC_DATA_CODE.ACC_INFO, "CUSTOMER_CD");
+            ucSearchLookUpEditControl1.init(cstmrDt, code.ACC_CD, "CUSTOMER_CD");
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.DETAIL_LEDGER);
+            ucGridNavBar1.init(AccessMenuCode.CUSTOMER_DETAIL_LEDGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.init_Ctrl_Chk("SheetAll");
 
@@ -215,7 +215,7 @@ namespace AccountManager {
         /// A failing account selection falls back to "ALL" in the init overloads.
         /// </summary>
         private void initControl() {                        
-            ucType11.init(Common.GetEtcDatas(ETC_DATA_CODE.ACC_INFO, string.Empty, accCD2076), ETC_DATA_CODE.ACC_INFO, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, string.Empty, accCD2076), code.ACC_CD, "ACC_CD");
 
             //FindPanel이 표시되어 있지 않으면 표시한다.
             if (!this.grdView.IsFindPanelVisible) {
@@ -333,13 +333,13 @@ namespace AccountManager {
                     if (isPrintForm132) (ReportManager.Instance._rptStruct._oETCData)[3] = LanguageManager.Instance.getLanguage("rptTitle_AccCD", true);
                     else (ReportManager.Instance._rptStruct._oETCData)[3] = LanguageManager.Instance.getLanguage("TSCustomerDetailLedger", true);
                     (ReportManager.Instance._rptStruct._oETCData)[2] = "";
-                    if (curreCode.DCWayCode == DisplayCurrencyWay.VNDONLY) (ReportManager.Instance._rptStruct._oETCData)[1] = "VND";
+                    if (curreCode.DCWayCode == DisplayCurrencyWay.VND) (ReportManager.Instance._rptStruct._oETCData)[1] = "VND";
                     else {
-                        string str = curreCode.DCWayCode == DisplayCurrencyWay.VNDANDFC ? "VND/" + curreCode.FC_TYPE : curreCode.FC_TYPE;
+                        string str = curreCode.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + curreCode.FC_TYPE : curreCode.FC_TYPE;
                         (ReportManager.Instance._rptStruct._oETCData)[1] = str;
                         // Form 2 with both VND and FC is always printed landscape.
                         if (isPrintForm132 &&
-                        curreCode.DCWayCode == DisplayCurrencyWay.VNDANDFC) ReportManager.Instance._rptStruct.Orientation = true;
+                        curreCode.DCWayCode == DisplayCurrencyWay.VND_FC) ReportManager.Instance._rptStruct.Orientation = true;
                     }
                     if ("ALL" != cusCode) {
                         //거래처
@@ -353,15 +353,15 @@ namespace AccountManager {
                         //계정
                         string nm = "";
                         if (Config.Instance.configData.languages == "KOR") {
-                            nm = Common.GetAccCode(StringEx.ToInt32(accCode), LANGUAGE.KOR);
-                            if (nm == "") nm = Common.GetAccCode(StringEx.ToInt32(accCode), LANGUAGE.ENG);//영문
-                            if (nm == "") nm = Common.GetAccCode(StringEx.ToInt32(accCode), LANGUAGE.VIET);//베트남어	
+                            nm = Common.GetAccCode(StringEx.ToInt32(accCode), "KOR");
+                            if (nm == "") nm = Common.GetAccCode(StringEx.ToInt32(accCode), "ENG");//영문
+                            if (nm == "") nm = Common.GetAccCode(StringEx.ToInt32(accCode), "VIET");//베트남어	
                         }
                         else if (Config.Instance.configData.languages == "ENG") {
-                            nm = Common.GetAccCode(StringEx.ToInt32(accCode), LANGUAGE.ENG);//영문
-                            if (nm == "") nm = Common.GetAccCode(StringEx.ToInt32(accCode), LANGUAGE.VIET);//베트남어	
+                            nm = Common.GetAccCode(StringEx.ToInt32(accCode), "ENG");//영문
+                            if (nm == "") nm = Common.GetAccCode(StringEx.ToInt32(accCode), "VIET");//베트남어	
                         }
-                        else nm = Common.GetAccCode(StringEx.ToInt32(accCode), LANGUAGE.VIET);//베트남어	
+                        else nm = Common.GetAccCode(StringEx.ToInt32(accCode), "VIET");//베트남어	
 
                         if (isPrintForm132) {
                             // This assumes accCode has at least three characters.
@@ -423,12 +423,12 @@ namespace AccountManager {
             this.chkTwinceDes.Text = LanguageManager.Instance.getLanguage("lng_Twince_Description", true);
             ucFCType1.changeLanguage();
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(ETC_DATA_CODE.ACC_INFO, string.Empty, accCD2076), ETC_DATA_CODE.ACC_INFO);
-            ucType1CorAccCondition.changeLanguage(this.getCorAccountCode(), ETC_DATA_CODE.ACCLIST_INFO);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, string.Empty, accCD2076), code.ACC_CD);
+            ucType1CorAccCondition.changeLanguage(this.getCorAccountCode(), code.ACC_CD);
             stDisplayCurrency dc = ucFCType1.getResult();
             ucGridNavBar1.changeLanguage(grdView, dc.FC_TYPE);
 
-            DataTable dtTemp = Common.GetEtcDatas(ETC_DATA_CODE.CUST_INFO, null, "");
+            DataTable dtTemp = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != dtTemp) {
                 DataRow insRow = dtTemp.NewRow();
                 insRow["NM"] = LanguageManager.Instance.getLanguage("MsgSelectedAll", true);
@@ -772,7 +772,7 @@ namespace AccountManager {
                 #endregion
 
                 //1. 원본 데이터를 가져온다.
-                DataSet dsGridControl = Net_Procedur.Instance.execute(Net_Define.PROC_CUSTOMER_DETAIL_LEDGER
+                DataSet dsGridControl = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomerledger
                         , Net_DB.Net_DB_Company
                         , Common.VarCARRYFORWARD_YMD
                         , "EACH"
@@ -789,7 +789,7 @@ namespace AccountManager {
                 // dsAllData covers the first day of the carry-forward month through the day before
                 // the start date, for all customers. setDataProcess derives opening balances from
                 // it.
-                this.dsAllData = Net_Procedur.Instance.execute(Net_Define.PROC_CUSTOMER_DETAIL_LEDGER
+                this.dsAllData = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomerledger
                         , Net_DB.Net_DB_Company
                         , Common.VarCARRYFORWARD_YMD
                         , "ALL"
@@ -880,7 +880,7 @@ namespace AccountManager {
             }
             finally {
                 setLanguageforGridControl(grid);
-                this.ucGridNavBar1.setInsertRowOfGridView(AccessMenuCode.DETAIL_LEDGER, this.listNewInsertRow);
+                this.ucGridNavBar1.setInsertRowOfGridView(AccessMenuCode.CUSTOMER_DETAIL_LEDGER, this.listNewInsertRow);
                 Common.EndUseOneConnection();
 
                 setUserSetting();
@@ -932,9 +932,9 @@ namespace AccountManager {
         private void setDescriptionLanguage(DataRow row, string colName, string sLanguageCD) {
             string strOriLanguage = Config.Instance.configData.languages;
             //강제 설정후 Label처리 후 다시 복원
-            if (colName.IndexOf("VIET") > -1) Common.SetCountry(LANGUAGE.VIET);
-            else if (colName.IndexOf("ENG") > -1) Common.SetCountry(LANGUAGE.ENG);
-            else if (colName.IndexOf("KOR") > -1) Common.SetCountry(LANGUAGE.KOR);
+            if (colName.IndexOf("VIET") > -1) Common.SetCountry("VIET");
+            else if (colName.IndexOf("ENG") > -1) Common.SetCountry("ENG");
+            else if (colName.IndexOf("KOR") > -1) Common.SetCountry("KOR");
             row[colName] = string.Format("*** {0} ***", LanguageManager.Instance.getLanguage(sLanguageCD, true));
             Common.SetCountry(strOriLanguage);
         }
@@ -1223,7 +1223,7 @@ namespace AccountManager {
                 column.ColumnEdit = rilookupEdit;
             }
 
-            int[] intWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.DETAIL_LEDGER, gvForProcess.Name);
+            int[] intWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.CUSTOMER_DETAIL_LEDGER, gvForProcess.Name);
             foreach (GridColumn col in gvForProcess.Columns) {
                 // Column Width Load.
                 if (null != intWidth && intWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0) {
@@ -1289,7 +1289,7 @@ namespace AccountManager {
 
                 if (col.FieldName.IndexOf("FC_") > -1) {
                     if (!col.FieldName.Equals("FC_RATE") || Config.Instance.configData.companyCD == "2076")
-                        col.Visible = displayCurreny.DCWayCode != DisplayCurrencyWay.VNDONLY;
+                        col.Visible = displayCurreny.DCWayCode != DisplayCurrencyWay.VND;
                 }
 
                 if (col.FieldName.Equals("AMOUNT") ||
@@ -1311,7 +1311,7 @@ namespace AccountManager {
                     col.FieldName.Equals("CREDIT_CASH") || //입력전표대조표> 대변 현금
                     col.FieldName.Equals("CREDIT_NOCASH") //입력전표대조표> 대변 대체감
                     ) {
-                    col.Visible = displayCurreny.DCWayCode != DisplayCurrencyWay.FCONLY;
+                    col.Visible = displayCurreny.DCWayCode != DisplayCurrencyWay.FC;
                 }
 
                 if (col.FieldName.IndexOf("CHIT_YMD") > -1) {
@@ -1438,7 +1438,7 @@ namespace AccountManager {
                 GridColumn col = grdView.Columns[i];
                 colWidth[i] = col.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.DETAIL_LEDGER, grdView.Name, colWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.CUSTOMER_DETAIL_LEDGER, grdView.Name, colWidth);
         }
 
         /// <summary>
@@ -1639,7 +1639,7 @@ namespace AccountManager {
         private void SetColumnVisible() {
             GridView view = (GridView)gridControl.DefaultView;
             stDisplayCurrency displayCurrencyCode = ucFCType1.getResult();
-            if (displayCurrencyCode.DCWayCode == DisplayCurrencyWay.VNDONLY) {
+            if (displayCurrencyCode.DCWayCode == DisplayCurrencyWay.VND) {
                 if (null != gridControl.DataSource) {
                     view.Columns["DEBIT_AMOUNT"].Visible = true;
                     view.Columns["CREDIT_AMOUNT"].Visible = true;
@@ -1652,7 +1652,7 @@ namespace AccountManager {
                     view.Columns["FC_BAL_CREDIT"].Visible = false;
                     this.ucGridNavBar1.setCurrentVisibleValue();
                 }
-            } else if (displayCurrencyCode.DCWayCode == DisplayCurrencyWay.FCONLY) {
+            } else if (displayCurrencyCode.DCWayCode == DisplayCurrencyWay.FC) {
                 if (null != gridControl.DataSource) {
                     this.ucGridNavBar1.setCurrentVisibleValue();
 
@@ -1930,7 +1930,7 @@ namespace AccountManager {
                     if ("ALL" != cusCode) {
                         slTemp.Add(cusCode, cusCode);
                     } else {
-                        DataTable dtSelectable = Common.GetEtcDatas(ETC_DATA_CODE.CUST_INFO, null, "");
+                        DataTable dtSelectable = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
                         foreach (DataRow row in dtSelectable.Rows) {
                             string aa = row["CD"].ToString();
                             slTemp.Add(aa, aa);

@@ -47,7 +47,7 @@ namespace AccountManager
             registEvent();
 
             initControl();
-            ucGridNavBar1.init(AccessMenuCode.거래처정보);
+            ucGridNavBar1.init(AccessMenuCode.CUSTOMER_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
         }
@@ -62,7 +62,7 @@ namespace AccountManager
             registEvent();
 
             initControl();
-            ucGridNavBar1.init(AccessMenuCode.거래처정보);
+            ucGridNavBar1.init(AccessMenuCode.CUSTOMER_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
             grdView.ActiveFilterString = customerCD;
@@ -206,7 +206,7 @@ namespace AccountManager
                     ValvaVio.ReportManager.Instance.Preview.gridControl = this.gridControl;
                 }
 
-                ValvaVio.ReportManager.Instance.SetReportDataManagement(ReportCode.거래처, System.DateTime.Now.ToShortDateString());
+                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.거래처, System.DateTime.Now.ToShortDateString());
             }
             catch (System.Exception exc)
             {
@@ -305,13 +305,13 @@ namespace AccountManager
             // "] " is kept, for example "[A] Customers" becomes "Customers".
             if(Common.VarCOMPANY_TYPE == 3)
             {
-                string text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.거래처정보);
+                string text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.CUSTOMER_INFO);
                 int findIDX = text.IndexOf(']');
                 this.Text = text.Substring(findIDX + 2, text.Length - findIDX - 2);
             }
             else
             {
-                this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.거래처정보);
+                this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.CUSTOMER_INFO);
             }
 
             ucGridNavBar1.changeLanguage(grdView, string.Empty);
@@ -632,7 +632,7 @@ namespace AccountManager
                 GridColumn gridColumn = grdView.Columns[j];
                 arrIntColumnInfo[j] = gridColumn.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.거래처정보, grdView.Name, arrIntColumnInfo);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.CUSTOMER_INFO, grdView.Name, arrIntColumnInfo);
         }
         /// <summary>
         /// Runs on every layout pass, so the handler is removed before it is added to keep only one
@@ -719,7 +719,7 @@ namespace AccountManager
 
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.Net_DB_Company
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company
                     , "1"
                     , Config.Instance.configData.languages
                     , string.Empty);
@@ -808,7 +808,7 @@ namespace AccountManager
             string cdStr = "CUSTOMER_CD = '" + escapeSQL(cd) + "'";
             if (string.Empty == cd) cdStr = string.Empty;
 
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.Net_DB_Company
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company
                     , type 
                     , Config.Instance.configData.languages
                     , cdStr);
@@ -828,7 +828,7 @@ namespace AccountManager
             string cdStr = "CUSTOMER_CD = '" + escapeSQL(cd) + "'";
             if (string.Empty == cd) cdStr = string.Empty;
 
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.거래처조회, Net_DB.Net_DB_Company
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company
                     , type
                     , Config.Instance.configData.languages
                     , cdStr);
@@ -864,7 +864,7 @@ namespace AccountManager
                 view.Columns["CUSTOMER_CD"].SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
                 view.Columns["CUSTOMER_CD"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 
-                int[] arrXXX = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.거래처정보, view.Name);
+                int[] arrXXX = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.CUSTOMER_INFO, view.Name);
                 foreach (GridColumn col in view.Columns)
                 {
                     if (null != arrXXX && arrXXX.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
@@ -991,7 +991,7 @@ namespace AccountManager
             {
                 // The operation code "3" marks a delete. The other fields are sent empty because
                 // only the CustomerCD is set on this info.
-                string sSQL = Net_Procedur.Instance.getSQLQuery(Net_Define.거래처설정, new object[]
+                string sSQL = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetCustomer_Info, new object[]
 				{
 						"3"		    // delete
 						, Config.Instance.configData.userID		// inUSR_ID,
@@ -1302,7 +1302,7 @@ namespace AccountManager
                 {
                     // The operation code "1" marks an insert. The generated customer code is read
                     // from the first result row when present.
-                    string sSQL = Net_Procedur.Instance.getSQLQuery(Net_Define.거래처설정, new object[]
+                    string sSQL = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetCustomer_Info, new object[]
 				{
 						"1"		    // insert
 						, Config.Instance.configData.userID		// inUSR_ID,
@@ -1364,7 +1364,7 @@ namespace AccountManager
                 {
                     // The operation code "2" marks an update of the row whose CustomerCD saveData
                     // took from the focused grid row.
-                    string sSQL = Net_Procedur.Instance.getSQLQuery(Net_Define.거래처설정, new object[]
+                    string sSQL = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetCustomer_Info, new object[]
 				{
 						"2"		    // update
 						, Config.Instance.configData.userID		// inUSR_ID,

@@ -49,13 +49,13 @@ namespace AccountManager
             this.ucFCType1.init();
             // The parameterless form starts in local-currency display until the first load
             // replaces this with the selector's value.
-            this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.OriginalCurrency;
+            this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             this.ucDate11.init();
             this.ucType21.init(new object[] { "ALL", "REQUIRED_CUSTOMER" });
             this.ucDepartment1.init();
 
-            this.ucGridNavBar1.init(AccessMenuCode.AccountBalanceInquiry);
+            this.ucGridNavBar1.init(AccessMenuCode.CUSTOMER_LEDGER);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -84,7 +84,7 @@ namespace AccountManager
             catch { ucType11.setSelectValue("ALL"); }
             this.ucDepartment1.init();
 
-            this.ucGridNavBar1.init(AccessMenuCode.AccountBalanceInquiry);
+            this.ucGridNavBar1.init(AccessMenuCode.CUSTOMER_LEDGER);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -96,7 +96,7 @@ namespace AccountManager
         {
             // The account list is loaded before the grid options, so the constructor's init can
             // preselect an account afterward.
-            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.AllAccountType, "", this.accCD2076), code.ALL_ACCOUNT, "ACC_CD");
+            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.AllAccountType, "", this.accCD2076), code.Show_All, "ACC_CD");
             if (!this.grdView.IsFindPanelVisible)
             {
                 this.grdView.ShowFindPanel();
@@ -185,7 +185,7 @@ namespace AccountManager
                     }
 
                     //단위(VND, USD...)
-                    if (displayCurrency.DCWayCode == DisplayCurrencyWay.OriginalCurrency)
+                    if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
                     {
                         ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[1] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                     }
@@ -193,7 +193,7 @@ namespace AccountManager
                     {
                         // Mixed mode shows the unit as "VND/" followed by the foreign code. For
                         // example, with a foreign code of USD this gives "VND/USD".
-                        string fc = displayCurrency.DCWayCode == DisplayCurrencyWay.MixCurrency ? "VND/" + displayCurrency.FC_TYPE : displayCurrency.FC_TYPE;
+                        string fc = displayCurrency.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + displayCurrency.FC_TYPE : displayCurrency.FC_TYPE;
                         ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[1] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), fc);
                     }
 
@@ -254,7 +254,7 @@ namespace AccountManager
 
             this.ucFCType1.changeLanguage();
             this.ucDate11.changeLanguage();
-            this.ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.AllAccountType, "", accCD2076), code.ALL_ACCOUNT);
+            this.ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.AllAccountType, "", accCD2076), code.Show_All);
             this.ucDepartment1.changeLanguage();
             this.ucType21.changeLanguage();
 
@@ -594,7 +594,7 @@ namespace AccountManager
                 if (BaseSingleton<Config>.Instance.configData.companyCD == "2076")
                     fcValue = ucFCType1.getResult().DCWayCode.ToString();
 
-                DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_ACCLIST_INQ_CUSTOMER,
+                DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info,
                 Net_DB.Net_DB_Company,
                 new object[] { Common.VarCARRYFORWARD_YMD, "ALL", Common.DateTimeToString(FromDate), Common.DateTimeToString(ToDate), "-1",
                     ucType11.getResult(), BaseSingleton<GlobalData>.Instance.data.decision, ucFCType1.getResult().FC_TYPE,
@@ -729,10 +729,10 @@ namespace AccountManager
                 // The closing balance uses the raw opening amounts, so it must be computed before
                 // the opening columns are netted below. Example: preDeb 100, preCdt 30, Deb 50,
                 // Cdt 200 gives debSum 150 and cdtSum 230, so endDeb is 0 and endCdt is 80.
-                debSum = dataRow["preDeb"].AsDouble() + dataRow["Deb"].AsDouble();
-                cdtSum = dataRow["preCdt"].AsDouble() + dataRow["Cdt"].AsDouble();
-                fc_prva = dataRow["FC_preDeb"].AsDouble() + dataRow["FC_Deb"].AsDouble();
-                fc_fpa = dataRow["FC_preCdt"].AsDouble() + dataRow["FC_Cdt"].AsDouble();
+                debSum = Common.AsDouble(dataRow["preDeb"]) + Common.AsDouble(dataRow["Deb"]);
+                cdtSum = Common.AsDouble(dataRow["preCdt"]) + Common.AsDouble(dataRow["Cdt"]);
+                fc_prva = Common.AsDouble(dataRow["FC_preDeb"]) + Common.AsDouble(dataRow["FC_Deb"]);
+                fc_fpa = Common.AsDouble(dataRow["FC_preCdt"]) + Common.AsDouble(dataRow["FC_Cdt"]);
 
                 // Only one side of each closing pair is ever non-zero. The net amount goes to the
                 // debit side or the credit side, and an exact balance leaves both at 0.
@@ -743,10 +743,10 @@ namespace AccountManager
 
                 // fc_prva is reused here, and from this point it holds only the foreign opening
                 // debit.
-                prevAmt = dataRow["preDeb"].AsDouble();
-                prevCdtAmt = dataRow["preCdt"].AsDouble();
-                fc_prva = dataRow["FC_preDeb"].AsDouble();
-                fc_prpa = dataRow["FC_preCdt"].AsDouble();
+                prevAmt = Common.AsDouble(dataRow["preDeb"]);
+                prevCdtAmt = Common.AsDouble(dataRow["preCdt"]);
+                fc_prva = Common.AsDouble(dataRow["FC_preDeb"]);
+                fc_prpa = Common.AsDouble(dataRow["FC_preCdt"]);
 
                 // Each opening balance is netted onto one side. With the numbers above, preDeb
                 // becomes 70 and preCdt becomes 0.
@@ -817,7 +817,7 @@ namespace AccountManager
             string winName = "";
             stDisplayCurrency displayCurrency = this.ucFCType1.getResult();
 
-            int[] gridColumnWidthInfo = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.AccountBalanceInquiry, grdView.Name);
+            int[] gridColumnWidthInfo = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.CUSTOMER_LEDGER, grdView.Name);
             foreach (GridColumn gridColumn in grdView.Columns)
             {
                 //컬럼 넓이 사용자 설정 정보 불러서 세팅
@@ -909,7 +909,7 @@ namespace AccountManager
                 // rule hides the local columns when the display is exchange only, so mixed mode
                 // shows both sets.
                 if (gridColumn.FieldName.IndexOf("FC_") > -1)
-                    gridColumn.Visible = displayCurrency.DCWayCode != DisplayCurrencyWay.OriginalCurrency;
+                    gridColumn.Visible = displayCurrency.DCWayCode != DisplayCurrencyWay.VND;
 
                 if (gridColumn.FieldName.Equals("AMOUNT") || gridColumn.FieldName.Equals("DEBIT_AMOUNT")
                 || gridColumn.FieldName.Equals("CREDIT_AMOUNT") || gridColumn.FieldName.Equals("BALANCE") || gridColumn.FieldName.IndexOf("BAL_") == 0
@@ -918,7 +918,7 @@ namespace AccountManager
                 || gridColumn.FieldName.Equals("DEBTOR_TOT") || gridColumn.FieldName.Equals("DEBTOR_CASH") || gridColumn.FieldName.Equals("DEBTOR_NOCASH")
                 || gridColumn.FieldName.Equals("CREDIT_TOT") || gridColumn.FieldName.Equals("CREDIT_CASH") || gridColumn.FieldName.Equals("CREDIT_NOCASH")
                 )
-                    gridColumn.Visible = displayCurrency.DCWayCode != DisplayCurrencyWay.ExchangeCurrency;
+                    gridColumn.Visible = displayCurrency.DCWayCode != DisplayCurrencyWay.FC;
 
                 if(gridColumn.FieldName.Contains("DESCRIPTION"))
                     gridColumn.OptionsFilter.AutoFilterCondition = AutoFilterCondition.Contains;
@@ -997,11 +997,11 @@ namespace AccountManager
             string strFilter = " {0}preDeb <> 0 or {0}preCdt <> 0 or {0}Deb <> 0 or {0}Cdt <> 0 or {0}endDeb <> 0 or {0}endCdt <> 0";
 
             stDisplayCurrency displayCurrency = this.ucFCType1.getResult();
-            if (displayCurrency.DCWayCode == DisplayCurrencyWay.OriginalCurrency)
+            if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
             {
                 return strPart + string.Format(strFilter, "");
             }
-            else if (displayCurrency.DCWayCode == DisplayCurrencyWay.ExchangeCurrency)
+            else if (displayCurrency.DCWayCode == DisplayCurrencyWay.FC)
             {
                 return strPart + string.Format(strFilter, "FC_");
             }
@@ -1063,7 +1063,7 @@ namespace AccountManager
                 newWidth[i] = gridColumn.Width;
             }
 
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.AccountBalanceInquiry, grdView.Name, newWidth);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.CUSTOMER_LEDGER, grdView.Name, newWidth);
         }
 
         private void grdView_ShowGroupFooter(object sender, HideableGroupRowFooters.ShowGroupFooterEventArgs e)
@@ -1272,7 +1272,7 @@ namespace AccountManager
             stDisplayCurrency displayCurrency = this.ucFCType1.getResult();
             // These exact column names must exist once data is bound, or the indexer returns null.
             // The navigation bar's stored visibility is refreshed together with them.
-            if (displayCurrency.DCWayCode == DisplayCurrencyWay.OriginalCurrency)
+            if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
             {
                 if (this.gridControl.DataSource != null)
                 {
@@ -1291,7 +1291,7 @@ namespace AccountManager
                     this.ucGridNavBar1.setCurrentVisibleValue();
                 }
             }
-            else if (displayCurrency.DCWayCode == DisplayCurrencyWay.ExchangeCurrency)
+            else if (displayCurrency.DCWayCode == DisplayCurrencyWay.FC)
             {
                 if (this.gridControl.DataSource != null)
                 {

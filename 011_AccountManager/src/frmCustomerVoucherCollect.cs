@@ -316,7 +316,7 @@ namespace AccountManager
                     col.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage(col.FieldName);
                     this.grdView.Columns[col.FieldName].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                     this.grdView.Columns[col.FieldName].DisplayFormat.FormatString = "N0";
-                    col.Visible = (DisCurrency.DCWayCode != DisplayCurrencyWay.FCURRENCY);
+                    col.Visible = (DisCurrency.DCWayCode != DisplayCurrencyWay.FC);
                 }
                 else
                     col.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage(col.FieldName);

@@ -158,14 +158,14 @@ namespace AccountManager
         {
             // The first Insert clears the fields and enters INSERT; a second Insert in that state
             // saves the new department.
-            if (inputState == AM_Enums.입력상태.INSERT)
+            if (inputState == AM_Enums.입력상태.입력)
             {
                 saveData();
             }
             else
             {
                 initControl();
-                inputState = AM_Enums.입력상태.INSERT;
+                inputState = AM_Enums.입력상태.입력;
             }
         }
 
@@ -176,7 +176,7 @@ namespace AccountManager
         {
             // Modify saves only when a row has already been loaded, which put the form into
             // MODIFY.
-            if (inputState == AM_Enums.입력상태.MODIFY)
+            if (inputState == AM_Enums.입력상태.수정)
             {
                 saveData();
             }
@@ -688,7 +688,7 @@ namespace AccountManager
             try
             {
                 // "1" selects the list mode of the procedure for the configured language.
-                DataSet dataSet = Net_Procedur.Instance.execute(Net_Define.PRO_GET_DEP_INFO, new object[] { "1", Config.Instance.configData.languages, string.Empty });
+                DataSet dataSet = Net_Procedur.Instance.execute(Net_Define.Net_Department_Select, new object[] { "1", Config.Instance.configData.languages, string.Empty });
 
                 if (null != dataSet && dataSet.Tables.Count > 0)
                 {
@@ -878,7 +878,7 @@ namespace AccountManager
                 lookUpEditProductInfo.EditValue = grdView.GetRowCellValue(index, "PRODUCT_CD").ToString();
                 // Loading a row switches to MODIFY, so Modify saves this row while Insert starts a
                 // new entry.
-                inputState = AM_Enums.입력상태.MODIFY;
+                inputState = AM_Enums.입력상태.수정;
             }
             else
             {
@@ -905,7 +905,7 @@ namespace AccountManager
             if (IsUsedDepartment(info.DepartmentCD))
             {
                 // 사용중인 부서는 삭제할 수 없으면 다른 부서로 바꿔야 한다.
-                frmMoveToOtherCode frm = new frmMoveToOtherCode(code.Department_Info, info.DepartmentCD);
+                frmMoveToOtherCode frm = new frmMoveToOtherCode(code.DEPARTMENT_POPUP, info.DepartmentCD);
 
                 if (frm.ShowDialog() != DialogResult.OK)
                     return false;
@@ -919,7 +919,7 @@ namespace AccountManager
             {
                 // Mode "3" means delete; toCode stays empty when the department is unused, and
                 // otherwise carries the replacement code for existing references.
-                string strQurey = Net_Procedur.Instance.executeProcess(Net_Define.PRO_PUT_DEP_INFO, new object[] { "3",
+                string strQurey = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetDepartment_info, new object[] { "3",
                                                                                                                     Config.Instance.configData.userID,
                                                                                                                     Common.VarUSERSN.ToInt32(),
                                                                                                                     info.DepartmentCD,
@@ -991,14 +991,14 @@ namespace AccountManager
 
             // Any state other than MODIFY takes the insert path; insertData itself then returns
             // false unless the state is INSERT, so saving from NONE does nothing.
-            if (AM_Enums.입력상태.MODIFY != inputState)
+            if (AM_Enums.입력상태.수정 != inputState)
             {
                 // For a new row the target handle is the current row count, meaning one past the
                 // end; it is corrected below once the reloaded table has the new code.
                 iRowHandle = dtTemp.Rows.Count;
                 // The new department code is fetched before validation, and checkData rejects an
                 // empty code.
-                info.DepartmentCD = Common.GetMAXCode(((int)code.Department_Info).ToString());
+                info.DepartmentCD = Common.GetMAXCode(((int)code.DEPARTMENT_POPUP).ToString());
                 bNetworkCode = insertData(info);
             }
             else
@@ -1041,7 +1041,7 @@ namespace AccountManager
         private bool insertData(Department_Info info)
         {
             // 입력 상태가 아니다.
-            if (AM_Enums.입력상태.INSERT != inputState)
+            if (AM_Enums.입력상태.입력 != inputState)
             {
                 return false;
             }
@@ -1051,7 +1051,7 @@ namespace AccountManager
             {
                 if (checkData(info))
                 {
-                    string strQurey = Net_Procedur.Instance.getSQLQuery(Net_Define.PRO_PUT_DEP_INFO, new object[] { "1",
+                    string strQurey = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetDepartment_info, new object[] { "1",
                                                                                                                     Config.Instance.configData.userID,
                                                                                                                     Common.VarUSERSN.ToInt32(),
                                                                                                                     info.DepartmentCD,
@@ -1094,7 +1094,7 @@ namespace AccountManager
         private bool updateData(Department_Info info)
         {
             // 수정 상태가 아니다.
-            if (AM_Enums.입력상태.MODIFY != inputState)
+            if (AM_Enums.입력상태.수정 != inputState)
             {
                 return false;
             }
@@ -1104,7 +1104,7 @@ namespace AccountManager
             {
                 if (checkData(info))
                 {
-                    string strQurey = Net_Procedur.Instance.getSQLQuery(Net_Define.PRO_PUT_DEP_INFO, new object[] { "2",
+                    string strQurey = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetDepartment_info, new object[] { "2",
                                                                                                                     Config.Instance.configData.userID,
                                                                                                                     Common.VarUSERSN.ToInt32(),
                                                                                                                     info.DepartmentCD,
@@ -1157,7 +1157,7 @@ namespace AccountManager
                 // For this company the user code has to be unique. A match in the table is a
                 // duplicate on insert, and on modify it is a duplicate only when the code differs
                 // from the focused row's current code, so a row may keep its own code.
-                if (dtTemp.Select("DEPARTMENT_USER_CD = '" + (info.Department_User_CD ?? string.Empty).Replace("'", "''") + "'").Length > 0 && (inputState == AM_Enums.입력상태.INSERT || inputState == AM_Enums.입력상태.MODIFY && grdView.GetFocusedRowCellValue("DEPARTMENT_USER_CD").ToString() != info.Department_User_CD))
+                if (dtTemp.Select("DEPARTMENT_USER_CD = '" + (info.Department_User_CD ?? string.Empty).Replace("'", "''") + "'").Length > 0 && (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정 && grdView.GetFocusedRowCellValue("DEPARTMENT_USER_CD").ToString() != info.Department_User_CD))
                 {
                     Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgEqualCode"), MessageBoxExButton.OK);
                     return false;

@@ -59,7 +59,7 @@ namespace AccountManager
             initControl();
             ucDate11.init();
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.CostProfitLossStatement);
+            ucGridNavBar1.init(AccessMenuCode.DETAIL_REPORT_OF_PROFIT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -70,7 +70,7 @@ namespace AccountManager
             initControl();
             ucDate11.init(begin, end);
             ucDepartment1.init(CommonFunc.원가대상정보, strDepartmentCD);
-            ucGridNavBar1.init(AccessMenuCode.CostProfitLossStatement);
+            ucGridNavBar1.init(AccessMenuCode.DETAIL_REPORT_OF_PROFIT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             isWindowsMode = true;
             // The fixed size applies only when opened for a given department and range; the
@@ -848,7 +848,7 @@ namespace AccountManager
             // Saved widths are matched by AbsoluteIndex, so they only line up while the column
             // order from the query stays the same. Indexes beyond the saved array keep the
             // best-fit width.
-            int[] intColWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.CostProfitLossStatement, _grdView.Name);
+            int[] intColWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.DETAIL_REPORT_OF_PROFIT, _grdView.Name);
 
             foreach (DevExpress.XtraGrid.Columns.GridColumn c in _grdView.Columns)
             {
@@ -998,7 +998,7 @@ namespace AccountManager
                 GridColumn col = grdView.Columns[i];
                 intColWidth[i] = col.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.CostProfitLossStatement, grdView.Name, intColWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.DETAIL_REPORT_OF_PROFIT, grdView.Name, intColWidth);
         }
 
         private void grdView_ShowGroupFooter(object sender, HideableGroupRowFooters.ShowGroupFooterEventArgs e)

@@ -72,7 +72,7 @@ namespace AccountManager
 
             this.initControl();
 
-            this.ucGridNavBar1.init(AccessMenuCode.GetAll);
+            this.ucGridNavBar1.init(AccessMenuCode.EMPLOYEE_INFO);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup1", true);
             this.ucGridNavBar1.setControlVisible(this.ucGridNavBar1, "simpleButton2", false);
             this.ucGridNavBar1.setControlText(this.ucGridNavBar1, "simpleButton1", LanguageManager.Instance.getLanguage("TIT_SAVE", true) + "(S)");
@@ -365,7 +365,7 @@ namespace AccountManager
                 iWidth[column] = gridColumn.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.GetAll, this.grdView.Name, iWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.EMPLOYEE_INFO, this.grdView.Name, iWidth);
         }
 
         public void grdView_Layout(object sender, EventArgs e)
@@ -424,7 +424,7 @@ namespace AccountManager
 
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.GET_EMPLOYEE_INFO, Net_DB.Net_DB_Company, new object[] { string.Empty });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetEmployee_info, Net_DB.Net_DB_Company, new object[] { string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -845,7 +845,7 @@ namespace AccountManager
             }
             
             // 너비
-            int[] width = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.GetAll, gridView.Name);
+            int[] width = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.EMPLOYEE_INFO, gridView.Name);
             foreach (GridColumn data in gridView.Columns)
             {
                 // Saved widths are matched by AbsoluteIndex, in the same column order
@@ -1306,7 +1306,7 @@ namespace AccountManager
         {
             if (string.Empty == pcsType) return;
 
-            Net_Procedur.Instance.execute(Net_Define.SET_EMPLOYEE_INFO, Net_DB.Net_DB_Company, new object []
+            Net_Procedur.Instance.execute(Net_Define.Net_SetEmployee_info, Net_DB.Net_DB_Company, new object []
                 {
                     pcsType, employeeInfo.employeeNo,  
                     employeeInfo.employeeCode,  
@@ -1330,7 +1330,7 @@ namespace AccountManager
             // This argument list must stay identical to the one passed to SET_EMPLOYEE_INFO above.
             // The log should record exactly the call that was executed, and getLogDataInputCount
             // finds these entries by procedure name.
-            string input_log_query = Net_Procedur.Instance.getSQLQuery( Net_Define.SET_EMPLOYEE_INFO, new object []
+            string input_log_query = Net_Procedur.Instance.getSQLQuery( Net_Define.Net_SetEmployee_info, new object []
                 {
                     pcsType, employeeInfo.employeeNo,  
                     employeeInfo.employeeCode,  

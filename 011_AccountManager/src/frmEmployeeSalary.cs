@@ -1253,10 +1253,10 @@ namespace AccountManager
             DataTable beforeSelectedDataTable = null;
             if (beforeCompanySalaryNo != -1)
             {
-                beforeSelectedDataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.getEmployee_Salary, Net_DB.Net_DB_Company, new object[] { beforeCompanySalaryNo });
+                beforeSelectedDataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_GetEmployee_Salary, Net_DB.Net_DB_Company, new object[] { beforeCompanySalaryNo });
             }
             
-            DataTable selectedDataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.getEmployee_Salary, Net_DB.Net_DB_Company, new object[] { selectedCompanySalaryNo });
+            DataTable selectedDataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_GetEmployee_Salary, Net_DB.Net_DB_Company, new object[] { selectedCompanySalaryNo });
 
             // A failed salary query ends processing here, before any delete or insert.
             if (selectedDataTable == null)
@@ -1675,7 +1675,7 @@ namespace AccountManager
             // amounts are rounded to whole units with MidpointRounding.AwayFromZero, so 2.5
             // becomes 3 rather than 2. MONTH_LEAVE is rounded to one decimal with the default
             // to-even rule, so 1.25 becomes 1.2.
-            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.setEmployee_Salary, Net_DB.Net_DB_Company,
+            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetEmployee_Salary, Net_DB.Net_DB_Company,
                                                                                                 pcsType,
                                                                                                 employeeSalary.employeeSalaryNo,
                                                                                                 employeeSalary.companySalaryNo,
@@ -1708,7 +1708,7 @@ namespace AccountManager
 
             // This argument list must stay identical to the one passed to execute above. Otherwise
             // the logged statement no longer matches what was actually written.
-            string strQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.setEmployee_Salary,
+            string strQuery = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_SetEmployee_Salary,
                                                                                                 pcsType,
                                                                                                 employeeSalary.employeeSalaryNo,
                                                                                                 employeeSalary.companySalaryNo,
@@ -1785,7 +1785,7 @@ namespace AccountManager
                     DataRow row = dv.Table.Rows[i];
                     string companySalaryNo = row["VALUE"].ToString();
 
-                    DataSet dsSalaryInfo = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getEmployee_Salary, Net_DB.Net_DB_Company, new object[] { companySalaryNo });
+                    DataSet dsSalaryInfo = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetEmployee_Salary, Net_DB.Net_DB_Company, new object[] { companySalaryNo });
                     if (dsSalaryInfo != null && dsSalaryInfo.Tables.Count > 0)
                     {
                         if (!(dsSalaryInfo.Tables[0].Rows.Count > 0))
@@ -1882,7 +1882,7 @@ namespace AccountManager
                 DataRow row = dv.Table.Rows[i];
                 string companySalaryNo = row["VALUE"].ToString();
 
-                DataSet dsSalaryInfo = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getEmployee_Salary, Net_DB.Net_DB_Company, new object[] { companySalaryNo });
+                DataSet dsSalaryInfo = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetEmployee_Salary, Net_DB.Net_DB_Company, new object[] { companySalaryNo });
                 if (dsSalaryInfo != null && dsSalaryInfo.Tables.Count > 0)
                 {
                     if (!(dsSalaryInfo.Tables[0].Rows.Count > 0))

@@ -56,7 +56,7 @@ namespace AccountManager
             //svc330
             ucType41.init(new object[] { "State_Use", "State_Pause", "State_Sell", "State_Disabled" });
 
-            ucGridNavBar1.init(AccessMenuCode.고정자산조회);
+            ucGridNavBar1.init(AccessMenuCode.FIXED_ASSET_INFO);
 
             ucGridNavBar1.showGroup("navBarGroup2");
         }
@@ -648,7 +648,7 @@ namespace AccountManager
 
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.FIXEDASSETS_INFO_2, culture, GlobalData.Instance.data.decision, dtFrom.ToString("yyyy-MM-dd"), dtTo.ToString("yyyy-MM-dd"), strState);
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Getfixedassets_info, culture, GlobalData.Instance.data.decision, dtFrom.ToString("yyyy-MM-dd"), dtTo.ToString("yyyy-MM-dd"), strState);
                 // The first table holds VAT data stored on the asset row itself, restricted to the
                 // selected state and to acquisition dates within the period.
                 string str = "SELECT FA_CD,VAT_YMD,VAT_CHIT_NO from fixedassets_info FX \r\n                            WHERE FX.STATE = '" + strState + "' AND VAT_YMD != '' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND CAST(ACQ_YMD AS datetime) >= CAST('" + dtFrom.ToString("yyyy-MM-dd") + "' AS datetime) AND CAST(ACQ_YMD AS datetime) <= CAST('" + dtTo.ToString("yyyy-MM-dd") + "' AS datetime) ";
@@ -1489,7 +1489,7 @@ namespace AccountManager
                 GridColumn gridColumn = grdView.Columns[i];
                 columnInfo[i] = gridColumn.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.고정자산조회, grdView.Name, columnInfo);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.FIXED_ASSET_INFO, grdView.Name, columnInfo);
         }
 
         private void grdView_ShowGroupFooter(object sender, ShowGroupFooterEventArgs e)

@@ -140,11 +140,11 @@ namespace AccountManager
             vGridControl_ETC.Rows[0].ChildRows[0].ChildRows[0].Properties.Value = tableAsset[0].STORE_CD == null ? string.Empty : tableAsset[0].STORE_CD.ToString();
 
             vGridControl_ETC.Rows[0].ChildRows[6].Properties.Value = tableAsset[0].MANAGEMENT_CD == null ? string.Empty : tableAsset[0].MANAGEMENT_CD.ToString();
-            if (tableAsset[0].chitType == AM_Enums.전표종류.입금)
+            if (tableAsset[0].chitType == AM_Enums.전표종류.입금전표)
             {
                 vGridControl_Main.Rows[0].ChildRows[12].ChildRows[0].Properties.Value = tableAsset[0].CHITCDINFO.ToString();
             }
-            if (tableAsset[0].chitType == AM_Enums.전표종류.출금)
+            if (tableAsset[0].chitType == AM_Enums.전표종류.출금전표)
             {
                 vGridControl_Main.Rows[0].ChildRows[12].ChildRows[1].Properties.Value = tableAsset[0].CHITCDINFO.ToString();
             }
@@ -358,7 +358,7 @@ namespace AccountManager
             }
             if (null == chitDS)
             {
-                Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_1, chitCD + " [ No Chit Data ]");
+                Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, chitCD + " [ No Chit Data ]");
             }
         }
 

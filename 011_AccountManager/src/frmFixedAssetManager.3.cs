@@ -22,7 +22,7 @@ namespace AccountManager
         /// </summary>
         private void setDepartment()
         {
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.S_DEPART_INFO, Net_DB.Net_DB_Company, new object[] { "3", Config.Instance.configData.languages, "" });
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Department_Select, Net_DB.Net_DB_Company, new object[] { "3", Config.Instance.configData.languages, "" });
             DataTable dt = ds.Tables[0];
 
             rItemLookUpEdit_TeamInfo.ValueMember = dt.Columns[0].ColumnName;
@@ -96,7 +96,7 @@ namespace AccountManager
         {
             bool result = false;
 
-            if (inputState == AM_Enums.입력상태.신규)
+            if (inputState == AM_Enums.입력상태.입력)
             {
                 result = InsertData();
             }
@@ -300,7 +300,7 @@ namespace AccountManager
 
             try
             {
-                string hasInsertSql = Net_Procedur.Instance.getSQLQuery(Net_Define.I_FA_INSERT, new object[] {
+                string hasInsertSql = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_Setfixedassets_info, new object[] {
                     1,
                     FA_CD,
                     _TP_SPLIT[0],
@@ -343,7 +343,7 @@ namespace AccountManager
 
                 if ((int)vGridControl_Main.Rows[0].ChildRows[11].Tag != 1)
                 {
-                    Net_Procedur.Instance.executeProcess(Net_Define.I_FA_INSERT, Net_DB.Net_DB_Company, new object[] {
+                    Net_Procedur.Instance.executeProcess(Net_Define.Net_Setfixedassets_info, Net_DB.Net_DB_Company, new object[] {
                         1,
                         FA_CD,
                         datetimeUSE_YMD.ToString("yyyyMMdd"),
@@ -616,7 +616,7 @@ namespace AccountManager
                     chitCDOUT = F_A_globalChitCD;
                 }
 
-                string hasInsertSql = Net_Procedur.Instance.getSQLQuery(Net_Define.I_FA_INSERT, new object[] {
+                string hasInsertSql = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_Setfixedassets_info, new object[] {
                     2,
                     m_faCD,
                     _TP_SPLIT[0],

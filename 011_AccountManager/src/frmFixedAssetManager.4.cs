@@ -283,7 +283,7 @@ namespace AccountManager
 
                 #region Server DB Data Check
 
-                if (inputState == 입력상태.I_입력요청)
+                if (inputState == 입력상태.입력)
                 {
                     string sqlTxt = "SELECT FA_PRODUCT_CD FROM fixedassets_info WHERE FA_PRODUCT_CD = '{0}' AND (ISDEL IS NULL OR ISDEL != '1') ";
                     // The code is inserted into the SQL text, so each single quote is doubled to
@@ -301,7 +301,7 @@ namespace AccountManager
                         return false;
                     }
                 }
-                else if (inputState == 입력상태.U_수정요청)
+                else if (inputState == 입력상태.수정)
                 {
                     // When editing, the database is only checked if the code differs from
                     // sFA_BASEPRODUCT_CD. Otherwise the record's own stored row would be reported

@@ -419,7 +419,7 @@ namespace AccountManager
 
             // In new-automatic input mode, a supplied account code is pre-filled into the
             // depreciation method row.
-            if (inputState == AM_Enums.입력상태.신규자동 && !string.IsNullOrEmpty(autoAccountCode))
+            if (inputState == AM_Enums.입력상태.입력 && !string.IsNullOrEmpty(autoAccountCode))
             {
                 vGridControl_Main.Rows[0].ChildRows[2].Properties.Value = autoAccountCode;
             }
@@ -440,7 +440,7 @@ namespace AccountManager
 
             // In new-automatic mode a non-zero amount fills both the acquisition amount and the
             // balance value, formatted with two decimals.
-            if (inputState == AM_Enums.입력상태.신규자동 && autoAmount != 0)
+            if (inputState == AM_Enums.입력상태.입력 && autoAmount != 0)
             {
                 vGridControl_Main.Rows[0].ChildRows[8].ChildRows[1].Properties.Value = autoAmount.ToString("N2");
                 vGridControl_Main.Rows[0].ChildRows[10].Properties.Value = autoAmount.ToString("N2");

@@ -26,7 +26,7 @@ namespace AccountManager
 
         private void frmFixedAssetManager_KeyDown(object sender, KeyEventArgs e)
         {
-            if (inputState == AM_Enums.입력상태.추가 || inputState == AM_Enums.입력상태.수정)
+            if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정)
             {
                 BaseSingleton<Ne_ToolTip>.Instance.closeCurToolTip();
 
@@ -184,7 +184,7 @@ namespace AccountManager
         {
             // While a new asset is being added, no deposit voucher may be created. Withdrawal and
             // transfer clicks have no such check.
-            if (inputState == AM_Enums.입력상태.추가)
+            if (inputState == AM_Enums.입력상태.입력)
                 return;//신규시 전표생성버튼 막음
             if (m_isClosingIN)
             {
@@ -201,7 +201,7 @@ namespace AccountManager
                 BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("ALREADY_CLOSE_CANT_INPUT", true), "info", MessageBoxExButton.OK); // "이미 마감되어 입력하실 수 없습니다. \n마감해제하신 후 입력해 주시기 바랍니다."
             }
             else
-                ShowChitOut(AM_Enums.전표종류.출금);
+                ShowChitOut(AM_Enums.전표종류.출금전표);
         }
 
         private void rItemButtonEdit_Chit_MIX_Click(object sender, EventArgs e)
@@ -212,7 +212,7 @@ namespace AccountManager
             }
             else if (m_chitInfoOUT == null && m_chitInfoIN == null)
             {
-                ShowChitOut(AM_Enums.전표종류.대체);
+                ShowChitOut(AM_Enums.전표종류.대체전표);
             }
         }
 
@@ -243,7 +243,7 @@ namespace AccountManager
                        new DateTime(1900, 01, 01)
                      , new DateTime(2100, 12, 31)
                      , BaseSingleton<Config>.Instance.configData.languages
-                     , (int)AM_Enums.전표종류.입금
+                     , (int)AM_Enums.전표종류.입금전표
                      , chitCDIN
                      , BaseSingleton<GlobalData>.Instance.data.decision
                 });
@@ -259,19 +259,19 @@ namespace AccountManager
                         key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT_DETAIL);
                         if (dsRet.Tables.Contains(key))
                         {
-                            fci = new FormCHIT_INPUT(AM_Enums.전표종류.입금, chitCDIN, new DateTime(1900, 01, 01), new DateTime(2100, 12, 31));
+                            fci = new FormCHIT_INPUT(AM_Enums.전표종류.입금전표, chitCDIN, new DateTime(1900, 01, 01), new DateTime(2100, 12, 31));
                         }
                         else
                         {
                             string msg = "No Chit DetailData\r\n [ ChitCD : " + chitCDIN + " ]";
-                            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.USER_EXCEPTION, msg);
+                            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, msg);
                             BaseSingleton<Ne_MessageBox>.Instance.show(msg, "Error", MessageBoxExButton.OK);
                         }
                     }
                     else
                     {
                         string msg = "No Chit Data\r\n [ ChitCD : " + chitCDIN + " ]";
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.USER_EXCEPTION, msg);
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, msg);
                         BaseSingleton<Ne_MessageBox>.Instance.show(msg, "Error", MessageBoxExButton.OK);
                     }
                 }
@@ -279,12 +279,12 @@ namespace AccountManager
                 {
                     // A missing CHIT table is only traced, with no message box, unlike the two
                     // cases above, so the user sees nothing happen.
-                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.USER_EXCEPTION, chitCDIN + " [ No Chit Data (Table empty)]");
+                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, chitCDIN + " [ No Chit Data (Table empty)]");
                 }
             }
             else
             {
-                fci = new FormCHIT_INPUT(AM_Enums.전표종류.입금, false);
+                fci = new FormCHIT_INPUT(AM_Enums.전표종류.입금전표, false);
             }
 
             if (null == fci)
@@ -303,11 +303,11 @@ namespace AccountManager
             }
         }
 
-        private void ShowChitOut(AM_Enums.전표종류 _chitType = AM_Enums.전표종류.출금)
+        private void ShowChitOut(AM_Enums.전표종류 _chitType = AM_Enums.전표종류.출금전표)
         {
             // Deposit vouchers must go through ShowChitIn, which uses the IN code and callback.
             // This guard keeps them out of the OUT fields.
-            if (_chitType == AM_Enums.전표종류.입금)
+            if (_chitType == AM_Enums.전표종류.입금전표)
                 return;
             if (m_isAsset) //자산계정모듈에서 사용중이면 리턴
                 return;
@@ -348,20 +348,20 @@ namespace AccountManager
                         else
                         {
                             string msg = "No Chit DetailData\r\n [ ChitCD : " + chitCDOUT + " ]";
-                            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.USER_EXCEPTION, msg);
+                            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, msg);
                             BaseSingleton<Ne_MessageBox>.Instance.show(msg, "Error", MessageBoxExButton.OK);
                         }
                     }
                     else
                     {
                         string msg = "No Chit Data\r\n [ ChitCD : " + chitCDOUT + " ]";
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.USER_EXCEPTION, msg);
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, msg);
                         BaseSingleton<Ne_MessageBox>.Instance.show(msg, "Error", MessageBoxExButton.OK);
                     }
                 }
                 else
                 {
-                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.USER_EXCEPTION, chitCDOUT + " [ No Chit Data (Table empty)]");
+                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, chitCDOUT + " [ No Chit Data (Table empty)]");
                 }
             }
             else
@@ -385,8 +385,8 @@ namespace AccountManager
                 // unchanged.
                 switch (m_chitInfoOUT.stCHIT_INFO.CHIT_TYPE)
                 {
-                    case (int)AM_Enums.전표종류.출금: vGridControl_Main.Rows[0].ChildRows[12].ChildRows[1].Properties.Value = fco.globalChitNo; break;
-                    case (int)AM_Enums.전표종류.대체: vGridControl_Main.Rows[0].ChildRows[12].ChildRows[2].Properties.Value = fco.globalChitNo; break;
+                    case (int)AM_Enums.전표종류.출금전표: vGridControl_Main.Rows[0].ChildRows[12].ChildRows[1].Properties.Value = fco.globalChitNo; break;
+                    case (int)AM_Enums.전표종류.대체전표: vGridControl_Main.Rows[0].ChildRows[12].ChildRows[2].Properties.Value = fco.globalChitNo; break;
                 }
             }
         }

@@ -609,7 +609,7 @@ namespace AccountManager
 
                 // Unlike EditTempMemory, this always marks the record as new, whatever its earlier
                 // state, including deleted.
-                tableAsset[currentIndex].Type = AM_Enums.입력상태.신규;
+                tableAsset[currentIndex].Type = AM_Enums.입력상태.입력;
                 tableAsset[currentIndex].TOT_DEP_MONTH = totDepMonth;
                 tableAsset[currentIndex].VAT_CHIT_NO = vatChitNo;
                 tableAsset[currentIndex].VAT_YMD = VAT_YMD;

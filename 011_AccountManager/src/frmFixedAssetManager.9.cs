@@ -240,7 +240,7 @@ namespace AccountManager
                 tableAsset[currentIndex].STOP_YMD = STOP_YMD;
                 tableAsset[currentIndex].REASONSELL = REASONSELL;
                 tableAsset[currentIndex].FA_PRODUCT_CD = FA_PRODUCT_CD;
-                tableAsset[currentIndex].Type = AM_Enums.입력상태.INSERT;
+                tableAsset[currentIndex].Type = AM_Enums.입력상태.입력;
                 tableAsset[currentIndex].TOT_DEP_MONTH = TOT_DEP_MONTH;
 
                 tableAsset[currentIndex].VAT_CHIT_NO = VAT_CHIT_NO;
@@ -265,7 +265,7 @@ namespace AccountManager
         {
             for (int i = 0; i < tableAsset.Count; i++)
             {
-                if (tableAsset[i].Type != AM_Enums.입력상태.DELETE && tableAsset[i].Type != AM_Enums.입력상태.UPDATE && tableAsset[i].Type != AM_Enums.입력상태.INSERT)
+                if (tableAsset[i].Type != AM_Enums.입력상태.삭제 && tableAsset[i].Type != AM_Enums.입력상태.수정 && tableAsset[i].Type != AM_Enums.입력상태.입력)
                     tableAsset[i].Type = AM_Enums.입력상태.CLEAR;
             }
         }
@@ -329,7 +329,7 @@ namespace AccountManager
                 {
                     foreach (int index in selectedRowIndex)
                     {
-                        tableAsset[index].Type = AM_Enums.입력상태.DELETE;
+                        tableAsset[index].Type = AM_Enums.입력상태.삭제;
                     }
                     GetData(gridControl);
 
@@ -376,7 +376,7 @@ namespace AccountManager
                         // dropped. This runs one query per selected row.
                         if (!(CheckEsixtCodeAsset(tableAsset[index].FA_CD)))
                         {
-                            tableAsset[index].Type = AM_Enums.입력상태.INSERT;
+                            tableAsset[index].Type = AM_Enums.입력상태.입력;
                         }
                         else
                         {
@@ -422,7 +422,7 @@ namespace AccountManager
                     simpleButton2.Enabled = true;
                     // The row states must be settled before the list is handed back.
                     UpdateList();
-                    nd(tableAsset,strChitDetailCD);
+                    if (WorkFinished != null) WorkFinished(tableAsset,strChitDetailCD);
                     this.Close();
                 }
             }
@@ -443,7 +443,7 @@ namespace AccountManager
                         EditTempMemoryWithChangeUpdateType();
                     GetData(gridControl);
                     UpdateList();
-                    nd(tableAsset,strChitDetailCD);
+                    if (WorkFinished != null) WorkFinished(tableAsset,strChitDetailCD);
                     this.Close();
                 }
             }

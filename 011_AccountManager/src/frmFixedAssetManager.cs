@@ -20,7 +20,7 @@ namespace AccountManager
 
         #region Events
         private System.ComponentModel.IContainer components = null;
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.보기;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.조회;
         public event FixedAssetManager WorkFinished;
         private string autoAccountCode = string.Empty;
         private double autoAmount = 0;
@@ -130,7 +130,7 @@ namespace AccountManager
             EnableControl(false);
             // In view mode every edit button is hidden, including the save button that
             // VisibleButton(false) would otherwise show.
-            if (chitInputState == AM_Enums.입력상태.보기) { VisibleButton(false); btnSave.Visible = false; } else { VisibleButton(true); }
+            if (chitInputState == AM_Enums.입력상태.조회) { VisibleButton(false); btnSave.Visible = false; } else { VisibleButton(true); }
             DrawForm();
             // Starts a new entry immediately, so this window opens already in insert mode with the
             // given account and amount.
@@ -153,7 +153,7 @@ namespace AccountManager
             isCACall = true;
             Init();
             EnableControl(true);
-            if (chitInputState == AM_Enums.입력상태.보기) { VisibleButton(false); btnSave.Visible = false; } else { VisibleButton(true); }
+            if (chitInputState == AM_Enums.입력상태.조회) { VisibleButton(false); btnSave.Visible = false; } else { VisibleButton(true); }
             DrawForm();
         }
         #endregion

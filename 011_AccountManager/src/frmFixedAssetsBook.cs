@@ -70,16 +70,16 @@ namespace AccountManager
 
 
             //계장
-            ucCheckedComboboxAcc.init(getAccCD(), AccessMenuCode.ACCESS_MENU_NAME_29, "ACC_CD");
+            ucCheckedComboboxAcc.init(getAccCD(), code.Show_All, "ACC_CD");
             ucCheckedComboboxAcc.CheckAllItems();
 
             //상태
-            ucType12.init(getState(), Code.ALL, "lblState");
+            ucType12.init(getState(), code.Show_All, "lblState");
 
             //부서
             ucDepartment1.init();
             //navbar 설정
-            ucGridNavBar1.init(AccessMenuCode.ACCESS_MENU_NAME_29);
+            ucGridNavBar1.init(AccessMenuCode.FIXED_ASSETS_BOOK);
 
             //check combo로 변경하여 설정 불필요.
             //acc cd group visible : false
@@ -152,7 +152,7 @@ namespace AccountManager
                 // dictID의 번역열과 기간 정보 제공
                 ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate))
                     , Common.StringToShortDateString(Common.DateTimeToString(toDate)
-                    ), ReportCode.REPORT_CODE_28);
+                    ), ValvaVio.ReportCode.REPORT_CODE_28);
             }
             catch (Exception e)
             {
@@ -218,10 +218,10 @@ namespace AccountManager
             ucDate11.changeLanguage();
 
             //계장
-            ucCheckedComboboxAcc.changeLanguage(getAccCD(), Code.CONTROL);
+            ucCheckedComboboxAcc.changeLanguage(getAccCD(), code.Show_All);
 
             //상태
-            ucType12.changeLanguage(getState(), Code.CONTROL);
+            ucType12.changeLanguage(getState(), code.Show_All);
 
             //부서
             ucDepartment1.changeLanguage();
@@ -567,7 +567,7 @@ namespace AccountManager
 
                 #region 포장를 이용한 db처리
                 // 그리드 데이터 생성
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.FIXED_ASSETS_BOOK
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Getfixedassets_book
                                                         , Net_DB.Net_DB_Company
                                                         , Common.DateTimeToString(fromDate)
                                                         , Common.DateTimeToString(toDate)
@@ -1404,7 +1404,7 @@ namespace AccountManager
             #endregion
 
             // 저장된 Grid Column Width 정보 세팅
-            columnWidthArray = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.ACCESS_MENU_NAME_29, view.Name);
+            columnWidthArray = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.FIXED_ASSETS_BOOK, view.Name);
 
             #region GridColumn 공통 프로퍼티 설정
             int columnWidth;
@@ -1712,7 +1712,7 @@ namespace AccountManager
                 GridColumn c = grdView.Columns[i];
                 columnWidthArray[i] = c.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(Utils.Code.AccessMenuCode.ACCESS_MENU_NAME_29, grdView.Name, columnWidthArray);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(Utils.Code.code.Show_All, grdView.Name, columnWidthArray);
         }
 
         /// <summary>

@@ -65,13 +65,13 @@ namespace AccountManager
             ucDate41.init(BaseSingleton<LanguageManager>.Instance.getLanguage("USE_YMD"), false);
 
             // The account list comes checked, so the first search covers every listed account.
-            ucCheckedComboboxAcc.init(getAccCDWithStyle(), CHK_CODE.ACC_CD, "ACC_CD");
+            ucCheckedComboboxAcc.init(getAccCDWithStyle(), code.ACC_CD, "ACC_CD");
             ucCheckedComboboxAcc.CheckAllItems();
 
-            ucType12.init(getState(), CHK_CODE.NONE, "lblState");
+            ucType12.init(getState(), code.NORMAL_TYPE, "lblState");
             ucDepartment1.init();
 
-            ucGridNavBar1.init(AccessMenuCode.TSFixedAssetsSpec);
+            ucGridNavBar1.init(AccessMenuCode.FIXED_ASSETS_SPEC);
             // Hides the paging group of the nav bar.
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);   //페이지 부분 안보이게
             ucType41.init("ALL", "USE_YMD", "ALL_BY_DATE", "ALL_BY_ACQ_YMD");
@@ -221,8 +221,8 @@ namespace AccountManager
             ucDate41.changeLanguage(BaseSingleton<LanguageManager>.Instance.getLanguage("USE_YMD"), false);
             ucType41.changeLanguage();
 
-            ucCheckedComboboxAcc.changeLanguage(getAccCDWithStyle(), UIControlCode.ASC_CD);
-            ucType12.changeLanguage(getState(), UIControlCode.ASC_CD);
+            ucCheckedComboboxAcc.changeLanguage(getAccCDWithStyle(), code.ACC_CD);
+            ucType12.changeLanguage(getState(), code.ACC_CD);
             ucDepartment1.changeLanguage();
             ucGridNavBar1.changeLanguage(grdView, "");
         }   // end of setLanguageforControls
@@ -522,7 +522,7 @@ namespace AccountManager
             {
                 // The stored procedure takes the account codes, state and department. The VAT
                 // lookups below rebuild their own WHERE from the same state and account values.
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PD_FIXEDASSETS_INFO86, Net_DB.Net_DB_Company, new object[] {
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetfixedassetsSpec_info_All, Net_DB.Net_DB_Company, new object[] {
                     ACC_CD, ucType12.getResult(), ucDepartment1.getResult()
                 });
 
@@ -1515,7 +1515,7 @@ namespace AccountManager
 
 
             //열 너비정보 UserColumnWidthInfo
-            Int32[] columnWidthInfo = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.TSFixedAssetsSpec, grdView.Name);
+            Int32[] columnWidthInfo = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.FIXED_ASSETS_SPEC, grdView.Name);
 
 
             //컬럼설정
@@ -1670,7 +1670,7 @@ namespace AccountManager
             }
 
             //그리드 컬럼 너비 정보 저장 : 그리드 이름 넘겨줌
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.TSFixedAssetsSpec, grdView.Name, columnWidthInfo);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.FIXED_ASSETS_SPEC, grdView.Name, columnWidthInfo);
         }   //end of grdView_ColumnWidthChanged
 
         // in group - count > 1

@@ -31,7 +31,7 @@ namespace AccountManager {
             registEvent();
             initControl();
             ucDate11.init();
-            ucGridNavBar1.init(AccessMenuCode.MGMT0100);
+            ucGridNavBar1.init(AccessMenuCode.GENERAL_REPORT_OF_PROFIT);
 
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -373,7 +373,7 @@ namespace AccountManager {
 
             try {
                 if (bHasClosed == false) {
-                    ds = Net_Procedur.Instance.execute(Net_Define.PSP_REP_GENERAL_PROFIT_LOSS, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(dtpStDate), Common.DateTimeToString(dtpEndDate) });
+                    ds = Net_Procedur.Instance.execute(Net_Define.Net_GetGeneralReportOfProfit, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(dtpStDate), Common.DateTimeToString(dtpEndDate) });
 
                     if (null != ds && ds.Tables.Count > 0) {
                         DataView dataView = ds.Tables[0].DefaultView;
@@ -548,7 +548,7 @@ namespace AccountManager {
             string strCurLanguage = "_" + Config.Instance.configData.languages;
 
             // I static column width setting
-            int[] iGridColumnWidthInfo = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.MGMT0100, gridView.Name);
+            int[] iGridColumnWidthInfo = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.GENERAL_REPORT_OF_PROFIT, gridView.Name);
 
             foreach (GridColumn column in gridView.Columns) {
                 // static column width setting
@@ -648,7 +648,7 @@ namespace AccountManager {
                 GridColumn aColumn = grdView.Columns[i];
                 gridColumnWidthInfo[i] = aColumn.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.MGMT0100, grdView.Name, gridColumnWidthInfo);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.GENERAL_REPORT_OF_PROFIT, grdView.Name, gridColumnWidthInfo);
         }
 
         /// <summary>

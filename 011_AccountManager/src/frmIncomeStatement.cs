@@ -184,7 +184,7 @@ namespace AccountManager
                 {
                     ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                 }
-                else if (dc.DCWayCode == DisplayCurrencyWay.FC_ORIGINAL)
+                else if (dc.DCWayCode == DisplayCurrencyWay.FC)
                 {
                     ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}",
                         BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dc.FC_TYPE);
@@ -254,7 +254,7 @@ namespace AccountManager
 
         private void ucFCType1_CurrencyWay_Change(DisplayCurrencyWay DCWayCode)
         {
-            txt_ExchangeRate.Visible = lbl_ExchangeRate.Visible = DCWayCode == DisplayCurrencyWay.FC_ORIGINAL;
+            txt_ExchangeRate.Visible = lbl_ExchangeRate.Visible = DCWayCode == DisplayCurrencyWay.FC;
         
         }
 
@@ -522,7 +522,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.REPORT_EXCEPTION, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -662,7 +662,7 @@ namespace AccountManager
                 ucGridNavBar1.removeColumnVisible("THISYEARMONEY_USD");
                 ucGridNavBar1.removeColumnVisible("LASTYEARMONEY_USD");
             }
-            if (dc.DCWayCode == DisplayCurrencyWay.FC_ORIGINAL)
+            if (dc.DCWayCode == DisplayCurrencyWay.FC)
             {
                 view.Columns["THISYEARMONEY"].Visible = false;
                 view.Columns["LASTYEARMONEY"].Visible = false;
@@ -724,7 +724,7 @@ namespace AccountManager
                     view.Columns["LASTYEARMONEY"].AppearanceCell.TextOptions.VAlignment = VertAlignment.Center;
                     view.Columns["LASTYEARMONEY"].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
                 }
-                if (dc.DCWayCode == DisplayCurrencyWay.FC_ORIGINAL)
+                if (dc.DCWayCode == DisplayCurrencyWay.FC)
                 {
                     view.Columns["THISYEARMONEY_USD"].AppearanceCell.TextOptions.VAlignment = VertAlignment.Center;
                     view.Columns["THISYEARMONEY_USD"].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;

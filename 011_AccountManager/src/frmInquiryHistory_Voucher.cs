@@ -227,7 +227,7 @@ namespace AccountManager
             // the same rows from being saved twice.
             if (null != dataSource && DialogResult != System.Windows.Forms.DialogResult.OK)
             {
-                AM_Enums.입력상태 currentState = AM_Enums.입력상태.INSERT;
+                AM_Enums.입력상태 currentState = AM_Enums.입력상태.입력;
                 // Every row needs both a debit and a credit account. One blank one stops the whole
                 // save before anything is written.
                 if (dataSource.Select("DEBIT IS NULL OR DEBIT = '' OR CREDIT IS NULL OR CREDIT = '' ").Length > 0)
@@ -378,7 +378,7 @@ namespace AccountManager
                     if (!CommonFunc.InputDataProcess(
                    currentState,
                    import.chit))
-                    {   BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NE_ERROR, import.chit.CHIT_CD + " Chit save error!!!");
+                    {   BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, import.chit.CHIT_CD + " Chit save error!!!");
                         return;
                     }
 
@@ -387,7 +387,7 @@ namespace AccountManager
                         import.chitDetail,
                         1))
                     {
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NE_ERROR, import.chit.CHIT_CD + " Chit Detail save error!!!");
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, import.chit.CHIT_CD + " Chit Detail save error!!!");
                         return;
                     }
 
@@ -396,7 +396,7 @@ namespace AccountManager
                         import.chitDescription,
                         import.chitDescription.Count))
                     {
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NE_ERROR, import.chit.CHIT_CD + " Chit Description save error!!!");
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, import.chit.CHIT_CD + " Chit Description save error!!!");
                         return;
                     }
 
@@ -406,7 +406,7 @@ namespace AccountManager
                           chitDetailDescription,
                           chitDetailDescription.Count))
                         {
-                            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NE_ERROR, import.chit.CHIT_CD + " Chit Detail Description save error!!!");
+                            BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, import.chit.CHIT_CD + " Chit Detail Description save error!!!");
                             return;
                         }
                     #endregion

@@ -41,7 +41,7 @@ namespace AccountManager
             registEvent();
             initControl();
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
-            ucGridNavBar1.init(AccessMenuCode.이월재고데이터입력);
+            ucGridNavBar1.init(AccessMenuCode.INVEN_CARRY_FORWARD_INFO);
             ucGridNavBar1.showGroup("navBarGroup2");
         }
 
@@ -634,7 +634,7 @@ namespace AccountManager
                 column_width_arry[i] = col.Width;
             }
 
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.고정자산정보, grdView.Name, column_width_arry);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.INVEN_CARRY_FORWARD_INFO, grdView.Name, column_width_arry);
         }
         void grdView_ShowGroupFooter(object sender, ShowGroupFooterEventArgs e)
         {

@@ -39,7 +39,7 @@ namespace AccountManager
 
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.MENU_ID_48_NEW);
+            ucGridNavBar1.init(AccessMenuCode.INVENTORY_AMOUNT_MANAGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
         }
@@ -550,7 +550,7 @@ namespace AccountManager
                 column.DisplayFormat.FormatType = FormatType.Numeric;
             }
 
-            int[] iaColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.MENU_ID_48_NEW,
+            int[] iaColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.INVENTORY_AMOUNT_MANAGER,
                                                                                                          gridView.Name);
             
             string sFormat = string.Empty;
@@ -614,7 +614,7 @@ namespace AccountManager
 
                 iaColumnWidth[i] = column.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.MENU_ID_48_NEW, grdView.Name, iaColumnWidth);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.INVENTORY_AMOUNT_MANAGER, grdView.Name, iaColumnWidth);
         }
 
         /// <summary>

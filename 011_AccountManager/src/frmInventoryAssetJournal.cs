@@ -55,10 +55,10 @@ namespace AccountManager
             registEvent();
             initControl();
             ucDate11.init();
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.화면별공통코드, "COMMON_INFO", "NORMAL_TYPE"), MGTCode.M54, "lblType");
-            ucType12.init(Common.GetEtcDatas(EtcDataCode.자산코드, "002,151,152,153,154,265,155,156,157,158", ""), MGTCode.M29, "ACC_CD");            
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.화면별공통코드, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
+            ucType12.init(Common.GetEtcDatas(EtcDataCode.자산코드, "002,151,152,153,154,265,155,156,157,158", ""), code.ACC_CD, "ACC_CD");            
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.재고자산분개장);
+            ucGridNavBar1.init(AccessMenuCode.INVENTORY_ASSET_JOURNAL);
 
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -165,8 +165,8 @@ namespace AccountManager
             simpleButton_Search.Text = LanguageManager.Instance.getLanguage("btnSer");
             
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.화면별공통코드, "COMMON_INFO", "NORMAL_TYPE"), MGTCode.M54);
-            ucType12.init(Common.GetEtcDatas(EtcDataCode.자산코드, "002,151,152,153,154,265,155,156,157,158", ""), MGTCode.M29, "ACC_CD");
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.화면별공통코드, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
+            ucType12.init(Common.GetEtcDatas(EtcDataCode.자산코드, "002,151,152,153,154,265,155,156,157,158", ""), code.ACC_CD, "ACC_CD");
             ucDepartment1.changeLanguage();
             ucGridNavBar1.changeLanguage(this.grdView, "");
         }
@@ -435,7 +435,7 @@ namespace AccountManager
                 // is always closed.
                 if (isIgnore) return;
 
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.HR관리_기타_재고자산분개장, Net_DB.Net_DB_Company, 
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetInventoryAssetJournal_Info, Net_DB.Net_DB_Company, 
                     new object[] {ucType11.getResult(), ucType12.getResult(), Common.DateTimeToString(dtFrom), Common.DateTimeToString(dtTo), GlobalData.Instance.data.decision, ucDepartment1.getResult() });
                 // A null or table-less result leaves the previous data source on the grid
                 // unchanged.
@@ -567,10 +567,10 @@ namespace AccountManager
                     case AM_Enums.전표종류.합계:
                         title = LanguageManager.Instance.getLanguage("rpt_txttitle_01");
                         break;
-                    case AM_Enums.전표종류.입금:
+                    case AM_Enums.전표종류.입금전표:
                         title = LanguageManager.Instance.getLanguage("rpt_txttitle_02");
                         break;
-                    case AM_Enums.전표종류.출금:
+                    case AM_Enums.전표종류.출금전표:
                         title = LanguageManager.Instance.getLanguage("rpt_txttitle_03");
                         break;
                     default:
@@ -788,7 +788,7 @@ namespace AccountManager
 
             // Saved widths are stored per column position. They apply only while the column order
             // from the procedure stays the same, and extra columns keep their best-fit width.
-            int[] iGridColumnWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.재고자산분개장, gv.Name);
+            int[] iGridColumnWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.INVENTORY_ASSET_JOURNAL, gv.Name);
             foreach (GridColumn column in gv.Columns)
             {
                 if (iGridColumnWidth != null && iGridColumnWidth.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
@@ -1014,7 +1014,7 @@ namespace AccountManager
                 iColumnWidth[i] = column.Width;
 
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.재고자산분개장, grdView.Name, iColumnWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.INVENTORY_ASSET_JOURNAL, grdView.Name, iColumnWidth);
         }
 
         private void grdView_ShowGroupFooter(object sender, ShowGroupFooterEventArgs e)

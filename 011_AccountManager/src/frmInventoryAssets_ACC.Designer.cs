@@ -63,12 +63,12 @@ namespace AccountManager
                 Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154,
                 Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158);
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CLIENT_DATA_SET, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetCustomer_Info, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
 
             if (ds != null && ds.Tables.Count > 0)
-                ucType12.init(ds.Tables[0], code.acc_cd, "FA_ACC_CD");
+                ucType12.init(ds.Tables[0], code.ACC_CD, "FA_ACC_CD");
 
-            ucGridNavBar1.init(AccessMenuCode.EDIT_REMAIN321);
+            ucGridNavBar1.init(AccessMenuCode.INVENTORY_ASSETS_ACC);
 
             // 필터창 닫기
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -136,7 +136,7 @@ namespace AccountManager
                 DateTime dtStartDate = (DateTime)objs[1];
                 DateTime dtEndDate = (DateTime)objs[2];
 
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtStartDate)), Common.StringToShortDateString(Common.DateTimeToString(dtEndDate)), ReportCode.INVENTORY_ASSETS_ACC_FORM);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtStartDate)), Common.StringToShortDateString(Common.DateTimeToString(dtEndDate)), ValvaVio.ReportCode.INVENTORY_ASSETS_ACC_FORM);
             }
             catch (Exception ex)
             {
@@ -329,10 +329,10 @@ namespace AccountManager
                 Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154,
                 Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158);
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CLIENT_DATA_SET, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetCustomer_Info, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
 
             if (ds != null && ds.Tables.Count > 0)
-                ucType12.changeLanguage(ds.Tables[0], code.acc_cd);
+                ucType12.changeLanguage(ds.Tables[0], code.ACC_CD);
 
             ucGridNavBar1.changeLanguage(grdView, "");
         }
@@ -717,7 +717,7 @@ namespace AccountManager
 
             #region 재고내역부속명세서 자국통화/외화에 따른 처리
             DisplayCurrencyWay dc = ucFCType1.getResult().DCWayCode;
-            if (dc != DisplayCurrencyWay.Country && !ckQUANTITY.Checked)
+            if (dc != DisplayCurrencyWay.VND && !ckQUANTITY.Checked)
             {
                 string fc_type = ucFCType1.getResult().FC_TYPE;
                 for (int i = dtBaseIn.Rows.Count - 1; i >= 0; i--)
@@ -726,12 +726,12 @@ namespace AccountManager
 
                     if (inrow["FC_TYPE"] + "" == "")
                         dtBaseIn.Rows.Remove(inrow);
-                    else if (dc == DisplayCurrencyWay.Display_FC)
+                    else if (dc == DisplayCurrencyWay.FC)
                     {
                         if (inrow["AMOUNT_FC"] + "" == "0" || inrow["FC_TYPE"] + "" != fc_type)
                             dtBaseIn.Rows.Remove(inrow);
                     }
-                    else if (dc == DisplayCurrencyWay.Display_Dual)
+                    else if (dc == DisplayCurrencyWay.VND_FC)
                     {
                         if (inrow["FC_TYPE"] + "" != fc_type)
                             dtBaseIn.Rows.Remove(inrow);
@@ -744,12 +744,12 @@ namespace AccountManager
 
                     if (inrow["FC_TYPE"] + "" == "")
                         dtBaseOut.Rows.Remove(inrow);
-                    else if (dc == DisplayCurrencyWay.Display_FC)
+                    else if (dc == DisplayCurrencyWay.FC)
                     {
                         if (inrow["AMOUNT_FC"] + "" == "0" || inrow["FC_TYPE"] + "" != fc_type)
                             dtBaseOut.Rows.Remove(inrow);
                     }
-                    else if (dc == DisplayCurrencyWay.Display_Dual)
+                    else if (dc == DisplayCurrencyWay.VND_FC)
                     {
                         if (inrow["FC_TYPE"] + "" != fc_type)
                             dtBaseOut.Rows.Remove(inrow);
@@ -762,12 +762,12 @@ namespace AccountManager
 
                     if (inrow["FC_TYPE"] + "" == "")
                         dtChitIn.Rows.Remove(inrow);
-                    else if (dc == DisplayCurrencyWay.Display_FC)
+                    else if (dc == DisplayCurrencyWay.FC)
                     {
                         if (inrow["AMOUNT_FC"] + "" == "0" || inrow["FC_TYPE"] + "" != fc_type)
                             dtChitIn.Rows.Remove(inrow);
                     }
-                    else if (dc == DisplayCurrencyWay.Display_Dual)
+                    else if (dc == DisplayCurrencyWay.VND_FC)
                     {
                         if (inrow["FC_TYPE"] + "" != fc_type)
                             dtChitIn.Rows.Remove(inrow);
@@ -780,12 +780,12 @@ namespace AccountManager
 
                     if (inrow["FC_TYPE"] + "" == "")
                         dtChitOut.Rows.Remove(inrow);
-                    else if (dc == DisplayCurrencyWay.Display_FC)
+                    else if (dc == DisplayCurrencyWay.FC)
                     {
                         if (inrow["AMOUNT_FC"] + "" == "0" || inrow["FC_TYPE"] + "" != fc_type)
                             dtChitOut.Rows.Remove(inrow);
                     }
-                    else if (dc == DisplayCurrencyWay.Display_Dual)
+                    else if (dc == DisplayCurrencyWay.VND_FC)
                     {
                         if (inrow["FC_TYPE"] + "" != fc_type)
                             dtChitOut.Rows.Remove(inrow);
@@ -795,7 +795,7 @@ namespace AccountManager
             #endregion
 
             #region dv 에도 동일한 로직 적용
-            if (dc != DisplayCurrencyWay.Country && !ckQUANTITY.Checked)
+            if (dc != DisplayCurrencyWay.VND && !ckQUANTITY.Checked)
             {
                 string fc_type = ucFCType1.getResult().FC_TYPE;
                 for (int i = 0; i < dv.Table.Rows.Count; i++)
@@ -807,7 +807,7 @@ namespace AccountManager
                         dv.Table.Rows.Remove(inrow);
                         i--;
                     }
-                    else if (dc == DisplayCurrencyWay.Display_FC)
+                    else if (dc == DisplayCurrencyWay.FC)
                     {
                         if (inrow["FC_TYPE"] + "" == "")
                         {
@@ -826,7 +826,7 @@ namespace AccountManager
                             i--;
                         }
                     }
-                    else if (dc == DisplayCurrencyWay.Display_Dual)
+                    else if (dc == DisplayCurrencyWay.VND_FC)
                     {
                         if (inrow["FC_TYPE"] + "" != fc_type)
                         {
@@ -1718,44 +1718,44 @@ namespace AccountManager
             band2.Columns.Add(gridView.Columns["ACC_NM"]);
             band2.Columns.Add(gridView.Columns["COR_ACC_CD"]);
             DisplayCurrencyWay dw = ucFCType1.getResult().DCWayCode;
-            if (dw != DisplayCurrencyWay.Display_FC)
+            if (dw != DisplayCurrencyWay.FC)
                 band2.Columns.Add(gridView.Columns["UNIT_PRICE_CC"]);
-            if (dw != DisplayCurrencyWay.Country)
+            if (dw != DisplayCurrencyWay.VND)
 			band2.Columns.Add(gridView.Columns["UNIT_PRICE_FC"]);
             band3.Columns.Add(gridView.Columns["BASE_QTY"]);
             if (!ckQUANTITY.Checked)
             {
-                if (dw != DisplayCurrencyWay.Display_FC)
+                if (dw != DisplayCurrencyWay.FC)
                     band3.Columns.Add(gridView.Columns["BASE_AMOUNT"]);
-                if (dw != DisplayCurrencyWay.Country)
+                if (dw != DisplayCurrencyWay.VND)
                 band3.Columns.Add(gridView.Columns["BASE_AMOUNT_FC"]);
             }
             band4.Columns.Add(gridView.Columns["INPUT_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
-                if (dw != DisplayCurrencyWay.Display_FC)
+                if (dw != DisplayCurrencyWay.FC)
                     band4.Columns.Add(gridView.Columns["INPUT_AMOUNT"]);
-                if (dw != DisplayCurrencyWay.Country)
+                if (dw != DisplayCurrencyWay.VND)
                 band4.Columns.Add(gridView.Columns["INPUT_AMOUNT_FC"]);
             }
             band5.Columns.Add(gridView.Columns["OUTPUT_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
-                if (dw != DisplayCurrencyWay.Display_FC)
+                if (dw != DisplayCurrencyWay.FC)
                     band5.Columns.Add(gridView.Columns["OUTPUT_AMOUNT"]);
-                if (dw != DisplayCurrencyWay.Country)
+                if (dw != DisplayCurrencyWay.VND)
                 band5.Columns.Add(gridView.Columns["OUTPUT_AMOUNT_FC"]);
             }
             band6.Columns.Add(gridView.Columns["STOCK_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
-                if (dw != DisplayCurrencyWay.Display_FC)
+                if (dw != DisplayCurrencyWay.FC)
                     band6.Columns.Add(gridView.Columns["STOCK_AMOUNT"]);
-                if (dw != DisplayCurrencyWay.Country)
+                if (dw != DisplayCurrencyWay.VND)
                 band6.Columns.Add(gridView.Columns["STOCK_AMOUNT_FC"]);
-                if (dw != DisplayCurrencyWay.Display_FC)
+                if (dw != DisplayCurrencyWay.FC)
                     band6.Columns.Add(gridView.Columns["AVE_AMOUNT"]);
-                if (dw != DisplayCurrencyWay.Country)
+                if (dw != DisplayCurrencyWay.VND)
                 band6.Columns.Add(gridView.Columns["AVE_AMOUNT_FC"]);
             }
             band7.Columns.Add(gridView.Columns["REMARK"]);
@@ -1873,7 +1873,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Columns.GridColumn column = grdView.Columns[i];
                 width[i] = column.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.EDIT_REMAIN321, grdView.Name, width);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.INVENTORY_ASSETS_ACC, grdView.Name, width);
         }
 
 
@@ -1992,7 +1992,7 @@ namespace AccountManager
 
         System.Data.DataTable GetProduct()
         {
-            System.Data.DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PROD_SELECT, Net_DB.Net_DB_Company, "4", Utils.BaseSingleton<Config>.Instance.configData.languages, Utils.BaseSingleton<GlobalData>.Instance.data.decision, "");
+            System.Data.DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, "4", Utils.BaseSingleton<Config>.Instance.configData.languages, Utils.BaseSingleton<GlobalData>.Instance.data.decision, "");
 
             if (null != ds && ds.Tables.Count > 0)
                 return ds.Tables[0];

@@ -75,13 +75,13 @@ namespace AccountManager
 
             // The year list starts from the first four characters of the carry-forward date.
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
-            ucType51.init(frmInventoryAssets_Stock.GetStore(), code.전체포함, new string[] { "STORE_NM" }, AccessMenuCode.재고수불등록_자재);
-            ucType52.init(GetProduct(), code.전체포함, new string[] { "PRODUCT_NM" }, AccessMenuCode.재고수불등록_제품);
+            ucType51.init(frmInventoryAssets_Stock.GetStore(), code.Show_All, new string[] { "STORE_NM" }, AccessMenuCode.INVENTORY_ASSETS_STOCK);
+            ucType52.init(GetProduct(), code.Show_All, new string[] { "PRODUCT_NM" }, AccessMenuCode.INVENTORY_ASSETS_STOCK);
             // The account combo lists only these codes. setLanguageforControls reloads the same
             // list, so both places must stay in sync.
-            ucType12.init(Common.GetEtcDatas(EtcDataCode.미사용, "002,151,152,153,154,265,155,156,157,158", ""), code.전체포함, new string[] { "ACC_CD" });
+            ucType12.init(Common.GetEtcDatas(EtcDataCode.미사용, "002,151,152,153,154,265,155,156,157,158", ""), code.Show_All, new string[] { "ACC_CD" });
 
-            this.ucGridNavBar1.init(AccessMenuCode.자재재고현황);
+            this.ucGridNavBar1.init(AccessMenuCode.INVENTORY_ASSETS_STOCK);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             
         }
@@ -230,17 +230,17 @@ namespace AccountManager
         private void setLanguageforControls()
         {
             // Title
-            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + ((int)AccessMenuCode.자재재고현황).ToString());
+            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + ((int)AccessMenuCode.INVENTORY_ASSETS_STOCK).ToString());
 
             //
             this.simpleButton_Search.Text	                = LanguageManager.Instance.getLanguage("btnSer");
             this.checkEdit_ChangeStore.Text = LanguageManager.Instance.getLanguage("checkEdit_ChangeStore");
 
-            ucType12.init(Common.GetEtcDatas(EtcDataCode.미사용, "002,151,152,153,154,265,155,156,157,158", ""), code.전체포함, new string[] { "ACC_CD" });
+            ucType12.init(Common.GetEtcDatas(EtcDataCode.미사용, "002,151,152,153,154,265,155,156,157,158", ""), code.Show_All, new string[] { "ACC_CD" });
 
             this.ucDate31.changeLanguage();
-            this.ucType51.changeLanguage(frmInventoryAssets_Stock.GetStore(), code.전체포함, AccessMenuCode.재고수불등록_자재);
-            this.ucType52.changeLanguage(GetProduct(), code.전체포함, AccessMenuCode.재고수불등록_제품);
+            this.ucType51.changeLanguage(frmInventoryAssets_Stock.GetStore(), code.Show_All, AccessMenuCode.INVENTORY_ASSETS_STOCK);
+            this.ucType52.changeLanguage(GetProduct(), code.Show_All, AccessMenuCode.INVENTORY_ASSETS_STOCK);
 
             this.ucGridNavBar1.changeLanguage(this.grdView, "");
         }
@@ -599,14 +599,14 @@ namespace AccountManager
                         // counts as blank. Blank rows are dropped in every currency mode except
                         // InputOutputAmount.
                         if ("".Equals(string.Concat(row["FC_TYPE"]))) dsOpenInfo.Tables[0].Rows.Remove(row);
-                        else if (DisplayCurrencyWay.ExcludeOtherCountryAmount.Equals(dcWayCode))
+                        else if (DisplayCurrencyWay.VND.Equals(dcWayCode))
                         {
                             // In ExcludeOtherCountryAmount and ExceptNationalCurrency, opening
                             // rows are kept only when FC_TYPE equals the currency chosen in
                             // ucFCType1.
                             if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsOpenInfo.Tables[0].Rows.Remove(row);
                         }
-                        else if (DisplayCurrencyWay.ExceptNationalCurrency.Equals(dcWayCode))
+                        else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
                             if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsOpenInfo.Tables[0].Rows.Remove(row);
                     }
                 }
@@ -764,7 +764,7 @@ namespace AccountManager
                 {
                     DataRow row = dsInputInfo.Tables[0].Rows[i];
                     if ("".Equals(string.Concat(row["FC_TYPE"]))) dsInputInfo.Tables[0].Rows.Remove(row);
-                    else if (DisplayCurrencyWay.ExcludeOtherCountryAmount.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.VND.Equals(dcWayCode))
                     {
                         // Both the receipt and issue filters compare text. In
                         // ExcludeOtherCountryAmount a row is dropped when its foreign amount
@@ -772,40 +772,40 @@ namespace AccountManager
                         // as "0.00" is kept.
                         if ("0".Equals(string.Concat(row["INPUT_AMOUNT_FC"])) || !string.Concat(row["FC_TYPE"]).Equals(fcType)) dsInputInfo.Tables[0].Rows.Remove(row);
                     }
-                    else if (DisplayCurrencyWay.ExceptNationalCurrency.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
                         if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsInputInfo.Tables[0].Rows.Remove(row);
                 }
                 for (int i = dsNoVatInputInfo.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dsNoVatInputInfo.Tables[0].Rows[i];
                     if ("".Equals(string.Concat(row["FC_TYPE"]))) dsNoVatInputInfo.Tables[0].Rows.Remove(row);
-                    else if (DisplayCurrencyWay.ExcludeOtherCountryAmount.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.VND.Equals(dcWayCode))
                     {
                         if ("0".Equals(string.Concat(row["INPUT_AMOUNT_FC"])) || !string.Concat(row["FC_TYPE"]).Equals(fcType)) dsNoVatInputInfo.Tables[0].Rows.Remove(row);
                     }
-                    else if (DisplayCurrencyWay.ExceptNationalCurrency.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
                         if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsNoVatInputInfo.Tables[0].Rows.Remove(row);
                 }
                 for (int i = dsOutputInfo.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dsOutputInfo.Tables[0].Rows[i];
                     if ("".Equals(string.Concat(row["FC_TYPE"]))) dsOutputInfo.Tables[0].Rows.Remove(row);
-                    else if (DisplayCurrencyWay.ExcludeOtherCountryAmount.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.VND.Equals(dcWayCode))
                     {
                         if ("0".Equals(string.Concat(row["OUTPUT_AMOUNT_FC"])) || !string.Concat(row["FC_TYPE"]).Equals(fcType)) dsOutputInfo.Tables[0].Rows.Remove(row);
                     }
-                    else if (DisplayCurrencyWay.ExceptNationalCurrency.Equals(dcWayCode)) 
+                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode)) 
                         if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsOutputInfo.Tables[0].Rows.Remove(row);
                 }
                 for (int i = dsNoVatOutputInfo.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dsNoVatOutputInfo.Tables[0].Rows[i];
                     if ("".Equals(string.Concat(row["FC_TYPE"]))) dsNoVatOutputInfo.Tables[0].Rows.Remove(row);
-                    else if (DisplayCurrencyWay.ExcludeOtherCountryAmount.Equals(dcWayCode)) 
+                    else if (DisplayCurrencyWay.VND.Equals(dcWayCode)) 
                     {
                         if ("0".Equals(string.Concat(row["OUTPUT_AMOUNT_FC"])) || !string.Concat(row["FC_TYPE"]).Equals(fcType)) dsNoVatOutputInfo.Tables[0].Rows.Remove(row);
                     }
-                    else if (DisplayCurrencyWay.ExceptNationalCurrency.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
                         if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsNoVatOutputInfo.Tables[0].Rows.Remove(row);
                 }
             }
@@ -1038,7 +1038,7 @@ namespace AccountManager
                 });
 
             DisplayCurrencyWay dcWayCode = displayCurrencyInGrid.DCWayCode;
-            int[] columnWidthInfos = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.자재재고현황, bView.Name);
+            int[] columnWidthInfos = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.INVENTORY_ASSETS_STOCK, bView.Name);
             foreach (GridColumn col in bView.Columns)
             {
                 // Saved widths are indexed by column position. A change in the procedure's column
@@ -1069,7 +1069,7 @@ namespace AccountManager
                 {
                     col.DisplayFormat.FormatType = FormatType.Numeric;
                     col.DisplayFormat.FormatString = "N0";
-                    col.Visible = !DisplayCurrencyWay.ExcludeOtherCountryAmount.Equals(dcWayCode);
+                    col.Visible = !DisplayCurrencyWay.VND.Equals(dcWayCode);
                 }
                 else if (col.FieldName.IndexOf("QUANTITY") > -1)
                 {
@@ -1237,7 +1237,7 @@ namespace AccountManager
                 GridColumn column = this.grdView.Columns[i];
                 columnWidthInfos[i] = column.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.자재재고현황, this.grdView.Name, columnWidthInfos);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.INVENTORY_ASSETS_STOCK, this.grdView.Name, columnWidthInfos);
         }
 
         #endregion
@@ -1532,7 +1532,7 @@ namespace AccountManager
         private DataTable GetProduct()
         {
             // The item combo lists items for the current language and decision value.
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_PG_ITEM_Select_Item, Net_DB.Net_DB_Company, "4", 
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Items_Select, Net_DB.Net_DB_Company, "4", 
                 Config.Instance.configData.languages, GlobalData.Instance.data.decision, "");
             if (null != ds && ds.Tables.Count > 0) return ds.Tables[0];
             else return null;
@@ -1542,7 +1542,7 @@ namespace AccountManager
         {
             // The warehouse combo is loaded with mode "9" and an optional where text, which is
             // empty here.
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_PG_STORE_Select_Store, Net_DB.Net_DB_Company, "9", where);
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company, "9", where);
             if (null != ds && ds.Tables.Count > 0) return ds.Tables[0];
             else return null;
         }

@@ -68,8 +68,8 @@ namespace AccountManager
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
             // The store list feeds the location selector. An "ALL" result from it is later turned
             // into an empty store filter.
-            ucType51.init(GetStore(), TYPE5_CODE.STORE, "STORE_NM", AccessMenuCode.FRM_INVENTORY_LEDGER_PRINT);
-            ucGridNavBar1.init(AccessMenuCode.FRM_INVENTORY_PRINT);
+            ucType51.init(GetStore(), code.Show_All, "STORE_NM", AccessMenuCode.INVENTORY_ASSETS_STORE);
+            ucGridNavBar1.init(AccessMenuCode.INVENTORY_ASSETS_STORE);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -115,7 +115,7 @@ namespace AccountManager
             //--check data row count
             if (dt.Rows.Count == 0)
             {
-                Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData"), BoxType.info);
+                Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData"), MessageBoxIcon.Information, MessageBoxExButton.OK);
                 return;
             }
 
@@ -155,7 +155,7 @@ namespace AccountManager
             }
             catch (Exception ex)
             {
-                Ne_MessageBox.Instance.show(ex.Message, BoxType.error);
+                Ne_MessageBox.Instance.show(ex.Message, MessageBoxIcon.Error, MessageBoxExButton.OK);
             }
             finally
             {
@@ -353,7 +353,7 @@ namespace AccountManager
             ckQUANTITY.Text = LanguageManager.Instance.getLanguage("QUANTITY", true);
 
             ucDate31.changeLanguage();
-            ucType51.changeLanguage(GetStore(), TYPE5_CODE.STORE, AccessMenuCode.FRM_INVENTORY_LEDGER_PRINT);
+            ucType51.changeLanguage(GetStore(), code.Show_All, AccessMenuCode.INVENTORY_ASSETS_STORE);
             ucGridNavBar1.changeLanguage(grdView);
         }
 
@@ -555,7 +555,7 @@ namespace AccountManager
             }
             catch (Exception e)
             {
-                Ne_MessageBox.Instance.show(e.Message, BoxType.error);
+                Ne_MessageBox.Instance.show(e.Message, MessageBoxIcon.Error, MessageBoxExButton.OK);
             }
             finally
             {
@@ -690,7 +690,7 @@ namespace AccountManager
             DisplayCurrencyWay dcw = ucFCType1.getResult().DCWayCode;
             // The currency filter applies only when a foreign currency view is chosen and the
             // quantity-only box is unchecked. In every other case all rows are kept.
-            if (dcw != DisplayCurrencyWay.KRW && !ckQUANTITY.Checked)
+            if (dcw != DisplayCurrencyWay.VND && !ckQUANTITY.Checked)
             {
                 string FC_TYPE = ucFCType1.getResult().FC_TYPE;
 
@@ -746,7 +746,7 @@ namespace AccountManager
                 }
             }
             #endregion
-            if (dcw != DisplayCurrencyWay.KRW && !ckQUANTITY.Checked)
+            if (dcw != DisplayCurrencyWay.VND && !ckQUANTITY.Checked)
             {
                 string FC_TYPE = ucFCType1.getResult().FC_TYPE;
                 // This loop runs forward, so every removal is followed by i-- to revisit the row
@@ -1785,33 +1785,33 @@ namespace AccountManager
 
             DisplayCurrencyWay dcw = ucFCType1.getResult().DCWayCode;
             if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band2.Columns.Add(view.Columns["UNIT_PRICE_CC"]);
-            if (dcw != DisplayCurrencyWay.KRW) band2.Columns.Add(view.Columns["UNIT_PRICE_FC"]);
+            if (dcw != DisplayCurrencyWay.VND) band2.Columns.Add(view.Columns["UNIT_PRICE_FC"]);
 
             band5.Columns.Add(view.Columns["BASE_QTY"]);
             if (!ckQUANTITY.Checked)
             {
                 if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band5.Columns.Add(view.Columns["BASE_AMOUNT"]);
-                if (dcw != DisplayCurrencyWay.KRW) band5.Columns.Add(view.Columns["BASE_AMOUNT_FC"]);
+                if (dcw != DisplayCurrencyWay.VND) band5.Columns.Add(view.Columns["BASE_AMOUNT_FC"]);
             }
             band6.Columns.Add(view.Columns["INPUT_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
                 if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band6.Columns.Add(view.Columns["INPUT_AMOUNT"]);
-                if (dcw != DisplayCurrencyWay.KRW) band6.Columns.Add(view.Columns["INPUT_AMOUNT_FC"]);
+                if (dcw != DisplayCurrencyWay.VND) band6.Columns.Add(view.Columns["INPUT_AMOUNT_FC"]);
             }
             band7.Columns.Add(view.Columns["OUTPUT_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
                 if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band7.Columns.Add(view.Columns["OUTPUT_AMOUNT"]);
-                if (dcw != DisplayCurrencyWay.KRW) band7.Columns.Add(view.Columns["OUTPUT_AMOUNT_FC"]);
+                if (dcw != DisplayCurrencyWay.VND) band7.Columns.Add(view.Columns["OUTPUT_AMOUNT_FC"]);
             }
             band8.Columns.Add(view.Columns["STOCK_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
                 if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band8.Columns.Add(view.Columns["STOCK_AMOUNT"]);
-                if (dcw != DisplayCurrencyWay.KRW) band8.Columns.Add(view.Columns["STOCK_AMOUNT_FC"]);
+                if (dcw != DisplayCurrencyWay.VND) band8.Columns.Add(view.Columns["STOCK_AMOUNT_FC"]);
                 if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band8.Columns.Add(view.Columns["AVE_AMOUNT"]);
-                if (dcw != DisplayCurrencyWay.KRW) band8.Columns.Add(view.Columns["AVE_AMOUNT_FC"]);
+                if (dcw != DisplayCurrencyWay.VND) band8.Columns.Add(view.Columns["AVE_AMOUNT_FC"]);
             }
 
             band3.Columns.Add(view.Columns["REMARK"]);
@@ -1912,7 +1912,7 @@ namespace AccountManager
                 GridColumn col = grdView.Columns[i];
                 width[i] = col.Width;
             }
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.FRM_INVENTORY_PRINT, grdView.Name, width);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.INVENTORY_ASSETS_STORE, grdView.Name, width);
         }
 
         private void grdView_RowStyle(object sender, RowStyleEventArgs e)

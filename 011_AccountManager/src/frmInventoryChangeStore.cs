@@ -76,7 +76,7 @@ namespace AccountManager
             Common.SetFont(this);
             registEvent();
             initControl();
-            ucGridNavBar1.init(AccessMenuCode.재고변경);
+            ucGridNavBar1.init(AccessMenuCode.INVENTORY_CHANGE_STORE);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setControlEnable(ucGridNavBar1, "simpleButton2", false);
             ucGridNavBar1.showGroup("navBarGroup2");
@@ -296,7 +296,7 @@ namespace AccountManager
         private void setLanguageforControls()
         {
             label1.Text = LanguageManager.Instance.getLanguage("CHANGE_TYPE");
-            Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + ((int)AccessMenuCode.재고변경).ToString());
+            Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + ((int)AccessMenuCode.INVENTORY_CHANGE_STORE).ToString());
             label3.Text = LanguageManager.Instance.getLanguage("lblYMD");
             buttonSearch.Text = LanguageManager.Instance.getLanguage("btnSer");
             String share = LanguageManager.Instance.getLanguage("btn_Share");
@@ -585,7 +585,7 @@ namespace AccountManager
             }
             // Widths are saved under the chit search menu code, the same key setMainDataGridView
             // reads them back from.
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.전표조회, gridView.Name, widths);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.INVENTORY_CHANGE_STORE, gridView.Name, widths);
         }
 
 
@@ -942,7 +942,7 @@ namespace AccountManager
 
             // Saved widths are matched by column absolute index; an array shorter than the column
             // count leaves the extra columns at their default width.
-            int[] widths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.전표조회, grdView.Name);
+            int[] widths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.INVENTORY_CHANGE_STORE, grdView.Name);
             foreach (GridColumn col in grdView.Columns)
             {
                 if (null != widths && widths.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)

@@ -98,19 +98,19 @@ namespace AccountManager
         public frmInventoryChangeStore_INPUT()
         {
             InitializeComponent();
-            this.inputState = AM_Enums.입력상태.입력시작;
+            this.inputState = AM_Enums.입력상태.입력;
 
             this.Init();
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력시작);
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
         }
 
         public frmInventoryChangeStore_INPUT(bool bEnabledChitType = false)
         {
             InitializeComponent();
-            this.inputState = AM_Enums.입력상태.입력시작;
+            this.inputState = AM_Enums.입력상태.입력;
 
             this.Init();
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력시작);
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
         }
 
         public frmInventoryChangeStore_INPUT(AM_Enums.Change_Stock _changeType, DateTime fromDate, bool bEnabledChitType = false)
@@ -118,11 +118,11 @@ namespace AccountManager
             InitializeComponent();
 
             dateTimePickerChit.Value = fromDate;
-            this.inputState = AM_Enums.입력상태.입력시작;
+            this.inputState = AM_Enums.입력상태.입력;
             chitType = _changeType;
             
             this.Init();
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력시작);
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
             // Only a non-zero type is pushed into the lookup and locked as requested. A zero type
             // leaves the lookup editable and unset.
             if(0 != (int)chitType)
@@ -166,7 +166,7 @@ namespace AccountManager
 
             this.Init();
             
-            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력시작);
+            setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
         }
 
         public new DialogResult ShowDialog()
@@ -379,7 +379,7 @@ namespace AccountManager
 
         private void lookUpEditChangeType_TextChanged(object sender, EventArgs e)
         {
-            if (inputState == AM_Enums.입력상태.입력시작 || inputState == AM_Enums.입력상태.입력중)
+            if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.입력)
             {
                 // The change type is taken from the lookup only while entering or editing. In
                 // other states, the type given to the constructor is kept for the caption and the

@@ -113,7 +113,7 @@ namespace AccountManager
         {
             Ne_ToolTip.Instance.closeCurToolTip();
             // Disposes the form as soon as it closes, so callers must read results from
-            // DialogResult or the qq callback and not from the form's controls afterwards.
+            // DialogResult or the deleteChitInfo callback and not from the form's controls afterwards.
             Dispose();
         }
 
@@ -498,13 +498,13 @@ namespace AccountManager
             savedSender.Enabled = true;
             if (successDelete)
             {
-                // On a successful delete the deleted chit code is passed to the qq callback when
+                // On a successful delete the deleted chit code is passed to the deleteChitInfo callback when
                 // one is attached, before the dialog closes with OK.
-                if (null != qq)
+                if (null != deleteChitInfo)
                 {
                     ChitInfo info = new ChitInfo();
                     info.CHIT_CD = chit_cd;
-                    qq(info);
+                    deleteChitInfo(info);
                 }
                 DialogResult = System.Windows.Forms.DialogResult.OK;
             }

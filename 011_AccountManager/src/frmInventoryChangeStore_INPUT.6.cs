@@ -278,7 +278,7 @@ namespace AccountManager
                         // Description controls stay editable only while a new slip is being
                         // entered; loading a slip for viewing or editing locks every added
                         // language row as well as the lists' other entries.
-                        bool isInputState = inputState == AM_Enums.입력상태.신규등록중;
+                        bool isInputState = inputState == AM_Enums.입력상태.입력;
                         foreach (LookUpEdit item in lookUpEditDescriptionList)
                         {
                             item.Enabled = isInputState;
@@ -355,7 +355,7 @@ namespace AccountManager
 
                     if (null == chitDetailDataTable)
                     {
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR_FATAL, " null == chitDetailDataTable!!!");
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, " null == chitDetailDataTable!!!");
                     }
                 }
             }
@@ -642,7 +642,7 @@ namespace AccountManager
 
                 // In edit mode, re-adding a row takes back the last entry queued for deletion and
                 // steps the tab index back by two.
-                if (inputState == AM_Enums.입력상태.수정중)
+                if (inputState == AM_Enums.입력상태.수정)
                 {
                     int count = CommonFunc.deleteChitDescriptionList.Count;
                     if (count > 0)
@@ -659,7 +659,7 @@ namespace AccountManager
         {
             if (isEnable)
             {
-                if (inputState.Equals(AM_Enums.입력상태.신규등록중))
+                if (inputState.Equals(AM_Enums.입력상태.입력))
                 {
                     InitDescription();
                     this.textBoxChitNo.Text = string.Empty;
@@ -673,12 +673,12 @@ namespace AccountManager
                 // While editing, the auto-number button stays as it is when enabling; while
                 // entering a new slip with a chosen change type, the chit-type picker stays as it
                 // is so the type cannot change mid-entry.
-                if (inputState.Equals(AM_Enums.입력상태.수정중))
+                if (inputState.Equals(AM_Enums.입력상태.수정))
                 {
                     if (isEnable && name == "buttonAutoInputChitNo")
                         continue;
                 }
-                else if (inputState.Equals(AM_Enums.입력상태.신규등록중))
+                else if (inputState.Equals(AM_Enums.입력상태.입력))
                 {
                     if (isEnable && chitType != AM_Enums.Change_Stock.CHANGE_NONE && name == "lookUpEditChitType")
                         continue;
@@ -696,26 +696,26 @@ namespace AccountManager
                     // Modify works only while viewing, Save only outside viewing, Delete only
                     // outside new entry. User level "41" turns off all four buttons; the lock flag
                     // "1" turns off all but Print.
-                    case "buttonModify": control.Enabled = inputState == AM_Enums.입력상태.조회중; 
+                    case "buttonModify": control.Enabled = inputState == AM_Enums.입력상태.조회; 
                         if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
                         { control.Enabled = false; }
 
                         if (isLock == "1")
                             control.Enabled = false;
                         break;
-                    case "buttonSave": control.Enabled = !(inputState == AM_Enums.입력상태.조회중); 
+                    case "buttonSave": control.Enabled = !(inputState == AM_Enums.입력상태.조회); 
                         if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
                         { control.Enabled = false; }
                         if (isLock == "1")
                             control.Enabled = false;
                         break;
-                    case "buttonDelete": control.Enabled = !(inputState == AM_Enums.입력상태.신규등록중);
+                    case "buttonDelete": control.Enabled = !(inputState == AM_Enums.입력상태.입력);
                         if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
                         { control.Enabled = false; }
                         if (isLock == "1")
                             control.Enabled = false;
                         break;
-                    case "buttonPrint": control.Enabled = inputState == AM_Enums.입력상태.조회중;
+                    case "buttonPrint": control.Enabled = inputState == AM_Enums.입력상태.조회;
                         if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
                         { control.Enabled = false; }
                         break;

@@ -107,7 +107,7 @@ namespace AccountManager
 
             // In view mode the saved language is set before filtering, so the check below keeps
             // that language in this lookup's own list.
-            if (inputState == AM_Enums.입력상태.isView && langType != null)
+            if (inputState == AM_Enums.입력상태.조회 && langType != null)
             {
                 cbo.EditValue = langType;
             }
@@ -240,7 +240,7 @@ namespace AccountManager
                 {
                     // In view mode a lookup that already shows this value keeps it in its list.
                     // Otherwise loading saved rows would filter out their own selections.
-                    if (inputState == AM_Enums.입력상태.isView && this.lookUpEditDescription.EditValue.ToString() == value)
+                    if (inputState == AM_Enums.입력상태.조회 && this.lookUpEditDescription.EditValue.ToString() == value)
                     {
 
                     }
@@ -270,7 +270,7 @@ namespace AccountManager
                 {
                     if (cbo != comboBox)
                     {
-                        if (inputState == AM_Enums.입력상태.isView && comboBox.EditValue.ToString() == value)
+                        if (inputState == AM_Enums.입력상태.조회 && comboBox.EditValue.ToString() == value)
                         {
 
                         }
@@ -320,7 +320,7 @@ namespace AccountManager
         /// </summary>
         private void addRow()
         {
-            if (inputState == AM_Enums.입력상태.isView)
+            if (inputState == AM_Enums.입력상태.조회)
                 return;
 
             if (this.grdView.RowCount > 0 && this.grdView.FocusedRowHandle != this.grdView.RowCount - 1)
@@ -449,19 +449,19 @@ namespace AccountManager
             //입력, 또는 수정 데이터 프로세스 실패 시 false 리턴
             if (CommonFunc.InputDataProcess_changestore(_inputState, chit) == false)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_WARN, chit.CHANGE_STORE_CD + " Chit Save Error!!!");
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARNING, chit.CHANGE_STORE_CD + " Chit Save Error!!!");
                 return false;
             }
 
             if (CommonFunc.InputDataProcess_changestore<ChangeStoreDetail_Insert>(_inputState, chitDetail, chit.CHANGE_STORE_CD) == false)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_WARN, chit.CHANGE_STORE_CD + " Chit Detail Save Error!!!");
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARNING, chit.CHANGE_STORE_CD + " Chit Detail Save Error!!!");
                 return false;
             }
 
             if (CommonFunc.InputDataProcess_changestore<ChangeStoreDescription_Insert>(_inputState, chitDescription, chit.CHANGE_STORE_CD) == false)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_WARN, chit.CHANGE_STORE_CD + " Chit Description Save Error!!!");
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARNING, chit.CHANGE_STORE_CD + " Chit Description Save Error!!!");
                 return false;
             }
 
@@ -472,7 +472,7 @@ namespace AccountManager
                 {
                     if (CommonFunc.InputDataProcess_changestore<ChangeStoreDetailDescription_Insert>(_inputState, value, chit.CHANGE_STORE_CD) == false)
                     {
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_WARN, chit.CHANGE_STORE_CD + " Chit Detail Description2 Save Error!!!");
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARNING, chit.CHANGE_STORE_CD + " Chit Detail Description2 Save Error!!!");
                         return false;
                     }
                 }
@@ -499,11 +499,11 @@ namespace AccountManager
 
                 switch (_inputState)
                 {
-                    case AM_Enums.입력상태.isNew:
-                    case AM_Enums.입력상태.isUpdate:
+                    case AM_Enums.입력상태.입력:
+                    case AM_Enums.입력상태.수정:
                         InventoryMode = "1";
                         break;
-                    case AM_Enums.입력상태.isDelete:
+                    case AM_Enums.입력상태.삭제:
                         InventoryMode = "3";
                         break;
                     default:
@@ -534,7 +534,7 @@ namespace AccountManager
 
 
                         input1.inputList.Clear();
-                        input1.adjustType = AM_Enums.AdjustType.AdjustType_In;
+                        input1.adjustType = AM_Enums.AdjustType.입고;
 
                         //재고 입고 기초 셋팅
                         InventoryInput_Info dataInput = new InventoryInput_Info();
@@ -559,7 +559,7 @@ namespace AccountManager
 
                         // The returned link rows are stored against the voucher only when the
                         // first one has a code.
-                        if (retVal1.hasDatas())
+                        if (AM_CommonAPI.hasDatas(retVal1))
                         {
                             if (!retVal1[0].inputCD.IsNullOrWhiteSpace())
                             {
@@ -570,7 +570,7 @@ namespace AccountManager
                         }
 
                         input1.outputList.Clear();
-                        input1.adjustType = AM_Enums.AdjustType.AdjustType_OUT;
+                        input1.adjustType = AM_Enums.AdjustType.출고;
 
                         //재고 출고 기초 셋팅
                         InventoryOutput_Info dataOutput = new InventoryOutput_Info();
@@ -593,7 +593,7 @@ namespace AccountManager
                         input1.outputList.Rows.Add(InventoryMode, dataOutput);
                         retVal2 = InventoryOutput.InputDataProcess_Inventory_Output(input1, r.CHANGE_STORE_DETAIL_CD, dateTimePickerChit.Value);
 
-                        if (retVal2.hasDatas())
+                        if (AM_CommonAPI.hasDatas(retVal2))
                         {
                             if (!retVal2[0].ouputCD.IsNullOrWhiteSpace())
                             {
@@ -610,7 +610,7 @@ namespace AccountManager
                         {
 
                             input1.inputList.Clear();
-                            input1.adjustType = AM_Enums.AdjustType.AdjustType_In;
+                            input1.adjustType = AM_Enums.AdjustType.입고;
 
                             //재고 입고 기초 셋팅
                             InventoryInput_Info dataInput = new InventoryInput_Info();
@@ -633,7 +633,7 @@ namespace AccountManager
                             input1.inputList.Rows.Add(InventoryMode, dataInput);
                             retVal1 = InventoryInput.InputDataProcess_Inventory_Input(input1, r.CHANGE_STORE_DETAIL_CD, dateTimePickerChit.Value);
 
-                            if (retVal1.hasDatas())
+                            if (AM_CommonAPI.hasDatas(retVal1))
                             {
                                 if (!retVal1[0].inputCD.IsNullOrWhiteSpace())
                                 {
@@ -648,7 +648,7 @@ namespace AccountManager
                         {
 
                             input1.outputList.Clear();
-                            input1.adjustType = AM_Enums.AdjustType.AdjustType_OUT;
+                            input1.adjustType = AM_Enums.AdjustType.출고;
 
                             //재고 출고 기초 셋팅
                             InventoryOutput_Info dataOutput = new InventoryOutput_Info();
@@ -671,7 +671,7 @@ namespace AccountManager
                             input1.outputList.Rows.Add(InventoryMode, dataOutput);
                             retVal2 = InventoryOutput.InputDataProcess_Inventory_Output(input1, r.CHANGE_STORE_DETAIL_CD, dateTimePickerChit.Value);
 
-                            if (retVal2.hasDatas())
+                            if (AM_CommonAPI.hasDatas(retVal2))
                             {
                                 if (!retVal2[0].ouputCD.IsNullOrWhiteSpace())
                                 {
@@ -686,7 +686,7 @@ namespace AccountManager
                         if (r.QUANTITY_ADJUST > 0)
                         {
                             input1.inputList.Clear();
-                            input1.adjustType = AM_Enums.AdjustType.AdjustType_In;
+                            input1.adjustType = AM_Enums.AdjustType.입고;
                             //재고 입고 기초 셋팅
                             InventoryInput_Info dataInput = new InventoryInput_Info();
                             dataInput.StateCD = r.CHANGE_STORE_DETAIL_CD;
@@ -708,7 +708,7 @@ namespace AccountManager
                             input1.inputList.Rows.Add(InventoryMode, dataInput);
                             retVal1 = InventoryInput.InputDataProcess_Inventory_Input(input1, r.CHANGE_STORE_DETAIL_CD, dateTimePickerChit.Value);
 
-                            if (retVal1.hasDatas())
+                            if (AM_CommonAPI.hasDatas(retVal1))
                             {
                                 if (!retVal1[0].inputCD.IsNullOrWhiteSpace())
                                 {
@@ -722,7 +722,7 @@ namespace AccountManager
                         {
 
                             input1.outputList.Clear();
-                            input1.adjustType = AM_Enums.AdjustType.AdjustType_OUT;
+                            input1.adjustType = AM_Enums.AdjustType.출고;
 
                             //재고 출고 기초 셋팅
                             InventoryOutput_Info dataOutput = new InventoryOutput_Info();
@@ -745,7 +745,7 @@ namespace AccountManager
                             input1.outputList.Rows.Add(InventoryMode, dataOutput);
                             retVal2 = InventoryOutput.InputDataProcess_Inventory_Output(input1, r.CHANGE_STORE_DETAIL_CD, dateTimePickerChit.Value);
 
-                            if (retVal2.hasDatas())
+                            if (AM_CommonAPI.hasDatas(retVal2))
                             {
                                 if (!retVal2[0].ouputCD.IsNullOrWhiteSpace())
                                 {
@@ -783,7 +783,7 @@ namespace AccountManager
                 // closed-month check. Each one stops the save with false.
                 if (!(this.grdView.RowCount > 0)) return false;
 
-                if (!(this.inputState == AM_Enums.입력상태.isUpdate || this.inputState == AM_Enums.입력상태.isNew))
+                if (!(this.inputState == AM_Enums.입력상태.수정 || this.inputState == AM_Enums.입력상태.입력))
                     return false;
 
                 if (!this.checkVoucherDate())
@@ -798,7 +798,7 @@ namespace AccountManager
                     if (dtClosedMonth.Select(string.Format("close_ymd = '{0}'", dateTimePickerChit.Value.ToString("yyyyMM"))).Length > 0)
                     {
                         BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("ALREADY_CLOSE_CANT_INPUT", true), BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
-                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_INFO, BaseSingleton<LanguageManager>.Instance.getLanguage("ALREADY_CLOSE_CANT_INPUT", true));
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, BaseSingleton<LanguageManager>.Instance.getLanguage("ALREADY_CLOSE_CANT_INPUT", true));
                         return false;
                     }
                 }
@@ -883,7 +883,7 @@ namespace AccountManager
             catch (Exception cd)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(cd.Message, BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_ERROR, cd.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, cd.Message);
                 return false;
             }
             finally

@@ -112,7 +112,7 @@ namespace AccountManager
                             // The quantity after the change must differ from the original quantity
                             // once both are rounded to 2 decimals. If they are equal, saving is
                             // refused.
-                            if (Math.Round(row["QUANTITY"].AsDouble(), 2) == Math.Round(row["QUANTITY_AFTER"].AsDouble(), 2))
+                            if (Math.Round(Common.AsDouble(row["QUANTITY"]), 2) == Math.Round(Common.AsDouble(row["QUANTITY_AFTER"]), 2))
                             {
                                 throw new Exception(LanguageManager.Instance.getLanguage("MsgOnlyNumber", true) + ": " + col.Caption);
                             }

@@ -80,14 +80,14 @@ namespace AccountManager
             this.ucFCType1.init();
             // Until the first load, the print unit defaults to VND; setDataProcess replaces this
             // with the chosen currency.
-            this.displayCurrencyInGrid.DCWayCode = AccountManager.DisplayCurrencyWay.VND_ONLY;
+            this.displayCurrencyInGrid.DCWayCode = AccountManager.DisplayCurrencyWay.VND;
 
             this.ucDate11.init();
             this.ucType11.init(Common.GetEtcDatas(AM_Enums.EtcDataCode.TaxReportManager, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
 
             this.ucDepartment1.init();
 
-            this.ucGridNavBar1.init(AM_Enums.AccessMenuCode.Journal);
+            this.ucGridNavBar1.init(AM_Enums.AccessMenuCode.JOURNAL);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             this.ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_BANK_BOOK", "FORM_NO_2_SUMMARY" });
 
@@ -112,7 +112,7 @@ namespace AccountManager
             this.ucType11.init(Common.GetEtcDatas(AM_Enums.EtcDataCode.TaxReportManager, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
             this.ucDepartment1.init();
 
-            this.ucGridNavBar1.init(AM_Enums.AccessMenuCode.Journal);
+            this.ucGridNavBar1.init(AM_Enums.AccessMenuCode.JOURNAL);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             this.ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_BANK_BOOK", "FORM_NO_2_SUMMARY" });
 
@@ -252,13 +252,13 @@ namespace AccountManager
                 // The report expects three extra entries: [0] the unit caption, [1] the
                 // carried-over-summary caption and [2] the page-summary caption.
                 ValvaVio.ReportManager.Instance._rptStruct._oETCData = new object[3];
-                if (dc.DCWayCode == DisplayCurrencyWay.VND_ONLY)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND)
                     ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT"));
                 else
                 {
                     // In BOTH mode the unit reads "VND/" followed by the FC type. In FC-only mode
                     // it is the FC type alone.
-                    string Unit = dc.DCWayCode == DisplayCurrencyWay.BOTH ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
+                    string Unit = dc.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
                     ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), Unit);
                 }
                 ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[1] = LanguageManager.Instance.getLanguage("SUMMARY_PRE_PAGE");
@@ -269,7 +269,7 @@ namespace AccountManager
 
                 ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)),
                                                                 Common.StringToShortDateString(Common.DateTimeToString(end)),
-                                                                ReportCode.JournalNew);
+                                                                ValvaVio.ReportCode.JournalNew);
             }
             catch (Exception ex)
             {
@@ -351,7 +351,7 @@ namespace AccountManager
                     query += string.Format("UPDATE chitinfo set IS_LOCK = '{0}' WHERE CHIT_CD  = '{1}' AND (ISDEL IS NULL OR ISDEL != '1'); ", cbIsLock.SelectedValue.ToString().Replace("'", "''"), DESC.Replace("'", "''"));
                 }
                 if (query != "")
-                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company.OpenSvr);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             }
             Common.CloseWaitForm();
         }
@@ -376,7 +376,7 @@ namespace AccountManager
 
                 if (!string.IsNullOrEmpty(query))
                 {
-                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company.OpenSvr);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                     
                 }
             }
@@ -744,7 +744,7 @@ namespace AccountManager
                 if (closedcheck)
                     return;
 
-                System.Data.DataSet ds = Net_Procedur.Instance.execute(Net_Define.AccReportData.JOURNAL, Net_DB.Net_DB_Company.OpenSvr, ucType11.getResult(), ucFCType1.getResult().FC_TYPE, Common.DateTimeToString(begin), Common.DateTimeToString(end), BaseSingleton<GlobalData>.Instance.data.decision, ucDepartment1.getResult());
+                System.Data.DataSet ds = Net_Procedur.Instance.execute(Net_Define.AccReportData.JOURNAL, Net_DB.Net_DB_Company, ucType11.getResult(), ucFCType1.getResult().FC_TYPE, Common.DateTimeToString(begin), Common.DateTimeToString(end), BaseSingleton<GlobalData>.Instance.data.decision, ucDepartment1.getResult());
 
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -1244,7 +1244,7 @@ namespace AccountManager
             // Saved widths are indexed by AbsoluteIndex, matching how grdView_ColumnWidthChanged
             // stores them. If the query's column order changes, widths land on other columns. A
             // null or short array leaves the widths as they are.
-            int[] ChitInfoGridColumnWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AM_Enums.AccessMenuCode.Journal, grdView2.Name);
+            int[] ChitInfoGridColumnWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AM_Enums.AccessMenuCode.JOURNAL, grdView2.Name);
 
             foreach (GridColumn col1 in grdView2.Columns)
             {
@@ -1345,12 +1345,12 @@ namespace AccountManager
 
 
                 // 표시통화 -> 원
-                if (col1.FieldName.IndexOf("FC_") > -1) col1.Visible = !(dc.DCWayCode == DisplayCurrencyWay.VND_ONLY);
+                if (col1.FieldName.IndexOf("FC_") > -1) col1.Visible = !(dc.DCWayCode == DisplayCurrencyWay.VND);
 
                 // 표시통화 -> FC
                 if (col1.FieldName.Equals("AMOUNT") || col1.FieldName.Equals("DEBIT_AMOUNT") || col1.FieldName.Equals("CREDIT_AMOUNT") || col1.FieldName.Equals("BALANCE") || col1.FieldName.IndexOf("BAL_") == 0 || col1.FieldName.Equals("preDeb") || col1.FieldName.Equals("preCdt") || col1.FieldName.Equals("Deb") || col1.FieldName.Equals("Cdt") || col1.FieldName.Equals("endDeb") || col1.FieldName.Equals("endCdt") || col1.FieldName.Equals("DEBTOR_TOT") || col1.FieldName.Equals("DEBTOR_CASH") || col1.FieldName.Equals("DEBTOR_NOCASH") || col1.FieldName.Equals("CREDIT_TOT") || col1.FieldName.Equals("CREDIT_CASH") || col1.FieldName.Equals("CREDIT_NOCASH"))
                 {
-                    col1.Visible = !(dc.DCWayCode == DisplayCurrencyWay.FC_ONLY);
+                    col1.Visible = !(dc.DCWayCode == DisplayCurrencyWay.FC);
                 }
                 if (col1.FieldName.IndexOf("CHIT_YMD") > -1)
                 {
@@ -1575,13 +1575,13 @@ namespace AccountManager
             // Amount bands depend on the currency mode: AMOUNT only, FC_AMOUNT only, or both under
             // two child bands in BOTH mode. Every branch sets the report orientation to false,
             // which replaces the true set in the grid preview path.
-            if (dc.DCWayCode == DisplayCurrencyWay.VND_ONLY)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND)
             {
                 grdView2.Columns["AMOUNT"].OwnerBand = gridBand8;
                 grdView2.Columns["AMOUNT"].Visible = true;
                 ValvaVio.ReportManager.Instance._rptStruct.Orientation = false;
             }
-            else if (dc.DCWayCode == DisplayCurrencyWay.FC_ONLY)
+            else if (dc.DCWayCode == DisplayCurrencyWay.FC)
             {
                 gridBand8.Caption = LanguageManager.Instance.getLanguage("FC_AMOUNT");
                 grdView2.Columns["FC_AMOUNT"].OwnerBand = gridBand8;
@@ -1693,7 +1693,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Columns.GridColumn col = grdView.Columns[i];
                 ColumnWidthInfo[i] = col.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AM_Enums.AccessMenuCode.Journal, grdView.Name, ColumnWidthInfo);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AM_Enums.AccessMenuCode.JOURNAL, grdView.Name, ColumnWidthInfo);
         }
 
         /// <summary>
@@ -1865,7 +1865,7 @@ namespace AccountManager
             int iMax = 0;
 
             string db_query = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            System.Data.DataSet ds = Net_Procedur.Instance.execute(db_query, Net_DB.Net_DB_Company.OpenSvr);
+            System.Data.DataSet ds = Net_Procedur.Instance.execute(db_query, Net_DB.Net_DB_Company);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
@@ -1886,7 +1886,7 @@ namespace AccountManager
 
             stDisplayCurrency dc = ucFCType1.getResult();
 
-            if (dc.DCWayCode == DisplayCurrencyWay.VND_ONLY)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND)
             {
                 if (gridControl.DataSource != null)
                 {
@@ -1895,7 +1895,7 @@ namespace AccountManager
                     ucGridNavBar1.setCurrentVisibleValue();
                 }
             }
-            else if (dc.DCWayCode == DisplayCurrencyWay.FC_ONLY)
+            else if (dc.DCWayCode == DisplayCurrencyWay.FC)
             {
                 if (gridControl.DataSource != null)
                 {

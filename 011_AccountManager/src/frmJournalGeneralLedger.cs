@@ -65,12 +65,12 @@ namespace AccountManager
             ucFCType1.init();
             // Until a search runs, printing assumes VND only. setDataProcess then replaces this
             // with the selected currency.
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.OnlyVND;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
             
             //조회기간 초기화
             ucDate11.init();
             
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.PTL_NORMALLTYPE, "lblType");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             
             ucDepartment1.init();
 
@@ -97,7 +97,7 @@ namespace AccountManager
             //조회기간 초기화
             ucDate11.init(begin, end);
 
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.PTL_NORMALLTYPE, "lblType");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             
             ucDepartment1.init();
 
@@ -179,7 +179,7 @@ namespace AccountManager
                     // display currency.
                     ReportManager.Instance._rptStruct._oETCData = new object[4];
                     ((object[])ReportManager.Instance._rptStruct._oETCData)[3] = dc;
-                    if (dc.DCWayCode == DisplayCurrencyWay.OnlyVND)
+                    if (dc.DCWayCode == DisplayCurrencyWay.VND)
                     {
                         ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND",
                                                                                         LanguageManager.Instance.getLanguage(
@@ -188,7 +188,7 @@ namespace AccountManager
                     else
                     {
                         // Mixed mode shows both, for example "VND/USD" when FC_TYPE is USD.
-                        string unit = dc.DCWayCode == DisplayCurrencyWay.VNDAndFC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
+                        string unit = dc.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
                         ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}",
                                                                                         LanguageManager.Instance.getLanguage(
                                                                                             "lblUNIT", true), unit);
@@ -377,7 +377,7 @@ namespace AccountManager
 
             ucFCType1.changeLanguage();
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.PTL_NORMALLTYPE);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
             ucDepartment1.changeLanguage();
 
             stDisplayCurrency dc = ucFCType1.getResult();
@@ -888,13 +888,13 @@ namespace AccountManager
                     case 전표종류.ST_ASSETS:
                         s거래종류 = LanguageManager.Instance.getLanguage("rpt_txttitle_01", true);
                         break;
-                    case 전표종류.ST_INCOME:
+                    case 전표종류.입금전표:
                         s거래종류 = LanguageManager.Instance.getLanguage("rpt_txttitle_02", true);
                         break;
-                    case 전표종류.ST_OUTGO:
+                    case 전표종류.출금전표:
                         s거래종류 = LanguageManager.Instance.getLanguage("rpt_txttitle_03", true);
                         break;
-                    case 전표종류.ST_TRANSFER:
+                    case 전표종류.대체전표:
                         s거래종류 = LanguageManager.Instance.getLanguage("rpt_txttitle_04", true);
                         break;
                     case 전표종류.ST_MULTIPLE:
@@ -1495,7 +1495,7 @@ namespace AccountManager
                     #region [표시통화 VND, USD, BOTH -> VND_ONLY, USD_ONLY, VND_USD_BOTH]
                     // FC columns are hidden in VND-only mode. The local amount columns below are
                     // hidden in FC-only mode. Both show in mixed mode.
-                    if (col.FieldName.IndexOf("FC_") > -1) col.Visible = (fc.DCWayCode != DisplayCurrencyWay.OnlyVND);
+                    if (col.FieldName.IndexOf("FC_") > -1) col.Visible = (fc.DCWayCode != DisplayCurrencyWay.VND);
                     if (col.FieldName.Equals("AMOUNT") ||
                         col.FieldName.Equals("DEBIT_AMOUNT") ||
                         col.FieldName.Equals("CREDIT_AMOUNT") ||
@@ -1514,7 +1514,7 @@ namespace AccountManager
                         col.FieldName.Equals("CREDIT_CASH") ||
                         col.FieldName.Equals("CREDIT_NOCASH"))
                     {
-                        col.Visible = fc.DCWayCode != DisplayCurrencyWay.OnlyFC;
+                        col.Visible = fc.DCWayCode != DisplayCurrencyWay.FC;
                     }
                     #endregion
 
@@ -1878,7 +1878,7 @@ namespace AccountManager
 
             stDisplayCurrency dc = ucFCType1.getResult();
 
-            if (dc.DCWayCode == DisplayCurrencyWay.OnlyVND)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND)
             {
                 if (gridControl.DataSource != null)
                 {
@@ -1897,7 +1897,7 @@ namespace AccountManager
                 }
 
             }
-            else if (dc.DCWayCode == DisplayCurrencyWay.OnlyFC)
+            else if (dc.DCWayCode == DisplayCurrencyWay.FC)
             {
                 if (gridControl.DataSource != null)
                 {

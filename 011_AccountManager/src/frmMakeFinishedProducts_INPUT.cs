@@ -22,7 +22,7 @@ namespace AccountManager
         /// <summary>
         /// The dialog starts in view mode unless the constructor is given another state.
         /// </summary>
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.열람;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.조회;
 
         private DataSet produceDS = null;
         private DataTable tbProduceFinish_Product_Delete = null;
@@ -107,7 +107,7 @@ namespace AccountManager
         private void btn_OK_Click(object sender, EventArgs e)
         {
             // In view mode the dialog stays open and nothing is merged.
-            if (inputState == AM_Enums.입력상태.열람)
+            if (inputState == AM_Enums.입력상태.조회)
                 return;
 
             // With no subscriber, nothing is written to inventoryData and the dialog just closes.

@@ -46,7 +46,7 @@ namespace AccountManager
             // it on every load.
             displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
             ucType61.init(Common.GetEtcDatas(EtcDataCode.ENTERPRISE_MG, "")
-                                        , code.전체
+                                        , code.Show_All
                                         , "MG"
                                         , false
                                         , ""
@@ -55,14 +55,14 @@ namespace AccountManager
 
             ucDate11.init();
             ucType11.init(Common.GetEtcDatas(EtcDataCode.SLIP_LEVEL_TWO, "")
-                                        , code.전체
+                                        , code.Show_All
                                         , "ACC_CD"
                                         );
             ucDepartment1.init();
 
             // 그리드 네비게이션 
 
-            ucGridNavBar1.init(AccessMenuCode.ManagementCodeLedger);
+            ucGridNavBar1.init(AccessMenuCode.MANAGEMENT_CODE_LEDGER);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);  // 항목숨김.
         }
 
@@ -217,8 +217,8 @@ namespace AccountManager
             simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
 
             ucFCType1.changeLanguage();
-            ucType61.changeLanguage(Common.GetEtcDatas(EtcDataCode.ENTERPRISE_MG, ""), code.전체);
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.SLIP_LEVEL_TWO, ""), code.전체);
+            ucType61.changeLanguage(Common.GetEtcDatas(EtcDataCode.ENTERPRISE_MG, ""), code.Show_All);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.SLIP_LEVEL_TWO, ""), code.Show_All);
             ucDepartment1.changeLanguage();
             ucDate11.changeLanguage();
 
@@ -518,7 +518,7 @@ namespace AccountManager
                     return;
                 }
 
-                var dsData = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.ManagementCodeLledger,
+                var dsData = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetMgledger,
                                         Net_DB.Net_DB_Company,
                                         ucFCType1.getResult().FC_TYPE,           //통화구분
                                         ucType61.getResult(),   //MG_CD              			//관리코드
@@ -743,7 +743,7 @@ namespace AccountManager
 
             setGroupColumn(grid, new string[] { colGroupText });
 
-            int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.ManagementCodeLedger, gridView.Name);
+            int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.MANAGEMENT_CODE_LEDGER, gridView.Name);
 
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView.Columns)
             {
@@ -1046,7 +1046,7 @@ namespace AccountManager
                 widths[i] = column.Width;
             }
 
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.ManagementCodeLedger, grdView.Name, widths);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.MANAGEMENT_CODE_LEDGER, grdView.Name, widths);
         }
 
         /// <summary>

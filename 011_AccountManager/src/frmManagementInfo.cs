@@ -35,7 +35,7 @@ namespace AccountManager
 
         bool isWindowsMode = false;
         int iInputDataMax = 0;
-        AM_Enums.입력상태 inputState = AM_Enums.입력상태.보기;
+        AM_Enums.입력상태 inputState = AM_Enums.입력상태.조회;
 
         public frmManagementInfo()
         {
@@ -55,7 +55,7 @@ namespace AccountManager
 
             registEvent();
             initControl();
-            ucGridNavBar1.init(AccessMenuCode.CONTROLSET_MANAGEMENT_INFO);
+            ucGridNavBar1.init(AccessMenuCode.MANAGEMENT_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2"); //필수입력
         }
@@ -66,7 +66,7 @@ namespace AccountManager
 
             registEvent();
             initControl();
-            ucGridNavBar1.init(AccessMenuCode.CONTROLSET_MANAGEMENT_INFO);
+            ucGridNavBar1.init(AccessMenuCode.MANAGEMENT_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2"); //필수입력
             // This constructor opens the form as a picker. mgCD is applied as the grid's filter
@@ -79,7 +79,7 @@ namespace AccountManager
 
         private void initControl()
         {
-            inputState = AM_Enums.입력상태.보기;
+            inputState = AM_Enums.입력상태.조회;
             grdView.OptionsMenu.EnableColumnMenu = false;
             if (!grdView.IsFindPanelVisible)
             {
@@ -127,12 +127,12 @@ namespace AccountManager
         /// </summary>
         public void ucGridNavBar1_NavBarInsert()
         {
-            if (inputState != AM_Enums.입력상태.생성)
+            if (inputState != AM_Enums.입력상태.입력)
             {
                 initControl();
-                inputState = AM_Enums.입력상태.생성;
+                inputState = AM_Enums.입력상태.입력;
                 // The code box is editable only while creating. Existing codes keep their key.
-                txt_MgCD.Properties.ReadOnly = !(AM_Enums.입력상태.생성 == inputState);
+                txt_MgCD.Properties.ReadOnly = !(AM_Enums.입력상태.입력 == inputState);
             }
             else
             {
@@ -209,7 +209,7 @@ namespace AccountManager
                     ValvaVio.ReportManager.Instance.Preview.gridControl = gridControl;
                 }
 
-                ValvaVio.ReportManager.Instance.SetReportDataManagement(ReportCode.Inquiry42_PRN, System.DateTime.Now.ToShortDateString());
+                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.Inquiry42_PRN, System.DateTime.Now.ToShortDateString());
             }
             catch (Exception ex)
             {
@@ -557,7 +557,7 @@ namespace AccountManager
             // With a single row, clicking it may not change focus, so FocusedRowChanged will not
             // fire. The fields are reloaded here instead, and only in view mode so that a new
             // entry being typed is not overwritten.
-            if (grdView.RowCount == 1 && AM_Enums.입력상태.보기 == inputState)
+            if (grdView.RowCount == 1 && AM_Enums.입력상태.조회 == inputState)
             {
                 selectRow(e.RowHandle);
             }
@@ -580,7 +580,7 @@ namespace AccountManager
                 GridColumn col = grdView.Columns[i];
                 colIndexWidth[i] = col.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.CONTROLSET_MANAGEMENT_INFO, grdView.Name, colIndexWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.MANAGEMENT_INFO, grdView.Name, colIndexWidth);
         }
 
         public void grdView_Layout(object sender, EventArgs e)
@@ -727,7 +727,7 @@ namespace AccountManager
                 }
             }
 
-            int[] colIndexWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.CONTROLSET_MANAGEMENT_INFO, gridView.Name);
+            int[] colIndexWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.MANAGEMENT_INFO, gridView.Name);
 
             int colWidth;
             foreach (GridColumn grdCol in gridView.Columns)
@@ -763,7 +763,7 @@ namespace AccountManager
                 // Showing a row's values puts the form into edit mode, so a following Modify saves
                 // changes to that row.
                 inputState = AM_Enums.입력상태.수정;
-                txt_MgCD.Properties.ReadOnly = !(AM_Enums.입력상태.생성 == inputState);
+                txt_MgCD.Properties.ReadOnly = !(AM_Enums.입력상태.입력 == inputState);
             }
             else
             {
@@ -804,7 +804,7 @@ namespace AccountManager
                 Common.ShowWaitForm(this);
                 try
                 {
-                    result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.Net_DB_Company, new object[] {
+                    result = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetManagement_Info, Net_DB.Net_DB_Company, new object[] {
                         "3"          //AccessType(S:Select, I:Insert, U:Update, D:Delete)
                         , StringEx.ToInt32(Common.VarUSERSN) //[POS_ENUM_INT_NUM] ex) 1234, (logUser = null)
                         , Config.Instance.configData.userID
@@ -901,7 +901,7 @@ namespace AccountManager
         {
             // Inserts run only in create mode. Returns true only when validation passed and the
             // procedure did not throw.
-            if (AM_Enums.입력상태.생성 != inputState) return false;
+            if (AM_Enums.입력상태.입력 != inputState) return false;
             Common.ShowWaitForm(this);
             try
             {
@@ -911,7 +911,7 @@ namespace AccountManager
                 {
                     // Access type "1" inserts, "2" updates and "3" deletes through the same
                     // procedure and with the same argument order.
-                    string result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.Net_DB_Company, new object[] {
+                    string result = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetManagement_Info, Net_DB.Net_DB_Company, new object[] {
                         "1"          //AccessType(S:Select, I:Insert, U:Update, D:Delete)
                         , StringEx.ToInt32(Common.VarUSERSN) //[POS_ENUM_INT_NUM] ex) 1234, (logUser = null)
                         , Config.Instance.configData.userID
@@ -954,7 +954,7 @@ namespace AccountManager
                 //AccessType(S:Select, I:Insert, U:Update, D:Delete)
                 if (checkData(info)) //필수체크
                 {
-                    string result = Net_Procedur.Instance.executeProcess(Net_Define.SET_MANAGEMENT_INFO, Net_DB.Net_DB_Company, new object[] {
+                    string result = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetManagement_Info, Net_DB.Net_DB_Company, new object[] {
                         "2"          //AccessType(S:Select, I:Insert, U:Update, D:Delete)
                         , StringEx.ToInt32(Common.VarUSERSN) //[POS_ENUM_INT_NUM] ex) 1234, (logUser = null)
                         , Config.Instance.configData.userID

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
 using ValvaVio;
 
 using Utils;
@@ -58,7 +59,7 @@ namespace AccountManager
             ucFCType1.init();
             displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.QuantityVND;
 
-            ucGridNavBar1.init(AccessMenuCode.AM_CST_199_업종별원가보고서);
+            ucGridNavBar1.init(AccessMenuCode.MANUFACTURING_COST_STATEMENT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "langPrintDate" });
@@ -80,7 +81,7 @@ namespace AccountManager
             ucFCType1.init(dc);
             displayCurrencyInGrid = dc;
 
-            ucGridNavBar1.init(AccessMenuCode.AM_CST_199_업종별원가보고서);
+            ucGridNavBar1.init(AccessMenuCode.MANUFACTURING_COST_STATEMENT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "langPrintDate" });
@@ -605,7 +606,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 Ne_MessageBox.getInstance().show(ex.Message, "error", Utils.MessageBoxExButton.OK);
-                Ne_TraceOutput.getInstance().NE_TRACE(TRACE_TYPE.TT_ERROR, ex.Message);
+                Ne_TraceOutput.getInstance().NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -873,7 +874,7 @@ namespace AccountManager
 
             #endregion
 
-            int[] widthList = UserGridColumnWidthInfo.getInstance().getGridColumnWidthInfo(AccessMenuCode.AM_CST_199_업종별원가보고서, gridV.Name);
+            int[] widthList = UserGridColumnWidthInfo.getInstance().getGridColumnWidthInfo(AccessMenuCode.MANUFACTURING_COST_STATEMENT, gridV.Name);
 
             stDisplayCurrency dc = ucFCType1.getResult();
             foreach (object obj in gridV.Columns)
@@ -1054,7 +1055,7 @@ namespace AccountManager
                 widthList[i] = col.Width;
             }
 
-            UserGridColumnWidthInfo.getInstance().setGridColumnWidthInfo(AccessMenuCode.AM_CST_199_업종별원가보고서, grdView.Name, widthList);
+            UserGridColumnWidthInfo.getInstance().setGridColumnWidthInfo(AccessMenuCode.MANUFACTURING_COST_STATEMENT, grdView.Name, widthList);
         }
 
         private void grdViewPrint_RowStyle(object sender, RowStyleEventArgs e)

@@ -326,7 +326,7 @@ namespace AccountManager
             // (value 3). The VAT amount is taken as the supplied amount, or else 10% of the
             // taxable amount. Example: a taxable amount of 1,234,567 gives 123,457 after rounding
             // half away from zero.
-            if (this.inputState == AM_Enums.입력상태.New && string.Empty == chitDetailInsert.VAT_INFO_TYPE)
+            if (this.inputState == AM_Enums.입력상태.입력 && string.Empty == chitDetailInsert.VAT_INFO_TYPE)
             {
                 if (Type == "SELL") lookUpEditVATType.ItemIndex = 3;
                 if (vatAmount != "")
@@ -354,7 +354,7 @@ namespace AccountManager
             // selected serial's index. This depends on getINVOICE_SYMBOL having filled the list in
             // the same row order as the lookup.
             if (Config.Instance.configData.companyCD == "2026")
-                if (AM_Enums.입력상태.New == inputState && lookUpEditINVOICE_SYMBOL.ItemIndex >= 0)
+                if (AM_Enums.입력상태.입력 == inputState && lookUpEditINVOICE_SYMBOL.ItemIndex >= 0)
                     txtVatInvoiceNM.Text = listFormSymbol[lookUpEditINVOICE_SYMBOL.ItemIndex];
                 else
                     txtVatInvoiceNM.Text = chitDetailInsert.VAT_INVOICE_NM;
@@ -402,7 +402,7 @@ namespace AccountManager
             {
                 if (c.Name != this.buttonCancel.Name)
                 {
-                    c.Enabled = !(AM_Enums.입력상태.Delete == this.inputState);
+                    c.Enabled = !(AM_Enums.입력상태.삭제 == this.inputState);
                 }
             }
 
@@ -764,7 +764,7 @@ namespace AccountManager
 
         private void txt_TAXCode_KeyDown(object sender, KeyEventArgs e)
         {
-            if (!this.inputState.Equals(입력상태.Delete) && e.KeyData == Keys.F1)
+            if (!this.inputState.Equals(입력상태.삭제) && e.KeyData == Keys.F1)
             {
                 Ne_ToolTip.Instance.closeCurToolTip();
                 frmCustomerInfo customerInfo = new frmCustomerInfo(string.Empty);
@@ -781,7 +781,7 @@ namespace AccountManager
             Point point = new Point(textedit.Location.X, textedit.Location.Y);
             point = this.PointToScreen(point);
 
-            if (!this.inputState.Equals(입력상태.Delete))
+            if (!this.inputState.Equals(입력상태.삭제))
             {
                 Ne_ToolTip.Instance.tooltip.show(LanguageManager.Instance.getLanguage("MGS_HELP_CUSTOMER", true), LanguageManager.Instance.getLanguage("TSHelper", true), point);
             }

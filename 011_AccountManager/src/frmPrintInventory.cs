@@ -50,7 +50,7 @@ namespace AccountManager
             ucDate11.init();
             // Print check boxes; grdView_SelectionChanged decides which of the two is shown.
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_FB_DETAIL", "FORM_FB_QUANTITY" });
-            ucGridNavBar1.init(AccessMenuCode.FORM_INVENTORY);
+            ucGridNavBar1.init(AccessMenuCode.PRINT_INVENTORY);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -193,7 +193,7 @@ namespace AccountManager
             ds2.Merge(par);
             ds2.Tables[1].TableName = "InventoryDetail";
 
-            frmProdutInput frm2 = new frmProdutInput(inputType == "OUT" ? AM_Enums.AdjustType.Expense : AM_Enums.AdjustType.Income);
+            frmProdutInput frm2 = new frmProdutInput(inputType == "OUT" ? AM_Enums.AdjustType.출고 : AM_Enums.AdjustType.입고);
             // The detail flag is true when either check box is on. Only one of them is shown at a
             // time, depending on IN or OUT.
             frm2.NavBarPrint(cultureName, ds2, ucGridNavBar1.getResult_Chk("FORM_FB_DETAIL") || ucGridNavBar1.getResult_Chk("FORM_FB_QUANTITY"));
@@ -805,7 +805,7 @@ namespace AccountManager
             _view.Columns["CHIT_YM"].Visible = false;
             _view.Columns["INPUT_TYPE"].Visible = false;
 
-            int[] iGridColumnWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.FORM_INVENTORY, _view.Name);
+            int[] iGridColumnWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.PRINT_INVENTORY, _view.Name);
 
             foreach (GridColumn _column in _view.Columns)
             {
@@ -1126,7 +1126,7 @@ namespace AccountManager
                 iWidthInfo[i] = _column.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.FORM_INVENTORY, grdView.Name, iWidthInfo);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.PRINT_INVENTORY, grdView.Name, iWidthInfo);
         }
 
         private void grdView_ShowGroupFooter(object sender, HideableGroupRowFooters.ShowGroupFooterEventArgs e)

@@ -57,8 +57,8 @@ namespace AccountManager
             ucFCType1.init();
             ucDate11.init();
             // The KRW view is the default until a search reads ucFCType1.
-            this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.KRW;
-            ucGridNavBar1.init(AccessMenuCode.AM16);
+            this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
+            ucGridNavBar1.init(AccessMenuCode.PRODUCT_COST_ACC);
             // Only the print group (navBarGroup3, opened by Ctrl+P) stays visible in the side bar.
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -98,7 +98,7 @@ namespace AccountManager
             if (dt == null) return;
             if (dt.Rows.Count == 0)
             {
-                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgNoPrintData", true), MessageBoxExMode.info);
+                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgNoPrintData", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
             }
             else
             {
@@ -139,7 +139,7 @@ namespace AccountManager
                     BaseSingleton<ReportManager>.Instance._rptStruct._oETCData = new object[1];
 
                     stDisplayCurrency displayCurrency = this.displayCurrencyInGrid;
-                    if (DisplayCurrencyWay.KRW == displayCurrency.DCWayCode)
+                    if (DisplayCurrencyWay.VND == displayCurrency.DCWayCode)
                     {
                         BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                     }
@@ -149,7 +149,7 @@ namespace AccountManager
                                                                                         , BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true)
                                                                                         , displayCurrency.FC_TYPE);
                     }
-                    else if (DisplayCurrencyWay.KRW_FC == displayCurrency.DCWayCode)
+                    else if (DisplayCurrencyWay.VND_FC == displayCurrency.DCWayCode)
                     {
                         BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND/{1}"
                                                                                         , BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true)
@@ -158,8 +158,8 @@ namespace AccountManager
 
                     BaseSingleton<ReportManager>.Instance.SetReportData
                         (
-                            Common.DateTimeToString(startDate).StringToShortDateString(),
-                            Common.DateTimeToString(endDate).StringToShortDateString(),
+                            Common.StringToShortDateString(Common.DateTimeToString(startDate)),
+                            Common.StringToShortDateString(Common.DateTimeToString(endDate)),
                             ReportCode.REPAM16
                         );
                 }
@@ -535,7 +535,7 @@ namespace AccountManager
                 DataRow[] drOrdinCode = rightGridDataSource.Select("ACC_CD='" + dr["ACC_CD"].ToString() + "'");
                 if (drOrdinCode != null && drOrdinCode.Length > 0)
                 {
-                    BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgEqualCode", true), MessageBoxExMode.info);
+                    BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgEqualCode", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
                     return false;
                 }
             }
@@ -621,7 +621,7 @@ namespace AccountManager
 
             if (dt.Rows.Count == 0)
             {
-                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NO_DATA", true), MessageBoxExMode.info);
+                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NO_DATA", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
             }
             else
             {
@@ -698,7 +698,7 @@ namespace AccountManager
 
             if (dt.Rows.Count == 0)
             {
-                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NO_DATA", true), MessageBoxExMode.info);
+                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NO_DATA", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
             }
             else
             {
@@ -744,14 +744,14 @@ namespace AccountManager
 
             if (dt.Rows.Count == 0)
             {
-                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NO_DATA", true), MessageBoxExMode.info);
+                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NO_DATA", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
             }
             else
             {
                 Common.ShowWaitForm(this);
                 try
                 {
-                    if (MessageBoxExResult.Yes == BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("Msg_Question_Save", true), MessageBoxExMode.Question, MessageBoxExButton.YesNo))
+                    if (MessageBoxExResult.Yes == BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("Msg_Question_Save", true), MessageBoxIcon.Question, MessageBoxExButton.YesNo))
                     {
                         // Save replaces the stored list wholesale: every row is deleted, then one
                         // row is inserted per grid row. Each statement runs as its own call.
@@ -808,7 +808,7 @@ namespace AccountManager
 
             if (dt.Rows.Count == 0)
             {
-                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NO_DATA", true), MessageBoxExMode.info);
+                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NO_DATA", true), MessageBoxIcon.Information, MessageBoxExButton.OK);
             }
             else
             {
@@ -816,7 +816,7 @@ namespace AccountManager
                 try
                 {
                     //삭제 질문을 한다.
-                    if (MessageBoxExResult.Yes == BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("msgDelQuestionuserid", true), MessageBoxExMode.Question, MessageBoxExButton.YesNo))
+                    if (MessageBoxExResult.Yes == BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("msgDelQuestionuserid", true), MessageBoxIcon.Question, MessageBoxExButton.YesNo))
                     {
                         List<DataRow> deleteList = new List<DataRow>();
                         List<string> deleteAcc_Cd = new List<string>();
@@ -1339,7 +1339,7 @@ namespace AccountManager
             }
 
             //define number
-            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.AM16, gridView.Name);
+            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PRODUCT_COST_ACC, gridView.Name);
             foreach (GridColumn col in gridView.Columns)
             {
                 // Saved widths are matched by AbsoluteIndex. Columns beyond the saved array keep
@@ -1486,7 +1486,7 @@ namespace AccountManager
                 // The NO, AMOUNT, RATIO and FC columns always exist here because the right table
                 // is built by initRightGridDataSource.
                 gridView.Columns["NO"].Width = 20;
-                if (DisplayCurrencyWay.KRW == displayCurrency.DCWayCode)
+                if (DisplayCurrencyWay.VND == displayCurrency.DCWayCode)
                 {
                     gridView.Columns["AMOUNT"].Visible = true;
                     gridView.Columns["RATIO"].Visible = true;
@@ -1504,7 +1504,7 @@ namespace AccountManager
 
                 }
 
-                if (DisplayCurrencyWay.KRW_FC == displayCurrency.DCWayCode)
+                if (DisplayCurrencyWay.VND_FC == displayCurrency.DCWayCode)
                 {
                     gridView.Columns["AMOUNT"].Visible = true;
                     gridView.Columns["RATIO"].Visible = true;
@@ -1515,7 +1515,7 @@ namespace AccountManager
             }
 
             //define number
-            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.AM16, gridView.Name);
+            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PRODUCT_COST_ACC, gridView.Name);
             foreach (GridColumn col in gridView.Columns)
             {
                 if (null != gridColumnWidth && gridColumnWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)

@@ -39,7 +39,7 @@ namespace AccountManager
             registEvent();
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.ProductInfo);
+            ucGridNavBar1.init(AccessMenuCode.PRODUCT_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
         }
@@ -50,7 +50,7 @@ namespace AccountManager
             registEvent();
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.ProductInfo);
+            ucGridNavBar1.init(AccessMenuCode.PRODUCT_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
 
@@ -161,7 +161,7 @@ namespace AccountManager
         public void ucGridNavBar1_NavBarModify()
         {
             // Saves only in edit mode; in any other state the button does nothing.
-            if (inputState == AM_Enums.입력상태.수정상태)
+            if (inputState == AM_Enums.입력상태.수정)
             {
                 saveData();
             }
@@ -239,7 +239,7 @@ namespace AccountManager
                 else
                     BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = gridControl;
 
-                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ReportCode.R4601010, DateTime.Now.ToShortDateString());
+                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.R4601010, DateTime.Now.ToShortDateString());
             }
             catch (Exception error)
             {
@@ -647,6 +647,8 @@ namespace AccountManager
             return "0";
         }
 
+
+        private ProductInfoEventHandler nr;
 
         public event AccountManager.frmProductInfo.ProductInfoEventHandler SelectProduct
         {

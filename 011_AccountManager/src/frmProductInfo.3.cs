@@ -94,7 +94,7 @@ namespace AccountManager
             // doubled first, then quotes, so a backslash is never read as escaping the doubled
             // quote. A null code becomes an empty string, which matches no formula rows.
             string sql = string.Format("SELECT pf.FORMULA_CD,      pf.PRODUCT_FORMULA_CD, pif.PRODUCT_NM as PRODUCT_FORMULA_NM, pf.QUANTITY,      pui.UNIT_NM FROM product_formula pf      LEFT JOIN product_info pif ON pif.PRODUCT_CD = pf.PRODUCT_FORMULA_CD and IFNULL(pif.ISDEL, '0') <> '1'     LEFT JOIN productunit_info pui ON pui.UNIT_CD = pif.STOCK_UNIT and IFNULL(pui.ISDEL, '0') <> '1' WHERE pf.PRODUCT_CD = '{0}' and IFNULL(pf.ISDEL, '0') <> '1' ", sSafeProductCD);
-            this.myGridControl2.DataSource = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Company.거래처DB);
+            this.myGridControl2.DataSource = Net_Procedur.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
             //PK 컬럼을 숨긴다.
             this.myGridView2.Columns["FORMULA_CD"].Visible = false;
@@ -479,7 +479,7 @@ namespace AccountManager
         {
             // With a single row, FocusedRowChanged does not fire, so a click is needed to load
             // that row while the form is in select state.
-            if (1 == this.grdView.RowCount && inputState==AM_Enums.입력상태.선택)
+            if (1 == this.grdView.RowCount && inputState==AM_Enums.입력상태.조회)
             {
                 selectRow(e.RowHandle);
             }
@@ -504,7 +504,7 @@ namespace AccountManager
 
             // Every column width is saved under this menu and grid name each time any column is
             // resized.
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.wfmPRODUCT_INFORMATION, grdView.Name, gridColumnWithInfo);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.PRODUCT_INFO, grdView.Name, gridColumnWithInfo);
         }
 
         public void grdView_Layout(object sender, EventArgs e)

@@ -102,7 +102,7 @@ namespace AccountManager
             {
                 // Type "1" with the current sWhere filter; the language and decision values select
                 // the localized and scoped rows.
-                DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Net_DB_Company,
+                DataSet data = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company,
                     new object[] { "1", 
                                    Config.Instance.configData.languages
 								   , GlobalData.Instance.data.decision
@@ -204,7 +204,7 @@ namespace AccountManager
 			if (string.Empty == cd)
 				sWhere = string.Empty;
 
-			DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Net_DB_Company,
+			DataSet data = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company,
 				new object[] { type, 
                                Config.Instance.configData.languages
 							   , GlobalData.Instance.data.decision
@@ -237,7 +237,7 @@ namespace AccountManager
 			if (string.Empty == cd)
 				sWhere = string.Empty;
 
-			DataSet data = Net_Procedur.Instance.execute(Net_Define.APP_PRODUCT_INFO_QUERY, Net_DB.Net_DB_Company,
+			DataSet data = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company,
 				new object[] { type, 
                                Config.Instance.configData.languages
 							   , GlobalData.Instance.data.decision
@@ -321,7 +321,7 @@ namespace AccountManager
 				gcTemp.ColumnEdit = getRepositoryItemLookUpEdit(text, value);
 			}
 			
-            int[] columnIndex = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo( AccessMenuCode.MI_App_ProductInfo , view.Name);
+            int[] columnIndex = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo( AccessMenuCode.PRODUCT_INFO , view.Name);
 
             foreach (DevExpress.XtraGrid.Columns.GridColumn item in view.Columns)
             {
@@ -535,7 +535,7 @@ namespace AccountManager
 
 			// Any state other than 개정 goes to insertData, which in turn only proceeds in the 신규
 			// state, so other states end with no save.
-			if (AM_Enums.입력상태.개정 != inputState)
+			if (AM_Enums.입력상태.수정 != inputState)
 			{
 				// After an insert, the new row is expected at the end of the reloaded grid, so its
 				// index equals the row count before the reload. For example, 12 existing rows put
@@ -585,7 +585,7 @@ namespace AccountManager
         private bool insertData(Product_Info info)
         {
             // Guard so this method cannot insert while the form is in edit mode.
-            if (AM_Enums.입력상태.신규 != inputState) return false;
+            if (AM_Enums.입력상태.입력 != inputState) return false;
 
 
             Common.ShowWaitForm(this);
@@ -649,7 +649,7 @@ namespace AccountManager
         private bool updateData(Product_Info info)
         {
             // Guard so this method cannot update while the form is in new-entry mode.
-            if (AM_Enums.입력상태.개정 != inputState) return false;
+            if (AM_Enums.입력상태.수정 != inputState) return false;
 
 
             Common.ShowWaitForm(this);
@@ -720,7 +720,7 @@ namespace AccountManager
 			// in new mode any match is a duplicate. For example, editing with 1 match passes,
 			// while inserting with 1 match fails.
 			int cnt = 0;
-			if (AM_Enums.입력상태.개정 == inputState)
+			if (AM_Enums.입력상태.수정 == inputState)
 			{
 				cnt = 1;
 			}

@@ -64,7 +64,7 @@ namespace AccountManager
             registEvent();
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.상품종류관리);
+            ucGridNavBar1.init(AccessMenuCode.PRODUCT_KIND_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
 
@@ -78,7 +78,7 @@ namespace AccountManager
             registEvent();
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.상품종류관리);
+            ucGridNavBar1.init(AccessMenuCode.PRODUCT_KIND_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
             ucGridNavBar1.showGroup("navBarGroup2");
@@ -114,10 +114,10 @@ namespace AccountManager
         {
             // The first Insert clears the inputs and enters Insert; the second Insert saves what
             // was typed.
-            if (AM_Enums.입력상태.Insert != inputState)
+            if (AM_Enums.입력상태.입력 != inputState)
             {
                 initControl();
-                inputState = AM_Enums.입력상태.Insert;
+                inputState = AM_Enums.입력상태.입력;
             }
             else
             {
@@ -127,7 +127,7 @@ namespace AccountManager
 
         public void ucGridNavBar1_NavBarModify()
         {
-            if (AM_Enums.입력상태.Modify == inputState)
+            if (AM_Enums.입력상태.수정 == inputState)
             {
                 saveData();
             }
@@ -491,7 +491,7 @@ namespace AccountManager
                 aryWidth[i] = column.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.상품종류관리, grdView.Name, aryWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.PRODUCT_KIND_INFO, grdView.Name, aryWidth);
         }
 
         public void grdView_Layout(object sender, EventArgs e)
@@ -532,7 +532,7 @@ namespace AccountManager
             Common.ShowWaitForm(this);
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.getProduct_Info, Net_DB.Net_DB_Company, new object[] { @"1", string.Empty });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, new object[] { @"1", string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -616,7 +616,7 @@ namespace AccountManager
             // The code is embedded in a filter condition after its quotes and backslashes are
             // escaped. When no row matches, an info object with default fields is returned.
             string productkindCD = "PTK.PRODUCTKIND_CD = '" + escapeSqlValue(cd) + "'";
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.getProduct_Info, Net_DB.Net_DB_Company, new object[] { @"1", productkindCD });
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, new object[] { @"1", productkindCD });
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 info.ProductKindCD = ds.Tables[0].Rows[0]["PRODUCTKIND_CD"].ToString();
@@ -643,7 +643,7 @@ namespace AccountManager
             view.Columns["PRODUCTKIND_CD"].SortMode = ColumnSortMode.Custom;
             view.Columns["PRODUCTKIND_CD"].SortOrder = (DevExpress.Data.ColumnSortOrder.Ascending);
 
-            int[] aryWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.상품종류관리, view.Name);
+            int[] aryWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.PRODUCT_KIND_INFO, view.Name);
 
             foreach (GridColumn col in view.Columns)
             {
@@ -675,7 +675,7 @@ namespace AccountManager
                 textEdit_ProductKindNM.Text = grdView.GetRowCellValue(index, "PRODUCTKIND_NM").ToString();
                 textEdit_ProductKindRemarks.Text = grdView.GetRowCellValue(index, "REMARK").ToString();
 
-                inputState = AM_Enums.입력상태.Modify;
+                inputState = AM_Enums.입력상태.수정;
             }
             else
             {
@@ -717,7 +717,7 @@ namespace AccountManager
             {
                 // The first argument selects the operation: "1" is used by insertData, "2" by
                 // updateData and "3" here.
-                string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"3", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
+                string logCD = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"3", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
                                                                                                                           , info.ProductKindCD
                                                                                                                           , info.ProductKindNM
 																	   													  , info.Remark
@@ -756,12 +756,12 @@ namespace AccountManager
             info.Remark = textEdit_ProductKindRemarks.Text;
 
             int selectIndex = -1;
-            if (AM_Enums.입력상태.Insert == inputState)
+            if (AM_Enums.입력상태.입력 == inputState)
             {
                 selectIndex = dt.Rows.Count;
                 saveSuccess = insertData(info);
             }
-            else if (AM_Enums.입력상태.Modify == inputState)
+            else if (AM_Enums.입력상태.수정 == inputState)
             {
                 if (grdView.FocusedRowHandle < 0) return;
 
@@ -789,14 +789,14 @@ namespace AccountManager
 
         private bool insertData(ProductKind_Info info)
         {
-            if (AM_Enums.입력상태.Insert != inputState) return false;
+            if (AM_Enums.입력상태.입력 != inputState) return false;
 
             Common.ShowWaitForm(this);
             try
             {
                 if (checkData(info))
                 {
-                    string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"1", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
+                    string logCD = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"1", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
                                                                                                                           , info.ProductKindCD
                                                                                                                           , info.ProductKindNM
 																	   													  , info.Remark
@@ -822,14 +822,14 @@ namespace AccountManager
 
         private bool updateData(ProductKind_Info info)
         {
-            if (AM_Enums.입력상태.Modify != inputState) return false;
+            if (AM_Enums.입력상태.수정 != inputState) return false;
 
             Common.ShowWaitForm(this);
             try
             {
                 if (checkData(info))
                 {
-                    string logCD = Net_Procedur.Instance.executeProcess(Net_Define.setProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"2", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
+                    string logCD = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"2", Config.Instance.configData.userID, Common.VarUSERSN.ToInt32()
                                                                                                                           , info.ProductKindCD
                                                                                                                           , info.ProductKindNM
 																	   													  , info.Remark
@@ -862,7 +862,7 @@ namespace AccountManager
             // one match is allowed; in Insert any match is a duplicate. For example, renaming row
             // "A" to "A" finds one row and passes, while inserting "A" fails.
             int nModeCount = 0;
-            if (AM_Enums.입력상태.Modify == inputState)
+            if (AM_Enums.입력상태.수정 == inputState)
             {
                 nModeCount = 1;
             }

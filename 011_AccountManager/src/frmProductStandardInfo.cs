@@ -27,7 +27,7 @@ namespace AccountManager
 		private bool isWindowsMode = false;
 		private int iInputDataMax = 0;
 
-		private AM_Enums.입력상태 inputState = AM_Enums.입력상태.Select;
+		private AM_Enums.입력상태 inputState = AM_Enums.입력상태.조회;
 
 		/// <summary>
 		/// 상품 단위 정보 선택 결과를 반환하는 대리자 
@@ -72,7 +72,7 @@ namespace AccountManager
 			this.initControl();
 
 			// 네비게이션 초기화
-			this.ucGridNavBar1.init(AccessMenuCode.상품단위_관리);
+			this.ucGridNavBar1.init(AccessMenuCode.PRODUCT_STANDARD_INFO);
 			this.ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 			this.ucGridNavBar1.showGroup("navBarGroup2");
 		}
@@ -91,7 +91,7 @@ namespace AccountManager
 			this.initControl();
 
 			// 네비게이션 초기화
-			this.ucGridNavBar1.init(AccessMenuCode.상품단위_관리);
+			this.ucGridNavBar1.init(AccessMenuCode.PRODUCT_STANDARD_INFO);
 			this.ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 			this.ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
 
@@ -108,7 +108,7 @@ namespace AccountManager
 		/// </summary>
 		private void initControl()
 		{
-			this.inputState = AM_Enums.입력상태.Select;
+			this.inputState = AM_Enums.입력상태.조회;
 
 			#region 그리드 컨트롤 초기화
 
@@ -144,11 +144,11 @@ namespace AccountManager
 		/// </summary>
 		public void ucGridNavBar1_NavBarInsert()
 		{
-			if (this.inputState != AM_Enums.입력상태.Insert)
+			if (this.inputState != AM_Enums.입력상태.입력)
 			{
 				this.initControl();
 
-				this.inputState = AM_Enums.입력상태.Insert;
+				this.inputState = AM_Enums.입력상태.입력;
 			}
 			else
 			{
@@ -162,7 +162,7 @@ namespace AccountManager
 		public void ucGridNavBar1_NavBarModify()
 		{
 			// Saving a change needs a row that selectRow has already loaded into the editors.
-			if (this.inputState != AM_Enums.입력상태.Update)
+			if (this.inputState != AM_Enums.입력상태.수정)
 				return;
 
 			this.saveData();
@@ -233,7 +233,7 @@ namespace AccountManager
 					BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = this.gridControl;
 				}
 				
-				BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ReportCode.거래처_정보_관리, DateTime.Now.ToShortDateString());
+				BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.거래처_정보_관리, DateTime.Now.ToShortDateString());
 			}
 			catch (Exception er)
 			{
@@ -587,7 +587,7 @@ namespace AccountManager
 		public void grdView_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
 		{
 			// 미입력 상태에서 그리드가 하나의 행만 있는 경우 바로 데이터 셀렉트
-			if (this.grdView.RowCount == 1 && AM_Enums.입력상태.Select == this.inputState)
+			if (this.grdView.RowCount == 1 && AM_Enums.입력상태.조회 == this.inputState)
 			{
 				this.selectRow(e.RowHandle);
 			}
@@ -618,7 +618,7 @@ namespace AccountManager
 				ar[i] = col.Width;
 			}
 
-			BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.상품단위_관리, this.grdView.Name, ar);
+			BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.PRODUCT_STANDARD_INFO, this.grdView.Name, ar);
 		}
 
 		/// <summary>
@@ -669,7 +669,7 @@ namespace AccountManager
 
 			try
 			{
-				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_PRODUCT_Standard_R001_1_, Net_DB.Net_DB_Company, "1", string.Empty);
+				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProductStandard_Info, Net_DB.Net_DB_Company, "1", string.Empty);
 
 				if (ds != null && ds.Tables.Count > 0)
 				{
@@ -771,7 +771,7 @@ namespace AccountManager
 			string rowFilter;
 			rowFilter = "STANDARD_CD = '" + toSqlText(cd) + "'";
 
-			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_PRODUCT_Standard_R001_1_, Net_DB.Net_DB_Company, "1",
+			DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProductStandard_Info, Net_DB.Net_DB_Company, "1",
                rowFilter);
 
 			if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -808,7 +808,7 @@ namespace AccountManager
 			gridView.Columns["STANDARD_CD"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 
 			// 저장된 컬럼 너비 적용 및 그리드 컨트롤 읽기 전용으로 설정
-			int[] ar = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.상품단위_관리, gridView.Name);
+			int[] ar = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PRODUCT_STANDARD_INFO, gridView.Name);
 			foreach (GridColumn column in gridView.Columns)
 			{
 				if (ar != null && ar.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
@@ -843,7 +843,7 @@ namespace AccountManager
 				this.textEdit_ProductStandardCD.Text = this.grdView.GetRowCellValue(index, "STANDARD_CD").ToString();
 				this.textEdit_ProductStandardNM.Text = this.grdView.GetRowCellValue(index, "STANDARD_NM").ToString();
 
-				this.inputState = AM_Enums.입력상태.Update;
+				this.inputState = AM_Enums.입력상태.수정;
 			}
 			else
 			{
@@ -880,7 +880,7 @@ namespace AccountManager
 				// The same save procedure is used in all three cases. Mode "3" deletes, "1"
 				// inserts and "2" updates. An empty query string means there is nothing to
 				// execute.
-				string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.USP_PRODUCT_Standard_S003_,
+				string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_GetProductStandard_Info,
 					Net_DB.Net_DB_Company, "3", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 				if (string.Empty != query)
@@ -923,12 +923,12 @@ namespace AccountManager
 			// After a reload, focus goes to the handle equal to the old row count, which is where
 			// a row added at the end would land. For example, with 5 rows before the insert,
 			// handle 5 is focused.
-			if (AM_Enums.입력상태.Insert == this.inputState)
+			if (AM_Enums.입력상태.입력 == this.inputState)
 			{   // insert
 				iFocousedIndex = dt.Rows.Count;
 				bResult = this.insertData(info);
 			}
-			else if (AM_Enums.입력상태.Update == this.inputState)
+			else if (AM_Enums.입력상태.수정 == this.inputState)
 			{	// update
 				if (this.grdView.FocusedRowHandle < 0)
 					return;
@@ -957,7 +957,7 @@ namespace AccountManager
 		/// </summary>
 		private bool insertData(ProductStandard_Info info)
 		{
-			if (this.inputState != AM_Enums.입력상태.Insert)
+			if (this.inputState != AM_Enums.입력상태.입력)
 				return false;
 
 			Common.ShowWaitForm(this);
@@ -966,7 +966,7 @@ namespace AccountManager
 			{
 				if (this.checkData(info))
 				{
-					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.USP_PRODUCT_Standard_S003_,
+					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_GetProductStandard_Info,
 						Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 					if (string.Empty != query)
@@ -994,7 +994,7 @@ namespace AccountManager
 		private bool updateData(ProductStandard_Info info)
 		{
 
-			if (this.inputState != AM_Enums.입력상태.Update)
+			if (this.inputState != AM_Enums.입력상태.수정)
 				return false;
 
 			Common.ShowWaitForm(this);
@@ -1003,7 +1003,7 @@ namespace AccountManager
 			{
 				if (this.checkData(info))
 				{
-					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.USP_PRODUCT_Standard_S003_,
+					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_GetProductStandard_Info,
 					Net_DB.Net_DB_Company, "2", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 					if (string.Empty != query)
@@ -1040,7 +1040,7 @@ namespace AccountManager
 
 			// 수정 할 때 자신을 포함한 Row 개수
 			int iIndex = 0;
-			if (this.inputState == AM_Enums.입력상태.Update)
+			if (this.inputState == AM_Enums.입력상태.수정)
 			{
 				iIndex = 1;
 			}

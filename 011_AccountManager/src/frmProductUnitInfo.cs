@@ -57,7 +57,7 @@ namespace AccountManager
 
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.MN_ContractType);
+            ucGridNavBar1.init(AccessMenuCode.PRODUCT_UNIT_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
         }
@@ -69,7 +69,7 @@ namespace AccountManager
 
             initControl();
 
-            ucGridNavBar1.init(AccessMenuCode.MN_ContractType);
+            ucGridNavBar1.init(AccessMenuCode.PRODUCT_UNIT_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
 
@@ -490,7 +490,7 @@ namespace AccountManager
                 arridx[index] = column.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.MN_ContractType, grdView.Name, arridx);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.PRODUCT_UNIT_INFO, grdView.Name, arridx);
         }
 
         public void grdView_Layout(object sender, EventArgs e)
@@ -541,7 +541,7 @@ namespace AccountManager
             try
             {
 
-                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getProductUnit_Info, Net_DB.Net_DB_Company
+                DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProductUnit_Info, Net_DB.Net_DB_Company
                     , new object[] { "1", string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -627,7 +627,7 @@ namespace AccountManager
             string storeKindCD = "UNIT_CD = '" + escapeQuote(cd) + "'";
 
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.getProductUnit_Info, Net_DB.Net_DB_Company
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProductUnit_Info, Net_DB.Net_DB_Company
                     , new object[] { "1", storeKindCD });
             if (ds != null && ds.Tables.Count > 0)
             {
@@ -677,7 +677,7 @@ namespace AccountManager
 
             //그리드 컬럼 넓이 설정.
 
-            int[] _iarrGridWidth = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.MN_ContractType, grdView.Name);
+            int[] _iarrGridWidth = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PRODUCT_UNIT_INFO, grdView.Name);
 
             foreach (GridColumn col in grdView.Columns)
             {
@@ -742,7 +742,7 @@ namespace AccountManager
 
             try
             {
-                string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_DB_Company
+                string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetProductUnit_Info, Net_DB.Net_DB_Company
                     , new object[] { "3"    //(1: 신규, 2: 수정, 3: 삭제...)
                                      , Config.Instance.configData.userID
                                      , Common.VarUSERSN.ToInt32()
@@ -817,7 +817,7 @@ namespace AccountManager
             {
                 if (checkData(info))
                 {
-                    string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_DB_Company
+                    string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetProductUnit_Info, Net_DB.Net_DB_Company
                         , new object[] { "1"    //(1: 신규, 2: 수정, 3: 삭제...)
                                      , Config.Instance.configData.userID
                                      , Common.VarUSERSN.ToInt32()
@@ -856,7 +856,7 @@ namespace AccountManager
             {
                 if (checkData(info))
                 {
-                    string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.setProductUnit_Info, Net_DB.Net_DB_Company
+                    string commandText = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetProductUnit_Info, Net_DB.Net_DB_Company
                         , new object[] { "2"    //(1: 신규, 2: 수정, 3: 삭제...)
                                      , Config.Instance.configData.userID
                                      , Common.VarUSERSN.ToInt32()

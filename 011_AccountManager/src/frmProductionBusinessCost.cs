@@ -66,7 +66,7 @@ namespace AccountManager
             initControl();
 
             ucFCType1.init();
-            this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.원화표시;
+            this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
             ucDate11.init();
             ucType11.init(Common.GetEtcDatas(EtcDataCode.일상거래_구분, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             ucDepartment1.init();
@@ -145,11 +145,11 @@ namespace AccountManager
                 ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[3] = dc;
                 ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[4] = lsACCRoot;
 
-                if (dc.DCWayCode == DisplayCurrencyWay.원화표시)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND)
                     ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                 else
                 {
-                    string currencyUnit = dc.DCWayCode == DisplayCurrencyWay.원화_외화표시 ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
+                    string currencyUnit = dc.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
                     ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), currencyUnit);
                 }
                 ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("SUMMARY_PRE_PAGE", true);
@@ -245,7 +245,7 @@ namespace AccountManager
             ucDate11.changeLanguage();
             ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.일상거래_구분, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
             ucDepartment1.changeLanguage();
-            ucType12.changeLanguage(Common.GetEtcDatas(EtcDataCode.계정과목_그룹, string.Join(",",lsACCRoot.ToArray()), ""), code.ALL_ACC_CD);
+            ucType12.changeLanguage(Common.GetEtcDatas(EtcDataCode.계정과목_그룹, string.Join(",",lsACCRoot.ToArray()), ""), code.Show_All);
 
             this.grdView.Columns["AMOUNT"].Visible = false;
             foreach (string str in lsACC)
@@ -453,7 +453,7 @@ namespace AccountManager
                 lsACCRoot = strAcc_CD.Split('|').ToList();
             }
             if (!bSearch)
-                ucType12.init(Common.GetEtcDatas(EtcDataCode.계정과목_그룹, string.Join(",", lsACCRoot.ToArray()), ""), code.ALL_ACC_CD, "ACC_CD");
+                ucType12.init(Common.GetEtcDatas(EtcDataCode.계정과목_그룹, string.Join(",", lsACCRoot.ToArray()), ""), code.Show_All, "ACC_CD");
         }
         private void setListACC(DataTable dtMain, DataTable dtOpening)
         {
@@ -469,9 +469,9 @@ namespace AccountManager
                     AMOUNT_USD = Common.AsDouble(row["FC_AMOUNT"]);
                     if (!lsACC.Any(x => x.Equals(row["ACC_CD"].ToString())))
                     {
-                        if ((displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.원화표시 && ac != 0)
-                            || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.외화표시_원화환산 && AMOUNT_USD != 0)
-                            || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.원화_외화표시 && (ac != 0 || AMOUNT_USD != 0)))
+                        if ((displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND && ac != 0)
+                            || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC && AMOUNT_USD != 0)
+                            || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC && (ac != 0 || AMOUNT_USD != 0)))
                             lsACC.Add(row["ACC_CD"].ToString());
                     }
                 }
@@ -487,9 +487,9 @@ namespace AccountManager
 
                     if (!lsACC.Any(x => x.Equals(row["DEBIT"].ToString())))
                     {
-                        if ((displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.원화표시 && ac != 0)
-                        || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.외화표시_원화환산 && AMOUNT_USD != 0)
-                        || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.원화_외화표시 && (ac != 0 || AMOUNT_USD != 0)))
+                        if ((displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND && ac != 0)
+                        || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC && AMOUNT_USD != 0)
+                        || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC && (ac != 0 || AMOUNT_USD != 0)))
                             lsACC.Add(row["DEBIT"].ToString());
                     }
                 }
@@ -505,9 +505,9 @@ namespace AccountManager
 
                     if (!lsACC.Any(x => x.Equals(row["ACC_CD"].ToString())))
                     {
-                        if ((displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.원화표시 && ac != 0)
-                            || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.외화표시_원화환산 && AMOUNT_USD != 0)
-                            || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.원화_외화표시 && (ac != 0 || AMOUNT_USD != 0)))
+                        if ((displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND && ac != 0)
+                            || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC && AMOUNT_USD != 0)
+                            || (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC && (ac != 0 || AMOUNT_USD != 0)))
                             lsACC.Add(row["ACC_CD"].ToString());
                     }
                 }
@@ -782,7 +782,7 @@ namespace AccountManager
                     rowClosing["GROUP_CD"] = sAccCD;
                     createGroupTextAccountCode(rowClosing, accountTable, sAccCD, "GROUPTEXT_");
 
-                    if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.원화표시)
+                    if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND)
                     {
                         if ((Common.AsDouble(rowOpening["AMOUNT"]) != 0 || Common.AsDouble(rowMovement["AMOUNT"]) != 0
                         || Common.AsDouble(rowMovement["AMOUNT"]) != 0 || Common.AsDouble(rowMovementCredit["AMOUNT"]) != 0)
@@ -794,7 +794,7 @@ namespace AccountManager
                             dv.Table.Rows.Add(rowClosing);
                         }
                     }
-                    else if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.외화표시_원화환산)
+                    else if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC)
                     {
                         if ((Common.AsDouble(rowOpening["FC_AMOUNT"]) != 0 || Common.AsDouble(rowMovement["FC_AMOUNT"]) != 0
                         || Common.AsDouble(rowMovement["FC_AMOUNT"]) != 0 || Common.AsDouble(rowMovementCredit["FC_AMOUNT"]) != 0)
@@ -1025,7 +1025,7 @@ namespace AccountManager
                     format = "N" + Common.NUMBER_DIGIT;
                     col.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                     col.DisplayFormat.FormatString = format;
-                    col.Visible = displayCurrency.DCWayCode != DisplayCurrencyWay.원화표시;
+                    col.Visible = displayCurrency.DCWayCode != DisplayCurrencyWay.VND;
                 }
                 else if (col.FieldName.IndexOf("AMOUNT") > -1 || col.FieldName.IndexOf("TK_") > -1)
                 {
@@ -1033,7 +1033,7 @@ namespace AccountManager
                     col.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                     col.DisplayFormat.FormatString = format;
                     if (bSearch)
-                        col.Visible = displayCurrency.DCWayCode != DisplayCurrencyWay.외화표시_원화환산;
+                        col.Visible = displayCurrency.DCWayCode != DisplayCurrencyWay.VND_FC;
                 }
                 else if (col.FieldName.IndexOf("CHIT_YMD") > -1)
                 {

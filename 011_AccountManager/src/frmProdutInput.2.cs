@@ -53,14 +53,14 @@ namespace AccountManager
                 if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2075" && isChangeUnitPrice)
                     grdViewProduct.Columns["FC_TYPE"].OptionsColumn.ReadOnly = false;
                 else
-                    grdViewProduct.Columns["FC_TYPE"].OptionsColumn.ReadOnly = m_AdjustType == AM_Enums.AdjustType.OUTWARD;
+                    grdViewProduct.Columns["FC_TYPE"].OptionsColumn.ReadOnly = m_AdjustType == AM_Enums.AdjustType.출고;
 
                 grdViewProduct.Columns["UNIT_CONVERT_RATE"].Visible = false;
                 grdViewProduct.Columns["UNIT_CONVERT_TYPE"].Visible = false;
               
                 // These columns are hidden only on outward entries. The format settings below
                 // still apply to them.
-                if (m_AdjustType == AM_Enums.AdjustType.OUTWARD)
+                if (m_AdjustType == AM_Enums.AdjustType.출고)
                 {
                     grdViewProduct.Columns["CUS_ADDRESS_DO"].Visible = false;
                     grdViewProduct.Columns["CUSTOM_ADDRESS"].Visible = false;
@@ -159,7 +159,7 @@ namespace AccountManager
                 grdViewProduct.Columns["VAT_ETC"].DisplayFormat.FormatString = NumberFormat;
                 grdViewProduct.Columns["VAT_ETC"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                 grdViewProduct.Columns["VAT_ETC"].AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-                if (m_AdjustType == AM_Enums.AdjustType.OUTWARD)
+                if (m_AdjustType == AM_Enums.AdjustType.출고)
                 {
 
                     grdViewProduct.Columns["AVE_UNIT_PRICE_MONTH"].DisplayFormat.FormatString = "N" + iNumberDigit;
@@ -250,7 +250,7 @@ namespace AccountManager
                 {
                     bool flag = getFCTypeByProduct_Store(store_cd, product_cd, drv.Row);
 
-                    if (m_AdjustType == AM_Enums.AdjustType.OUTWARD)
+                    if (m_AdjustType == AM_Enums.AdjustType.출고)
                     {
                         // On an outward entry, a warehouse with no matching currency type for this
                         // product is rejected. Both store columns are cleared and no rate is

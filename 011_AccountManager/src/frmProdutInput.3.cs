@@ -412,7 +412,7 @@ namespace AccountManager
         private void setEnabledInputcontrols()
         {
             // In inquiry mode every input control and editable column is disabled.
-            bool flag = (inputState != 입력상태.조회모드) ? true : false;
+            bool flag = (inputState != 입력상태.조회) ? true : false;
 
             foreach (object temp in panelActionButton.Controls)
             {

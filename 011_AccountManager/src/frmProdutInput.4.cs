@@ -28,11 +28,11 @@ namespace AccountManager
 
             // Input and Output map to the procedure's type codes "3" and "4". Any other adjust
             // type leaves the type as an empty string.
-            if (m_AdjustType == AM_Enums.AdjustType.Input)
+            if (m_AdjustType == AM_Enums.AdjustType.입고)
             {
                 type = "3";
             }
-            else if (m_AdjustType == AM_Enums.AdjustType.Output)
+            else if (m_AdjustType == AM_Enums.AdjustType.출고)
             {
                 type = "4";
             }
@@ -57,7 +57,7 @@ namespace AccountManager
                 dt.Columns["AVE_UNIT_PRICE_MONTH"].DefaultValue = 0;
 
                 // IMPORT_AMOUNT gets a default only for receipts.
-                if (m_AdjustType == AM_Enums.AdjustType.Input)
+                if (m_AdjustType == AM_Enums.AdjustType.입고)
                 {
                     dt.Columns["IMPORT_AMOUNT"].DefaultValue = 0;
                 }
@@ -313,7 +313,7 @@ namespace AccountManager
                     // SHARE_TYPE comes from the first loaded row only. An empty slip gives "0".
                     ShareType = productTable.Rows.Count > 0 ? productTable.Rows[0]["SHARE_TYPE"].ToString() : "0";
 
-                    if (AM_Enums.AdjustType.Input == inventoryData.adjustType)
+                    if (AM_Enums.AdjustType.입고 == inventoryData.adjustType)
                     {
                         // Each pending entry has a Type and an InventoryInput_Info. Type "3"
                         // deletes the matching line. Any other type adds the line or overwrites
@@ -431,7 +431,7 @@ namespace AccountManager
                             }
                         }
                     }
-                    else if (AM_Enums.AdjustType.Output == inventoryData.adjustType)
+                    else if (AM_Enums.AdjustType.출고 == inventoryData.adjustType)
                     {
                         // The issue branch mirrors the receipt branch with InventoryOutput_Info.
                         // Here the derived local amount is rounded to a whole number.
@@ -556,7 +556,7 @@ namespace AccountManager
                         // Company "2097" skips filling the monthly average price.
                         if (Config.Instance.configData.companyCD != "2097")
                         {
-                            if (this.inputState == AM_Enums.입력상태.신규입력 || this.inputState == AM_Enums.입력상태.변경
+                            if (this.inputState == AM_Enums.입력상태.입력 || this.inputState == AM_Enums.입력상태.수정
                                 )
                             {
                                 // The monthly average price is filled only on new entry or change,
@@ -594,7 +594,7 @@ namespace AccountManager
                 // When the query returns no lines, a blank row is added for entry, except in
                 // bulk-edit mode. The count is taken from the query result, before any rows were
                 // merged in.
-                if (this.inputState != AM_Enums.입력상태.일괄수정 && dt.Rows.Count == 0)
+                if (this.inputState != AM_Enums.입력상태.수정 && dt.Rows.Count == 0)
                 {
                     addProductRow();
                 }

@@ -242,7 +242,7 @@ namespace AccountManager
             }
             // Import lines and all other adjust types run two near-identical calculation trees; a
             // change to the rounding rules in one usually has to be copied to the other.
-            if (m_AdjustType == AM_Enums.AdjustType.Import)
+            if (m_AdjustType == AM_Enums.AdjustType.입고)
             {
                 if (currentRow["IMPORT_AMOUNT"] + "" == "") currentRow["IMPORT_AMOUNT"] = 0;
                 dAmountTE = StringEx.ToDouble(currentRow["IMPORT_AMOUNT"].ToString());

@@ -47,7 +47,7 @@ namespace AccountManager
 
             // Import amount is read only for input, so for output dbImportTotal stays 0 in every
             // later formula.
-            if ( m_AdjustType == AM_Enums.AdjustType.INPUT )
+            if ( m_AdjustType == AM_Enums.AdjustType.입고 )
             {
                 dbImportTotal = row["IMPORT_AMOUNT"].ToString( ) != string.Empty ? StringEx.ToDouble( row["IMPORT_AMOUNT"].ToString( ) ) : 0d;
 
@@ -284,7 +284,7 @@ namespace AccountManager
             inventoryData.amount = dbProductAmount;
             inventoryData.adjustType = m_AdjustType;
             inventoryData.sharetype = ShareType;
-            if (m_AdjustType == AM_Enums.AdjustType.INPUT)
+            if (m_AdjustType == AM_Enums.AdjustType.입고)
             {
                 SaveData_Input();
             }
@@ -376,7 +376,7 @@ namespace AccountManager
                 }
             }
             //Delete 부분 처리.
-            if (tableDelete.Rows.Count > 0 && inputState != AM_Enums.입력상태.INSERT)
+            if (tableDelete.Rows.Count > 0 && inputState != AM_Enums.입력상태.입력)
             {
                 foreach (DataRow row in tableDelete.Rows)
                 {
@@ -536,7 +536,7 @@ namespace AccountManager
                 }
             }
             //Delete 부분 처리.
-            if (tableDelete.Rows.Count > 0 && inputState != AM_Enums.입력상태.INSERT)
+            if (tableDelete.Rows.Count > 0 && inputState != AM_Enums.입력상태.입력)
             {
                 // Unlike input, output deletions are sent whether or not the row has a CD.
                 foreach (DataRow row in tableDelete.Rows)

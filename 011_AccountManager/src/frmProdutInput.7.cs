@@ -252,7 +252,7 @@ namespace AccountManager
 	private void PasteAccountCode()
 	{
 	    if (this.grdViewProduct.FocusedColumn == null || this.grdViewProduct.FocusedRowHandle < 0) return;
-	    if (this.inputState == AM_Enums.입력상태.등록중)
+	    if (this.inputState == AM_Enums.입력상태.입력)
 	    {
 	    }
 	    else if (this.grdViewProduct.FocusedRowHandle == 0)
@@ -458,7 +458,7 @@ namespace AccountManager
 	public void buttonAddChit_Click(object sender, EventArgs e)
 	{
 	    전표종류 cHIT_TYPE = 전표종류.제품정산전표;
-	    if (this.m_AdjustType == AdjustType.입고정산)
+	    if (this.m_AdjustType == AdjustType.입고)
 	    {
 		cHIT_TYPE = 전표종류.제품입고전표;
 	    }

@@ -16,7 +16,7 @@ namespace AccountManager
 
         public void grdViewProduct_FocusedColumnChanged(object sender, FocusedColumnChangedEventArgs e)
         {
-            if (inputState == AM_Enums.입력상태.신규 || inputState == AM_Enums.입력상태.수정)
+            if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정)
             {
                 string sTitle = string.Empty;
 
@@ -136,7 +136,7 @@ namespace AccountManager
             {
                 case "QUANTITY":
                     #region ===========================================재고 각 창고별 한도 체크
-                    if (m_AdjustType == AM_Enums.AdjustType.OUTPUT)
+                    if (m_AdjustType == AM_Enums.AdjustType.출고)
                         checkQuantityFail();
                     #endregion
                     #region ===========================================적용환율, 금액
@@ -171,7 +171,7 @@ namespace AccountManager
                     break;
                 #region ===========================================창고 체크
                 case "STORE_CD":
-                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_STORE_INFO, Net_DB.Net_DB_Company, '1', "");
+                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company, '1', "");
                     if (null == dt_Temp)
                         break;
 
@@ -196,7 +196,7 @@ namespace AccountManager
                     }
                     break;
                 case "STORE_NM":
-                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_STORE_INFO, Net_DB.Net_DB_Company, '1', "");
+                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company, '1', "");
                     if (null == dt_Temp)
                         break;
 
@@ -224,7 +224,7 @@ namespace AccountManager
                 #endregion
                 #region ===========================================품목코드 체크
                 case "PRODUCT_CD":
-                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_PRODUCT_INFO_INIT, Net_DB.Net_DB_Company, '1', BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, "");
+                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, '1', BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, "");
                     if (null == dt_Temp)
                         break;
 
@@ -243,7 +243,7 @@ namespace AccountManager
                             row_DataRowView.Row["UNIT_CD"] = rows[0]["STOCK_UNIT"].ToString();
                             row_DataRowView.Row["UNIT_CONVERT_RATE"] = 1.0;
                             row_DataRowView.Row["UNIT_CONVERT_TYPE"] = "*";
-                            if (inputState == AM_Enums.입력상태.신규 || inputState == AM_Enums.입력상태.수정)
+                            if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정)
                             {
                                 sProductCD_Info = sProductCD;
                                 if (Common.VarSTOCKCALCNO != 2)
@@ -263,7 +263,7 @@ namespace AccountManager
                 #endregion
                 #region ===========================================품명 체크
                 case "PRODUCT_NM":
-                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SP_GET_PRODUCT_INFO_INIT, Net_DB.Net_DB_Company, '1', BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, "");
+                    dt_Temp = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, '1', BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, "");
                     if (null == dt_Temp)
                         break;
 
@@ -313,7 +313,7 @@ namespace AccountManager
 
         public void selectETCChitData()
         {
-            if (inputState == AM_Enums.입력상태.확인)
+            if (inputState == AM_Enums.입력상태.조회)
                 return;
 
             if ((grdViewChit.FocusedColumn != null) && (grdViewChit.FocusedRowHandle >= 0))
@@ -444,7 +444,7 @@ namespace AccountManager
 
         private double getMonthAmount(string sFC_Type)
         {
-            if (m_AdjustType == AM_Enums.AdjustType.INPUT)
+            if (m_AdjustType == AM_Enums.AdjustType.입고)
                 return 0;
 
             // "2100" 은 소숫점 처리 안함

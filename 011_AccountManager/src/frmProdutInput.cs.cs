@@ -94,8 +94,8 @@ namespace AccountManager
 
         #region Variable
 
-        private AdjustType m_AdjustType = AdjustType.Adjust_Export;
-        private 입력상태 inputState = 입력상태.전표보기;
+        private AdjustType m_AdjustType = AdjustType.출고;
+        private 입력상태 inputState = 입력상태.조회;
 
         private string m_chitDetailCD = string.Empty;
 
@@ -167,7 +167,7 @@ namespace AccountManager
             switch (chitType)
             {
                 case 전표종류.매출전표:
-                    m_AdjustType = AdjustType.Adjust_Export;
+                    m_AdjustType = AdjustType.출고;
                     txtAddress.Visible = true;
                     ckAdress.Visible = true;
 
@@ -192,7 +192,7 @@ namespace AccountManager
                     }
                     break;
                 case 전표종류.매입전표:
-                    m_AdjustType = AdjustType.Adjust_Import;
+                    m_AdjustType = AdjustType.입고;
                     txtAddress.Visible = false;
                     ckAdress.Visible = false;
                     break;
@@ -206,14 +206,14 @@ namespace AccountManager
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Import;
+                            m_AdjustType = AdjustType.입고;
                             break;
                         }
                         else if (credit.StartsWith("1552"))
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Export;
+                            m_AdjustType = AdjustType.출고;
                             break;
                         }
                     }
@@ -242,49 +242,49 @@ namespace AccountManager
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Import;
+                            m_AdjustType = AdjustType.입고;
                             break;
                         }
                         else if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2081" && debit.StartsWith(Account_C200_Manager._s632) && credit.StartsWith(Account_C200_Manager._s157))
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Export;
+                            m_AdjustType = AdjustType.출고;
                             break;
                         }
                         else if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2059" && debit.StartsWith(Account_C200_Manager._s632))
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Import;
+                            m_AdjustType = AdjustType.입고;
                             break;
                         }
                         else if (debit != null && (debit.StartsWith(Account_C200_Manager._s155)) && credit != null && (credit.StartsWith(Account_C200_Manager._s154)))
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Import;
+                            m_AdjustType = AdjustType.입고;
                             break;
                         }
                         else if (debit != null && (debit.StartsWith(Account_C200_Manager._s156)) && credit != null && (credit.StartsWith(Account_C200_Manager._s154)))
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Import;
+                            m_AdjustType = AdjustType.입고;
                             break;
                         }
                         else if (debit != null && (debit.StartsWith(Account_C200_Manager._s152)) && credit != null && (credit.StartsWith(Account_C200_Manager._s151)))
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Import;
+                            m_AdjustType = AdjustType.입고;
                             break;
                         }
                         else if (debit != null && (debit.StartsWith("154")) && credit != null && (credit.StartsWith("156")))
                         {
                             txtAddress.Visible = false;
                             ckAdress.Visible = false;
-                            m_AdjustType = AdjustType.Adjust_Export;
+                            m_AdjustType = AdjustType.출고;
                             break;
                         }
                         else if (debit != null && debit.StartsWith(s))
@@ -293,7 +293,7 @@ namespace AccountManager
                             ckAdress.Visible = false;
                             if (!credit.StartsWith(Account_C200_Manager._s155))
                             {
-                                m_AdjustType = AdjustType.Adjust_Import;
+                                m_AdjustType = AdjustType.입고;
                                 break;
                             }
                         }
@@ -309,9 +309,9 @@ namespace AccountManager
                             if (!debit.StartsWith(Account_C200_Manager._s155))
                             {
                                 if (debit != null && ((debit.StartsWith(Account_C200_Manager._s153) && credit.StartsWith(Account_C200_Manager._s151)) || (debit.StartsWith(Account_C200_Manager._s156))))
-                                    m_AdjustType = AdjustType.Adjust_Import;
+                                    m_AdjustType = AdjustType.입고;
                                 else
-                                    m_AdjustType = AdjustType.Adjust_Export;
+                                    m_AdjustType = AdjustType.출고;
                                 break;
                             }
                         }
@@ -336,7 +336,7 @@ namespace AccountManager
             if (credit.StartsWith("511") || credit.StartsWith("3387")) isChangeUnitPrice = true;
 
             // The produce button is offered only for issues whose credit account starts with 152.
-            if (m_AdjustType == AdjustType.Adjust_Export && _credit.StartsWith("152"))
+            if (m_AdjustType == AdjustType.출고 && _credit.StartsWith("152"))
                 btn_Produce.Visible = true;
             else
                 btn_Produce.Visible = false;
@@ -377,12 +377,12 @@ namespace AccountManager
 
             dtp_InvenDate.Value = dDate;
 
-            ucGridNavBar1.init(AccessMenuCode.SaleRegister);
+            ucGridNavBar1.init(AccessMenuCode.PRINT_INVENTORY);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false); // 각종 출력 탭을 안보이게 한다.
             ucGridNavBar1.showGroup("navBarGroup2"); // 재고 상세 출력 탭만 보이게 한다.
             // The print checkbox defaults to the detailed form for receipts and to the quantity
             // form for issues.
-            if (m_AdjustType == AdjustType.Adjust_Import)
+            if (m_AdjustType == AdjustType.입고)
                 ucGridNavBar1.init_Ctrl_Chk("FORM_FB_DETAIL");
             else
                 ucGridNavBar1.init_Ctrl_Chk("FORM_FB_QUANTITY");
@@ -408,7 +408,7 @@ namespace AccountManager
                 this.grdViewProduct.ShowEditor();
             }
 
-            if (this.m_AdjustType == AdjustType.Adjust_Import)
+            if (this.m_AdjustType == AdjustType.입고)
                 pn_TaxShare.Visible = true;
             else
                 pn_TaxShare.Visible = false;
@@ -418,7 +418,7 @@ namespace AccountManager
             this.chkFC_CheckedChanged(null, null);
             // Because the condition also accepts both Import and Export, the checkbox is disabled
             // only when the type is neither of those and unit prices cannot change.
-            this.chkFC.Enabled = ((isChangeUnitPrice || m_AdjustType == AdjustType.Adjust_Import) || m_AdjustType == AdjustType.Adjust_Export);
+            this.chkFC.Enabled = ((isChangeUnitPrice || m_AdjustType == AdjustType.입고) || m_AdjustType == AdjustType.출고);
 
         }
 
@@ -534,15 +534,15 @@ namespace AccountManager
                     Common.SetCountry(cultureName);
                 }
 
-                ReportCode printReportCode = ReportCode.None;
+                ValvaVio.ReportCode printReportCode = ValvaVio.ReportCode.None;
 
                 switch (m_AdjustType)
                 {
-                    case AdjustType.Adjust_Export:
-                        printReportCode = isPrintType ? ReportCode.GiaoHang : ReportCode.ResultDetail;
+                    case AdjustType.출고:
+                        printReportCode = isPrintType ? ValvaVio.ReportCode.GiaoHang : ValvaVio.ReportCode.ResultDetail;
                         break;
-                    case AdjustType.Adjust_Import:
-                        printReportCode = isPrintType ? ReportCode.NhapKho : ReportCode.RECEIVE_FOR_STOCK_quality;
+                    case AdjustType.입고:
+                        printReportCode = isPrintType ? ValvaVio.ReportCode.NhapKho : ValvaVio.ReportCode.RECEIVE_FOR_STOCK_quality;
                         break;
                     default:
                         Utils.Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData"), "info", MessageBoxExButton.OK);

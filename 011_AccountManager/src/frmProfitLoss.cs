@@ -357,9 +357,9 @@ namespace AccountManager
 
             ucFCType1.init();
 
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.DCW_0_VND;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
-            ucGridNavBar1.init(AccessMenuCode.AC_24_프로파일손익계산서);
+            ucGridNavBar1.init(AccessMenuCode.PROFIT_LOSS);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 
@@ -391,7 +391,7 @@ namespace AccountManager
             ucFCType1.init(dc);
             displayCurrencyInGrid = dc;
 
-            ucGridNavBar1.init(AccessMenuCode.AC_24_프로파일손익계산서);
+            ucGridNavBar1.init(AccessMenuCode.PROFIT_LOSS);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 
@@ -514,15 +514,15 @@ namespace AccountManager
                 // The unit line uses the currency of the last executed search, not whatever the
                 // selector shows now.
                 stDisplayCurrency dc = displayCurrencyInGrid;
-                if (dc.DCWayCode == DisplayCurrencyWay.DCW_0_VND)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND)
                 {
                     BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                 }
-                else if (dc.DCWayCode == DisplayCurrencyWay.DCW_1_FC)
+                else if (dc.DCWayCode == DisplayCurrencyWay.FC)
                 {
                     BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dc.FC_TYPE);
                 }
-                else if (dc.DCWayCode == DisplayCurrencyWay.DCW_2_VND_FC)
+                else if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
                     BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND/{1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dc.FC_TYPE);
                 }
@@ -531,7 +531,7 @@ namespace AccountManager
                 else
                     Common.isPrintDate = false;
 
-                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(start)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode._31_손익계산서);
+                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(start)), Common.StringToShortDateString(Common.DateTimeToString(end)), ValvaVio.ReportCode._31_손익계산서);
             }
             catch (Exception ex)
             {
@@ -591,7 +591,7 @@ namespace AccountManager
 
         void ucFCType1_CurrencyWay_Change(DisplayCurrencyWay DCWayCode)
         {
-            txt_ExchangeRate.Visible = lbl_ExchangeRate.Visible = DCWayCode == DisplayCurrencyWay.DCW_1_FC;
+            txt_ExchangeRate.Visible = lbl_ExchangeRate.Visible = DCWayCode == DisplayCurrencyWay.FC;
         }
 
         void chkSearchDetail_EditValueChanged(object sender, EventArgs e)
@@ -839,7 +839,7 @@ namespace AccountManager
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error");
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.DATABASE_DATA, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.HINT, ex.Message);
             }
             finally
             {
@@ -972,7 +972,7 @@ namespace AccountManager
                 }
             }
 
-            if (dc.DCWayCode == DisplayCurrencyWay.DCW_0_VND)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND)
             {
                 //기초계산서 화면띄우기 시, grdView.Columns["THISYEARMONEY"]의 DataSoure가 Null이 발생하여 조건문 추가.
                 if (null != grdView.DataSource)
@@ -989,7 +989,7 @@ namespace AccountManager
                 ucGridNavBar1.removeColumnVisible("LASTYEARMONEY_USD");
             }
 
-            if (dc.DCWayCode == DisplayCurrencyWay.DCW_1_FC)
+            if (dc.DCWayCode == DisplayCurrencyWay.FC)
             {
                 view.Columns["THISYEARMONEY"].Visible = false;
                 view.Columns["LASTYEARMONEY"].Visible = false;
@@ -1002,7 +1002,7 @@ namespace AccountManager
                 ucGridNavBar1.addColumnVisible("LASTYEARMONEY_USD");
             }
 
-            if (dc.DCWayCode == DisplayCurrencyWay.DCW_2_VND_FC)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 view.Columns["THISYEARMONEY"].Visible = true;
                 view.Columns["LASTYEARMONEY"].Visible = true;
@@ -1014,7 +1014,7 @@ namespace AccountManager
                 ucGridNavBar1.addColumnVisible("LASTYEARMONEY_USD");
             }
 
-            int[] widths = (int[])BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.AC_24_프로파일손익계산서, view.Name);
+            int[] widths = (int[])BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PROFIT_LOSS, view.Name);
 
             foreach (GridColumn gc in view.Columns)
             {
@@ -1048,21 +1048,21 @@ namespace AccountManager
             //Lineal Data Process
             if (view.DataSource != null)
             {
-                if (dc.DCWayCode == DisplayCurrencyWay.DCW_0_VND)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND)
                 {
                     view.Columns["THISYEARMONEY"].AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
                     view.Columns["THISYEARMONEY"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                     view.Columns["LASTYEARMONEY"].AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
                     view.Columns["LASTYEARMONEY"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                 }
-                if (dc.DCWayCode == DisplayCurrencyWay.DCW_1_FC)
+                if (dc.DCWayCode == DisplayCurrencyWay.FC)
                 {
                     view.Columns["THISYEARMONEY_USD"].AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
                     view.Columns["THISYEARMONEY_USD"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                     view.Columns["LASTYEARMONEY_USD"].AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
                     view.Columns["LASTYEARMONEY_USD"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                 }
-                if (dc.DCWayCode == DisplayCurrencyWay.DCW_2_VND_FC)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
                     view.Columns["THISYEARMONEY"].AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
                     view.Columns["THISYEARMONEY"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
@@ -1495,7 +1495,7 @@ namespace AccountManager
                 GridColumn gcol = grdView.Columns[i];
                 widths[i] = gcol.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.AC_24_프로파일손익계산서, grdView.Name, widths);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.PROFIT_LOSS, grdView.Name, widths);
         }
         #endregion
 

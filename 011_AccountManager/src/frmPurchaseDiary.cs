@@ -72,10 +72,10 @@ namespace AccountManager
             // matches.
             string strWhere = "(ACC_CD like '{0}%' OR ACC_CD like '{1}%' OR ACC_CD like '{2}%' OR ACC_CD like '{3}%' OR ACC_CD like '{4}%' OR ACC_CD like '{5}%' OR ACC_CD like '{6}%' OR ACC_CD like '{7}%' OR ACC_CD like '{8}%')";
             strWhere = string.Format(strWhere, Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154, Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158);
-            System.Data.DataSet rtnDs = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.ACCOUNT_LIST_PROC, Net_DB.Net_DB_Company, new object[] { "8", Utils.BaseSingleton<Config>.Instance.configData.languages, strWhere });
+            System.Data.DataSet rtnDs = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, new object[] { "8", Utils.BaseSingleton<Config>.Instance.configData.languages, strWhere });
 
 
-            ucGridNavBar1.init(AccessMenuCode.PLACEZONE_DIARY2); //NavBar초기화
+            ucGridNavBar1.init(AccessMenuCode.PURCHASE_DIARY); //NavBar초기화
 
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -802,7 +802,7 @@ namespace AccountManager
                     if (row["AMOUNT_FC"] + "" == "0" || row["FC_TYPE"] + "" != fcType)
                         row.Delete();
                 }
-                else if (dcWayCode == DisplayCurrencyWay.foreighn)     //외화보기
+                else if (dcWayCode == DisplayCurrencyWay.FC)     //외화보기
                 {
                     // In foreign mode, rows with no currency type are kept. Rows are dropped only
                     // when a type is present and differs from the selection.
@@ -946,7 +946,7 @@ namespace AccountManager
 
             // Stores every column's width in column order under this menu code and view name, so
             // the array's positions follow the grid's column order.
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.PLACEZONE_DIARY2, grdView.Name, setWidthArr);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.PURCHASE_DIARY, grdView.Name, setWidthArr);
         }
 
         /// <summary>

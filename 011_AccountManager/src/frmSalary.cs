@@ -42,7 +42,7 @@ namespace AccountManager
             this.registEvent();
             this.initControl();
             
-            this.ucGridNavBar1.init(AccessMenuCode.FM000046);
+            this.ucGridNavBar1.init(AccessMenuCode.SALARY);
 			this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -99,7 +99,7 @@ namespace AccountManager
 					ValvaVio.ReportManager.Instance.Preview.gridControl = this.gridControl;
 				}
 
-                ValvaVio.ReportManager.Instance.SetReportDataManagement(ReportCode.FR000054, DateTime.Now.ToShortDateString());
+                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.FR000054, DateTime.Now.ToShortDateString());
             }
             catch (Exception ex)
             {
@@ -358,7 +358,7 @@ namespace AccountManager
                 gridWidthInfo[i] = col.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.FM000046, this.grdView.Name, gridWidthInfo);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.SALARY, this.grdView.Name, gridWidthInfo);
         }
 
         public void grdView_DoubleClick(object sender, System.EventArgs e)
@@ -1554,7 +1554,7 @@ namespace AccountManager
 
             // Saved user widths are applied by the column's absolute index. They are stored per
             // grid name by grdView_ColumnWidthChanged, so a change in column order shifts them.
-            int[] gridWidthInfo = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.FM000046, gView.Name);
+            int[] gridWidthInfo = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.SALARY, gView.Name);
 			foreach (GridColumn col in gView.Columns)
             {
                 if (null != gridWidthInfo && gridWidthInfo.Length > col.AbsoluteIndex && 0 <= col.AbsoluteIndex)

@@ -73,11 +73,11 @@ namespace AccountManager
             initControl();
 
             this.ucFCType1.init();
-            this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.LOCAL_CURRENCY;
+            this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             this.ucDate11.init();
 
-            ucGridNavBar1.init(AccessMenuCode.FORM_CODE_SALE_DIARY);
+            ucGridNavBar1.init(AccessMenuCode.SALE_DIARY_DETAIL);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
 
             // A "select all" entry with code "-1" is put at the top of the product list.
@@ -90,7 +90,7 @@ namespace AccountManager
                 newDr["CD"] = "-1";
                 tbPRODUCT.Rows.InsertAt(newDr, 0);
             }
-            this.ucCheckedComboboxAcc.init(this.tbPRODUCT, code.TABLE, "PRODUCT_CD");
+            this.ucCheckedComboboxAcc.init(this.tbPRODUCT, code.PRODUCT_CD, "PRODUCT_CD");
         }
 
         private void init(string strAccCD, string strProductCD, DateTime begin, DateTime end)
@@ -106,7 +106,7 @@ namespace AccountManager
             this.ucCheckedComboboxAcc.init(this.getProductCD(), code.PRODUCT_CD, "PRODUCT_CD");
             this.ucCheckedComboboxAcc.setSelectValue(strProductCD);
 
-            ucGridNavBar1.init(AccessMenuCode.FORM_CODE_SALE_DIARY);
+            ucGridNavBar1.init(AccessMenuCode.SALE_DIARY_DETAIL);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
 
             // Windows mode shrinks the form, best-fits the columns instead of auto-width, and lets
@@ -223,7 +223,7 @@ namespace AccountManager
                 // Slot 0 of the extra report data carries the product caption and slot 1 the
                 // currency unit line, for example "Unit : VND/USD" in local-plus-foreign mode.
                 BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[2];
-                if (dcResult.DCWayCode == DisplayCurrencyWay.LOCAL_CURRENCY)
+                if (dcResult.DCWayCode == DisplayCurrencyWay.VND)
                     ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] =
                     string.Format("{0} : VND",
                         BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true)
@@ -263,7 +263,7 @@ namespace AccountManager
                 BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(
                     Common.StringToShortDateString(Common.DateTimeToString(dFrom)),
                     Common.StringToShortDateString(Common.DateTimeToString(dTo)),
-                    ReportCode.SALE_DROP
+                    ValvaVio.ReportCode.SALE_DROP
                     );
 
             }
@@ -333,7 +333,7 @@ namespace AccountManager
                 newDr["CD"] = "-1";
                 tbPRODUCT.Rows.InsertAt(newDr, 0);
             }
-            this.ucCheckedComboboxAcc.changeLanguage(this.tbPRODUCT, code.TABLE, "PRODUCT_CD");
+            this.ucCheckedComboboxAcc.changeLanguage(this.tbPRODUCT, code.PRODUCT_CD, "PRODUCT_CD");
         }
 
         /// <summary>
@@ -801,7 +801,7 @@ namespace AccountManager
                 // 계정 그리드에 관련된 언어 처리
                 setLanguageforGridControl(grid);
                 
-                ucGridNavBar1.setInsertRowOfGridView(AccessMenuCode.FORM_CODE_SALE_DIARY, listNewInsertRow);
+                ucGridNavBar1.setInsertRowOfGridView(AccessMenuCode.SALE_DIARY_DETAIL, listNewInsertRow);
 
                 // EndUseOneConnection and CloseWaitForm pair with the calls at the top of this
                 // method and must run on every path, including errors.
@@ -945,12 +945,12 @@ namespace AccountManager
                 drView["DIFF_FC"] = StringEx.ToDouble(drView["AMOUNT_FC"].ToString()) - StringEx.ToDouble(drView["COGS_FC"].ToString());
 
                 // 현재 표시되고 있는 금액의 표시가 원화구분이면, 추가적으로 처리할 사항은 없다.
-                if (eDisplayCurrencyWay == DisplayCurrencyWay.LOCAL_CURRENCY)
+                if (eDisplayCurrencyWay == DisplayCurrencyWay.VND)
                 {
                 }
                 // 현재 표시되고 있는 금액의 표시가 외화구분이면 외화금액이 없거나, 
                 // 선택된 외화와 일치하지 않는 데이터는 삭제한다.
-                else if (eDisplayCurrencyWay == DisplayCurrencyWay.FOREIGN_CURRENCY)
+                else if (eDisplayCurrencyWay == DisplayCurrencyWay.FC)
                 {
                     // Foreign-currency-only mode keeps a row only when it has a non-zero foreign
                     // amount in exactly the chosen currency. A row with AMOUNT_FC formatted as "0"
@@ -1156,7 +1156,7 @@ namespace AccountManager
             {                
             }
 
-            int[] widths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.FORM_CODE_SALE_DIARY, view.Name);
+            int[] widths = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.SALE_DIARY_DETAIL, view.Name);
             foreach (GridColumn column in view.Columns)
             {
                 // The saved widths are applied only where the saved array reaches this column's
@@ -1271,7 +1271,7 @@ namespace AccountManager
                     // Foreign-currency columns are shown only when a foreign currency is
                     // displayed. Any field containing "_FC" matches, including COGS_FC and
                     // DIFF_FC.
-                    column.Visible = !(dcResult.DCWayCode == DisplayCurrencyWay.LOCAL_CURRENCY);
+                    column.Visible = !(dcResult.DCWayCode == DisplayCurrencyWay.VND);
                     sDisplayFormat = "N" + Common.NUMBER_DIGIT;
 
                     column.DisplayFormat.FormatType = FormatType.Numeric;
@@ -1286,7 +1286,7 @@ namespace AccountManager
                     || column.FieldName.IndexOf("COGS_CC") > -1
                     || column.FieldName.IndexOf("DIFF_CC") > -1
                     )
-                    column.Visible = !(dcResult.DCWayCode == DisplayCurrencyWay.FOREIGN_CURRENCY);
+                    column.Visible = !(dcResult.DCWayCode == DisplayCurrencyWay.FC);
 
 
             }
@@ -1367,7 +1367,7 @@ namespace AccountManager
                 widths[i] = column.Width;
             }
 
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.FORM_CODE_SALE_DIARY, this.grdView.Name, widths);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.SALE_DIARY_DETAIL, this.grdView.Name, widths);
         }
 
         private void grdView_ShowGroupFooter(object sender, HideableGroupRowFooters.ShowGroupFooterEventArgs e)
@@ -1612,7 +1612,7 @@ namespace AccountManager
             GridView View = (GridView)this.gridControl.DefaultView;
             // Visibility is forced only in local-currency mode with bound data. Other modes keep
             // the visibility set during binding.
-            if (ucFCType1.getResult().DCWayCode == DisplayCurrencyWay.LOCAL_CURRENCY)
+            if (ucFCType1.getResult().DCWayCode == DisplayCurrencyWay.VND)
             {
                 if (null != this.gridControl.DataSource)
                 {

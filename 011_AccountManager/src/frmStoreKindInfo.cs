@@ -366,7 +366,7 @@ namespace AccountManager
             registEvent();
             initControl();
 
-            this.ucGridNavBar1.init(AccessMenuCode.frmStoreKindInfo);
+            this.ucGridNavBar1.init(AccessMenuCode.STORE_KIND_INFO);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             this.ucGridNavBar1.showGroup("navBarGroup2");
         }
@@ -377,7 +377,7 @@ namespace AccountManager
             registEvent();
             initControl();
 
-            this.ucGridNavBar1.init(AccessMenuCode.frmStoreKindInfo);
+            this.ucGridNavBar1.init(AccessMenuCode.STORE_KIND_INFO);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
             // The argument is used as a whole filter expression, not as a bare code value.
@@ -492,7 +492,7 @@ namespace AccountManager
                     {
                         BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = this.gridControl;
                     }
-                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ReportCode.frmStoreKindInfo, DateTime.Now.ToShortDateString());
+                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.frmStoreKindInfo, DateTime.Now.ToShortDateString());
                 }
                 catch (Exception ex)
                 {
@@ -796,7 +796,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Columns.GridColumn column = this.grdView.Columns[i];
                 arrWidth[i] = column.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.frmStoreKindInfo, this.grdView.Name, arrWidth);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.STORE_KIND_INFO, this.grdView.Name, arrWidth);
         }
         public void grdView_Layout(object sender, EventArgs e)
         {
@@ -837,7 +837,7 @@ namespace AccountManager
             Common.ShowWaitForm(this);
             try
             {
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.TABLE_STORE_KIND, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetStoreKind_Info, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -911,7 +911,7 @@ namespace AccountManager
         {
             StoreKind_Info info = new StoreKind_Info();
             string filter = "STORE_KIND_CD = '" + (cd ?? string.Empty).Replace("'", "''") + "'";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.TABLE_STORE_KIND, Net_DB.Net_DB_Company, new object[] { "1", filter });
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetStoreKind_Info, Net_DB.Net_DB_Company, new object[] { "1", filter });
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 info.StoreKindCD = ds.Tables[0].Rows[0]["STORE_KIND_CD"].ToString();
@@ -932,7 +932,7 @@ namespace AccountManager
 
             // Saved widths are matched by AbsoluteIndex. If the saved array is shorter than the
             // column list, the extra columns keep their current width.
-            int[] arrWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.frmStoreKindInfo, gridView.Name);
+            int[] arrWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.STORE_KIND_INFO, gridView.Name);
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView.Columns)
             {
                 if (null != arrWidth && arrWidth.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
@@ -1001,7 +1001,7 @@ namespace AccountManager
                 // SET_STORE_KIND takes a mode as its first argument: "3" here, "1" in insertData
                 // and "2" in updateData. It returns query text, which is run only when it is
                 // non-empty.
-                query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.Net_DB_Company, new object[]{
+                query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetStoreKind_Info, Net_DB.Net_DB_Company, new object[]{
                     "3", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),
                     info.StoreKindCD, info.StoreKindNM, string.Empty});
 
@@ -1069,7 +1069,7 @@ namespace AccountManager
             {
                 if (this.checkData(info))
                 {
-                    string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.Net_DB_Company, new object[]{
+                    string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetStoreKind_Info, Net_DB.Net_DB_Company, new object[]{
                     "1", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),                    
                     info.StoreKindCD, info.StoreKindNM, string.Empty});
 
@@ -1099,7 +1099,7 @@ namespace AccountManager
             {
                 if (this.checkData(info))
                 {
-                    string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SET_STORE_KIND, Net_DB.Net_DB_Company, new object[]{
+                    string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetStoreKind_Info, Net_DB.Net_DB_Company, new object[]{
                     "2", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),                    
                     info.StoreKindCD, info.StoreKindNM, string.Empty});
 

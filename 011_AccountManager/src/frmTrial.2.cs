@@ -53,12 +53,12 @@ namespace AccountManager
             initControl();
 
             ucFCType1.init();
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.DCAsVND;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             ucDate11.init();
             ucDepartment1.init();
 
-            ucGridNavBar1.init(AccessMenuCode.mcTrial);
+            ucGridNavBar1.init(AccessMenuCode.TRIAL);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "langPrintDate" });
@@ -88,7 +88,7 @@ namespace AccountManager
 
             ucDepartment1.init();
 
-            ucGridNavBar1.init(AccessMenuCode.mcTrial);
+            ucGridNavBar1.init(AccessMenuCode.TRIAL);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
 
             ucGridNavBar1.init_Ctrl_Chk(new object[] { "langPrintDate" });
@@ -146,7 +146,7 @@ namespace AccountManager
                         // Except for the exchange-rate-converted mode, printing uses the banded
                         // grid, which is given the same handlers as the main view before being
                         // filled.
-                        if (localdisplayCurrencyInGrid.DCWayCode != DisplayCurrencyWay.DCTypeExchangeRateConverted)
+                        if (localdisplayCurrencyInGrid.DCWayCode != DisplayCurrencyWay.VND_FC)
                         {
                             ((BandedGridView)bandedGridView1).CustomSummaryCalculate += grdView_CustomSummaryCalculate;
                             ((BandedGridView)bandedGridView1).CustomRowCellEdit += new CustomRowCellEditEventHandler(grdView_CustomRowCellEdit);
@@ -168,7 +168,7 @@ namespace AccountManager
                 }
                 else
                 {
-                    if (localdisplayCurrencyInGrid.DCWayCode != DisplayCurrencyWay.DCTypeExchangeRateConverted)
+                    if (localdisplayCurrencyInGrid.DCWayCode != DisplayCurrencyWay.VND_FC)
                     {
                         ((BandedGridView)bandedGridView1).DoubleClick += grdView_DoubleClick;
                         bandedGridView1.ColumnFilterChanged += grdView_ColumnFilterChanged;
@@ -197,7 +197,7 @@ namespace AccountManager
                 DateTime end = (DateTime)ucDate11.getResult()[1];
                 // The report gets a single extra value, the currency unit line.
                 ReportManager.Instance._rptStruct._oETCData = new object[1];
-                if (localdisplayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.DCAsVND)
+                if (localdisplayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND)
                 {
                     ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), "VND");
                 }
@@ -205,7 +205,7 @@ namespace AccountManager
                 {
                     // Converted mode shows both currencies, e.g. "VND/USD"; other modes show just
                     // the foreign type.
-                    string curr = localdisplayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.DCTypeExchangeRateConverted ? "VND/" + localdisplayCurrencyInGrid.FC_TYPE : localdisplayCurrencyInGrid.FC_TYPE;
+                    string curr = localdisplayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + localdisplayCurrencyInGrid.FC_TYPE : localdisplayCurrencyInGrid.FC_TYPE;
                     ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), curr);
                 }
 

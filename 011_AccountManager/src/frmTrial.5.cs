@@ -67,7 +67,7 @@ namespace AccountManager
  
             // Saved widths are matched by column position, so a width is applied only when the
             // list is long enough for that index.
-            int[] intColWidths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.ACCESSMENU_AM01, gv.Name);
+            int[] intColWidths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.TRIAL, gv.Name);
 
             foreach (GridColumn col in gv.Columns)
             {
@@ -149,7 +149,7 @@ namespace AccountManager
 				// which checks its name matches.
 				if (col.FieldName.IndexOf("FC_") > -1)
 				{
-					col.Visible = !(sdc.DCWayCode == DisplayCurrencyWay.DCWAY_TWOCOLUMN);
+					col.Visible = !(sdc.DCWayCode == DisplayCurrencyWay.VND_FC);
 				}
                 if (col.FieldName.Equals("AMOUNT")
                     || col.FieldName.Equals("DEBIT_AMOUNT")

@@ -232,7 +232,7 @@ namespace AccountManager
             // Grouping by SORT is what gives the group footers that grdView_CustomSummaryCalculate
             // and grdView_ShowGroupFooter work on.
             setGroupColumn(grid, "SORT");
-            int[] getWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.MENU_0018, grdView.Name);
+            int[] getWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.TRIAL, grdView.Name);
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in grdView.Columns)
             {
                 // Widths are stored by column position in grdView_ColumnWidthChanged and read back
@@ -483,7 +483,7 @@ namespace AccountManager
             // The whole width array is saved on every single resize, indexed in the order of
             // grdView.Columns. Any column added or reordered shifts which width is restored to
             // which column.
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.MENU_0018, grdView.Name, getWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.TRIAL, grdView.Name, getWidth);
         }
 
         /// <summary>

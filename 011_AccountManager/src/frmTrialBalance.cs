@@ -277,7 +277,7 @@ namespace AccountManager
             this.ucDate11.init();
             this.ucType21.init(new object[] { "DailyChart", "MonthlyChart" });
             this.ucDepartment1.init();
-            this.ucGridNavBar1.init(AccessMenuCode.FRM_TRIAL_BALANCE);
+            this.ucGridNavBar1.init(AccessMenuCode.TRIAL_BALANCE);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -344,10 +344,10 @@ namespace AccountManager
                         // The unit line shows "VND/<currency>" for VND-with-amount display and
                         // just the foreign currency code otherwise. For example, with FC_TYPE
                         // "USD" it shows "VND/USD" or "USD".
-                        string str3 = (displayCurrency.DCWayCode == DisplayCurrencyWay.VNDAmount) ? ("VND/" + displayCurrency.FC_TYPE) : displayCurrency.FC_TYPE;
+                        string str3 = (displayCurrency.DCWayCode == DisplayCurrencyWay.VND) ? ("VND/" + displayCurrency.FC_TYPE) : displayCurrency.FC_TYPE;
                         ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), str3);
                     }
-                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(from)), Common.StringToShortDateString(Common.DateTimeToString(to)), ReportCode.RPT_TRIAL_BALANCE);
+                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(from)), Common.StringToShortDateString(Common.DateTimeToString(to)), ValvaVio.ReportCode.RPT_TRIAL_BALANCE);
                 }
                 catch (Exception exception)
                 {
@@ -678,7 +678,7 @@ namespace AccountManager
                 // Parameter order must match the stored procedure: currency type, report type,
                 // start and end dates, decision type, department.
                 DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(
-                    Net_Define.getSEL_TRIAL_BALANCE
+                    Net_Define.Net_GetTrial_info
                     , Net_DB.Net_DB_Company
                     , new object[] 
                     { 
@@ -886,7 +886,7 @@ namespace AccountManager
             {
                 GridView defaultView = (GridView)grid.DefaultView;
                 stDisplayCurrency result = this.ucFCType1.getResult();
-                int[] gridColumnWidthInfo = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.FRM_TRIAL_BALANCE, defaultView.Name);
+                int[] gridColumnWidthInfo = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.TRIAL_BALANCE, defaultView.Name);
                 foreach (GridColumn column in defaultView.Columns)
                 {
                     // Saved widths are applied only when the array is long enough for this
@@ -974,7 +974,7 @@ namespace AccountManager
                         column.FieldName.Equals("CREDIT_CASH") ||
                         column.FieldName.Equals("CREDIT_NOCASH"))
 
-                        column.Visible = result.DCWayCode == DisplayCurrencyWay.FCAmount ? false : true;
+                        column.Visible = result.DCWayCode == DisplayCurrencyWay.FC ? false : true;
                 }
                 // After language-based hiding, exactly one account-name column is forced visible:
                 // the configured language first, then English, then Vietnamese.
@@ -1033,7 +1033,7 @@ namespace AccountManager
             {
                 return string.Format(format, "");
             }
-            if (result.DCWayCode == DisplayCurrencyWay.FCAmount)
+            if (result.DCWayCode == DisplayCurrencyWay.FC)
             {
                 return string.Format(format, "FC_");
             }
@@ -1063,7 +1063,7 @@ namespace AccountManager
                 GridColumn column = this.grdView.Columns[i];
                 columnWidth[i] = column.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.FRM_TRIAL_BALANCE, this.grdView.Name, columnWidth);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.TRIAL_BALANCE, this.grdView.Name, columnWidth);
         }
 
         private void grdView_ShowGroupFooter(object sender, ShowGroupFooterEventArgs e)

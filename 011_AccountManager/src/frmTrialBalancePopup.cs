@@ -375,7 +375,7 @@ namespace AccountManager
                 else
                     rowFilter = string.Format("ACC_CD not like '{0}%' AND (" + findStr + string.Format(sentence, "") + ")", Account_C200_Manager._s007);
             }
-            else if (scurr.DCWayCode == DisplayCurrencyWay.Foreign)
+            else if (scurr.DCWayCode == DisplayCurrencyWay.FC)
             {
                 if (isAccountCode007)
                     rowFilter = string.Format("ACC_CD like '{0}%' AND (" + findStr + string.Format(sentence, "FC_") + ")", Account_C200_Manager._s007);
@@ -587,7 +587,7 @@ namespace AccountManager
                     || column.FieldName.Equals("CREDIT_NOCASH")
                 )
                 {
-                    column.Visible = (scurr.DCWayCode != DisplayCurrencyWay.Foreign);
+                    column.Visible = (scurr.DCWayCode != DisplayCurrencyWay.FC);
                 }
             }
 
@@ -859,7 +859,7 @@ namespace AccountManager
                     || column.FieldName.Equals("CREDIT_NOCASH")
                 )
                 {
-                    column.Visible = (scurr.DCWayCode != DisplayCurrencyWay.Foreign);
+                    column.Visible = (scurr.DCWayCode != DisplayCurrencyWay.FC);
                 }
             }
 

@@ -538,8 +538,8 @@ namespace AccountManager
                 string chitType_Nm = string.Empty;
                 switch (chitType)
                 {
-                    case 전표종류.CASH_INPUT: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_01", true); break;
-                    case 전표종류.CASH_OUTPUT: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_02", true); break;
+                    case 전표종류.입금전표: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_01", true); break;
+                    case 전표종류.출금전표: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_02", true); break;
                     case 전표종류.CASH_MOVE: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_03", true); break;
                     case 전표종류.CASH_TRANSFER: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_04", true); break;
                     case 전표종류.GENERAL_INPUT: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_05", true); break;

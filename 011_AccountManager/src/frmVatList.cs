@@ -78,7 +78,7 @@ namespace AccountManager
             else
                 ucType21.init("SELL");
 
-            ucGridNavBar1.init(AccessMenuCode.매출매입장);
+            ucGridNavBar1.init(AccessMenuCode.VALUE_ADDED_TAX);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -95,7 +95,7 @@ namespace AccountManager
 
             ucType21.init(_sType);
 
-            ucGridNavBar1.init(AccessMenuCode.매출매입장);
+            ucGridNavBar1.init(AccessMenuCode.VALUE_ADDED_TAX);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
            
@@ -200,18 +200,18 @@ namespace AccountManager
                     // purchase layout.
                     if (Common.sVATMethodType == "1")
                     {
-                        rptCode = ReportCode.매출부가세신고서;
+                        rptCode = ValvaVio.ReportCode.매출부가세신고서;
                     }
                     else
                     {
-                        rptCode = ReportCode.매출부가세직접계산신고서;
+                        rptCode = ValvaVio.ReportCode.매출부가세직접계산신고서;
                     }
                     
                     BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = "SELL";
                 }
                 else
                 {
-                    rptCode = ReportCode.매입부가세신고서;
+                    rptCode = ValvaVio.ReportCode.매입부가세신고서;
                     BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = "BUY";
                 }
 
@@ -1873,7 +1873,7 @@ namespace AccountManager
             // data processing become the group headers.
             setGroupColumn(grid, "CHIT_ITEM");
 
-            int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.매출매입장, grdView.Name);
+            int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.VALUE_ADDED_TAX, grdView.Name);
             foreach (GridColumn col in grdView.Columns)
             {
                 // Saved widths are matched by absolute column index, so they apply correctly only
@@ -2018,7 +2018,7 @@ namespace AccountManager
                 widths[i] = col.Width;
             }
 
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.매출매입장, grdView.Name, widths);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.VALUE_ADDED_TAX, grdView.Name, widths);
         }
 
         void grdView_ShowGroupFooter(object sender, HideableGroupRowFooters.ShowGroupFooterEventArgs e)

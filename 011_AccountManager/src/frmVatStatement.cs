@@ -50,7 +50,7 @@ namespace AccountManager
             initControl();
 
             ucDate11.init();
-            ucGridNavBar1.init(AccessMenuCode._516_증빙서류내역서);
+            ucGridNavBar1.init(AccessMenuCode.VAT_STATEMENT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -64,7 +64,7 @@ namespace AccountManager
             initControl();
 
             ucDate11.init(startDay, endDay);
-            ucGridNavBar1.init(AccessMenuCode._516_증빙서류내역서);
+            ucGridNavBar1.init(AccessMenuCode.VAT_STATEMENT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
@@ -570,7 +570,7 @@ namespace AccountManager
                     }
                     else
                     {
-                        gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_STATEMENT, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(startYear).Substring(0, 6), Common.DateTimeToString(endYear).Substring(0, 6), Common.DateTimeToString(befYear).Substring(0, 6) });
+                        gridInfo = Net_Procedur.Instance.execute(Net_Define.Net_GetVAT_info, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(startYear).Substring(0, 6), Common.DateTimeToString(endYear).Substring(0, 6), Common.DateTimeToString(befYear).Substring(0, 6) });
                     }
                     
                     if (gridInfo != null && gridInfo.Tables.Count > 0)
@@ -653,7 +653,7 @@ namespace AccountManager
                 }
 
                 DateTime befYear = startYear.AddMonths(-1);
-                gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_STATEMENT, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(startYear).Substring(0, 6), Common.DateTimeToString(endYear).Substring(0, 6), Common.DateTimeToString(befYear).Substring(0, 6) });
+                gridInfo = Net_Procedur.Instance.execute(Net_Define.Net_GetVAT_info, Net_DB.Net_DB_Company, new object[] { Common.DateTimeToString(startYear).Substring(0, 6), Common.DateTimeToString(endYear).Substring(0, 6), Common.DateTimeToString(befYear).Substring(0, 6) });
 
                 if(gridInfo != null && gridInfo.Tables.Count > 0)
                 {
@@ -887,7 +887,7 @@ namespace AccountManager
                         {
                             year01 = StringEx.ToDouble(gridInfo.Tables[0].Rows[4]["AMOUNT"].ToString());
 
-                            gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_ALLOCATION
+                            gridInfo = Net_Procedur.Instance.execute(Net_Define.Net_GetVatAllocationTable
                                                , Net_DB.Net_DB_Company
                                                , new object[] { string.Empty, "BUY" //ACC_CD,ACCV
                                , Common.DateTimeToString(startYear), Common.DateTimeToString(endYear)});
@@ -943,7 +943,7 @@ namespace AccountManager
                             // allocation table gives zero.
                             if (year01 == 0)
                             {
-                                gridInfo = Net_Procedur.Instance.execute(Net_Define.QUE_SEL_VAT_ALLOCATION
+                                gridInfo = Net_Procedur.Instance.execute(Net_Define.Net_GetVatAllocationTable
                                                    , Net_DB.Net_DB_Company
                                                    , new object[] { string.Empty, "BUY" //ACC_CD,ACCV
                                    , Common.DateTimeToString(startYear), Common.DateTimeToString(endYear)});
@@ -1162,7 +1162,7 @@ namespace AccountManager
             DateTime startYear = (DateTime)ucDate11.getResult()[0];
             // Saved user column widths are applied by absolute column index; entries beyond the
             // saved array are skipped.
-            int[] iColsWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode._516_증빙서류내역서, gridView.Name);
+            int[] iColsWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.VAT_STATEMENT, gridView.Name);
             string cellformat = string.Empty;
             int iWidth;
 
@@ -1256,7 +1256,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Columns.GridColumn col = grdView.Columns[i];
                 iColsWidth[i] = col.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode._516_증빙서류내역서, grdView.Name, iColsWidth);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.VAT_STATEMENT, grdView.Name, iColsWidth);
         }
 
         /// <summary>

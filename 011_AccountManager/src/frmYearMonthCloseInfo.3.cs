@@ -263,7 +263,7 @@ namespace AccountManager
             // 일반전표 상세 등록       // 등록시 구분 = 1 고정
             Query = Net_Procedur.Instance
                           .getSQLQuery(
-                              Net_Define.proSendVoucherDetail
+                              Net_Define.Net_ChitDetail_Insert
                             , sCHIT_NO + "-1"
                             , sCHIT_NO
                             , strChitYmd

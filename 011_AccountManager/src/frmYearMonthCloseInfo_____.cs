@@ -209,7 +209,7 @@ namespace AccountManager
             {
                 // Any failure in a row stops every later row and every later asset type. Only the
                 // message is logged.
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.Error, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 return false;
             }
 
@@ -357,7 +357,7 @@ namespace AccountManager
             }
             catch (Exception ex)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.Error, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 return false;
             }
 
@@ -494,7 +494,7 @@ namespace AccountManager
             }
             catch (Exception ex)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.Error, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 return false;
             }
 
@@ -606,7 +606,7 @@ namespace AccountManager
             }
             catch (Exception ex)
             {
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.Error, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 return false;
             }
 

@@ -16,22 +16,12 @@ namespace CommonTests
     /// </summary>
     static class Env
     {
-        static bool ready;
-
         /// <summary>
-        /// Makes the program find Server.xml (beside the exe, that is AppDomain's base folder) and
-        /// points Config at the test company of db/25-common.sql.
+        /// Points Config at a company of the local MariaDB (the program finds the server in
+        /// Server.xml beside the exe; test.sh runs the tests from the exe folder).
         /// </summary>
         public static void UseDb(string companyCD = "9001")
         {
-            if (!ready)
-            {
-                string bin = Path.GetDirectoryName(typeof(Env).Assembly.Location);
-                string target = AppDomain.CurrentDomain.BaseDirectory + "Server.xml";
-                if (!File.Exists(target))
-                    File.Copy(Path.Combine(bin, "Server.xml"), target);
-                ready = true;
-            }
             Config.Instance.configData.companyCD = companyCD;
             Config.Instance.configData.testServerConnect = 0;
             DBConnectManager.Instance.type_DB = string.Empty;

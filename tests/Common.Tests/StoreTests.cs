@@ -45,7 +45,9 @@ namespace CommonTests
             var store = new UserGridColumnWidthInfo();
             store.setGridColumnWidthInfo(AccessMenuCode.JOURNAL, "gridView1", new[] { 50 });
 
-            Assert.False(store.loadInfoFile());
+            bool loaded = true;
+            Assert.Empty(Env.Answering(() => loaded = store.loadInfoFile()));
+            Assert.False(loaded);
             Assert.Contains("<accessMenuCode>15</accessMenuCode>", File.ReadAllText(widthFile));
         }
 

@@ -113,6 +113,61 @@ namespace StartTests
         }
 
         [Fact]
+        public void PostponingThePasswordChangeIsRememberedAndTheLoginGoesOn()
+        {
+            InProgram.Run(() =>
+            {
+                InProgram.Sql("UPDATE user_info SET PASSWD = @p0, LASTEST_UPDATE_PW = DATE_SUB(CURDATE(), INTERVAL 1 YEAR), IS_NEXT_6MONTH = '0' WHERE COMPANY_CD = '1483' AND USERID = 'olduser'",
+                    new AriaSecurity.AriaProvider().EncryptToString("demo1234"));
+                bool mainShown = false;
+                Dialogs.Start("1483", "olduser", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Login(f, "1483", "olduser", "demo1234"); return true; }
+                    if (f is frmCheckChangePW) { Dialogs.Press(f, "btnNo"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    if (f is frmMain) { mainShown = true; f.Close(); return true; }
+                    return false;
+                });
+                Assert.True(mainShown);
+                DataRow row = InProgram.Sql("SELECT PASSWD, IS_NEXT_6MONTH FROM user_info WHERE COMPANY_CD = '1483' AND USERID = 'olduser'").Rows[0];
+                Assert.Equal("1", row["IS_NEXT_6MONTH"]);
+                Assert.Equal(new AriaSecurity.AriaProvider().EncryptToString("demo1234"), row["PASSWD"]);
+            });
+        }
+
+        [Fact]
+        public void ACompanyIpWhitelistRefusesOtherAddressesUnlessTheUserIsListed()
+        {
+            InProgram.Run(() =>
+            {
+                InProgram.Sql("DELETE FROM company_ip_limit WHERE COMPANY_CD = '1485'; DELETE FROM user_ip_limit WHERE COMPANY_CD = '1485'; INSERT INTO company_ip_limit (COMPANY_CD, IP_CONFIG) VALUES ('1485', @p0)", "10.9.8.7");
+                try
+                {
+                    bool listedUserGotIn = false;
+                    Dialogs.Start("1485", "admin", "ENG", f =>
+                    {
+                        if (f is frmLogin)
+                        {
+                            Dialogs.Login(f, "1485", "admin", "123456");
+                            InProgram.Sql("INSERT INTO user_ip_limit (COMPANY_CD, USERID, IP_CONFIG) VALUES ('1485', 'admin', @p0)", "10.9.8.7");
+                            Dialogs.Login(f, "1485", "admin", "123456");
+                            return true;
+                        }
+                        if (f is frmSelectC200) { Dialogs.MouseClick(f, "pn_C200"); return true; }
+                        if (f is frmMain) { listedUserGotIn = true; f.Close(); return true; }
+                        return false;
+                    });
+                    Assert.Equal("Ne_MessageBox: This IP address is not allowed", Dialogs.Log[0]);
+                    Assert.True(listedUserGotIn);
+                }
+                finally
+                {
+                    InProgram.Sql("DELETE FROM company_ip_limit WHERE COMPANY_CD = '1485'; DELETE FROM user_ip_limit WHERE COMPANY_CD = '1485'");
+                }
+            });
+        }
+
+        [Fact]
         public void LanguageSwitchReCaptionsTheMenusAfterTheUserConfirms()
         {
             InProgram.Run(() =>
@@ -134,7 +189,7 @@ namespace StartTests
                 Assert.EndsWith("] File", before);
                 Assert.EndsWith("] Tệp", after);
                 Assert.Equal("VIET", language);
-                Assert.Contains("Ne_MessageBox: Tất cả cửa sổ đang mở sẽ bị đóng. Tiếp tục?", Dialogs.Log);
+                Assert.Contains("Ne_MessageBox: All open windows will be closed. Continue?", Dialogs.Log);
             });
         }
 
@@ -170,11 +225,12 @@ namespace StartTests
         }
 
         [Fact]
-        public void TabbedMdiShowsChildrenAsTabsAndCascadeTurnsItOff()
+        public void TabbedMdiShowsChildrenAsTabsUntilTurnedOffAndCascadeTurnsItOff()
         {
             InProgram.Run(() =>
             {
-                Form tabsParent = null, afterCascade = null;
+                Form atStart = null, afterToggle = null, afterSecondToggle = null, afterCascade = null;
+                bool downAfterCascade = true;
                 Dialogs.Start("1483", "admin", "ENG", f =>
                 {
                     if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
@@ -184,15 +240,22 @@ namespace StartTests
                     Form child = new Form { MdiParent = m, Text = "child" };
                     child.Show();
                     DevExpress.XtraTabbedMdi.XtraTabbedMdiManager tabs = Dialogs.Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(m, "xtraTabbedMdiManager");
+                    atStart = tabs.MdiParent;
                     Dialogs.Click(m, "biTabbedMDI");
-                    tabsParent = tabs.MdiParent;
+                    afterToggle = tabs.MdiParent;
+                    Dialogs.Click(m, "biTabbedMDI");
+                    afterSecondToggle = tabs.MdiParent;
                     Dialogs.Click(m, "iCascade");
                     afterCascade = tabs.MdiParent;
+                    downAfterCascade = ((BarButtonItem)Dialogs.Item(m, "biTabbedMDI")).Down;
                     m.Close();
                     return true;
                 });
-                Assert.IsType<frmMain>(tabsParent);
+                Assert.IsType<frmMain>(atStart);
+                Assert.Null(afterToggle);
+                Assert.IsType<frmMain>(afterSecondToggle);
                 Assert.Null(afterCascade);
+                Assert.False(downAfterCascade);
             });
         }
 
@@ -218,6 +281,46 @@ namespace StartTests
                 Assert.True(visible);
                 Assert.Single(companies);
                 Assert.EndsWith("AMNote Demo Branch [1484]", companies[0]);
+            });
+        }
+
+        [Fact]
+        public void AResponsibleCompanyOpensInAChildProgramThatLogsInWithoutTheLoginWindow()
+        {
+            InProgram.Run(() =>
+            {
+                string bin = AppDomain.CurrentDomain.BaseDirectory;
+                foreach (string old in System.IO.Directory.GetFiles(bin, "1484_admin*.txt")) System.IO.File.Delete(old);
+                System.Diagnostics.Process child = null;
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    BarSubItem menu = (BarSubItem)Dialogs.Item(m, "barSubItemResponsibleCompanys");
+                    Dialogs.Click(menu.ItemLinks[0].Item);
+                    child = (System.Diagnostics.Process)GlobalData.Instance.amProcessList["1484"];
+                    m.Close();
+                    return true;
+                });
+                try
+                {
+                    Assert.NotNull(child);
+                    // The child (Acc_Manager.exe with the four encrypted arguments) logs in as admin
+                    // of 1484 by itself; its trace file is then named after that company and user.
+                    bool loggedIn = false;
+                    for (int i = 0; i < 600 && !loggedIn; i++)
+                    {
+                        loggedIn = System.IO.Directory.GetFiles(bin, "1484_admin*.txt").Length > 0;
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    Assert.True(loggedIn);
+                }
+                finally
+                {
+                    if (child != null && !child.HasExited) child.Kill();
+                }
             });
         }
 
@@ -313,18 +416,25 @@ namespace StartTests
             InProgram.Run(() =>
             {
                 Form child = null;
+                bool active = true;
                 Dialogs.Start("1483", "admin", "ENG", f =>
                 {
                     if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
                     if (f is frmpopup) { f.Close(); return true; }
                     frmMain m = f as frmMain;
                     if (m == null) return false;
-                    child = new MenuManager().CreateChildForm("TSCompanyManager");
+                    MenuManager menus = new MenuManager();
+                    child = menus.CreateChildForm("TSCompanyManager");
+                    active = menus.IsActive("TSCompanyManager");
                     m.Close();
                     return true;
                 });
+                // AccountManager.dll (part 011) is not in the output folder: the load fails and
+                // CreateChildForm shows the error's message.
+                Assert.False(System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "AccountManager.dll"));
                 Assert.Null(child);
-                Assert.Contains(Dialogs.Log, l => l.StartsWith("Ne_MessageBox: ") && l.Contains("AccountManager.dll"));
+                Assert.False(active);
+                Assert.StartsWith("Ne_MessageBox: ", Dialogs.Log.Last());
             });
         }
     }

@@ -307,13 +307,16 @@ namespace AM_eInvoice
             }
         }
 
-        /// <summary>An FTP request for a file in the e-invoice folder of the server the program is connected to.</summary>
+        /// <summary>
+        /// An FTP request for a file in the e-invoice folder of the server the program is connected
+        /// to. PathSvr_Store is an absolute path, hence the double slash after the host.
+        /// </summary>
         internal static FtpWebRequest ftpRequest(string fileName, string method)
         {
             AriaSecurity.AriaProvider aria = new AriaSecurity.AriaProvider();
             ConnectData connect = BaseSingleton<GlobalData>.Instance.connectData;
             string server = aria.DecryptFromString(connect.serverAdress).Replace("\0", "").Trim();
-            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + server + "/" + eInvoice_Config.PathSvr_Store.TrimStart('/') + fileName));
+            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + server + "/" + eInvoice_Config.PathSvr_Store + fileName));
             request.Credentials = new NetworkCredential(aria.DecryptFromString(connect.ftpID).Replace("\0", "").Trim(),
                                                         aria.DecryptFromString(connect.ftpPW).Replace("\0", "").Trim());
             request.Method = method;

@@ -22,7 +22,11 @@ namespace AM_eInvoice
         public static string XML_NS_Laphoadon = @"http://laphoadon.gdt.gov.vn/2014/09/invoicexml/v1";
         public static string XML_NS_W3 = @"http://www.w3.org/2000/09/xmldsig#";
 
-        public static string WebService_URL = "https://testdichvuhoadon.gdt.gov.vn:444/van-service/services/invoice/certify/v1";
+        /// <summary>
+        /// The certification service comes from the setting EInvoiceServiceUrl (Properties.Settings),
+        /// which points at this machine.
+        /// </summary>
+        public static string WebService_URL = Properties.Settings.Default.EInvoiceServiceUrl;
 
         public static string WebRequest_ContentType = "text/html;charset=\"UTF-8\"";
         public static string WebRequest_Accept = "text/html;charset=\"UTF-8\"";

@@ -674,7 +674,8 @@ namespace AccountManager
             // Use the stronger SHA512 hashing algorithm    
             var certificate = generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA512WITHRSA", keyPair.Private, random));
 
-            // output a PKCS#12 so we can import it back to the .Net security classes    
+            // output a PKCS#12 so we can import it back to the .Net security classes; the entry's
+            // alias is the certificate's friendly name.
             var store = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
             var certificateEntry = new Org.BouncyCastle.Pkcs.X509CertificateEntry(certificate);
             store.SetCertificateEntry(subjectName, certificateEntry);
@@ -687,13 +688,11 @@ namespace AccountManager
             }
 
             // instantiate the target class with the PKCS#12 data (and the empty password)    
-            var result = new System.Security.Cryptography.X509Certificates.X509Certificate2(
+            return new System.Security.Cryptography.X509Certificates.X509Certificate2(
                     pfx, "",
                     // mark the private key as exportable    
                     System.Security.Cryptography.X509Certificates.X509KeyStorageFlags.Exportable
             );
-            result.FriendlyName = subjectName; // Optional: add a friendly name    
-            return result;
         }
         /// <summary>
         /// StringWriter reports UTF-16 by default, so the serializer would write that in the XML

@@ -1553,7 +1553,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         // This layout is loaded with the code "5", while the design-mode save uses "4".
         DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("5");
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);            
-        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
     }
     //A5-Preview Print Button Event
     private void frmDesign_PressPrintA5Preview(DataSet dtField, System.Data.DataTable tbmain, DataTable detail)
@@ -1564,7 +1564,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.dsChitInfo = mydata;
 
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
-        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
     }
 
     //DESIGN Mode's Record Save Button Event
@@ -1578,7 +1578,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
 
         DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("4");
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);            
-        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
     }
 
     //DESIGN Mode's Preview Print Button Event
@@ -1590,7 +1590,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.dsChitInfo = mydata;
 
         Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
-        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+        Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
     }
 
     private void frmSelecttype_eSelectType(bool bType)

@@ -1281,9 +1281,9 @@ namespace AccountManager
                         {
                             AM_eInvoice.eInvoice_MailServices mailservices = new AM_eInvoice.eInvoice_MailServices();
                             // A send counts as a success only when innit accepts the tables and
-                            // Send_Email returns a non-empty string. Any other outcome counts as a
-                            // failure.
-                            if (mailservices.innit(dt, dtDetail) && mailservices.Send_Email(bill[1]) != "")
+                            // Send_Email returns an empty string (no error). Any other outcome
+                            // counts as a failure.
+                            if (mailservices.innit(dt, dtDetail) && mailservices.Send_Email(bill[1]) == "")
                             {
                                 successCount++;
                             }

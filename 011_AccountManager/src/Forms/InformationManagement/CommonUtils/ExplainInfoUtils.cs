@@ -71,7 +71,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getDepartments()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.DEPARTMENTNOINFO_READ_002, Net_DB.Net_DB_Company, "2", BaseSingleton<Config>.Instance.configData.languages, "");
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetDepartment_Info, Net_DB.Net_DB_Company, "2", BaseSingleton<Config>.Instance.configData.languages, "");
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -89,7 +89,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getDepartmentSelect()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCT_GRUOP_READ_002, Net_DB.Net_DB_Company, BaseSingleton<Config>.Instance.configData.languages);
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetProductKind_Info, Net_DB.Net_DB_Company, BaseSingleton<Config>.Instance.configData.languages);
             KeyValuePair<String, String> value1 = new KeyValuePair<string, string>("A001", BaseSingleton<LanguageManager>.Instance.getLanguage("ALL", true));
             result.Add(value1);
             if (dataTable != null)
@@ -109,7 +109,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getAccountCode()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + "'");
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, "DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + "'");
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -128,7 +128,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getBanks()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.BANK_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetBank_Info, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -149,7 +149,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getCustomers()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -170,7 +170,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getCustomers_UserCD()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)
@@ -191,7 +191,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getCustomers_EN()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CUSTOMER_INFO_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, String.Empty);
 
             if (dataSet != null)
             {
@@ -213,7 +213,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getManagements()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MANAGEMENT_CODE_READ_002, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'");
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetManagement_Info, Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'");
 
             if (dataSet != null)
             {
@@ -339,7 +339,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getTypeOfAsset()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.Net_DB_Company, "9", BaseSingleton<Config>.Instance.configData.languages, "");
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "9", BaseSingleton<Config>.Instance.configData.languages, "");
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -356,7 +356,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getAccCode(String @where = "")
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.ACCLIST_INFO_READ_002, Net_DB.Net_DB_Company, "9", BaseSingleton<Config>.Instance.configData.languages, where);
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "9", BaseSingleton<Config>.Instance.configData.languages, where);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -373,7 +373,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getProductKinds()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTKIND_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetProductKind_Info, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -391,7 +391,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getProductUnits()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTUNIT_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetProductUnit_Info, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -409,7 +409,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getStores()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.STORE_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -449,7 +449,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getProductStandards()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.PRODUCTSTANDARD_INFO_READ_002, Net_DB.Net_DB_Company, "1", String.Empty);
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetProductStandard_Info, Net_DB.Net_DB_Company, "1", String.Empty);
             if (dataTable != null)
             {
                 if (dataTable.Rows.Count > 0)
@@ -479,7 +479,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getStoreKinds()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.STOREKIND_INFO_READ_002, Net_DB.Net_DB_Company, "1", "");
+            DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetStoreKind_Info, Net_DB.Net_DB_Company, "1", "");
             if (dataSet != null)
             {
                 if (dataSet.Tables.Count > 0)

@@ -58,7 +58,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
 			{
 				string message = "String: " + str + Environment.NewLine + "Error Message: " + ex.Message;
 				BaseSingleton<Ne_MessageBox>.Instance.show(message, "error", MessageBoxExButton.OK);
-				BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.E, message);
+				BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, message);
 			}
 			return dResult;
 		}

@@ -84,7 +84,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 memoEditWindowStatus.Text = memoEditWindowStatus.Text
                     + err.Message
                     + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.Error, err.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, err.Message);
             }
             finally
             {

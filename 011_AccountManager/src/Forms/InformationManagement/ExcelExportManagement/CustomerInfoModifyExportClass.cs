@@ -55,7 +55,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement {
                     this.memoEditWindowStatus.Text = this.memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_39", true) + " " + exportFileDir + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 } catch (Exception ex) {
                     this.memoEditWindowStatus.Text = this.memoEditWindowStatus.Text + ex.Message + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
-                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_USE, ex.Message);
+                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, ex.Message);
                 } finally {
                     this.frmExcelIE.ProcessFinished = true;
                     this.memoEditWindowStatus.Text = this.memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_40", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";

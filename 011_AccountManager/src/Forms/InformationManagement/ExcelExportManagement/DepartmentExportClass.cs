@@ -81,7 +81,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                                                                 ex.Message,
                                                                 " [", DateTime.Now.ToShortDateString(), " ",
                                                                 DateTime.Now.ToLongTimeString(), "]\r\n");
-                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.FILE_IO,
+                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL,
                                                         ex.Message, new object[] { });
                 }
                 finally

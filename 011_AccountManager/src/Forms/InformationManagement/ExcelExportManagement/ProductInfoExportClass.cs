@@ -72,7 +72,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 memoEditWindowStatus.Text += ex.Message + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 // The exception is shown and traced, not rethrown, so the caller never sees a
                 // failure other than through the status text.
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {

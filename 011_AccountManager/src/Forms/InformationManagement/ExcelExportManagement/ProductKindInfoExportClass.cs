@@ -57,7 +57,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 catch (Exception ex)
                 {
                     memoEditWindowStatus.Text += ex.Message + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
-                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_EXCEPTION, ex.Message);
+                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 }
                 finally
                 {

@@ -73,7 +73,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 memoEditWindowStatus.Text += ex.Message + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 // Errors are shown in the status box and traced rather than rethrown, so the
                 // finally block still logs the end message.
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TRACE_ERROR, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {

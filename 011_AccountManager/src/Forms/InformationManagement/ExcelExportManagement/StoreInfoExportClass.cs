@@ -92,7 +92,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                         + @"]" + "\r\n";
                     // The error is shown in the memo and traced, then swallowed, so the caller
                     // never sees the exception.
-                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERR, ex.Message);
+                    BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                 }
                 finally
                 {

@@ -123,7 +123,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NE_TRACE_ERROR, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -150,6 +150,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             Excel.Application excelApplication = new Excel.Application();
             // The file is opened read-only, and the Open arguments after that are left at their
             // defaults.
+            object missing = Type.Missing;
             Excel.Workbook excelWorkBook = excelApplication.Workbooks.Open(filePath, missing, true, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
             excelApplication.Visible = false;
             // Only the first sheet is read, and row 1 is treated as a header.
@@ -332,7 +333,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 // This writes to the control directly, so it must be called on the UI thread.
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NE_TRACE_WARNING, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.WARNING, ex.Message);
             }
             return false;
         }

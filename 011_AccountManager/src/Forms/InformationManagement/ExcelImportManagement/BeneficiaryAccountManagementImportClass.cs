@@ -122,7 +122,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 this.memoEditWindowStatus.Text += ex.Message + "\r\n";
 
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {

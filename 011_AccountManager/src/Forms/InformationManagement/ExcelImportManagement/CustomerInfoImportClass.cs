@@ -141,7 +141,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
 			finally
 			{
@@ -315,7 +315,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         {
             try
             {
-                string query = Net_Procedur.Instance.getSQLQuery(Net_Define.CUSTOMER_INFO_INSERT, new object[] { "1", Config.Instance.configData.userID,
+                string query = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_SetCustomer_Info, new object[] { "1", Config.Instance.configData.userID,
                     AccountManager.Common.VarUSERSN.ToInt32(),info.CustomerCD, info.CategoryCD, info.CustomerType, info.CustomerNM, info.CustomerNM_EN, info.CustomerNM_KOR,
                 info.CustomerUserCD, info.TaxCD, info.BankCD,info.BRN, info.SSN, info.OwnerNM,
                 info.BusinessType, info.KindBusiness, info.Tel,  info.Fax, info.ZipCD, info.AddressDO, info.Address, info.Email });
@@ -517,7 +517,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_WARNING, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.WARNING, ex.Message);
             }
             finally
             {
@@ -536,7 +536,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<Customer_Info> returnList = new List<Customer_Info>();
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.CUSTOMER_INFO_SELECT, default(Net_DB), new object[] { "1", Config.Instance.configData.languages, string.Empty });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomer_Info, default(Net_DB), new object[] { "1", Config.Instance.configData.languages, string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     // Keeps the first table for the TAX_CD lookup in checkData, as a side effect
@@ -590,7 +590,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 catch (Exception ex)
                 {
                     memoEditWindowStatus.Text += ex.Message + "\r\n";
-                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_WARNING, ex.Message);
+                    Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.WARNING, ex.Message);
                 }
                 finally
                 {
@@ -623,7 +623,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_WARNING, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.WARNING, ex.Message);
             }
             finally
             {

@@ -16,6 +16,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
     public class FixedAssetImportClass : ImportExcelBaseClass
     {
         private const int FIXEDASSET_FINAL_USED_COLUMN = 21;
+        // Column widths (characters) the checked fields may not exceed.
+        private const int NUMBER_OF_CHARACTER_10 = 10;
+        private const int NUMBER_OF_CHARACTER_20 = 20;
+        private const int NUMBER_OF_CHARACTER_400 = 400;
 
         private DevExpress.XtraEditors.ProgressBarControl progressBarControl;
 
@@ -99,7 +103,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex1)
             {
                 memoEditWindowStatus.Text += ex1.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.PRT_ERROR, ex1.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex1.Message);
             }
             finally
             {
@@ -270,7 +274,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 filedACQ_MONEY = filedACQ_MONEY - filedHANG_MONEY;
 
-                string sQuery = Net_Procedur.Instance.getSQLQuery(Net_Define.PRC_FIXEDASSET_ST01, new object[] {
+                string sQuery = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_Setfixedassets_info, new object[] {
                             1 // 信息変動区分：１固定
 									,info.FA_CD
 									,info.FA_ACC_CD  // FA_ACC_CD

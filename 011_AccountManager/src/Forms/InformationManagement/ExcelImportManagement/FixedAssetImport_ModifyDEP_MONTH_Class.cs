@@ -307,7 +307,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception err)
             {
                 this.memoEditWindowStatus.Text += err.Message + "\r\n";
-                Utils.Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.INFO, err.Message);
+                Utils.Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, err.Message);
             }
 
             return false;

@@ -144,7 +144,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_EXCEPTION, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -317,7 +317,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TYPE_ERROR, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
 
             return false;

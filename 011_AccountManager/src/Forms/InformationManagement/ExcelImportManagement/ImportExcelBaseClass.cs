@@ -105,7 +105,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ex)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.FATAL, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
             return result;
         }
@@ -124,7 +124,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ex)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.FATAL, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
             return result;
         }
@@ -144,7 +144,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ex)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.FATAL, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
             return false;
         }

@@ -174,7 +174,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text = memoEditWindowStatus.Text + ex.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NE_ERROR, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {

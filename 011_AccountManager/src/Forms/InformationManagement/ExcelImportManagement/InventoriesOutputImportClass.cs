@@ -180,7 +180,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
 
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.EXP, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -331,7 +331,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 else if (info.FC_TYPE == "5" || info.FC_TYPE.ToUpper() == "JPY") fc_type = "JPY";
 
                 string sSqlQuery = Net_Procedur.Instance.getSQLQuery(
-                    Net_Define.QUERYTYPE_INVENTORY_OUTPUT_INSERT,
+                    Net_Define.Net_SetInventory_Output,
                     "1",
                     Config.Instance.configData.userID,
                     Common.GetMAXCode("173").ToString(),

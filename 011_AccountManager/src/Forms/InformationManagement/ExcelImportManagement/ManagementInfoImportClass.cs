@@ -142,7 +142,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 this.memoEditWindowStatus.Text = this.memoEditWindowStatus.Text + ex.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR_TYPE, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -262,7 +262,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // the procedure builder. The procedure is run only when a non-empty SQL string
                 // comes back.
                 string sqlQuery = Net_Procedur.Instance.executeProcess(
-                Net_Define.PKG_MG_MANAGEMENT_INFO_UPDATE,
+                Net_Define.Net_SetManagement_Info,
                 Net_DB.Net_DB_Company,
                 "1",
                 StringEx.ToInt32(Common.VarUSERSN),
@@ -386,7 +386,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             try
             {
                 DataSet set = Net_Procedur.Instance.execute(
-                  Net_Define.PKG_MG_MANAGEMENT_INFO_GET,
+                  Net_Define.Net_GetManagement_Info,
                   Net_DB.Net_DB_Company,
                   new String[] { "1", Config.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'" }
                 );

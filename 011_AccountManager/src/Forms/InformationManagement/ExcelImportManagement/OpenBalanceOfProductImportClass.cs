@@ -130,7 +130,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // Errors raised before the worker thread starts are shown in the status box and
                 // traced. Any error stops the remaining steps.
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_ERROR, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -162,7 +162,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // A failed query is logged and treated as "not used", so the row is not rejected
                 // for this reason.
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_INFO, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, ex.Message);
             }
             return false;
         }
@@ -229,7 +229,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
 
 
-                string sSql = Utils.BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.P_INSERT_INVENTORY_INPUT
+                string sSql = Utils.BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_SetInventory_Input
                     , "1"
                     , Utils.BaseSingleton<Config>.Instance.configData.userID
                     , Common.GetMAXCode(172.ToString()).ToString()
@@ -261,7 +261,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     , 1
                     , "*"
                     );
-                Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_STOCK_INPUT, Net_DB.Net_DB_Company, new object[] { sSql, StringEx.ToInt32(Common.VarUSERSN) });
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetInventory_Input, Net_DB.Net_DB_Company, new object[] { sSql, StringEx.ToInt32(Common.VarUSERSN) });
                 Utils.BaseSingleton<Net_Procedur>.Instance.execute(sSql);
             }
             catch (Exception ex)
@@ -269,7 +269,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // An insert failure is reported for that row only. The calling loop goes on with
                 // the next row.
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, "error");
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_INFO, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, ex.Message);
                 return false;
             }
             return true;

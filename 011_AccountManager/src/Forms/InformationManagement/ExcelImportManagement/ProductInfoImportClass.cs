@@ -112,7 +112,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception e)
             {
                 this.memoEditWindowStatus.Text += e.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.TT_ERROR, e.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
             }
             finally {
                 this.frmExcelIE.ProcessFinished = true;

@@ -156,7 +156,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.LOG, ex.Message);
+                Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.NORMAL, ex.Message);
             }
             finally
             {

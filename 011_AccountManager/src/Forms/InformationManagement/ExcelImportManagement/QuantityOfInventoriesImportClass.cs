@@ -55,7 +55,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ex)
             {
-                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.TRACE_ERROR, ex.Message);
+                Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
             return null;
         }

@@ -96,7 +96,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
 
             } catch (Exception ex) {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.Note, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, ex.Message);
             } finally {
                 frmExcelIE.ProcessFinished = true;
             }
@@ -368,7 +368,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
             if (string.Empty == pcsType) {
                 return;
             }
-            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.KNJ_EMPLOYEE_INFO_PROC,
+            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetEmployee_info,
                                 Net_DB.Net_DB_Company,
                                 pcsType,
                                 employeeInfo.employeeNo,
@@ -389,7 +389,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                                 employeeInfo.personalInsuranceCode,
                                 employeeInfo.isDel);
 
-            string sql = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.KNJ_EMPLOYEE_INFO_PROC, pcsType,
+            string sql = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_SetEmployee_info, pcsType,
                                 employeeInfo.employeeNo,
                                 employeeInfo.employeeCode,
                                 employeeInfo.name,
@@ -419,7 +419,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
             List<Employee_info> datas = new List<Employee_info>();
             DateTime dateTime = new DateTime();
             try {
-                DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.KNJ_EMPLOYEE_INFO_SELECT, Net_DB.Net_DB_Company, string.Empty);
+                DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetEmployee_info, Net_DB.Net_DB_Company, string.Empty);
                 if (dataSet != null && dataSet.Tables.Count > 0) {
                     dataTable = dataSet.Tables[0];
                     foreach (DataRow row in dataSet.Tables[0].Rows) {

@@ -185,7 +185,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERR, ex.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -546,7 +546,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             //DBを参考してチェックする
 
-            Net_Define pcs = Net_Define.PCS_GET_EMPLOYEE_SALARY_YEAR_MONTH;
+            Net_Define pcs = Net_Define.Net_GetEmployee_Salary;
             Net_DB con = Net_DB.Net_DB_Company;
 
             // This query runs once for every row. A null result rejects the row but leaves the
@@ -577,7 +577,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             // Builds the same call as text, used only for the log entry below. Its argument order
             // must match the execute call.
-            string args = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.PCS_SET_EMPLOYEE_SALARY
+            string args = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_SetEmployee_Salary
                 , pcsType
                 , employeeSalary.employeeSalaryNo
                 , employeeSalary.companySalaryNo
@@ -608,7 +608,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 , employeeSalary.isDel
                 );
 
-            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.PCS_SET_EMPLOYEE_SALARY, Net_DB.Net_DB_Company
+            BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetEmployee_Salary, Net_DB.Net_DB_Company
                 , pcsType
 
             , employeeSalary.employeeSalaryNo

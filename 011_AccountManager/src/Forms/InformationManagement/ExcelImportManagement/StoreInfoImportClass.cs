@@ -171,7 +171,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }catch(Exception exp)
             {
                 memoEditWindowStatus.Text += exp.Message + "\r\n";
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.MODULE, exp.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, exp.Message);
             }
             finally
             {
@@ -508,7 +508,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception exp)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(exp.Message, "error", MessageBoxExButton.OK);
-                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.EXCEPTION, exp.Message);
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, exp.Message);
             }
             return false;   // 사용중이지 않은 경우 False 반환
         }

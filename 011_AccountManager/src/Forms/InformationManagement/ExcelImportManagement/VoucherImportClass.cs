@@ -95,7 +95,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             catch (Exception ex)
             {
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
-                Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.EXCEPTION, ex.Message);
+                Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
             finally
             {
@@ -761,7 +761,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         private bool saveChitData(chit_Insert chit, List<chitDetail_Insert> chitDetail, List<chitDescription_Insert> chitDescription, Hashtable chitDetailDescriptionHashList)
         {
             int preRowidx = 0;
-            AM_Enums.입력상태 eDataState = AM_Enums.입력상태.Insert;
+            AM_Enums.입력상태 eDataState = AM_Enums.입력상태.입력;
 
             //chit insert
             if (!CommonFunc.InputDataProcess(eDataState, chit))
@@ -891,7 +891,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     tmpCREDIT = row.CREDIT;
                 }
 
-                if (_chitType == AM_Enums.전표종류.Trans) // 대체전표
+                if (_chitType == AM_Enums.전표종류.대체전표) // 대체전표
                 {
                     if (!(debit && credit))
                     {
@@ -1101,7 +1101,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 //부가세발급일자
                 if (!string.IsNullOrEmpty(row.VAT_YMD))
                 {
-                    Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.DEBUG, string.Format("ChitDetailValidCheck : {0}", row.VAT_YMD));
+                    Utils.BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.HINT, string.Format("ChitDetailValidCheck : {0}", row.VAT_YMD));
                     if (row.VAT_YMD.Length == 8)
                     {
                         if (row.VAT_YMD.IndexOf('/') == -1)
@@ -1390,7 +1390,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             //전표(차변 - 대변 != 0) 체크
-            if (_chitType == AM_Enums.전표종류.Trans)
+            if (_chitType == AM_Enums.전표종류.대체전표)
             {
                 if (Common.AsDouble(_debitAmount) == 0 && Common.AsDouble(_creditAmount) > 0)
                     amount = Common.AsDouble(_creditAmount);
