@@ -103,8 +103,8 @@ CREATE TABLE usercharge (
   PRIMARY KEY (Company_CD, User_SN)
 );
 
--- IP limits of the login: a company with rows here accepts only the listed addresses, or users
--- listed in user_ip_limit.
+-- IP limits of the login: a company with rows here accepts only the listed addresses, and for
+-- a user also the addresses listed for that user in user_ip_limit.
 DROP TABLE IF EXISTS company_ip_limit;
 CREATE TABLE company_ip_limit (
   COMPANY_CD VARCHAR(10) NOT NULL,
@@ -257,7 +257,7 @@ DELIMITER $$
 
 -- Net_Login. Set 0: the user's row with its company's settings and current accounting year;
 -- set 1: the company's IP whitelist, each row with the caller's address as the server sees it
--- (IP_MODEM, "host:port"); set 2: the user's own exemption rows.
+-- (IP_MODEM, "host:port"); set 2: the addresses allowed to this user alone that match the caller's.
 DROP PROCEDURE IF EXISTS login $$
 CREATE PROCEDURE login(IN p_company_cd VARCHAR(10), IN p_userid VARCHAR(50))
 BEGIN
@@ -284,7 +284,8 @@ BEGIN
 
   SELECT l.IP_CONFIG
     FROM user_ip_limit l
-   WHERE l.COMPANY_CD = p_company_cd AND l.USERID = p_userid;
+   WHERE l.COMPANY_CD = p_company_cd AND l.USERID = p_userid
+     AND l.IP_CONFIG = SUBSTRING_INDEX((SELECT HOST FROM information_schema.PROCESSLIST WHERE ID = CONNECTION_ID()), ':', 1);
 END $$
 
 -- The company's current accounting year.

@@ -313,7 +313,7 @@ namespace AccountManager
                             string sChitDescribeTwice = string.Empty;
                             // One database call is made for each detail row to fetch that line's
                             // translated descriptions.
-                            var net_chitDetail = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CJ_getChitTranslateByChitGroup, Net_DB.Net_DB_Company, dr_1["CHITDETAIL_CD"].ToString());
+                            var net_chitDetail = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_ChitDetailDescription_Select, Net_DB.Net_DB_Company, dr_1["CHITDETAIL_CD"].ToString());
 
                             if (net_chitDetail != null && net_chitDetail.Tables.Count > 0)
                             {
@@ -781,7 +781,7 @@ namespace AccountManager
         {
             DataTable returnValue = null;
 
-            string strChitDataTableType = AM_CommonAPI.GetStringValue(전표데이터테이블구분.Chit);
+            string strChitDataTableType = AM_CommonAPI.GetStringValue(전표데이터테이블구분.메인전표데이터테이블);
             // Reads the same table from the print data set while a foreign-language print is in
             // progress. Returns null if the table is not loaded.
             if (!printDiffLanguage)
@@ -818,7 +818,7 @@ namespace AccountManager
         {
             DataTable returnValue = null;
 
-            string strChitDataTableType = AM_CommonAPI.GetStringValue(전표데이터테이블구분.ChitDetail);
+            string strChitDataTableType = AM_CommonAPI.GetStringValue(전표데이터테이블구분.서브전표데이터테이블);
             // Same source rule as getChitDataTable. Returns null if the table is missing.
             if (!printDiffLanguage)
             {
@@ -844,7 +844,7 @@ namespace AccountManager
         {
             DataTable returnValue = null;
 
-            string strChitDataTableType = AM_CommonAPI.GetStringValue(전표데이터테이블구분.ChitDescription);
+            string strChitDataTableType = AM_CommonAPI.GetStringValue(전표데이터테이블구분.적요데이터테이블);
             // Same source rule. A null result is not checked by the print method before it calls
             // Select.
             if (!printDiffLanguage)

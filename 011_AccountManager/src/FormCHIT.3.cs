@@ -31,7 +31,7 @@ namespace AccountManager
         public System.Data.DataTable getChitDetailDescriptionTable()
         {
             DataTable dt = null;
-            String tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.E_전표내역명);
+            String tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표적요데이터테이블);
             if (!printDiffLanguage)
             {
                 if (chitDS != null && chitDS.Tables.Contains(tableName))

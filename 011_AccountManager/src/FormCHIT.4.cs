@@ -28,12 +28,12 @@ namespace AccountManager
             // language does not overwrite chitDS.
             if (!printDiffLanguage)
             {
-                chitDS = Net_Procedur.Instance.execute(Net_Define.GET_CHIT_TYPE, Net_DB.Net_DB_Company
+                chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company
                 , begin, end, Utils.BaseSingleton<Config>.Instance.configData.languages, (int)_chitType, string.Empty, Utils.BaseSingleton<GlobalData>.Instance.data.decision);
             }
             else
             {
-                printChitDS = Net_Procedur.Instance.execute(Net_Define.GET_CHIT_TYPE, Net_DB.Net_DB_Company
+                printChitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company
                 , begin, end, Utils.BaseSingleton<Config>.Instance.configData.languages, (int)_chitType, string.Empty, Utils.BaseSingleton<GlobalData>.Instance.data.decision);
             }
 
@@ -209,7 +209,7 @@ namespace AccountManager
         {
             if (dt != null && dt.Rows.Count > 0)
             {
-                DataSet MGDS = Net_Procedur.Instance.execute(Net_Define.MG_CD_SEARCH, Net_DB.Net_DB_Company, "1"
+                DataSet MGDS = Net_Procedur.Instance.execute(Net_Define.Net_GetManagement_Info, Net_DB.Net_DB_Company, "1"
                     , Utils.BaseSingleton<Config>.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'");
 
                 // managementTable keeps its previous contents when the query returns nothing, so

@@ -363,7 +363,7 @@ namespace AccountManager
                     CommonFunc.deleteChitDetailList.Add(deleteChitDetailCD);
                     chitDetailDataTable.Rows.Remove(chitDetailVatRow);
 
-                    string tableIndex = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.분개);
+                    string tableIndex = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
                     setChitDataNumList(tableIndex, 1);
                     chitDetailVatRow = null;
                 }
@@ -502,7 +502,7 @@ namespace AccountManager
             string strChitCD = "";
             string strChitDetailCD = "";
 
-            string tableIndex = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.분개);
+            string tableIndex = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
             // vat_ratio holds the exchange rate EX_RATE, not a VAT percentage.
             double vat_ratio = billInfo.BILL_INFO.BILL_INFO.EX_RATE;
             double amount = 0;
@@ -764,7 +764,7 @@ namespace AccountManager
                     CommonFunc.deleteChitDetailList.Add(deleteChitDetailCD);
                     chitDetailDataTable.Rows.Remove(chitDetailVatRow);
 
-                    string tableIndex = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.분개);
+                    string tableIndex = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
                     setChitDataNumList(tableIndex, 1);
                     chitDetailVatRow = null;
                 }

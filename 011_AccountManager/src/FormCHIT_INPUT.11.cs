@@ -49,7 +49,7 @@ namespace AccountManager
              #region 계산서 데이터 삭제
             string rowCHIT_CD = "";
             string rowCHITDETAIL_CD = "";
-            string chitDetailTableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표상세);
+            string chitDetailTableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
 
             // EX_RATE is reused as the exchange rate for every line below: it converts foreign
             // amounts for export invoices and is written to FC_RATE on both the supply and VAT

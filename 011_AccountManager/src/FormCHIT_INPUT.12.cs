@@ -414,7 +414,7 @@ namespace AccountManager
             }
 
             //===================================== 전표상세 ========================================
-            sLogMsg = AM_CommonAPI.GetStringValue(전표데이터테이블구분.전표상세);
+            sLogMsg = AM_CommonAPI.GetStringValue(전표데이터테이블구분.서브전표데이터테이블);
             
             // In 수정 state the count passed on is the number of lines now on screen minus the count
             // returned for the 전표상세 key. For example, 5 lines now against 3 returned gives 2.
@@ -428,7 +428,7 @@ namespace AccountManager
             }
 
             //===================================== 전표계정상세 ========================================
-            sLogMsg = AM_CommonAPI.GetStringValue(전표데이터테이블구분.적요);
+            sLogMsg = AM_CommonAPI.GetStringValue(전표데이터테이블구분.적요데이터테이블);
 
             saveTempCount = iInputType == 입력상태.수정 ? chitDescription.Count - getChitDataNumList(sLogMsg) : 0;
             if (CommonFunc.InputDataProcess(iInputType, chitDescription, saveTempCount) == false)

@@ -146,7 +146,7 @@ namespace AccountManager
                         CommonFunc.deleteChitDetailList.Add(currChitDetailCd);
                         
                         DataTable dtChitDetail = getChitDetailDataTable();
-                        string diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표상세);
+                        string diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
                         if (null != dtChitDetail) {
                             int dtChitDetailCount = 0;
                             for (int dtChitDetaili = 0; dtChitDetaili < dtChitDetail.Rows.Count; dtChitDetaili++) {
@@ -238,19 +238,19 @@ namespace AccountManager
                 // The current row count of each voucher table is recorded when editing starts; the
                 // save step can then compare against it.
                 DataTable argTable = getChitDataTable();
-                string diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표);
+                string diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.메인전표데이터테이블);
                 if (null != argTable) { setChitDataNumList(diffKey, argTable.Rows.Count); }
 
                 argTable = getChitDetailDataTable();
-                diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표상세);
+                diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
                 if (null != argTable) { setChitDataNumList(diffKey, argTable.Rows.Count); }
 
                 argTable = getChitDescriptionTable();
-                diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표적요);
+                diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.적요데이터테이블);
                 if (null != argTable) { setChitDataNumList(diffKey, argTable.Rows.Count); }
 
                 argTable = getChitDetailDescriptionTable();
-                diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표상세적요);
+                diffKey = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표적요데이터테이블);
                 if (null != argTable) {
                     // Detail description lines are counted for each CHITDETAIL_CD and stored under
                     // that code, not under a table key. Example: codes A, A, B give A=2 and B=1.

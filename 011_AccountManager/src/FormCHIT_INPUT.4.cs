@@ -332,7 +332,7 @@ namespace AccountManager
                                 string ChitCD = grdView.GetRowCellValue(0, "CHIT_CD").ToString();
                                 if (null != ChitCD)
                                 {
-                                    string tb = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표적요);
+                                    string tb = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.적요데이터테이블);
                                     int dataCount = getChitDataNumList(tb);
                                     // In edit mode, a description is queued for deletion only when
                                     // the database holds more entries than there are controls.

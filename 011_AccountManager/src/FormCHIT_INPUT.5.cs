@@ -162,7 +162,7 @@ namespace AccountManager
                         // This is one database query per detail line. When several descriptions
                         // share the configured language, the last one wins. The voucher-level loop
                         // above keeps the first instead.
-                        DataSet dsDesc = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.CHK_CHITDETAIL_DESCRIPTION, Net_DB.Net_DB_Company, dr["CHITDETAIL_CD"].ToString());
+                        DataSet dsDesc = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_ChitDetailDescription_Select, Net_DB.Net_DB_Company, dr["CHITDETAIL_CD"].ToString());
                         if (dsDesc != null && dsDesc.Tables.Count > 0)
                         {
                             foreach (DataRow rDesc in dsDesc.Tables[0].Rows)

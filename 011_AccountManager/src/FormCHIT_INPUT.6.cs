@@ -294,7 +294,7 @@ namespace AccountManager
                 {
                     string InventoryIO = string.Empty;
                     
-                    Net_Define chit_sel_Type = Net_Define.SELECT_ACCOUNT_CHIT_INFO;
+                    Net_Define chit_sel_Type = Net_Define.Net_Chit_Select;
                     bool isContinueKeepInventory = true;                    
                     string drAccount = rowView.Row["DEBIT"].ToString();
                     string crAccount = rowView.Row["CREDIT"].ToString();
@@ -306,12 +306,12 @@ namespace AccountManager
                             // "4" selects stock output and "3" selects stock input. The same code
                             // later picks which table is cleared.
                             InventoryIO = "4";
-                            chit_sel_Type = Net_Define.SELECT_CHIT_OUTPUT_INFO;
+                            chit_sel_Type = Net_Define.Net_SetInventory_Output;
                             break;
                         // 입고전표
                         case AM_Enums.전표종류.입금전표:
                             InventoryIO = "3";
-                            chit_sel_Type = Net_Define.SELECT_CHIT_INPUT_INFO;
+                            chit_sel_Type = Net_Define.Net_SetInventory_Input;
                             break;
                         // 일반전표
                         case AM_Enums.전표종류.대체전표:
@@ -426,7 +426,7 @@ namespace AccountManager
                         }
                     }
 
-                    System.Data.DataSet businessDS = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SELECT_INVENTORY_ETC_CHIT_INFO, Net_DB.Net_DB_Company, chitDetailCD);
+                    System.Data.DataSet businessDS = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select_Etc, Net_DB.Net_DB_Company, chitDetailCD);
 
                     // Other vouchers generated from this line's stock data are looked up by the
                     // line code. If the user agrees, they are deleted through the common delete
@@ -766,7 +766,7 @@ namespace AccountManager
                 string chitCD = this.grdView.GetRowCellValue(0, "CHIT_CD").ToString();
                 if (null != chitCD)
                 {
-                    string chit_d = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.DETAIL);
+                    string chit_d = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
                     int dbRowNum = this.getChitDataNumList(chit_d);
                     // A removed description is queued for deletion only when the database holds
                     // more description rows than the boxes still shown. Its DESC_CD is the box

@@ -212,7 +212,7 @@ namespace AccountManager
 
                 // A 1900-01-01 to 1900-01-01 range with type 0 and an empty code is used to load
                 // the table structure for a new voucher with no existing rows.
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                 , new System.DateTime(1900,1,1)                               
                                                                                                 , Config.Instance.configData.languages
                                                                                                 , 0                               
@@ -228,7 +228,7 @@ namespace AccountManager
                 // date.
                 this.inputState = AM_Enums.입력상태.조회; //input 상태
 
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{fromDate    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[6]{fromDate    
                                                                                                 , fromDate                               
                                                                                                 , Config.Instance.configData.languages                               
                                                                                                 , (int)_chitType                               
@@ -278,7 +278,7 @@ namespace AccountManager
 
             // Unlike the other constructors, inputState is left at its field default of view mode,
             // so the form opens read-only.
-            chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{_dateTimeBegin    
+            chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[6]{_dateTimeBegin    
                                                                                                 , _dateTimeEnd                               
                                                                                                 , Config.Instance.configData.languages                               
                                                                                                 , (int)_chitType                               
@@ -315,7 +315,7 @@ namespace AccountManager
 
             // Loads only the structure (1900 range, empty code); the history rows come from
             // setChitData afterwards, which relies on Init having built the controls.
-            chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
+            chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                 , new System.DateTime(1900,1,1)                               
                                                                                                 , Config.Instance.configData.languages
                                                                                                 , (int)this.chitType                               
@@ -339,7 +339,7 @@ namespace AccountManager
             {
                 this.inputState = AM_Enums.입력상태.입력; //input 상태
 
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                     , new System.DateTime(1900,1,1)                               
                                                                                                     , Config.Instance.configData.languages
                                                                                                     , 0                               
@@ -352,7 +352,7 @@ namespace AccountManager
                 this.inputState = AM_Enums.입력상태.조회; //input 상태
 
                 // _chitCD 해당되는 전표만 조회
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                 , new System.DateTime(9999,1,1)                               
                                                                                                 , Config.Instance.configData.languages
                                                                                                 , 0                               
@@ -400,7 +400,7 @@ namespace AccountManager
             {
                 this.inputState = AM_Enums.입력상태.입력; //input 상태
 
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                     , new System.DateTime(1900,1,1)                               
                                                                                                     , Config.Instance.configData.languages
                                                                                                     , 0                               
@@ -413,7 +413,7 @@ namespace AccountManager
                 this.inputState = AM_Enums.입력상태.조회; //input 상태
 
                 // _chitCD 해당되는 전표만 조회
-                chitDS = Net_Procedur.Instance.execute(Net_Define.DB_CHIT_T, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
+                chitDS = Net_Procedur.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[6]{new System.DateTime(1900,1,1)    
                                                                                                 , new System.DateTime(9999,1,1)                               
                                                                                                 , Config.Instance.configData.languages
                                                                                                 , 0                               
@@ -518,7 +518,7 @@ namespace AccountManager
         public DataTable getChitDataTable()
         {
             DataTable dt = null;
-            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT_TABLE);
+            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.메인전표데이터테이블);
 
             if (null != chitDS && chitDS.Tables.Contains(tableName))
             {
@@ -530,7 +530,7 @@ namespace AccountManager
         public DataTable getChitDetailDataTable()
         {
             DataTable dt = null;
-            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT_DETAIL_TABLE);
+            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
 
             if (null != chitDS && chitDS.Tables.Contains(tableName))
             {
@@ -542,7 +542,7 @@ namespace AccountManager
         public DataTable getChitDescriptionTable()
         {
             DataTable dt = null;
-            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT_DESCRIPTION_TABLE);
+            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.적요데이터테이블);
 
             if (null != chitDS && chitDS.Tables.Contains(tableName))
             {
@@ -554,7 +554,7 @@ namespace AccountManager
         public DataTable getChitDetailDescriptionTable()
         {
             DataTable dt = null;
-            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT_DETAIL_DESCRIPTION_TABLE);
+            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표적요데이터테이블);
 
             if (null != chitDS && chitDS.Tables.Contains(tableName))
             {

@@ -433,7 +433,7 @@ namespace AccountManager
         public DataTable getChitDataTable()
         {
             DataTable dt = null;
-            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHITINFO);
+            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.메인전표데이터테이블);
             if (!printDiffLanguage)
             {
                 if (chitDS != null && chitDS.Tables.Contains(tableName))
@@ -469,7 +469,7 @@ namespace AccountManager
         public DataTable getChitDetailDataTable()
         {
             DataTable dt = null;
-            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHITDETAIL);
+            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
             if (!printDiffLanguage)
             {
                 if (chitDS != null && chitDS.Tables.Contains(tableName))
@@ -493,7 +493,7 @@ namespace AccountManager
         public DataTable getChitDescriptionTable()
         {
             DataTable dt = null;
-            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHITDESCRIPTION);
+            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.적요데이터테이블);
             if (!printDiffLanguage)
             {
                 if (chitDS != null && chitDS.Tables.Contains(tableName))
@@ -517,7 +517,7 @@ namespace AccountManager
         public DataTable getChitDetailDescriptionTable()
         {
             DataTable dt = null;
-            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHITDETAILDESCRIPTION);
+            string tableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표적요데이터테이블);
             if (!printDiffLanguage)
             {
                 if (chitDS != null && chitDS.Tables.Contains(tableName))

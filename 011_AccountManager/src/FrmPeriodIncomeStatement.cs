@@ -58,7 +58,7 @@ namespace AccountManager
 
             ucFCType1.init();
             // Printing uses Currency_Unit until the first search sets the currency from ucFCType1.
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.Currency_Unit;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
             ucDepartment1.init();
@@ -143,11 +143,11 @@ namespace AccountManager
 
                 // The unit line in the report header follows the currency display from the last
                 // search, not the current selection in ucFCType1.
-                if (result.DCWayCode == DisplayCurrencyWay.Currency_Unit)
+                if (result.DCWayCode == DisplayCurrencyWay.VND)
                     ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND", LanguageManager.GetInstance().getLanguage("lblUNIT", true));
                 else if (result.DCWayCode == DisplayCurrencyWay.FC)
                     ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : {1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
-                else if (result.DCWayCode == DisplayCurrencyWay.Unit_All)
+                else if (result.DCWayCode == DisplayCurrencyWay.VND_FC)
                     ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND/{1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
 
 
@@ -285,7 +285,7 @@ namespace AccountManager
                 Common.UseOneConnection();
                 stDisplayCurrency result = ucFCType1.getResult();
 
-                if (result.DCWayCode == DisplayCurrencyWay.Currency_Unit)
+                if (result.DCWayCode == DisplayCurrencyWay.VND)
                 {
                     _function._bMoneyType = false;
                 }
@@ -470,7 +470,7 @@ namespace AccountManager
                         // Foreign currency columns are hidden only in Currency_Unit mode, and
                         // local columns only in Foreign_Currency mode. Unit_All therefore shows
                         // both, for example a month amount next to its FC amount.
-                        column.Visible = (ucFCType1.getResult().DCWayCode != DisplayCurrencyWay.Currency_Unit) ? true : false;
+                        column.Visible = (ucFCType1.getResult().DCWayCode != DisplayCurrencyWay.VND) ? true : false;
                         column.DisplayFormat.FormatString = "N" + Common.NUMBER_DIGIT;
                     }
                     else

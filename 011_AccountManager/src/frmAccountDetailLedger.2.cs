@@ -95,7 +95,7 @@ namespace AccountManager
             this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             this.ucDate11.init();
-            ucCheckedCombobox1.init(Common.GetEtcDatas(EtcDataCode.ACC, string.Empty, " ISABLEINPUT = 1 "), code.ACC_CD, "ACC_CD");
+            ucCheckedCombobox1.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, string.Empty, " ISABLEINPUT = 1 "), code.ACC_CD, "ACC_CD");
             ucCheckedCombobox1.CheckAllItems();
 
             ucDepartment1.init();            
@@ -135,7 +135,7 @@ namespace AccountManager
 
             this.ucDate11.init(begin, end);
 
-            ucCheckedCombobox1.init(Common.GetEtcDatas(EtcDataCode.ACC, string.Empty, " ISABLEINPUT = 1 "), code.ACC_CD, "ACC_CD");
+            ucCheckedCombobox1.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, string.Empty, " ISABLEINPUT = 1 "), code.ACC_CD, "ACC_CD");
             _isOtherForm_Call = isOtherForm_Call;
             if (!isOtherForm_Call)
                 ucCheckedCombobox1.setSelectValue(Common.makeAccSubList(strAccCd));
@@ -243,7 +243,7 @@ namespace AccountManager
 
             this.ucDate11.init(begin, end);
 
-            ucCheckedCombobox1.init(Common.GetEtcDatas(EtcDataCode.ACC, string.Empty, " ISABLEINPUT = 1 "), code.ACC_CD, "ACC_CD");
+            ucCheckedCombobox1.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, string.Empty, " ISABLEINPUT = 1 "), code.ACC_CD, "ACC_CD");
             ucCheckedCombobox1.CheckAllItems();
             _isOtherForm_Call = isOtherForm_Call;
             ucDepartment1.init();
@@ -567,7 +567,7 @@ namespace AccountManager
 
             ucFCType1.changeLanguage();
             ucDate11.changeLanguage();
-            ucCheckedCombobox1.changeLanguage(Common.GetEtcDatas(EtcDataCode.ACC, string.Empty, " ISABLEINPUT = 1 "), code.ACC_CD);
+            ucCheckedCombobox1.changeLanguage(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, string.Empty, " ISABLEINPUT = 1 "), code.ACC_CD);
             ucDepartment1.changeLanguage();
 
             stDisplayCurrency currency = ucFCType1.getResult();

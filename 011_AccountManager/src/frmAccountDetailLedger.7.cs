@@ -320,7 +320,7 @@ namespace AccountManager
                     view.Columns["FC_BAL_CREDIT"].Visible = false;
                 }
             }
-            else if (displaycu.DCWayCode == DisplayCurrencyWay.Company)
+            else if (displaycu.DCWayCode == DisplayCurrencyWay.FC)
             {
 
                 if (gridControl.DataSource != null)
@@ -377,7 +377,7 @@ namespace AccountManager
                     ucGridNavBar1.setCurrentVisibleValue();
                 }
             }
-            else if (displaycu.DCWayCode == DisplayCurrencyWay.Company)
+            else if (displaycu.DCWayCode == DisplayCurrencyWay.FC)
             {
 
                 if (gridControl.DataSource != null)

@@ -2694,7 +2694,7 @@ namespace AccountManager
         /// <returns></returns>
         private DataTable getAccCD()
         {
-            DataTable data = Common.GetEtcDatas(EtcDataCode.ACCOUNT_CD, string.Empty, "");
+            DataTable data = Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, string.Empty, "");
 
             for (int i = 0; i < data.Rows.Count; ++i)
             {

@@ -71,9 +71,9 @@ namespace AccountManager
 
             ucDate11.init();
 
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), code.Show_All, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "112,128", ""), code.Show_All, "ACC_CD");
 
-            DataTable dtBank = Common.GetEtcDatas(EtcDataCode.BANK);
+            DataTable dtBank = Common.GetEtcDatas(EtcDataCode.Bank_Group, string.Empty);
 
             if (null != dtBank)
             {
@@ -127,9 +127,9 @@ namespace AccountManager
 
             ucDate11.init(begin, end);
 
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), code.Show_All, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "112,128", ""), code.Show_All, "ACC_CD");
 
-            DataTable dtBank = Common.GetEtcDatas(EtcDataCode.BANK);
+            DataTable dtBank = Common.GetEtcDatas(EtcDataCode.Bank_Group, string.Empty);
 
             if (null != dtBank)
             {
@@ -376,14 +376,14 @@ namespace AccountManager
 
             ucDate11.changeLanguage();
 
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.USE_ACCTITLE_OTHER, "112,128", ""), code.Show_All);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "112,128", ""), code.Show_All);
 
             ucDepartment1.changeLanguage();
 
             stDisplayCurrency dc = ucFCType1.getResult();
             ucGridNavBar1.changeLanguage(grdView, dc.FC_TYPE);
 
-            DataTable dtBank = Common.GetEtcDatas(EtcDataCode.BANK);
+            DataTable dtBank = Common.GetEtcDatas(EtcDataCode.Bank_Group, string.Empty);
 
             if (null != dtBank)
             {

@@ -470,7 +470,7 @@ namespace AccountManager
 
             string networkInfo = Common.NetworkInformation();
             String[] arrAddress = networkInfo.Split(',');
-            String chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITINFO, chitCd, chitDesc, realYMD, 3, string.Empty, Config.Instance.configData.userID, string.Empty
+            String chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_Chit_Insert, chitCd, chitDesc, realYMD, 3, string.Empty, Config.Instance.configData.userID, string.Empty
                                             , AccMoney.ToString().ToDouble(), "4", string.Empty, Config.Instance.configData.userID, "", arrAddress[1], "");
 
             queryList.Add(chitInsert);
@@ -500,10 +500,10 @@ namespace AccountManager
                     }
                 }
 
-                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITCONT, 1, chitCd, "ENG", creditCont);
+                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 1, chitCd, "ENG", creditCont);
                 queryList.Add(chitInsert);
 
-                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITCONT, 2, chitCd, "VIET", departmentCont);
+                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 2, chitCd, "VIET", departmentCont);
                 queryList.Add(chitInsert);
             }
             else if (Common.VarCOMPANY_TYPE == 5)
@@ -523,7 +523,7 @@ namespace AccountManager
                     }
                 }
 
-                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITCONT, 2, chitCd, "VIET", departmentCont);
+                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 2, chitCd, "VIET", departmentCont);
                 queryList.Add(chitInsert);
             }
             else
@@ -549,19 +549,19 @@ namespace AccountManager
                     }
                 }
 
-                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITCONT, 3, chitCd, "KOR", debitCont);
+                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 3, chitCd, "KOR", debitCont);
                 queryList.Add(chitInsert);
 
-                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITCONT, 1, chitCd, "ENG", creditCont);
+                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 1, chitCd, "ENG", creditCont);
                 queryList.Add(chitInsert);
 
-                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITCONT, 2, chitCd, "VIET", departmentCont);
+                chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 2, chitCd, "VIET", departmentCont);
                 queryList.Add(chitInsert);
             }
 
             string curtype = AccMoneyFC != 0 ? "USD" : string.Empty;
             string department_CD = strDepartment_CD == "<Null>" || string.IsNullOrEmpty(strDepartment_CD) ? "A001" : strDepartment_CD;
-            String chitDetailInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITDETAILINFO, chitCd + "-1", chitCd, realYMD, department_CD, DebitCD.ToString(), CreditCD.ToString(),
+            String chitDetailInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDetail_Insert, chitCd + "-1", chitCd, realYMD, department_CD, DebitCD.ToString(), CreditCD.ToString(),
                                 AccMoney.ToString().ToDouble(), "999",
                                 string.Empty, string.Empty, string.Empty, string.Empty,
                                 AccMoneyFC, 0d, string.Empty, 0d, 0d, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
@@ -571,13 +571,13 @@ namespace AccountManager
 
             queryList.Add(chitDetailInsert);
 
-            chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITDETAILCONT, 3, chitCd + "-1", "KOR", debitCont);
+            chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDetailDescription_Insert, 3, chitCd + "-1", "KOR", debitCont);
             queryList.Add(chitInsert);
 
-            chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITDETAILCONT, 2, chitCd + "-1", "ENG", creditCont);
+            chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDetailDescription_Insert, 2, chitCd + "-1", "ENG", creditCont);
             queryList.Add(chitInsert);
 
-            chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.CA_INSERT_CHITDETAILCONT, 1, chitCd + "-1", "VIET", departmentCont);
+            chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDetailDescription_Insert, 1, chitCd + "-1", "VIET", departmentCont);
             queryList.Add(chitInsert);
         }
         private void calculateProductPrice()

@@ -56,7 +56,7 @@ namespace AccountManager
             // The default constructor always starts in local-currency display.
             displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
             ucDate11.init();
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.ACC_CD, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "111", ""), code.ACC_CD, "ACC_CD");
             ucDepartment1.init();
             ucGridNavBar1.init(AccessMenuCode.CASH_BOOK);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);            
@@ -78,7 +78,7 @@ namespace AccountManager
             displayCurrencyInGrid.DCWayCode = ucFCType1.getResult().DCWayCode;
 
             ucDate11.init(begin, end);
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.ACC_CD, "ACC_CD");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "111", ""), code.ACC_CD, "ACC_CD");
             ucDepartment1.init();
             ucGridNavBar1.init(AccessMenuCode.CASH_BOOK);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -335,7 +335,7 @@ namespace AccountManager
             this.simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
             ucFCType1.changeLanguage();
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.계정, "111", ""), code.ACC_CD);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "111", ""), code.ACC_CD);
             ucDepartment1.changeLanguage();
             stDisplayCurrency displayCurr = ucFCType1.getResult();
             ucGridNavBar1.changeLanguage(this.grdView, displayCurr.FC_TYPE);
@@ -685,7 +685,7 @@ namespace AccountManager
                 if (sucess) return false;
 
                 //// DataSet
-                DataSet dsInDataListTable = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.P_S_FINDER_2300_4,
+                DataSet dsInDataListTable = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCashBook,
                                                         Net_DB.Net_DB_Company, ucType11.getResult(),
                                                         Common.DateTimeToString(beginDate),
                                                         Common.DateTimeToString(endDate),

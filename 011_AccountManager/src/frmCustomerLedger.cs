@@ -96,7 +96,7 @@ namespace AccountManager
         {
             // The account list is loaded before the grid options, so the constructor's init can
             // preselect an account afterward.
-            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.AllAccountType, "", this.accCD2076), code.Show_All, "ACC_CD");
+            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "", this.accCD2076), code.Show_All, "ACC_CD");
             if (!this.grdView.IsFindPanelVisible)
             {
                 this.grdView.ShowFindPanel();
@@ -254,7 +254,7 @@ namespace AccountManager
 
             this.ucFCType1.changeLanguage();
             this.ucDate11.changeLanguage();
-            this.ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.AllAccountType, "", accCD2076), code.Show_All);
+            this.ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "", accCD2076), code.Show_All);
             this.ucDepartment1.changeLanguage();
             this.ucType21.changeLanguage();
 

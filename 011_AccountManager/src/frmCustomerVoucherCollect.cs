@@ -293,7 +293,7 @@ namespace AccountManager
                     // Currency-type and FC columns are hidden only in the local-currency-only
                     // display mode. Local amounts are hidden only in the foreign-currency-only
                     // mode.
-                    col.Visible = (DisCurrency.DCWayCode != DisplayCurrencyWay.MONEY_NCURRENCY);
+                    col.Visible = (DisCurrency.DCWayCode != DisplayCurrencyWay.VND);
                 }
                 else if (col.FieldName.ToUpper().Contains("_FC"))
                 {
@@ -309,7 +309,7 @@ namespace AccountManager
                     // "N0" with no decimals.
                     this.grdView.Columns[col.FieldName].DisplayFormat.FormatString = "N" + Common.NUMBER_DIGIT;
 
-                    col.Visible = (DisCurrency.DCWayCode != DisplayCurrencyWay.MONEY_NCURRENCY);
+                    col.Visible = (DisCurrency.DCWayCode != DisplayCurrencyWay.VND);
                 }
                 else if (col.FieldName.ToUpper().Contains("AMOUNT"))
                 {

@@ -380,7 +380,7 @@ namespace AccountManager
                 {
                     col.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage(col.FieldName, true);
                     // Currency type columns are hidden when the display way is CXC.
-                    col.Visible = (DisplayCurrencyWay.CXC != dataCur.DCWayCode);
+                    col.Visible = (DisplayCurrencyWay.VND != dataCur.DCWayCode);
                 }
                 else if (col.FieldName.ToUpper().Contains("_FC"))
                 {
@@ -397,7 +397,7 @@ namespace AccountManager
                     grdView.Columns[col.FieldName].DisplayFormat.FormatString = "N" + Common.NUMBER_DIGIT;
                     // Foreign amount columns are hidden in CXC display. The local AMOUNT columns
                     // below are hidden only in FC display.
-                    col.Visible = (DisplayCurrencyWay.CXC != dataCur.DCWayCode);
+                    col.Visible = (DisplayCurrencyWay.VND != dataCur.DCWayCode);
                 }
                 else if (col.FieldName.ToUpper().Contains("AMOUNT"))
                 {

@@ -614,7 +614,7 @@ namespace AccountManager
                
                 if (b) { return; }
 
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.USP_CALOFCOST_SEL, Net_DB.Net_DB_Company,
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetDetailReportOfProfit, Net_DB.Net_DB_Company,
                     new object[] { ucDepartment1.getResult(), Common.DateTimeToString(begin), Common.DateTimeToString(end) });
 
                 if (ds != null && ds.Tables.Count > 0)

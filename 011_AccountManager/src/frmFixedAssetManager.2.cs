@@ -347,7 +347,7 @@ namespace AccountManager
             {
                 // The date range 2000 to 2100 is wide enough that the voucher code and decision
                 // alone pick the data.
-                chitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.전표조회, default(Net_DB),
+                chitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select, default(Net_DB),
                                                  new object[] {
                                                             new DateTime(2000,1,1) ,
                                                             new DateTime(2100,1,1) ,

@@ -238,7 +238,7 @@ namespace AccountManager
                 // The date range 1900-01-01 to 2100-12-31 is wide enough to find the voucher by
                 // its code whatever its date. The same range is passed to FormCHIT_INPUT so the
                 // dialog loads it under the same window.
-                DataSet dsRet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Query_CHIT, Net_DB.Net_DB_Company, new object[]
+                DataSet dsRet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[]
                 {                   
                        new DateTime(1900, 01, 01)
                      , new DateTime(2100, 12, 31)
@@ -250,13 +250,13 @@ namespace AccountManager
                 // A voucher opens for editing only when the CHIT table exists and has at least one
                 // row and the CHIT_DETAIL table also exists. Every failure case leaves fci null,
                 // so the method returns before showing a dialog.
-                string key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT);
+                string key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.메인전표데이터테이블);
 
                 if (dsRet.Tables.Contains(key))
                 {
                     if (dsRet.Tables[key].Rows.Count > 0)
                     {
-                        key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT_DETAIL);
+                        key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
                         if (dsRet.Tables.Contains(key))
                         {
                             fci = new FormCHIT_INPUT(AM_Enums.전표종류.입금전표, chitCDIN, new DateTime(1900, 01, 01), new DateTime(2100, 12, 31));
@@ -325,7 +325,7 @@ namespace AccountManager
             // go to the query instead of opening a new voucher.
             if (string.Empty != chitCDOUT)
             {
-                DataSet dsRet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Query_CHIT, Net_DB.Net_DB_Company, new object[]
+                DataSet dsRet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company, new object[]
                 {                   
                        new DateTime(1900, 01, 01)
                      , new DateTime(2100, 12, 31)
@@ -334,13 +334,13 @@ namespace AccountManager
                      , chitCDOUT
                      , BaseSingleton<GlobalData>.Instance.data.decision
                 });
-                string key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT);
+                string key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.메인전표데이터테이블);
 
                 if (dsRet.Tables.Contains(key))
                 {
                     if (dsRet.Tables[key].Rows.Count > 0)
                     {
-                        key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.CHIT_DETAIL);
+                        key = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
                         if (dsRet.Tables.Contains(key))
                         {
                             fco = new FormCHIT_INPUT(_chitType, chitCDOUT, new DateTime(1900, 01, 01), new DateTime(2100, 12, 31));

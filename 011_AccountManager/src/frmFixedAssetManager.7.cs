@@ -195,7 +195,7 @@ namespace AccountManager
         public DataTable getChitDataTable()
         {
             DataTable dt = null;
-            string szDT = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.헤더);
+            string szDT = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.메인전표데이터테이블);
             if (chitDS != null && chitDS.Tables.Contains(szDT))
             {
                 dt = chitDS.Tables[szDT];

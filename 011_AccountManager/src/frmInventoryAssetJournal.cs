@@ -55,8 +55,8 @@ namespace AccountManager
             registEvent();
             initControl();
             ucDate11.init();
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.화면별공통코드, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
-            ucType12.init(Common.GetEtcDatas(EtcDataCode.자산코드, "002,151,152,153,154,265,155,156,157,158", ""), code.ACC_CD, "ACC_CD");            
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
+            ucType12.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "002,151,152,153,154,265,155,156,157,158", ""), code.ACC_CD, "ACC_CD");            
             ucDepartment1.init();
             ucGridNavBar1.init(AccessMenuCode.INVENTORY_ASSET_JOURNAL);
 
@@ -165,8 +165,8 @@ namespace AccountManager
             simpleButton_Search.Text = LanguageManager.Instance.getLanguage("btnSer");
             
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.화면별공통코드, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
-            ucType12.init(Common.GetEtcDatas(EtcDataCode.자산코드, "002,151,152,153,154,265,155,156,157,158", ""), code.ACC_CD, "ACC_CD");
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
+            ucType12.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "002,151,152,153,154,265,155,156,157,158", ""), code.ACC_CD, "ACC_CD");
             ucDepartment1.changeLanguage();
             ucGridNavBar1.changeLanguage(this.grdView, "");
         }

@@ -79,7 +79,7 @@ namespace AccountManager
             ucType52.init(GetProduct(), code.Show_All, new string[] { "PRODUCT_NM" }, AccessMenuCode.INVENTORY_ASSETS_STOCK);
             // The account combo lists only these codes. setLanguageforControls reloads the same
             // list, so both places must stay in sync.
-            ucType12.init(Common.GetEtcDatas(EtcDataCode.미사용, "002,151,152,153,154,265,155,156,157,158", ""), code.Show_All, new string[] { "ACC_CD" });
+            ucType12.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "002,151,152,153,154,265,155,156,157,158", ""), code.Show_All, new string[] { "ACC_CD" });
 
             this.ucGridNavBar1.init(AccessMenuCode.INVENTORY_ASSETS_STOCK);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -236,7 +236,7 @@ namespace AccountManager
             this.simpleButton_Search.Text	                = LanguageManager.Instance.getLanguage("btnSer");
             this.checkEdit_ChangeStore.Text = LanguageManager.Instance.getLanguage("checkEdit_ChangeStore");
 
-            ucType12.init(Common.GetEtcDatas(EtcDataCode.미사용, "002,151,152,153,154,265,155,156,157,158", ""), code.Show_All, new string[] { "ACC_CD" });
+            ucType12.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "002,151,152,153,154,265,155,156,157,158", ""), code.Show_All, new string[] { "ACC_CD" });
 
             this.ucDate31.changeLanguage();
             this.ucType51.changeLanguage(frmInventoryAssets_Stock.GetStore(), code.Show_All, AccessMenuCode.INVENTORY_ASSETS_STOCK);
@@ -586,7 +586,7 @@ namespace AccountManager
                 /////////////////////////////////////   기초재고 FC_TYPE 설정 
 
                 DisplayCurrencyWay dcWayCode = displayCurrencyInGrid.DCWayCode;
-                if (!DisplayCurrencyWay.InputOutputAmount.Equals(dcWayCode))
+                if (!DisplayCurrencyWay.VND_FC.Equals(dcWayCode))
                 {
                     string fcType = displayCurrencyInGrid.FC_TYPE;
 
@@ -756,7 +756,7 @@ namespace AccountManager
             }
             ///////////////////////////////////
             DisplayCurrencyWay dcWayCode = displayCurrencyInGrid.DCWayCode;
-            if (!DisplayCurrencyWay.InputOutputAmount.Equals(dcWayCode))
+            if (!DisplayCurrencyWay.VND_FC.Equals(dcWayCode))
             {
                 string fcType = displayCurrencyInGrid.FC_TYPE;
 
@@ -1063,7 +1063,7 @@ namespace AccountManager
                 {
                     col.DisplayFormat.FormatType = FormatType.Numeric;
                     col.DisplayFormat.FormatString = "N" + Common.NUMBER_DIGIT;
-                    col.Visible = !DisplayCurrencyWay.InputOutputAmount.Equals(dcWayCode);
+                    col.Visible = !DisplayCurrencyWay.VND_FC.Equals(dcWayCode);
                 }
                 else if (col.FieldName.IndexOf("AMOUNT") > -1)
                 {

@@ -701,47 +701,47 @@ namespace AccountManager
                     DataRow row = dtBaseIn.Rows[i];
                     // Rows without a currency code are always dropped in foreign currency views.
                     if (row["FC_TYPE"] + "" == "") dtBaseIn.Rows.Remove(row);
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY)
+                    else if (dcw == DisplayCurrencyWay.FC)
                     {
                         // In ORIGINAL_CURRENCY mode, a row is also dropped when its foreign amount
                         // is the string "0" or its currency differs from the selected one.
                         // ORIGINAL_CURRENCY_ONLY checks the currency alone.
                         if (row["AMOUNT_FC"] + "" == "0" || row["FC_TYPE"] + "" != FC_TYPE) dtBaseIn.Rows.Remove(row);
                     }
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY_ONLY)
+                    else if (dcw == DisplayCurrencyWay.VND_FC)
                         if (row["FC_TYPE"] + "" != FC_TYPE) dtBaseIn.Rows.Remove(row);
                 }
                 for (int i = dtBaseOut.Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dtBaseOut.Rows[i];
                     if (row["FC_TYPE"] + "" == "") dtBaseOut.Rows.Remove(row);
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY)
+                    else if (dcw == DisplayCurrencyWay.FC)
                     {
                         if (row["AMOUNT_FC"] + "" == "0" || row["FC_TYPE"] + "" != FC_TYPE) dtBaseOut.Rows.Remove(row);
                     }
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY_ONLY)
+                    else if (dcw == DisplayCurrencyWay.VND_FC)
                         if (row["FC_TYPE"] + "" != FC_TYPE) dtBaseOut.Rows.Remove(row);
                 }
                 for (int i = dtChitIn.Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dtChitIn.Rows[i];
                     if (row["FC_TYPE"] + "" == "") dtChitIn.Rows.Remove(row);
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY)
+                    else if (dcw == DisplayCurrencyWay.FC)
                     {
                         if (row["AMOUNT_FC"] + "" == "0" || row["FC_TYPE"] + "" != FC_TYPE) dtChitIn.Rows.Remove(row);
                     }
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY_ONLY)
+                    else if (dcw == DisplayCurrencyWay.VND_FC)
                         if (row["FC_TYPE"] + "" != FC_TYPE) dtChitIn.Rows.Remove(row);
                 }
                 for (int i = dtChitOut.Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dtChitOut.Rows[i];
                     if (row["FC_TYPE"] + "" == "") dtChitOut.Rows.Remove(row);
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY)
+                    else if (dcw == DisplayCurrencyWay.FC)
                     {
                         if (row["AMOUNT_FC"] + "" == "0" || row["FC_TYPE"] + "" != FC_TYPE) dtChitOut.Rows.Remove(row);
                     }
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY_ONLY)
+                    else if (dcw == DisplayCurrencyWay.VND_FC)
                         if (row["FC_TYPE"] + "" != FC_TYPE) dtChitOut.Rows.Remove(row);
                 }
             }
@@ -759,7 +759,7 @@ namespace AccountManager
                         dv.Table.Rows.Remove(row);
                         i--;
                     }
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY)
+                    else if (dcw == DisplayCurrencyWay.FC)
                     {
                         if (row["FC_TYPE"] + "" == "")
                         {
@@ -778,7 +778,7 @@ namespace AccountManager
                             i--;
                         }
                     }
-                    else if (dcw == DisplayCurrencyWay.ORIGINAL_CURRENCY_ONLY)
+                    else if (dcw == DisplayCurrencyWay.VND_FC)
                         if (row["FC_TYPE"] + "" != FC_TYPE)
                         {
                             dv.Table.Rows.Remove(row);
@@ -1784,33 +1784,33 @@ namespace AccountManager
             band2.Columns.Add(view.Columns["COR_ACC_CD"]);
 
             DisplayCurrencyWay dcw = ucFCType1.getResult().DCWayCode;
-            if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band2.Columns.Add(view.Columns["UNIT_PRICE_CC"]);
+            if (dcw != DisplayCurrencyWay.FC) band2.Columns.Add(view.Columns["UNIT_PRICE_CC"]);
             if (dcw != DisplayCurrencyWay.VND) band2.Columns.Add(view.Columns["UNIT_PRICE_FC"]);
 
             band5.Columns.Add(view.Columns["BASE_QTY"]);
             if (!ckQUANTITY.Checked)
             {
-                if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band5.Columns.Add(view.Columns["BASE_AMOUNT"]);
+                if (dcw != DisplayCurrencyWay.FC) band5.Columns.Add(view.Columns["BASE_AMOUNT"]);
                 if (dcw != DisplayCurrencyWay.VND) band5.Columns.Add(view.Columns["BASE_AMOUNT_FC"]);
             }
             band6.Columns.Add(view.Columns["INPUT_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
-                if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band6.Columns.Add(view.Columns["INPUT_AMOUNT"]);
+                if (dcw != DisplayCurrencyWay.FC) band6.Columns.Add(view.Columns["INPUT_AMOUNT"]);
                 if (dcw != DisplayCurrencyWay.VND) band6.Columns.Add(view.Columns["INPUT_AMOUNT_FC"]);
             }
             band7.Columns.Add(view.Columns["OUTPUT_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
-                if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band7.Columns.Add(view.Columns["OUTPUT_AMOUNT"]);
+                if (dcw != DisplayCurrencyWay.FC) band7.Columns.Add(view.Columns["OUTPUT_AMOUNT"]);
                 if (dcw != DisplayCurrencyWay.VND) band7.Columns.Add(view.Columns["OUTPUT_AMOUNT_FC"]);
             }
             band8.Columns.Add(view.Columns["STOCK_QUANTITY"]);
             if (!ckQUANTITY.Checked)
             {
-                if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band8.Columns.Add(view.Columns["STOCK_AMOUNT"]);
+                if (dcw != DisplayCurrencyWay.FC) band8.Columns.Add(view.Columns["STOCK_AMOUNT"]);
                 if (dcw != DisplayCurrencyWay.VND) band8.Columns.Add(view.Columns["STOCK_AMOUNT_FC"]);
-                if (dcw != DisplayCurrencyWay.ORIGINAL_CURRENCY) band8.Columns.Add(view.Columns["AVE_AMOUNT"]);
+                if (dcw != DisplayCurrencyWay.FC) band8.Columns.Add(view.Columns["AVE_AMOUNT"]);
                 if (dcw != DisplayCurrencyWay.VND) band8.Columns.Add(view.Columns["AVE_AMOUNT_FC"]);
             }
 
@@ -2037,7 +2037,7 @@ namespace AccountManager
         /// </summary>
         private static DataTable GetStore(string where = "")
         {
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.CODE_P_AM_MID, Net_DB.Net_DB_Company, "9", where);
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company, "9", where);
             if (ds != null && ds.Tables.Count > 0) return ds.Tables[0];
             return null;
         }

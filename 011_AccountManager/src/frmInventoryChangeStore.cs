@@ -414,7 +414,7 @@ namespace AccountManager
         public System.Data.DataTable getChitDescriptionTable()
         {
             DataTable table = null;
-            string strTableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표부가정보);
+            string strTableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.적요데이터테이블);
             if (!printDiffLanguage)
             {
                 if (null != chitDS && chitDS.Tables.Contains(strTableName))
@@ -436,7 +436,7 @@ namespace AccountManager
         public System.Data.DataTable getChitDetailDescriptionTable()
         {
             DataTable table = null;
-            string strTableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.전표상세부가정보);
+            string strTableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표적요데이터테이블);
             if (!printDiffLanguage)
             {
                 if (null != chitDS && chitDS.Tables.Contains(strTableName))

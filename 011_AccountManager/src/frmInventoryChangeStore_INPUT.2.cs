@@ -391,13 +391,13 @@ namespace AccountManager
 
             switch (chitType)
             {
-                case AM_Enums.Change_Stock.STORE_CHANGE_AMOUNT:
+                case AM_Enums.Change_Stock.Change_Amount:
                     this.Text = LanguageManager.Instance.getLanguage("rpt_txttitle_06", true);
                     break;
-                case AM_Enums.Change_Stock.STORE_CHANGE_GO_PRODUCT:
+                case AM_Enums.Change_Stock.Change_Store:
                     this.Text = LanguageManager.Instance.getLanguage("rpt_txttitle_07", true);
                     break;
-                case AM_Enums.Change_Stock.STORE_CHANGE_PRODUCT:
+                case AM_Enums.Change_Stock.Change_Store:
                     this.Text = LanguageManager.Instance.getLanguage("rpt_txttitle_08", true);
                     break;
             }
@@ -480,7 +480,7 @@ namespace AccountManager
 
             DataTable dt = getChitDetailDataTable();
              
-            if (chitType == AM_Enums.Change_Stock.STORE_CHANGE_AMOUNT)
+            if (chitType == AM_Enums.Change_Stock.Change_Amount)
             {
                 for (int i = 0; i < columnListStoreChange.Count; i++)
                 {
@@ -505,7 +505,7 @@ namespace AccountManager
                     }
                 }
             }
-            else if (chitType == AM_Enums.Change_Stock.STORE_CHANGE_GO_PRODUCT)
+            else if (chitType == AM_Enums.Change_Stock.Change_Store)
             {
                 for (int i = 0; i < columnListStoreChangeGo.Count; i++)
                 {
@@ -522,7 +522,7 @@ namespace AccountManager
                     }
                 }
             }
-            else if (chitType == AM_Enums.Change_Stock.STORE_CHANGE_PRODUCT)
+            else if (chitType == AM_Enums.Change_Stock.Change_Store)
             {
                 for (int i = 0; i < columnListProductType.Count; i++)
                 {

@@ -408,7 +408,7 @@ namespace AccountManager
                         col.Summary.Add(sum);
                     }
                 }
-                else if (chitType == AM_Enums.Change_Stock.STOCKCHANGE_AMOUNT)
+                else if (chitType == AM_Enums.Change_Stock.Change_Amount)
                 {
                     if (col.FieldName == "AMOUNT_ADJUST")
                     {
@@ -437,7 +437,7 @@ namespace AccountManager
                     }
                 }
 
-                else if (chitType == AM_Enums.Change_Stock.STOCKCHANGE_QUANTITY)
+                else if (chitType == AM_Enums.Change_Stock.Change_Quantity)
                 {
                     if (col.FieldName == "QUANTITY_ADJUST")
                     {

@@ -529,7 +529,7 @@ namespace AccountManager
                 {
                     // A warehouse move posts two entries per detail: stock in at STORE_TO_CD and
                     // stock out at STORE_FROM_CD, with the same quantity and amounts.
-                    if (chitType == AM_Enums.Change_Stock.창고간재고이동)
+                    if (chitType == AM_Enums.Change_Stock.Change_Store)
                     {
 
 
@@ -603,7 +603,7 @@ namespace AccountManager
 
 
                     }
-                    else if (chitType == AM_Enums.Change_Stock.창고간단가변경)
+                    else if (chitType == AM_Enums.Change_Stock.Change_Amount)
                     {
                         //관리단가가 증가한 경우 입력
                         if (r.UNIT_PRICE_ADJUST > 0)
@@ -679,8 +679,8 @@ namespace AccountManager
                                 }
                             }
                         }
-                    }// if(chitType == Change_Stock.창고간단가변경)
-                    else if (chitType == AM_Enums.Change_Stock.창고간수량변경)
+                    }// if(chitType == Change_Stock.Change_Amount)
+                    else if (chitType == AM_Enums.Change_Stock.Change_Quantity)
                     {
                         //수량이 증가한 경우 입력
                         if (r.QUANTITY_ADJUST > 0)
@@ -813,14 +813,14 @@ namespace AccountManager
                 // The header total depends on the voucher type: the sum of AMOUNT for a move, |sum
                 // of AMOUNT_ADJUST| for a price change, or |sum of QUANTITY_ADJUST| for a quantity
                 // change. Example: +500 and -800 give 300.
-                if (chitType == AM_Enums.Change_Stock.창고간재고이동)
+                if (chitType == AM_Enums.Change_Stock.Change_Store)
                     retVal = CommonFunc.SumDataFromColumn(chitDetailDataTable, new List<string>() { "AMOUNT" });
-                else if (chitType == AM_Enums.Change_Stock.창고간단가변경)
+                else if (chitType == AM_Enums.Change_Stock.Change_Amount)
                 {
                     retVal = CommonFunc.SumDataFromColumn(chitDetailDataTable, new List<string>() { "AMOUNT_ADJUST" });
                     retVal[0] = Math.Abs(retVal[0]);
                 }
-                else if (chitType == AM_Enums.Change_Stock.창고간수량변경)
+                else if (chitType == AM_Enums.Change_Stock.Change_Quantity)
                 {
                     retVal = CommonFunc.SumDataFromColumn(chitDetailDataTable, new List<string>() { "QUANTITY_ADJUST" });
                     retVal[0] = Math.Abs(retVal[0]);

@@ -224,7 +224,7 @@ namespace AccountManager
                 // Changing the product, or the product's place, needs only the product and the
                 // source store. Every other type also needs a target store. A value that is not a
                 // string, such as DBNull, counts as missing.
-                if (_changeType == Change_Stock.CHANGE_PRODUCT || _changeType == Change_Stock.PRODUCT_CHANGE_PLACE)
+                if (_changeType == Change_Stock.Change_Store || _changeType == Change_Stock.Change_Store)
                 {
                     if (StringUtil.IsNullOrWhiteSpace(dr["PRODUCT_CD"] as string) ||
                         StringUtil.IsNullOrWhiteSpace(dr["STORE_FROM_CD"] as string))

@@ -83,7 +83,7 @@ namespace AccountManager
             this.displayCurrencyInGrid.DCWayCode = AccountManager.DisplayCurrencyWay.VND;
 
             this.ucDate11.init();
-            this.ucType11.init(Common.GetEtcDatas(AM_Enums.EtcDataCode.TaxReportManager, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
+            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
 
             this.ucDepartment1.init();
 
@@ -109,7 +109,7 @@ namespace AccountManager
 
             this.ucFCType1.init(dc);
             this.ucDate11.init(begin, end);
-            this.ucType11.init(Common.GetEtcDatas(AM_Enums.EtcDataCode.TaxReportManager, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
+            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
             this.ucDepartment1.init();
 
             this.ucGridNavBar1.init(AM_Enums.AccessMenuCode.JOURNAL);
@@ -426,7 +426,7 @@ namespace AccountManager
 
             this.ucFCType1.changeLanguage();
             this.ucDate11.changeLanguage();
-            this.ucType11.changeLanguage(Common.GetEtcDatas(AM_Enums.EtcDataCode.TaxReportManager, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54);
+            this.ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54);
             this.ucDepartment1.changeLanguage();
 
             stDisplayCurrency dc = ucFCType1.getResult();
@@ -744,7 +744,7 @@ namespace AccountManager
                 if (closedcheck)
                     return;
 
-                System.Data.DataSet ds = Net_Procedur.Instance.execute(Net_Define.AccReportData.JOURNAL, Net_DB.Net_DB_Company, ucType11.getResult(), ucFCType1.getResult().FC_TYPE, Common.DateTimeToString(begin), Common.DateTimeToString(end), BaseSingleton<GlobalData>.Instance.data.decision, ucDepartment1.getResult());
+                System.Data.DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetJournal_info, Net_DB.Net_DB_Company, ucType11.getResult(), ucFCType1.getResult().FC_TYPE, Common.DateTimeToString(begin), Common.DateTimeToString(end), BaseSingleton<GlobalData>.Instance.data.decision, ucDepartment1.getResult());
 
                 if (ds != null && ds.Tables.Count > 0)
                 {

@@ -45,7 +45,7 @@ namespace AccountManager
             // Until the first load, display currency defaults to VND, and setDataProcess replaces
             // it on every load.
             displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
-            ucType61.init(Common.GetEtcDatas(EtcDataCode.ENTERPRISE_MG, "")
+            ucType61.init(Common.GetEtcDatas(EtcDataCode.Managemnet_Group, "")
                                         , code.Show_All
                                         , "MG"
                                         , false
@@ -217,7 +217,7 @@ namespace AccountManager
             simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
 
             ucFCType1.changeLanguage();
-            ucType61.changeLanguage(Common.GetEtcDatas(EtcDataCode.ENTERPRISE_MG, ""), code.Show_All);
+            ucType61.changeLanguage(Common.GetEtcDatas(EtcDataCode.Managemnet_Group, ""), code.Show_All);
             ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.SLIP_LEVEL_TWO, ""), code.Show_All);
             ucDepartment1.changeLanguage();
             ucDate11.changeLanguage();

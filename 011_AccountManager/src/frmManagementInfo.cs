@@ -624,7 +624,7 @@ namespace AccountManager
             {
                 // The filter excludes the AUTO code and the default code, so those reserved codes
                 // are never listed, edited or deleted from this grid.
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.CONTROLSET_MANAGEMENT_INFO, Net_DB.Net_DB_Company, new object[] { "1", Config.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '"+ Common.VarDEFAULT_VALUE_999 + "'" });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetManagement_Info, Net_DB.Net_DB_Company, new object[] { "1", Config.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '"+ Common.VarDEFAULT_VALUE_999 + "'" });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -794,7 +794,7 @@ namespace AccountManager
                 string result = string.Empty;
                 // A code that the server reports as in use ("Y") is kept, and the user is told
                 // why.
-                if ("Y" == Net_Procedur.Instance.executeProcess(Net_Define.COMMON_IS_USED, Net_DB.Net_DB_Company, new object[] { info.ManagementCD, string.Empty }))
+                if ("Y" == Net_Procedur.Instance.executeProcess(Net_Define.Net_IsUseMg, Net_DB.Net_DB_Company, new object[] { info.ManagementCD, string.Empty }))
                 {
                     string msg = "[" + info.ManagementCD + "] " + LanguageManager.Instance.getLanguage("MsgHaveUse", true);
                     Ne_MessageBox.Instance.show(msg, "info", Utils.MessageBoxExButton.OK);

@@ -57,7 +57,7 @@ namespace AccountManager
 
             ucDepartment1.init();
             ucFCType1.init();
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.QuantityVND;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             ucGridNavBar1.init(AccessMenuCode.MANUFACTURING_COST_STATEMENT);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -169,15 +169,15 @@ namespace AccountManager
 
                 // The unit text goes into the single ETC slot. A DCWayCode outside these three
                 // leaves the slot null.
-                if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.QuantityVND)
+                if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND)
                 {
                     ((object[])ReportManager.getInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND", LanguageManager.getInstance().getLanguage("lblUNIT"));
                 }
-                if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.QuantityForeign)
+                if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.FC)
                 {
                     ((object[])ReportManager.getInstance()._rptStruct._oETCData)[0] = String.Format("{0} : {1}", LanguageManager.getInstance().getLanguage("lblUNIT"), displayCurrencyInGrid.FC_TYPE);
                 }
-                if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.ExchangeRateForeignToVND)
+                if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
                     ((object[])ReportManager.getInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND/{1}", LanguageManager.getInstance().getLanguage("lblUNIT"), displayCurrencyInGrid.FC_TYPE);
                 }
@@ -929,7 +929,7 @@ namespace AccountManager
             // Exactly one of the three display modes sets column visibility and also tells the nav
             // bar which amount columns are shown. Any other DCWayCode leaves visibility as
             // PopulateColumns set it.
-            if (dc.DCWayCode == DisplayCurrencyWay.QuantityVND)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND)
             {
                 if (gridV.DataSource != null)
                 {
@@ -952,7 +952,7 @@ namespace AccountManager
             }
 
 
-            if (dc.DCWayCode == DisplayCurrencyWay.QuantityForeign)
+            if (dc.DCWayCode == DisplayCurrencyWay.FC)
             {
                 if (gridV.DataSource != null)
                 {
@@ -974,7 +974,7 @@ namespace AccountManager
                 }
             }
 
-            if (dc.DCWayCode == DisplayCurrencyWay.ExchangeRateForeignToVND)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 if (gridV.DataSource != null)
                 {

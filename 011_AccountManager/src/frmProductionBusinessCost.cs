@@ -68,7 +68,7 @@ namespace AccountManager
             ucFCType1.init();
             this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
             ucDate11.init();
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.일상거래_구분, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             ucDepartment1.init();
             ucGridNavBar1.init(AccessMenuCode.일별_잔고장_명세서);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -82,7 +82,7 @@ namespace AccountManager
 
             ucFCType1.init(dc);
             ucDate11.init(begin, end);
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.일상거래_구분, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             ucDepartment1.init();
             ucGridNavBar1.init(AccessMenuCode.일별_잔고장_명세서);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -243,9 +243,9 @@ namespace AccountManager
 
             ucFCType1.changeLanguage();
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.일상거래_구분, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
             ucDepartment1.changeLanguage();
-            ucType12.changeLanguage(Common.GetEtcDatas(EtcDataCode.계정과목_그룹, string.Join(",",lsACCRoot.ToArray()), ""), code.Show_All);
+            ucType12.changeLanguage(Common.GetEtcDatas(EtcDataCode.Accnt_cd_group, string.Join(",",lsACCRoot.ToArray()), ""), code.Show_All);
 
             this.grdView.Columns["AMOUNT"].Visible = false;
             foreach (string str in lsACC)
@@ -453,7 +453,7 @@ namespace AccountManager
                 lsACCRoot = strAcc_CD.Split('|').ToList();
             }
             if (!bSearch)
-                ucType12.init(Common.GetEtcDatas(EtcDataCode.계정과목_그룹, string.Join(",", lsACCRoot.ToArray()), ""), code.Show_All, "ACC_CD");
+                ucType12.init(Common.GetEtcDatas(EtcDataCode.Accnt_cd_group, string.Join(",", lsACCRoot.ToArray()), ""), code.Show_All, "ACC_CD");
         }
         private void setListACC(DataTable dtMain, DataTable dtOpening)
         {

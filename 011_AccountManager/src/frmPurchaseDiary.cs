@@ -791,11 +791,11 @@ namespace AccountManager
                     row["VAT_GTGT"] = dt.Rows[0]["VAT_TAXABLE_AMOUNT"];
                 }
                 //환종류보기 
-                if (dcWayCode == DisplayCurrencyWay.all)        //전체 표시
+                if (dcWayCode == DisplayCurrencyWay.VND_FC)        //전체 표시
                 {
 
                 }
-                else if (dcWayCode == DisplayCurrencyWay.source)     //원화보기
+                else if (dcWayCode == DisplayCurrencyWay.VND)     //원화보기
                 {
                     // In source mode, a row is dropped when its foreign amount is "0" or its
                     // currency type differs from the selected one.
@@ -881,14 +881,14 @@ namespace AccountManager
                 {
                     // Columns containing "_FC" are hidden in "all" mode. The CC columns below are
                     // hidden in source mode.
-                    gc.Visible = dc.DCWayCode != DisplayCurrencyWay.all;
+                    gc.Visible = dc.DCWayCode != DisplayCurrencyWay.VND_FC;
 
                     numberFormat = "N" + Common.NUMBER_DIGIT;
                     gc.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                     gc.DisplayFormat.FormatString = numberFormat;
                 }
                 if (gc.FieldName.IndexOf("UNIT_PRICE_CC") > -1 || gc.FieldName.IndexOf("AMOUNT_CC") > -1)
-                    gc.Visible = dc.DCWayCode != DisplayCurrencyWay.source;
+                    gc.Visible = dc.DCWayCode != DisplayCurrencyWay.VND;
             }
         }
 

@@ -230,7 +230,7 @@ namespace AccountManager
                         );
                 else
                 {
-                    string strFCandKind = dcResult.DCWayCode == DisplayCurrencyWay.FOREIGN_CURRENCY_APPLY_KIND ?
+                    string strFCandKind = dcResult.DCWayCode == DisplayCurrencyWay.VND_FC ?
                         "VND/" + dcResult.FC_TYPE : dcResult.FC_TYPE;
                     ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] =
                     string.Format("{0} : {1}",
@@ -963,7 +963,7 @@ namespace AccountManager
                         drView.Delete();
                 }
                 // 원화와 함께 선택된 외화도 표시하는 경우, 다른 외화의 데이터는 삭제한다.
-                else if (eDisplayCurrencyWay == DisplayCurrencyWay.FOREIGN_CURRENCY_APPLY_KIND)
+                else if (eDisplayCurrencyWay == DisplayCurrencyWay.VND_FC)
                 {
                     // In local-plus-foreign mode, rows with no currency type are kept. Only rows
                     // tagged with a different foreign currency are removed.

@@ -165,7 +165,7 @@ namespace AccountManager
 					|| col.FieldName.Equals("CREDIT_CASH")
 					|| col.FieldName.Equals("CREDIT_NOCASH") )
 				{
-					col.Visible = !(sdc.DCWayCode == DisplayCurrencyWay.DCWAY_MONETARY);
+					col.Visible = !(sdc.DCWayCode == DisplayCurrencyWay.FC);
 				}
 
                 if (col.FieldName.IndexOf("CHIT_YMD") > -1)

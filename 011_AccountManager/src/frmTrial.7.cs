@@ -235,7 +235,7 @@ namespace AccountManager
             {
                 // Amount-and-weight mode shows the local-currency columns and hides the "FC_"
                 // columns.
-                if (DC.DCWayCode == DisplayCurrencyWay.UNIT_WEIGHT) //금액 중량
+                if (DC.DCWayCode == DisplayCurrencyWay.VND) //금액 중량
                 {
                     if (item.FieldName.Equals("preDeb") || item.FieldName.Equals("preCdt") || item.FieldName.Equals("Deb") || item.FieldName.Equals("Cdt")
                         || item.FieldName.Equals("endDeb") || item.FieldName.Equals("endCdt"))
@@ -254,7 +254,7 @@ namespace AccountManager
 
                 // Unit mode is the reverse: the "FC_" columns are shown and the local-currency
                 // columns hidden.
-                if (DC.DCWayCode == DisplayCurrencyWay.UNIT) //금액단위
+                if (DC.DCWayCode == DisplayCurrencyWay.FC) //금액단위
                 {
                     if (item.FieldName.Equals("preDeb") || item.FieldName.Equals("preCdt") || item.FieldName.Equals("Deb") || item.FieldName.Equals("Cdt")
                         || item.FieldName.Equals("endDeb") || item.FieldName.Equals("endCdt"))
@@ -272,7 +272,7 @@ namespace AccountManager
                 }
 
                 // Local-currency mode shows both sets of columns, local and "FC_".
-                if (DC.DCWayCode == DisplayCurrencyWay.MONEY) //원화
+                if (DC.DCWayCode == DisplayCurrencyWay.VND_FC) //원화
                 {
                     if (item.FieldName.Equals("preDeb") || item.FieldName.Equals("preCdt") || item.FieldName.Equals("Deb") || item.FieldName.Equals("Cdt")
                         || item.FieldName.Equals("endDeb") || item.FieldName.Equals("endCdt"))

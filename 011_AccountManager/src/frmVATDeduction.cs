@@ -52,7 +52,7 @@ namespace AccountManager
             //ucDate 설정
             ucDate11.init();
             //ucGridNavBar1 초기화
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.Chitdivi,"COMMON_INFO","NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode,"COMMON_INFO","NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             ucGridNavBar1.init(AccessMenuCode.VATDeduccion_VIEW);
         }
 
@@ -64,7 +64,7 @@ namespace AccountManager
             //콘트롤 초기화
             initControl();
             ucDate11.init(begin, end);
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.Chitdivi, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             //ucGridNavBar1 초기화
             ucGridNavBar1.init(AccessMenuCode.VATDeduccion_VIEW);
         }
@@ -183,7 +183,7 @@ namespace AccountManager
             simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
 
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.Chitdivi, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
             ucGridNavBar1.changeLanguage(_grdView, "");
 
             ToolStripMenuItem_AuditNote.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ETC", true);

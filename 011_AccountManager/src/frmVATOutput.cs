@@ -50,7 +50,7 @@ namespace AccountManager
             displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
 
             ucDate11.init();
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.국가_은행계좌, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             ucGridNavBar1.init(AccessMenuCode.AccessMenuCode_41);
         }
         private void init(DateTime begin, DateTime end, bool isOtherForm_Call, stDisplayCurrency dc)
@@ -60,7 +60,7 @@ namespace AccountManager
             initControl();
 
             ucDate11.init(begin, end);
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.국가_은행계좌, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             ucGridNavBar1.init(AccessMenuCode.AccessMenuCode_41);
 
         }
@@ -181,7 +181,7 @@ namespace AccountManager
             simpleButton_Search.Text = LanguageManager.Instance.getLanguage("btnSer", true);
 
             ucDate11.changeLanguage();
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.국가_은행계좌, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE);
 
             ucGridNavBar1.changeLanguage(_grdView);
             ToolStripMenuItem_AuditNote.Text = LanguageManager.Instance.getLanguage("ETC", true);

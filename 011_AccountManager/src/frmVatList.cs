@@ -640,7 +640,7 @@ namespace AccountManager
             string strIPAdress = strNetworkInfo.Split(',')[1];
 
             //차변 전표
-            string qu = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.spSETCHITINFO,
+            string qu = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_Chit_Insert,
                 MAX_CODE1,//1
                 DutyNo,//2
                 strYearMonthDay,//3
@@ -669,14 +669,14 @@ namespace AccountManager
             strChitDeskEng = BaseSingleton<LanguageManager>.Instance.getLanguage("Auto_Trasnfer_Journal", 1) + " - " + BaseSingleton<LanguageManager>.Instance.getLanguage("IS_NEXTVAT", 1) + " - " + strChitNo;
             strChitDeskViet = BaseSingleton<LanguageManager>.Instance.getLanguage("Auto_Trasnfer_Journal", 2) + " - " + BaseSingleton<LanguageManager>.Instance.getLanguage("IS_NEXTVAT", 2) + " - " + strChitNo;
 
-            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.spSETCHITDESC, 3, MAX_CODE1, "KOR", strChitDesk));
+            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 3, MAX_CODE1, "KOR", strChitDesk));
 
-            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.spSETCHITDESC, 1, MAX_CODE1, "ENG", strChitDeskEng));
+            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 1, MAX_CODE1, "ENG", strChitDeskEng));
 
-            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.spSETCHITDESC, 2, MAX_CODE1, "VIET", strChitDeskViet));
+            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 2, MAX_CODE1, "VIET", strChitDeskViet));
 
 
-            qu = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.spSETCHITDTLINFO,
+            qu = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_ChitDetail_Insert,
                 MAX_CODE1 + "-1",//1
                 MAX_CODE1,//2
                 strYearMonthDay,//3
@@ -716,19 +716,19 @@ namespace AccountManager
             queryList.Add(qu);
 
             //차변 전표 차변 다국어
-            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.spSETCHITINFODTLG,
+            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_ChitDetailDescription_Insert,
                 3,//1
                 MAX_CODE1 + "-1",//2
                 "KOR",//3
                 strChitDesk));//4
 
-            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.spSETCHITINFODTLG,
+            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_ChitDetailDescription_Insert,
                 2,//1
                 MAX_CODE1 + "-1",//2
                 "ENG",//3
                 strChitDeskEng));//4
 
-            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.spSETCHITINFODTLG,
+            queryList.Add(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_ChitDetailDescription_Insert,
                 1,//1
                 MAX_CODE1 + "-1",//2
                 "VIET",//3

@@ -136,7 +136,7 @@ namespace StartTests
         }
 
         [Fact]
-        public void ACompanyIpWhitelistRefusesOtherAddressesUnlessTheUserIsListed()
+        public void ACompanyIpWhitelistRefusesOtherAddressesUnlessTheUserMayUseThisOne()
         {
             InProgram.Run(() =>
             {
@@ -149,7 +149,7 @@ namespace StartTests
                         if (f is frmLogin)
                         {
                             Dialogs.Login(f, "1485", "admin", "123456");
-                            InProgram.Sql("INSERT INTO user_ip_limit (COMPANY_CD, USERID, IP_CONFIG) VALUES ('1485', 'admin', @p0)", "10.9.8.7");
+                            InProgram.Sql("INSERT INTO user_ip_limit (COMPANY_CD, USERID, IP_CONFIG) VALUES ('1485', 'admin', @p0)", "127.0.0.1");
                             Dialogs.Login(f, "1485", "admin", "123456");
                             return true;
                         }

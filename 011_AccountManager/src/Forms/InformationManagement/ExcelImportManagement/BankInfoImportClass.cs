@@ -240,7 +240,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 // BankCD and AccCD are never set by getDataFromExcel, so they hold whatever
                 // Bank_Info gives them by default.
-                string sPacket = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.GD_SNBACCOUNT_GOODSET, Net_DB.Net_DB_Company, "1", Utils.BaseSingleton<Config>.Instance.configData.userID, Common.VarUSERSN.ToInt32(), info.BankCD, string.Empty, info.BankNM, info.AccCD, info.AccountNum, info.PassbookNM, info.Remark, string.Empty);
+                string sPacket = Utils.BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetBank_Info, Net_DB.Net_DB_Company, "1", Utils.BaseSingleton<Config>.Instance.configData.userID, Common.VarUSERSN.ToInt32(), info.BankCD, string.Empty, info.BankNM, info.AccCD, info.AccountNum, info.PassbookNM, info.Remark, string.Empty);
                 // An empty packet means there is nothing to run, and the row still counts as
                 // inserted.
                 if (string.Empty != sPacket)

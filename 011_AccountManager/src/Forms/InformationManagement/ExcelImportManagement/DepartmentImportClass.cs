@@ -224,7 +224,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         {            
             try
             {
-                string strSql = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.FN_PS_ADMIN_DEPARTMENT_MGMT_S04, 
+                string strSql = BaseSingleton<Net_Procedur>.Instance.getSQLQuery(Net_Define.Net_SetDepartment_info, 
                         new object[]
                         {
                             "1",

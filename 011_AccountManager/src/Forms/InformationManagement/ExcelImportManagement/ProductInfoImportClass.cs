@@ -299,7 +299,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // true.
                 if (string.Empty != query)
                 {
-                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB.Net_DB_Company.ERP_DB);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 }
                 return true;
             }
@@ -467,7 +467,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 // The list is fetched for the current language and decision setting held in Config
                 // and GlobalData.
-                DataSet sps = Net_Procedur.Instance.execute(Net_Define.Net_Const.SP_VIEW_PRODUCT_L, Net_DB.Net_DB.Net_DB_Company.ERP_DB, "1", Config.Instance.configData.languages, GlobalData.Instance.data.decision, string.Empty);
+                DataSet sps = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, "1", Config.Instance.configData.languages, GlobalData.Instance.data.decision, string.Empty);
 
                 if (sps != null && sps.Tables.Count > 0)
                 {

@@ -278,7 +278,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             try
             {
                 // 데이터베이스 처리
-                string strProcedur = Net_Procedur.Instance.executeProcess(Net_Define.품목그룹저장,
+                string strProcedur = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetProductKind_Info,
                                                                           Net_DB.Net_DB_Company,
                                                                             new object[]{
                                                                                 // 품목 코드,

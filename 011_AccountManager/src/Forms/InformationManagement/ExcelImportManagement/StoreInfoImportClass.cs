@@ -346,7 +346,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 // The string arguments and the empty strings are passed to the procedure by
                 // position, so this order must match the procedure's parameter list.
-                string result = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.SP_SAVESTORE, Net_DB.Net_DB_Company,
+                string result = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetStore_Info, Net_DB.Net_DB_Company,
                         new object[] { "1", Config.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN),
                          info.StoreCD, string.Empty, info.StoreNM, info.StoreKindCD, info.AddressDO, info.Address, 
                          info.ContactCD, info.StoreTel1, info.StoreTel2, info.StoreTel3, info.Remark, info.IsUse, 
@@ -520,7 +520,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<Store_Info> returnList = new List<Store_Info>();
             try
             {
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GETSTORE, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company, new object[] { "1", string.Empty });
 
                 if (ds != null && ds.Tables.Count > 0)
                 {
