@@ -480,10 +480,10 @@ namespace AccountManager
 
                     ReportManager.Instance.Preview.dsChitInfo = dataSet;
 
-                    ReportCode rptCode = ReportCode.Voucher;
+                    ReportCode rptCode = ReportCode.JournalVoucher;
                     // MG_NM takes priority over the management form when both options are checked.
-                    if (ucGridNavBar1.getResult_Chk("MG_NM")) rptCode = ReportCode.VoucherNew;
-                    else if (ucGridNavBar1.getResult_Chk("New_Transferslip_Form_Management")) rptCode = ReportCode.VoucherManagement;
+                    if (ucGridNavBar1.getResult_Chk("MG_NM")) rptCode = ReportCode.JournalVoucher;
+                    else if (ucGridNavBar1.getResult_Chk("New_Transferslip_Form_Management")) rptCode = ReportCode.JournalVoucher;
 
                     ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), rptCode);
                     #endregion Report Data 작성.

@@ -353,7 +353,7 @@ namespace AccountManager
                         {
                             setInventoryInputs = InventoryInput.InputDataProcess_Inventory_Input(inventoryData, chitDetailCD, dateTimePickerChit.Value);
 
-                            if (AM_CommonAPI.hasDatas<setInventory_Input>(setInventoryInputs))
+                            if (AM_CommonAPI.hasDatas(setInventoryInputs))
                             {
                                 inventoryResult = CommonFunc.InputDataProcess<setInventory_Input>(inputState, setInventoryInputs);
                                                                 
@@ -365,7 +365,7 @@ namespace AccountManager
                         {
                             setInventoryOutputs = InventoryOutput.InputDataProcess_Inventory_Output(inventoryData, chitDetailCD, dateTimePickerChit.Value);
 
-                            if (AM_CommonAPI.hasDatas<setInventory_Output>(setInventoryOutputs))
+                            if (AM_CommonAPI.hasDatas(setInventoryOutputs))
                             {
                                 inventoryResult = CommonFunc.InputDataProcess<setInventory_Output>(inputState, setInventoryOutputs);
                                 

@@ -133,7 +133,7 @@ namespace AccountManager
 
             // Every type except PettyCash and TS_Clearing_debt must balance exactly, and the
             // stored amount is then the debit total.
-            if (_chitType != AM_Enums.전표종류.PettyCash && _chitType != AM_Enums.전표종류.Clearing_debt)
+            if (_chitType != AM_Enums.전표종류.PettyCash && _chitType != AM_Enums.전표종류.TS_Clearing_debt)
             {
                 if (AM_CommonAPI.AsDouble(_debitAmount) - AM_CommonAPI.AsDouble(_creditAmount) != 0)
                     throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_COMPARE_ACC1", true));
@@ -226,11 +226,11 @@ namespace AccountManager
 
                         if (_chitType == AM_Enums.전표종류.출금전표) sTypeName = "TSOut";
                         else if (_chitType == AM_Enums.전표종류.입금전표) sTypeName = "TSIn";
-                        else if (_chitType == AM_Enums.전표종류.Clearing_debt) sTypeName = "TS_Clearing_debt";
+                        else if (_chitType == AM_Enums.전표종류.TS_Clearing_debt) sTypeName = "TS_Clearing_debt";
 
                         throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("msgCantChangeChitType", true) + " : " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_04", true) + " >> " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(sTypeName, true));
 
-                    case AM_Enums.전표종류.Clearing_debt:
+                    case AM_Enums.전표종류.TS_Clearing_debt:
                         if (_chitType == AM_Enums.전표종류.Clearing_debt)
                         {
                             string sType = "rpt_txttitle_05";

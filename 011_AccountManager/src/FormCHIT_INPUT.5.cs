@@ -205,7 +205,7 @@ namespace AccountManager
                 BaseSingleton<ReportManager>.Instance._rptStruct._isDisplayVoucherNumber = !_frmPreviewTypeSelect.chkHide_ChitNO.Checked;                
                 BaseSingleton<ReportManager>.Instance._rptStruct._sVoucherType = selectTitle;
                 BaseSingleton<ReportManager>.Instance.Preview.dsChitInfo = _dsChit;
-                BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.VoucherReport, false);
+                BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.JournalVoucher, false);
             }
             catch (Exception ex)
             {
@@ -609,7 +609,7 @@ namespace AccountManager
                 case AM_Enums.전표종류.출금전표:
                     this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("TSOut", true);
                     break;
-                case AM_Enums.전표종류.대체전표:
+                case AM_Enums.전표종류.Service:
                     this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_04", true);
                     break;
                 case AM_Enums.전표종류.대체전표:
@@ -656,7 +656,7 @@ namespace AccountManager
                             r["CREDIT"] = getFirstSubAcc(Account_C200_Manager._s1111);
                             r["DEBIT"] = "";
                             break;
-                        case AM_Enums.전표종류.대체전표:
+                        case AM_Enums.전표종류.Service:
                             r["CREDIT"] = "";
                             r["DEBIT"] = "";
                             break;

@@ -402,7 +402,7 @@ namespace AccountManager
                 // The management lookup is reloaded in the user's language, without the AUTO and
                 // 999 codes. It is loaded only when dt has rows, and getMGCurrentDescription reads
                 // this table.
-                DataSet managementData = Net_Procedur.Instance.execute(Net_Define.Net_GetManagement_Info,
+                DataSet managementData = Net_Procedur.Instance.execute(Net_Define.Net_GetManagement_Info, Net_DB.Net_DB_Company,
                     new object[] { "1", Config.Instance.configData.languages, "MG_CD != 'AUTO' AND MG_CD != '999'" });
 
                 if (managementData != null && managementData.Tables.Count > 0)

@@ -65,7 +65,7 @@ namespace AccountManager
 					// The table is named with the CHIT_DETAIL key because getChitDetailDataTable
 					// finds it in chitDS by that name. Without the name, the re-read on the next
 					// lines would not find it.
-					table.TableName = AM_Enums.전표데이터테이블구분.서브전표데이터테이블.GetStringValue();
+					table.TableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
 					// A copy is added to the DataSet rather than the fetched table itself.
 					dataTable2 = table.Copy();
 					this.chitDS.Tables.Add(dataTable2);

@@ -1295,7 +1295,7 @@ namespace AccountManager
             // accessor reads from the same one.
             if (!printDiffLanguage)
             {
-                chitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Define.NetDefine.PDT_GET_CHIT_LIST_ALL2, Net_DB.Net_DB_Company,
+                chitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company,
                     begin,
                     end,
                     Utils.BaseSingleton<Config>.Instance.configData.languages,
@@ -1305,7 +1305,7 @@ namespace AccountManager
             }
             else
             {
-                printChitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Define.NetDefine.PDT_GET_CHIT_LIST_ALL2, Net_DB.Net_DB_Company,
+                printChitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company,
                    begin,
                    end,
                    Utils.BaseSingleton<Config>.Instance.configData.languages,

@@ -151,7 +151,7 @@ namespace AccountManager
                     ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND/{1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
 
 
-                ValvaVio.ReportManager.GetInstance().SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate)), Common.StringToShortDateString(Common.DateTimeToString(toDate)), ValvaVio.ReportCode.Report_기간별손익계산서);
+                ValvaVio.ReportManager.GetInstance().SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate)), Common.StringToShortDateString(Common.DateTimeToString(toDate)), ValvaVio.ReportCode.IncomingStatementReport);
 
 
             }

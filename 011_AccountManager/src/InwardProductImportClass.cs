@@ -26,7 +26,7 @@ namespace AccountManager
             try
             {
                 List<ImportInwardProductClass> list = new List<ImportInwardProductClass>();
-                Forms.InformationManagement.CommonUtils.Common.ShowWaitForm(null);
+                Common.ShowWaitForm(null);
 
                 list = this.getDataFromExcel(fileName);
                 if ((list != null) && list.Any<ImportInwardProductClass>())
@@ -42,7 +42,7 @@ namespace AccountManager
             }
             finally
             {
-                Forms.InformationManagement.CommonUtils.Common.CloseWaitForm();
+                Common.CloseWaitForm();
             }
             return null;
         }

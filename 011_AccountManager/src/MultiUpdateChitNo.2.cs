@@ -490,7 +490,7 @@ namespace AccountManager
                 // nothing matched.
                 if (string.Empty != linkQuery)
                 {
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetLogDataInput, new object[] { linkQuery, StringEx.ToInt32(Common.VarUSERSN) });
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { linkQuery, StringEx.ToInt32(Common.VarUSERSN) });
                 }
                 return true;
             }

@@ -450,7 +450,7 @@ namespace AccountManager
                 // short date strings built from the selected range.
                 ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate)),
                                                         Common.StringToShortDateString(Common.DateTimeToString(toDate)),
-                                                        ReportCode.AC_GENERAL_LEDGER); // 동일한 리포트를 사용한다.
+                                                        ReportCode.QueryGeneralLedger); // 동일한 리포트를 사용한다.
 
             }
             catch (Exception msg)

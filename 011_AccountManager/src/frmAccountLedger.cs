@@ -299,7 +299,7 @@ namespace AccountManager
 
                 DataSet dataSet = Function_Statements.LoadAccList();
                 ReportManager.Instance.SetAccListForJounalLedger(dataSet);
-                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.ACCOUNT_BOOK);
+                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.Ledger);
             }
             catch (Exception ex)
             {
@@ -1072,7 +1072,7 @@ namespace AccountManager
                 #region - 이월월 중 검색기간 월의 개시 전표가 존재하는 계정 개시 잔액 입력 -
 
                 #region - foreach dataview foreach hashTable -
-                DataTable closingData = Common.ClosingUseMonthFinder(resultStr, code.DATA_YMD, begin);
+                DataTable closingData = Common.ClosingUseMonthFinder(resultStr, code.CLOSE_SET_TYPE_CLOSE, begin);
 
                 foreach (DataRow row in dv.Table.Rows)
                 {
@@ -1580,7 +1580,7 @@ namespace AccountManager
                 #region - 이월월 중 검색기간 월의 개시 전표가 존재하는 계정 개시 잔액 입력 -
 
                 #region - foreach dataview foreach DataRows -
-                DataTable closingData = Common.ClosingUseMonthFinder(resultStr, code.DATA_YMD, begin);
+                DataTable closingData = Common.ClosingUseMonthFinder(resultStr, code.CLOSE_SET_TYPE_CLOSE, begin);
 
                 search_Txt = (string)ucCheckedCombobox1.getResult();
                 // ColumnforLength = '3' limits the trial-balance rows to three-digit accounts,

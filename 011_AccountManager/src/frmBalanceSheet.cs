@@ -277,7 +277,7 @@ namespace AccountManager
                     Common.isPrintDate = false;
 
 
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(Dt_begin)), Common.StringToShortDateString(Common.DateTimeToString(Dt_end)), ValvaVio.ReportCode.ReportCode_030);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(Dt_begin)), Common.StringToShortDateString(Common.DateTimeToString(Dt_end)), ValvaVio.ReportCode.BalanceSheet);
             }
             catch (Exception ex)
             {

@@ -303,7 +303,7 @@ namespace AccountManager
                     Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACC"), AccCD, Common.GetAccCode(AccCD.ToInt32(), Utils.BaseSingleton<Config>.Instance.configData.languages));
 
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(BeginDt)),
-                    Common.StringToShortDateString(Common.DateTimeToString(EndDt)), ValvaVio.ReportCode.ACCESS_TAP_183_44);
+                    Common.StringToShortDateString(Common.DateTimeToString(EndDt)), ValvaVio.ReportCode.BankBook);
 
             }
             catch (Exception ex)
@@ -1074,7 +1074,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                 }
                 else
                 {
-                    DataTable dt = Common.ClosingUseMonthFinder(strCloseYM, Utils.DataBaseList.ConstClosingUseMonthList.CLOSING_DETAILINFO_RECENT, BeginDt);
+                    DataTable dt = Common.ClosingUseMonthFinder(strCloseYM, code.CLOSE_SET_TYPE_CLOSE, BeginDt);
 
                     DataRow[] filteredRow = Common._dtRecentCloseInfo.Select(rowFilter);
 

@@ -294,7 +294,7 @@ namespace AccountManager
 					}
 
 					//set Report Data
-					ReportManager.Instance.SetReportDataManagement(ReportCode.MA150, DateTime.Now.ToShortDateString());
+					ReportManager.Instance.SetReportDataManagement(ReportCode.BankManagementExcel_frmBankManagementExcel, DateTime.Now.ToShortDateString());
 				}
 				catch (Exception ex)
 				{

@@ -595,7 +595,7 @@ namespace AccountManager
                         DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("4");
                         BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
                         #region 기본인쇄 미리보기
-                        BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+                        BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
                         #endregion
                     }
                 }
@@ -617,7 +617,7 @@ namespace AccountManager
                         DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("5");
                         BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
                         #region 기본인쇄 미리보기
-                        BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+                        BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
                         #endregion
                     }
                 }
@@ -651,7 +651,7 @@ namespace AccountManager
             DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("5");
             BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
             #region 인쇄 미리보기
-            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
             #endregion
         }
 
@@ -665,7 +665,7 @@ namespace AccountManager
 
             BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
             #region 인쇄 미리보기
-            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
             #endregion
         }
 
@@ -681,7 +681,7 @@ namespace AccountManager
             DataSet dtField = AccountManager.BillsReport.BillHelper.LoadControls("4");
             BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
             #region 인쇄 미리보기
-            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
             #endregion
         }
 
@@ -695,7 +695,7 @@ namespace AccountManager
 
             BaseSingleton<ValvaVio.ReportManager>.Instance.SetLocationOfBill(dtField);
             #region 인쇄 미리보기
-            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.R_BILL, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
+            BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ValvaVio.ReportCode.BillApprInfo, BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.bReportType);
             #endregion
         }
 

@@ -122,7 +122,7 @@ namespace AccountManager
                     ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND/{1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dcObj.FC_TYPE);
                 }
 
-                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtFrom)), Common.StringToShortDateString(Common.DateTimeToString(dtTo)), ValvaVio.ReportCode.AM_REPORT_71_SALE_BILL_LIST);
+                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtFrom)), Common.StringToShortDateString(Common.DateTimeToString(dtTo)), ValvaVio.ReportCode.BillListExcel_frmBillList);
             }
             catch (Exception ex)
             {

@@ -726,7 +726,7 @@ namespace AccountManager
                 }
                 else ValvaVio.ReportManager.Instance.Preview.gridControl = gridControl;
 
-                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.TaxBill_ListReport, DateTime.Now.ToShortDateString());
+                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.BillLoss, DateTime.Now.ToShortDateString());
             }
             catch (Exception ie)
             {

@@ -886,7 +886,7 @@ namespace AccountManager
 						BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = this.gridControl;
 					}
 
-					BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.INVOICE_RELEASE, DateTime.Now.ToShortDateString());	// 인쇄업데이트.
+					BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.BillRelease, DateTime.Now.ToShortDateString());	// 인쇄업데이트.
 				}
 				catch(System.Exception ex)
 				{

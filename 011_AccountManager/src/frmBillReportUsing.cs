@@ -196,7 +196,7 @@ namespace AccountManager
 
                     // The dates are passed as short date strings made from the DateTime values of
                     // the date control.
-                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startDate)), Common.StringToShortDateString(Common.DateTimeToString(endDate)), ValvaVio.ReportCode.BILL_REPORT_USING);
+                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startDate)), Common.StringToShortDateString(Common.DateTimeToString(endDate)), ValvaVio.ReportCode.BillReportUsing);
                     /******************************************************/
                 }
                 catch (Exception ee)

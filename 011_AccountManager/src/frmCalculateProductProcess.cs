@@ -116,7 +116,7 @@ namespace AccountManager
 
             if (fieldName == "STORE_CD")
             {
-                DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.SMT_SP_SL_GRID, Net_DB.Net_DB_Company, new object[]{'1', ""});
+                DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company, new object[]{'1', ""});
                 if (dt != null)
                 {
                     bool bNot_Found = false;
@@ -144,7 +144,7 @@ namespace AccountManager
             }
             else if (fieldName == "STORE_NM")
             {
-                DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.SMT_SP_SL_GRID, Net_DB.Net_DB_Company, new object[] { '1', "" });
+                DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.Net_GetStore_Info, Net_DB.Net_DB_Company, new object[] { '1', "" });
                 if (dt != null)
                 {
                     bool bNot_Found = false;

@@ -833,7 +833,7 @@ namespace AccountManager
             // check flag is off. The cache clearing at the end runs either way.
             if (!Common._bCheckClosing)
             {
-                dtUseMonthFinder = Common.ClosingUseMonthFinder(strClosing, code.일일전표, beginDate);
+                dtUseMonthFinder = Common.ClosingUseMonthFinder(strClosing, code.CLOSE_SET_TYPE_CLOSE, beginDate);
 
                 // Accounts equal to _s111 or _s112 match every sub-account by prefix, and any
                 // other code is also matched as a prefix.
@@ -1003,7 +1003,7 @@ namespace AccountManager
                     dv_EN.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_EN")));
                 }
             }
-            if (country == (int)Country.KOREA)
+            if (country == (int)AM_Enums.Language.KOR)
             {
                 if (dv.Table.Columns.Contains("CUSTOMER_NM_KOR"))
                 {

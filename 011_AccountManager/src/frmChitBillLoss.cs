@@ -173,7 +173,7 @@ namespace AccountManager
                         BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = printGridControl;
                         // Visibility is taken from the main grid as it appears in the original
                         // culture, so the print shows the same columns the user sees.
-                        DataAccessLayer.CommonFunc.SetVisibleColumnsForReport(BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl, DataAccessLayer.CommonFunc.DetectingColumnsIsVisible(gridControl, defaultCountry));
+                        CommonFunc.SetVisibleColumnsForReport(BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl, CommonFunc.DetectingColumnsIsVisible(gridControl, defaultCountry));
                     }
                     else
                     {

@@ -436,7 +436,7 @@ namespace AccountManager
                 // so it runs after the current key handling has finished.
                 var args = new KeyEventArgs(Keys.Down);
                 args.Handled = true;
-                ((sender as MRUEdit).BeginInvoke(new MethodInvoker(() => grdView_KeyDown(sender, args))));
+                (sender as MRUEdit).BeginInvoke(new MethodInvoker(() => grdView_KeyDown(sender, args)));
             }
         }
 

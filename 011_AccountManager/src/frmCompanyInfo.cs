@@ -428,7 +428,7 @@ namespace AccountManager
                 }
 
                 // 레포트메니저에 보고타입용 출력정보 전달
-                ReportManager.Instance.SetReportDataManagement(ReportCode.회사정보, DateTime.Now.ToShortDateString());
+                ReportManager.Instance.SetReportDataManagement(ReportCode.CompanyManagementExcelExcel_frmCompanyManagementExcel, DateTime.Now.ToShortDateString());
             }
             catch (Exception ex)
             {

@@ -39,7 +39,7 @@ namespace AccountManager
     }
     private void init()
     {
-      CommonAPI.Common.SetFont(this);
+      Common.SetFont(this);
       textBoxEmail.Properties.Appearance.Font = textBoxEmail.Properties.Appearance.Font;
       textBoxEmail.Properties.AppearanceDisabled.Font = textBoxEmail.Properties.Appearance.Font;
       textBoxEmail.Properties.AppearanceFocused.Font = textBoxEmail.Properties.Appearance.Font;

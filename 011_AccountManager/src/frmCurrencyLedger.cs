@@ -67,7 +67,7 @@ namespace AccountManager
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
 
             string accountCD = string.Format("(ACC_CD like '{0}%')", Account_C200_Manager._s1122);
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_200, Net_DB.Net_DB_Company
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company
                 , new object[]{"8"
                 , Utils.BaseSingleton<Config>.Instance.configData.languages
                 , accountCD});
@@ -132,7 +132,7 @@ namespace AccountManager
                 DateTime date2 = (DateTime)getList[2];
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(date1))
                                                    , Common.StringToShortDateString(Common.DateTimeToString(date2))
-                                                   , ValvaVio.ReportCode.Report_Currency_211);
+                                                   , ValvaVio.ReportCode.CurrencyLedgerLedger);
             }
             catch (Exception ex)
             {
@@ -298,7 +298,7 @@ namespace AccountManager
             ucDate31.changeLanguage();
 
             string accountCD = string.Format("(ACC_CD like '{0}%')", Account_C200_Manager._s1122);
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_200, Net_DB.Net_DB_Company
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company
                 , new object[]{"8"
                 , Utils.BaseSingleton<Config>.Instance.configData.languages
                 , accountCD});
@@ -1489,7 +1489,7 @@ namespace AccountManager
 
         private DataTable GetProduct()
         {
-            DataSet product = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.MK_2000, Net_DB.Net_DB_Company
+            DataSet product = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company
                 , new object[] { "4"
                 , Utils.BaseSingleton<Config>.Instance.configData.languages
                 , Utils.BaseSingleton<GlobalData>.Instance.data.decision

@@ -206,7 +206,7 @@ namespace AccountManager
                     ValvaVio.ReportManager.Instance.Preview.gridControl = this.gridControl;
                 }
 
-                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.거래처, System.DateTime.Now.ToShortDateString());
+                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.CustomerManagementExcel_frmCustomerManagementExcel, System.DateTime.Now.ToShortDateString());
             }
             catch (System.Exception exc)
             {

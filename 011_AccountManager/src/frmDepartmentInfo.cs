@@ -258,7 +258,7 @@ namespace AccountManager
                 }
 
                 // 공통 사항 헤더데이터 설정 
-                ReportManager.Instance.SetReportDataManagement(ReportCode.MES쪽관리, DateTime.Now.ToShortDateString());
+                ReportManager.Instance.SetReportDataManagement(ReportCode.ObjectNameOfCost, DateTime.Now.ToShortDateString());
             }
             catch (Exception ex)
             {
@@ -688,7 +688,7 @@ namespace AccountManager
             try
             {
                 // "1" selects the list mode of the procedure for the configured language.
-                DataSet dataSet = Net_Procedur.Instance.execute(Net_Define.Net_Department_Select, new object[] { "1", Config.Instance.configData.languages, string.Empty });
+                DataSet dataSet = Net_Procedur.Instance.execute(Net_Define.Net_Department_Select, Net_DB.Net_DB_Company, new object[] { "1", Config.Instance.configData.languages, string.Empty });
 
                 if (null != dataSet && dataSet.Tables.Count > 0)
                 {
@@ -919,7 +919,7 @@ namespace AccountManager
             {
                 // Mode "3" means delete; toCode stays empty when the department is unused, and
                 // otherwise carries the replacement code for existing references.
-                string strQurey = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetDepartment_info, new object[] { "3",
+                string strQurey = Net_Procedur.Instance.executeProcess(Net_Define.Net_SetDepartment_info, Net_DB.Net_DB_Company, new object[] { "3",
                                                                                                                     Config.Instance.configData.userID,
                                                                                                                     Common.VarUSERSN.ToInt32(),
                                                                                                                     info.DepartmentCD,

@@ -158,7 +158,7 @@ namespace AccountManager
                     ReportManager.Instance.Preview.gridControl = this.gridControl;
                 }
 
-                ReportManager.Instance.SetReportDataManagement(ReportCode.Report0040, DateTime.Now.ToShortDateString());
+                ReportManager.Instance.SetReportDataManagement(ReportCode.StaffBasicInfoExcel_frmstaffBasicInfoExcel, DateTime.Now.ToShortDateString());
 
             }
             catch (Exception e)

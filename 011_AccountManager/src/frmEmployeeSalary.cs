@@ -149,7 +149,7 @@ namespace AccountManager
                     getData(BaseSingleton<ReportManager>.Instance.Preview.gridControl);
 
                     //현재 사용자가 보고자 하는 컬럼에 대해 데이터테이블을 다시 정의해 는다...
-                    List<int> visableCoulumns = CommonFunc.DetectingColumnsIsVisible(gridControl, baseCultureName);
+                    List<DevExpress.XtraGrid.Columns.GridColumn> visableCoulumns = CommonFunc.DetectingColumnsIsVisible(gridControl, baseCultureName);
 
                     //사용자가 선택한 현재 컬럼만 출력용 gridcontrol 에 반영합니다. (데이터는 이미 문화권이 변경된 상태..)
                     CommonFunc.SetVisibleColumnsForReport(BaseSingleton<ReportManager>.Instance.Preview.gridControl, visableCoulumns);
@@ -160,7 +160,7 @@ namespace AccountManager
                     BaseSingleton<ReportManager>.Instance.Preview.gridControl = gridControl;
                 }
 
-                BaseSingleton<ReportManager>.Instance.SetReportDataManagement(ReportCode.EMPLOYEE_SALARY, DateTime.Now.ToShortDateString());
+                BaseSingleton<ReportManager>.Instance.SetReportDataManagement(ReportCode.StaffSalaryExcel_frmstaffSalaryExcel, DateTime.Now.ToShortDateString());
             }
             catch (Exception ex)
             {

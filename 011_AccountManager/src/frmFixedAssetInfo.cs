@@ -648,7 +648,7 @@ namespace AccountManager
 
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Getfixedassets_info, culture, GlobalData.Instance.data.decision, dtFrom.ToString("yyyy-MM-dd"), dtTo.ToString("yyyy-MM-dd"), strState);
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Getfixedassets_info, Net_DB.Net_DB_Company, culture, GlobalData.Instance.data.decision, dtFrom.ToString("yyyy-MM-dd"), dtTo.ToString("yyyy-MM-dd"), strState);
                 // The first table holds VAT data stored on the asset row itself, restricted to the
                 // selected state and to acquisition dates within the period.
                 string str = "SELECT FA_CD,VAT_YMD,VAT_CHIT_NO from fixedassets_info FX \r\n                            WHERE FX.STATE = '" + strState + "' AND VAT_YMD != '' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND CAST(ACQ_YMD AS datetime) >= CAST('" + dtFrom.ToString("yyyy-MM-dd") + "' AS datetime) AND CAST(ACQ_YMD AS datetime) <= CAST('" + dtTo.ToString("yyyy-MM-dd") + "' AS datetime) ";

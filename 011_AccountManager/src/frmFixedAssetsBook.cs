@@ -1712,7 +1712,7 @@ namespace AccountManager
                 GridColumn c = grdView.Columns[i];
                 columnWidthArray[i] = c.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(Utils.Code.code.Show_All, grdView.Name, columnWidthArray);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.FIXED_ASSETS_BOOK, grdView.Name, columnWidthArray);
         }
 
         /// <summary>

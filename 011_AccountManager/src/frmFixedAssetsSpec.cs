@@ -713,7 +713,7 @@ namespace AccountManager
             // the minus one.
             int nTmp = Common.getCountry() - 1;
 
-            if (nTmp == (int)MigLanguage.ENG || nTmp == (int)MigLanguage.KOR)
+            if (nTmp == (int)AM_Enums.Language.ENG || nTmp == (int)AM_Enums.Language.KOR)
             {
                 if (dv.Table.Columns.Contains("FA_NM_EN"))
                 {

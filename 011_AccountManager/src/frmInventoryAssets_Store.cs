@@ -1977,7 +1977,7 @@ namespace AccountManager
 
                 var args = new KeyEventArgs(Keys.Down);
                 args.Handled = true;
-                (sender as MRUEdit).BeginInvoke(new MethodInvoker(() => ((sender as MRUEdit).SendKey(args))));
+                (sender as MRUEdit).BeginInvoke(new MethodInvoker(() => (sender as MRUEdit).SendKey(args)));
             }
         }
         /// <summary>

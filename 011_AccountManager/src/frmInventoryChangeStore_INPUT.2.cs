@@ -397,7 +397,7 @@ namespace AccountManager
                 case AM_Enums.Change_Stock.Change_Store:
                     this.Text = LanguageManager.Instance.getLanguage("rpt_txttitle_07", true);
                     break;
-                case AM_Enums.Change_Stock.Change_Store:
+                case AM_Enums.Change_Stock.Change_Quantity:
                     this.Text = LanguageManager.Instance.getLanguage("rpt_txttitle_08", true);
                     break;
             }
@@ -522,7 +522,7 @@ namespace AccountManager
                     }
                 }
             }
-            else if (chitType == AM_Enums.Change_Stock.Change_Store)
+            else if (chitType == AM_Enums.Change_Stock.Change_Quantity)
             {
                 for (int i = 0; i < columnListProductType.Count; i++)
                 {

@@ -87,7 +87,7 @@ namespace AccountManager
 
             this.ucDepartment1.init();
 
-            this.ucGridNavBar1.init(AM_Enums.AccessMenuCode.JOURNAL);
+            this.ucGridNavBar1.init(AccessMenuCode.JOURNAL);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             this.ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_BANK_BOOK", "FORM_NO_2_SUMMARY" });
 
@@ -112,7 +112,7 @@ namespace AccountManager
             this.ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
             this.ucDepartment1.init();
 
-            this.ucGridNavBar1.init(AM_Enums.AccessMenuCode.JOURNAL);
+            this.ucGridNavBar1.init(AccessMenuCode.JOURNAL);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             this.ucGridNavBar1.init_Ctrl_Chk(new object[] { "FORM_NO_2_BANK_BOOK", "FORM_NO_2_SUMMARY" });
 
@@ -269,7 +269,7 @@ namespace AccountManager
 
                 ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)),
                                                                 Common.StringToShortDateString(Common.DateTimeToString(end)),
-                                                                ValvaVio.ReportCode.JournalNew);
+                                                                ValvaVio.ReportCode.Total_Journal);
             }
             catch (Exception ex)
             {
@@ -1244,7 +1244,7 @@ namespace AccountManager
             // Saved widths are indexed by AbsoluteIndex, matching how grdView_ColumnWidthChanged
             // stores them. If the query's column order changes, widths land on other columns. A
             // null or short array leaves the widths as they are.
-            int[] ChitInfoGridColumnWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AM_Enums.AccessMenuCode.JOURNAL, grdView2.Name);
+            int[] ChitInfoGridColumnWidth = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.JOURNAL, grdView2.Name);
 
             foreach (GridColumn col1 in grdView2.Columns)
             {
@@ -1693,7 +1693,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Columns.GridColumn col = grdView.Columns[i];
                 ColumnWidthInfo[i] = col.Width;
             }
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AM_Enums.AccessMenuCode.JOURNAL, grdView.Name, ColumnWidthInfo);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.JOURNAL, grdView.Name, ColumnWidthInfo);
         }
 
         /// <summary>

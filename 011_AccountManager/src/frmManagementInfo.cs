@@ -209,7 +209,7 @@ namespace AccountManager
                     ValvaVio.ReportManager.Instance.Preview.gridControl = gridControl;
                 }
 
-                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.Inquiry42_PRN, System.DateTime.Now.ToShortDateString());
+                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.ManagementInfoExcel_frmManagementInfoExcel, System.DateTime.Now.ToShortDateString());
             }
             catch (Exception ex)
             {

@@ -1129,12 +1129,12 @@ namespace AccountManager
                 object sender2 = sender;
                 KeyEventArgs args = new KeyEventArgs(Keys.Down);
                 args.Handled = true;
-                ((sender as DevExpress.XtraEditors.MRUEdit).BeginInvoke(new MethodInvoker(
+                (sender as DevExpress.XtraEditors.MRUEdit).BeginInvoke(new MethodInvoker(
                     delegate ()
                     {
                         (sender2 as DevExpress.XtraEditors.MRUEdit).SendKey(args);
                     }
-                )));
+                ));
             }
         }
 

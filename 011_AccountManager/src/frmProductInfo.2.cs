@@ -239,7 +239,7 @@ namespace AccountManager
                 else
                     BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = gridControl;
 
-                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.R4601010, DateTime.Now.ToShortDateString());
+                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.ProductRegistrationExcel_frmProductRegistrationExcel, DateTime.Now.ToShortDateString());
             }
             catch (Exception error)
             {

@@ -192,7 +192,7 @@ namespace AccountManager
                     ReportManager.Instance.Preview.gridControl = gridControl;
                 }
 
-                ReportManager.Instance.SetReportDataManagement(ReportCode.생산_출고이력조회, DateTime.Now.ToShortDateString());
+                ReportManager.Instance.SetReportDataManagement(ReportCode.ManagementOfProductcodeExcel_frmManagementOfProductcodeExcel, DateTime.Now.ToShortDateString());
             }
             catch (Exception e)
             {

@@ -233,7 +233,7 @@ namespace AccountManager
 					BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = this.gridControl;
 				}
 				
-				BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.거래처_정보_관리, DateTime.Now.ToShortDateString());
+				BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.ManagementOfStandarCodeExcel_frmManagementOfStandarCodeExcel, DateTime.Now.ToShortDateString());
 			}
 			catch (Exception er)
 			{

@@ -185,7 +185,7 @@ namespace AccountManager
                         getData(ReportManager.Instance.Preview.gridControl);
                     }
 
-                    ReportManager.Instance.SetReportDataManagement(ReportCode.제품단위, DateTime.Now.ToShortDateString());
+                    ReportManager.Instance.SetReportDataManagement(ReportCode.ManagementOfUnitCodeExcel_frmManagementOfUnitCodeExcel, DateTime.Now.ToShortDateString());
                 }
                 catch (System.Exception ex)
                 {

@@ -390,7 +390,7 @@ namespace AccountManager
 
         private void refreshETCChitGrid()
         {
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.SP_GET_CHIT_INFO_FOR_INVENTORY, Net_DB.Net_DB_Company, m_chitDetailCD);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select_Etc, Net_DB.Net_DB_Company, m_chitDetailCD);
 
             if (ds != null && ds.Tables.Count > 0)
             {

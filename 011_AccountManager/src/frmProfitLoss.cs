@@ -531,7 +531,7 @@ namespace AccountManager
                 else
                     Common.isPrintDate = false;
 
-                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(start)), Common.StringToShortDateString(Common.DateTimeToString(end)), ValvaVio.ReportCode._31_손익계산서);
+                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(start)), Common.StringToShortDateString(Common.DateTimeToString(end)), ValvaVio.ReportCode.IncomingStatement);
             }
             catch (Exception ex)
             {

@@ -65,7 +65,7 @@ namespace AccountManager
                 row["CD"] = "-1";
                 tbPRODUCT.Rows.InsertAt(row, 0);
             }
-            ucCheckedComboboxAcc.init(tbPRODUCT, AM_Enums.CODE사용설정.품목, "PRODUCT_CD");
+            ucCheckedComboboxAcc.init(tbPRODUCT, code.PRODUCT_CD, "PRODUCT_CD");
 
             // Builds a LIKE prefix filter over nine account-code prefixes. Each placeholder
             // becomes "ACC_CD like '<prefix>%'", so any code that starts with one of the prefixes
@@ -371,7 +371,7 @@ namespace AccountManager
                 row["CD"] = "-1";
                 tbPRODUCT.Rows.InsertAt(row, 0);
             }
-            ucCheckedComboboxAcc.changeLanguage(tbPRODUCT, AM_Enums.CODE사용설정.품목, "PRODUCT_CD");
+            ucCheckedComboboxAcc.changeLanguage(tbPRODUCT, code.PRODUCT_CD, "PRODUCT_CD");
 
             ucGridNavBar1.changeLanguage(grdView, "");
         }
@@ -612,9 +612,9 @@ namespace AccountManager
                 // build each row's group text.
                 productTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
-                // getCountry is shifted down by one to line up with the AM_Enums.Country values.
+                // getCountry is shifted down by one to line up with the AM_Enums.Language values.
                 int iCountry = Common.getCountry() - 1;
-                if (iCountry == (int)AM_Enums.Country.English)
+                if (iCountry == (int)AM_Enums.Language.ENG)
                 {
                     if (dt.Columns.Contains("CUSTOMER_NM_EN"))
                     {
@@ -622,7 +622,7 @@ namespace AccountManager
                         temp.ForEach(x => x.SetField("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_EN")));
                     }
                 }
-                else if (iCountry == (int)AM_Enums.Country.Korean)
+                else if (iCountry == (int)AM_Enums.Language.KOR)
                 {
                     if (dt.Columns.Contains("CUSTOMER_NM_KOR"))
                     {

@@ -756,7 +756,7 @@ namespace AccountManager
             // The rate set is looked up by the selected month's date text, not by the company
             // salary number the main query uses.
             string salaryYearMonth = Common.DateTimeToString(dvEdit.Table.Rows[iSelectedCmbIndex]["NAME"].ToString());
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.COMMON_011, Net_DB.Net_DB_Company, new object[] { salaryYearMonth });
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCompany_Salary, Net_DB.Net_DB_Company, new object[] { salaryYearMonth });
 
             if (null != ds && 0 < ds.Tables.Count)
             {
@@ -1692,7 +1692,7 @@ namespace AccountManager
                 {
                     DataRow row = dv.Table.Rows[i];
                     string sName = row["VALUE"].ToString();
-                    DataSet ds2 = Net_Procedur.Instance.execute(Net_Define.COMMON_014, Net_DB.Net_DB_Company, new object[] { sName });
+                    DataSet ds2 = Net_Procedur.Instance.execute(Net_Define.Net_GetEmployee_Salary, Net_DB.Net_DB_Company, new object[] { sName });
                     if (null != ds2 && 0 < ds2.Tables.Count)
                     {
                         if (0 >= ds2.Tables[0].Rows.Count)
@@ -1783,7 +1783,7 @@ namespace AccountManager
                 DataRow row = dv.Table.Rows[i];
                 string name = row["VALUE"].ToString();
 
-                DataSet ds2 = Net_Procedur.Instance.execute(Net_Define.COMMON_014, Net_DB.Net_DB_Company, new object[] { name });
+                DataSet ds2 = Net_Procedur.Instance.execute(Net_Define.Net_GetEmployee_Salary, Net_DB.Net_DB_Company, new object[] { name });
                 if (null != ds2 && 0 < ds2.Tables.Count)
                 {
                     if (0 >= ds2.Tables[0].Rows.Count)

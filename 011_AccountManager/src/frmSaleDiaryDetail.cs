@@ -263,7 +263,7 @@ namespace AccountManager
                 BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(
                     Common.StringToShortDateString(Common.DateTimeToString(dFrom)),
                     Common.StringToShortDateString(Common.DateTimeToString(dTo)),
-                    ValvaVio.ReportCode.SALE_DROP
+                    ValvaVio.ReportCode.SalesLedger
                     );
 
             }

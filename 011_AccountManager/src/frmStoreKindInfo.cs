@@ -492,7 +492,7 @@ namespace AccountManager
                     {
                         BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = this.gridControl;
                     }
-                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.frmStoreKindInfo, DateTime.Now.ToShortDateString());
+                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.WareHouseCategoryManagementExcel_frmWareHouseCategoryManagementExcel, DateTime.Now.ToShortDateString());
                 }
                 catch (Exception ex)
                 {

@@ -215,7 +215,7 @@ namespace AccountManager
                     Common.isPrintDate = true;
                 else
                     Common.isPrintDate = false;
-                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.ctrlAC012);
+                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.TrialBalance);
             }
             catch (Exception ex)
             {
@@ -587,7 +587,7 @@ namespace AccountManager
                     return false;
                 }
 
-                DataSet dsResult = Net_Procedur.Instance.execute(Net_Define.PROCED_43, 0,
+                DataSet dsResult = Net_Procedur.Instance.execute(Net_Define.Net_GetTrial_info, 0,
                     new object[]{
                         Common.VarCARRYFORWARD_YMD.Substring(0, 6)
                         ,ucFCType1.getResult().FC_TYPE
@@ -686,7 +686,7 @@ namespace AccountManager
                     return dsResult;
                 }
 
-                dsResult = Net_Procedur.Instance.execute(Net_Define.PROCED_43, 0,
+                dsResult = Net_Procedur.Instance.execute(Net_Define.Net_GetTrial_info, 0,
                     new object[]{
                         Common.VarCARRYFORWARD_YMD.Substring(0, 6)
                         ,fcType

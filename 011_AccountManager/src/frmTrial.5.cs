@@ -261,7 +261,7 @@ namespace AccountManager
             // is then read from slots 2 and 3.
             if (nIndex == 0) nIndex = 2;
 
-            System.Data.DataTable ClosingTable = Common.ClosingUseMonthFinder(LastCloseYMD, code.AccountCodeName, dtB);
+            System.Data.DataTable ClosingTable = Common.ClosingUseMonthFinder(LastCloseYMD, code.CLOSE_SET_TYPE_CLOSE, dtB);
 
             foreach (DataRow r in dv.Table.Rows)
             {

@@ -347,7 +347,7 @@ namespace AccountManager
                         string str3 = (displayCurrency.DCWayCode == DisplayCurrencyWay.VND) ? ("VND/" + displayCurrency.FC_TYPE) : displayCurrency.FC_TYPE;
                         ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), str3);
                     }
-                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(from)), Common.StringToShortDateString(Common.DateTimeToString(to)), ValvaVio.ReportCode.RPT_TRIAL_BALANCE);
+                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(from)), Common.StringToShortDateString(Common.DateTimeToString(to)), ValvaVio.ReportCode.DailyAccountReport);
                 }
                 catch (Exception exception)
                 {

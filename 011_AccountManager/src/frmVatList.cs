@@ -1104,7 +1104,7 @@ namespace AccountManager
                     return;
                 }
 
-                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.preG33104, Net_DB.Net_DB_Company,
+                DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetVATList_info, Net_DB.Net_DB_Company,
                     string.Empty,
                     _sTypeResult,
                     Common.DateTimeToString(inputMonth),

@@ -95,8 +95,13 @@ namespace TransferTests
             return f =>
             {
                 f.Controls.Find("txtAnswer", true)[0].Text = text;
-                ((IButtonControl)f.Controls.Find("btnOK", true)[0]).PerformClick();
-                f.Tag = null; // a wrong answer keeps the window open for the next try
+                // clicked after this tick: a wrong answer opens a message box, then the window
+                // stays open for the next try
+                f.BeginInvoke((Action)(() =>
+                {
+                    ((IButtonControl)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                    f.Tag = null;
+                }));
             };
         }
 

@@ -109,7 +109,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 
             // Loads the product list once for all rows; the filter keeps only products whose
             // DIVISION starts with 152.
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.FN_PS_ADMIN_PRODUCT_MGMT_COMMON_S01,
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProduct_Info,
                                                                               Net_DB.Net_DB_Company,
                                                                               new object[]
                                                                               {
