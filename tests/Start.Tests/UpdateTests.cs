@@ -22,6 +22,7 @@ namespace StartTests
         /// <summary>Lays the update folders anew and starts the FTP server, as the start command does.</summary>
         static void FreshUpdateServer()
         {
+            InProgram.Run(() => { });
             Run("bash", "\"" + Path.Combine(RepoRoot(), "db", "ftp.sh") + "\"");
         }
 
