@@ -100,13 +100,23 @@ namespace AccountManager
             Service,
             Clearing_debt,
             Change_store,
-            AUTO = 99   // 전표조회를 다른 전표의 참조/배분 선택으로 열 때 (저장되는 종류가 아님)
+            AUTO = 99,  // 전표조회를 다른 전표의 참조/배분 선택으로 열 때 (저장되는 종류가 아님)
+            // The VAT input and voucher checks also name these kinds; no screen passes them yet, so
+            // their branches stay unused (not stored kinds either).
+            매출전표 = 101,
+            매입전표 = 102,
+            외화자동결재금액 = 103,
+            환율산정 = 104
         }
 
         public enum AdjustType
         {
             입고 = 1,
             출고 = 2,
+            // Product entry modes named by frmProdutInput; no screen opens it with them yet.
+            생산정산 = 3,
+            EXCESS_AND_SHORT_MULTI = 4,
+            Event_료역 = 5,
         }
 
         /// <summary>

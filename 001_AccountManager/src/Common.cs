@@ -5098,6 +5098,18 @@ namespace AccountManager
         }
 
         /// <summary>
+        /// 그리드 편집기(RepositoryItem) 폰트 설정: its appearances take the program font and size.
+        /// </summary>
+        public static void SetFont(RepositoryItem item)
+        {
+            if (null == item) return;
+            foreach (DevExpress.Utils.AppearanceObject appearance in new[] { item.Appearance, item.AppearanceFocused, item.AppearanceReadOnly, item.AppearanceDisabled })
+            {
+                appearance.Font = new Font(currentFont, fontSize, appearance.Font.Style);
+            }
+        }
+
+        /// <summary>
         /// Header CustomDraw Event Member
         /// </summary>
         /// <param name="sender"></param>

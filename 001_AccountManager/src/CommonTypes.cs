@@ -98,6 +98,19 @@ namespace AccountManager
         BILLER = 3,
         VIET_ENG = 4,
         VIET = 5,
+        // Company types of single customers whose screens and exports differ (set per company in
+        // company_info; the demo company uses none of them).
+        TELRITIX = 11,
+        GREEN = 12,
+        CYTARO = 13,
+        OSAKA = 14,
+        NORBEVEL = 15,
+        LNKA = 16,
+        CAM = 17,
+        CYLERIX = 18,
+        CUP = 19,
+        QUAVILOR_ELEC = 20,
+        QUAVILOR_DISPLAY = 21,
     }
 
     #endregion 공통 열거형

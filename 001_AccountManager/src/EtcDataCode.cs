@@ -38,5 +38,8 @@ namespace AccountManager
         // 목록 (CD, NM)
         Bank = 18,
         Customer = 19,
+
+        // 부가세 비례배분 (공통매입 공급가액, p1 = year); no row means 0
+        기본비례배분방법공통매입 = 20,
     }
 }

@@ -628,7 +628,7 @@ namespace AccountManager
             setLookUpEditItems(this.lookUpEditChitType, CommonFunc.chitType);
             // Every type except 매입매출 gets a top "ALL" entry with an empty VALUE, which is also
             // selected. The empty value selects no single type.
-            if (this.chittype != AM_Enums.전표종류.매입매출)
+            if (this.chittype != AM_Enums.전표종류.AUTO)
             {
                 DataTable dt = (DataTable)this.lookUpEditChitType.Properties.DataSource;
                 if (null != dt)

@@ -714,7 +714,7 @@ namespace AccountManager
             // For the input/output chit type with a Type set, the second-to-last row is chosen,
             // and the picker and title are locked to it. This needs at least two rows. Otherwise
             // the first row is used, which throws on an empty table.
-            if(chittype == AM_Enums.전표종류.입출력CHIT && Type != "")
+            if(chittype == AM_Enums.전표종류.AUTO && Type != "")
             {
                 lookUpEditChitType.EditValue = dataView.Table.Rows[dataView.Table.Rows.Count - 2]["VALUE"].ToString();
                 lookUpEditChitType.Enabled = false;

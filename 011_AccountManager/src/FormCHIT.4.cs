@@ -62,7 +62,7 @@ namespace AccountManager
                 gridView.Columns["CHIT_CD"].Visible = false;
                 // The voucher-type column is shown only when the settlement voucher type is being
                 // viewed.
-                gridView.Columns["CHIT_TYPE"].Visible = chitType == AM_Enums.전표종류.결산전표 ? true : false;
+                gridView.Columns["CHIT_TYPE"].Visible = chitType == AM_Enums.전표종류.NONE ? true : false;
                 gridView.Columns["ISEXCEL"].Visible = false;
                 gridView.Columns["USERID"].Visible = false;
                 gridView.Columns["Modify_UserID"].Visible = false;

@@ -280,7 +280,7 @@ namespace AccountManager
                     // Allocation through the dialog is offered for a multi-row selection only when
                     // the form's chittype is 조정분개. A single row opens the editor or, for 조정분개, the
                     // same dialog.
-                    if (gridView.SelectedRowsCount > 1 && chittype == AM_Enums.전표종류.조정분개)
+                    if (gridView.SelectedRowsCount > 1 && chittype == AM_Enums.전표종류.AUTO)
                     {
                         List<string> ListProductChosed = GetProductSelectedRow(gridView);
                         if (!CheckPermission(ListProductChosed))
@@ -338,7 +338,7 @@ namespace AccountManager
                                     // Plain vouchers open the editor directly. With chittype 조정분개,
                                     // or with a non-empty Type, the allocation dialog opens
                                     // instead.
-                                    if (chittype != AM_Enums.전표종류.조정분개 && this.Type=="")
+                                    if (chittype != AM_Enums.전표종류.AUTO && this.Type=="")
                                     {
                                         FormCHIT_INPUT fo = new FormCHIT_INPUT((AM_Enums.전표종류)Convert.ToInt16(strChitType), strChitCD, this.dateTimePickerBegin.Value, this.dateTimePickerEnd.Value);
                                         fo.WindowState = FormWindowState.Maximized;

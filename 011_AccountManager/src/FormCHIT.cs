@@ -53,7 +53,7 @@ namespace AccountManager
             init();
         }
 
-        public FormCHIT(AM_Enums.전표종류 _chitype = AM_Enums.전표종류.전체, string _Type = "", string _chit_detail_cd = "")
+        public FormCHIT(AM_Enums.전표종류 _chitype = AM_Enums.전표종류.NONE, string _Type = "", string _chit_detail_cd = "")
         {
             chittype = _chitype;
             chit_detail_cd = _chit_detail_cd;
@@ -228,7 +228,7 @@ namespace AccountManager
             this.setLookUpEditItems(this.lookUpEditChitType, CommonFunc.chitType);
             // Every type except 간편 gets an "ALL" row at index 0 with an empty VALUE, and it is
             // preselected.
-            if (this.chittype != AM_Enums.전표종류.간편)
+            if (this.chittype != AM_Enums.전표종류.AUTO)
             {
                 System.Data.DataTable temp = (System.Data.DataTable)this.lookUpEditChitType.Properties.DataSource;
 
@@ -386,7 +386,7 @@ namespace AccountManager
                     if (query != "") Net_Procedur.Instance.executeTable(query, Net_DB.Net_DB_Company);
 
                     // The grid is reloaded only when the deletion reports success.
-                    if (CommonFunc.InputDataProcess<chit_Delete>(AM_Enums.입력상태.일반저장, listSave, 0))
+                    if (CommonFunc.InputDataProcess<chit_Delete>(AM_Enums.입력상태.삭제, listSave, 0))
                     {
                         getData(this.gridControl, this.gridControlDetail);
                     }

@@ -412,7 +412,7 @@ namespace AccountManager
             {
                 //신규 건..
                 chitRow = chitDataTable.NewRow();
-                chitRow["CHIT_TYPE"] = (int)AM_Enums.전표종류.매출매입;
+                chitRow["CHIT_TYPE"] = (int)AM_Enums.전표종류.대체전표;
 
                 chitDataTable.Rows.Add(chitRow);
 
@@ -661,7 +661,7 @@ namespace AccountManager
             if (chitDataTable.Rows.Count == 0)
             {
                 chitRow = chitDataTable.NewRow();
-                chitRow["CHIT_TYPE"] = (int)AM_Enums.전표종류.매출매입;
+                chitRow["CHIT_TYPE"] = (int)AM_Enums.전표종류.대체전표;
                 chitRow["PAYER_INFO"] = billInfo.BILL_INFO.BILL_INFO.VAT_COMPANY_ISSUE;
                 chitRow["CHIT_YMD"] = Common.StringToDateTime(billInfo.BILL_INFO.BILL_INFO.BILL_YMD);
                 chitDataTable.Rows.Add(chitRow);
@@ -808,7 +808,7 @@ namespace AccountManager
             {
                 //신규 건..
                 chitRow = chitDataTable.NewRow();
-                chitRow["CHIT_TYPE"] = (int)AM_Enums.전표종류.매출매입;
+                chitRow["CHIT_TYPE"] = (int)AM_Enums.전표종류.대체전표;
 
                 chitDataTable.Rows.Add(chitRow);
 

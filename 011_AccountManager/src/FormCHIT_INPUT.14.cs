@@ -323,7 +323,7 @@ namespace AccountManager
         {
             if (null == this.grdView.FocusedColumn || this.grdView.FocusedRowHandle < 0) return;
             // No pasting is allowed once the voucher is in the state after deletion.
-            if (inputState == AM_Enums.입력상태.삭제후)
+            if (inputState == AM_Enums.입력상태.삭제)
                 return;
 
             // The first row has no row above it to copy from, and the index below would become -1.

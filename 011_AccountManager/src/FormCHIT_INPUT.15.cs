@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Windows;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -219,11 +218,12 @@ namespace AccountManager
 				frm.ShowDialog();
 			}
 			else {
-				frmVAT frm = new frmVAT(chitType, inputState, chitData, currentAmount, dateTimePickerChit.Value.Date, oppositeAmount);
+				// The older VAT dialog is not in the tree; the newer one serves both cases.
+				frmNewVAT frm = new frmNewVAT(chitType, inputState, chitData, getListOfVATNumber(), isVATYmdNull, currentAmount, dateTimePickerChit.Value.Date, oppositeAmount, vatChitNo, focused.Row["DEBIT"].ToString(), focused.Row["CREDIT"].ToString());
 				frm.Owner = this;
 				frm.StartPosition = FormStartPosition.Manual;
 
-				frm.WorkFinished += new frmVAT.ChitVAT(frm_VATWorkFinished);
+				frm.WorkFinished += new frmNewVAT.ChitVAT(frm_VATWorkFinished);
 
 				frm.Top = this.Top + splMain.Panel1.Height + 30 + point.Y + 28;
 				frm.Left = this.Width / 2 - frm.Width / 2;

@@ -565,7 +565,7 @@ namespace AccountManager
                             fcDateTime = temp.FC_DATETIME, amountCC = workedCurrencyAmount,
                             summary = "Auto input from C-A", state = "1", stateCD = temp.CHITDETAIL_CD
                         };
-                        currency.adjustType = AdjustType.회계상의차변;
+                        currency.adjustType = AdjustType.입고;
                         currency.accCD = temp.DEBIT;
                         // New entries are keyed with a suffix: "-i" for a debit, "-o" for a
                         // credit, and "-io" when both sides are cash accounts. The check against
@@ -599,7 +599,7 @@ namespace AccountManager
                             fcDateTime = temp.FC_DATETIME, amountCC = workedCurrencyAmount,
                             summary = "Auto input from C-A", state = "1", stateCD = temp.CHITDETAIL_CD
                         };
-                        currency.adjustType = AdjustType.회계상의대변;
+                        currency.adjustType = AdjustType.출고;
                         currency.accCD = temp.CREDIT;
                         if(currencyDataHashList.Contains(temp.CHITDETAIL_CD))
                         {

@@ -133,7 +133,7 @@ namespace AccountManager
 
             // Every type except PettyCash and TS_Clearing_debt must balance exactly, and the
             // stored amount is then the debit total.
-            if (_chitType != AM_Enums.전표종류.PettyCash && _chitType != AM_Enums.전표종류.TS_Clearing_debt)
+            if (_chitType != AM_Enums.전표종류.대체전표 && _chitType != AM_Enums.전표종류.Service)
             {
                 if (AM_CommonAPI.AsDouble(_debitAmount) - AM_CommonAPI.AsDouble(_creditAmount) != 0)
                     throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_COMPARE_ACC1", true));
@@ -191,7 +191,7 @@ namespace AccountManager
                         }
                         break;
 
-                    case AM_Enums.전표종류.PettyCash:
+                    case AM_Enums.전표종류.대체전표:
                         if (_chitType == AM_Enums.전표종류.Clearing_debt)
                         {
                             string sType = "rpt_txttitle_04";
@@ -209,7 +209,7 @@ namespace AccountManager
                     // throws.
                     case AM_Enums.전표종류.Clearing_debt:
                         string sTypeName = string.Empty;
-                        if (_chitType == AM_Enums.전표종류.PettyCash)
+                        if (_chitType == AM_Enums.전표종류.대체전표)
                         {
                             sTypeName = "TSOther";
                             string sql = "SELECT 1 FROM chitinventoryservice WHERE IFNULL(ISDEL, '0') <> '1' AND CHIT_CD = '" + EscapeSqlValue(_chitCD) + "' ";
@@ -226,11 +226,11 @@ namespace AccountManager
 
                         if (_chitType == AM_Enums.전표종류.출금전표) sTypeName = "TSOut";
                         else if (_chitType == AM_Enums.전표종류.입금전표) sTypeName = "TSIn";
-                        else if (_chitType == AM_Enums.전표종류.TS_Clearing_debt) sTypeName = "TS_Clearing_debt";
+                        else if (_chitType == AM_Enums.전표종류.Service) sTypeName = "TS_Clearing_debt";
 
                         throw new Exception(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("msgCantChangeChitType", true) + " : " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_04", true) + " >> " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(sTypeName, true));
 
-                    case AM_Enums.전표종류.TS_Clearing_debt:
+                    case AM_Enums.전표종류.Service:
                         if (_chitType == AM_Enums.전표종류.Clearing_debt)
                         {
                             string sType = "rpt_txttitle_05";
@@ -278,7 +278,7 @@ namespace AccountManager
                 string mAccCode = obj as string;
                 if (!StringUtil.IsNullOrWhiteSpace(_baseCodes.Find(delegate(string _str)
                 {
-                    return mAccCode.AsLike(_str);
+                    return mAccCode.IndexOf(_str) == 0;
                 }
                     ))) return true;
             }

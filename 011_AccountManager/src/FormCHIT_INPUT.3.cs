@@ -29,7 +29,7 @@ namespace AccountManager
                         if (!grdView.IsEditing) {
                             // inside the add or edit block the state is never UnKnown, so this
                             // check always passes.
-                            if (inputState != AM_Enums.입력상태.UnKnown) {
+                            if (inputState != AM_Enums.입력상태.NONE) {
                                 // The result of this first message box is not used; the decision
                                 // below depends on the second one.
                                 Utils.MessageBoxExResult result = Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgConfirmCAClose", true), "212", MessageBoxExButton.YesNo);
@@ -231,7 +231,7 @@ namespace AccountManager
             }
             // The checks above run in every state, but the mode switch and the row counts below
             // only run from the view state, so pressing modify twice does not reset the counts.
-            if (inputState == AM_Enums.입력상태.UnKnown) {
+            if (inputState == AM_Enums.입력상태.NONE) {
                 inputState = AM_Enums.입력상태.수정;
                 setEnabledInputcontrols(true);
 
@@ -280,7 +280,7 @@ namespace AccountManager
         private bool CheckRule(AM_Enums.VourcherRule rule) {
             if (chitType == AM_Enums.전표종류.Service)
             {
-                if (rule == AM_Enums.VourcherRule.MUST_BUT_NOT_SAVE)
+                if (rule == AM_Enums.VourcherRule.VAT)
                 {
                     return true;
                 }
@@ -515,7 +515,7 @@ namespace AccountManager
                             case AM_Enums.입력상태.삭제:
                                 deleteAssetToDatabase(assets[i]);
                                 break;
-                            case AM_Enums.입력상태.UnKnown:
+                            case AM_Enums.입력상태.NONE:
                                 break;
                         }
                     }
@@ -525,7 +525,7 @@ namespace AccountManager
         private void buttonFixAsset_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) {
             // Service vouchers only take VAT input and cannot have fixed assets; if no translated
             // message exists, an English text is used.
-            if (!CheckRule(AM_Enums.VourcherRule.NOT_ALLOW))
+            if (!CheckRule(AM_Enums.VourcherRule.FixedAsset))
             {
                 string ServiceVATLanguage = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_Rule_ServiceSlip_01", true);
                 ServiceVATLanguage = ServiceVATLanguage == string.Empty ? "Service slip only input VAT!" : ServiceVATLanguage;
@@ -562,7 +562,7 @@ namespace AccountManager
             if (chitypeStr == "1") { ct = AM_Enums.전표종류.입금전표; }
             if (chitypeStr == "2") { ct = AM_Enums.전표종류.출금전표; }
             if (chitypeStr == "3") { ct = AM_Enums.전표종류.대체전표; }
-            if (chitypeStr == "5") { ct = AM_Enums.전표종류.선급금; }
+            if (chitypeStr == "5") { ct = AM_Enums.전표종류.Clearing_debt; }
             string date_chit = Common.DateTimeToString(dateTimePickerChit.Value);
 
             string acc_cd = getFixAssetAccount(selectedRow);

@@ -649,7 +649,7 @@ namespace AccountManager
             {
                 // The child form gets the inventory hash list and the cost code derived from this
                 // voucher. The link is written only if the child closes with OK.
-                FormCHIT_INPUT frm = new FormCHIT_INPUT(AM_Enums.전표종류.자동전표, dateTimePickerChit.Value, inventoryDataHashList, false, Common.getChit_CD_COGS(globalChitCD));
+                FormCHIT_INPUT frm = new FormCHIT_INPUT(AM_Enums.전표종류.대체전표, dateTimePickerChit.Value, inventoryDataHashList, false, Common.getChit_CD_COGS(globalChitCD));
                 frm.ShowDialog();
 
                 if (frm.DialogResult == DialogResult.OK)

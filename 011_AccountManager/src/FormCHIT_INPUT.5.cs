@@ -345,7 +345,7 @@ namespace AccountManager
 
             // The service-slip rule is checked before any inventory state, so that message takes
             // precedence.
-            if (!CheckRule(AM_Enums.VourcherRule.Rule_serviceSlip))
+            if (!CheckRule(AM_Enums.VourcherRule.Inventory))
             {
                 string msg = BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_Rule_ServiceSlip_01", true);
                 msg = (msg == string.Empty) ? "Service slip only input VAT!" : msg;

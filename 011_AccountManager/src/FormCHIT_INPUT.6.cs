@@ -315,7 +315,6 @@ namespace AccountManager
                             break;
                         // 일반전표
                         case AM_Enums.전표종류.대체전표:
-                        case AM_Enums.전표종류.일반:
                             List<string> list = new List<string>() { Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154, Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158, 
                                 Account_C200_Manager._s159 };
                             for (int i = 0; i < list.Count; i++)
@@ -374,7 +373,7 @@ namespace AccountManager
                     string chitDetailCD = grdView.GetRowCellValue(rowHandle, "CHITDETAIL_CD").ToString();
                     bool hasInventoryData = true;
                     
-                    System.Data.DataTable invenoryDT = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.SELECT_INVENTORY_CHIT_INFO, Net_DB.Net_DB_Company, InventoryIO, BaseSingleton<Config>.Instance.configData.languages, "STATE_CD = '" + escapeSqlValue(chitDetailCD) + "'");
+                    System.Data.DataTable invenoryDT = BaseSingleton<Net_Procedur>.Instance.executeTable(BaseSingleton<Net_Procedur>.Instance.getSQLQuery("SELECT_INVENTORY_CHIT_INFO", InventoryIO, BaseSingleton<Config>.Instance.configData.languages, "STATE_CD = '" + escapeSqlValue(chitDetailCD) + "'"), Net_DB.Net_DB_Company);
                     // One cached entry with no input rows and no output rows is enough to stop
                     // keeping the stock data for this row.
                     if (inventoryDataHashList.Count > 0)

@@ -55,7 +55,7 @@ namespace AccountManager
 					// The argument order is positional and must match what the voucher service
 					// expects. The order is an empty key, the voucher type as an int, the
 					// configured language and the global decision value.
-					table = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.전표서비스, Net_DB.Net_DB_Company, new object[]
+					table = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_ChitDetail_Select, Net_DB.Net_DB_Company, new object[]
 					{
 						string.Empty,
 						(int)chitType,

@@ -155,7 +155,7 @@ namespace AccountManager
 
             this.setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
             // A NULL type leaves the type lookup empty and enabled for the user to choose.
-            if(AM_Enums.전표종류.NULL != this.chitType)
+            if(AM_Enums.전표종류.NONE != this.chitType)
             {
                 this.lookUpEditChitType.EditValue = ((int)this.chitType).ToString();
                 this.lookUpEditChitType.Enabled = bEnabledChitType;
@@ -179,7 +179,7 @@ namespace AccountManager
             this.Init();
 
             this.setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
-            if (AM_Enums.전표종류.NULL != this.chitType)
+            if (AM_Enums.전표종류.NONE != this.chitType)
             {
                 this.lookUpEditChitType.EditValue = ((int)this.chitType).ToString();
                 this.lookUpEditChitType.Enabled = bEnabledChitType;
@@ -249,7 +249,7 @@ namespace AccountManager
             this.Init();
 
             this.setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
-            if (AM_Enums.전표종류.NULL != this.chitType)
+            if (AM_Enums.전표종류.NONE != this.chitType)
             {
                 this.lookUpEditChitType.EditValue = ((int)this.chitType).ToString();
                 this.lookUpEditChitType.Enabled = bEnabledChitType;
@@ -738,7 +738,7 @@ namespace AccountManager
         {
             // Opens a sales voucher search seeded with the current references (Tag, forced to
             // string) and this voucher's chit code.
-            FormSearchCHIT f = new FormSearchCHIT(AM_Enums.전표종류.O1_매출전표, "", lblRef.Tag + "", chit_cd);
+            FormSearchCHIT f = new FormSearchCHIT(AM_Enums.전표종류.AUTO, "", lblRef.Tag + "", chit_cd);
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)
             {

@@ -28,7 +28,7 @@ namespace AccountManager
 {
     public class FormSearchCHIT : DevExpress.XtraEditors.XtraForm
     {
-        AM_Enums.전표종류 chittype = AM_Enums.전표종류.ALL;
+        AM_Enums.전표종류 chittype = AM_Enums.전표종류.NONE;
         public delegate void SelectChit(List<String> dsChit, String ShareType, double ShareTotalAmount);
         public event SelectChit SelectedChit;
         private DevExpress.XtraEditors.PanelControl plTop;
@@ -74,7 +74,7 @@ namespace AccountManager
             init();
             grbRef.Visible = false;
         }
-        public FormSearchCHIT(AM_Enums.전표종류 _chitype = AM_Enums.전표종류.ALL, string _Type = "",string _chit_detail_cd="",string _chit_cd = "")
+        public FormSearchCHIT(AM_Enums.전표종류 _chitype = AM_Enums.전표종류.NONE, string _Type = "",string _chit_detail_cd="",string _chit_cd = "")
         {
             chittype = _chitype;
             chit_detail_cd = _chit_detail_cd;
@@ -1088,7 +1088,7 @@ namespace AccountManager
                     view.Columns["CHIT_CD"].Visible = false;
                     // The voucher type column is shown only when all types are listed; with a
                     // single type it holds the same value on every row.
-                    view.Columns["CHIT_TYPE"].Visible = selectChitType == AM_Enums.전표종류.ALL ? true : false;
+                    view.Columns["CHIT_TYPE"].Visible = selectChitType == AM_Enums.전표종류.NONE ? true : false;
                     view.Columns["ISEXCEL"].Visible = false;
                     view.Columns["USERID"].Visible = false;
                     view.Columns["Modify_UserID"].Visible = false;
@@ -1333,7 +1333,7 @@ namespace AccountManager
                 view.Columns["CHIT_YMD"].DisplayFormat.Format = AM_CommonAPI.GetDateTimeFormat();
 
                 view.Columns["CHIT_CD"].Visible = false;
-                view.Columns["CHIT_TYPE"].Visible = selectChitType == AM_Enums.전표종류.ALL ? true : false;
+                view.Columns["CHIT_TYPE"].Visible = selectChitType == AM_Enums.전표종류.NONE ? true : false;
                 view.Columns["ISEXCEL"].Visible = false;
                 view.Columns["USERID"].Visible = false;
                 view.Columns["Modify_UserID"].Visible = false;

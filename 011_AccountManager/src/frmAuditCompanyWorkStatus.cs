@@ -220,7 +220,7 @@ namespace AccountManager
                 {
                     BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = gridControl;
                 }
-                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.전표목록역분개리스트, DateTime.Now.ToShortDateString());
+                BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.VoucherList, DateTime.Now.ToShortDateString());
             }
             catch (Exception err)
             {
@@ -608,7 +608,7 @@ namespace AccountManager
                 DataTable dt = new DataTable();
                 // The procedure returns the company list for the configured language, company and
                 // user. The count columns are added client-side afterward.
-                ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.USP_AM_REPORT_POINT, Net_DB.Net_DB_Company, BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<Config>.Instance.configData.companyCD, BaseSingleton<Config>.Instance.configData.userID);
+                ds = BaseSingleton<Net_Procedur>.Instance.execute(BaseSingleton<Net_Procedur>.Instance.getSQLQuery("USP_AM_REPORT_POINT", BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<Config>.Instance.configData.companyCD, BaseSingleton<Config>.Instance.configData.userID), Net_DB.Net_DB_Company);
                 if (ds != null) dt = ds.Tables[0];
 
                 if (dt != null)

@@ -35,7 +35,7 @@ namespace AccountManager
         /// </summary>
         public string globalBillCD = string.Empty;
 
-        private 입력상태 inputState = 입력상태.저장;
+        private 입력상태 inputState = 입력상태.조회;
 
         private DataSet billDS = null;
         private Hashtable billDataNumList = new Hashtable();
@@ -197,7 +197,7 @@ namespace AccountManager
                 switch (ctrlName)
                 {
                     case "buttonModify":
-                        ctrl.Enabled = (inputState == 입력상태.저장);
+                        ctrl.Enabled = (inputState == 입력상태.조회);
                         // User level "41" disables every action button, whatever the input state.
                         if ("41" == GlobalData.Instance.data.userLV)
                         {
@@ -205,7 +205,7 @@ namespace AccountManager
                         }
                         break;
                     case "buttonSave":
-                        ctrl.Enabled = !(inputState == 입력상태.저장);
+                        ctrl.Enabled = !(inputState == 입력상태.조회);
                         if ("41" == GlobalData.Instance.data.userLV)
                         {
                             ctrl.Enabled = false;
@@ -537,7 +537,7 @@ namespace AccountManager
             {
                 // Only a saved bill can switch to edit mode. The current row counts of header and
                 // detail are recorded as the base for new numbers.
-                if (inputState == 입력상태.저장)
+                if (inputState == 입력상태.조회)
                 {
                     inputState = 입력상태.수정;
                     setEnabledInputcontrols(true);

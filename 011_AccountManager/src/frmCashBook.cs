@@ -993,7 +993,7 @@ namespace AccountManager
             // getCountry is 1-based here; subtracting one lines it up with the Country enum
             // values.
             int country = Common.getCountry() - 1;
-            if (country == (int)Country.BANGLA)
+            if (country == (int)AM_Enums.Language.ENG)
             {
                 if (dv.Table.Columns.Contains("CUSTOMER_NM_EN"))
                 {

@@ -180,7 +180,7 @@ namespace AccountManager
                         BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = gridControl;
                     }
                     // Passes today's short date to the report.
-                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.chitBillLossRelease, DateTime.Now.ToShortDateString());
+                    BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.BillLoss, DateTime.Now.ToShortDateString());
                 }
                 catch (Exception ex)
                 {

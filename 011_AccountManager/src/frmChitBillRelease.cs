@@ -37,7 +37,7 @@ namespace AccountManager
         private bool isWindowsMode = false;
         private int iInputDataMax = 0;
 
-        AM_Enums.입력상태 inputState = AM_Enums.입력상태.초기;
+        AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
 
         public frmChitBillRelease()
         {
@@ -89,7 +89,7 @@ namespace AccountManager
         /// </summary>
         private void initControl()
         {
-            inputState = AM_Enums.입력상태.초기;
+            inputState = AM_Enums.입력상태.NONE;
             
             grdView.OptionsMenu.EnableColumnMenu = false;
             if (!grdView.IsFindPanelVisible)
@@ -211,7 +211,7 @@ namespace AccountManager
 	                ReportManager.Instance.Preview.gridControl = gridControl;
 	            }
 
-	            ReportManager.Instance.SetReportDataManagement( ReportCode.계산서_발행관리, DateTime.Now.ToShortDateString() );
+	            ReportManager.Instance.SetReportDataManagement( ReportCode.BillRelease, DateTime.Now.ToShortDateString() );
 			}
             catch (Exception e10)
             {
@@ -545,7 +545,7 @@ namespace AccountManager
             // With a single row, clicking it raises no focus change, so the row is loaded here;
             // this is done only while the editor is in its initial state so it does not overwrite
             // a new entry in progress.
-            if (grdView.RowCount == 1 && inputState == AM_Enums.입력상태.초기)
+            if (grdView.RowCount == 1 && inputState == AM_Enums.입력상태.NONE)
             {
                 selectRow(e.RowHandle);
             }

@@ -163,7 +163,7 @@ namespace AccountManager
                 ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[18] = LanguageManager.Instance.getLanguage("txtprepared");
                 ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[19] = string.Format("{0} {1}",LanguageManager.Instance.getLanguage("txtcalunit"),LanguageManager.Instance.getLanguage("txt_No"));
 
-                ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startDate)), Common.StringToShortDateString(Common.DateTimeToString(endDate)),ValvaVio.ReportCode.ETCINVOICEUSING);
+                ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startDate)), Common.StringToShortDateString(Common.DateTimeToString(endDate)),ValvaVio.ReportCode.BillReportUsing);
 
             }
             catch (Exception exp)

@@ -174,8 +174,8 @@ namespace AccountManager
 
             // The per-country limit must be set before init(). setChitDetailDescription and
             // AddDetailDescriptionControls read it while the form is being built.
-            if (Common.VarCOMPANY_TYPE == (int)AM_Enums.국가타입.LNKA) this.descriptionCount = 2;       // xml에 LNK관련 국가에서는 2개로 되어 있었음, 그역할 db로 넣기에는 내용이 너무 간단함.
-            else if (Common.VarCOMPANY_TYPE == (int)AM_Enums.국가타입.CAM) this.descriptionCount = 1;   // CAM english가 아닌 다른 언어로 전표가 저장되는 것을 방지
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.LNKA) this.descriptionCount = 2;       // xml에 LNK관련 국가에서는 2개로 되어 있었음, 그역할 db로 넣기에는 내용이 너무 간단함.
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.CAM) this.descriptionCount = 1;   // CAM english가 아닌 다른 언어로 전표가 저장되는 것을 방지
 
             init();
         }
@@ -207,7 +207,7 @@ namespace AccountManager
             this.lookUpEditDescription.ItemIndex = 0;
 
             // LNK관련 국가별 불필요한 버튼과 콤보박스는 제거
-            if (Common.VarCOMPANY_TYPE == (int)AM_Enums.국가타입.CAM) 
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.CAM) 
             {
                 this.lookUpEditDescription.Visible = false; this.buttonDescription.Visible = false;
                 this.buttonSave.Location = new Point(234, 36); this.buttonCancel.Location = new Point(369, 36);
@@ -235,7 +235,7 @@ namespace AccountManager
             DataView sourceDataView = lookUpEditDescription.Properties.DataSource as DataView;
             string filterString = string.Empty;
 
-            if (Common.VarCOMPANY_TYPE == (int)AM_Enums.국가타입.LNKA)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.LNKA)
             {
                 filterString = "'KOR', 'JAPAN', 'CHINA'";    // 한국어, 일어, 중국어는 필요없는 데이터라 제거함.
                 // This appends to whatever filter the view already holds, and it runs only for
@@ -578,7 +578,7 @@ namespace AccountManager
                         else
                         {
                             filterString = string.Empty;
-                            if (Common.VarCOMPANY_TYPE == (int)AM_Enums.국가타입.LNKA) 
+                            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.LNKA) 
                             {
                                 // For LNKA the KOR, JAPAN and CHINA exclusions are reapplied along
                                 // with the duplicate.

@@ -35,7 +35,7 @@ namespace AccountManager
         private DataSet dsUser = null;
 
         private const int MaxUser = 6;
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.None;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
                 
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace AccountManager
             lblResponsibleUser.Visible = false;
             lookUpResponsibleUser.Visible = false;
             
-            inputState = AM_Enums.입력상태.None;
+            inputState = AM_Enums.입력상태.NONE;
 
             grdView.OptionsMenu.EnableColumnMenu = false;
 

@@ -29,7 +29,7 @@ namespace AccountManager
     {
         private bool isWindowsMode = false;
         private int iInputDataMax = 0;
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.없음;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
 
         public frmCurrencyOpenning()
         {
@@ -82,7 +82,7 @@ namespace AccountManager
 
         private void initControl()
         {
-            inputState = AM_Enums.입력상태.없음;
+            inputState = AM_Enums.입력상태.NONE;
 
             this.grdView.OptionsMenu.EnableColumnMenu = false;
 
@@ -232,7 +232,7 @@ namespace AccountManager
                     Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl = this.gridControl;
                 }
 
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.Currency_Openning, System.DateTime.Now.ToShortDateString());
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataManagement(ValvaVio.ReportCode.CurrencyLedgerLedger, System.DateTime.Now.ToShortDateString());
             }
             catch (Exception e)
             {
@@ -593,7 +593,7 @@ namespace AccountManager
         public void grdView_RowClick(object sender, RowClickEventArgs e)
         {
             if (this.grdView.RowCount == 1 &&
-                AM_Enums.입력상태.없음 == this.inputState)
+                AM_Enums.입력상태.NONE == this.inputState)
             {
                 this.selectRow(e.RowHandle);
             }
@@ -944,7 +944,7 @@ namespace AccountManager
             {
                 if (this.checkData(info))
                 {
-                    string procedure = @"CALL setCurrency_Input('1','" + Common.GetMAXCode(((int)AM_Enums.Parameter_find.Currency_Input).ToString()).ToString()
+                    string procedure = @"CALL setCurrency_Input('1','" + Common.GetMAXCode(231.ToString()).ToString()
                                                                         + "', '" + info.accCD
                                                                         + "', '" + info.currencyCD
                                                                         + "', " + info.quantity.ToString().Replace(',', '.')

@@ -280,8 +280,8 @@ namespace AccountManager {
 
 
                 try {
-                    ReportCode rcRptCode = ReportCode.FORM_NO_1_CUSTOMER_DETAIL_LEDGER;
-                    if (isPrintForm132) rcRptCode = ReportCode.FORM_NO_2_CUSTOMER_DETAIL_LEDGER;
+                    ReportCode rcRptCode = ReportCode.CustomerDetailExcel_frmCustomerDetailLedger;
+                    if (isPrintForm132) rcRptCode = ReportCode.CustomerDetailLedgerExcel_frmCustomerDetailLedger;
                     else {
                         //미리보기 화면 출력시 가로, 세로 선택
                         frmPageKindSelect fKindSelect = new frmPageKindSelect();

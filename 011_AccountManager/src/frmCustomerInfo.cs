@@ -25,7 +25,7 @@ namespace AccountManager
         private bool isWindowsMode = false;
         private int iInputDataMax = 0;
         private DataTable tbCustomer_BankAccount_Delete = null;
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.없음;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
 
         public string TranferAdress = "";
 
@@ -77,7 +77,7 @@ namespace AccountManager
         /// </summary>
         private void initControl()
         {
-            this.inputState = AM_Enums.입력상태.없음;
+            this.inputState = AM_Enums.입력상태.NONE;
 
             grdView.OptionsMenu.EnableColumnMenu = false;
             if (!grdView.IsFindPanelVisible)
@@ -607,7 +607,7 @@ namespace AccountManager
         {
             // A click on the only row loads it, because with one row FocusedRowChanged does not
             // fire again.
-            if (grdView.RowCount == 1 && AM_Enums.입력상태.없음 == this.inputState)
+            if (grdView.RowCount == 1 && AM_Enums.입력상태.NONE == this.inputState)
             {
                 selectRow(e.RowHandle);
             }

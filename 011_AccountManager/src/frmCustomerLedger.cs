@@ -198,7 +198,7 @@ namespace AccountManager
                     }
 
                     #region 보고서 데이터 세팅..
-                    BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(start)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.AccountBalanceInquiry);
+                    BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(start)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.CustomerExcel_frmCustomerLedger);
                     #endregion
                 }
                 catch (Exception exception)

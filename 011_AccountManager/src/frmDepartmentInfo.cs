@@ -129,14 +129,14 @@ namespace AccountManager
             // the box unchecks it.
             lookUpEditProductInfo.Visible = lbl_ProductInfo.Visible = false;
 
-            if (Common.VarCOMPANY_TYPE == AM_Enums.COMPANY_TYPE.GREEN)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.GREEN)
             {
                 lbl_Korea.Visible = false;
                 txt_Korea.Visible = false;
                 lbl_Department.Visible = false;   // 일본어
                 lbl_ProductInfo.Visible = false;  // 중국어
             }
-            else if (Common.VarCOMPANY_TYPE == AM_Enums.COMPANY_TYPE.CYTARO)
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.CYTARO)
             {
                 lbl_Eng.Visible = false;
                 txt_Eng.Visible = false;
@@ -802,7 +802,7 @@ namespace AccountManager
             grdViewTemp.Columns["DEPARTMENT_CD"].Visible = false;// 순번
 
 
-            if (Common.VarCOMPANY_TYPE == AM_Enums.COMPANY_TYPE.GREEN)       // KOR, ENG, VIET, JAPAN, CHINA
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.GREEN)       // KOR, ENG, VIET, JAPAN, CHINA
             {
                 if (grdViewTemp.Columns["DEP_NAME_KOR"] != null)
                     grdViewTemp.Columns["DEP_NAME_KOR"].Visible = false;
@@ -813,7 +813,7 @@ namespace AccountManager
                 if (grdViewTemp.Columns["DEP_NAME_CHINA"] != null)
                     grdViewTemp.Columns["DEP_NAME_CHINA"].Visible = false;
             }
-            else if (Common.VarCOMPANY_TYPE == AM_Enums.COMPANY_TYPE.CYTARO)  // KOR, VIET, JAPAN, CHINA
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.CYTARO)  // KOR, VIET, JAPAN, CHINA
             {
                 if (grdViewTemp.Columns["DEP_NAME_ENG"] != null)
                     grdViewTemp.Columns["DEP_NAME_ENG"].Visible = false;

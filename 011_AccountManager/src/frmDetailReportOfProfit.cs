@@ -165,7 +165,7 @@ namespace AccountManager
                 }
                 ReportManager.Instance._rptStruct._oETCData = new object[1];
                 ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT", true));
-                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.ProfitList);
+                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.DetailReportExcel_frmDetailReport);
             }
             catch (Exception exe)
             {

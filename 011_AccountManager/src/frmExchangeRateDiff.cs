@@ -147,7 +147,7 @@ namespace AccountManager
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(
                     Common.StringToShortDateString(Common.DateTimeToString(yymmdd_FR)),
                     Common.StringToShortDateString(Common.DateTimeToString(yymmdd_TO)),
-                    ValvaVio.ReportCode.통화별환출내역서);
+                    ValvaVio.ReportCode.TSExchangeRateDiff_frmTSExchangeRateDiff);
             }
             catch (Exception ex)
             {

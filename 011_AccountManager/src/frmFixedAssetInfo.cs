@@ -119,7 +119,7 @@ namespace AccountManager
 
                 ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startDate)),
                                           Common.StringToShortDateString(Common.DateTimeToString(endDate)),
-                                               AM_Enums.ReportCode.Report29);
+                                               ValvaVio.ReportCode.FixedAssetsListExcel_frmFixedAssetsList);
             }
             catch (System.Exception e)
             {

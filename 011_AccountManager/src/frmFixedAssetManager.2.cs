@@ -148,7 +148,7 @@ namespace AccountManager
             {
                 vGridControl_Main.Rows[0].ChildRows[12].ChildRows[1].Properties.Value = tableAsset[0].CHITCDINFO.ToString();
             }
-            if (tableAsset[0].chitType == AM_Enums.전표종류.매체전표)
+            if (tableAsset[0].chitType == AM_Enums.전표종류.대체전표)
             {
                 vGridControl_Main.Rows[0].ChildRows[12].ChildRows[2].Properties.Value = tableAsset[0].CHITCDINFO.ToString();
             }

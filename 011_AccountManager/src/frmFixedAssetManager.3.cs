@@ -660,12 +660,12 @@ namespace AccountManager
                 if (null != m_chitInfoIN)
                 {
                     if (m_hasChitIN)
-                        CommonFunc.InputDataProcess(AM_Enums.입력상태.처리, m_chitInfoIN.stCHIT_INFO, m_chitInfoIN.stCHIT_DETAIL, m_chitInfoIN.stCHIT_DESCRIPTION);
+                        CommonFunc.InputDataProcess(AM_Enums.입력상태.입력, m_chitInfoIN.stCHIT_INFO, m_chitInfoIN.stCHIT_DETAIL, m_chitInfoIN.stCHIT_DESCRIPTION);
                 }
                 if (null != m_chitInfoOUT)
                 {
                     if (m_hasChitOUT)
-                        CommonFunc.InputDataProcess(AM_Enums.입력상태.처리, m_chitInfoOUT.stCHIT_INFO, m_chitInfoOUT.stCHIT_DETAIL, m_chitInfoOUT.stCHIT_DESCRIPTION);
+                        CommonFunc.InputDataProcess(AM_Enums.입력상태.입력, m_chitInfoOUT.stCHIT_INFO, m_chitInfoOUT.stCHIT_DETAIL, m_chitInfoOUT.stCHIT_DESCRIPTION);
                 }
 
                 string strBeforeInsertConditionSql =

@@ -268,7 +268,7 @@ namespace AccountManager
                     }
                     else
                     {
-                        if (tableAsset.Where(row => row.CARD_NO == sFA_ProductCD).Count() > 0)
+                        if (tableAsset.Where(row => row.FA_CD == sFA_ProductCD).Count() > 0)
                         {
                             Utils.BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgEqualCode"), "error");
                             vGridControl_Main.Rows[0].ChildRows[3].ChildRows[0].Appearance.BackColor = Color.Red;

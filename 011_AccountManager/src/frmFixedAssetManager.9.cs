@@ -266,7 +266,7 @@ namespace AccountManager
             for (int i = 0; i < tableAsset.Count; i++)
             {
                 if (tableAsset[i].Type != AM_Enums.입력상태.삭제 && tableAsset[i].Type != AM_Enums.입력상태.수정 && tableAsset[i].Type != AM_Enums.입력상태.입력)
-                    tableAsset[i].Type = AM_Enums.입력상태.CLEAR;
+                    tableAsset[i].Type = AM_Enums.입력상태.NONE;
             }
         }
 
@@ -380,7 +380,7 @@ namespace AccountManager
                         }
                         else
                         {
-                            tableAsset[index].Type = AM_Enums.입력상태.CLEAR;
+                            tableAsset[index].Type = AM_Enums.입력상태.NONE;
                         }
                     }
                 }

@@ -480,7 +480,7 @@ private void InsertIntoTempMemory()
 
             AM_Enums.전표종류.입금전표,
             "",                     //기안자사번인데 여기서는 사용안함.
-            AM_Enums.입력상태.임시,  //입력타입 여기서는 EMP_CD임.
+            AM_Enums.입력상태.입력,  //입력타입 여기서는 EMP_CD임.
             strChitDetailCD,        // 전표내부번호(신한은행 연계용)
 
             whtuncode_dept,        // 부서코드

@@ -152,7 +152,7 @@ namespace AccountManager
                 // dictID의 번역열과 기간 정보 제공
                 ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate))
                     , Common.StringToShortDateString(Common.DateTimeToString(toDate)
-                    ), ValvaVio.ReportCode.REPORT_CODE_28);
+                    ), ValvaVio.ReportCode.FixedAssetsBookExcel_frmFixedAssetsBook);
             }
             catch (Exception e)
             {

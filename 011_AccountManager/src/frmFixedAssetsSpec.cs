@@ -160,7 +160,7 @@ namespace AccountManager
                 (BaseSingleton<ReportManager>.Instance._rptStruct._oETCData as object[])[0] = title;
 
                // The search date goes to the report as a short date string.
-               BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(applyDate)), ReportCode.TSFixedAssetsSpec, false);
+               BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(applyDate)), ReportCode.FixedAssetsSpecExcel_frmFixedAssetsSpec, false);
             }
             catch (Exception e)
             {

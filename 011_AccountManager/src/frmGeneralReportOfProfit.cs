@@ -87,7 +87,7 @@ namespace AccountManager {
                 ReportManager.Instance._rptStruct._oETCData = new object[1];
                 ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT"));
                 ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtpStDate)),
-                                                     Common.StringToShortDateString(Common.DateTimeToString(dtpEndDate)), ReportCode.LDG2320_C200);
+                                                     Common.StringToShortDateString(Common.DateTimeToString(dtpEndDate)), ReportCode.GeneralReportExcel_frmGeneralReport);
             } catch (Exception e) {
                 Ne_MessageBox.Instance.show(e.Message, "error", MessageBoxExButton.OK);
             } finally {

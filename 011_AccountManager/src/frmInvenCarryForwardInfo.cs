@@ -96,7 +96,7 @@ namespace AccountManager
                     {
                         BaseSingleton<ReportManager>.Instance.Preview.gridControl = gridControl;
                     }
-                    BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.재고이월데이터입력);
+                    BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.InvenCarryForwardExcel_frmInventoryCarryForwardLedger);
                 }
                 catch (Exception e)
                 {

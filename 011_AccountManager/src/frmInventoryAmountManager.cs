@@ -88,7 +88,7 @@ namespace AccountManager
                 ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = txtProductKindPercent.Text;
                 ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = txtProductKindNM.Text;
 
-                ReportManager.Instance.SetReportDataManagement(ReportCode.REPORT_ID_20, DateTime.Now.ToShortDateString());
+                ReportManager.Instance.SetReportDataManagement(ReportCode.InventoryAmountManagerExcel_frmInventoryAmountManager, DateTime.Now.ToShortDateString());
             }
             catch (Exception lvException)
             {

@@ -116,7 +116,7 @@ namespace AccountManager
                 DateTime dtFrom = (DateTime)ucDate11.getResult()[0];
                 DateTime dtTo = (DateTime)ucDate11.getResult()[1];
 
-                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtFrom)), Common.StringToShortDateString(Common.DateTimeToString(dtTo)), ReportCode.재고자산_분개장);
+                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtFrom)), Common.StringToShortDateString(Common.DateTimeToString(dtTo)), ReportCode.AssetJournalExcel_frmFixedAssetsRegister);
             }
             catch (Exception ex)
             {
@@ -551,7 +551,7 @@ namespace AccountManager
             Hashtable ht = new Hashtable();
 
             //화폐단의
-            List<double> currentpreviouscurrency = Common.GetPreviousCurrent(date, ifrs, MGTCode.M35);
+            List<double> currentpreviouscurrency = Common.GetPreviousCurrent(date, ifrs, code.INVENTORY_LEDGER);
 
             foreach (DataRow row in dv.Table.Rows)
             {
@@ -564,13 +564,13 @@ namespace AccountManager
 
                 switch (chittype)
                 {
-                    case AM_Enums.전표종류.합계:
+                    case AM_Enums.전표종류.입금전표:
                         title = LanguageManager.Instance.getLanguage("rpt_txttitle_01");
                         break;
-                    case AM_Enums.전표종류.입금전표:
+                    case AM_Enums.전표종류.출금전표:
                         title = LanguageManager.Instance.getLanguage("rpt_txttitle_02");
                         break;
-                    case AM_Enums.전표종류.출금전표:
+                    case AM_Enums.전표종류.대체전표:
                         title = LanguageManager.Instance.getLanguage("rpt_txttitle_03");
                         break;
                     default:

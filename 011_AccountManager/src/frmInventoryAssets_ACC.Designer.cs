@@ -136,7 +136,7 @@ namespace AccountManager
                 DateTime dtStartDate = (DateTime)objs[1];
                 DateTime dtEndDate = (DateTime)objs[2];
 
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtStartDate)), Common.StringToShortDateString(Common.DateTimeToString(dtEndDate)), ValvaVio.ReportCode.INVENTORY_ASSETS_ACC_FORM);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtStartDate)), Common.StringToShortDateString(Common.DateTimeToString(dtEndDate)), ValvaVio.ReportCode.InventoryAssetsAccountExcel_frmInventoryAssetsAccount);
             }
             catch (Exception ex)
             {

@@ -158,7 +158,7 @@ namespace AccountManager
                 ReportManager.Instance.SetReportData(
                     Common.StringToShortDateString(Common.DateTimeToString(this.startYear)),
                     Common.StringToShortDateString(Common.DateTimeToString(this.endYear)),
-                    ReportCode.AM1060);
+                    ReportCode.InventoryAssetsStockExcel_frmInventoryAssetsStockIn);
 
             }
             catch (Exception eEventArgs)

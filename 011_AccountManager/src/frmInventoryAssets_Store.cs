@@ -151,7 +151,7 @@ namespace AccountManager
 
                 //-- 출력 정보 setting
                 ReportManager.Instance.SetReportData(
-                        Common.StringToShortDateString(Common.DateTimeToString(dtmFromDate)), Common.StringToShortDateString(Common.DateTimeToString(dtmToDate)), ReportCode.RPT_INVENTORY_LEDGER);
+                        Common.StringToShortDateString(Common.DateTimeToString(dtmFromDate)), Common.StringToShortDateString(Common.DateTimeToString(dtmToDate)), ReportCode.InventoryAssetsStoreExcel_frmInventoryAssetsStore);
             }
             catch (Exception ex)
             {

@@ -61,7 +61,7 @@ namespace AccountManager
             init();
         }
 
-        public frmInventoryChangeStore(AM_Enums.전표종류 _chitype = AM_Enums.전표종류.전표조회전체, string _Type = "", string _chit_detail_cd = "")
+        public frmInventoryChangeStore(AM_Enums.전표종류 _chitype = AM_Enums.전표종류.NONE, string _Type = "", string _chit_detail_cd = "")
         {
             chittype = _chitype;
             chit_detail_cd = _chit_detail_cd;
@@ -250,7 +250,7 @@ namespace AccountManager
                     return;
                 }
                 ReportManager.Instance.Preview.dsChitInfo = dsChit;
-                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.본사재고변경전표, false);
+                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(DateTime.Now)), ReportCode.Asset_DailyProductProtection_InventoryAndChangeStore, false);
             }
             catch (Exception)
             {

@@ -69,7 +69,7 @@ namespace AccountManager
         private int descriptionCount = 3;
         private int i2NumberDegit = 2;
 
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.미입력;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
         
         private string oldChitNo = string.Empty;
         private string oldChitTy = string.Empty;
@@ -470,7 +470,7 @@ namespace AccountManager
 
             // Every grid column is hidden first, so only the columns listed for the current type
             // end up visible. With Null, the existing visibility is kept.
-            if (chitType != AM_Enums.Change_Stock.Null)
+            if (chitType != AM_Enums.Change_Stock.NONE)
             {
                  foreach (GridColumn gc in grdView.Columns)
                  {

@@ -309,11 +309,11 @@ namespace AccountManager
         }
         private bool CheckRule(VourcherRule rule)
         {
-            // For Change_Stock.Input only the Debit rule applies; every other chit type accepts
+            // For Change_Stock.Change_Amount only the Debit rule applies; every other chit type accepts
             // every rule.
-            if (chitType == Change_Stock.Input)
+            if (chitType == Change_Stock.Change_Amount)
             {
-                if (rule == VourcherRule.Debit)
+                if (rule == VourcherRule.Inventory)
                 {
                     return true;
                 }
@@ -416,7 +416,7 @@ namespace AccountManager
                 }
 
                 ReportManager.Instance.Preview.dsChitInfo = chitDS;
-                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString((DateTime.Now))), ReportCode.InventoryChangeStoreInputPrint);
+                ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString((DateTime.Now))), ReportCode.SXXTH_PHIEU_CHUYEN_KHO);
 
             }
             catch (Exception exception)

@@ -252,7 +252,7 @@ namespace AccountManager
 
                 // The currency type is taken from the first input or output line that carries an
                 // info object. Later lines are not examined.
-                if (inventoryData.adjustType == AdjustType.매입_증가)
+                if (inventoryData.adjustType == AdjustType.입고)
                 {
                     foreach (DataRow dr in inventoryData.inputList.Rows)
                     {
@@ -268,7 +268,7 @@ namespace AccountManager
                     }
                 }
                 // 매출채권 감소
-                else if (inventoryData.adjustType == AdjustType.매출_감소)
+                else if (inventoryData.adjustType == AdjustType.출고)
                 {
                     foreach (DataRow dr in inventoryData.outputList.Rows)
                     {

@@ -151,7 +151,7 @@ namespace AccountManager
 
             if (null == dt)
             {
-                AM_Enums.Change_Stock chitType = AM_Enums.Change_Stock.CHANGE_NONE;
+                AM_Enums.Change_Stock chitType = AM_Enums.Change_Stock.NONE;
                 if (null != this.lookUpEditChitType.EditValue)
                 {
                     chitType = (AM_Enums.Change_Stock)StringEx.ToInt32(this.lookUpEditChitType.EditValue.ToString());
@@ -374,7 +374,7 @@ namespace AccountManager
                 // Only the amount columns of the current chit type get sums: AMOUNT whole-number
                 // and FC_AMOUNT with Common.NUMBER_DIGIT decimals for foreign currency,
                 // AMOUNT_ADJUST whole-number, or QUANTITY_ADJUST with two decimals.
-                if (chitType == AM_Enums.Change_Stock.STOCKCHANGE_FC)
+                if (chitType == AM_Enums.Change_Stock.Change_Store)
                 {
                     if (col.FieldName == "AMOUNT")
                     {
@@ -680,7 +680,7 @@ namespace AccountManager
                 }
                 else if (inputState.Equals(AM_Enums.입력상태.입력))
                 {
-                    if (isEnable && chitType != AM_Enums.Change_Stock.CHANGE_NONE && name == "lookUpEditChitType")
+                    if (isEnable && chitType != AM_Enums.Change_Stock.NONE && name == "lookUpEditChitType")
                         continue;
                 }
 

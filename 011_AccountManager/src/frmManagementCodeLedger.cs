@@ -54,7 +54,7 @@ namespace AccountManager
                                         , "");
 
             ucDate11.init();
-            ucType11.init(Common.GetEtcDatas(EtcDataCode.SLIP_LEVEL_TWO, "")
+            ucType11.init(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, "")
                                         , code.Show_All
                                         , "ACC_CD"
                                         );
@@ -169,7 +169,7 @@ namespace AccountManager
 
                     BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fdate)),
                                                          Common.StringToShortDateString(Common.DateTimeToString(tdate)),
-                                                        ReportCode.ManagementCodeLedger);
+                                                        ReportCode.MngCodeExcel_frmManagementCode);
                 }
                 catch (System.Exception exc)
                 {
@@ -218,7 +218,7 @@ namespace AccountManager
 
             ucFCType1.changeLanguage();
             ucType61.changeLanguage(Common.GetEtcDatas(EtcDataCode.Managemnet_Group, ""), code.Show_All);
-            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.SLIP_LEVEL_TWO, ""), code.Show_All);
+            ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, ""), code.Show_All);
             ucDepartment1.changeLanguage();
             ucDate11.changeLanguage();
 

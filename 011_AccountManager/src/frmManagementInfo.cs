@@ -97,7 +97,7 @@ namespace AccountManager
 
                 // Each company type hides the language inputs it does not use. Vietnamese is
                 // always shown.
-                if (Common.VarCOMPANY_TYPE == (int)AM_Enums.VarCOMPANY_TYPE.OSAKA)
+                if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.OSAKA)
                 {
                     lbl_Korea.Visible = false;
                     this.txt_Korea.Visible = false;
@@ -106,7 +106,7 @@ namespace AccountManager
                     lbl_China.Visible = false;
                     this.txt_China.Visible = false;
                 }
-                else if (Common.VarCOMPANY_TYPE == (int)AM_Enums.VarCOMPANY_TYPE.NORBEVEL)
+                else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.NORBEVEL)
                 {
                     lbl_Eng.Visible = false;
                     this.txt_Eng.Visible = false;
@@ -712,13 +712,13 @@ namespace AccountManager
             gridView.Columns["MG_DESC_CHINA"].Visible = false;
 
             {
-                if (Common.VarCOMPANY_TYPE == (int)AM_Enums.VarCOMPANY_TYPE.OSAKA)
+                if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.OSAKA)
                 {
                     if (gridView.Columns["MG_DESC_KOR"] != null) gridView.Columns["MG_DESC_KOR"].Visible = false;
                     if (gridView.Columns["MG_DESC_JAPAN"] != null) gridView.Columns["MG_DESC_JAPAN"].Visible = false;
                     if (gridView.Columns["MG_DESC_CHINA"] != null) gridView.Columns["MG_DESC_CHINA"].Visible = false;
                 }
-                else if (Common.VarCOMPANY_TYPE == (int)AM_Enums.VarCOMPANY_TYPE.NORBEVEL)
+                else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.NORBEVEL)
                 {
                     if (gridView.Columns["MG_DESC_ENG"] != null) gridView.Columns["MG_DESC_ENG"].Visible = false;
                     if (gridView.Columns["MG_DESC_KOR"] != null) gridView.Columns["MG_DESC_KOR"].Visible = false;

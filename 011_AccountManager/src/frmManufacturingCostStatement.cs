@@ -183,7 +183,7 @@ namespace AccountManager
                 }
                 if (ucGridNavBar1.getResult_Chk("langPrintDate")) Common.isPrintDate = true;
                 else Common.isPrintDate = false;
-                ReportManager.getInstance().SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.업종별원가보고서);
+                ReportManager.getInstance().SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.ManufacturingCostStatementExcel_frmManufacturingCostStatement);
 
             }
             catch (Exception ex)

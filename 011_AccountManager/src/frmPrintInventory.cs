@@ -131,7 +131,7 @@ namespace AccountManager
                 }
                 if (chitType == "5")
                 {
-                    chit = AM_Enums.전표종류.재고전표;
+                    chit = AM_Enums.전표종류.Clearing_debt;
                 }
 
                 // Single quotes are doubled because the code is embedded in a quoted call string.
@@ -1065,7 +1065,7 @@ namespace AccountManager
                 }
                 if (chitType == "5")
                 {
-                    chit = AM_Enums.전표종류.재고전표;
+                    chit = AM_Enums.전표종류.Clearing_debt;
                 }
 
                 string escapedCd = chitDetailCd.Replace("'", "''");

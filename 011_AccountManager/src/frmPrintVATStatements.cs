@@ -343,9 +343,9 @@ namespace AccountManager
                                 progressBarControl.Position = (iV2 = iV2 + 1) * 100 / nSetProcessBar;
                                 memoEdit.Text += "   + " + exportingMessage;
                                 if (Common.sVATMethodType == "1")
-                                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataExcel(Common.StringToShortDateString(Common.DateTimeToString(dtpFromValue)), Common.StringToShortDateString(Common.DateTimeToString(dtpToValue)), ValvaVio.ReportCode.Acct_15_VATStatement_1_SELL, pathFileName, Convert.ToString(simpleButton.Tag).ToLower() == "xls");
+                                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataExcel(Common.StringToShortDateString(Common.DateTimeToString(dtpFromValue)), Common.StringToShortDateString(Common.DateTimeToString(dtpToValue)), ValvaVio.ReportCode.VATStatementExcel_frmSalesMonthReport, pathFileName, Convert.ToString(simpleButton.Tag).ToLower() == "xls");
                                 else
-                                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataExcel(Common.StringToShortDateString(Common.DateTimeToString(dtpFromValue)), Common.StringToShortDateString(Common.DateTimeToString(dtpToValue)), ValvaVio.ReportCode.Acct_15_VATStatement_2_SELL, pathFileName, Convert.ToString(simpleButton.Tag).ToLower() == "xls");
+                                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataExcel(Common.StringToShortDateString(Common.DateTimeToString(dtpFromValue)), Common.StringToShortDateString(Common.DateTimeToString(dtpToValue)), ValvaVio.ReportCode.VATStatementExcel_frmSalesMonthReport, pathFileName, Convert.ToString(simpleButton.Tag).ToLower() == "xls");
                                 Common.CloseWaitForm();
                                 progressBarControl.Position = (iV2 = iV2 + 1) * 100 / nSetProcessBar;
                                 memoEdit.Text += " -> " + btnFinishMessage;
@@ -375,14 +375,14 @@ namespace AccountManager
                                 {
                                     frmVatList vatListData = new frmVatList(dtpFromValue, dtpToValue, "SELL");
 
-                                    ValvaVio.ReportCode _reportCode = ValvaVio.ReportCode.Null;
+                                    ValvaVio.ReportCode _reportCode = default(ValvaVio.ReportCode);
                                     if (Common.sVATMethodType == "1")
                                     {
-                                        _reportCode = ValvaVio.ReportCode.Acct_15_VATStatement_3_SELL;
+                                        _reportCode = ValvaVio.ReportCode.MENU_KOREAN_VAT_1_A;
                                     }
                                     else
                                     {
-                                        _reportCode = ValvaVio.ReportCode.Acct_15_VATStatement_3_SELL_SDTT;
+                                        _reportCode = ValvaVio.ReportCode.MENU_ETAX_VAT_1_A;
                                     }
                                     ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = "SELL";
                                     // The sales data is loaded into the shared preview grid after
@@ -407,7 +407,7 @@ namespace AccountManager
                                     memoEdit.Text += " -> " + btnFinishMessage + "\r\n";
                                     progressBarControl.Position = (iV2 = iV2 + 1) * 100 / nSetProcessBar;
                                     memoEdit.Text += "   + " + exportingMessage;
-                                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataExcel(Common.StringToShortDateString(Common.DateTimeToString(dtpFromValue)), Common.StringToShortDateString(Common.DateTimeToString(dtpToValue)), ValvaVio.ReportCode.Acct_15_VATStatement_2_BUY, pathFileName, Convert.ToString(simpleButton.Tag).ToLower() == "xls");
+                                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportDataExcel(Common.StringToShortDateString(Common.DateTimeToString(dtpFromValue)), Common.StringToShortDateString(Common.DateTimeToString(dtpToValue)), ValvaVio.ReportCode.MENU_KOREAN_VAT_1_B, pathFileName, Convert.ToString(simpleButton.Tag).ToLower() == "xls");
                                     Common.CloseWaitForm();
                                 }
                                 progressBarControl.Position = (iV2 = iV2 + 1) * 100 / nSetProcessBar;

@@ -160,7 +160,7 @@ namespace AccountManager
                         (
                             Common.StringToShortDateString(Common.DateTimeToString(startDate)),
                             Common.StringToShortDateString(Common.DateTimeToString(endDate)),
-                            ReportCode.REPAM16
+                            ReportCode.ProductCostAccountExcel_frmProductCostAccount
                         );
                 }
                 catch (Exception ex)

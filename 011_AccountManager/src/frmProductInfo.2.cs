@@ -14,7 +14,7 @@ namespace AccountManager
     {
         private bool isWindowsMode = false;
         private int iInputDataMax = 0;
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.초기상태;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
         #region constructor
 
         public frmProductInfo()
@@ -76,7 +76,7 @@ namespace AccountManager
         /// </summary>
         private void initControl()
         {
-            inputState = AM_Enums.입력상태.초기상태;
+            inputState = AM_Enums.입력상태.NONE;
             grdView.OptionsMenu.EnableColumnMenu = false;
 
             if (!grdView.IsFindPanelVisible)
@@ -142,11 +142,11 @@ namespace AccountManager
         {
             // The first press clears the inputs and enters input mode with the product code
             // editable. A second press while still in input mode saves.
-            if (inputState != AM_Enums.입력상태.입력상태)
+            if (inputState != AM_Enums.입력상태.입력)
             {
                 initControl();
-                inputState = AM_Enums.입력상태.입력상태;
-                txtPRODUCTCD.Properties.ReadOnly = !(inputState == AM_Enums.입력상태.입력상태);
+                inputState = AM_Enums.입력상태.입력;
+                txtPRODUCTCD.Properties.ReadOnly = !(inputState == AM_Enums.입력상태.입력);
 
             }
             else

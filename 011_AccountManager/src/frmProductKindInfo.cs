@@ -38,7 +38,7 @@ namespace AccountManager
 
         private int iInputDataMax = 0;
 
-        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.Clear;
+        private AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
 
         #endregion
 
@@ -94,7 +94,7 @@ namespace AccountManager
 
         private void initControl()
         {
-            inputState = AM_Enums.입력상태.Clear;
+            inputState = AM_Enums.입력상태.NONE;
 
             grdView.OptionsMenu.EnableColumnMenu = false;
 
@@ -471,7 +471,7 @@ namespace AccountManager
             // Focusing the only row of a one-row grid raises no FocusedRowChanged, so a click must
             // load it by hand; this runs only in the Clear state so an Insert in progress is not
             // overwritten.
-            if (grdView.RowCount == 1 && AM_Enums.입력상태.Clear == inputState)
+            if (grdView.RowCount == 1 && AM_Enums.입력상태.NONE == inputState)
             {
                 selectRow(e.RowHandle);
             }

@@ -31,7 +31,7 @@ namespace AccountManager
         private int iInputDataMax = 0;
 
         //최근 화면 상태 (입력/수정) 변수
-        private 입력상태 inputState = 입력상태.처리없음;
+        private 입력상태 inputState = 입력상태.NONE;
         #endregion
 
         #region Constructor
@@ -81,7 +81,7 @@ namespace AccountManager
 
         private void initControl()
         {
-            inputState = 입력상태.처리없음;
+            inputState = 입력상태.NONE;
 
             grdView.OptionsMenu.EnableColumnMenu = false;
             if (!grdView.IsFindPanelVisible)
@@ -470,7 +470,7 @@ namespace AccountManager
 
         public void grdView_RowClick(object sender, RowClickEventArgs e)
         {
-            if (grdView.RowCount == 1 && 입력상태.처리없음 == inputState)
+            if (grdView.RowCount == 1 && 입력상태.NONE == inputState)
             {
                 selectRow(e.RowHandle);
             }

@@ -72,7 +72,7 @@ namespace AccountManager
 
                 // The monthly average price is hidden on inventory entries and is formatted only
                 // in the outward branch further down.
-                if (m_AdjustType == AM_Enums.AdjustType.INVENTORY)
+                if (m_AdjustType == AM_Enums.AdjustType.입고)
                     grdViewProduct.Columns["AVE_UNIT_PRICE_MONTH"].Visible = false;
 
                 foreach (GridColumn col in grdViewProduct.Columns)
@@ -147,7 +147,7 @@ namespace AccountManager
 
                 // IMPORT_AMOUNT takes this format only on inventory entries. On outward entries it
                 // is hidden above.
-                if (m_AdjustType == AM_Enums.AdjustType.INVENTORY)
+                if (m_AdjustType == AM_Enums.AdjustType.입고)
                 {
                     grdViewProduct.Columns["IMPORT_AMOUNT"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;                    
                     grdViewProduct.Columns["IMPORT_AMOUNT"].DisplayFormat.FormatString = NumberFormat;

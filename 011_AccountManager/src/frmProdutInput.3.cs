@@ -42,7 +42,7 @@ namespace AccountManager
                         // depends on, so it must run before that check.
                         bFCType = getFCTypeByProduct_Store(strStoreCD, strProductCD, drData.Row);
 
-                        if (m_AdjustType == AdjustType.PURCHASE_SINGLE)
+                        if (m_AdjustType == AdjustType.입고)
                         {
                             // For a single purchase, a product with no FC type found is cleared
                             // from the row, and the method returns before product info is loaded.
@@ -254,7 +254,7 @@ namespace AccountManager
                     }
 
                     // Both branches return false, and only a single purchase shows the message.
-                    if (m_AdjustType == AdjustType.PURCHASE_SINGLE)
+                    if (m_AdjustType == AdjustType.입고)
                     {
                         //"입력되지 않은 기초재고를 선택하셨습니다."
                         Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(strProductCD + " : " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_NOT_INPUT_INVENTORY3", true), "info", MessageBoxExButton.OK);

@@ -39,10 +39,10 @@ namespace AccountManager
 
             // Apostrophes in the slip code are doubled because the code is embedded in a quoted
             // filter literal.
-            DataTable dt = Net_Procedur.Instance.executeTable(Net_Define.PROC_CHIDETAIL_AMGEDIT_SEL, Net_DB.Net_DB_Company
+            DataTable dt = Net_Procedur.Instance.executeTable(Net_Procedur.Instance.getSQLQuery("PROC_CHIDETAIL_AMGEDIT_SEL"
                     , new object[]{type
                     , Config.Instance.configData.languages
-                    , "STATE_CD = '" + (m_chitDetailCD ?? "").Replace("'", "''") + "'" });
+                    , "STATE_CD = '" + (m_chitDetailCD ?? "").Replace("'", "''") + "'" }), Net_DB.Net_DB_Company);
 
             if (null != dt)
             {

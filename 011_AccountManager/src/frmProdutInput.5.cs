@@ -73,7 +73,7 @@ namespace AccountManager
                 currentProductRow["UNIT_NM"] = info.StockUnitNM;
                 currentProductRow["UNIT_CONVERT_RATE"] = 1.0;
                 sProductCD_Info = info.ProductCD;
-                if (inputState == AM_Enums.입력상태.ByCash || inputState == AM_Enums.입력상태.기초등록)
+                if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정)
                 {
 					// The monthly average price is only filled when the stock calculation setting
 					// is not 2.
@@ -172,7 +172,7 @@ namespace AccountManager
 
                 double dUNIT_CONVERT_RATE = 1;
                 double.TryParse(currentRow["UNIT_CONVERT_RATE"] + "", out dUNIT_CONVERT_RATE);
-                if (inputState == AM_Enums.입력상태.ByCash || inputState == AM_Enums.입력상태.기초등록)
+                if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정)
                 {
 					if (Common.VarSTOCKCALCNO!=2){
 						 // The monthly average is converted to the entry unit: multiplied by the

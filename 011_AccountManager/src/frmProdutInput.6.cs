@@ -272,7 +272,7 @@ namespace AccountManager
         /// </summary>
         private void SaveData()
         {
-            if (inputState == AM_Enums.입력상태.UNKNOWN) return;
+            if (inputState == AM_Enums.입력상태.NONE) return;
 
             if (!checkDataAll())
             {
@@ -603,7 +603,7 @@ namespace AccountManager
         /// </summary>
         private void deleteFocusData()
         {
-            if (inputState == AM_Enums.입력상태.UNKNOWN) return;
+            if (inputState == AM_Enums.입력상태.NONE) return;
             if (grdViewProduct.IsEditing) return;
             if (grdViewProduct.RowCount == 0) return;
             DataRow row = grdViewProduct.GetFocusedDataRow();
@@ -624,7 +624,7 @@ namespace AccountManager
 
         private void addProductRow()
         {
-            if (inputState == AM_Enums.입력상태.UNKNOWN) return;
+            if (inputState == AM_Enums.입력상태.NONE) return;
             // New rows are added only from the last row, and only when that row is complete, so at
             // most one blank row exists at a time.
             if (grdViewProduct.RowCount != 0 && grdViewProduct.FocusedRowHandle != grdViewProduct.RowCount - 1) return;

@@ -457,13 +457,13 @@ namespace AccountManager
 
 	public void buttonAddChit_Click(object sender, EventArgs e)
 	{
-	    전표종류 cHIT_TYPE = 전표종류.제품정산전표;
+	    전표종류 cHIT_TYPE = 전표종류.대체전표;
 	    if (this.m_AdjustType == AdjustType.입고)
 	    {
-		cHIT_TYPE = 전표종류.제품입고전표;
+		cHIT_TYPE = 전표종류.입금전표;
 	    }
 
-	    FormCHIT frm = new FormCHIT(전표종류.제품부대비용전표, "Share", this.m_chitDetailCD);
+	    FormCHIT frm = new FormCHIT(전표종류.AUTO, "Share", this.m_chitDetailCD);
 	    frm.SetDisplayShareButton();
 	    frm.StartPosition = FormStartPosition.CenterParent;
 	    frm.SelectedChit += new FormCHIT.SelectChit(this.frmChit_SelectedChit);

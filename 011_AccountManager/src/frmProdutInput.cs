@@ -334,7 +334,7 @@ namespace AccountManager
                         // Amounts are imported only for new stock entries, or for sales whose
                         // credit account starts with 511 or 3387. Otherwise only the quantity and
                         // the summary come from the file.
-                        if (m_AdjustType == AdjustType.재고_신규 || (m_AdjustType == AdjustType.매출 && (_credit.StartsWith("511") || _credit.StartsWith("3387"))))
+                        if (m_AdjustType == AdjustType.입고 || (m_AdjustType == AdjustType.출고 && (_credit.StartsWith("511") || _credit.StartsWith("3387"))))
                         {
                             if ((data.GG_IMPORT_AMOUNT ?? "") == "") data.GG_IMPORT_AMOUNT = "0";
                             if (dr.Table.Columns["IMPORT_AMOUNT"] != null) dr["IMPORT_AMOUNT"] = data.GG_IMPORT_AMOUNT;

@@ -155,7 +155,7 @@ namespace AccountManager
                                 string chitDetailCD, string debit, string credit, double chitAmount,
                                 string chitName, DateTime date,
                                 Hashtable ListDetailDescripton, string sDepartmentCD, string name, string Adress,
-                                전표종류 _chittype = 전표종류.일반전표, string _sDescription1 = "", string _sFcType = "")
+                                전표종류 _chittype = 전표종류.대체전표, string _sDescription1 = "", string _sFcType = "")
         {
             InitializeComponent();
             chittype = _chittype;
@@ -166,7 +166,7 @@ namespace AccountManager
             // what is stored in the chittype field.
             switch (chitType)
             {
-                case 전표종류.매출전표:
+                case 전표종류.입금전표:
                     m_AdjustType = AdjustType.출고;
                     txtAddress.Visible = true;
                     ckAdress.Visible = true;
@@ -191,12 +191,12 @@ namespace AccountManager
                         }
                     }
                     break;
-                case 전표종류.매입전표:
+                case 전표종류.출금전표:
                     m_AdjustType = AdjustType.입고;
                     txtAddress.Visible = false;
                     ckAdress.Visible = false;
                     break;
-                case 전표종류.일반전표:
+                case 전표종류.대체전표:
                     // For these two company codes, account 1552 on the debit side means receipt
                     // and on the credit side means issue. The break leaves the switch before the
                     // general account rules are tried.
@@ -534,15 +534,15 @@ namespace AccountManager
                     Common.SetCountry(cultureName);
                 }
 
-                ValvaVio.ReportCode printReportCode = ValvaVio.ReportCode.None;
+                ValvaVio.ReportCode printReportCode = default(ValvaVio.ReportCode);
 
                 switch (m_AdjustType)
                 {
                     case AdjustType.출고:
-                        printReportCode = isPrintType ? ValvaVio.ReportCode.GiaoHang : ValvaVio.ReportCode.ResultDetail;
+                        printReportCode = isPrintType ? ValvaVio.ReportCode.ASSET_DILIVERY : ValvaVio.ReportCode.ASSET_DILIVERY_ADD;
                         break;
                     case AdjustType.입고:
-                        printReportCode = isPrintType ? ValvaVio.ReportCode.NhapKho : ValvaVio.ReportCode.RECEIVE_FOR_STOCK_quality;
+                        printReportCode = isPrintType ? ValvaVio.ReportCode.ASSET_RECEIVING : ValvaVio.ReportCode.ASSET_RECEIVING_ADD;
                         break;
                     default:
                         Utils.Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData"), "info", MessageBoxExButton.OK);

@@ -138,7 +138,7 @@ namespace AccountManager
                 object[] dateArray = ucDate11.getResult();
                 System.DateTime startMonth = (System.DateTime)(dateArray[0]);
                 System.DateTime endMonth = (System.DateTime)(dateArray[1]);
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startMonth)), Common.StringToShortDateString(Common.DateTimeToString(endMonth)), AM_Enums.ReportCode.구입내역서);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startMonth)), Common.StringToShortDateString(Common.DateTimeToString(endMonth)), ValvaVio.ReportCode.PurchaseDayExcel_frmPurchaseDayReport);
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._sTitle_Kor = cultureName;
             }
             catch (Exception ex)

@@ -99,7 +99,7 @@ namespace AccountManager
 					ValvaVio.ReportManager.Instance.Preview.gridControl = this.gridControl;
 				}
 
-                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.FR000054, DateTime.Now.ToShortDateString());
+                ValvaVio.ReportManager.Instance.SetReportDataManagement(ValvaVio.ReportCode.PAYROLL, DateTime.Now.ToShortDateString());
             }
             catch (Exception ex)
             {

@@ -340,7 +340,7 @@ namespace AccountManager
         /// Form state drives the nav bar actions. 값없음 means nothing is loaded, 입력 means a new entry
         /// is being typed, and 수정 means a grid row is loaded for editing.
         /// </summary>
-        입력상태 inputState = 입력상태.값없음;
+        입력상태 inputState = 입력상태.NONE;
         public frmStoreKindInfo()
         {
             InitializeComponent();
@@ -392,7 +392,7 @@ namespace AccountManager
         /// </summary>
         private void initControl()
         {
-            this.inputState = 입력상태.값없음;
+            this.inputState = 입력상태.NONE;
             this.grdView.OptionsMenu.EnableColumnMenu = false;
             if (!this.grdView.IsFindPanelVisible)
             {
@@ -775,7 +775,7 @@ namespace AccountManager
         /// </summary>
         public void grdView_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
-            if (1 == this.grdView.RowCount && 입력상태.값없음 == this.inputState)
+            if (1 == this.grdView.RowCount && 입력상태.NONE == this.inputState)
             {
                 this.selectRow(e.RowHandle);
             }

@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Windows.Input;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace AccountManager
 {

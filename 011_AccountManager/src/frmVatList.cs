@@ -186,7 +186,7 @@ namespace AccountManager
                  부가세신고서의 제목부분이 다르게 출력이 되도록 PRINT 에 전송한다.
                  매출의 경우와 매입의 경우는 PRINT 내에서 제목부분이 다르게 노출되도록 되어 있다.
                 */
-                ReportCode rptCode = 0;
+                ValvaVio.ReportCode rptCode = 0;
 
                 BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._totalStr = BaseSingleton<LanguageManager>.Instance.getLanguage("lblTOTAL");
                 // The report reads these six slots by position: 0 is SELL or BUY, 1 to 3 are the
@@ -200,18 +200,18 @@ namespace AccountManager
                     // purchase layout.
                     if (Common.sVATMethodType == "1")
                     {
-                        rptCode = ValvaVio.ReportCode.매출부가세신고서;
+                        rptCode = ValvaVio.ReportCode.MENU_KOREAN_VAT_1_A;
                     }
                     else
                     {
-                        rptCode = ValvaVio.ReportCode.매출부가세직접계산신고서;
+                        rptCode = ValvaVio.ReportCode.MENU_ETAX_VAT_1_A;
                     }
                     
                     BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = "SELL";
                 }
                 else
                 {
-                    rptCode = ValvaVio.ReportCode.매입부가세신고서;
+                    rptCode = ValvaVio.ReportCode.MENU_KOREAN_VAT_1_B;
                     BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = "BUY";
                 }
 
@@ -578,7 +578,7 @@ namespace AccountManager
 
                 DataSet ds1 = new DataSet();
 
-                ds1 = Net_Procedur.Instance.execute(Net_Define.preG13883Count, Net_DB.Net_DB_Company, start, end, BaseSingleton<Config>.Instance.configData.languages, 0, item, BaseSingleton<GlobalData>.Instance.data.decision);
+                ds1 = Net_Procedur.Instance.execute(Net_Procedur.Instance.getSQLQuery("preG13883Count", start, end, BaseSingleton<Config>.Instance.configData.languages, 0, item, BaseSingleton<GlobalData>.Instance.data.decision), Net_DB.Net_DB_Company);
 
                 // strChitNo stays empty when the count query returns no row. It is used only as
                 // the suffix of the generated description.
@@ -587,7 +587,7 @@ namespace AccountManager
 
                 DataSet ds2 = new DataSet();
 
-                ds2 = Net_Procedur.Instance.execute(Net_Define.preG13883_mod, Net_DB.Net_DB_Company, item, 0, BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision);
+                ds2 = Net_Procedur.Instance.execute(Net_Procedur.Instance.getSQLQuery("preG13883_mod", item, 0, BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision), Net_DB.Net_DB_Company);
 
                 if (ds2 != null && ds2.Tables.Count > 0)
                 {

@@ -119,14 +119,14 @@ namespace AccountManager
                     ReportManager.Instance.SetReportData(
                     Common.StringToShortDateString(Common.DateTimeToString(startYear)),
                     Common.StringToShortDateString(Common.DateTimeToString(endYear)),
-                    ReportCode._516_증빙서류내역서_방법1);
+                    ReportCode.VAT_DECLARE);
                 }
                 else
                 {
                     ReportManager.Instance.SetReportData(
                     Common.StringToShortDateString(Common.DateTimeToString(startYear)),
                     Common.StringToShortDateString(Common.DateTimeToString(endYear)),
-                    ReportCode._516_증빙서류내역서_방법2);
+                    ReportCode.VAT_DECLARE);
                 }
             }
             catch (Exception ex)
@@ -850,7 +850,7 @@ namespace AccountManager
 
                         if (gridInfo != null && gridInfo.Tables.Count > 0 && gridInfo.Tables[0].Rows.Count > 0)
                         {
-                            DataTable dtOpening = Common.getOpeningBalance(OpeningInputType.기말잔액);
+                            DataTable dtOpening = Common.getOpeningBalance(OpeningInputType.CLOSING_BALANCE);
 
                             if (null != dtOpening && 0 != dtOpening.Rows.Count)
                             {

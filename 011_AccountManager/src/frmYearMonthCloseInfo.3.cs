@@ -132,7 +132,7 @@ namespace AccountManager
             // The company type decides which remark languages are written for the header. The
             // detail remarks further down are always written in all three languages; for a company
             // type that skips a language, that remark stays empty.
-            if (Common.VarCOMPANY_TYPE == AM_Enums.COMPANY_TYPE.CYLERIX.GetHashCode())
+            if (Common.VarCOMPANY_TYPE == COMPANY_TYPE.CYLERIX.GetHashCode())
             {
                 remark2 = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 1);
                 remark3 = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
@@ -173,7 +173,7 @@ namespace AccountManager
                         );
                 queryList.Add(Query);
             }
-            else if(Common.VarCOMPANY_TYPE == AM_Enums.COMPANY_TYPE.CUP.GetHashCode())
+            else if(Common.VarCOMPANY_TYPE == COMPANY_TYPE.CUP.GetHashCode())
             {
                 remark3 = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
                 if (sFA_NM != string.Empty)

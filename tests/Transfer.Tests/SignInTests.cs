@@ -107,6 +107,7 @@ namespace TransferTests
 
         static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
         static readonly Action<Form> Cancel = f => f.DialogResult = DialogResult.Cancel;
+        static readonly Action<Form> Wait = f => { };
 
         [Fact]
         public void SignIn_NeedsTheRightAnswer_ThenSignOutAsks()
@@ -137,9 +138,9 @@ namespace TransferTests
         {
             Sql("DELETE FROM security_answer WHERE COMPANY_CD = '1483' AND USERID = 'admin';");
             var shown = new List<string>();
-            Assert.False(SignInOut(shown, Ok));
+            Assert.False(SignInOut(shown, Wait, Ok));
             Assert.False(Common.BelbevexLogin);
-            Assert.StartsWith("Ne_MessageBox", shown[0]);
+            Assert.StartsWith("Ne_MessageBox", shown[1]);
         }
     }
 }

@@ -124,8 +124,8 @@ namespace ValvaVio.ReportExportClass
                 rptData._sLSignature = @"  " + rptData._sLSignature;
                 // For the two QUAVILOR company types the left box uses span argument 1; for other
                 // companies it uses 2.
-                if (System.Enum.GetName(typeof(AccountManager.COMPANY_TYPE), AccountManager.Common.VarCOMPANY_TYPE) == "QUAVILOR_ELEC" ||
-                    System.Enum.GetName(typeof(AccountManager.COMPANY_TYPE), AccountManager.Common.VarCOMPANY_TYPE) == "QUAVILOR_DISPLAY")
+                if (AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.QUAVILOR_ELEC ||
+                    AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.QUAVILOR_DISPLAY)
                 {
 
 
@@ -146,8 +146,8 @@ namespace ValvaVio.ReportExportClass
             {
                 // The centre box is in column C for the QUAVILOR types and in column D for others;
                 // the right box likewise shifts from D to E.
-                if (System.Enum.GetName(typeof(AccountManager.COMPANY_TYPE), AccountManager.Common.VarCOMPANY_TYPE) == "QUAVILOR_ELEC" ||
-                    System.Enum.GetName(typeof(AccountManager.COMPANY_TYPE), AccountManager.Common.VarCOMPANY_TYPE) == "QUAVILOR_DISPLAY")
+                if (AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.QUAVILOR_ELEC ||
+                    AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.QUAVILOR_DISPLAY)
                 {
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCSignatureRoot, intRowMax + 5, 3, 30, string.Format("C{0}", intRowMax + 5), false, 1, false, ValvaVio.ExcelClass.ExcelManagement.TextAlignType.CENTER);
                     // The column letter is given in lower case here; the A1-style address built
@@ -170,8 +170,8 @@ namespace ValvaVio.ReportExportClass
 
                 // For the QUAVILOR types the right box shares column D, the column the centre box
                 // uses for other companies.
-                if (System.Enum.GetName(typeof(AccountManager.COMPANY_TYPE), AccountManager.Common.VarCOMPANY_TYPE) == "QUAVILOR_ELEC" ||
-                    System.Enum.GetName(typeof(AccountManager.COMPANY_TYPE), AccountManager.Common.VarCOMPANY_TYPE) == "QUAVILOR_DISPLAY")
+                if (AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.QUAVILOR_ELEC ||
+                    AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.QUAVILOR_DISPLAY)
                 {
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, intRowMax + 5, 4, 30, string.Format("D{0}", intRowMax + 5), false, 1, false, ValvaVio.ExcelClass.ExcelManagement.TextAlignType.CENTER);
                     excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, intRowMax + 5, 4, "d", 0, true, true, 5);
@@ -187,8 +187,8 @@ namespace ValvaVio.ReportExportClass
 
 
             // 셀 폭 통합 지정
-            if (System.Enum.GetName(typeof(AccountManager.COMPANY_TYPE), AccountManager.Common.VarCOMPANY_TYPE) == "QUAVILOR_ELEC" ||
-                System.Enum.GetName(typeof(AccountManager.COMPANY_TYPE), AccountManager.Common.VarCOMPANY_TYPE) == "QUAVILOR_DISPLAY")
+            if (AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.QUAVILOR_ELEC ||
+                AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.QUAVILOR_DISPLAY)
             {
 
                 // These widths must match the signature layout above: the QUAVILOR branch sets C

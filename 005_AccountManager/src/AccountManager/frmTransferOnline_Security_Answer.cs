@@ -24,6 +24,7 @@ namespace AccountManager
             btnCancel.Text = LanguageManager.Instance.getLanguage("btncancel2", true);
 
             this.Load += new EventHandler(frmTransferOnline_Security_Answer_Load);
+            this.Shown += new EventHandler(frmTransferOnline_Security_Answer_Shown);
             btnOK.Click += new EventHandler(btnOK_Click);
             btnCancel.Click += new EventHandler(btnCancel_Click);
         }
@@ -33,17 +34,19 @@ namespace AccountManager
             string sSQL = "SELECT QUESTION, ANSWER FROM security_answer WHERE COMPANY_CD = '{0}' AND USERID = '{1}' AND ISDEL = '0'; ";
             sSQL = string.Format(sSQL, EscapeSql(Config.Instance.configData.companyCD), EscapeSql(Config.Instance.configData.userID));
             DataTable dt = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Manager);
-            if (dt.Rows.Count == 0)
-            {
-                Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("SecurityQuestions", true), "BELBEVEX FIRM BANKING", MessageBoxExButton.OK);
-                this.DialogResult = DialogResult.Cancel;
-                this.Close();
-                return;
-            }
+            if (dt.Rows.Count == 0) return;
             lblQuestion.Text = dt.Rows[0]["QUESTION"] + "";
             sAnswer = new AriaSecurity.AriaProvider().DecryptFromString(dt.Rows[0]["ANSWER"] + "").Replace("\0", "").Trim();
             dt = null;
             txtAnswer.Focus();
+        }
+
+        // A user who has not set up his question is told so, and the sign-in is cancelled.
+        void frmTransferOnline_Security_Answer_Shown(object sender, EventArgs e)
+        {
+            if (sAnswer != "") return;
+            Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("SecurityQuestions", true), "BELBEVEX FIRM BANKING", MessageBoxExButton.OK);
+            this.DialogResult = DialogResult.Cancel;
         }
 
         void btnOK_Click(object sender, EventArgs e)

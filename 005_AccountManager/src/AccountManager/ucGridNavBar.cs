@@ -358,7 +358,7 @@ namespace AccountManager
         }
 
         //그리드 뷰의 컬럼 선택시 다시 컬럼순서 인덱스 번호를 재정비 하는 메서드
-        void resetGridColumnVisibleIndex() 
+        public void resetGridColumnVisibleIndex() 
         {
             if (!this.hasColumnVisible)
                 return;

@@ -75,12 +75,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                     if (col == 0)
                     {
                         temp = temp + 1;
-                        temprange = sheetRange.Range["A" + (temp + 1), System.Reflection.Missing.Value];
+                        temprange = sheetRange.get_Range("A" + (temp + 1), System.Reflection.Missing.Value);
                     }
                     else
                     {
                         char c = (char)('A' + col);
-                        temprange = sheetRange.Range[c.ToString() + (temp + 1), System.Reflection.Missing.Value];
+                        temprange = sheetRange.get_Range(c.ToString() + (temp + 1), System.Reflection.Missing.Value);
                     }
 
                     switch (col)

@@ -175,13 +175,13 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                         // iCountRow goes up once per row, so iCountRow + 1 matches i, and the
                         // first data row is 2.
                         iCountRow++;
-                        range = excelRange.Range["A" + (iCountRow + 1)];
+                        range = excelRange.get_Range("A" + (iCountRow + 1));
                     }
                     else
                     {
                         // 65 is 'A', so j = 1, 2, 3 gives columns B, C, D.
                         char s = (char)(65 + j);
-                        range = excelRange.Range[s + (iCountRow + 1).ToString()];
+                        range = excelRange.get_Range(s + (iCountRow + 1).ToString());
                     }
                     switch (j)
                     {

@@ -154,14 +154,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                         // first pass gives temp = 1 and reads row 2, the same row as the loop
                         // variable.
                         temp = temp + 1;
-                        temprange = sheetRange.Range["A" + (temp + 1), System.Reflection.Missing.Value];
+                        temprange = sheetRange.get_Range("A" + (temp + 1), System.Reflection.Missing.Value);
                     }
                     else
                     {
                         // Turns the column index into a letter: 1 gives 'B' and 4 gives 'E', which
                         // is the last of the five used columns.
                         char c = (char)('A' + col);
-                        temprange = sheetRange.Range[c.ToString() + (temp + 1), System.Reflection.Missing.Value];
+                        temprange = sheetRange.get_Range(c.ToString() + (temp + 1), System.Reflection.Missing.Value);
                     }
 
                     switch (col)

@@ -414,7 +414,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 if ((info.VAT_ETC ?? "").Trim() == "") info.VAT_ETC = "0";
                 // A new stock-income code is taken per row; the linked voucher line goes in as
                 // info.STATE_CD, which checkData filled in.
-                string whereCondition = Net_Procedur.Instance.getSQLQuery("setInventory_Input", new object[] { "1", Config.Instance.configData.userID, Common.GetMAXCode(MENU_IDX.STOCK_INCOME.DecimalToString()).ToString(), // 주식 입고, 
+                string whereCondition = Net_Procedur.Instance.getSQLQuery("setInventory_Input", new object[] { "1", Config.Instance.configData.userID, Common.GetMAXCode(CodeKind.재고입력번호.ToString()).ToString(), // 주식 입고, 
                                                                                                                     info.PRODUCT_CD, string.Empty, info.STORE_CD, string.Empty, 
                                                                                                                     QUANTITY, CC_UNIT_PRICE, FC_Unit_Price , EXCHANGE_RATES, AMOUNT_CC, AMOUNT_FC, "", 0, IMPORT_AMOUNT, 0.0, "1", info.STATE_CD, 
                                                                                                                     DATE, "" , "", AMOUNT_SHARE, TOTAL_AMOUNT, FAP, FC_TYPE, VAT_ETC, string.Empty, 1, "*"});

@@ -189,7 +189,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 DataSet bizInventoryStocks = null;
                 // Stock figures are fetched only for the average method, and only once for the
                 // whole list, not once per row.
-                if (m_AdjustType == AM_Enums.AdjustType.AverageMethod)
+                if (m_AdjustType == AM_Enums.AdjustType.출고)
                 {
                     string dtTime = Common.DateTimeToString(startDate);
                     string dtEndTime = Common.DateTimeToString(endDate);
@@ -240,7 +240,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     else
                     {
                         //계산결과를 반영한다.
-                        if (m_AdjustType == AM_Enums.AdjustType.AverageMethod)
+                        if (m_AdjustType == AM_Enums.AdjustType.출고)
                         {
                             if (bizInventoryStocks != null)
                             {
