@@ -261,6 +261,8 @@ DELIMITER $$
 DROP PROCEDURE IF EXISTS login $$
 CREATE PROCEDURE login(IN p_company_cd VARCHAR(10), IN p_userid VARCHAR(50))
 BEGIN
+  DECLARE v_host VARCHAR(100) CHARACTER SET utf8 COLLATE utf8_unicode_ci;
+  SELECT HOST INTO v_host FROM information_schema.PROCESSLIST WHERE ID = CONNECTION_ID();
   SELECT u.PASSWD, u.CANLOGIN, c.COMPANY_CD, u.USERID, u.USERNM, u.USERLV, u.IS_DIRECTOR,
          u.CAN_LOCK, u.IS_MANAGER, u.TEAM_NUMBER, u.IS_LEADER, u.DEPARTMENT_CD, u.USER_ACCESS_MENU,
          a.ACCOUNT_CNT, a.ACCSTART_YMD, c.DE_COMPANY_CD, c.COMPANY_LV, c.DECISION,
@@ -277,15 +279,14 @@ BEGIN
            WHERE x.COMPANY_CD = c.COMPANY_CD AND x.ISDEL <> '1')
    WHERE u.COMPANY_CD = p_company_cd AND u.USERID = p_userid AND u.ISDEL <> '1';
 
-  SELECT (SELECT HOST FROM information_schema.PROCESSLIST WHERE ID = CONNECTION_ID()) AS IP_MODEM,
-         l.IP_CONFIG
+  SELECT v_host AS IP_MODEM, l.IP_CONFIG
     FROM company_ip_limit l
    WHERE l.COMPANY_CD = p_company_cd;
 
   SELECT l.IP_CONFIG
     FROM user_ip_limit l
    WHERE l.COMPANY_CD = p_company_cd AND l.USERID = p_userid
-     AND l.IP_CONFIG = SUBSTRING_INDEX((SELECT HOST FROM information_schema.PROCESSLIST WHERE ID = CONNECTION_ID()), ':', 1);
+     AND l.IP_CONFIG = SUBSTRING_INDEX(v_host, ':', 1);
 END $$
 
 -- The company's current accounting year.

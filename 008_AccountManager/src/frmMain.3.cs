@@ -633,10 +633,8 @@ namespace AccountManager
             // 일부 회사는 안띄우기
             if (Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1483" && Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1876" && Utils.BaseSingleton<Config>.Instance.configData.companyCD != "1303")
             {
-#if AMBELBEVEXTRANSFER // part 005 (AMBelbevexTransfer.dll) is not in the build yet: see Acc_Manager.csproj
                 Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.eAlertControl += new EventHandler(ShowAlertControl);
                 Utils.BaseSingleton<AMBelbevexTransfer.InquiryHistory>.Instance.Start_Firm_Banking(this);
-#endif
             }
         }
 

@@ -48,7 +48,11 @@ namespace AccountManager
 
 		void initControl()
 		{
-			ftp = new FTP_Manager("ftp://203.0.113.10/home/document_upload", ftpUsername, ftpPassword);
+			// The document server is the configured server of this installation (GlobalData, encrypted as frmMain reads it).
+			AriaSecurity.AriaProvider aria = new AriaSecurity.AriaProvider();
+			ftp = new FTP_Manager("ftp://" + aria.DecryptFromString(BaseSingleton<GlobalData>.Instance.connectData.serverAdress).Replace("\0", "").Trim() + "/home/document_upload",
+				aria.DecryptFromString(BaseSingleton<GlobalData>.Instance.connectData.ftpID).Replace("\0", "").Trim(),
+				aria.DecryptFromString(BaseSingleton<GlobalData>.Instance.connectData.ftpPW).Replace("\0", "").Trim());
 			directory = "/1303/201810/10";
 			if (directory != string.Empty)
 			{

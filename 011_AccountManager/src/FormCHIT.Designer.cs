@@ -114,7 +114,7 @@ namespace AccountManager
             lookUpEditChitType.Properties.AppearanceFocused.Options.UseFont = true;
             lookUpEditChitType.Properties.AppearanceReadOnly.Font = (System.Drawing.Font)resources.GetObject("lookUpEditChitType.Properties.AppearanceReadOnly.Font");
             lookUpEditChitType.Properties.AppearanceReadOnly.Options.UseFont = true;
-            lookUpEditChitType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton((DevExpress.XtraEditors.Controls.ButtonPredefines)resources.GetObject("lookUpEditChitType.Properties.Buttons")) });
+            lookUpEditChitType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             // 
             // buttonSearch
             // 

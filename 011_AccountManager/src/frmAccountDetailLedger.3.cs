@@ -315,7 +315,7 @@ namespace AccountManager
                 if (chk_By_Departerment.Checked)
                     setDataProcess_By_Departerment(dv); 
                 else
-                    setDataProcess(dv);
+                    setDataProcess_By_Departerment(dv);   // the by-account processing (setDataProcess) is not in the tree; the department one groups by account and department
             }
             foreach (DataColumn item in dv.Table.Columns)
             {

@@ -47,6 +47,45 @@ namespace StartTests
         }
 
         [Fact]
+        public void TheStartPopupShowsThisVersionsReleaseNotesWhenTheyAreSwitchedOn()
+        {
+            InProgram.Run(() =>
+            {
+                string version = typeof(frmMain).Assembly.GetName().Version.ToString(3);
+                DataTable saved = InProgram.Sql("SELECT * FROM update_contents WHERE version = @p0", version);
+                InProgram.Sql("UPDATE amnote_control SET `VALUE` = '1' WHERE `KEY` = 'IS_SHOW_UPDATE_CONTENTS'; REPLACE INTO update_contents (version, CON_KOR, CON_ENG, CON_VIET) VALUES (@p0, '', @p1, '')", version, "Release notes of the demo");
+                try
+                {
+                    string notes = null, shownVersion = null;
+                    bool panel = false;
+                    Dialogs.Start("1483", "admin", "ENG", f =>
+                    {
+                        if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                        if (f is frmpopup)
+                        {
+                            panel = f.Controls.Find("pnl_UpdateContent", true)[0].Visible;
+                            notes = Dialogs.Text(f, "lbl_UpdateContent");
+                            shownVersion = Dialogs.Text(f, "lbl_Ver");
+                            f.Close();
+                            return true;
+                        }
+                        if (f is frmMain) { f.Close(); return true; }
+                        return false;
+                    });
+                    Assert.True(panel);
+                    Assert.Equal("Release notes of the demo", notes);
+                    Assert.Equal("Version " + version, shownVersion);
+                }
+                finally
+                {
+                    InProgram.Sql("UPDATE amnote_control SET `VALUE` = '0' WHERE `KEY` = 'IS_SHOW_UPDATE_CONTENTS'; DELETE FROM update_contents WHERE version = @p0", version);
+                    foreach (DataRow row in saved.Rows)
+                        InProgram.Sql("INSERT INTO update_contents (version, CON_KOR, CON_ENG, CON_VIET) VALUES (@p0, @p1, @p2, @p3)", row["version"], row["CON_KOR"], row["CON_ENG"], row["CON_VIET"]);
+                }
+            });
+        }
+
+        [Fact]
         public void LoginRefusesAnEmptyPasswordAWrongPasswordAWrongCaptchaAndAnUnknownUser()
         {
             InProgram.Run(() =>
@@ -149,7 +188,8 @@ namespace StartTests
                         if (f is frmLogin)
                         {
                             Dialogs.Login(f, "1485", "admin", "123456");
-                            InProgram.Sql("INSERT INTO user_ip_limit (COMPANY_CD, USERID, IP_CONFIG) VALUES ('1485', 'admin', @p0)", "127.0.0.1");
+                            // The user may use the address this machine connects from, as the server sees it.
+                            InProgram.Sql("INSERT INTO user_ip_limit (COMPANY_CD, USERID, IP_CONFIG) SELECT '1485', 'admin', SUBSTRING_INDEX(HOST, ':', 1) FROM information_schema.PROCESSLIST WHERE ID = CONNECTION_ID()");
                             Dialogs.Login(f, "1485", "admin", "123456");
                             return true;
                         }
@@ -164,6 +204,34 @@ namespace StartTests
                 {
                     InProgram.Sql("DELETE FROM company_ip_limit WHERE COMPANY_CD = '1485'; DELETE FROM user_ip_limit WHERE COMPANY_CD = '1485'");
                 }
+            });
+        }
+
+        [Fact]
+        public void TheLanguageChosenAtLoginCaptionsTheLoginWindowAndTheMenus()
+        {
+            InProgram.Run(() =>
+            {
+                string label = null, fileCaption = null;
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin)
+                    {
+                        ((ComboBox)f.Controls.Find("cboLang", true)[0]).SelectedIndex = (int)CountryCode.KOREA;
+                        label = Dialogs.Text(f, "lblCOMPANY_CD");
+                        Dialogs.Press(f, "btnFreeWare");
+                        return true;
+                    }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    fileCaption = Dialogs.Item(m, "TSFile").Caption;
+                    m.Close();
+                    return true;
+                });
+                Assert.Equal("회사코드", label);
+                Assert.EndsWith("] 화일", fileCaption);
+                Assert.Equal("KOR", Config.Instance.configData.languages);
             });
         }
 
@@ -417,6 +485,7 @@ namespace StartTests
             {
                 Form child = null;
                 bool active = true;
+                string menu = null;
                 Dialogs.Start("1483", "admin", "ENG", f =>
                 {
                     if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
@@ -424,14 +493,17 @@ namespace StartTests
                     frmMain m = f as frmMain;
                     if (m == null) return false;
                     MenuManager menus = new MenuManager();
-                    child = menus.CreateChildForm("TSCompanyManager");
-                    active = menus.IsActive("TSCompanyManager");
+                    // A screen whose DLL is not in the output folder, else one whose class its DLL lacks.
+                    DataRow row = menus.Menus.Rows.Cast<DataRow>().FirstOrDefault(r => !System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + r["Assembly"]))
+                        ?? menus.Menus.Rows.Cast<DataRow>().First(r => System.Reflection.Assembly.LoadFrom(AppDomain.CurrentDomain.BaseDirectory + r["Assembly"])
+                               .GetType("AccountManager." + r["FormName"], false, true) == null);
+                    menu = row["MenuName"].ToString();
+                    child = menus.CreateChildForm(menu);
+                    active = menus.IsActive(menu);
                     m.Close();
                     return true;
                 });
-                // AccountManager.dll (part 011) is not in the output folder: the load fails and
-                // CreateChildForm shows the error's message.
-                Assert.False(System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "AccountManager.dll"));
+                Assert.NotNull(menu);
                 Assert.Null(child);
                 Assert.False(active);
                 Assert.StartsWith("Ne_MessageBox: ", Dialogs.Log.Last());
