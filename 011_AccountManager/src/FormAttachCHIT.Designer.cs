@@ -150,7 +150,7 @@ namespace AccountManager
 			this.cbbFilesName.Properties.AppearanceReadOnly.Options.UseFont = true;
 			this.cbbFilesName.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
 			this.cbbFilesName.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-			new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("lookUpEditChitType.Properties.Buttons"))))});
+			new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.cbbFilesName.Properties.NullText = resources.GetString("lookUpEditChitType.Properties.NullText");
 			this.cbbFilesName.Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoComplete;
 			this.cbbFilesName.Properties.ValidateOnEnterKey = true;

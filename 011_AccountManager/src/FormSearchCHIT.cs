@@ -2627,7 +2627,7 @@ namespace AccountManager
             this.lookUpEditChitType.Properties.AppearanceReadOnly.Font = ((System.Drawing.Font)(resources.GetObject("lookUpEditChitType.Properties.AppearanceReadOnly.Font")));
             this.lookUpEditChitType.Properties.AppearanceReadOnly.Options.UseFont = true;
             this.lookUpEditChitType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("lookUpEditChitType.Properties.Buttons"))))});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             // 
             // btnCancel
             // 

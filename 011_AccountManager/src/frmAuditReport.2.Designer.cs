@@ -196,7 +196,7 @@ namespace AccountManager
             resources.ApplyResources(this.ChkCb_colums_language, "ChkCb_colums_language");
             this.ChkCb_colums_language.Name = "ChkCb_colums_language";
             this.ChkCb_colums_language.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("ChkCb_colums_language.Properties.Buttons"))))});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             // 
             // simpleButton_Reset
             // 

@@ -113,7 +113,7 @@ namespace AccountManager
             resources.ApplyResources(this.gridControl, "gridControl");
             this.gridControl.EmbeddedNavigator.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("gridControl.EmbeddedNavigator.Appearance.Font")));
             this.gridControl.EmbeddedNavigator.Appearance.Options.UseFont = true;
-            this.gridControl.EmbeddedNavigator.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("gridControl.EmbeddedNavigator.Margin")));
+            this.gridControl.EmbeddedNavigator.Margin = new System.Windows.Forms.Padding(3);
             this.gridControl.MainView = this.grdView;
             this.gridControl.Name = "gridControl";
             this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {

@@ -1449,7 +1449,7 @@ namespace AccountManager
             // 
             this.printGridControl.EmbeddedNavigator.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("printGridControl.EmbeddedNavigator.Appearance.Font")));
             this.printGridControl.EmbeddedNavigator.Appearance.Options.UseFont = true;
-            this.printGridControl.EmbeddedNavigator.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("printGridControl.EmbeddedNavigator.Margin")));
+            this.printGridControl.EmbeddedNavigator.Margin = new System.Windows.Forms.Padding(3);
             resources.ApplyResources(this.printGridControl, "printGridControl");
             this.printGridControl.MainView = this.printGridView;
             this.printGridControl.Name = "printGridControl";
@@ -1553,7 +1553,7 @@ namespace AccountManager
             resources.ApplyResources(this.gridControl, "gridControl");
             this.gridControl.EmbeddedNavigator.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("gridControl.EmbeddedNavigator.Appearance.Font")));
             this.gridControl.EmbeddedNavigator.Appearance.Options.UseFont = true;
-            this.gridControl.EmbeddedNavigator.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("gridControl.EmbeddedNavigator.Margin")));
+            this.gridControl.EmbeddedNavigator.Margin = new System.Windows.Forms.Padding(3);
             this.gridControl.MainView = this.grdView;
             this.gridControl.Name = "gridControl";
             this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {

@@ -99,7 +99,7 @@ namespace AccountManager
             // 
             this.printGridControl.EmbeddedNavigator.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("printGridControl.EmbeddedNavigator.Appearance.Font")));
             this.printGridControl.EmbeddedNavigator.Appearance.Options.UseFont = true;
-            this.printGridControl.EmbeddedNavigator.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("printGridControl.EmbeddedNavigator.Margin")));
+            this.printGridControl.EmbeddedNavigator.Margin = new System.Windows.Forms.Padding(3);
             resources.ApplyResources(this.printGridControl, "printGridControl");
             this.printGridControl.MainView = this.printGridView;
             this.printGridControl.Name = "printGridControl";

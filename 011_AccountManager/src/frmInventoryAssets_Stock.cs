@@ -2469,7 +2469,7 @@ namespace AccountManager
             // 
             this.myGridControl1.EmbeddedNavigator.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("myGridControl1.EmbeddedNavigator.Appearance.Font")));
             this.myGridControl1.EmbeddedNavigator.Appearance.Options.UseFont = true;
-            this.myGridControl1.EmbeddedNavigator.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("myGridControl1.EmbeddedNavigator.Margin")));
+            this.myGridControl1.EmbeddedNavigator.Margin = new System.Windows.Forms.Padding(3);
             resources.ApplyResources(this.myGridControl1, "myGridControl1");
             this.myGridControl1.MainView = this.bandedGridView1;
             this.myGridControl1.Name = "myGridControl1";

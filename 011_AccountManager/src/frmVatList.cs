@@ -2343,7 +2343,7 @@ namespace AccountManager
             this.ChkCb_colums_edit.Properties.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("ChkCb_colums_edit.Properties.Appearance.Font")));
             this.ChkCb_colums_edit.Properties.Appearance.Options.UseFont = true;
             this.ChkCb_colums_edit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("ChkCb_colums_edit.Properties.Buttons"))))});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             // 
             // btn_AutoChit
             // 

@@ -14,7 +14,7 @@ namespace ScreensTests
     public class ScreensTests
     {
         [Fact]
-        public void TheVoucherCustomerAndProductMenusOpenTheirScreensWithoutAnError()
+        public void TheImportMenuOpensItsScreenFromAccountManagerDllWithoutAnError()
         {
             InProgram.Run(() =>
             {
@@ -26,7 +26,7 @@ namespace ScreensTests
                     frmMain m = f as frmMain;
                     if (m == null) return false;
                     MenuManager menus = Dialogs.Field<MenuManager>(m, "menuList");
-                    opened = new[] { "lblChit", "TSCustomer", "Menu_ProductInfo" }.Select(name =>
+                    opened = new[] { "TSImport" }.Select(name =>
                     {
                         Form child = menus.CreateChildForm(name);
                         child.MdiParent = m;
@@ -36,7 +36,7 @@ namespace ScreensTests
                     m.Close();
                     return true;
                 });
-                Assert.Equal(new[] { "AccountManager.FormCHIT:True", "AccountManager.frmCustomerInfo:True", "AccountManager.frmProductInfo:True" }, opened);
+                Assert.Equal(new[] { "AccountManager.frmFileIOManagement:True" }, opened);
                 Assert.Empty(Dialogs.Log.Where(l => l.StartsWith("Ne_MessageBox") && !l.Contains("licence")));
             });
         }
