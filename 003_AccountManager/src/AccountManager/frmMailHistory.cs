@@ -606,7 +606,7 @@ namespace AccountManager
             ucDate_Send.init();
             ucDate_Error.init();
 
-            DataTable dt = Common.GetEtcDatas(EtcDataCode.COMTAX, null, "");
+            DataTable dt = Common.GetEtcDatas(EtcDataCode.Customer, null, "");
             DataTable dt_copy = dt.Copy();
             // The "select all" row with CD -1 is added only to the sent-tab list. The error-tab
             // list uses the copy taken before the insert.
