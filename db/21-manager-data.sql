@@ -40,7 +40,7 @@ INSERT INTO company_einvoice_info (company_cd, is_use, `count`, deadline_ymd, ha
 INSERT INTO c200_convert_status (COMPANY_CD, CONVERT_FINISH) VALUES ('1485', '1');
 INSERT INTO c133_convert_status (COMPANY_CD, CONVERT_FINISH) VALUES ('1487', '1');
 
-INSERT INTO amnote_control (`KEY`, `VALUE`) VALUES ('IS_SHOW_UPDATE_CONTENTS', '0');
+INSERT INTO amnote_control (`KEY`, `VALUE`) VALUES ('IS_SHOW_UPDATE_CONTENTS', '0'), ('IS_CHECK_ANTIVIRUS', '0');
 
 -- The company DB script (run by the C200/C133 wizards on a new DB, and by 30-company.sql on the
 -- demo DBs): the input log every screen writes before a change.
