@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts MariaDB bound to 127.0.0.1 with a data folder of its own and loads db/*.sql in name order.
+# Starts MariaDB bound to 127.0.0.1 with a data folder of its own and loads db/*.sql in name order,
+# then db/company/*.sql into every company DB.
 # Port, DB user and password come from the program's server settings (009_AMNetManager/Server.xml).
 # Does nothing when a server already answers on that port ("db/start.sh reload" then loads
 # db/*.sql again into it). Works as root (CI) and as a user.
@@ -21,6 +22,16 @@ load() {
     [ -e "$f" ] || continue
     mariadb --no-defaults -h127.0.0.1 -P"$port" -u"$user" -p"$pass" <"$f" \
       || { echo "db/start.sh: loading $(basename "$f") failed"; exit 1; }
+  done
+  # db/company/*.sql: the company DB's tables and procedures, loaded into every company DB (am_<cd>,
+  # am_c200_<cd>, am_c133_<cd>) that the files above created.
+  for d in $(mariadb --no-defaults -h127.0.0.1 -P"$port" -u"$user" -p"$pass" -N -e \
+      "SELECT SCHEMA_NAME FROM information_schema.SCHEMATA WHERE SCHEMA_NAME REGEXP '^am_(c200_|c133_)?[0-9]+$'"); do
+    for f in "$here"/company/*.sql; do
+      [ -e "$f" ] || continue
+      mariadb --no-defaults -h127.0.0.1 -P"$port" -u"$user" -p"$pass" "$d" <"$f" \
+        || { echo "db/start.sh: loading company/$(basename "$f") into $d failed"; exit 1; }
+    done
   done
 }
 
