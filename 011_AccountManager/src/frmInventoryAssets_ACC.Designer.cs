@@ -8,7 +8,7 @@ using Utils;
 
 namespace AccountManager
 {
-    public class frmInventoryAssets_ACC : DevExpress.XtraEditors.XtraForm
+    public partial class frmInventoryAssets_ACC : DevExpress.XtraEditors.XtraForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -68,7 +68,7 @@ namespace AccountManager
             if (ds != null && ds.Tables.Count > 0)
                 ucType12.init(ds.Tables[0], code.ACC_CD, "FA_ACC_CD");
 
-            ucGridNavBar1.init(AccessMenuCode.INVENTORY_ASSETS_ACC);
+            ucGridNavBar1.init(MenuCode);
 
             // 필터창 닫기
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
@@ -136,7 +136,7 @@ namespace AccountManager
                 DateTime dtStartDate = (DateTime)objs[1];
                 DateTime dtEndDate = (DateTime)objs[2];
 
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtStartDate)), Common.StringToShortDateString(Common.DateTimeToString(dtEndDate)), ValvaVio.ReportCode.InventoryAssetsAccountExcel_frmInventoryAssetsAccount);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtStartDate)), Common.StringToShortDateString(Common.DateTimeToString(dtEndDate)), ExcelReportCode);
             }
             catch (Exception ex)
             {
@@ -318,7 +318,7 @@ namespace AccountManager
 
         void setLanguageforControls()
         {
-            Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_53", true);
+            Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(MenuNameKey, true);
             simpleButton_Search.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
 
             ckQUANTITY.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("QUANTITY", true);
@@ -517,7 +517,7 @@ namespace AccountManager
                 string endDate = Common.DateTimeToString(dtEndDate);
 
                 string acc_group = string.Empty;
-                string product_cd = string.Empty;
+                string product_cd = getProductCD();
                 string store_cd = string.Empty;
                 string insc_depart_cd = string.Empty;
 
@@ -668,7 +668,7 @@ namespace AccountManager
             System.Collections.ArrayList alProductCD = new System.Collections.ArrayList();
 
             string acc_group = string.Empty;
-            string product_cd = string.Empty;
+            string product_cd = getProductCD();
             string store_cd = string.Empty;
             string insc_depart_cd = string.Empty;
 
@@ -1873,7 +1873,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Columns.GridColumn column = grdView.Columns[i];
                 width[i] = column.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.INVENTORY_ASSETS_ACC, grdView.Name, width);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(MenuCode, grdView.Name, width);
         }
 
 
