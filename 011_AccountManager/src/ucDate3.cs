@@ -130,7 +130,8 @@ namespace AccountManager
         {
             // The end can never precede the start. MinDate is set before the end is moved to the
             // last day of the start month, because a Value below MinDate would throw.
-            dateTimePicker2.MinDate = dateTimePicker2.Value = dateTimePicker1.Value;
+            dateTimePicker2.MinDate = dateTimePicker1.Value;
+            dateTimePicker2.Value = dateTimePicker1.Value;
             // DaysInMonth handles short months and leap years, so February 2016 ends on the 29th.
             dateTimePicker2.Value = new DateTime(dateTimePicker2.Value.Year, dateTimePicker2.Value.Month, DateTime.DaysInMonth(dateTimePicker2.Value.Year, dateTimePicker2.Value.Month));
         }

@@ -49,7 +49,7 @@ namespace ScreensTests
                 {
                     foreach (string name in Menus)
                     {
-                        int seen = Dialogs.Log.Count;
+                        int seen = Dialogs.Log.Count; System.IO.File.AppendAllText("/tmp/dbinv-progress.txt", name + "\n");
                         try
                         {
                             Form child = menus.CreateChildForm(name);
@@ -58,9 +58,10 @@ namespace ScreensTests
                             Application.DoEvents();
                             child.Close();
                         }
-                        catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
+                        catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.ToString()); }
                         failures.AddRange(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).Select(l => name + ": " + l));
                     }
+                    System.IO.File.AppendAllText("/tmp/dbinv-progress.txt", "done\n" + string.Join("\n", Dialogs.Log) + "\n" + string.Join("\n", failures) + "\n");
                 });
                 Assert.True(failures.Count == 0, string.Join("\n", failures));
             });
