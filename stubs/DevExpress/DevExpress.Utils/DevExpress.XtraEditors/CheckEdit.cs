@@ -47,7 +47,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The caption shown beside the box (Properties.Caption).</summary>
         public override string Text
         {
-            get { return Properties.Caption; }
+            get { return Properties.Caption ?? string.Empty; }
             set { Properties.Caption = value; }
         }
 
