@@ -1,7 +1,7 @@
 -- The manager DB's part of the basic information (db/company/10-basic.sql holds the company side):
 -- the Net_Define members the basic screens and the shared look-ups call (ProcedureNo = the
 -- member's number), the parameters of the Set procedures run through executeProcess
--- (ParameterNo = ProcedureNo * 100 + order; type 253 VarChar, 3 Int32; direction 1 Input),
+-- (ParameterNo = ProcedureNo * 100 + order; type 253 VarChar, 3 Int32; direction 1 Input, 2 Output),
 -- the Vietnamese bank branches (CITAD codes) and the user flag that forbids deleting vouchers.
 -- Loadable again on a loaded DB.
 USE am_manager;
@@ -37,6 +37,8 @@ INSERT INTO Procedure_info (ProcedureNo, ProcedureName, Comment) VALUES
   (75, 'setProduct_Info', 'Net_SetProduct_Info');
 
 INSERT INTO procedure_Parameter_info (ParameterNo, ProcedureNo, ParameterOrder, ParameterName, ParameterType, ParameterLength, ParameterDirection) VALUES
+  (6101, 61, 1, 'pMG_CD', 253, 20, 1),
+  (6102, 61, 2, 'pISUSE', 253, 1, 2),
   (4901, 49, 1, 'pTYPE', 253, 300, 1),
   (4902, 49, 2, 'pUSERID', 253, 300, 1),
   (4903, 49, 3, 'pUSERSN', 3, 0, 1),

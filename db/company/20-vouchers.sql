@@ -128,6 +128,14 @@ CREATE TABLE IF NOT EXISTS before_states (
   USERID          VARCHAR(50) NOT NULL DEFAULT '',
   ISDEL           VARCHAR(1)  NOT NULL DEFAULT '0'
 );
+-- The foreign-currency part of an opening balance.
+ALTER TABLE before_states
+  ADD COLUMN IF NOT EXISTS DEBIT_USD DOUBLE NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CREDIT_USD DOUBLE NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DEBIT_EUR DOUBLE NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CREDIT_EUR DOUBLE NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DEBIT_KRW DOUBLE NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CREDIT_KRW DOUBLE NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DEBIT_HKD DOUBLE NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CREDIT_HKD DOUBLE NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DEBIT_JPY DOUBLE NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CREDIT_JPY DOUBLE NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DEBIT_SGD DOUBLE NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CREDIT_SGD DOUBLE NOT NULL DEFAULT 0;
 
 -- frmProductCost_Acc: the accounts whose costs make the production cost, in order.
 CREATE TABLE IF NOT EXISTS productcost_acc (
@@ -722,22 +730,35 @@ BEGIN
 END $$
 
 -- Net_PcsOpeningBalance / pcsOpeningBalance(company, language, input type, kind, account, debit,
--- credit, user, decision, 16 foreign-currency amounts): input type 7 (STAY_PREVIOUS) reads the
--- opening balances; any other type with an account writes that account's opening balance.
+-- credit, user, decision, 16 amounts: debit/credit of USD and EUR in VND, then debit/credit in USD,
+-- EUR, KRW, HKD, JPY, SGD): input type 7 (STAY_PREVIOUS) reads the opening balances; any other type
+-- with an account writes that account's opening balance.
 CREATE OR REPLACE PROCEDURE pcsOpeningBalance(IN pCOMPANY VARCHAR(10), IN pLANG VARCHAR(10), IN pINPUT_TYPE INT, IN pKIND INT,
     IN pACC VARCHAR(20), IN pDEBIT DOUBLE, IN pCREDIT DOUBLE, IN pUSERID VARCHAR(50), IN pDECISION VARCHAR(10),
     IN f1 DOUBLE, IN f2 DOUBLE, IN f3 DOUBLE, IN f4 DOUBLE, IN f5 DOUBLE, IN f6 DOUBLE, IN f7 DOUBLE, IN f8 DOUBLE,
     IN f9 DOUBLE, IN f10 DOUBLE, IN f11 DOUBLE, IN f12 DOUBLE, IN f13 DOUBLE, IN f14 DOUBLE, IN f15 DOUBLE, IN f16 DOUBLE)
 BEGIN
   IF pINPUT_TYPE <> 7 AND IFNULL(pACC, '') <> '' THEN
-    REPLACE INTO before_states (ACC_CD, DEBIT_ACCMONEY, CREDIT_ACCMONEY, OPEN_YMD, USERID, ISDEL)
-    VALUES (pACC, pDEBIT, pCREDIT, IFNULL((SELECT MIN(OPEN_YMD) FROM before_states b), CURDATE()), pUSERID, '0');
+    REPLACE INTO before_states (ACC_CD, DEBIT_ACCMONEY, CREDIT_ACCMONEY, OPEN_YMD, USERID, ISDEL, DEBIT_USD, CREDIT_USD, DEBIT_EUR,
+                                CREDIT_EUR, DEBIT_KRW, CREDIT_KRW, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY, DEBIT_SGD, CREDIT_SGD)
+    VALUES (pACC, pDEBIT, pCREDIT, IFNULL((SELECT MIN(OPEN_YMD) FROM before_states b), CURDATE()), pUSERID, '0',
+            f5, f6, f7, f8, f9, f10, f11, f12, f13, f14, f15, f16);
   END IF;
-  SELECT ACC_CD, DEBIT_ACCMONEY AS DEBIT, CREDIT_ACCMONEY AS CREDIT, DATE_FORMAT(OPEN_YMD, '%Y%m%d') AS chit_ymd
+  SELECT ACC_CD, DEBIT_ACCMONEY AS DEBIT, CREDIT_ACCMONEY AS CREDIT, DATE_FORMAT(OPEN_YMD, '%Y%m%d') AS chit_ymd,
+         DEBIT_USD, CREDIT_USD, DEBIT_EUR, CREDIT_EUR, DEBIT_KRW, CREDIT_KRW, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY, DEBIT_SGD, CREDIT_SGD
     FROM before_states
    WHERE ISDEL <> '1' AND (IFNULL(pACC, '') = '' OR ACC_CD = pACC)
    ORDER BY ACC_CD;
 END $$
+
+-- Common.RecentInputDataInfo: getRecentUseInfo_Search(from, to) - the voucher lines between two days
+-- (the vouchers after the last closing, added to its balances).
+CREATE OR REPLACE PROCEDURE getRecentUseInfo_Search(IN pFROM VARCHAR(30), IN pTO VARCHAR(30))
+  SELECT d.CHITDETAIL_CD, d.CHIT_CD, d.CHIT_YMD, d.DEBIT, d.CREDIT, d.AMOUNT, d.FC_AMOUNT, d.FC_TYPE, d.FC_RATE, d.MG_CD,
+         d.CUSTOMER_CD, d.BANK_CD, d.DEPARTMENT_CD
+    FROM chitdetailinfo d JOIN chitinfo c ON c.CHIT_CD = d.CHIT_CD AND c.ISDEL <> '1'
+   WHERE d.ISDEL <> '1' AND d.CHIT_YMD >= DATE(amDate(pFROM)) AND d.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
+   ORDER BY d.CHIT_YMD, d.CHITDETAIL_CD $$
 
 -- frmAccountDetailLedger: getDeparterment_Balance(currency, from, to, where, decision, department):
 -- the movements per account and department between the two dates (the opening balance of a later
@@ -807,5 +828,12 @@ CREATE OR REPLACE PROCEDURE getInventory_Purchase(IN pLANG VARCHAR(10), IN pACC 
    WHERE i.ISDEL <> '1' AND amAccIn(d.DEBIT, IF(pACC = '-1', '', pACC)) = 1
      AND i.INVENTORY_YMD >= DATE(amDate(pFROM)) AND i.INVENTORY_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
    ORDER BY i.INVENTORY_YMD, c.CHIT_NO $$
+
+-- Common.ChitBeginInfo: getBeginChitYMD() - the day the books open (the opening balances' date,
+-- else the first voucher's), as chit_ymd 'yyyyMMdd'; no row when the company has neither.
+CREATE OR REPLACE PROCEDURE getBeginChitYMD()
+  SELECT t.chit_ymd FROM (SELECT DATE_FORMAT(IFNULL((SELECT MIN(OPEN_YMD) FROM before_states WHERE ISDEL <> '1'),
+                                                    (SELECT MIN(CHIT_YMD) FROM chitinfo WHERE ISDEL <> '1')), '%Y%m%d') AS chit_ymd) t
+   WHERE t.chit_ymd IS NOT NULL $$
 
 DELIMITER ;

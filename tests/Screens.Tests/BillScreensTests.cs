@@ -54,7 +54,6 @@ namespace ScreensTests
                             Form child = menus.CreateChildForm(name);
                             child.MdiParent = m;
                             child.Show();
-                            Application.DoEvents();
                             child.Close();
                         }
                         catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
