@@ -63,7 +63,7 @@ namespace AccountManager
                 Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154,
                 Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158);
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetCustomer_Info, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
 
             if (ds != null && ds.Tables.Count > 0)
                 ucType12.init(ds.Tables[0], code.ACC_CD, "FA_ACC_CD");
@@ -329,7 +329,7 @@ namespace AccountManager
                 Account_C200_Manager._s002, Account_C200_Manager._s151, Account_C200_Manager._s152, Account_C200_Manager._s153, Account_C200_Manager._s154,
                 Account_C200_Manager._s155, Account_C200_Manager._s156, Account_C200_Manager._s157, Account_C200_Manager._s158);
 
-            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetCustomer_Info, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
+            System.Data.DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, "8", Utils.BaseSingleton<Config>.Instance.configData.languages, filter);
 
             if (ds != null && ds.Tables.Count > 0)
                 ucType12.changeLanguage(ds.Tables[0], code.ACC_CD);

@@ -532,7 +532,7 @@ namespace AccountManager
             Common.ShowWaitForm(this);
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, new object[] { @"1", string.Empty });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"1", string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     DataView dv = ds.Tables[0].DefaultView;
@@ -616,7 +616,7 @@ namespace AccountManager
             // The code is embedded in a filter condition after its quotes and backslashes are
             // escaped. When no row matches, an info object with default fields is returned.
             string productkindCD = "PTK.PRODUCTKIND_CD = '" + escapeSqlValue(cd) + "'";
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, new object[] { @"1", productkindCD });
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetProductKind_Info, Net_DB.Net_DB_Company, new object[] { @"1", productkindCD });
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 info.ProductKindCD = ds.Tables[0].Rows[0]["PRODUCTKIND_CD"].ToString();

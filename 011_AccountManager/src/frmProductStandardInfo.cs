@@ -880,7 +880,7 @@ namespace AccountManager
 				// The same save procedure is used in all three cases. Mode "3" deletes, "1"
 				// inserts and "2" updates. An empty query string means there is nothing to
 				// execute.
-				string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_GetProductStandard_Info,
+				string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetProductStandard_Info,
 					Net_DB.Net_DB_Company, "3", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 				if (string.Empty != query)
@@ -966,7 +966,7 @@ namespace AccountManager
 			{
 				if (this.checkData(info))
 				{
-					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_GetProductStandard_Info,
+					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetProductStandard_Info,
 						Net_DB.Net_DB_Company, "1", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 					if (string.Empty != query)
@@ -1003,7 +1003,7 @@ namespace AccountManager
 			{
 				if (this.checkData(info))
 				{
-					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_GetProductStandard_Info,
+					string query = BaseSingleton<Net_Procedur>.Instance.executeProcess(Net_Define.Net_SetProductStandard_Info,
 					Net_DB.Net_DB_Company, "2", BaseSingleton<Config>.Instance.configData.userID, StringEx.ToInt32(Common.VarUSERSN), info.ProductStandardCD, info.ProductStandardNM, string.Empty);
 
 					if (string.Empty != query)
