@@ -343,7 +343,7 @@ namespace AccountManager
 
                 if ((int)vGridControl_Main.Rows[0].ChildRows[11].Tag != 1)
                 {
-                    Net_Procedur.Instance.executeProcess(Net_Define.Net_Setfixedassets_info, Net_DB.Net_DB_Company, new object[] {
+                    Net_Procedur.Instance.executeProcess(Net_Define.Net_Setfixedassets_Exception, Net_DB.Net_DB_Company, new object[] {
                         1,
                         FA_CD,
                         datetimeUSE_YMD.ToString("yyyyMMdd"),

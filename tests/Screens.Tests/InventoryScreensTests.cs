@@ -16,13 +16,15 @@ namespace ScreensTests
     /// </summary>
     public class InventoryScreensTests
     {
-        static readonly string[] Menus =
+        static readonly string[] FixedAssetMenus = { "TSFixedAssets", "TSFixedAssetsBook", "TSFixedAssetsSpec" };
+
+        static readonly string[] InventoryMenus =
         {
-            "TSFixedAssets", "TSFixedAssetsBook", "TSFixedAssetsSpec",
             "TSProductionCost", "TSInventoryLedger_ACC", "TSInventoryLedger_Store", "Menu_InventoryAssetJournal",
             "TSInventoryChangeStore", "TSPrintInventory",
-            "barButtonItem_Employee_Info", "barButtonItem_Employee_Salary", "barButtonItem_Salary",
         };
+
+        static readonly string[] SalaryMenus = { "barButtonItem_Employee_Info", "barButtonItem_Employee_Salary", "barButtonItem_Salary" };
 
         /// <summary>Logs in to 1483 and hands the main window's menus to <paramref name="job"/>.</summary>
         static void InDemoCompany(Action<frmMain, MenuManager> job)
@@ -39,31 +41,66 @@ namespace ScreensTests
             });
         }
 
+        /// <summary>Opens each screen as the menu does; every exception and message box is a failure.</summary>
+        static void OpensClean(string[] names)
+        {
+            List<string> failures = new List<string>();
+            InDemoCompany((m, menus) =>
+            {
+                foreach (string name in names)
+                {
+                    int seen = Dialogs.Log.Count;
+                    try
+                    {
+                        Form child = menus.CreateChildForm(name);
+                        child.MdiParent = m;
+                        child.Show();
+                        Application.DoEvents();
+                        child.Close();
+                    }
+                    catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
+                    failures.AddRange(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).Select(l => name + ": " + l));
+                }
+            });
+            Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+
         [Fact]
-        public void EveryInventoryFixedAssetAndSalaryScreenOpensWithoutAnError()
+        public void TheFixedAssetScreensOpenWithoutAnError()
+        {
+            InProgram.Run(() => OpensClean(FixedAssetMenus));
+        }
+
+        [Fact]
+        public void TheInventoryScreensOpenWithoutAnError()
+        {
+            InProgram.Run(() => OpensClean(InventoryMenus));
+        }
+
+        [Fact]
+        public void TheSalaryScreensOpenWithoutAnError()
+        {
+            InProgram.Run(() => OpensClean(SalaryMenus));
+        }
+
+        [Fact]
+        public void TheAssetRegisterListsTheDemoAsset()
         {
             InProgram.Run(() =>
             {
-                List<string> failures = new List<string>();
+                string[] assets = null;
                 InDemoCompany((m, menus) =>
                 {
-                    foreach (string name in Menus)
-                    {
-                        int seen = Dialogs.Log.Count; System.IO.File.AppendAllText("/tmp/dbinv-progress.txt", name + "\n");
-                        try
-                        {
-                            Form child = menus.CreateChildForm(name);
-                            child.MdiParent = m;
-                            child.Show();
-                            Application.DoEvents();
-                            child.Close();
-                        }
-                        catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.ToString()); }
-                        failures.AddRange(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).Select(l => name + ": " + l));
-                    }
-                    System.IO.File.AppendAllText("/tmp/dbinv-progress.txt", "done\n" + string.Join("\n", Dialogs.Log) + "\n" + string.Join("\n", failures) + "\n");
+                    Form child = menus.CreateChildForm("TSFixedAssets");
+                    child.MdiParent = m;
+                    child.Show();
+                    Application.DoEvents();
+                    object source = Dialogs.Field<DevExpress.XtraGrid.GridControl>(child, "gridControl").DataSource;
+                    DataView rows = source as DataView ?? ((DataTable)source).DefaultView;
+                    assets = rows.Cast<DataRowView>().Select(r => r["FA_CD"] + " " + r["FA_NM_EN"] + " " + r["FA_ACC_CD"]).ToArray();
+                    child.Close();
                 });
-                Assert.True(failures.Count == 0, string.Join("\n", failures));
+                Assert.True(assets.Contains("FA-DEMO-0001 Delivery van 211"), string.Join(" | ", assets));
             });
         }
     }

@@ -52,9 +52,6 @@ namespace ScreensTests
                         try
                         {
                             Form child = menus.CreateChildForm(name);
-                            Action<Control> walk = null;
-                            walk = c => { foreach (Control k in c.Controls) { if (k.Text == null) k.Text = ""; walk(k); } };
-                            walk(child);
                             child.MdiParent = m;
                             child.Show();
                             Application.DoEvents();
@@ -99,9 +96,8 @@ namespace ScreensTests
                     // The entry screen numbers the voucher (getCD_info) and builds its header; the
                     // common save code writes header, line and description.
                     FormCHIT_INPUT input = new FormCHIT_INPUT(AM_Enums.전표종류.입금전표, day, true);
-                    input.Show();
                     chit_Insert chit = input.checkValidWithGetChitData("", true, "", AM_Enums.전표종류.입금전표, 1200000.0, 1200000.0, day, "");
-                    input.Close();
+                    input.Dispose();
                     chitNo = chit.CHIT_NO;
                     var line = new chitDetail_Insert { CHITDETAIL_CD = chit.CHIT_CD + "-1", CHIT_CD = chit.CHIT_CD, CHIT_YMD = chit.CHIT_YMD,
                         DEBIT = "1111", CREDIT = "131", AMOUNT = 1200000, CUSTOMER_CD = "C0001", FC_TYPE = "VND", FC_DATETIME = day, INVENTORY_YMD = day };
