@@ -594,7 +594,7 @@ namespace AccountManager
                 if (BaseSingleton<Config>.Instance.configData.companyCD == "2076")
                     fcValue = ucFCType1.getResult().DCWayCode.ToString();
 
-                DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info,
+                DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomerledger,
                 Net_DB.Net_DB_Company,
                 new object[] { Common.VarCARRYFORWARD_YMD, "ALL", Common.DateTimeToString(FromDate), Common.DateTimeToString(ToDate), "-1",
                     ucType11.getResult(), BaseSingleton<GlobalData>.Instance.data.decision, ucFCType1.getResult().FC_TYPE,

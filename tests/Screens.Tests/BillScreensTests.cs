@@ -51,10 +51,8 @@ namespace ScreensTests
                         int seen = Dialogs.Log.Count;
                         try
                         {
-                            Form child = menus.CreateChildForm(name);
-                            child.MdiParent = m;
-                            child.Show();
-                            child.Close();
+                            Dialogs.Click(m, name);                  // as the menu opens it
+                            foreach (Form child in m.MdiChildren) child.Close();
                         }
                         catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
                         failures.AddRange(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).Select(l => name + ": " + l));
