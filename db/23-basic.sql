@@ -7,7 +7,7 @@
 USE am_manager;
 
 DELETE FROM procedure_Parameter_info WHERE ProcedureNo IN (4, 5, 46, 47, 49, 50, 51, 53, 54, 55, 56, 59, 60, 61, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75);
-DELETE FROM Procedure_info WHERE ProcedureNo IN (4, 5, 46, 47, 49, 50, 51, 53, 54, 55, 56, 59, 60, 61, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75);
+DELETE FROM Procedure_info WHERE ProcedureNo IN (4, 5, 46, 47, 49, 50, 51, 53, 54, 55, 56, 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75);
 INSERT INTO Procedure_info (ProcedureNo, ProcedureName, Comment) VALUES
   (4, 'items_Select', 'Net_Items_Select'),
   (5, 'department_Select', 'Net_Department_Select'),
@@ -23,6 +23,8 @@ INSERT INTO Procedure_info (ProcedureNo, ProcedureName, Comment) VALUES
   (59, 'getManagement_Info', 'Net_GetManagement_Info'),
   (60, 'setManagement_Info', 'Net_SetManagement_Info'),
   (61, 'isUseMg', 'Net_IsUseMg'),
+  (62, 'getUser_Info', 'Net_GetUser_Info'),
+  (63, 'setUser_Info', 'Net_SetUser_Info'),
   (64, 'getStore_Info', 'Net_GetStore_Info'),
   (65, 'setStore_Info', 'Net_SetStore_Info'),
   (66, 'getStoreKind_Info', 'Net_GetStoreKind_Info'),
@@ -153,3 +155,49 @@ INSERT IGNORE INTO bank_branch_info (CITAD_CODE, VIETNAM_CITAD_BANK_NAME, Abbrev
 
 -- '1' = the user may not delete vouchers (FormCHIT, FormCHIT_INPUT).
 ALTER TABLE user_info ADD COLUMN IF NOT EXISTS IS_Not_Delete VARCHAR(1) NOT NULL DEFAULT '0';
+
+-- The month the company's books are carried forward from (frmCarryForwardInfo), its last day 'yyyyMMdd'.
+DROP PROCEDURE IF EXISTS setCarryForward_YMD;
+CREATE PROCEDURE setCarryForward_YMD(IN pCOMPANY_CD VARCHAR(10), IN pYMD VARCHAR(8))
+  UPDATE company_info SET CARRYFORWARD_YMD = pYMD WHERE COMPANY_CD = pCOMPANY_CD;
+
+-- '1' = cancelling a month's general closing keeps its fixed-asset and cost closings (frmYearMonthCloseInfo).
+ALTER TABLE company_info ADD COLUMN IF NOT EXISTS IS_DIFF_CLOSE VARCHAR(1) NOT NULL DEFAULT '0';
+
+-- The users of a company (frmUserInfo). getUser_Info(type, company): type '9' CD, NM; other: the list.
+-- setUser_Info(mode '1' add / '2' change / '3' delete, current user, its SN, SN, company, ID, name,
+-- password as the login checks it (AriaProvider.EncryptToString; '' keeps the old one), level, menu access
+-- (USER_ACCESS_MENU: one '0'/'1' a menu permission), department, may lock vouchers, may not delete vouchers).
+-- Deleting keeps the row with ISDEL = '1'; adding an ID that was deleted takes the row back.
+DROP PROCEDURE IF EXISTS getUser_Info;
+DROP PROCEDURE IF EXISTS setUser_Info;
+DELIMITER //
+CREATE PROCEDURE getUser_Info(IN pTYPE VARCHAR(5), IN pCOMPANY_CD VARCHAR(10))
+BEGIN
+  IF pTYPE = '9' THEN
+    SELECT USERID AS CD, USERNM AS NM FROM user_info WHERE COMPANY_CD = pCOMPANY_CD AND ISDEL <> '1' ORDER BY USERID;
+  ELSE
+    SELECT SN, USERID, USERNM, USERLV, DEPARTMENT_CD, USER_ACCESS_MENU, CAN_LOCK, IS_Not_Delete
+      FROM user_info WHERE COMPANY_CD = pCOMPANY_CD AND ISDEL <> '1' ORDER BY USERID;
+  END IF;
+END //
+CREATE PROCEDURE setUser_Info(IN pTYPE VARCHAR(5), IN pCUR_USERID VARCHAR(50), IN pCUR_USERSN INT, IN pSN INT,
+    IN pCOMPANY_CD VARCHAR(10), IN pUSERID VARCHAR(50), IN pUSERNM VARCHAR(100), IN pPASSWD VARCHAR(200), IN pUSERLV VARCHAR(5),
+    IN pUSER_ACCESS_MENU VARCHAR(200), IN pDEPARTMENT_CD VARCHAR(20), IN pCAN_LOCK VARCHAR(1), IN pNOT_DELETE VARCHAR(1))
+BEGIN
+  IF pTYPE = '3' THEN
+    UPDATE user_info SET ISDEL = '1' WHERE SN = pSN AND COMPANY_CD = pCOMPANY_CD;
+  ELSEIF pTYPE = '2' THEN
+    UPDATE user_info SET USERNM = pUSERNM, USERLV = pUSERLV, USER_ACCESS_MENU = pUSER_ACCESS_MENU, DEPARTMENT_CD = pDEPARTMENT_CD,
+           CAN_LOCK = pCAN_LOCK, IS_Not_Delete = pNOT_DELETE, PASSWD = IF(pPASSWD = '', PASSWD, pPASSWD),
+           LASTEST_UPDATE_PW = IF(pPASSWD = '', LASTEST_UPDATE_PW, NOW())
+     WHERE SN = pSN AND COMPANY_CD = pCOMPANY_CD;
+  ELSE
+    INSERT INTO user_info (COMPANY_CD, USERID, USERNM, PASSWD, USERLV, USER_ACCESS_MENU, DEPARTMENT_CD, CAN_LOCK, IS_Not_Delete,
+                           LASTEST_UPDATE_PW, ISDEL)
+    VALUES (pCOMPANY_CD, pUSERID, pUSERNM, pPASSWD, pUSERLV, pUSER_ACCESS_MENU, pDEPARTMENT_CD, pCAN_LOCK, pNOT_DELETE, NOW(), '0')
+    ON DUPLICATE KEY UPDATE USERNM = pUSERNM, PASSWD = pPASSWD, USERLV = pUSERLV, USER_ACCESS_MENU = pUSER_ACCESS_MENU,
+           DEPARTMENT_CD = pDEPARTMENT_CD, CAN_LOCK = pCAN_LOCK, IS_Not_Delete = pNOT_DELETE, LASTEST_UPDATE_PW = NOW(), ISDEL = '0';
+  END IF;
+END //
+DELIMITER ;

@@ -4,8 +4,12 @@
 USE am_manager;
 
 -- Net_GetVATList_info (member 12): frmVatList's purchase/sales list.
+-- Net_GetVAT_info (11): frmVatStatement's return; Net_GetVatAllocationTable (83): the VAT lines
+-- frmVatStatement and frmVatAllocationTable allocate, the same list as member 12.
 REPLACE INTO Procedure_info (ProcedureNo, ProcedureName, Comment) VALUES
-  (12, 'getVATList_info', 'Net_GetVATList_info: VAT purchase/sales list (-, SELL|BUY, from, to)');
+  (11, 'getVAT_info', 'Net_GetVAT_info: VAT return lines (from yyyyMM, to yyyyMM, month before)'),
+  (12, 'getVATList_info', 'Net_GetVATList_info: VAT purchase/sales list (-, SELL|BUY, from, to)'),
+  (83, 'getVATList_info', 'Net_GetVatAllocationTable: VAT lines of the allocation (-, SELL|BUY, from, to)');
 
 -- The question a user answers to sign in to Belbevex firm banking (the answer ARIA-encrypted).
 -- tests/Transfer.Tests creates the same table.

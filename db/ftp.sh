@@ -3,6 +3,7 @@
 # serving $AM_BUILD/ftp, which this script fills with the update folders the program lists:
 #   /home/amnote/AMUpdate/<AMUpdate.exe version>/AMUpdate.exe  (frmMain.checkAMUpdate)
 #   /home/amnote/Update/patch_list.xml + files                 (frmMain.checkUpdate, AMUpdate.exe)
+# and the folder where the e-invoice screens put each invoice's files (eInvoice_Config.PathSvr_Store, written).
 # The patch version is the one Acc_Manager.exe carries, so the start goes on to the login.
 # Does nothing more if the server already answers. The FTP account is the one in the settings (Server.xml).
 set -eu
@@ -14,7 +15,7 @@ setting() { sed -n "s:.*<$1>\(.*\)</$1>.*:\1:p" "$settings" | head -n1; }
 port="${AM_FTP_PORT:-21}"; user=$(setting ftpID); pass=$(setting ftpPW)
 ver() { ikdasm -assembly "$1" 2>/dev/null | sed -n 's/^Version: *//p'; }
 if [ -z "${AM_FTP_KEEP:-}" ]; then
-  rm -rf "$root"; mkdir -p "$root/home/amnote/AMUpdate" "$root/home/amnote/Update"
+  rm -rf "$root"; mkdir -p "$root/home/amnote/AMUpdate" "$root/home/amnote/Update" "$root/home/WEB/AMNote/wp-content/uploads/dowload/eInvoice"
   if [ -f "$bin/AMUpdate.exe" ]; then
     v=$(ver "$bin/AMUpdate.exe"); mkdir -p "$root/home/amnote/AMUpdate/$v"; cp "$bin/AMUpdate.exe" "$root/home/amnote/AMUpdate/$v/"
   fi
@@ -36,7 +37,7 @@ if [ -z "${AM_FTP_KEEP:-}" ]; then
 XML
 fi
 if (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then exit 0; fi
-nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$port" -d "$root" -u "$user" -P "$pass" \
+nohup /usr/bin/python3 -m pyftpdlib -w -i 127.0.0.1 -p "$port" -d "$root" -u "$user" -P "$pass" \
   > "$AM_BUILD/ftp.log" 2>&1 &
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && exit 0; sleep 0.2; done
 echo "FTP server did not start (see $AM_BUILD/ftp.log)"; exit 1

@@ -86,6 +86,12 @@ namespace AccountManager
         ACCOUNT_OPEN = 5,
         CLOSING_BALANCE = 6,
         STAY_PREVIOUS = 7,
+        // The carry-forward screen's names of the kinds (frmCarryForwardInfo.setTargetGrid); 기타 is a
+        // kind entered on no list of its own.
+        거래처 = CLIENT_CLOSE,
+        부서 = DEPARTMENT_CLOSE,
+        은행 = BANK_CLOSE,
+        기타 = 8,
     }
 
     /// <summary>

@@ -76,6 +76,7 @@ namespace ValvaVio
                 case ReportCode.MENU_CHUNGTU_THONG_KE_CHI_TIET:
                     break;
                 case ReportCode.L2014_INVOICE_TEMPLATE:
+                case ReportCode.BillApprInfo:
                     BillInfoSummary(strRptData.dsData);
                     break;
                 case ReportCode.SXXTH_PHIEU_CHUYEN_KHO:

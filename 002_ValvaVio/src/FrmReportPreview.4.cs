@@ -492,6 +492,7 @@ namespace ValvaVio
                 case ReportCode.PAYROLL:
                 case ReportCode.PAYROLL_SLIP:
                 case ReportCode.BILL_PRINT:
+                case ReportCode.BillApprInfo:
                 case ReportCode.VAT_LIST:
                 case ReportCode.VAT_DECLARE:
                 case ReportCode.ASSET_RECEIVING_ADD:

@@ -41,8 +41,8 @@ namespace ValvaVio
             this.bbtn_EXCEL_XLS = new BarButtonItem();
             this.bbtn_EXCEL_XLSX = new BarButtonItem();
             this.prtContol = new PrintControl();
-            this.gridControl = new GridControl();
-            this.gridView1 = new GridView();
+            this.gridControl = new HideableGroupRowFooters.MyGridControl();
+            this.gridView1 = new HideableGroupRowFooters.MyGridView();
             this.panel1 = new Panel();
             this.progressBar1 = new ProgressBar();
             this.labelprogress = new Label();
@@ -100,7 +100,7 @@ namespace ValvaVio
             this.prtContol.Dock = DockStyle.Fill;
             this.prtContol.Name = "prtContol";
             //
-            // gridControl (the report's grid; the printing screen sets its own)
+            // gridControl (the report's grid, of the screens' grid type; the printing screen sets its own)
             //
             this.gridControl.MainView = this.gridView1;
             this.gridControl.Name = "gridControl";

@@ -32,6 +32,8 @@ namespace ValvaVio
                     _excelEchibitA6ForeignCurrencyTotalLedgerCorporation.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.MENU_KOREAN_VAT_1_A:
+                case ReportCode.MENU_KOREAN_VAT_1_B:
                 case ReportCode.VATZeroPercentTaxAccountExcel_frmClientSpecificCarryForwardLedger:
                     ReportExportClass.VATExportClass _excelVATZeroPercentTaxAccountExcel1 = new ReportExportClass.VATExportClass();
                     _excelVATZeroPercentTaxAccountExcel1.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
@@ -372,6 +374,10 @@ namespace ValvaVio
                 case ReportCode.VATZeroPercentTaxAccountExcel_frmClientSpecificCarryForwardLedger_VIETKOREA:
                     ReportExportClass.VATExportClass _excelVATZeroPercentTaxAccountExcel5 = new ReportExportClass.VATExportClass();
                     _excelVATZeroPercentTaxAccountExcel5.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
+                    break;
+
+                case ReportCode.MENU_ETAX_VAT_1_A:
+                    new ReportExportClass.VATExportClass().SetExportExcel(_strReportData, bType, progressBar1, labelprogress, ((int)menuInfo).ToString());
                     break;
 
                 case ReportCode.VATAllocationExcel_frmAllocationOfVatExcel:

@@ -178,6 +178,7 @@ namespace ValvaVio
                 case ReportCode.TaxInvoiceList:
                 case ReportCode.TaxInvoiceOutput:
                 case ReportCode.CorporateVATReport:
+                case ReportCode.VAT_DECLARE:
                     // In this group the second argument is always true. The next group takes it
                     // from the report data, and the group after that always passes false.
                     this.CPPreviewReport = this.GridControlReport(this.gridControl, true);
@@ -321,6 +322,7 @@ namespace ValvaVio
                 case ReportCode.TaxInvoiceList:
                 case ReportCode.TaxInvoiceOutput:
                 case ReportCode.CorporateVATReport:
+                case ReportCode.VAT_DECLARE:
                 case ReportCode.WithHoldingLedgerDetail:
                 case ReportCode.VoucherSearchList:
                 case ReportCode.ESR_HistoryReport:

@@ -69,8 +69,8 @@ namespace AccountManager
 
                 // The class is found by name, ignoring case, as namespace plus "." plus FormName,
                 // using its parameterless constructor. If no type matches, the cast gives null and
-                // the next line throws; the catch below then reports the error and the method
-                // returns whatever _childForm held before.
+                // the next line throws; the catch below then closes the wait form, reports the
+                // error and returns null.
                 _childForm = ( Form )asOBJ.CreateInstance( assemblyName + "." + formName, true, BindingFlags.CreateInstance, null, paramArray, System.Globalization.CultureInfo.CurrentCulture, null );
                 ( ( Form )_childForm ).Font = new Font( Common.currentFont, ( ( Form )_childForm ).Font.Size, ( ( Form )_childForm ).Font.Style );
                 _childForm.Tag = menuName;
@@ -95,6 +95,8 @@ namespace AccountManager
             }
             catch ( Exception ex )
             {
+                _childForm = null;
+                Common.CloseWaitForm( );
                 Ne_MessageBox.Instance.show( ex.Message, MessageBoxExButton.OK );
                 Ne_TraceOutput.Instance.NE_TRACE( TRACE_TYPE.ERROR, ex.Message );
             }

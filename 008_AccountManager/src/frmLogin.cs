@@ -859,7 +859,8 @@ namespace AccountManager
 
             string chkstr = "" + Random();
 
-            Bitmap bitmap = new Bitmap(imgwidth, imgheight, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            // 32bpp: a 24bpp bitmap is not drawn on the window under Mono (libgdiplus), so the picture stayed blank.
+            Bitmap bitmap = new Bitmap(imgwidth, imgheight, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             Graphics graphics = Graphics.FromImage(bitmap);
 
             graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;

@@ -6,16 +6,129 @@ using Utils;
 namespace AccountManager
 {
     /// <summary>
-    /// Stock cost calculation of the "Calculating price of outward stock" menu (its screen is not in
-    /// this tree; the calculation is written from the product entry, store change and Excel import
-    /// callers). The five result sets of getInventoryStock / getInventoryStockNotByStore are, in order:
-    /// opening stock, inputs, outputs, inputs without VAT, outputs without VAT.
-    /// The result table has one row per product and currency (and store, when stock is kept by store)
-    /// with the opening stock (OPEN_*, double) and the period's inputs (INPUT_*, decimal) and outputs
+    /// 출고단가 계산 (calculating price of outward stock, menu TSCalculatingPriceOutward): lists the
+    /// stock of the chosen month by product (and store, when stock is kept by store) with its average
+    /// price, and writes that price to the month's issues. Product entry, store change and the Excel
+    /// import also use it as the stock cost calculation. The five result sets of getInventoryStock /
+    /// getInventoryStockNotByStore are, in order: opening stock, inputs, outputs, inputs without VAT,
+    /// outputs without VAT. The result table has one row per product and currency (and store) with the
+    /// opening stock (OPEN_*, double) and the period's inputs (INPUT_*, decimal) and outputs
     /// (OUTPUT_*, double); the average price is (opening + inputs) / (opening + input quantity).
     /// </summary>
-    public class frmCalculatingPriceOutward
+    public partial class frmCalculatingPriceOutward : DevExpress.XtraEditors.XtraForm
     {
+        private ucDate3 ucDate31;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_Search;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_Calculate;
+        private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView grdView;
+
+        public frmCalculatingPriceOutward()
+        {
+            ucDate31 = new ucDate3 { Name = "ucDate31", Location = new System.Drawing.Point(5, 5) };
+            simpleButton_Search = new DevExpress.XtraEditors.SimpleButton { Name = "simpleButton_Search", Location = new System.Drawing.Point(ucDate31.Right + 5, 5) };
+            simpleButton_Calculate = new DevExpress.XtraEditors.SimpleButton { Name = "simpleButton_Calculate", Location = new System.Drawing.Point(ucDate31.Right + 95, 5) };
+            gridControl = new DevExpress.XtraGrid.GridControl { Name = "gridControl", Location = new System.Drawing.Point(5, 40), Size = new System.Drawing.Size(900, 500) };
+            grdView = new DevExpress.XtraGrid.Views.Grid.GridView(gridControl) { Name = "grdView" };
+            gridControl.MainView = grdView;
+            grdView.OptionsBehavior.Editable = false;
+            Controls.AddRange(new System.Windows.Forms.Control[] { ucDate31, simpleButton_Search, simpleButton_Calculate, gridControl });
+            ClientSize = new System.Drawing.Size(910, 545);
+
+            Common.SetFont(this);
+            ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
+            ucDate31.setEditValueDateTime(new DateTime(Common.VarToday.Year, Common.VarToday.Month, 1), new DateTime(Common.VarToday.Year, Common.VarToday.Month, 1).AddMonths(1).AddDays(-1));
+            Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_64", true);
+            simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSearch", true);
+            simpleButton_Calculate.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnCalculate", true);
+            simpleButton_Search.Click += (sender, e) => getData();
+            simpleButton_Calculate.Click += (sender, e) => setOutputPrice();
+            Shown += (sender, e) => getData();
+        }
+
+        /// <summary>The chosen period, from and to (yyyyMMdd).</summary>
+        private string[] getPeriod()
+        {
+            object[] objs = ucDate31.getResult();
+            return new[] { Common.DateTimeToString((DateTime)objs[1]), Common.DateTimeToString((DateTime)objs[2]) };
+        }
+
+        /// <summary>
+        /// The stock of the period with its average price (AVE_PRICE) and the stock left (STOCK_*).
+        /// </summary>
+        public DataTable getPriceTable(string sFromYMD, string sToYMD)
+        {
+            bool byStore = Common.INVENTORY_TYPE != 0;
+            string procedure = byStore ? "getInventoryStock" : "getInventoryStockNotByStore";
+            DataSet[] parts = new DataSet[5];
+            for (int i = 0; i < parts.Length; i++)
+                parts[i] = BaseSingleton<Net_Procedur>.Instance.execute(BaseSingleton<Net_Procedur>.Instance.getSQLQuery(procedure, (i + 1).ToString(), sFromYMD, sToYMD, BaseSingleton<Config>.Instance.configData.languages), Net_DB.Net_DB_Company);
+
+            DataTable table = calculate(byStore, parts[0], parts[1], parts[2], parts[3], parts[4]).Tables[0];
+            table.Columns.Add("AVE_PRICE", typeof(double));
+            table.Columns.Add("STOCK_QUANTITY", typeof(double));
+            table.Columns.Add("STOCK_AMOUNT", typeof(double));
+            foreach (DataRow row in table.Rows)
+            {
+                double quantity = (double)row["OPEN_QUANTITY"] + (double)(decimal)row["INPUT_QUANTITY"];
+                double price = quantity > 0 ? Math.Round(((double)row["OPEN_AMOUNT"] + (double)(decimal)row["INPUT_AMOUNT"]) / quantity, 3) : 0;
+                row["AVE_PRICE"] = price;
+                row["STOCK_QUANTITY"] = quantity - (double)row["OUTPUT_QUANTITY"];
+                row["STOCK_AMOUNT"] = Math.Round(((double)row["STOCK_QUANTITY"]) * price, 3);
+            }
+            return table;
+        }
+
+        private void getData()
+        {
+            string[] period = getPeriod();
+            try
+            {
+                gridControl.DataSource = getPriceTable(period[0], period[1]).DefaultView;
+                grdView.PopulateColumns();
+            }
+            catch (Exception ex)
+            {
+                BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
+            }
+        }
+
+        /// <summary>
+        /// Writes the average price of its product (and store) to every issue of the period: unit
+        /// price, moving average and amount (quantity x price).
+        /// </summary>
+        public int setOutputPrice()
+        {
+            string[] period = getPeriod();
+            DataTable prices = getPriceTable(period[0], period[1]);
+            bool byStore = Common.INVENTORY_TYPE != 0;
+            int count = 0;
+            DataSet outputs = new InventoryOutput().SelectDataSet("1");
+            if (null == outputs || outputs.Tables.Count == 0) return 0;
+            foreach (DataRow o in outputs.Tables[0].Rows)
+            {
+                string ymd = Common.DateTimeToString((DateTime)o["INVENTORY_YMD"]);
+                if (string.CompareOrdinal(ymd, period[0]) < 0 || string.CompareOrdinal(ymd, period[1]) > 0) continue;
+                foreach (DataRow p in prices.Rows)
+                {
+                    if ((string)p["PRODUCT_CD"] != text(o, "PRODUCT_CD") || (string)p["FC_TYPE"] != text(o, "FC_TYPE")) continue;
+                    if (byStore && (string)p["STORE_CD"] != text(o, "STORE_CD")) continue;
+                    double price = (double)p["AVE_PRICE"];
+                    double quantity = Common.AsDouble(o["QUANTITY"]);
+                    BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetInventory_Output, Net_DB.Net_DB_Company, "2",
+                        BaseSingleton<Config>.Instance.configData.userID, o["OUTPUT_CD"], o["PRODUCT_CD"], o["CUSTOMER_CD"], o["STORE_CD"],
+                        o["DEPARTMENT_CD"], quantity, price, o["UNIT_PRICE_FC"], o["EXCHANGE_RATES"], price, Math.Round(quantity * price, 3),
+                        o["AMOUNT_FC"], o["SUMMARY"], o["STATE"], o["STATE_CD"], o["INVENTORY_YMD"], Common.VarSTOCKCALCNO.ToString(),
+                        o["IS_CHIT"], o["AMOUNT_SHARE"], o["AMOUNT_TOTAL"], o["SHARE_TYPE"], o["FC_TYPE"], o["FINISHED_CD"], o["UNIT_CD"],
+                        o["UNIT_CONVERT_RATE"], o["UNIT_CONVERT_TYPE"]);
+                    count++;
+                    break;
+                }
+            }
+            if (IsHandleCreated) getData();
+            return count;
+        }
+
         /// <summary>Stock kept without a store split (INVENTORY_TYPE 0).</summary>
         public DataSet SetBaseInventoryCalculateNotByStock(DataSet baseInfo, DataSet InputInfo, DataSet OutputInfo, DataSet NInputInfo, DataSet NOutputInfo)
         {

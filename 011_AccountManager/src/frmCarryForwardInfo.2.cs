@@ -102,7 +102,7 @@ namespace AccountManager
                     // same column.
                     gridView.Columns[col.FieldName].Summary.Clear();
                     if (col.FieldName == "DEBIT" || col.FieldName == "CREDIT")
-                        item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, col.FieldName, "{0:" + numDigitFormat + "}");
+                        item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, col.FieldName, "{0:" + numDigitFormat + "}");
                     else
                         item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, col.FieldName, "{0:" + numDigitFormat + "}");
                     gridView.Columns[col.FieldName].Summary.Add(item);
@@ -172,7 +172,7 @@ namespace AccountManager
                         }
                         // The argument array is positional and must keep all 25 entries. The
                         // trailing zeros fill the amount parameters that a load does not use.
-                        dt = Net_Procedur.Instance.executeTable(Net_Define.Select_BAS_CARRY_FORWARD_INFO,
+                        dt = Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance,
                             (Net_DB)0,
                             new object[]{   Config.Instance.configData.companyCD, Config.Instance.configData.languages,
                                             4, (int)code, accCD, 
@@ -188,7 +188,7 @@ namespace AccountManager
                             isMasterData = false;
                             break;
                         }
-                        dt = Net_Procedur.Instance.executeTable(Net_Define.Select_BAS_CARRY_FORWARD_INFO,
+                        dt = Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance,
                             (Net_DB)0,
                             new object[]{   Config.Instance.configData.companyCD, Config.Instance.configData.languages,
                                             4, (int)code, accCD, 
@@ -199,7 +199,7 @@ namespace AccountManager
                         colName = "DEPARTMENT";
                         break;
                     case OpeningInputType.은행:
-                        dt = Net_Procedur.Instance.executeTable(Net_Define.Select_BAS_CARRY_FORWARD_INFO,
+                        dt = Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance,
                             (Net_DB)0,
                             new object[]{   Config.Instance.configData.companyCD, Config.Instance.configData.languages,
                                             4, (int)code, accCD, 
@@ -415,7 +415,7 @@ namespace AccountManager
         {
             // Deletion goes through the same procedure as loading. The operation is chosen by
             // sCode, and _Decision is passed in the text parameter slot.
-            Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Select_BAS_CARRY_FORWARD_INFO,
+            Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_PcsOpeningBalance,
                 (Net_DB)0,
                 new object[]{   Config.Instance.configData.companyCD, Config.Instance.configData.languages,
                                             (int)sCode, (int)sOpeningInputType, _accCD, 

@@ -91,7 +91,7 @@ namespace AccountManager
                                 // company, language, 1, input type, account, debit, credit, user,
                                 // key, then each currency's debit followed by each currency's
                                 // credit. The same procedure serves all four input types.
-                                Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.Net_DB_Company
+                                Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance, Net_DB.Net_DB_Company
                                 , new object[] {
                                                     Config.Instance.configData.companyCD
                                                     , Config.Instance.configData.languages
@@ -172,7 +172,7 @@ namespace AccountManager
 
                                     // Each non-zero row is written with its customer code as the
                                     // key.
-                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.Net_DB_Company
+                                    Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance, Net_DB.Net_DB_Company
                                         , new object[] {
                                             Config.Instance.configData.companyCD
                                                                    , Config.Instance.configData.languages
@@ -235,7 +235,7 @@ namespace AccountManager
 
                                     // Each non-zero row is written with its department code as the
                                     // key.
-                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.Net_DB_Company
+                                    Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance, Net_DB.Net_DB_Company
                                         , new object[] {
                                                                      Config.Instance.configData.companyCD
                                                                    , Config.Instance.configData.languages
@@ -296,7 +296,7 @@ namespace AccountManager
                                     }
 
                                     // Each non-zero row is written with its bank code as the key.
-                                    Net_Procedur.Instance.executeTable(Net_Define.ACCOUNTINFO_PROC_law_close, Net_DB.Net_DB_Company
+                                    Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance, Net_DB.Net_DB_Company
                                         , new object[] {
                                                                      Config.Instance.configData.companyCD
                                                                    , Config.Instance.configData.languages

@@ -220,7 +220,7 @@ namespace AccountManager
         var state = new { sender = sender };
         var args = new KeyEventArgs(Keys.Down);
         args.Handled = true;
-        (state.sender as MRUEdit).BeginInvoke(new MethodInvoker(() => { Common.OnKeyDown(state.sender as MRUEdit, args); }));
+        (state.sender as MRUEdit).BeginInvoke(new MethodInvoker(() => { (state.sender as MRUEdit).SendKey(args); }));
       }
     }
 
@@ -281,7 +281,7 @@ namespace AccountManager
       Common.ShowWaitForm(this);
       try
       {
-        DataSet ds = Net_Procedur.Instance.execute(Net_Define.SP_FIN_NM, Net_DB.Net_DB_Company,
+        DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_PcsOpeningBalance, Net_DB.Net_DB_Company,
                                                new object[] 
                                                   {                     
                                                     Config.Instance.configData.companyCD,//00.단위  20160825

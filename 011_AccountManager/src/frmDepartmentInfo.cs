@@ -688,7 +688,7 @@ namespace AccountManager
             try
             {
                 // "1" selects the list mode of the procedure for the configured language.
-                DataSet dataSet = Net_Procedur.Instance.execute(Net_Define.Net_Department_Select, Net_DB.Net_DB_Company, new object[] { "1", Config.Instance.configData.languages, string.Empty });
+                DataSet dataSet = Net_Procedur.Instance.execute(Net_Define.Net_GetDepartment_Info, Net_DB.Net_DB_Company, new object[] { "1", Config.Instance.configData.languages, string.Empty });
 
                 if (null != dataSet && dataSet.Tables.Count > 0)
                 {

@@ -22,7 +22,7 @@ namespace AccountManager
         /// </summary>
         private void setDepartment()
         {
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Department_Select, Net_DB.Net_DB_Company, new object[] { "3", Config.Instance.configData.languages, "" });
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetDepartment_Info, Net_DB.Net_DB_Company, new object[] { "3", Config.Instance.configData.languages, "" });
             DataTable dt = ds.Tables[0];
 
             rItemLookUpEdit_TeamInfo.ValueMember = dt.Columns[0].ColumnName;

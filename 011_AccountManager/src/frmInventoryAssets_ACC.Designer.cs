@@ -519,7 +519,7 @@ namespace AccountManager
                 string acc_group = string.Empty;
                 string product_cd = getProductCD();
                 string store_cd = string.Empty;
-                string insc_depart_cd = string.Empty;
+                string insc_depart_cd = getDepartmentCD();
 
                 acc_group = (string)ucType12.getResult();
                 if (acc_group == "ALL") acc_group = "";
@@ -670,7 +670,7 @@ namespace AccountManager
             string acc_group = string.Empty;
             string product_cd = getProductCD();
             string store_cd = string.Empty;
-            string insc_depart_cd = string.Empty;
+            string insc_depart_cd = getDepartmentCD();
 
             acc_group = (string)ucType12.getResult();
             if (acc_group == "ALL") acc_group = "";

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace AccountManager
 {
     /// <summary>
-    /// What the ledger by product (frmInventoryAssets_Product, built on this ledger) changes of it: the
-    /// menu code, title and Excel report, and the product given to getInventory_Ledger_Test (its
-    /// product argument; empty = every product).
+    /// What the ledgers by product and by department (frmInventoryAssets_Product/_Department, built on
+    /// this ledger) change of it: the menu code, title and Excel report, and the product and department
+    /// given to getInventory_Ledger_Test (empty = every product, every department).
     /// </summary>
     public partial class frmInventoryAssets_ACC
     {
@@ -17,6 +17,11 @@ namespace AccountManager
         protected virtual ValvaVio.ReportCode ExcelReportCode { get { return ValvaVio.ReportCode.InventoryAssetsAccountExcel_frmInventoryAssetsAccount; } }
 
         protected virtual string getProductCD()
+        {
+            return string.Empty;
+        }
+
+        protected virtual string getDepartmentCD()
         {
             return string.Empty;
         }

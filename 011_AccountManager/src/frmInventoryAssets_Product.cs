@@ -47,7 +47,7 @@ namespace AccountManager
         private static DataTable GetProduct()
         {
             // The item list for the current language and decision value, as the stock summary lists it.
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Items_Select, Net_DB.Net_DB_Company, "4",
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, "4",
                 Config.Instance.configData.languages, GlobalData.Instance.data.decision, "");
             if (null != ds && ds.Tables.Count > 0) return ds.Tables[0];
             else return null;

@@ -1532,7 +1532,7 @@ namespace AccountManager
         private DataTable GetProduct()
         {
             // The item combo lists items for the current language and decision value.
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_Items_Select, Net_DB.Net_DB_Company, "4", 
+            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, "4", 
                 Config.Instance.configData.languages, GlobalData.Instance.data.decision, "");
             if (null != ds && ds.Tables.Count > 0) return ds.Tables[0];
             else return null;

@@ -76,7 +76,7 @@ namespace AccountManager
 
 			// One chit number covers the header, its remarks, the single detail line "-1" and the
 			// fixed-asset link, so all of them must use this same value.
-			string sCHIT_NO = Common.GetMAXCode(((int)AM_Enums.전표종류.일반전표).ToString());
+			string sCHIT_NO = Common.GetMAXCode(((int)AM_Enums.전표종류.대체전표).ToString());
 
             string strChitYmd = string.Empty;
             // Closing day "30" or "31" means the voucher is dated on the real last day of the
@@ -94,7 +94,7 @@ namespace AccountManager
 
             string Query = string.Empty;
 
-			string strJURIDICAL_CD = CommonFunc.CreateChitNo(AM_Enums.전표종류.일반전표, sCHIT_NO);
+			string strJURIDICAL_CD = CommonFunc.CreateChitNo(AM_Enums.전표종류.대체전표, sCHIT_NO);
 			
             string strIPAddress = Common.NetworkInformation();
             // The address string must hold at least two comma-separated parts, because strIP[1] is
@@ -104,7 +104,7 @@ namespace AccountManager
             // 일반전표등록
             Query = Net_Procedur.Instance
                     .getSQLQuery(
-                      Net_Define.proSendVoucher
+                      Net_Define.Net_Chit_Insert
                     , sCHIT_NO 
 					, strJURIDICAL_CD
                     , strChitYmd
@@ -154,7 +154,7 @@ namespace AccountManager
                 // 적요 일반전표등록
                 Query = Net_Procedur.Instance
                          .getSQLQuery(
-                              Net_Define.proSendSryName
+                              Net_Define.Net_ChitDescription_Insert
                             , 1
                             , sCHIT_NO
                             , "ENG"
@@ -165,7 +165,7 @@ namespace AccountManager
                 
                 Query = Net_Procedur.Instance
                             .getSQLQuery(
-                              Net_Define.proSendSryName
+                              Net_Define.Net_ChitDescription_Insert
                             , 2
                             , sCHIT_NO
                             , "VIET"
@@ -191,7 +191,7 @@ namespace AccountManager
 
                 Query = Net_Procedur.Instance
                           .getSQLQuery(
-                              Net_Define.proSendSryName
+                              Net_Define.Net_ChitDescription_Insert
                             , 2
                             , sCHIT_NO
                             , "VIET"
@@ -223,7 +223,7 @@ namespace AccountManager
                 
                 Query = Net_Procedur.Instance
                      .getSQLQuery(
-                              Net_Define.proSendSryName
+                              Net_Define.Net_ChitDescription_Insert
                             , 3
                             , sCHIT_NO
                             , "KOR"
@@ -233,7 +233,7 @@ namespace AccountManager
                 
                 Query = Net_Procedur.Instance
                          .getSQLQuery(
-                              Net_Define.proSendSryName
+                              Net_Define.Net_ChitDescription_Insert
                             , 1
                             , sCHIT_NO
                             , "ENG"
@@ -243,7 +243,7 @@ namespace AccountManager
                 
                 Query = Net_Procedur.Instance
                             .getSQLQuery(
-                              Net_Define.proSendSryName
+                              Net_Define.Net_ChitDescription_Insert
                             , 2
                             , sCHIT_NO
                             , "VIET"
@@ -306,7 +306,7 @@ namespace AccountManager
             // 적요 일반전표 상세등록       // 등록시 구분 = 1 고정
             Query = Net_Procedur.Instance
                       .getSQLQuery(
-                              Net_Define.proSendSryNameDetail
+                              Net_Define.Net_ChitDetailDescription_Insert
                             , 3
                             , sCHIT_NO + "-1"
                             , "KOR"
@@ -317,7 +317,7 @@ namespace AccountManager
       
             Query = Net_Procedur.Instance
                       .getSQLQuery(
-                              Net_Define.proSendSryNameDetail
+                              Net_Define.Net_ChitDetailDescription_Insert
                             , 2
                             , sCHIT_NO + "-1"
                             , "ENG"
@@ -327,7 +327,7 @@ namespace AccountManager
       
             Query = Net_Procedur.Instance
                       .getSQLQuery(
-                              Net_Define.proSendSryNameDetail
+                              Net_Define.Net_ChitDetailDescription_Insert
                             , 1
                             , sCHIT_NO + "-1"
                             , "VIET"
@@ -416,7 +416,7 @@ namespace AccountManager
                     else
                     {
                         // 마감취소
-                        ret = setClosingData(AM_Enums.Class_Code.CLOSE_CANCLE, yearMonth, queryList);
+                        ret = setClosingData(code.CLOSE_SET_TYPE_CANCEL, yearMonth, queryList);
                     }
 
                     if (!ret)
@@ -520,7 +520,7 @@ namespace AccountManager
             bool ret = false;
 
             // 마감정보
-            ret = setClosingData(AM_Enums.Class_Code.CLOSE_DATA, strYearMonth, queryList);
+            ret = setClosingData(code.CLOSE_SET_TYPE_CLOSE, strYearMonth, queryList);
             if (!ret)
             {
                 Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("ERR_CLOSE_FAIL", true), "error", MessageBoxExButton.OK);
@@ -628,7 +628,7 @@ namespace AccountManager
         /// CLOSE_CANCLE reopens the month and deletes its generated vouchers and details, logging
         /// each statement.
         /// </summary>
-        private bool setClosingData(AM_Enums.Class_Code type, string strYearMonth, List<string> queryList)
+        private bool setClosingData(code type, string strYearMonth, List<string> queryList)
         {
             bool ret = false;
 
@@ -639,7 +639,7 @@ namespace AccountManager
             bool cost = Common.ISClosingCostFromMonth(strYearMonth, "count(*)");
 
             string query = string.Empty;
-            if (type == AM_Enums.Class_Code.CLOSE_DATA)
+            if (type == code.CLOSE_SET_TYPE_CLOSE)
             {
                 // 마감정보
                 query = Net_Procedur.Instance.getSQLQuery("setCloseMonth_info"
@@ -705,7 +705,7 @@ namespace AccountManager
                 query = string.Format(query, escapeSql(strYearMonth), chk, escapeSql(Config.Instance.configData.userID));
                 Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
             }
-            else if (type == AM_Enums.Class_Code.CLOSE_CANCLE)
+            else if (type == code.CLOSE_SET_TYPE_CANCEL)
             {
                 // 마감정보(메뉴 1309)
                 query = string.Format("update closingmonth_info set isclose = '0',userid = '{0}' where close_ymd = '{1}'", escapeSql(Config.Instance.configData.userID), escapeSql(strYearMonth));
@@ -798,7 +798,7 @@ namespace AccountManager
                     else
                     {
                         // 마감취소
-                        ret = setClosingData_Fixed(AM_Enums.Class_Code.CLOSE_CANCLE, yearMonth, queryList, null);
+                        ret = setClosingData_Fixed(code.CLOSE_SET_TYPE_CANCEL, yearMonth, queryList, null);
                     }
 
                     if (!ret)

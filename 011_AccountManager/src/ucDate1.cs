@@ -227,7 +227,9 @@ namespace AccountManager
         private void dateTimePicker1_ValueChanged(object sender, EventArgs e)
         {
             // Chained assignment sets the end picker's value to the start date first, then raises
-            // its MinDate to that date, so the end can never be chosen before the start.
+            // its MinDate to that date, so the end can never be chosen before the start. The old
+            // floor goes first, or a start moved back before it could not be set.
+            this.dateTimePicker2.MinDate = DateTimePicker.MinimumDateTime;
             this.dateTimePicker2.MinDate = this.dateTimePicker2.Value = this.dateTimePicker1.Value;
             // Pushes the end date to the last day of the start's month, e.g. a start of 2024-02-10
             // gives an end of 2024-02-29; DaysInMonth covers leap years.

@@ -244,6 +244,25 @@ CREATE TABLE IF NOT EXISTS productunit_convert_info (
   ISDEL             VARCHAR(1)  NOT NULL DEFAULT '0'
 );
 
+-- Opening balances broken down by customer, department or bank (the carry-forward screen's lower
+-- grid; frmBankBook reads before_states_bank). before_states (db/company/20-vouchers.sql) holds each
+-- account's total. The *_VND columns are the USD and EUR amounts in VND.
+CREATE TABLE IF NOT EXISTS before_states_customer (
+  ACC_CD VARCHAR(20) NOT NULL, CUSTOMER_CD VARCHAR(30) NOT NULL,
+  DEBIT DOUBLE NOT NULL DEFAULT 0, CREDIT DOUBLE NOT NULL DEFAULT 0,
+  DEBIT_USD_VND DOUBLE NOT NULL DEFAULT 0, CREDIT_USD_VND DOUBLE NOT NULL DEFAULT 0, DEBIT_EUR_VND DOUBLE NOT NULL DEFAULT 0,
+  CREDIT_EUR_VND DOUBLE NOT NULL DEFAULT 0, DEBIT_USD DOUBLE NOT NULL DEFAULT 0, CREDIT_USD DOUBLE NOT NULL DEFAULT 0,
+  DEBIT_KRW DOUBLE NOT NULL DEFAULT 0, CREDIT_KRW DOUBLE NOT NULL DEFAULT 0, DEBIT_EUR DOUBLE NOT NULL DEFAULT 0,
+  CREDIT_EUR DOUBLE NOT NULL DEFAULT 0, DEBIT_HKD DOUBLE NOT NULL DEFAULT 0, CREDIT_HKD DOUBLE NOT NULL DEFAULT 0,
+  DEBIT_JPY DOUBLE NOT NULL DEFAULT 0, CREDIT_JPY DOUBLE NOT NULL DEFAULT 0, DEBIT_SGD DOUBLE NOT NULL DEFAULT 0,
+  CREDIT_SGD DOUBLE NOT NULL DEFAULT 0, USERID VARCHAR(50) NOT NULL DEFAULT '', ISDEL VARCHAR(1) NOT NULL DEFAULT '0',
+  PRIMARY KEY (ACC_CD, CUSTOMER_CD)
+);
+CREATE TABLE IF NOT EXISTS before_states_department LIKE before_states_customer;
+ALTER TABLE before_states_department CHANGE COLUMN IF EXISTS CUSTOMER_CD DEPARTMENT_CD VARCHAR(30) NOT NULL;
+CREATE TABLE IF NOT EXISTS before_states_bank LIKE before_states_customer;
+ALTER TABLE before_states_bank CHANGE COLUMN IF EXISTS CUSTOMER_CD BANK_CD VARCHAR(30) NOT NULL;
+
 DELIMITER //
 
 -- Runs a statement built from the caller's pieces (the list procedures' filters are SQL text).
@@ -312,12 +331,13 @@ BEGIN
 END //
 
 -- ---------------------------------------------------------------- departments
--- type '2': CD, NM, DEP_ORDER (LookUpEditBinding.BindingDepartment); other: the list.
+-- type '2', '3' or '9': CD, NM, DEP_ORDER (LookUpEditBinding.BindingDepartment, frmFixedAssetManager);
+-- other: the list (frmDepartmentInfo).
 CREATE OR REPLACE PROCEDURE getDepartment_Info(IN pTYPE VARCHAR(5), IN pLANG VARCHAR(10), IN pWHERE TEXT)
 BEGIN
   DECLARE l VARCHAR(10) DEFAULT basic_lang(pLANG);
   DECLARE w TEXT DEFAULT basic_where(pWHERE, 'd.DEPARTMENT_CD');
-  IF pTYPE = '2' OR pTYPE = '9' THEN
+  IF pTYPE IN ('2', '3', '9') THEN
     CALL basic_run(CONCAT('SELECT d.DEPARTMENT_CD AS CD, d.DEP_NAME_', l, ' AS NM, d.DEP_ORDER FROM department_info d',
       ' WHERE IFNULL(d.ISDEL,''0'') != ''1''', w, ' ORDER BY d.DEP_ORDER, d.DEPARTMENT_CD'));
   ELSE
@@ -329,10 +349,12 @@ BEGIN
   END IF;
 END //
 
--- Departments as cost objects: type '3' CD, NM; other: the department list.
-CREATE OR REPLACE PROCEDURE department_Select(IN pTYPE VARCHAR(5), IN pLANG VARCHAR(10), IN pWHERE TEXT)
+-- Net_Department_Select(language): the departments as cost objects (원가대상, CommonFunc.원가대상정보),
+-- NAME first and VALUE (the code) second, in their order.
+CREATE OR REPLACE PROCEDURE department_Select(IN pLANG VARCHAR(10))
 BEGIN
-  CALL getDepartment_Info(IF(pTYPE = '3', '2', '1'), pLANG, pWHERE);
+  CALL basic_run(CONCAT('SELECT DEP_NAME_', basic_lang(pLANG), ' AS NAME, DEPARTMENT_CD AS VALUE FROM department_info',
+    ' WHERE IFNULL(ISDEL,''0'') != ''1'' ORDER BY DEP_ORDER, DEPARTMENT_CD'));
 END //
 
 CREATE OR REPLACE PROCEDURE setDepartment_info(IN pTYPE VARCHAR(5), IN pUSERID VARCHAR(20), IN pUSERSN INT,
@@ -509,7 +531,7 @@ BEGIN
 END //
 
 -- ---------------------------------------------------------------- product kinds, units, standards
--- The table is PTK in the caller's filters (frmProductKindInfo.getDataSimple).
+-- The table is PTK in the caller's filters (frmProductKindInfo.getDataSimple); COUNT: its products.
 CREATE OR REPLACE PROCEDURE getProductKind_Info(IN pTYPE VARCHAR(5), IN pWHERE TEXT)
 BEGIN
   DECLARE w TEXT DEFAULT basic_where(pWHERE, 'PRODUCTKIND_CD');
@@ -517,7 +539,8 @@ BEGIN
     CALL basic_run(CONCAT('SELECT PRODUCTKIND_CD AS CD, PRODUCTKIND_NM AS NM FROM productkind_info PTK',
       ' WHERE IFNULL(ISDEL,''0'') != ''1''', w, ' ORDER BY PRODUCTKIND_CD'));
   ELSE
-    CALL basic_run(CONCAT('SELECT PRODUCTKIND_CD, PRODUCTKIND_NM, REMARK, USERID FROM productkind_info PTK',
+    CALL basic_run(CONCAT('SELECT PRODUCTKIND_CD, PRODUCTKIND_NM, REMARK, USERID, (SELECT COUNT(*) FROM product_info p',
+      ' WHERE p.PRODUCTKIND_CD = PTK.PRODUCTKIND_CD AND IFNULL(p.ISDEL,''0'') != ''1'') AS COUNT FROM productkind_info PTK',
       ' WHERE IFNULL(ISDEL,''0'') != ''1''', w, ' ORDER BY PRODUCTKIND_CD'));
   END IF;
 END //
@@ -734,6 +757,157 @@ BEGIN
                                WHERE u.COMPANY_CD = pCOMPANY_CD AND u.USERID = pUSERID))
    ORDER BY c.COMPANY_CD;
 END //
+
+-- ---------------------------------------------------------------- opening balances
+-- Net_PcsOpeningBalance / pcsOpeningBalance(company, language, mode, kind, account, debit, credit,
+-- user, key, 16 amounts), kind as OpeningInputType: 1 the account itself, 2 by customer,
+-- 3 by department, 4 by bank. The amounts, in the carry-forward screen's order: debit USD in VND,
+-- USD, KRW, EUR in VND, EUR, HKD, JPY, SGD, then the same eight credits. Modes:
+--   7  (Common.getOpeningBalance) the accounts' opening balances;
+--   4  kind 1: the chart of decision `key` with each account's opening balance; kind 2-4: the
+--      customers / departments / banks with their part of `account`;
+--   1  saves one balance: kind 1 the account's, else the part of customer/department/bank `key`
+--      (the account's total in before_states becomes the sum of its parts);
+--   110 (code.balance) deletes the account's balance of that kind.
+CREATE OR REPLACE PROCEDURE pcsOpeningBalance(IN pCOMPANY VARCHAR(10), IN pLANG VARCHAR(10), IN pMODE INT, IN pKIND INT,
+    IN pACC VARCHAR(20), IN pDEBIT DOUBLE, IN pCREDIT DOUBLE, IN pUSERID VARCHAR(50), IN pKEY VARCHAR(30),
+    IN f1 DOUBLE, IN f2 DOUBLE, IN f3 DOUBLE, IN f4 DOUBLE, IN f5 DOUBLE, IN f6 DOUBLE, IN f7 DOUBLE, IN f8 DOUBLE,
+    IN f9 DOUBLE, IN f10 DOUBLE, IN f11 DOUBLE, IN f12 DOUBLE, IN f13 DOUBLE, IN f14 DOUBLE, IN f15 DOUBLE, IN f16 DOUBLE)
+BEGIN
+  DECLARE l VARCHAR(10) DEFAULT basic_lang(pLANG);
+  DECLARE t VARCHAR(30) DEFAULT ELT(pKIND - 1, 'before_states_customer', 'before_states_department', 'before_states_bank');
+  DECLARE k VARCHAR(20) DEFAULT ELT(pKIND - 1, 'CUSTOMER_CD', 'DEPARTMENT_CD', 'BANK_CD');
+  DECLARE amounts TEXT DEFAULT 'DEBIT, CREDIT, DEBIT_USD_VND, CREDIT_USD_VND, DEBIT_USD, CREDIT_USD, DEBIT_EUR_VND, CREDIT_EUR_VND,
+    DEBIT_EUR, CREDIT_EUR, DEBIT_KRW, CREDIT_KRW, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY, DEBIT_SGD, CREDIT_SGD';
+  IF pMODE = 7 THEN
+    SELECT ACC_CD, DEBIT_ACCMONEY AS DEBIT, CREDIT_ACCMONEY AS CREDIT, DATE_FORMAT(OPEN_YMD, '%Y%m%d') AS chit_ymd,
+           DEBIT_USD, CREDIT_USD, DEBIT_EUR, CREDIT_EUR, DEBIT_KRW, CREDIT_KRW, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY,
+           DEBIT_SGD, CREDIT_SGD
+      FROM before_states WHERE ISDEL <> '1' AND (IFNULL(pACC, '') = '' OR ACC_CD = pACC) ORDER BY ACC_CD;
+  ELSEIF pMODE = 4 AND pKIND IN (2, 3, 4) THEN
+    CALL basic_run(CONCAT('SELECT m.CD AS ', k, ', m.NM AS ', IF(pKIND = 3, CONCAT('DEP_NAME_', l), REPLACE(k, '_CD', '_NM')), ', ',
+      REGEXP_REPLACE(amounts, '([A-Z_]+)', 'IFNULL(b.\\1, 0) AS \\1'), ' FROM (',
+      CASE pKIND WHEN 2 THEN 'SELECT CUSTOMER_CD AS CD, CUSTOMER_NM AS NM FROM customer_info'
+                 WHEN 3 THEN CONCAT('SELECT DEPARTMENT_CD AS CD, DEP_NAME_', l, ' AS NM FROM department_info')
+                 ELSE 'SELECT BANK_CD AS CD, BANK_NM AS NM FROM bank_info' END,
+      ' WHERE IFNULL(ISDEL,''0'') != ''1'') m LEFT JOIN ', t, ' b ON b.', k, ' = m.CD AND b.ACC_CD = ', QUOTE(pACC),
+      ' AND b.ISDEL <> ''1'' ORDER BY m.CD'));
+  ELSEIF pMODE = 4 THEN
+    CALL basic_run(CONCAT('SELECT a.ACC_CD, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET,',
+      ' IFNULL(b.DEBIT_ACCMONEY, 0) AS DEBIT, IFNULL(b.CREDIT_ACCMONEY, 0) AS CREDIT,',
+      ' IFNULL(d.DEBIT_USD_VND, 0) AS DEBIT_USD_VND, IFNULL(d.CREDIT_USD_VND, 0) AS CREDIT_USD_VND,',
+      ' IFNULL(b.DEBIT_USD, 0) AS DEBIT_USD, IFNULL(b.CREDIT_USD, 0) AS CREDIT_USD,',
+      ' IFNULL(d.DEBIT_EUR_VND, 0) AS DEBIT_EUR_VND, IFNULL(d.CREDIT_EUR_VND, 0) AS CREDIT_EUR_VND,',
+      ' IFNULL(b.DEBIT_EUR, 0) AS DEBIT_EUR, IFNULL(b.CREDIT_EUR, 0) AS CREDIT_EUR, IFNULL(b.DEBIT_KRW, 0) AS DEBIT_KRW,',
+      ' IFNULL(b.CREDIT_KRW, 0) AS CREDIT_KRW, IFNULL(b.DEBIT_HKD, 0) AS DEBIT_HKD, IFNULL(b.CREDIT_HKD, 0) AS CREDIT_HKD,',
+      ' IFNULL(b.DEBIT_JPY, 0) AS DEBIT_JPY, IFNULL(b.CREDIT_JPY, 0) AS CREDIT_JPY, IFNULL(b.DEBIT_SGD, 0) AS DEBIT_SGD,',
+      ' IFNULL(b.CREDIT_SGD, 0) AS CREDIT_SGD, a.LEVEL, a.ACC_CNT AS SN, a.ISABLEINPUT,',
+      ' IF(a.ISABLEINPUT = ''1'' AND a.ISABLETYPE = ''0'', ''1'', a.ISABLETYPE) AS ISABLETYPE',
+      ' FROM acclist_info a LEFT JOIN before_states b ON b.ACC_CD = a.ACC_CD AND b.ISDEL <> ''1''',
+      ' LEFT JOIN (SELECT ACC_CD, SUM(DEBIT_USD_VND) AS DEBIT_USD_VND, SUM(CREDIT_USD_VND) AS CREDIT_USD_VND,',
+      ' SUM(DEBIT_EUR_VND) AS DEBIT_EUR_VND, SUM(CREDIT_EUR_VND) AS CREDIT_EUR_VND FROM (',
+      ' SELECT * FROM before_states_customer UNION ALL SELECT * FROM before_states_department UNION ALL',
+      ' SELECT * FROM before_states_bank) x WHERE ISDEL <> ''1'' GROUP BY ACC_CD) d ON d.ACC_CD = a.ACC_CD',
+      ' WHERE IFNULL(a.ISDEL,''0'') != ''1'' AND a.DECISION = ', QUOTE(IFNULL(pKEY, '')), ' ORDER BY a.ACC_CD'));
+  ELSEIF pMODE = 110 AND pKIND = 1 THEN
+    DELETE FROM before_states WHERE ACC_CD = pACC;
+  ELSEIF pMODE = 110 AND pKIND IN (2, 3, 4) THEN
+    CALL basic_run(CONCAT('DELETE FROM ', t, ' WHERE ACC_CD = ', QUOTE(pACC)));
+    CALL basic_openingTotal(pACC, pUSERID);
+  ELSEIF pMODE = 1 AND pKIND = 1 THEN
+    REPLACE INTO before_states (ACC_CD, DEBIT_ACCMONEY, CREDIT_ACCMONEY, OPEN_YMD, USERID, ISDEL, DEBIT_USD, CREDIT_USD, DEBIT_EUR,
+                                CREDIT_EUR, DEBIT_KRW, CREDIT_KRW, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY, DEBIT_SGD, CREDIT_SGD)
+    VALUES (pACC, pDEBIT, pCREDIT, IFNULL((SELECT MIN(OPEN_YMD) FROM before_states b), CURDATE()), pUSERID, '0',
+            f2, f10, f5, f13, f3, f11, f6, f14, f7, f15, f8, f16);
+  ELSEIF pMODE = 1 AND pKIND IN (2, 3, 4) THEN
+    CALL basic_run(CONCAT('REPLACE INTO ', t, ' (ACC_CD, ', k, ', ', amounts, ', USERID) VALUES (', QUOTE(pACC), ', ', QUOTE(pKEY),
+      ', ', pDEBIT, ', ', pCREDIT, ', ', f1, ', ', f9, ', ', f2, ', ', f10, ', ', f4, ', ', f12, ', ', f5, ', ', f13, ', ', f3, ', ', f11,
+      ', ', f6, ', ', f14, ', ', f7, ', ', f15, ', ', f8, ', ', f16, ', ', QUOTE(pUSERID), ')'));
+    CALL basic_openingTotal(pACC, pUSERID);
+  END IF;
+END //
+
+-- The opening balance of an account broken down by customer, department or bank: the sum of its parts.
+CREATE OR REPLACE PROCEDURE basic_openingTotal(IN pACC VARCHAR(20), IN pUSERID VARCHAR(50))
+BEGIN
+  DECLARE d DATETIME DEFAULT IFNULL((SELECT MIN(OPEN_YMD) FROM before_states), CURDATE());
+  DELETE FROM before_states WHERE ACC_CD = pACC;
+  INSERT INTO before_states (ACC_CD, DEBIT_ACCMONEY, CREDIT_ACCMONEY, OPEN_YMD, USERID, ISDEL, DEBIT_USD, CREDIT_USD, DEBIT_EUR,
+                             CREDIT_EUR, DEBIT_KRW, CREDIT_KRW, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY, DEBIT_SGD, CREDIT_SGD)
+  SELECT pACC, SUM(DEBIT), SUM(CREDIT), d, pUSERID, '0', SUM(DEBIT_USD),
+         SUM(CREDIT_USD), SUM(DEBIT_EUR), SUM(CREDIT_EUR), SUM(DEBIT_KRW), SUM(CREDIT_KRW), SUM(DEBIT_HKD), SUM(CREDIT_HKD),
+         SUM(DEBIT_JPY), SUM(CREDIT_JPY), SUM(DEBIT_SGD), SUM(CREDIT_SGD)
+    FROM (SELECT * FROM before_states_customer UNION ALL SELECT * FROM before_states_department
+          UNION ALL SELECT * FROM before_states_bank) x
+   WHERE ACC_CD = pACC AND ISDEL <> '1' HAVING COUNT(*) > 0;
+END //
+
+-- ---------------------------------------------------------------- month closing (frmYearMonthCloseInfo)
+-- Three closings per month 'yyyyMM': the general one (closingmonth_info), the fixed-asset depreciation
+-- (closingmonth_info_fixed) and the cost (closingmonth_info_cost); tables in db/company/20-vouchers.sql.
+-- Common.IsClosed*: xISCLOSE '1' when the month is closed.
+CREATE OR REPLACE PROCEDURE IsClosed(IN pYM VARCHAR(8))
+  SELECT IFNULL((SELECT ISCLOSE FROM closingmonth_info WHERE CLOSE_YMD = pYM), '0') AS xISCLOSE //
+CREATE OR REPLACE PROCEDURE IsClosed_Fixed(IN pYM VARCHAR(8))
+  SELECT IFNULL((SELECT ISCLOSE FROM closingmonth_info_fixed WHERE CLOSE_YMD = pYM), '0') AS xISCLOSE //
+CREATE OR REPLACE PROCEDURE IsClosed_Cost(IN pYM VARCHAR(8))
+  SELECT IFNULL((SELECT ISCLOSE FROM closingmonth_info_cost WHERE CLOSE_YMD = pYM), '0') AS xISCLOSE //
+-- Common.ISClosing*FromMonth(month, kind): kind 0 the month's ISCLOSE, 1 whether it has a closing row.
+CREATE OR REPLACE PROCEDURE getIsCloseMonth(IN pYM VARCHAR(8), IN pKIND INT)
+  SELECT IF(pKIND = 1, COUNT(*), IFNULL(MAX(ISCLOSE), '0')) AS ISCLOSE FROM closingmonth_info WHERE CLOSE_YMD = pYM //
+CREATE OR REPLACE PROCEDURE getIsCloseMonth_Fixed(IN pYM VARCHAR(8), IN pKIND INT)
+  SELECT IF(pKIND = 1, COUNT(*), IFNULL(MAX(ISCLOSE), '0')) AS ISCLOSE FROM closingmonth_info_fixed WHERE CLOSE_YMD = pYM //
+CREATE OR REPLACE PROCEDURE getIsCloseMonth_Cost(IN pYM VARCHAR(8), IN pKIND INT)
+  SELECT IF(pKIND = 1, COUNT(*), IFNULL(MAX(ISCLOSE), '0')) AS ISCLOSE FROM closingmonth_info_cost WHERE CLOSE_YMD = pYM //
+-- (mode '1' new, '2' again, ISCLOSE, month, user): marks the month closed.
+CREATE OR REPLACE PROCEDURE setCloseMonth_info(IN pMODE VARCHAR(1), IN pISCLOSE VARCHAR(1), IN pYM VARCHAR(8), IN pUSERID VARCHAR(50))
+  REPLACE INTO closingmonth_info (CLOSE_YMD, ISCLOSE, userid) VALUES (pYM, pISCLOSE, pUSERID) //
+CREATE OR REPLACE PROCEDURE setCloseMonth_info_fixed(IN pMODE VARCHAR(1), IN pISCLOSE VARCHAR(1), IN pYM VARCHAR(8), IN pUSERID VARCHAR(50))
+  REPLACE INTO closingmonth_info_fixed (CLOSE_YMD, ISCLOSE, userid) VALUES (pYM, pISCLOSE, pUSERID) //
+CREATE OR REPLACE PROCEDURE setCloseMonth_info_cost(IN pMODE VARCHAR(1), IN pISCLOSE VARCHAR(1), IN pYM VARCHAR(8), IN pUSERID VARCHAR(50))
+  REPLACE INTO closingmonth_info_cost (CLOSE_YMD, ISCLOSE, userid) VALUES (pYM, pISCLOSE, pUSERID) //
+-- An account's closing balance (sequence: the currency, 1 USD ... 6 SGD; the balance in VND is the same
+-- for each, the USD amounts are kept).
+CREATE OR REPLACE PROCEDURE setCloseDetail_info(IN pSEQ INT, IN pYM VARCHAR(8), IN pACC VARCHAR(20), IN pDEBIT DOUBLE,
+    IN pCREDIT DOUBLE, IN pFC_DEBIT DOUBLE, IN pFC_CREDIT DOUBLE)
+  INSERT INTO closingmonth_detail (CLOSE_YMD, ACC_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD)
+  VALUES (pYM, pACC, pDEBIT, pCREDIT, IF(pSEQ = 1, pFC_DEBIT, 0), IF(pSEQ = 1, pFC_CREDIT, 0))
+  ON DUPLICATE KEY UPDATE DEBIT = pDEBIT, CREDIT = pCREDIT, DEBIT_USD = IF(pSEQ = 1, pFC_DEBIT, DEBIT_USD),
+      CREDIT_USD = IF(pSEQ = 1, pFC_CREDIT, CREDIT_USD) //
+-- The amounts a fixed-asset / cost closing booked, by account and department.
+CREATE OR REPLACE PROCEDURE setCloseDetail_info_fixed(IN pYM VARCHAR(8), IN pACC VARCHAR(20), IN pDEBIT DOUBLE, IN pCREDIT DOUBLE,
+    IN pDEPT VARCHAR(20))
+  INSERT INTO closingmonth_detail_fixed (CLOSE_YMD, ACC_CD, DEPARTMENT_CD, DEBIT, CREDIT) VALUES (pYM, pACC, pDEPT, pDEBIT, pCREDIT) //
+CREATE OR REPLACE PROCEDURE setCloseDetail_info_cost(IN pYM VARCHAR(8), IN pACC VARCHAR(20), IN pDEBIT DOUBLE, IN pCREDIT DOUBLE,
+    IN pDEPT VARCHAR(20))
+  INSERT INTO closingmonth_detail_cost (CLOSE_YMD, ACC_CD, DEPARTMENT_CD, DEBIT, CREDIT) VALUES (pYM, pACC, pDEPT, pDEBIT, pCREDIT) //
+-- Common.GetSumMoneyfromACCCD: ACC_CD, DEBIT, CREDIT, DEPARTMENT_CD of the voucher lines of the accounts
+-- pCODES ("'6211','6221'") in the month of pYMD ('yyyyMM01'), or from pFROM to pTO; pCARRY_YM (the
+-- carry-forward month) is not needed: a voucher line is never before it.
+CREATE OR REPLACE PROCEDURE getSumAccountAmount_Exception(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pCODES TEXT, IN pCARRY_YM VARCHAR(6))
+  SELECT l.ACC_CD, SUM(l.DEBIT_AMOUNT) AS DEBIT, SUM(l.CREDIT_AMOUNT) AS CREDIT, l.DEPARTMENT_CD
+    FROM chitline_vw l
+   WHERE FIND_IN_SET(l.ACC_CD, REPLACE(REPLACE(pCODES, '''', ''), ' ', '')) > 0
+     AND l.CHIT_YMD >= STR_TO_DATE(pFROM, '%Y%m%d') AND l.CHIT_YMD < STR_TO_DATE(pTO, '%Y%m%d') + INTERVAL 1 DAY
+   GROUP BY l.ACC_CD, l.DEPARTMENT_CD ORDER BY l.ACC_CD, l.DEPARTMENT_CD //
+CREATE OR REPLACE PROCEDURE getSumAccountAmount(IN pYMD VARCHAR(8), IN pCODES TEXT, IN pCARRY_YM VARCHAR(6))
+  CALL getSumAccountAmount_Exception(CONCAT(LEFT(pYMD, 6), '01'), DATE_FORMAT(LAST_DAY(STR_TO_DATE(CONCAT(LEFT(pYMD, 6), '01'), '%Y%m%d')), '%Y%m%d'),
+                                     pCODES, pCARRY_YM) //
+-- Debit less credit of the accounts under pACC from pFROM to pTO (the adjustment account of the cost closing).
+CREATE OR REPLACE PROCEDURE getDiffMoneyforAcccode(IN pACC VARCHAR(20), IN pFROM VARCHAR(8), IN pTO VARCHAR(8))
+  SELECT IFNULL(SUM(l.DEBIT_AMOUNT - l.CREDIT_AMOUNT), 0) AS DIFF FROM chitline_vw l
+   WHERE l.ACC_CD LIKE CONCAT(pACC, '%')
+     AND l.CHIT_YMD >= STR_TO_DATE(pFROM, '%Y%m%d') AND l.CHIT_YMD < STR_TO_DATE(pTO, '%Y%m%d') + INTERVAL 1 DAY //
+-- The fixed assets the depreciation closing books (from, to 'yyyyMMdd', department ('' all), kind, project):
+-- those in use by pTO (fixedassets_info, db/company/30-inventory.sql).
+CREATE OR REPLACE PROCEDURE getfixedassetsSpec_info(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pDEPT VARCHAR(20), IN pKIND VARCHAR(2),
+    IN pPROJECT VARCHAR(50))
+  SELECT FA_CD, FA_NM, FA_ACC_CD, FADEP_ACC_CD, FAEX_ACC_CD, DEPARTMENT_CD, ACQ_MONEY, DEP_MONTH,
+         DATE_FORMAT(USE_YMD, '%Y-%m-%d') AS USE_YMD, QUANTITY, STOP_YMD, FA_PRODUCT_CD, CHIT_CD_IN AS CHIT_NO, MANAGEMENT_CD
+    FROM fixedassets_info
+   WHERE IFNULL(ISDEL, '0') <> '1' AND USE_YMD IS NOT NULL AND USE_YMD >= STR_TO_DATE(pFROM, '%Y%m%d')
+     AND USE_YMD < STR_TO_DATE(pTO, '%Y%m%d') + INTERVAL 1 DAY AND (IFNULL(pDEPT, '') = '' OR DEPARTMENT_CD = pDEPT)
+   ORDER BY FA_CD //
 
 -- ---------------------------------------------------------------- addresses
 CREATE OR REPLACE PROCEDURE getAddress(IN pTYPE VARCHAR(10))

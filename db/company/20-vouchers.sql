@@ -484,7 +484,7 @@ CREATE OR REPLACE PROCEDURE amBookLines(IN pACC TEXT, IN pFROM VARCHAR(30), IN p
     LEFT JOIN management_info m ON m.MG_CD = l.MG_CD AND l.MG_CD <> ''
    WHERE amAccIn(l.ACC_CD, pACC) = 1
      AND l.CHIT_YMD >= DATE(IFNULL(amDate(pFROM), '1900-01-01')) AND l.CHIT_YMD < DATE(IFNULL(amDate(pTO), '2999-12-31')) + INTERVAL 1 DAY
-     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1') OR l.DEPARTMENT_CD = pDEPT)
+     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
      AND (IFNULL(pMG, '') IN ('', 'ALL', '-1') OR l.MG_CD = pMG)
      AND (IFNULL(pCUSTOMER, '') IN ('', 'ALL', '-1') OR l.CUSTOMER_CD = pCUSTOMER)
   WINDOW w AS (PARTITION BY l.ACC_CD ORDER BY l.CHIT_YMD, l.CHIT_NO, l.CHITDETAIL_CD)
@@ -536,7 +536,7 @@ CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VAR
            WHERE a.ISDEL <> '1'
              AND a.DECISION = IF(EXISTS (SELECT 1 FROM acclist_info WHERE DECISION = pDECISION), pDECISION, a.DECISION)
              AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-             AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1') OR l.DEPARTMENT_CD = pDEPT)
+             AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
            GROUP BY a.ACC_CD, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET) t
    ORDER BY t.ACC_CD $$
 
@@ -565,7 +565,7 @@ BEGIN
              WHERE l.CUSTOMER_CD <> '' AND amAccIn(l.ACC_CD, pACC) = 1
                AND (IFNULL(pCUSTOMER, '') IN ('', 'ALL', '-1') OR l.CUSTOMER_CD = pCUSTOMER)
                AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-               AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1') OR l.DEPARTMENT_CD = pDEPT)
+               AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
              GROUP BY l.CUSTOMER_CD, l.ACC_CD) t
       LEFT JOIN customer_info cu ON cu.CUSTOMER_CD = t.CUSTOMER_CD
      ORDER BY t.CUSTOMER_CD, t.ACC_CD;
@@ -604,7 +604,7 @@ CREATE OR REPLACE PROCEDURE getDetailReportOfProfit(IN pDEPT VARCHAR(20), IN pFR
          IFNULL(amChitDesc(t.CHIT_CD, 'VIET'), '') AS DESCRIPTION_VIET
     FROM profitline_vw t
    WHERE t.CHIT_YMD >= DATE(amDate(pFROM)) AND t.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1') OR t.DepartmentCD = pDEPT)
+     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR t.DepartmentCD = pDEPT)
    ORDER BY t.DepartmentCD, t.CHIT_YMD, t.CHIT_NO, t.CHITDETAIL_CD $$
 
 CREATE OR REPLACE PROCEDURE getGeneralReportOfProfit(IN pFROM VARCHAR(30), IN pTO VARCHAR(30))
@@ -729,27 +729,8 @@ BEGIN
   END IF;
 END $$
 
--- Net_PcsOpeningBalance / pcsOpeningBalance(company, language, input type, kind, account, debit,
--- credit, user, decision, 16 amounts: debit/credit of USD and EUR in VND, then debit/credit in USD,
--- EUR, KRW, HKD, JPY, SGD): input type 7 (STAY_PREVIOUS) reads the opening balances; any other type
--- with an account writes that account's opening balance.
-CREATE OR REPLACE PROCEDURE pcsOpeningBalance(IN pCOMPANY VARCHAR(10), IN pLANG VARCHAR(10), IN pINPUT_TYPE INT, IN pKIND INT,
-    IN pACC VARCHAR(20), IN pDEBIT DOUBLE, IN pCREDIT DOUBLE, IN pUSERID VARCHAR(50), IN pDECISION VARCHAR(10),
-    IN f1 DOUBLE, IN f2 DOUBLE, IN f3 DOUBLE, IN f4 DOUBLE, IN f5 DOUBLE, IN f6 DOUBLE, IN f7 DOUBLE, IN f8 DOUBLE,
-    IN f9 DOUBLE, IN f10 DOUBLE, IN f11 DOUBLE, IN f12 DOUBLE, IN f13 DOUBLE, IN f14 DOUBLE, IN f15 DOUBLE, IN f16 DOUBLE)
-BEGIN
-  IF pINPUT_TYPE <> 7 AND IFNULL(pACC, '') <> '' THEN
-    REPLACE INTO before_states (ACC_CD, DEBIT_ACCMONEY, CREDIT_ACCMONEY, OPEN_YMD, USERID, ISDEL, DEBIT_USD, CREDIT_USD, DEBIT_EUR,
-                                CREDIT_EUR, DEBIT_KRW, CREDIT_KRW, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY, DEBIT_SGD, CREDIT_SGD)
-    VALUES (pACC, pDEBIT, pCREDIT, IFNULL((SELECT MIN(OPEN_YMD) FROM before_states b), CURDATE()), pUSERID, '0',
-            f5, f6, f7, f8, f9, f10, f11, f12, f13, f14, f15, f16);
-  END IF;
-  SELECT ACC_CD, DEBIT_ACCMONEY AS DEBIT, CREDIT_ACCMONEY AS CREDIT, DATE_FORMAT(OPEN_YMD, '%Y%m%d') AS chit_ymd,
-         DEBIT_USD, CREDIT_USD, DEBIT_EUR, CREDIT_EUR, DEBIT_KRW, CREDIT_KRW, DEBIT_HKD, CREDIT_HKD, DEBIT_JPY, CREDIT_JPY, DEBIT_SGD, CREDIT_SGD
-    FROM before_states
-   WHERE ISDEL <> '1' AND (IFNULL(pACC, '') = '' OR ACC_CD = pACC)
-   ORDER BY ACC_CD;
-END $$
+-- Net_PcsOpeningBalance / pcsOpeningBalance: db/company/10-basic.sql (the carry-forward screen's
+-- procedure; its mode 7 reads the opening balances as Common.getOpeningBalance does).
 
 -- Common.RecentInputDataInfo: getRecentUseInfo_Search(from, to) - the voucher lines between two days
 -- (the vouchers after the last closing, added to its balances).
@@ -769,7 +750,7 @@ CREATE OR REPLACE PROCEDURE getDeparterment_Balance(IN pFC_TYPE VARCHAR(10), IN 
          SUM(l.DEBIT_FC_AMOUNT) AS FC_preDeb, SUM(l.CREDIT_FC_AMOUNT) AS FC_preCdt
     FROM chitline_vw l
    WHERE l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1') OR l.DEPARTMENT_CD = pDEPT)
+     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
    GROUP BY l.ACC_CD, l.DEPARTMENT_CD ORDER BY l.ACC_CD, l.DEPARTMENT_CD $$
 
 -- Common.GetPreviousCurrent: getPreviousperiod_info(start of the fiscal year, from, accounts, menu):

@@ -131,6 +131,38 @@ CREATE TABLE IF NOT EXISTS change_store_description_info (
   ISDEL           VARCHAR(1)   NOT NULL DEFAULT '0'
 );
 
+-- WIP and product prices of a production department and period (frmCalculatingProductPrice, the
+-- wizard frmCalculateProductProcess): FROM_YMD/TO_YMD yyyyMMdd.
+CREATE TABLE IF NOT EXISTS incomplete_price (
+  INCOMPLETE_SN INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DEPARTMENT_CD VARCHAR(20)  NOT NULL,
+  FROM_YMD      VARCHAR(8)   NOT NULL,
+  TO_YMD        VARCHAR(8)   NOT NULL,
+  AMOUNT_RESULT DOUBLE       NOT NULL DEFAULT 0,
+  REGIST_DATE   DATETIME     NULL,
+  ISDEL         VARCHAR(1)   NULL
+);
+
+CREATE TABLE IF NOT EXISTS product_price (
+  PRODUCT_PRICE_SN INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DEPARTMENT_CD    VARCHAR(20) NOT NULL,
+  FROM_YMD         VARCHAR(8)  NOT NULL,
+  TO_YMD           VARCHAR(8)  NOT NULL,
+  PRODUCT_PRICE    DOUBLE      NOT NULL DEFAULT 0,
+  REGIST_DATE      DATETIME    NULL,
+  ISDEL            VARCHAR(1)  NULL
+);
+
+-- Voucher lines one account a row: the debit side (DEBIT_AMOUNT) and the credit side (CREDIT_AMOUNT)
+-- of every live line (the WIP wizard sums 1521/1541 by department; frmBankBook).
+CREATE OR REPLACE VIEW chitdetailinfo_oneline AS
+  SELECT CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT AS ACC_CD, BANK_CD, AMOUNT AS DEBIT_AMOUNT, 0 AS CREDIT_AMOUNT,
+         FC_AMOUNT AS DEBIT_FC_AMOUNT, 0 AS CREDIT_FC_AMOUNT
+    FROM chitdetailinfo WHERE ISDEL <> '1'
+  UNION ALL
+  SELECT CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, CREDIT, BANK_CD, 0, AMOUNT, 0, FC_AMOUNT
+    FROM chitdetailinfo WHERE ISDEL <> '1';
+
 -- Fixed assets (frmFixedAssetManager / setfixedassets_info). ACQ_YMD and USE_YMD are dates;
 -- STOP_YMD and VAT_YMD are yyyyMMdd text ('00010101' = not stopped), as the screens read them.
 CREATE TABLE IF NOT EXISTS fixedassets_info (
@@ -325,41 +357,80 @@ BEGIN
   END IF;
 END //
 
+-- Receipts (001 InventoryInput.SelectDataSet; frmCalculatingPriceInward): (type, state code, input,
+-- customer, store, language, product, product name, name initial); empty = any.
+CREATE OR REPLACE PROCEDURE getInventory_Input(IN pTYPE VARCHAR(2), IN pSTATE_CD VARCHAR(40), IN pINPUT_CD VARCHAR(30),
+    IN pCUSTOMER_CD VARCHAR(20), IN pSTORE_CD VARCHAR(20), IN pLANG VARCHAR(10), IN pPRODUCT_CD VARCHAR(20),
+    IN pPRODUCT_NM VARCHAR(200), IN pINITIAL VARCHAR(20))
+BEGIN
+  SELECT i.*, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM
+    FROM inventory_input i LEFT JOIN product_info p ON p.PRODUCT_CD = i.PRODUCT_CD
+   WHERE i.ISDEL <> '1' AND (pSTATE_CD = '' OR i.STATE_CD = pSTATE_CD) AND (pINPUT_CD = '' OR i.INPUT_CD = pINPUT_CD)
+     AND (pCUSTOMER_CD = '' OR i.CUSTOMER_CD = pCUSTOMER_CD) AND (pSTORE_CD = '' OR i.STORE_CD = pSTORE_CD)
+     AND (pPRODUCT_CD = '' OR i.PRODUCT_CD = pPRODUCT_CD) AND IFNULL(p.PRODUCT_NM, '') LIKE CONCAT('%', pPRODUCT_NM, '%')
+     AND IFNULL(p.PRODUCT_NM, '') LIKE CONCAT(pINITIAL, '%')
+   ORDER BY i.INVENTORY_YMD, i.INPUT_CD;
+END //
+
+-- Issues (001 InventoryOutput.SelectDataSet; frmCalculatingPriceOutward): (type, output, product,
+-- store, state code, language, customer, order no, date prefix yyyyMMdd); empty = any.
+CREATE OR REPLACE PROCEDURE getInventory_Output(IN pTYPE VARCHAR(2), IN pOUTPUT_CD VARCHAR(30), IN pPRODUCT_CD VARCHAR(20),
+    IN pSTORE_CD VARCHAR(20), IN pSTATE_CD VARCHAR(40), IN pLANG VARCHAR(10), IN pCUSTOMER_CD VARCHAR(20),
+    IN pORDER_NO VARCHAR(40), IN pYMD VARCHAR(10))
+BEGIN
+  SELECT o.*, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM
+    FROM inventory_output o LEFT JOIN product_info p ON p.PRODUCT_CD = o.PRODUCT_CD
+   WHERE o.ISDEL <> '1' AND (pOUTPUT_CD = '' OR o.OUTPUT_CD = pOUTPUT_CD) AND (pPRODUCT_CD = '' OR o.PRODUCT_CD = pPRODUCT_CD)
+     AND (pSTORE_CD = '' OR o.STORE_CD = pSTORE_CD) AND (pSTATE_CD = '' OR o.STATE_CD = pSTATE_CD)
+     AND (pCUSTOMER_CD = '' OR o.CUSTOMER_CD = pCUSTOMER_CD) AND (pORDER_NO = '' OR o.SELLBUY_CD = pORDER_NO)
+     AND DATE_FORMAT(o.INVENTORY_YMD, '%Y%m%d') LIKE CONCAT(pYMD, '%')
+   ORDER BY o.INVENTORY_YMD, o.OUTPUT_CD;
+END //
+
 -- ---------------------------------------------------------------------------------------------
 -- Stock of a period in five parts (frmCalculatingPriceOutward, frmProdutInput, frmIventoryDate,
--- QuantityOfInventoriesImportClass): '1' opening stock (before pFROM), '2' inputs and '3' outputs
--- of the period, '4'/'5' inputs/outputs without VAT (kept in parts 2/3 here, so always empty).
--- One row per product, currency and store; getInventoryStockNotByStore leaves STORE_CD empty.
+-- frmInventoryAssets_Stock, QuantityOfInventoriesImportClass): '1' opening stock (before pFROM),
+-- '2' inputs and '3' outputs of the period, '4'/'5' inputs/outputs without VAT (kept in parts 2/3
+-- here, so always empty). One row per product, currency and store (getInventoryStockNotByStore
+-- leaves STORE_CD empty), each part in the same shape: the names the stock summary shows and
+-- every OPEN_/INPUT_/OUTPUT_/STOCK_ figure, those of other parts 0.
 CREATE OR REPLACE PROCEDURE getInventoryStockPart(IN pPART VARCHAR(2), IN pFROM VARCHAR(10), IN pTO VARCHAR(10),
     IN pLANG VARCHAR(10), IN pBYSTORE INT)
 BEGIN
   DECLARE dFrom DATETIME DEFAULT CAST(pFROM AS DATETIME);
   DECLARE dTo DATETIME DEFAULT CAST(pTO AS DATETIME) + INTERVAL 1 DAY;
-  IF pPART = '1' THEN
-    SELECT m.PRODUCT_CD, m.FC_TYPE, m.STORE_CD, p.PRODUCT_NM, p.PRODUCTKIND_CD, p.DIVISION_CD, p.DEPARTMENT_CD,
-           SUM(m.Q) AS OPEN_QUANTITY, SUM(m.A) AS OPEN_AMOUNT, SUM(m.F) AS OPEN_AMOUNT_FC
-      FROM (SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, '') AS STORE_CD, QUANTITY AS Q, AMOUNT_CC AS A, AMOUNT_FC AS F
-              FROM inventory_input WHERE ISDEL <> '1' AND INVENTORY_YMD < dFrom
-            UNION ALL
-            SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, ''), -QUANTITY, -AMOUNT_CC, -AMOUNT_FC
-              FROM inventory_output WHERE ISDEL <> '1' AND INVENTORY_YMD < dFrom) m
-      LEFT JOIN product_info p ON p.PRODUCT_CD = m.PRODUCT_CD
-     GROUP BY m.PRODUCT_CD, m.FC_TYPE, m.STORE_CD;
-  ELSEIF pPART = '2' THEN
-    SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, '') AS STORE_CD,
-           SUM(QUANTITY) AS INPUT_QUANTITY, SUM(AMOUNT_CC) AS INPUT_AMOUNT, SUM(AMOUNT_FC) AS INPUT_AMOUNT_FC
-      FROM inventory_input WHERE ISDEL <> '1' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo
-     GROUP BY PRODUCT_CD, FC_TYPE, 3;
-  ELSEIF pPART = '3' THEN
-    SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, '') AS STORE_CD,
-           SUM(QUANTITY) AS OUTPUT_QUANTITY, SUM(AMOUNT_CC) AS OUTPUT_AMOUNT, SUM(AMOUNT_FC) AS OUTPUT_AMOUNT_FC
-      FROM inventory_output WHERE ISDEL <> '1' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo
-     GROUP BY PRODUCT_CD, FC_TYPE, 3;
-  ELSEIF pPART = '4' THEN
-    SELECT '' AS PRODUCT_CD, '' AS FC_TYPE, '' AS STORE_CD, 0.0 AS INPUT_QUANTITY, 0.0 AS INPUT_AMOUNT, 0.0 AS INPUT_AMOUNT_FC FROM DUAL WHERE 1 = 0;
-  ELSE
-    SELECT '' AS PRODUCT_CD, '' AS FC_TYPE, '' AS STORE_CD, 0.0 AS OUTPUT_QUANTITY, 0.0 AS OUTPUT_AMOUNT, 0.0 AS OUTPUT_AMOUNT_FC FROM DUAL WHERE 1 = 0;
-  END IF;
+  SELECT m.PRODUCT_CD, m.FC_TYPE, m.STORE_CD, IFNULL(s.STORE_NM, '') AS STORE_NM, IFNULL(s.STORE_KIND_CD, '') AS STORE_KIND_CD,
+         IFNULL(sk.STORE_KIND_NM, '') AS STORE_KIND_NM, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM_VIET,
+         IFNULL(p.PRODUCT_NM_ENG, '') AS PRODUCT_NM_ENG, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM_KOR, IFNULL(u.UNIT_NM, '') AS UNIT_NM,
+         IFNULL(p.PRODUCTKIND_CD, '') AS PRODUCTKIND_CD, IFNULL(k.PRODUCTKIND_NM, '') AS PRODUCTKIND_NM,
+         IFNULL(p.DIVISION_CD, '') AS DIVISION_CD, IFNULL(p.DIVISION_CD, '') AS ACC_CD, IFNULL(p.DEPARTMENT_CD, '') AS DEPARTMENT_CD,
+         IFNULL(a.ACCTITLE_NM_KOR, '') AS DIVISION_NM_KOR, IFNULL(a.ACCTITLE_NM_ENG, '') AS DIVISION_NM_ENG,
+         IFNULL(a.ACCTITLE_NM_VIET, '') AS DIVISION_NM_VIET, '' AS DIVISION_NM_JAPAN, '' AS DIVISION_NM_CHINA,
+         IFNULL(a.ACCTITLE_NM_KOR, '') AS ACCTITLE_NM_KOR, IFNULL(a.ACCTITLE_NM_ENG, '') AS ACCTITLE_NM_ENG,
+         IFNULL(a.ACCTITLE_NM_VIET, '') AS ACCTITLE_NM_VIET, '' AS ACCTITLE_NM_JAPAN, '' AS ACCTITLE_NM_CHINA,
+         IFNULL(d.DEP_NAME_KOR, '') AS DEP_NAME_KOR, IFNULL(d.DEP_NAME_ENG, '') AS DEP_NAME_ENG, IFNULL(d.DEP_NAME_VIET, '') AS DEP_NAME_VIET,
+         IFNULL(d.DEP_NAME_JAPAN, '') AS DEP_NAME_JAPAN, IFNULL(d.DEP_NAME_CHINA, '') AS DEP_NAME_CHINA,
+         IF(pPART = '1', SUM(m.Q), 0) AS OPEN_QUANTITY, IF(pPART = '1', SUM(m.A), 0) AS OPEN_AMOUNT, IF(pPART = '1', SUM(m.F), 0) AS OPEN_AMOUNT_FC,
+         IF(pPART = '2', SUM(m.Q), 0) AS INPUT_QUANTITY, IF(pPART = '2', SUM(m.A), 0) AS INPUT_AMOUNT, IF(pPART = '2', SUM(m.F), 0) AS INPUT_AMOUNT_FC,
+         IF(pPART = '3', SUM(m.Q), 0) AS OUTPUT_QUANTITY, IF(pPART = '3', SUM(m.A), 0) AS OUTPUT_AMOUNT, IF(pPART = '3', SUM(m.F), 0) AS OUTPUT_AMOUNT_FC,
+         0.0 AS OUTPUT_QUANTITY_CHANGE, 0.0 AS OUTPUT_AMOUNT_CHANGE, 0.0 AS STOCK_QUANTITY, 0.0 AS STOCK_AMOUNT, 0.0 AS STOCK_AMOUNT_FC
+    FROM (SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, '') AS STORE_CD, QUANTITY AS Q, AMOUNT_CC AS A, AMOUNT_FC AS F
+            FROM inventory_input
+           WHERE ISDEL <> '1' AND ((pPART = '1' AND INVENTORY_YMD < dFrom) OR (pPART = '2' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo))
+          UNION ALL
+          SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, ''), IF(pPART = '1', -1, 1) * QUANTITY,
+                 IF(pPART = '1', -1, 1) * AMOUNT_CC, IF(pPART = '1', -1, 1) * AMOUNT_FC
+            FROM inventory_output
+           WHERE ISDEL <> '1' AND ((pPART = '1' AND INVENTORY_YMD < dFrom) OR (pPART = '3' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo))) m
+    LEFT JOIN product_info p ON p.PRODUCT_CD = m.PRODUCT_CD
+    LEFT JOIN productunit_info u ON u.UNIT_CD = p.STOCK_UNIT
+    LEFT JOIN productkind_info k ON k.PRODUCTKIND_CD = p.PRODUCTKIND_CD
+    LEFT JOIN store_info s ON s.STORE_CD = m.STORE_CD
+    LEFT JOIN store_kind_info sk ON sk.STORE_KIND_CD = s.STORE_KIND_CD
+    LEFT JOIN department_info d ON d.DEPARTMENT_CD = p.DEPARTMENT_CD
+    LEFT JOIN inv_accname_vw a ON a.ACC_CD = p.DIVISION_CD
+   GROUP BY m.PRODUCT_CD, m.FC_TYPE, m.STORE_CD
+   ORDER BY m.PRODUCT_CD, m.STORE_CD;
 END //
 
 CREATE OR REPLACE PROCEDURE getInventoryStock(IN pPART VARCHAR(2), IN pFROM VARCHAR(10), IN pTO VARCHAR(10), IN pLANG VARCHAR(10))
@@ -393,15 +464,20 @@ BEGIN
            p.PRODUCT_NM, p.PRODUCT_NM AS PRODUCT_NM_VIET, p.PRODUCT_NM_ENG, p.PRODUCT_NM AS PRODUCT_NM_KOR,
            s.STORE_NM, d.DEP_NAME_KOR, d.DEP_NAME_ENG, d.DEP_NAME_VIET,
            m.SUMMARY AS DESCRIPTION_KOR, m.SUMMARY AS DESCRIPTION_ENG, m.SUMMARY AS DESCRIPTION_VIET,
-           0.0 AS AVE_AMOUNT, 0.0 AS AVE_AMOUNT_FC, DATE_FORMAT(m.INVENTORY_YMD, '%Y%m%d') AS CHIT_YMD, '' AS `SUM`
+           0.0 AS AVE_AMOUNT, 0.0 AS AVE_AMOUNT_FC, DATE_FORMAT(m.INVENTORY_YMD, '%Y%m%d') AS CHIT_YMD, '' AS `SUM`,
+           m.CD AS VOUCHER_CD, m.IO AS CHIT_TYPE, IFNULL(u.UNIT_NM, '') AS UNIT_NM, m.UNIT_PRICE_CC, m.UNIT_PRICE_FC,
+           m.SUMMARY AS REMARK, IFNULL(c.CUSTOMER_NM, '') AS CUSTOMER_NM, '' AS COR_ACC_CD, '' AS DESCRIPTION2
       FROM (SELECT PRODUCT_CD, STORE_CD, DEPARTMENT_CD, FC_TYPE, INVENTORY_YMD, SUMMARY, QUANTITY, AMOUNT_CC AS AMOUNT, AMOUNT_FC,
-                   QUANTITY AS IQ, 0.0 AS OQ, AMOUNT_CC AS IA, 0.0 AS OA, AMOUNT_FC AS IF_, 0.0 AS OF_, INPUT_CD AS CD
+                   QUANTITY AS IQ, 0.0 AS OQ, AMOUNT_CC AS IA, 0.0 AS OA, AMOUNT_FC AS IF_, 0.0 AS OF_, INPUT_CD AS CD,
+                   UNIT_PRICE_CC, UNIT_PRICE_FC, CUSTOMER_CD, 'IN' AS IO
               FROM inventory_input WHERE ISDEL <> '1' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo
             UNION ALL
             SELECT PRODUCT_CD, STORE_CD, DEPARTMENT_CD, FC_TYPE, INVENTORY_YMD, SUMMARY, QUANTITY, AMOUNT_CC, AMOUNT_FC,
-                   0.0, QUANTITY, 0.0, AMOUNT_CC, 0.0, AMOUNT_FC, OUTPUT_CD
+                   0.0, QUANTITY, 0.0, AMOUNT_CC, 0.0, AMOUNT_FC, OUTPUT_CD, UNIT_PRICE_CC, UNIT_PRICE_FC, CUSTOMER_CD, 'OUT'
               FROM inventory_output WHERE ISDEL <> '1' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo) m
       LEFT JOIN product_info p ON p.PRODUCT_CD = m.PRODUCT_CD
+      LEFT JOIN productunit_info u ON u.UNIT_CD = p.STOCK_UNIT
+      LEFT JOIN customer_info c ON c.CUSTOMER_CD = m.CUSTOMER_CD
       LEFT JOIN store_info s ON s.STORE_CD = m.STORE_CD
       LEFT JOIN department_info d ON d.DEPARTMENT_CD = m.DEPARTMENT_CD
       LEFT JOIN inv_accname_vw a ON a.ACC_CD = p.DIVISION_CD
@@ -441,6 +517,30 @@ CREATE OR REPLACE PROCEDURE getInventory_Ledger_Test(IN pMODE VARCHAR(2), IN pLA
     IN pFROM VARCHAR(10), IN pTO VARCHAR(10), IN pPRODUCT VARCHAR(20), IN pSTORE VARCHAR(20), IN pDEPT VARCHAR(20))
 BEGIN
   CALL getInventoryLedgerRows(pMODE, pLANG, pACC, pFROM, pTO, pPRODUCT, pSTORE, pDEPT);
+END //
+
+-- FIFO lots of a product up to a moment (frmProdutInput.SelectMonthInformation_FIFO): (mode,
+-- language, account, moment yyyy-MM-dd HH:mm:ss, day yyyyMMdd, department, product, store; empty =
+-- any). '3' the receipts in the order they came (IN_CD, INPUT_QUANTITY, INPUT_AMOUNT, UNIT_PRICE_CC),
+-- '1' lots kept apart from the receipts (none here), '2' the issues that used them up (OUTPUT_QUANTITY).
+CREATE OR REPLACE PROCEDURE getInventory_Ledger_Test_FIFO(IN pMODE VARCHAR(2), IN pLANG VARCHAR(10), IN pACC VARCHAR(20),
+    IN pMOMENT VARCHAR(30), IN pYMD VARCHAR(10), IN pDEPT VARCHAR(20), IN pPRODUCT VARCHAR(20), IN pSTORE VARCHAR(20))
+BEGIN
+  DECLARE dTo DATETIME DEFAULT CAST(pMOMENT AS DATETIME);
+  IF pMODE = '2' THEN
+    SELECT o.OUTPUT_CD AS OUT_CD, o.PRODUCT_CD, o.STORE_CD, o.QUANTITY AS OUTPUT_QUANTITY, o.AMOUNT_CC AS OUTPUT_AMOUNT
+      FROM inventory_output o LEFT JOIN product_info p ON p.PRODUCT_CD = o.PRODUCT_CD
+     WHERE o.ISDEL <> '1' AND o.INVENTORY_YMD <= dTo AND (pPRODUCT = '' OR o.PRODUCT_CD = pPRODUCT)
+       AND (pSTORE = '' OR o.STORE_CD = pSTORE) AND (pDEPT = '' OR o.DEPARTMENT_CD = pDEPT) AND (pACC = '' OR p.DIVISION_CD = pACC)
+     ORDER BY o.INVENTORY_YMD, o.OUTPUT_CD;
+  ELSE
+    SELECT i.INPUT_CD AS IN_CD, i.PRODUCT_CD, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM, i.STORE_CD, i.QUANTITY AS INPUT_QUANTITY,
+           i.AMOUNT_CC AS INPUT_AMOUNT, IF(i.QUANTITY = 0, i.UNIT_PRICE_CC, i.AMOUNT_CC / i.QUANTITY) AS UNIT_PRICE_CC
+      FROM inventory_input i LEFT JOIN product_info p ON p.PRODUCT_CD = i.PRODUCT_CD
+     WHERE pMODE = '3' AND i.ISDEL <> '1' AND i.INVENTORY_YMD <= dTo AND (pPRODUCT = '' OR i.PRODUCT_CD = pPRODUCT)
+       AND (pSTORE = '' OR i.STORE_CD = pSTORE) AND (pDEPT = '' OR i.DEPARTMENT_CD = pDEPT) AND (pACC = '' OR p.DIVISION_CD = pACC)
+     ORDER BY i.INVENTORY_YMD, i.INPUT_CD;
+  END IF;
 END //
 
 -- ---------------------------------------------------------------------------------------------
@@ -488,8 +588,12 @@ BEGIN
          0.0 AS SALE_MONEY, 0.0 AS DEPMONTHMONEY, 0.0 AS PERIOD_ACCUMONEY, 0.0 AS PRIOR_REMAINMONEY, 0.0 AS REMAINMONEY,
          0 AS LAST_DAYS, 0 AS REMAIN_DAYS, '' AS REMAIN_TERM, '0' AS ISEND, 0.0 AS `MAX`,
          '' AS DESCRIPTION_KOR, '' AS DESCRIPTION_ENG, '' AS DESCRIPTION_VIET,
-         '' AS DESCRIPTION2_KOR, '' AS DESCRIPTION2_ENG, '' AS DESCRIPTION2_VIET
+         '' AS DESCRIPTION2_KOR, '' AS DESCRIPTION2_ENG, '' AS DESCRIPTION2_VIET,
+         0 AS NO, 0 AS OLD_MONTHS, 0 AS OLD_MONTH, f.FA_CD AS GROUP_PRODUCT,
+         IFNULL(m.MG_DESC_KOR, '') AS MG_DESC_KOR, IFNULL(m.MG_DESC_ENG, '') AS MG_DESC_ENG, IFNULL(m.MG_DESC_VIET, '') AS MG_DESC_VIET,
+         0.0 AS DEP_BY_MONTH, 0.0 AS ACCU_CURRENT, 0.0 AS ACCU_FROM_OPEN
     FROM fixedassets_info f
+    LEFT JOIN management_info m ON m.MG_CD = f.MANAGEMENT_CD
     LEFT JOIN inv_accname_vw a1 ON a1.ACC_CD = f.FA_ACC_CD
     LEFT JOIN inv_accname_vw a2 ON a2.ACC_CD = f.FADEP_ACC_CD
     LEFT JOIN inv_accname_vw a3 ON a3.ACC_CD = f.FAEX_ACC_CD

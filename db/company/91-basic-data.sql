@@ -38,6 +38,11 @@ INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, 
   ('811',  '200', 0, 1, '1', '기타비용',       'Other expenses',               'Chi phí khác'),
   ('911',  '200', 0, 1, '1', '손익',           'Profit and loss',              'Xác định kết quả kinh doanh');
 UPDATE acclist_info SET ACCTITLE_NM_JAPAN = ACCTITLE_NM_ENG, ACCTITLE_NM_CHINA = ACCTITLE_NM_ENG WHERE ACCTITLE_NM_JAPAN = '';
+-- How an account's opening balance is entered (OpeningInputType): receivables and payables by customer,
+-- deposits by bank, work in progress by department, the other postable accounts as one amount.
+UPDATE acclist_info SET ISABLETYPE = CASE WHEN ACC_CD IN ('131', '331') THEN '2' WHEN ACC_CD LIKE '112_' THEN '4'
+                                          WHEN ACC_CD = '154' THEN '3' ELSE '1' END
+ WHERE ISABLEINPUT = '1' AND ISABLETYPE = '0';
 -- The same chart under decision 15 (the code's name for the C200 chart: frmAuditCompanyWorkStatus,
 -- frmBalanceSheet) and 48 (small companies), whichever the company's DECISION says.
 INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET,

@@ -1,15 +1,29 @@
 -- Demo inventory, fixed asset and salary data of a company DB (products, store, departments and
--- accounts of 91-basic-data.sql): two receipts and one issue in the main store, one delivery van,
--- one salary month with one employee. Rows already there are kept.
+-- accounts of 91-basic-data.sql): receipts and issues of three products in the main store from March
+-- to December 2026, a delivery van and a sales computer with their closed depreciation months, one
+-- salary month with one employee. Rows already there are kept.
 
-INSERT IGNORE INTO inventory_input (INPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC,
-    AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID) VALUES
-  ('IN-DEMO-0001', 'P0003', '', 'S01', 'D02', 10,  120000, 1200000, 1200000, 'Gift boxes received', '2026-11-10', 'admin'),
-  ('IN-DEMO-0002', 'P0001', '', 'S01', 'D03', 100, 15000,  1500000, 1500000, 'Flour received',      '2026-12-01', 'admin');
+DELETE FROM inventory_input WHERE INPUT_CD LIKE 'IN-DEMO-%';
+DELETE FROM inventory_output WHERE OUTPUT_CD LIKE 'OUT-DEMO-%';
+INSERT INTO inventory_input (INPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC,
+    AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID, FC_TYPE) VALUES
+  ('IN-DEMO-0001', 'P0003', '', 'S01', 'D02', 10,  120000, 1200000, 1200000, 'Gift boxes received', '2026-11-10', 'admin', 'VND'),
+  ('IN-DEMO-0002', 'P0001', '', 'S01', 'D03', 100, 15000,  1500000, 1500000, 'Flour received',      '2026-12-01', 'admin', 'VND'),
+  ('IN-DEMO-0003', 'P0001', '', 'S01', 'D03', 200, 14000,  2800000, 2800000, 'Flour opening stock', '2026-03-02', 'admin', 'VND'),
+  ('IN-DEMO-0004', 'P0001', '', 'S01', 'D03', 100, 17000,  1700000, 1700000, 'Flour received',      '2026-05-12', 'admin', 'VND'),
+  ('IN-DEMO-0005', 'P0002', '', 'S01', 'D03', 50,  40000,  2000000, 2000000, 'Cakes finished',      '2026-06-20', 'admin', 'VND');
 
-INSERT IGNORE INTO inventory_output (OUTPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC,
-    AVE_AMOUNT, AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID) VALUES
-  ('OUT-DEMO-0001', 'P0001', '', 'S01', 'D03', 30, 15000, 15000, 450000, 450000, 'Flour to production', '2026-12-05', 'admin');
+INSERT INTO inventory_output (OUTPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC,
+    AVE_AMOUNT, AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID, FC_TYPE) VALUES
+  ('OUT-DEMO-0001', 'P0001', '', 'S01', 'D03', 30, 15000, 15000, 450000, 450000, 'Flour to production', '2026-12-05', 'admin', 'VND'),
+  ('OUT-DEMO-0002', 'P0001', '', 'S01', 'D03', 80, 14000, 14000, 1120000, 1120000, 'Flour to production', '2026-04-08', 'admin', 'VND'),
+  ('OUT-DEMO-0003', 'P0001', '', 'S01', 'D03', 120, 15500, 15500, 1860000, 1860000, 'Flour to production', '2026-06-03', 'admin', 'VND'),
+  ('OUT-DEMO-0004', 'P0002', '', 'S01', 'D02', 20, 40000, 40000, 800000, 800000, 'Cakes sold',          '2026-07-15', 'admin', 'VND');
+
+-- A production line (cost object) making cakes, for the WIP price calculation.
+INSERT IGNORE INTO department_info (DEPARTMENT_CD, DEP_NAME_KOR, DEP_NAME_ENG, DEP_NAME_VIET, DEP_ORDER, PRODUCT_CD, DEPARTMENT_USER_CD,
+    IS_PRODUCT, USERID) VALUES
+  ('DINV1', '케이크 라인', 'Cake line', 'Dây chuyền bánh', 90, 'P0002', 'INV1', '1', 'admin');
 
 INSERT IGNORE INTO product_basic_rate (PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCENT, PRODUCT_GROUP) VALUES
   ('PK02', 'Thành phẩm', 100, 1);
@@ -17,7 +31,16 @@ INSERT IGNORE INTO product_basic_rate (PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCE
 INSERT IGNORE INTO fixedassets_info (FA_CD, FA_ACC_CD, FADEP_ACC_CD, FAEX_ACC_CD, DEPARTMENT_CD, FA_NM, FA_NM_EN, ACQ_MONEY,
     ACQ_YMD, USE_YMD, DEP_MONTH, TOTAL_DEP_MONTH, QUANTITY, CC_TYPE, STATE, UNIT_NM, USERID) VALUES
   ('FA-DEMO-0001', '211', '214', '642', 'D01', 'Xe tải giao hàng', 'Delivery van', 600000000,
-   '2026-01-15', '2026-02-01', 120, 120, 1, 'VND', '1', 'Chiếc', 'admin');
+   '2026-01-15', '2026-02-01', 120, 120, 1, 'VND', '1', 'Chiếc', 'admin'),
+  ('FA-DEMO-0002', '211', '214', '641', 'D02', 'Máy tính bán hàng', 'Sales computer', 36000000,
+   '2026-03-10', '2026-04-01', 36, 36, 2, 'VND', '1', 'Bộ', 'admin');
+
+-- Depreciation of the closed months (straight line: cost / months of the asset).
+INSERT IGNORE INTO monthlyfixedassets_info (FA_CD, CLOSE_YM, AMOUNT, CHIT_CD, CHIT_NO, CHIT_YMD) VALUES
+  ('FA-DEMO-0001', '202602', 5000000, '', 'DEP-2602', '2026-02-28'),
+  ('FA-DEMO-0001', '202603', 5000000, '', 'DEP-2603', '2026-03-31'),
+  ('FA-DEMO-0001', '202604', 5000000, '', 'DEP-2604', '2026-04-30'),
+  ('FA-DEMO-0002', '202604', 1000000, '', 'DEP-2604', '2026-04-30');
 
 INSERT IGNORE INTO company_salary_info (COMPANY_SALARY_NO, SHOW_YEAR_MONTH, START_MONTH, END_MONTH, WORKING_DAYS, EXCHANGE_RATE_1,
     LIMIT_MAX_SALARY_SOCIAL_INS, TAX_DEDUCABLE, DEPENDENT, SOCIAL_INS_EXCHANGE_RATE, SOCIAL_INS_EMPLOYEE, HEALTH_INS_EMPLOYEE,

@@ -28,11 +28,22 @@ namespace EInvoiceTests
 
         public static DataTable Sql(string sql, params object[] values)
         {
+            return SqlIn(DB, sql, values);
+        }
+
+        /// <summary>SQL on the company DB of 2088, the demo company whose invoices the tax office certifies.</summary>
+        public static DataTable Sql2088(string sql, params object[] values)
+        {
+            return SqlIn("am_c200_2088", sql, values);
+        }
+
+        public static DataTable SqlIn(string db, string sql, params object[] values)
+        {
             var x = new System.Xml.XmlDocument();
             x.Load(Path.Combine(Path.GetDirectoryName(typeof(Env).Assembly.Location), "Server.xml"));
             Func<string, string> v = n => x.DocumentElement[n].InnerText;
             using (var c = new MySqlConnection("server=" + v("serverAdress") + ";port=" + v("dBConnectPort") + ";uid=" + v("dBConnectID")
-                + ";pwd=" + v("dBConnectPW") + ";database=" + DB + ";charset=utf8mb4"))
+                + ";pwd=" + v("dBConnectPW") + ";database=" + db + ";charset=utf8mb4"))
             {
                 c.Open();
                 var cmd = new MySqlCommand(sql, c);

@@ -1,24 +1,31 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using AccountManager;
+using DevExpress.XtraGrid.Views.Grid;
 using StartTests;
 using Xunit;
 
 namespace ScreensTests
 {
     /// <summary>
-    /// The inventory, fixed asset and salary screens (AccountManager.dll) on the demo company 1483
-    /// (db/company/30-inventory.sql, 93-inventory-data.sql). The salary screens are not on the menu
-    /// but MenuManager creates them by name.
+    /// The fixed asset (menu [F]) and inventory (menu [G]) screens (AccountManager.dll) on the demo company
+    /// 1483 (db/company/30-inventory.sql, 93-inventory-data.sql).
     /// </summary>
     public class InventoryScreensTests
     {
-        // The asset book (TSFixedAssetsBook), the inventory and the salary screens don't open clean yet
-        // (see the issue notes).
-        static readonly string[] FixedAssetMenus = { "TSFixedAssets", "TSFixedAssetsSpec" };
+        // TSCalculatingProductPrice stays out until the captions STORE_CD/STORE_NM exist: CommonFunc.getStore
+        // renames its columns to them (an empty name is refused).
+        static readonly string[] Menus =
+        {
+            "TSFixedAssets", "TSFixedAssetsBook", "TSFixedAssetsSpec", "TSProduct_Transfer", "TSProductionCost",
+            "TSInventoryLedger_Product", "TSInventoryLedger_Department", "TSInventoryLedger_ACC", "TSInventoryLedger_Store",
+            "TSInventorySummary", "Menu_InventoryAssetJournal", "TSCalculatingPriceOutward", "TSCalculatingPriceInward",
+            "TSProductionCost_MNG", "TSInventoryChangeStore", "TSPrintInventory",
+        };
 
         /// <summary>Logs in to 1483 and hands the main window's menus to <paramref name="job"/>.</summary>
         static void InDemoCompany(Action<frmMain, MenuManager> job)
@@ -35,32 +42,125 @@ namespace ScreensTests
             });
         }
 
-        /// <summary>Opens each screen as the menu does; every exception and message box is a failure.</summary>
-        static void OpensClean(string[] names)
+        /// <summary>Opens a screen as the menu does and hands back its grid's rows.</summary>
+        static DataTable Rows(frmMain m, MenuManager menus, string menu, string grid = "gridControl")
         {
-            List<string> failures = new List<string>();
-            InDemoCompany((m, menus) =>
-            {
-                foreach (string name in names)
-                {
-                    int seen = Dialogs.Log.Count;
-                    try
-                    {
-                        Dialogs.Click(m, name);                  // as the menu opens it
-                        Application.DoEvents();
-                        foreach (Form child in m.MdiChildren) child.Close();
-                    }
-                    catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
-                    failures.AddRange(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).Select(l => name + ": " + l));
-                }
-            });
-            Assert.True(failures.Count == 0, string.Join("\n", failures));
+            Form f = menus.CreateChildForm(menu);
+            f.MdiParent = m;
+            f.Show();
+            Application.DoEvents();
+            object source = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, grid).DataSource;
+            f.Close();
+            return source is DataView ? ((DataView)source).ToTable() : (DataTable)source;
         }
 
         [Fact]
-        public void TheFixedAssetScreensOpenWithoutAnError()
+        public void EveryFixedAssetAndInventoryScreenOpensWithoutAnError()
         {
-            InProgram.Run(() => OpensClean(FixedAssetMenus));
+            InProgram.Run(() =>
+            {
+                List<string> failures = new List<string>();
+                InDemoCompany((m, menus) =>
+                {
+                    foreach (string name in Menus)
+                    {
+                        int seen = Dialogs.Log.Count;
+                        try
+                        {
+                            Dialogs.Click(m, name);                  // as the menu opens it
+                            Application.DoEvents();
+                            foreach (Form child in m.MdiChildren) child.Close();
+                        }
+                        catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
+                        failures.AddRange(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).Select(l => name + ": " + l));
+                    }
+                });
+                Assert.True(failures.Count == 0, string.Join("\n", failures));
+            });
+        }
+
+        /// <summary>
+        /// Enters one line in product entry as voucher entry opens it (a cash payment receives stock, a cash
+        /// receipt issues it) and stores what it hands back as the voucher's save does.
+        /// </summary>
+        static void Enter(AM_Enums.전표종류 chitType, string chitDetailCD, string product, double quantity, double price)
+        {
+            InventoryData saved = null;
+            frmProdutInput f = new frmProdutInput(AM_Enums.입력상태.입력, chitType, null, chitDetailCD, "1561", "1111", quantity * price,
+                "INV-T", new DateTime(2026, 12, 20, 10, 0, 0), new Hashtable(), "D02", "", "", AM_Enums.전표종류.대체전표, "", "VND");
+            f.WorkFinished += (cd, data) => saved = data;
+            f.Show();
+            Application.DoEvents();
+            GridView view = Dialogs.Field<GridView>(f, "grdViewProduct");
+            view.FocusedRowHandle = 0;
+            view.SetRowCellValue(0, "STORE_CD", "S01");
+            view.SetRowCellValue(0, "PRODUCT_CD", product);
+            view.FocusedColumn = view.Columns["QUANTITY"];
+            view.SetRowCellValue(0, "QUANTITY", quantity);
+            if (price > 0)
+            {
+                view.FocusedColumn = view.Columns["UNIT_PRICE_CC"];
+                view.SetRowCellValue(0, "UNIT_PRICE_CC", price);
+            }
+            f.buttonSave_Click(f, EventArgs.Empty);
+            Assert.NotNull(saved);
+            if (saved.adjustType == AM_Enums.AdjustType.입고)
+                Assert.True(CommonFunc.InputDataProcess<setInventory_Input>(AM_Enums.입력상태.입력, InventoryInput.InputDataProcess_Inventory_Input(saved, chitDetailCD, new DateTime(2026, 12, 20))));
+            else
+                Assert.True(CommonFunc.InputDataProcess<setInventory_Output>(AM_Enums.입력상태.입력, InventoryOutput.InputDataProcess_Inventory_Output(saved, chitDetailCD, new DateTime(2026, 12, 20))));
+        }
+
+        [Fact]
+        public void AReceiptAndAnIssueEnteredInProductEntryMoveTheLedgerAndTheSummaryAtTheAveragePrice()
+        {
+            const string clean = "DELETE FROM am_c200_1483.inventory_input WHERE STATE_CD LIKE 'INVT-%';" +
+                                 "DELETE FROM am_c200_1483.inventory_output WHERE STATE_CD LIKE 'INVT-%'";
+            InProgram.Sql(clean);
+            InProgram.Run(() =>
+            {
+                DataTable summary = null, ledger = null;
+                InDemoCompany((m, menus) =>
+                {
+                    // Gift boxes: 10 at 120,000 in November; 5 at 130,000 now, then 4 issued.
+                    Enter(AM_Enums.전표종류.출금전표, "INVT-IN", "P0003", 5, 130000);
+                    Enter(AM_Enums.전표종류.입금전표, "INVT-OUT", "P0003", 4, 0);
+                    summary = Rows(m, menus, "TSInventorySummary");
+                    ledger = Rows(m, menus, "TSInventoryLedger_Product");
+                });
+                DataRow box = summary.Select("PRODUCT_CD = 'P0003'").Single();
+                Assert.Equal(10.0, Convert.ToDouble(box["OPEN_QUANTITY"]));
+                Assert.Equal(5.0, Convert.ToDouble(box["INPUT_QUANTITY"]));
+                Assert.Equal(4.0, Convert.ToDouble(box["OUTPUT_QUANTITY"]));
+                Assert.Equal(11.0, Convert.ToDouble(box["STOCK_QUANTITY"]));
+                // (1,200,000 + 650,000) / 15 a box
+                Assert.Equal(493333.33, Convert.ToDouble(box["OUTPUT_AMOUNT"]), 0);
+                Assert.Equal(650000.0, Convert.ToDouble(ledger.Select("PRODUCT_CD = 'P0003' AND INPUT_QUANTITY = 5").Single()["INPUT_AMOUNT"]));
+                Assert.Single(ledger.Select("PRODUCT_CD = 'P0003' AND OUTPUT_QUANTITY = 4"));
+            });
+            InProgram.Sql(clean);
+        }
+
+        [Fact]
+        public void AnAssetRegisteredShowsInTheBookAndTheScheduleWithItsMonthlyDepreciation()
+        {
+            const string clean = "DELETE FROM am_c200_1483.fixedassets_info WHERE FA_CD = 'FA-INVT-1'";
+            InProgram.Sql(clean);
+            InProgram.Run(() =>
+            {
+                DataTable book = null, schedule = null;
+                InDemoCompany((m, menus) =>
+                {
+                    // as the asset editor saves it: 24,000,000 over 24 months, in use from December
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Setfixedassets_info, Net_DB.Net_DB_Company,
+                        1, "FA-INVT-1", "211", "214", "642", "D01", "Máy in", "Printer", 0, 0, 24000000, "20261201", "20261201",
+                        24, 0, 1, "VND", "USD", "S01", "", "", "", "", "1", "admin", 24000000, "", "", "", 24, "", "", "Cái", "");
+                    book = Rows(m, menus, "TSFixedAssetsBook");
+                    schedule = Rows(m, menus, "TSFixedAssetsSpec");
+                });
+                Assert.NotEmpty(book.Select("FA_CD = 'FA-INVT-1'"));
+                Assert.Equal(1000000.0, Convert.ToDouble(schedule.Select("FA_CD = 'FA-INVT-1'").First()["DEPMONTHMONEY"]));
+            });
+            InProgram.Sql(clean);
         }
     }
 }
