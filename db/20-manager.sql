@@ -223,10 +223,11 @@ CREATE TABLE license_info (
   STOP_MSG   VARCHAR(200) NOT NULL DEFAULT ''
 );
 
--- Captions and messages, one row per key (LanguageManager: KR, US, VN, JP, CN).
+-- Captions and messages, one row per key (LanguageManager: KR, US, VN, JP, CN). Keys are told
+-- apart by case, as LanguageManager's table does (BANK_CD and Bank_CD are two keys).
 DROP TABLE IF EXISTS t_message_info;
 CREATE TABLE t_message_info (
-  `KEY`   VARCHAR(100) NOT NULL PRIMARY KEY,
+  `KEY`   VARCHAR(100) COLLATE utf8_bin NOT NULL PRIMARY KEY,
   KR      VARCHAR(500) NOT NULL DEFAULT '',
   US      VARCHAR(500) NOT NULL DEFAULT '',
   VN      VARCHAR(500) NOT NULL DEFAULT '',

@@ -7,12 +7,13 @@
 USE am_manager;
 
 DELETE FROM procedure_Parameter_info WHERE ProcedureNo IN (4, 5, 46, 47, 49, 50, 51, 53, 54, 55, 56, 59, 60, 61, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75);
-DELETE FROM Procedure_info WHERE ProcedureNo IN (4, 5, 46, 47, 49, 50, 51, 53, 54, 55, 56, 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75);
+DELETE FROM Procedure_info WHERE ProcedureNo IN (4, 5, 46, 47, 48, 49, 50, 51, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75);
 INSERT INTO Procedure_info (ProcedureNo, ProcedureName, Comment) VALUES
   (4, 'items_Select', 'Net_Items_Select'),
   (5, 'department_Select', 'Net_Department_Select'),
   (46, 'getAcclist_Info', 'Net_GetAcclist_Info'),
   (47, 'getSameLevelAccCount', 'Net_GetSameLevelAccCount'),
+  (48, 'isUseAcc', 'Net_IsUseAcc'),
   (49, 'setAcclist_Info', 'Net_SetAcclist_Info'),
   (50, 'setBank_Info', 'Net_SetBank_Info'),
   (51, 'getBank_Info', 'Net_GetBank_Info'),
@@ -20,6 +21,8 @@ INSERT INTO Procedure_info (ProcedureNo, ProcedureName, Comment) VALUES
   (54, 'setCustomer_Info', 'Net_SetCustomer_Info'),
   (55, 'getDepartment_Info', 'Net_GetDepartment_Info'),
   (56, 'setDepartment_info', 'Net_SetDepartment_info'),
+  (57, 'getCompany_Info', 'Net_GetCompany_Info'),
+  (58, 'setCompany_Info', 'Net_SetCompany_Info'),
   (59, 'getManagement_Info', 'Net_GetManagement_Info'),
   (60, 'setManagement_Info', 'Net_SetManagement_Info'),
   (61, 'isUseMg', 'Net_IsUseMg'),
@@ -201,3 +204,12 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+-- The company screen's fields (frmCompanyInfo) and the firm-banking security set-up (OTP mobile number,
+-- security questions) that the manager DB's company row holds besides the login's.
+ALTER TABLE company_info ADD COLUMN IF NOT EXISTS CRN VARCHAR(30) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS BRN VARCHAR(30) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS BUSINESS_TYPE VARCHAR(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS KIND_BUSINESS VARCHAR(100) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS OPEN_YMD VARCHAR(8) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS DE_USER_ID VARCHAR(2000) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS IS_SMS_CONFIRM VARCHAR(1) NOT NULL DEFAULT '0',
+  ADD COLUMN IF NOT EXISTS SMS_MOBILE_NUMBER VARCHAR(30) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS IS_SHOW_SETUP_SMS VARCHAR(1) NOT NULL DEFAULT '0',
+  ADD COLUMN IF NOT EXISTS IS_SHOW_SETUP_QUESTION VARCHAR(1) NOT NULL DEFAULT '0';

@@ -110,7 +110,7 @@ namespace AccountManager
       {
         // (0)회사정보, (1)국가정보, (2)계정정보, (3)합본계정정보, (4)저장 및 프로시저, (5)기타, (6)모바일
         DataTable table = Net_Procedur.Instance.executeTable(Net_Define.Net_Items_Select, Net_DB.Net_DB_Company, new object[] {
-          1, 
+          1, Config.Instance.configData.languages, string.Empty
         });
 
         DataView view = null;

@@ -35,6 +35,9 @@ namespace AccountManager
         private static string Result(this DateTime date,string format,string symbol)
         {
             string res = string.Empty;
+            // 읽기 전용 문화권이면 복제 후 설정
+            if (CultureInfo.CurrentUICulture.IsReadOnly)
+                System.Threading.Thread.CurrentThread.CurrentUICulture = (CultureInfo)CultureInfo.CurrentUICulture.Clone();
             CultureInfo.CurrentUICulture.DateTimeFormat.DateSeparator = symbol;
             try
             {

@@ -131,12 +131,12 @@ namespace AccountManager
                 lookUpEdit_NUMBER_DIGIT.EditValue = grdView.GetRowCellValue(index, "NUMBER_DIGIT");
 
 				//읽기전용
-				inputState = AM_Enums.입력상태.조회;
+				inputState = AM_Enums.입력상태.수정;
                 // inputState has just been set to 표시, so the code and charge fields are always
                 // read-only here and Decision always stays editable.
                 txt_CompanyCD.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState;
                 cbx_Charge.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState;
-                lookUpEdit_Decision.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState && AM_Enums.입력상태.조회 != inputState;
+                lookUpEdit_Decision.Properties.ReadOnly = AM_Enums.입력상태.입력 != inputState && AM_Enums.입력상태.수정 != inputState;
 
 				// The responsible-user controls are changed only for master-level user admins. For
 				// the company in the current config, the lookup is locked and the charge group is
@@ -306,7 +306,7 @@ namespace AccountManager
 			// Any state other than 표시 takes the insert path, which always refuses with a
 			// permission message and returns false. Only an edit of the focused row can ever be
 			// saved.
-			if (AM_Enums.입력상태.조회 != inputState)
+			if (AM_Enums.입력상태.수정 != inputState)
             {
 				// The new row's index is taken before insertion, so it equals the count before the
 				// save. For example, 5 rows give index 5.

@@ -762,7 +762,7 @@ namespace AccountManager
                 // filtered by the selected departments. frmCustomerLedger then post-processes the
                 // view in place before the sums below read it. The "-1" argument is passed as the
                 // level argument.
-                DataSet dataSetDebCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetTrial_info, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
+                DataSet dataSetDebCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomerledger, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
                                                                                                                  "ALL",//column_name
                                                                                                                  begin,//slip_begin /// 일자
                                                                                                                  end,			/// 일자
@@ -773,7 +773,7 @@ namespace AccountManager
                                                                                                                  string.Empty,
                                                                                                                  ucDepartment1.getResult());
                 new frmCustomerLedger().setDataProcess(dataSetDebCMUserDefineLevelSimple.Tables[0].DefaultView);
-                DataSet dataSetCreditCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetTrial_info, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
+                DataSet dataSetCreditCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomerledger, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
                                                                                                                    "ALL",//column_name
                                                                                                                    begin,//slip_begin /// 일자
                                                                                                                    end,			/// 일자
@@ -790,7 +790,7 @@ namespace AccountManager
                 // empty DataSet and is never read.
                 if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "1733")
                 {
-                    dataSetVATCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetTrial_info, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
+                    dataSetVATCMUserDefineLevelSimple = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomerledger, Net_DB.Net_DB_Company, Common.VarCARRYFORWARD_YMD,//기초잔액일자 채번          
                                                                                                                               "ALL",//column_name
                                                                                                                               begin,//slip_begin /// 일자
                                                                                                                               end,			/// 일자

@@ -678,7 +678,7 @@ namespace AccountManager
                 // Parameter order must match the stored procedure: currency type, report type,
                 // start and end dates, decision type, department.
                 DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(
-                    Net_Define.Net_GetTrial_info
+                    Net_Define.Net_GetDayMonth_info
                     , Net_DB.Net_DB_Company
                     , new object[] 
                     { 

@@ -225,7 +225,7 @@ namespace AccountManager {
                 fltats[i] = fltat;
             }
             setDataProcess(dv, dtView);
-            grid.DataSource = dtView.AsDataView();
+            grid.DataSource = new DataView(dtView);
             // PopulateColumns rebuilds every column, so captions, widths and the hidden USERSN
             // column must be set after this call.
             grdView.PopulateColumns();
@@ -283,7 +283,7 @@ namespace AccountManager {
                 DataTable dtCompanys = BaseSingleton<Net_Procedur>.Instance.execute(sql).Tables[0];
 
                 if (dtCompanys != null && dtCompanys.Rows.Count > 0) {
-                    DataView dvCompanys = dtCompanys.AsDataView();
+                    DataView dvCompanys = new DataView(dtCompanys);
                     foreach (DataRowView drCompany in dvCompanys) {
                         DataRow dwCompanys = drCompany.Row;
                         string companyCD = dwCompanys["COMPANY_CD"].ToString();

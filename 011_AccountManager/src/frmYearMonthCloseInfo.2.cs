@@ -619,7 +619,7 @@ namespace AccountManager
         {
             string strQuery = string.Format("select ACC_CD,DEBIT,CREDIT,DEPARTMENT_CD from closingmonth_detail_fixed where CLOSE_YMD = '{0}';", escapeSqlText(strYearMonth));
             System.Data.DataTable dtFixed = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
-            foreach (DataRowView row in dtFixed.AsDataView())
+            foreach (DataRowView row in new DataView(dtFixed))
             {
                 ClosingData closingData = new ClosingData()
                 {
@@ -645,7 +645,7 @@ namespace AccountManager
         {
             string strQuery = string.Format("select ACC_CD,DEBIT,CREDIT,DEPARTMENT_CD from closingmonth_detail_cost where CLOSE_YMD = '{0}';", escapeSqlText(strYearMonth));
             System.Data.DataTable dtCost = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
-            foreach (DataRowView row in dtCost.AsDataView())
+            foreach (DataRowView row in new DataView(dtCost))
             {
                 // The str632 row only sets costofsale from its debit and is never added to the
                 // list. If there are several such rows, the last one wins.

@@ -41,14 +41,14 @@ namespace AccountManager
             setLanguageforControls();
         }
 
-        /// <summary>The departments of dv (first column code, second name), selected chosen.</summary>
+        /// <summary>The departments of dv (CommonFunc.원가대상정보: NAME and VALUE), selected chosen.</summary>
         public void init(DataView dv, string selected)
         {
             Common.SetFont(this.Controls);
             if (dv != null)
             {
-                this.lookUpEditDepartment.Properties.ValueMember = dv.Table.Columns[0].ColumnName;
-                this.lookUpEditDepartment.Properties.DisplayMember = dv.Table.Columns[1].ColumnName;
+                this.lookUpEditDepartment.Properties.ValueMember = "VALUE";
+                this.lookUpEditDepartment.Properties.DisplayMember = "NAME";
                 this.lookUpEditDepartment.Properties.DataSource = dv;
             }
             setSelectValue(selected);

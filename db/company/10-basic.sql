@@ -263,6 +263,18 @@ ALTER TABLE before_states_department CHANGE COLUMN IF EXISTS CUSTOMER_CD DEPARTM
 CREATE TABLE IF NOT EXISTS before_states_bank LIKE before_states_customer;
 ALTER TABLE before_states_bank CHANGE COLUMN IF EXISTS CUSTOMER_CD BANK_CD VARCHAR(30) NOT NULL;
 
+-- The company's own bank accounts as the company screen lists them (frmCompany_BankAccount).
+CREATE TABLE IF NOT EXISTS company_bankaccount_info (
+  Company_BankAccount_CD INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Company_CD             VARCHAR(10)  NOT NULL DEFAULT '',
+  BANK_NM                VARCHAR(200) NOT NULL DEFAULT '',
+  ACCOUNT_NUM            VARCHAR(50)  NOT NULL DEFAULT '',
+  PASSBOOK_NM            VARCHAR(200) NOT NULL DEFAULT '',
+  REMARK                 VARCHAR(300) NOT NULL DEFAULT '',
+  USERID                 VARCHAR(20)  NOT NULL DEFAULT '',
+  ISDEL                  VARCHAR(1)   NOT NULL DEFAULT '0'
+);
+
 DELIMITER //
 
 -- Runs a statement built from the caller's pieces (the list procedures' filters are SQL text).
@@ -277,6 +289,16 @@ BEGIN
   IF IFNULL(TRIM(pWHERE), '') = '' THEN RETURN ''; END IF;
   IF pWHERE REGEXP '[ =<>()]' THEN RETURN CONCAT(' AND (', pWHERE, ')'); END IF;
   RETURN CONCAT(' AND ', pCol, ' = ', QUOTE(pWHERE));
+END //
+
+-- The next code of a kind: pPREFIX and the number after the highest of pCODES (a comma list), pDIGITS wide.
+CREATE OR REPLACE FUNCTION basic_nextCode(pPREFIX VARCHAR(10), pCODES TEXT, pDIGITS INT) RETURNS VARCHAR(20) DETERMINISTIC
+BEGIN
+  DECLARE n INT DEFAULT 0;
+  SELECT IFNULL(MAX(CAST(SUBSTRING(j.cd, LENGTH(pPREFIX) + 1) AS UNSIGNED)), 0) INTO n
+    FROM JSON_TABLE(CONCAT('["', REPLACE(IFNULL(pCODES, ''), ',', '","'), '"]'), '$[*]' COLUMNS (cd VARCHAR(20) PATH '$')) j
+   WHERE j.cd REGEXP CONCAT('^', pPREFIX, '[0-9]+$');
+  RETURN CONCAT(pPREFIX, LPAD(n + 1, pDIGITS, '0'));
 END //
 
 -- The language suffix of the name columns (KOR, ENG, VIET, JAPAN, CHINA); VIET when not given.
@@ -400,6 +422,9 @@ CREATE OR REPLACE PROCEDURE setCustomer_Info(IN pTYPE VARCHAR(5), IN pUSERID VAR
     IN pKIND_BUSINESS VARCHAR(100), IN pTEL VARCHAR(30), IN pFAX VARCHAR(30), IN pZIP_CD VARCHAR(20), IN pADDRESS_DO VARCHAR(100),
     IN pADDRESS VARCHAR(300), IN pEMAIL VARCHAR(100))
 BEGIN
+  IF IFNULL(pCUSTOMER_CD, '') = '' THEN   -- a new customer: the next code, handed back
+    SET pCUSTOMER_CD = basic_nextCode('C', (SELECT GROUP_CONCAT(CUSTOMER_CD) FROM customer_info), 4);
+  END IF;
   IF pTYPE = '3' THEN
     UPDATE customer_info SET ISDEL = '1', USERID = pUSERID WHERE CUSTOMER_CD = pCUSTOMER_CD;
   ELSE
@@ -415,6 +440,7 @@ BEGIN
         BUSINESS_TYPE = pBUSINESS_TYPE, KIND_BUSINESS = pKIND_BUSINESS, TEL = pTEL, FAX = pFAX, ZIP_CD = pZIP_CD,
         ADDRESS_DO = pADDRESS_DO, ADDRESS = pADDRESS, EMAIL = pEMAIL, USERID = pUSERID, ISDEL = '0';
   END IF;
+  SELECT pCUSTOMER_CD AS Customer_CD;
 END //
 
 -- ---------------------------------------------------------------- banks
@@ -436,6 +462,9 @@ CREATE OR REPLACE PROCEDURE setBank_Info(IN pTYPE VARCHAR(5), IN pUSERID VARCHAR
     IN pBANK_CD VARCHAR(20), IN pTO_CD VARCHAR(20), IN pBANK_NM VARCHAR(200), IN pACC_CD VARCHAR(20), IN pACCOUNT_NUM VARCHAR(50),
     IN pPASSBOOK_NM VARCHAR(200), IN pREMARK VARCHAR(300), IN pCITAD_CODE VARCHAR(20))
 BEGIN
+  IF IFNULL(pBANK_CD, '') = '' THEN   -- a new bank: the next code
+    SET pBANK_CD = basic_nextCode('B', (SELECT GROUP_CONCAT(BANK_CD) FROM bank_info), 2);
+  END IF;
   IF pTYPE = '3' THEN
     UPDATE bank_info SET ISDEL = '1', USERID = pUSERID WHERE BANK_CD = pBANK_CD;
   ELSE
@@ -663,13 +692,23 @@ BEGIN
   END IF;
 END //
 
--- Divisions of products (사업장): the inventory accounts (15x) as CD, NM.
+-- Divisions of products (사업장): the inventory accounts (15x) as CD, NM. Type '1' (vouchers,
+-- CommonFunc.국가별언어정보): the description languages, NAME in each screen language ITEM_TYPE,
+-- VALUE the language code, the screen's own language first.
 CREATE OR REPLACE PROCEDURE items_Select(IN pTYPE VARCHAR(5), IN pLANG VARCHAR(10), IN pWHERE TEXT)
 BEGIN
   DECLARE l VARCHAR(10) DEFAULT basic_lang(pLANG);
-  CALL basic_run(CONCAT('SELECT ACC_CD AS CD, ACCTITLE_NM_', l, ' AS NM FROM acclist_info',
-    ' WHERE IFNULL(ISDEL,''0'') != ''1'' AND ISABLEINPUT = ''1'' AND ACC_CD LIKE ''15%''', basic_where(pWHERE, 'ACC_CD'),
-    ' ORDER BY ACC_CD'));
+  IF pTYPE = '1' THEN
+    SELECT u.ITEM_TYPE, ELT(FIELD(u.ITEM_TYPE, 'KOR', 'ENG', 'VIET') * 3 + v.N - 3, '한국어', '영어', '베트남어', 'Korean', 'English',
+           'Vietnamese', 'Tiếng Hàn', 'Tiếng Anh', 'Tiếng Việt') AS NAME, v.VALUE
+      FROM (SELECT 'KOR' AS ITEM_TYPE UNION ALL SELECT 'ENG' UNION ALL SELECT 'VIET') u
+     CROSS JOIN (SELECT 1 AS N, 'KOR' AS VALUE UNION ALL SELECT 2, 'ENG' UNION ALL SELECT 3, 'VIET') v
+     ORDER BY u.ITEM_TYPE, v.VALUE <> u.ITEM_TYPE, v.N;
+  ELSE
+    CALL basic_run(CONCAT('SELECT ACC_CD AS CD, ACCTITLE_NM_', l, ' AS NM FROM acclist_info',
+      ' WHERE IFNULL(ISDEL,''0'') != ''1'' AND ISABLEINPUT = ''1'' AND ACC_CD LIKE ''15%''', basic_where(pWHERE, 'ACC_CD'),
+      ' ORDER BY ACC_CD'));
+  END IF;
 END //
 
 -- A product's units: type '1' the stock unit (rate 1) and its other units as UNIT_CD, UNIT_NM
@@ -720,6 +759,15 @@ END //
 CREATE OR REPLACE PROCEDURE isUseStore(IN pCD VARCHAR(20))
 BEGIN
   SELECT COUNT(*) AS COUNT FROM product_info WHERE STORE_CD = pCD AND IFNULL(ISDEL,'0') != '1';
+END //
+-- Net_IsUseAcc(account): the voucher lines posting to it (debit or credit side).
+CREATE OR REPLACE PROCEDURE isUseAcc(IN pACC_CD VARCHAR(20))
+BEGIN
+  IF EXISTS (SELECT 1 FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'chitdetailinfo') THEN
+    SELECT COUNT(*) AS COUNT FROM chitdetailinfo WHERE IFNULL(ISDEL,'0') != '1' AND (DEBIT = pACC_CD OR CREDIT = pACC_CD);
+  ELSE
+    SELECT 0 AS COUNT;
+  END IF;
 END //
 -- Net_IsUseMg (executeProcess): 'Y' when a voucher line uses the management code, else 'N'.
 CREATE OR REPLACE PROCEDURE isUseMg(IN pMG_CD VARCHAR(20), OUT pISUSE VARCHAR(1))
@@ -898,6 +946,13 @@ CREATE OR REPLACE PROCEDURE getDiffMoneyforAcccode(IN pACC VARCHAR(20), IN pFROM
   SELECT IFNULL(SUM(l.DEBIT_AMOUNT - l.CREDIT_AMOUNT), 0) AS DIFF FROM chitline_vw l
    WHERE l.ACC_CD LIKE CONCAT(pACC, '%')
      AND l.CHIT_YMD >= STR_TO_DATE(pFROM, '%Y%m%d') AND l.CHIT_YMD < STR_TO_DATE(pTO, '%Y%m%d') + INTERVAL 1 DAY //
+-- ('1', voucher, its line, its number, asset, month 'yyyyMM'): the depreciation voucher the closing booked for an
+-- asset in a month (monthlyfixedassets_info, db/company/30-inventory.sql); the month's cancel deletes it.
+CREATE OR REPLACE PROCEDURE setMonthlyfixedassets_info(IN pTYPE VARCHAR(1), IN pCHIT_CD VARCHAR(60), IN pCHITDETAIL_CD VARCHAR(80),
+    IN pCHIT_NO VARCHAR(60), IN pFA_CD VARCHAR(30), IN pYM VARCHAR(6))
+  REPLACE INTO monthlyfixedassets_info (FA_CD, CLOSE_YM, AMOUNT, CHIT_CD, CHIT_NO, CHIT_YMD, ISDEL)
+  SELECT pFA_CD, pYM, IFNULL(SUM(d.AMOUNT), 0), pCHIT_CD, pCHIT_NO, MAX(d.CHIT_YMD), '0' FROM chitdetailinfo d
+   WHERE d.CHITDETAIL_CD = pCHITDETAIL_CD //
 -- The fixed assets the depreciation closing books (from, to 'yyyyMMdd', department ('' all), kind, project):
 -- those in use by pTO (fixedassets_info, db/company/30-inventory.sql).
 CREATE OR REPLACE PROCEDURE getfixedassetsSpec_info(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pDEPT VARCHAR(20), IN pKIND VARCHAR(2),
@@ -908,6 +963,44 @@ CREATE OR REPLACE PROCEDURE getfixedassetsSpec_info(IN pFROM VARCHAR(8), IN pTO 
    WHERE IFNULL(ISDEL, '0') <> '1' AND USE_YMD IS NOT NULL AND USE_YMD >= STR_TO_DATE(pFROM, '%Y%m%d')
      AND USE_YMD < STR_TO_DATE(pTO, '%Y%m%d') + INTERVAL 1 DAY AND (IFNULL(pDEPT, '') = '' OR DEPARTMENT_CD = pDEPT)
    ORDER BY FA_CD //
+
+-- ---------------------------------------------------------------- company master data
+-- Net_GetCompany_Info(language, company, user): the companies of USP_AM_REPORT_POINT with every field the
+-- company screen shows (am_manager.company_info and the current accounting year).
+CREATE OR REPLACE PROCEDURE getCompany_Info(IN pLANG VARCHAR(10), IN pCOMPANY_CD VARCHAR(10), IN pUSERID VARCHAR(50))
+BEGIN
+  DECLARE l VARCHAR(10) DEFAULT basic_lang(pLANG);
+  SELECT c.COMPANY_CD, c.COMPANY_NM, c.DE_COMPANY_CD, IFNULL(h.COMPANY_NM, '') AS DE_COMPANY_NM, c.COMPANY_LV, c.COMPANY_TYPE,
+         IFNULL((SELECT CASE l WHEN 'KOR' THEN d.DESC_KOR WHEN 'ENG' THEN d.DESC_ENG WHEN 'JAPAN' THEN d.DESC_JAPAN
+                               WHEN 'CHINA' THEN d.DESC_CHINA ELSE d.DESC_VIET END
+                   FROM codedesc_info d WHERE d.TABLE_NM = 'company_info' AND d.FIELD_NM = 'COMPANYTYPE'
+                    AND d.FIELD_VALUE = c.COMPANY_TYPE), '') AS COMPANY_TYPENM,
+         c.DECISION, c.TAX_CD, c.OWNER_NM, c.TEL, c.FAX, c.EMAIL, c.ADDRESS_DO, c.ADDRESS, c.ADDRESS_DO AS SIDO, '' AS GUMYUN, c.CRN,
+         c.BRN, c.BUSINESS_TYPE, c.KIND_BUSINESS, c.CHIEF_ACC, c.CASHIER, c.STOREKEEPER, c.PREPARED, c.ISDISPLAY, c.ISDISPLAYUSER,
+         c.VAT_METHOD, c.CLOSING_DAY, c.NUMBER_DIGIT, c.IS_CLOSE_INFO_PROCESS, c.INVENTORY_TYPE, c.STOCKCALC_TYPE, c.OPEN_YMD,
+         CAST(c.DE_USER_ID AS CHAR(2000)) AS DE_USER_ID, CAST('' AS CHAR(2000)) AS DE_USER_NM, IFNULL(a.ACCDATE_CD, '') AS ACCDATE_CD, IFNULL(a.ACCOUNT_CNT, '') AS ACCOUNT_CNT,
+         IFNULL(a.ACCSTART_YMD, '') AS ACCSTART_YMD, IFNULL(a.ACCEND_YMD, '') AS ACCEND_YMD
+    FROM am_manager.company_info c
+    LEFT JOIN am_manager.company_info h ON h.COMPANY_CD = c.DE_COMPANY_CD
+    LEFT JOIN am_manager.company_accdate_info a ON a.ACCDATE_CD = (SELECT MAX(x.ACCDATE_CD) FROM am_manager.company_accdate_info x
+                                                                  WHERE x.COMPANY_CD = c.COMPANY_CD AND IFNULL(x.ISDEL, '0') != '1')
+   WHERE IFNULL(c.ISDEL, '0') != '1'
+     AND (c.COMPANY_CD = pCOMPANY_CD OR c.DE_COMPANY_CD = pCOMPANY_CD
+          OR c.COMPANY_CD IN (SELECT uc.Company_CD FROM am_manager.usercharge uc JOIN am_manager.user_info u ON u.SN = uc.User_SN
+                               WHERE u.COMPANY_CD = pCOMPANY_CD AND u.USERID = pUSERID))
+   ORDER BY c.COMPANY_CD;
+END //
+
+-- Net_SetCompany_Info('UPDATE', company, user, its SN, company level, parent, accounting year, '', the SET list the
+-- screen builds, VAT method, closing day): changes the company's row of am_manager.company_info.
+CREATE OR REPLACE PROCEDURE setCompany_Info(IN pTYPE VARCHAR(10), IN pCOMPANY_CD VARCHAR(10), IN pUSERID VARCHAR(50), IN pUSERSN INT,
+    IN pCOMPANY_LV VARCHAR(5), IN pDE_COMPANY_CD VARCHAR(10), IN pACCDATE_CD VARCHAR(10), IN pETC VARCHAR(100), IN pSET TEXT,
+    IN pVAT_METHOD VARCHAR(10), IN pCLOSING_DAY VARCHAR(5))
+BEGIN
+  IF pTYPE = 'UPDATE' AND IFNULL(pSET, '') <> '' THEN
+    CALL basic_run(CONCAT('UPDATE am_manager.company_info SET ', pSET, ' WHERE COMPANY_CD = ', QUOTE(pCOMPANY_CD)));
+  END IF;
+END //
 
 -- ---------------------------------------------------------------- addresses
 CREATE OR REPLACE PROCEDURE getAddress(IN pTYPE VARCHAR(10))

@@ -295,6 +295,41 @@ END $$
 CREATE OR REPLACE PROCEDURE setLogDataInput(IN pBODY TEXT, IN pUSERSN VARCHAR(20))
   INSERT INTO log_data_input (BODY, USERSN) VALUES (pBODY, pUSERSN) $$
 
+-- The lines of the vouchers in tmp_chit_sel with their names and descriptions (chit_Select's
+-- CHITDETAIL set and Net_ChitDetail_Select).
+CREATE OR REPLACE PROCEDURE amChitLines(IN pLANG VARCHAR(10))
+  SELECT d.*, c.CHIT_NO, c.CHIT_TYPE,
+         IFNULL(cu.CUSTOMER_NM, '') AS CUSTOMER_NM, IFNULL(cu.TAX_CD, '') AS TAX_CD,
+         IFNULL(cu.CUSTOMER_USER_CD, '') AS CUSTOMER_USER_CD, IFNULL(b.BANK_NM, '') AS BANK_NM,
+         IFNULL(CASE pLANG WHEN 'KOR' THEN m.MG_DESC_KOR WHEN 'ENG' THEN m.MG_DESC_ENG ELSE m.MG_DESC_VIET END, '') AS MG_NM,
+         IFNULL(m.MG_DESC_KOR, '') AS MG_DESC_KOR, IFNULL(m.MG_DESC_ENG, '') AS MG_DESC_ENG, IFNULL(m.MG_DESC_VIET, '') AS MG_DESC_VIET,
+         IFNULL(amLineDesc(d.CHITDETAIL_CD, pLANG), '') AS DESCRIPTION,
+         IFNULL(amLineDesc(d.CHITDETAIL_CD, pLANG), '') AS DESCRIPTION2, '' AS VAT, '' AS InventoryAsset,
+         IFNULL(amLineDesc(d.CHITDETAIL_CD, 'KOR'), '') AS DESCRIPTION_KOR,
+         IFNULL(amLineDesc(d.CHITDETAIL_CD, 'ENG'), '') AS DESCRIPTION_ENG,
+         IFNULL(amLineDesc(d.CHITDETAIL_CD, 'VIET'), '') AS DESCRIPTION_VIET,
+         IFNULL((SELECT MAX(CASE pLANG WHEN 'KOR' THEN ACCTITLE_NM_KOR WHEN 'VIET' THEN ACCTITLE_NM_VIET ELSE ACCTITLE_NM_ENG END)
+                   FROM acclist_info WHERE ACC_CD = d.DEBIT), '') AS ACC_NM_DEBIT,
+         IFNULL((SELECT MAX(CASE pLANG WHEN 'KOR' THEN ACCTITLE_NM_KOR WHEN 'VIET' THEN ACCTITLE_NM_VIET ELSE ACCTITLE_NM_ENG END)
+                   FROM acclist_info WHERE ACC_CD = d.CREDIT), '') AS ACC_NM_CREDIT
+    FROM chitdetailinfo d JOIN tmp_chit_sel t ON t.CHIT_CD = d.CHIT_CD
+    JOIN chitinfo c ON c.CHIT_CD = d.CHIT_CD
+    LEFT JOIN customer_info cu ON cu.CUSTOMER_CD = d.CUSTOMER_CD AND d.CUSTOMER_CD <> ''
+    LEFT JOIN bank_info b ON b.BANK_CD = d.BANK_CD AND d.BANK_CD <> ''
+    LEFT JOIN management_info m ON m.MG_CD = d.MG_CD AND d.MG_CD <> ''
+   WHERE d.ISDEL <> '1'
+   ORDER BY d.CHIT_CD, d.CHITDETAIL_CD $$
+
+-- Net_ChitDetail_Select(voucher code, type, lang, decision): the lines of one voucher (no rows
+-- for a new one: the entry grid takes the columns).
+CREATE OR REPLACE PROCEDURE chitDetail_Select(IN pCHIT_CD VARCHAR(60), IN pCHIT_TYPE INT, IN pLANG VARCHAR(10), IN pDECISION VARCHAR(10))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmp_chit_sel;
+  CREATE TEMPORARY TABLE tmp_chit_sel AS SELECT CHIT_CD FROM chitinfo WHERE CHIT_CD = pCHIT_CD AND ISDEL <> '1';
+  CALL amChitLines(pLANG);
+  DROP TEMPORARY TABLE tmp_chit_sel;
+END $$
+
 -- Net_Chit_Select(from, to, lang, chit type (0 = all), chit code ('' = all), decision):
 -- four result sets CHIT, CHITDETAIL, CHITDESCRIPTION, CHITDETAILDESCRIPTION.
 CREATE OR REPLACE PROCEDURE chit_Select(IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pLANG VARCHAR(10),
@@ -318,23 +353,7 @@ BEGIN
     FROM chitinfo c JOIN tmp_chit_sel t ON t.CHIT_CD = c.CHIT_CD
    ORDER BY c.CHIT_YMD, c.CHIT_NO;
 
-  SELECT d.*, c.CHIT_NO, c.CHIT_TYPE,
-         IFNULL(cu.CUSTOMER_NM, '') AS CUSTOMER_NM, IFNULL(cu.TAX_CD, '') AS TAX_CD,
-         IFNULL(cu.CUSTOMER_USER_CD, '') AS CUSTOMER_USER_CD, IFNULL(b.BANK_NM, '') AS BANK_NM,
-         IFNULL(CASE pLANG WHEN 'KOR' THEN m.MG_DESC_KOR WHEN 'ENG' THEN m.MG_DESC_ENG ELSE m.MG_DESC_VIET END, '') AS MG_NM,
-         IFNULL(m.MG_DESC_KOR, '') AS MG_DESC_KOR, IFNULL(m.MG_DESC_ENG, '') AS MG_DESC_ENG, IFNULL(m.MG_DESC_VIET, '') AS MG_DESC_VIET,
-         IFNULL(amLineDesc(d.CHITDETAIL_CD, pLANG), '') AS DESCRIPTION,
-         IFNULL(amLineDesc(d.CHITDETAIL_CD, pLANG), '') AS DESCRIPTION2, '' AS VAT, '' AS InventoryAsset,
-         IFNULL(amLineDesc(d.CHITDETAIL_CD, 'KOR'), '') AS DESCRIPTION_KOR,
-         IFNULL(amLineDesc(d.CHITDETAIL_CD, 'ENG'), '') AS DESCRIPTION_ENG,
-         IFNULL(amLineDesc(d.CHITDETAIL_CD, 'VIET'), '') AS DESCRIPTION_VIET
-    FROM chitdetailinfo d JOIN tmp_chit_sel t ON t.CHIT_CD = d.CHIT_CD
-    JOIN chitinfo c ON c.CHIT_CD = d.CHIT_CD
-    LEFT JOIN customer_info cu ON cu.CUSTOMER_CD = d.CUSTOMER_CD AND d.CUSTOMER_CD <> ''
-    LEFT JOIN bank_info b ON b.BANK_CD = d.BANK_CD AND d.BANK_CD <> ''
-    LEFT JOIN management_info m ON m.MG_CD = d.MG_CD AND d.MG_CD <> ''
-   WHERE d.ISDEL <> '1'
-   ORDER BY d.CHIT_CD, d.CHITDETAIL_CD;
+  CALL amChitLines(pLANG);
 
   SELECT s.DESC_CD, s.CHIT_CD, s.LANG_TYPE, s.DESCRIPTION
     FROM chitdescriptioninfo s JOIN tmp_chit_sel t ON t.CHIT_CD = s.CHIT_CD
@@ -452,13 +471,14 @@ CREATE OR REPLACE PROCEDURE chitDetailDescription_Select(IN pCHITDETAIL_CD VARCH
    ORDER BY s.DESC_CD $$
 
 -- The lines of the books and ledgers: chitline_vw for the accounts in pACC, between two dates,
--- of one department ('' = all), with the descriptions in the three languages.
+-- of one department ('' / A001 = all) and bank ('' / ALL = all, else a list of codes), with the
+-- descriptions in the three languages.
 CREATE OR REPLACE PROCEDURE amBookLines(IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pDEPT VARCHAR(20), IN pMG VARCHAR(30),
-                                        IN pCUSTOMER VARCHAR(30))
+                                        IN pCUSTOMER VARCHAR(30), IN pBANK TEXT)
   SELECT l.CHIT_CD, l.CHITDETAIL_CD, l.CHITDETAIL_CD AS CHITDETAIL_CD1, l.CHIT_NO, l.CHIT_TYPE, l.CHIT_YMD, l.ACC_CD,
          l.COR_ACC_CD AS CSD_ACC_CD, l.COR_ACC_CD, l.DEBIT, l.CREDIT,
          l.DEBIT_AMOUNT, l.CREDIT_AMOUNT, l.DEBIT_FC_AMOUNT, l.CREDIT_FC_AMOUNT, l.AMOUNT, l.FC_AMOUNT, l.FC_TYPE, l.FC_RATE,
-         d.FC_DATETIME, d.VAT_YMD, l.DEPARTMENT_CD, l.DEPARTMENT_CD AS ACC_DEPARTMENT_CD, l.DEPARTMENT_CD AS DepartmentCD, '' AS TD, l.MG_CD, l.CUSTOMER_CD, d.CUSTOMER_OWN_CD, l.BANK_CD,
+         d.FC_DATETIME, CAST(IFNULL(DATE_FORMAT(d.VAT_YMD, '%Y%m%d'), '') AS CHAR(20)) AS VAT_YMD, l.DEPARTMENT_CD, l.DEPARTMENT_CD AS ACC_DEPARTMENT_CD, l.DEPARTMENT_CD AS DepartmentCD, '' AS TD, l.MG_CD, l.CUSTOMER_CD, d.CUSTOMER_OWN_CD, l.BANK_CD,
          l.VAT_CHIT_NO, d.VAT_AMOUNT, d.IS_NEXTVAT, c.NOTE, c.LATEST_YMD, c.LATEST_YMD AS LATEST_YMD1, c.CHIT_NO AS LINE_NO, 1 AS PAGE_NO, '1' AS POSTED,
          SUM(l.DEBIT_AMOUNT - l.CREDIT_AMOUNT) OVER w AS BALANCE,
          SUM(l.DEBIT_FC_AMOUNT - l.CREDIT_FC_AMOUNT) OVER w AS FC_BALANCE,
@@ -468,6 +488,8 @@ CREATE OR REPLACE PROCEDURE amBookLines(IN pACC TEXT, IN pFROM VARCHAR(30), IN p
          GREATEST(-SUM(l.DEBIT_FC_AMOUNT - l.CREDIT_FC_AMOUNT) OVER w, 0) AS FC_BAL_CREDIT,
          IFNULL(cu.CUSTOMER_NM, '') AS CUSTOMER_NM, IFNULL(cu.CUSTOMER_NM_EN, '') AS CUSTOMER_NM_EN, IFNULL(cu.CUSTOMER_NM_KOR, '') AS CUSTOMER_NM_KOR,
          IFNULL(cu.CUSTOMER_NM_EN, '') AS CUSTOMER_NM_ENG, IFNULL(cu.CUSTOMER_NM, '') AS CUSTOMER_NM_VIET,
+         IFNULL(cu.CUSTOMER_USER_CD, '') AS CUSTOMER_USER_CD, IFNULL(dp.DEP_NAME_KOR, '') AS DEP_NAME_KOR,
+         IFNULL(dp.DEP_NAME_ENG, '') AS DEP_NAME_ENG, IFNULL(dp.DEP_NAME_VIET, '') AS DEP_NAME_VIET,
          IFNULL(a.ACCTITLE_NM_KOR, '') AS ACCTITLE_NM_KOR, IFNULL(a.ACCTITLE_NM_ENG, '') AS ACCTITLE_NM_ENG, IFNULL(a.ACCTITLE_NM_VIET, '') AS ACCTITLE_NM_VIET,
          IFNULL(o.ACCTITLE_NM_KOR, '') AS CSD_ACCTITLE_NM_KOR, IFNULL(o.ACCTITLE_NM_ENG, '') AS CSD_ACCTITLE_NM_ENG, IFNULL(o.ACCTITLE_NM_VIET, '') AS CSD_ACCTITLE_NM_VIET,
          IFNULL(amChitDesc(l.CHIT_CD, 'KOR'), '') AS DESCRIPTION_KOR, IFNULL(amChitDesc(l.CHIT_CD, 'ENG'), '') AS DESCRIPTION_ENG,
@@ -482,41 +504,68 @@ CREATE OR REPLACE PROCEDURE amBookLines(IN pACC TEXT, IN pFROM VARCHAR(30), IN p
     LEFT JOIN (SELECT ACC_CD, MAX(ACCTITLE_NM_KOR) AS ACCTITLE_NM_KOR, MAX(ACCTITLE_NM_ENG) AS ACCTITLE_NM_ENG, MAX(ACCTITLE_NM_VIET) AS ACCTITLE_NM_VIET FROM acclist_info GROUP BY ACC_CD) a ON a.ACC_CD = l.ACC_CD
     LEFT JOIN (SELECT ACC_CD, MAX(ACCTITLE_NM_KOR) AS ACCTITLE_NM_KOR, MAX(ACCTITLE_NM_ENG) AS ACCTITLE_NM_ENG, MAX(ACCTITLE_NM_VIET) AS ACCTITLE_NM_VIET FROM acclist_info GROUP BY ACC_CD) o ON o.ACC_CD = l.COR_ACC_CD
     LEFT JOIN management_info m ON m.MG_CD = l.MG_CD AND l.MG_CD <> ''
+    LEFT JOIN department_info dp ON dp.DEPARTMENT_CD = l.DEPARTMENT_CD
    WHERE amAccIn(l.ACC_CD, pACC) = 1
      AND l.CHIT_YMD >= DATE(IFNULL(amDate(pFROM), '1900-01-01')) AND l.CHIT_YMD < DATE(IFNULL(amDate(pTO), '2999-12-31')) + INTERVAL 1 DAY
      AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
      AND (IFNULL(pMG, '') IN ('', 'ALL', '-1') OR l.MG_CD = pMG)
      AND (IFNULL(pCUSTOMER, '') IN ('', 'ALL', '-1') OR l.CUSTOMER_CD = pCUSTOMER)
+     AND (IFNULL(pBANK, '') IN ('', 'ALL', '-1') OR FIND_IN_SET(l.BANK_CD, REPLACE(REPLACE(pBANK, '''', ''), ' ', '')) > 0)
   WINDOW w AS (PARTITION BY l.ACC_CD ORDER BY l.CHIT_YMD, l.CHIT_NO, l.CHITDETAIL_CD)
    ORDER BY l.ACC_CD, l.CHIT_YMD, l.CHIT_NO, l.CHITDETAIL_CD $$
 
 -- Net_GetCashBook(accounts, from, to, currency, department).
 CREATE OR REPLACE PROCEDURE getCashBook(IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pFC_TYPE VARCHAR(10), IN pDEPT VARCHAR(20))
-  CALL amBookLines(IF(IFNULL(pACC, '') = '', '111', pACC), pFROM, pTO, pDEPT, '', '') $$
+  CALL amBookLines(IF(IFNULL(pACC, '') = '', '111', pACC), pFROM, pTO, pDEPT, '', '', '') $$
 -- Net_GetBankBook(accounts, bank, from, to, currency, department, sort by amount).
 CREATE OR REPLACE PROCEDURE getBankBook(IN pACC TEXT, IN pBANK VARCHAR(30), IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pFC_TYPE VARCHAR(10),
                                         IN pDEPT VARCHAR(20), IN pSORT VARCHAR(5))
-  CALL amBookLines(IF(IFNULL(pACC, '') = '', '112', pACC), pFROM, pTO, pDEPT, '', '') $$
--- Net_GetJournal_info(accounts, currency, from, to, decision, department).
-CREATE OR REPLACE PROCEDURE getJournal_info(IN pACC TEXT, IN pFC_TYPE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
+  CALL amBookLines(IF(IFNULL(pACC, '') IN ('', 'ALL'), '112,128', pACC), pFROM, pTO, pDEPT, '', '', pBANK) $$
+-- Net_GetJournal_info(type 1 normal / 2 foreign currency lines, currency, from, to, decision,
+-- department): each live voucher line once, debit and credit side by side, in date order.
+CREATE OR REPLACE PROCEDURE getJournal_info(IN pTYPE VARCHAR(10), IN pFC_TYPE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
                                             IN pDECISION VARCHAR(10), IN pDEPT VARCHAR(20))
-  CALL amBookLines(pACC, pFROM, pTO, pDEPT, '', '') $$
+  SELECT d.CHIT_CD, d.CHITDETAIL_CD, d.CHITDETAIL_CD AS CHITDETAIL_CD1, c.CHIT_NO, c.CHIT_TYPE, CAST('' AS CHAR(100)) AS CHIT_TYPE_NM,
+         d.CHIT_YMD, d.DEPARTMENT_CD, d.DEBIT, d.CREDIT, d.AMOUNT, d.FC_AMOUNT, d.FC_TYPE, d.FC_RATE, d.MG_CD, d.CUSTOMER_CD,
+         IFNULL(cu.CUSTOMER_NM, '') AS CUSTOMER_NM, IFNULL(cu.CUSTOMER_NM_EN, '') AS CUSTOMER_NM_EN, IFNULL(cu.CUSTOMER_NM_KOR, '') AS CUSTOMER_NM_KOR,
+         d.BANK_CD, d.VAT_CHIT_NO, CAST(IFNULL(DATE_FORMAT(d.VAT_YMD, '%Y%m%d'), '') AS CHAR(20)) AS VAT_YMD, d.VAT_AMOUNT,
+         IFNULL(ad.ACCTITLE_NM_KOR, '') AS ACC_NM_DEBIT_KOR, IFNULL(ad.ACCTITLE_NM_ENG, '') AS ACC_NM_DEBIT_ENG, IFNULL(ad.ACCTITLE_NM_VIET, '') AS ACC_NM_DEBIT_VIET,
+         IFNULL(ac.ACCTITLE_NM_KOR, '') AS ACC_NM_CREDIT_KOR, IFNULL(ac.ACCTITLE_NM_ENG, '') AS ACC_NM_CREDIT_ENG, IFNULL(ac.ACCTITLE_NM_VIET, '') AS ACC_NM_CREDIT_VIET,
+         IFNULL(amChitDesc(d.CHIT_CD, 'KOR'), '') AS DESCRIPTION_KOR, IFNULL(amChitDesc(d.CHIT_CD, 'ENG'), '') AS DESCRIPTION_ENG,
+         IFNULL(amChitDesc(d.CHIT_CD, 'VIET'), '') AS DESCRIPTION_VIET,
+         IFNULL(amLineDesc(d.CHITDETAIL_CD, 'KOR'), '') AS DESCRIPTION2_KOR, IFNULL(amLineDesc(d.CHITDETAIL_CD, 'ENG'), '') AS DESCRIPTION2_ENG,
+         IFNULL(amLineDesc(d.CHITDETAIL_CD, 'VIET'), '') AS DESCRIPTION2_VIET,
+         IFNULL(m.MG_DESC_KOR, '') AS MG_DESC_KOR, IFNULL(m.MG_DESC_ENG, '') AS MG_DESC_ENG, IFNULL(m.MG_DESC_VIET, '') AS MG_DESC_VIET,
+         c.NOTE, c.IS_LOCK, c.LATEST_YMD, c.LATEST_YMD AS LATEST_YMD1, c.CHIT_NO AS LINE_NO, '1' AS POSTED
+    FROM chitdetailinfo d
+    JOIN chitinfo c ON c.CHIT_CD = d.CHIT_CD AND c.ISDEL <> '1'
+    LEFT JOIN customer_info cu ON cu.CUSTOMER_CD = d.CUSTOMER_CD AND d.CUSTOMER_CD <> ''
+    LEFT JOIN (SELECT ACC_CD, MAX(ACCTITLE_NM_KOR) AS ACCTITLE_NM_KOR, MAX(ACCTITLE_NM_ENG) AS ACCTITLE_NM_ENG, MAX(ACCTITLE_NM_VIET) AS ACCTITLE_NM_VIET FROM acclist_info GROUP BY ACC_CD) ad ON ad.ACC_CD = d.DEBIT
+    LEFT JOIN (SELECT ACC_CD, MAX(ACCTITLE_NM_KOR) AS ACCTITLE_NM_KOR, MAX(ACCTITLE_NM_ENG) AS ACCTITLE_NM_ENG, MAX(ACCTITLE_NM_VIET) AS ACCTITLE_NM_VIET FROM acclist_info GROUP BY ACC_CD) ac ON ac.ACC_CD = d.CREDIT
+    LEFT JOIN management_info m ON m.MG_CD = d.MG_CD AND d.MG_CD <> ''
+   WHERE d.ISDEL <> '1'
+     AND d.CHIT_YMD >= DATE(IFNULL(amDate(pFROM), '1900-01-01')) AND d.CHIT_YMD < DATE(IFNULL(amDate(pTO), '2999-12-31')) + INTERVAL 1 DAY
+     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR d.DEPARTMENT_CD = pDEPT)
+     AND (IFNULL(pTYPE, '') <> '2' OR d.FC_AMOUNT <> 0)
+   ORDER BY d.CHIT_YMD, c.CHIT_NO, d.CHITDETAIL_CD $$
 -- Net_GetMgledger(currency, management code, from, to, department, accounts, language).
 CREATE OR REPLACE PROCEDURE getMgledger(IN pFC_TYPE VARCHAR(10), IN pMG VARCHAR(30), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
                                         IN pDEPT VARCHAR(20), IN pACC TEXT, IN pLANG VARCHAR(10))
-  CALL amBookLines(pACC, pFROM, pTO, pDEPT, pMG, '') $$
+  CALL amBookLines(pACC, pFROM, pTO, pDEPT, pMG, '', '') $$
 -- Net_GetAccDetail(currency, accounts, from, to, department, extra where).
 CREATE OR REPLACE PROCEDURE getAccDetail(IN pFC_TYPE VARCHAR(10), IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
                                          IN pDEPT VARCHAR(20), IN pWHERE TEXT)
-  CALL amBookLines(pACC, pFROM, pTO, pDEPT, '', '') $$
+  CALL amBookLines(pACC, pFROM, pTO, pDEPT, '', '', '') $$
 -- frmAccountLedger: getAccLedgerMulti(currency, accounts, from, to, decision, department).
 CREATE OR REPLACE PROCEDURE getAccLedgerMulti(IN pFC_TYPE VARCHAR(10), IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
                                               IN pDECISION VARCHAR(10), IN pDEPT VARCHAR(20))
-  CALL amBookLines(pACC, pFROM, pTO, pDEPT, '', '') $$
+  CALL amBookLines(pACC, pFROM, pTO, pDEPT, '', '', '') $$
 
 -- Net_GetTrial_info(carry-forward month, currency, from, to, where, decision, department): per
--- account of the chart (a parent sums its sub-accounts), the balance before the period (pre), the
--- period's movements and the end balance; accounts without any amount are left out.
+-- account of the chart (a parent sums its sub-accounts), the debits and credits before the period
+-- (pre: the opening balances of before_states, dated the day before they open, and the vouchers),
+-- the period's movements and the end sums; accounts without any amount are left out. frmTrial nets
+-- the end balances.
 CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
                                           IN pWHERE TEXT, IN pDECISION VARCHAR(10), IN pDEPT VARCHAR(20))
   SELECT t.*, t.preDeb + t.Deb AS endDeb, t.preCdt + t.Cdt AS endCdt, t.FC_preDeb + t.FC_Deb AS FC_endDeb, t.FC_preCdt + t.FC_Cdt AS FC_endCdt
@@ -532,7 +581,10 @@ CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VAR
                  SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)), l.DEBIT_FC_AMOUNT, 0)) AS FC_Deb,
                  SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)), l.CREDIT_FC_AMOUNT, 0)) AS FC_Cdt
             FROM acclist_info a
-            JOIN chitline_vw l ON l.ACC_CD LIKE CONCAT(a.ACC_CD, '%')
+            JOIN (SELECT ACC_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT_AMOUNT, CREDIT_AMOUNT, DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT FROM chitline_vw
+                  UNION ALL
+                  SELECT ACC_CD, OPEN_YMD - INTERVAL 1 DAY, '', DEBIT_ACCMONEY, CREDIT_ACCMONEY, DEBIT_USD, CREDIT_USD
+                    FROM before_states WHERE ISDEL <> '1') l ON l.ACC_CD LIKE CONCAT(a.ACC_CD, '%')
            WHERE a.ISDEL <> '1'
              AND a.DECISION = IF(EXISTS (SELECT 1 FROM acclist_info WHERE DECISION = pDECISION), pDECISION, a.DECISION)
              AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
@@ -540,18 +592,47 @@ CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VAR
            GROUP BY a.ACC_CD, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET) t
    ORDER BY t.ACC_CD $$
 
+-- Net_GetDayMonth_info(currency, DailyChart/MonthlyChart, from, to, decision, department)
+-- (frmTrialBalance, the daily / monthly chart of the period the user picks): per account moved in
+-- the period, its debits and credits, each split into cash (the other side is a cash account 111x)
+-- and non-cash; the debit and credit totals of all rows are equal.
+CREATE OR REPLACE PROCEDURE getDayMonth_info(IN pFC_TYPE VARCHAR(10), IN pTYPE VARCHAR(20), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
+                                             IN pDECISION VARCHAR(10), IN pDEPT VARCHAR(20))
+  SELECT t.*, t.DEBTOR_CASH + t.DEBTOR_NOCASH AS DEBTOR_TOT, t.CREDIT_CASH + t.CREDIT_NOCASH AS CREDIT_TOT,
+         t.FC_DEBTOR_CASH + t.FC_DEBTOR_NOCASH AS FC_DEBTOR_TOT, t.FC_CREDIT_CASH + t.FC_CREDIT_NOCASH AS FC_CREDIT_TOT,
+         IFNULL(a.ACCTITLE_NM_KOR, '') AS ACCTITLE_NM_KOR, IFNULL(a.ACCTITLE_NM_ENG, '') AS ACCTITLE_NM_ENG,
+         IFNULL(a.ACCTITLE_NM_VIET, '') AS ACCTITLE_NM_VIET
+    FROM (SELECT l.ACC_CD,
+                 SUM(IF(l.COR_ACC_CD LIKE '111%', l.DEBIT_AMOUNT, 0)) AS DEBTOR_CASH,
+                 SUM(IF(l.COR_ACC_CD LIKE '111%', 0, l.DEBIT_AMOUNT)) AS DEBTOR_NOCASH,
+                 SUM(IF(l.COR_ACC_CD LIKE '111%', l.CREDIT_AMOUNT, 0)) AS CREDIT_CASH,
+                 SUM(IF(l.COR_ACC_CD LIKE '111%', 0, l.CREDIT_AMOUNT)) AS CREDIT_NOCASH,
+                 SUM(IF(l.COR_ACC_CD LIKE '111%', l.DEBIT_FC_AMOUNT, 0)) AS FC_DEBTOR_CASH,
+                 SUM(IF(l.COR_ACC_CD LIKE '111%', 0, l.DEBIT_FC_AMOUNT)) AS FC_DEBTOR_NOCASH,
+                 SUM(IF(l.COR_ACC_CD LIKE '111%', l.CREDIT_FC_AMOUNT, 0)) AS FC_CREDIT_CASH,
+                 SUM(IF(l.COR_ACC_CD LIKE '111%', 0, l.CREDIT_FC_AMOUNT)) AS FC_CREDIT_NOCASH
+            FROM chitline_vw l
+           WHERE l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
+             AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
+           GROUP BY l.ACC_CD) t
+    LEFT JOIN (SELECT ACC_CD, MAX(ACCTITLE_NM_KOR) AS ACCTITLE_NM_KOR, MAX(ACCTITLE_NM_ENG) AS ACCTITLE_NM_ENG,
+                      MAX(ACCTITLE_NM_VIET) AS ACCTITLE_NM_VIET FROM acclist_info GROUP BY ACC_CD) a ON a.ACC_CD = t.ACC_CD
+   ORDER BY t.ACC_CD $$
+
 -- Net_GetCustomerledger(carry-forward date, ALL/EACH, from, to, customer ('ALL' / '-1' = all), accounts,
 -- decision, currency, display currency, department): EACH lists the voucher lines of the customers,
--- ALL sums them per customer and account (balance before the period, the period's movements).
+-- ALL sums them per customer and account (before the period, with the customers' opening balances
+-- of before_states_customer; the period's movements; the end sums, which the ledger nets).
 CREATE OR REPLACE PROCEDURE getCustomerledger(IN pCF_YMD VARCHAR(10), IN pMODE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
     IN pCUSTOMER VARCHAR(30), IN pACC TEXT, IN pDECISION VARCHAR(10), IN pFC_TYPE VARCHAR(10), IN pDISPLAY VARCHAR(10), IN pDEPT VARCHAR(20))
 BEGIN
   IF pMODE = 'EACH' THEN
-    CALL amBookLines(pACC, pFROM, pTO, pDEPT, '', IF(IFNULL(pCUSTOMER, '') IN ('', 'ALL', '-1'), '', pCUSTOMER));
+    CALL amBookLines(pACC, pFROM, pTO, pDEPT, '', IF(IFNULL(pCUSTOMER, '') IN ('', 'ALL', '-1'), '', pCUSTOMER), '');
   ELSE
     SELECT t.CUSTOMER_CD, IFNULL(cu.CUSTOMER_NM, '') AS CUSTOMER_NM, IFNULL(cu.CUSTOMER_NM_EN, '') AS CUSTOMER_NM_EN,
-           IFNULL(cu.CUSTOMER_NM_KOR, '') AS CUSTOMER_NM_KOR, IFNULL(cu.CUSTOMER_USER_CD, '') AS CUSTOMER_USER_CD, t.ACC_CD,
-           t.preDeb, t.preCdt, t.Deb, t.Cdt, t.FC_preDeb, t.FC_preCdt, t.FC_Deb, t.FC_Cdt
+           IFNULL(cu.CUSTOMER_NM_KOR, '') AS CUSTOMER_NM_KOR, IFNULL(cu.CUSTOMER_USER_CD, '') AS CUSTOMER_USER_CD, t.ACC_CD, t.ACC_CD AS ACC,
+           t.preDeb, t.preCdt, t.Deb, t.Cdt, t.FC_preDeb, t.FC_preCdt, t.FC_Deb, t.FC_Cdt,
+           t.preDeb + t.Deb AS endDeb, t.preCdt + t.Cdt AS endCdt, t.FC_preDeb + t.FC_Deb AS FC_endDeb, t.FC_preCdt + t.FC_Cdt AS FC_endCdt
       FROM (SELECT l.CUSTOMER_CD, l.ACC_CD,
                    SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)), l.DEBIT_AMOUNT, 0)) AS preDeb,
                    SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)), l.CREDIT_AMOUNT, 0)) AS preCdt,
@@ -561,7 +642,11 @@ BEGIN
                    SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)), l.CREDIT_FC_AMOUNT, 0)) AS FC_preCdt,
                    SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)), l.DEBIT_FC_AMOUNT, 0)) AS FC_Deb,
                    SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)), l.CREDIT_FC_AMOUNT, 0)) AS FC_Cdt
-              FROM chitline_vw l
+              FROM (SELECT CUSTOMER_CD, ACC_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT_AMOUNT, CREDIT_AMOUNT, DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT
+                      FROM chitline_vw
+                    UNION ALL
+                    SELECT CUSTOMER_CD, ACC_CD, '1900-01-01', '', DEBIT, CREDIT, DEBIT_USD, CREDIT_USD
+                      FROM before_states_customer WHERE ISDEL <> '1') l
              WHERE l.CUSTOMER_CD <> '' AND amAccIn(l.ACC_CD, pACC) = 1
                AND (IFNULL(pCUSTOMER, '') IN ('', 'ALL', '-1') OR l.CUSTOMER_CD = pCUSTOMER)
                AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
@@ -571,6 +656,17 @@ BEGIN
      ORDER BY t.CUSTOMER_CD, t.ACC_CD;
   END IF;
 END $$
+
+-- Common.GetCustomerBalanceInfo: getCustomerBalance(day, currency, display way): per customer and
+-- account the debits and credits before that day, with the customers' opening balances.
+CREATE OR REPLACE PROCEDURE getCustomerBalance(IN pDAY VARCHAR(30), IN pFC_TYPE VARCHAR(10), IN pWAY VARCHAR(10))
+  SELECT l.CUSTOMER_CD, l.ACC_CD, SUM(l.DEBIT_AMOUNT) AS DEBIT, SUM(l.CREDIT_AMOUNT) AS CREDIT,
+         SUM(l.DEBIT_FC_AMOUNT) AS DEBIT_FC, SUM(l.CREDIT_FC_AMOUNT) AS CREDIT_FC
+    FROM (SELECT CUSTOMER_CD, ACC_CD, DEBIT_AMOUNT, CREDIT_AMOUNT, DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT FROM chitline_vw
+           WHERE CUSTOMER_CD <> '' AND CHIT_YMD < DATE(amDate(pDAY))
+          UNION ALL
+          SELECT CUSTOMER_CD, ACC_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD FROM before_states_customer WHERE ISDEL <> '1') l
+   GROUP BY l.CUSTOMER_CD, l.ACC_CD ORDER BY l.CUSTOMER_CD, l.ACC_CD $$
 
 -- Net_GetDetailReportOfProfit(department ('' = all), from, to): each voucher line touching revenue
 -- (511 sales, 515 financial income, 711 other income) or cost (632 cost of goods, 641 selling,
@@ -742,16 +838,29 @@ CREATE OR REPLACE PROCEDURE getRecentUseInfo_Search(IN pFROM VARCHAR(30), IN pTO
    ORDER BY d.CHIT_YMD, d.CHITDETAIL_CD $$
 
 -- frmAccountDetailLedger: getDeparterment_Balance(currency, from, to, where, decision, department):
--- the movements per account and department between the two dates (the opening balance of a later
--- period).
+-- the movements per account and department between the two dates, with the opening balances of
+-- before_states (under the common department A001) - the opening balance of a later period.
 CREATE OR REPLACE PROCEDURE getDeparterment_Balance(IN pFC_TYPE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pWHERE TEXT,
                                                     IN pDECISION VARCHAR(10), IN pDEPT VARCHAR(20))
   SELECT l.ACC_CD, l.DEPARTMENT_CD, SUM(l.DEBIT_AMOUNT) AS preDeb, SUM(l.CREDIT_AMOUNT) AS preCdt,
-         SUM(l.DEBIT_FC_AMOUNT) AS FC_preDeb, SUM(l.CREDIT_FC_AMOUNT) AS FC_preCdt
-    FROM chitline_vw l
-   WHERE l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
+         SUM(l.DEBIT_FC_AMOUNT) AS FC_preDeb, SUM(l.CREDIT_FC_AMOUNT) AS FC_preCdt,
+         IFNULL((SELECT MAX(ISABLEINPUT) FROM acclist_info a WHERE a.ACC_CD = l.ACC_CD), '1') AS ISABLEINPUT
+    FROM (SELECT ACC_CD, DEPARTMENT_CD, DEBIT_AMOUNT, CREDIT_AMOUNT, DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT FROM chitline_vw
+           WHERE CHIT_YMD >= DATE(amDate(pFROM)) AND CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
+          UNION ALL
+          SELECT ACC_CD, 'A001', DEBIT_ACCMONEY, CREDIT_ACCMONEY, DEBIT_USD, CREDIT_USD FROM before_states WHERE ISDEL <> '1') l
+   WHERE (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
    GROUP BY l.ACC_CD, l.DEPARTMENT_CD ORDER BY l.ACC_CD, l.DEPARTMENT_CD $$
+
+-- Common.TotalYear_AccumulatedDataInfo: getTotalYear_Accumulated(1 credit / 2 debit, from, to, account
+-- pattern (LIKE), department ('' / A001 = all)): one row, the accounts' credit or debit total of the
+-- voucher lines between the two days (the ledgers' year-to-date row).
+CREATE OR REPLACE PROCEDURE getTotalYear_Accumulated(IN pTYPE INT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pACC VARCHAR(50), IN pDEPT VARCHAR(20))
+  SELECT IFNULL(SUM(IF(pTYPE = 1, l.CREDIT_AMOUNT, l.DEBIT_AMOUNT)), 0) AS AMOUNT,
+         IFNULL(SUM(IF(pTYPE = 1, l.CREDIT_FC_AMOUNT, l.DEBIT_FC_AMOUNT)), 0) AS FC_AMOUNT
+    FROM chitline_vw l
+   WHERE l.ACC_CD LIKE pACC AND l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
+     AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT) $$
 
 -- Common.GetPreviousCurrent: getPreviousperiod_info(start of the fiscal year, from, accounts, menu):
 -- one row, the debit and credit carried forward (fiscal start to the day before from) and the

@@ -600,7 +600,7 @@ BEGIN
     LEFT JOIN department_info d ON d.DEPARTMENT_CD = f.DEPARTMENT_CD
    WHERE (f.ISDEL IS NULL OR f.ISDEL <> '1')
      AND (IFNULL(pSTATE, '') IN ('', '5', 'ALL') OR f.STATE = pSTATE)
-     AND (IFNULL(pDEPT, '') IN ('', 'ALL') OR f.DEPARTMENT_CD = pDEPT)
+     AND (IFNULL(pDEPT, '') IN ('', 'ALL', 'A001') OR f.DEPARTMENT_CD = pDEPT)
      AND (IFNULL(pACC, '') IN ('', 'ALL') OR FIND_IN_SET(f.FA_ACC_CD, REPLACE(REPLACE(pACC, ' ', ''), '''', '')) > 0)
      AND (IFNULL(pFROM, '') = '' OR f.ACQ_YMD >= CAST(pFROM AS DATETIME))
      AND (IFNULL(pTO, '') = '' OR f.ACQ_YMD < CAST(pTO AS DATETIME) + INTERVAL 1 DAY)

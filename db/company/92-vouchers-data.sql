@@ -8,6 +8,7 @@
 --                  (output VAT 10%, invoice AA/26E 0000101)
 --   2026-01-20 IN  C0001 pays in cash: 1111/131 12,000,000
 --   2026-02-05 TF  purchase of goods, C0002: 156/331 8,000,000; 1331/331 800,000 (input VAT 10%, TC/26E 0000045)
+--                  50 gift boxes (P0003) at 160,000 into store S01
 --   2026-02-25 OUT office expenses, D01, project M02: 642/1111 1,500,000
 --   2026-03-10 TF  supplier C0002 paid by bank B01: 331/1121 8,800,000
 --   2026-03-31 OUT selling expenses, D02: 641/1111 700,000
@@ -17,9 +18,13 @@
 --   2026-06-30 TF  salaries, D01: 642/334 15,000,000; paid by bank B01: 334/1121 15,000,000
 --   2026-08-31 TF  bank interest, B01: 1121/515 150,000
 --   2026-09-15 TF  sale paid by bank, C0002, D02: 1121/511 30,000,000; 1121/3331 3,000,000 (AA/26E 0000102)
+--                  of 40 gift boxes (P0003)
+--   2026-09-15 TF  cost of the goods sold, D02: 632/156 6,400,000
 --   2026-10-08 OUT materials bought in cash, D03: 152/1111 2,000,000; 1331/1111 200,000 (input VAT, HD/26E 0000078)
 --   2026-12-01 IN  cash sale, C0001: 1111/511 5,000,000; 1111/3331 500,000
 --   2026-12-02 OUT cash into the bank: 1121/1111 3,000,000
+-- The stock moves of those lines (inventory_input/output, STATE_CD = the line): the gift boxes in and out,
+-- 100 kg of flour (P0001) at 20,000 in on 2026-10-08.
 -- Cash 1111 at 2026-12-31: 20,000,000 + 12,000,000 + 5,500,000 - 1,500,000 - 700,000 - 10,000,000
 --   - 2,200,000 - 3,000,000 = 20,100,000. VAT of November: db/company/94-bills-data.sql (keys VAT-).
 DELIMITER $$
@@ -38,6 +43,7 @@ BEGIN NOT ATOMIC
       ('1-3-D26061', 'TF-1-3-D26061', '2026-06-30', 3, '0', 'admin', 30000000, 'admin', '127.0.0.1'),
       ('1-3-D26081', 'TF-1-3-D26081', '2026-08-31', 3, '0', 'admin', 150000, 'admin', '127.0.0.1'),
       ('1-3-D26091', 'TF-1-3-D26091', '2026-09-15', 3, '0', 'admin', 33000000, 'admin', '127.0.0.1'),
+      ('1-3-D26092', 'TF-1-3-D26092', '2026-09-15', 3, '0', 'admin', 6400000, 'admin', '127.0.0.1'),
       ('1-2-D26101', 'OUT-1-2-D26101', '2026-10-08', 2, '0', 'admin', 2200000, 'admin', '127.0.0.1'),
       ('1-1-DEMO1', 'IN-000001', '2026-12-01', 1, '0', 'admin', 5500000, 'admin', '127.0.0.1'),
       ('1-2-DEMO2', 'OUT-000001', '2026-12-02', 2, '0', 'admin', 3000000, 'admin', '127.0.0.1');
@@ -59,6 +65,7 @@ BEGIN NOT ATOMIC
       ('1-3-D26081-1', '1-3-D26081', '2026-08-31', 'A001', '1121', '515', 150000, '', '', 'B01', 'VND', 0, 0, 0, NULL, '', '', 0, '', '', NULL),
       ('1-3-D26091-1', '1-3-D26091', '2026-09-15', 'D02', '1121', '511', 30000000, '', 'C0002', 'B01', 'VND', 0, 0, 0, NULL, '', '', 0, '', '', NULL),
       ('1-3-D26091-2', '1-3-D26091', '2026-09-15', 'D02', '1121', '3331', 3000000, '', 'C0002', 'B01', 'VND', 0, 0, 0, NULL, 'AA/26E', '0000102', 30000000, '3', 'Cakes for an event', '2026-09-15'),
+      ('1-3-D26092-1', '1-3-D26092', '2026-09-15', 'D02', '632', '156', 6400000, '', 'C0002', '', 'VND', 0, 0, 0, NULL, '', '', 0, '', '', NULL),
       ('1-2-D26101-1', '1-2-D26101', '2026-10-08', 'D03', '152', '1111', 2000000, '', '', '', 'VND', 0, 0, 0, NULL, '', '', 0, '', '', NULL),
       ('1-2-D26101-2', '1-2-D26101', '2026-10-08', 'D03', '1331', '1111', 200000, '', '', '', 'VND', 0, 0, 0, NULL, 'HD/26E', '0000078', 2000000, '', 'Flour', '2026-10-08'),
       ('1-1-DEMO1-1', '1-1-DEMO1', '2026-12-01', 'A001', '1111', '511', 5000000, '', 'C0001', '', 'VND', 0, 0, 0, NULL, '', '', 0, '', '', NULL),
@@ -77,6 +84,7 @@ BEGIN NOT ATOMIC
       (1, '1-3-D26061', 'VIET', 'Lương tháng 6'), (2, '1-3-D26061', 'ENG', 'June salaries'), (3, '1-3-D26061', 'KOR', '6월 급여'),
       (1, '1-3-D26081', 'VIET', 'Lãi tiền gửi'), (2, '1-3-D26081', 'ENG', 'Bank interest'), (3, '1-3-D26081', 'KOR', '이자 수익'),
       (1, '1-3-D26091', 'VIET', 'Bán hàng thu qua ngân hàng'), (2, '1-3-D26091', 'ENG', 'Sale paid by bank'), (3, '1-3-D26091', 'KOR', '매출 계좌 입금'),
+      (1, '1-3-D26092', 'VIET', 'Giá vốn hàng bán'), (2, '1-3-D26092', 'ENG', 'Cost of goods sold'), (3, '1-3-D26092', 'KOR', '매출 원가'),
       (1, '1-2-D26101', 'VIET', 'Mua nguyên liệu'), (2, '1-2-D26101', 'ENG', 'Materials bought'), (3, '1-2-D26101', 'KOR', '원재료 매입'),
       (1, '1-1-DEMO1', 'VIET', 'Thu tiền bán hàng'), (2, '1-1-DEMO1', 'ENG', 'Cash sale'), (3, '1-1-DEMO1', 'KOR', '현금 매출'),
       (1, '1-2-DEMO2', 'VIET', 'Nộp tiền vào ngân hàng'), (2, '1-2-DEMO2', 'ENG', 'Cash to bank'), (3, '1-2-DEMO2', 'KOR', '은행 입금');
@@ -92,6 +100,13 @@ BEGIN NOT ATOMIC
     REPLACE INTO currency_input (INPUT_CD, ACC_CD, CURRENCY_CD, QUANTITY, EXCHANGE_RATE, AMOUNT_CC, SUMMARY, STATE, STATE_CD, INPUT_YMD, USERID) VALUES
       ('1-231-DEMO', '1122', 'USD', 1000, 25000, 25000000, 'Opening USD', '0', '', '2026-01-01', 'admin'),
       ('1-231-D26042', '1122', 'USD', 2000, 25400, 50800000, 'Auto input from C-A', '1', '1-3-D26042-1', '2026-04-15', 'admin');
+    REPLACE INTO inventory_input (INPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC, AMOUNT_CC,
+        AMOUNT_TOTAL, SUMMARY, STATE, STATE_CD, INVENTORY_YMD, IS_CHIT, FC_TYPE, USERID) VALUES
+      ('IN-V26021', 'P0003', 'C0002', 'S01', 'A001', 50, 160000, 8000000, 8000000, 'Gift boxes bought', '1', '1-3-D26021-1', '2026-02-05', '1', 'VND', 'admin'),
+      ('IN-V26101', 'P0001', '', 'S01', 'D03', 100, 20000, 2000000, 2000000, 'Flour bought', '1', '1-2-D26101-1', '2026-10-08', '1', 'VND', 'admin');
+    REPLACE INTO inventory_output (OUTPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC, AVE_AMOUNT,
+        AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, STATE, STATE_CD, INVENTORY_YMD, IS_CHIT, FC_TYPE, USERID) VALUES
+      ('OUT-V26091', 'P0003', 'C0002', 'S01', 'D02', 40, 160000, 160000, 6400000, 6400000, 'Gift boxes sold', '1', '1-3-D26091-1', '2026-09-15', '1', 'VND', 'admin');
   END IF;
 END $$
 DELIMITER ;

@@ -1,12 +1,13 @@
--- Demo data of the e-invoice screens (db/company/50-einvoice.sql): the invoice kinds,
+-- Demo data of the e-invoice screens (db/company/50-einvoice.sql): the invoice kinds (coded by their
+-- symbol: the mail history filters its BILLKIND_SYMBOL by the kind picker's code),
 -- one print layout (MAU01, an XSL that shows the invoice XML) and one template in every company DB;
 -- for the e-invoice companies 1483 (signs its invoices itself, IS_VAT_TYPE 1) and 2088 (has them
 -- certified by the tax office, IS_VAT_TYPE 2) an approved series 01GTKT0/001 AA/26E of 50 numbers
 -- and one invoice not yet signed.
 
 INSERT IGNORE INTO bill_kind_einvoice (BILLKIND_CD, BILLKIND_NM_KOR, BILLKIND_NM_ENG, BILLKIND_NM_VIET, BILLKIND_SYMBOL, ISDEL) VALUES
-  ('01', '부가가치세 계산서', 'Value added invoice', 'Hóa đơn giá trị gia tăng', '01GTKT', '0'),
-  ('02', '판매 계산서', 'Sales invoice', 'Hóa đơn bán hàng', '02GTTT', '0');
+  ('01GTKT', '부가가치세 계산서', 'Value added invoice', 'Hóa đơn giá trị gia tăng', '01GTKT', '0'),
+  ('02GTTT', '판매 계산서', 'Sales invoice', 'Hóa đơn bán hàng', '02GTTT', '0');
 
 REPLACE INTO report_template (FORM_NM, REPORT_NM_VIET, REPORT_NM_ENG, REPORT_NM_KOR, XSL, XSL_EINVOICE, ISDEL) VALUES
   ('MAU01', 'Mẫu 01', 'Layout 01', '양식 01',
@@ -39,7 +40,7 @@ INSERT IGNORE INTO einvoice_template (TEMPLATE_CD, TEMPLATE_NM_VIET, TEMPLATE_NM
 INSERT IGNORE INTO bill_release_einvoice (BILL_RELEASE_CD, BILL_KIND_CD, RELEASE_COUNT, FROM_NUM, TO_NUM, FORM_SYMBOL, BILL_SYMBOL,
     USE_YMD, TEMPLATE_CD, AUTO_SAVE, IS_REMOVE_EMAIL, REGISTER_EINVOICE, IS_CANCEL_RELEASE, COMPANY_NM, COMPANY_TAX_CD,
     COMPANY_ADDRESS, COMPANY_ACCOUNT_NUM, COMPANY_BANK_NM, COMPANY_TEL, COMPANY_EMAIL, USERID, REGIST_DATE, ISDEL)
-SELECT '0000000001', '01', 50, '0000001', '0000050', '01GTKT0/001', 'AA/26E', '2026-01-02', '1', '0', '0', '1', '0',
+SELECT '0000000001', '01GTKT', 50, '0000001', '0000050', '01GTKT0/001', 'AA/26E', '2026-01-02', '1', '0', '0', '1', '0',
        c.COMPANY_NM, c.TAX_CD, c.ADDRESS, '0011001', 'Vietcombank', c.TEL, 'invoice@demo.example.com', 'admin', '2026-01-02 09:00:00', '0'
   FROM am_manager.company_info c
  WHERE DATABASE() IN ('am_c200_1483', 'am_c200_2088') AND c.COMPANY_CD = SUBSTRING_INDEX(DATABASE(), '_', -1);

@@ -17,43 +17,15 @@ namespace ScreensTests
     /// <summary>
     /// The basic information screens (menu [B], AccountManager.dll) on the demo company 1483 (db/company/10-basic.sql,
     /// 91-basic-data.sql, db/23-basic.sql). The program starts once for the class (DemoProgram); each test runs its job
-    /// on the program's UI thread through the screen as the menu opens it.
+    /// on the program's UI thread through the screen as its menu item opens it, which must open without a message.
     /// </summary>
     public class BasicScreensTests : IClassFixture<BasicScreensTests.DemoProgram>
     {
-        static readonly string[] Menus =
-        {
-            "TSCompanyManager", "TSUserid", "tsDeparetment", "TSCustomer", "TSBank", "TSManagement", "TSAccitemAdd", "TSAccountCarry",
-            "TSAccYearClose", "Menu_StoreInfo", "Menu_StoreKindInfo", "Menu_ProductInfo", "Menu_ProductKindInfo", "Menu_ProductUnitInfo",
-            "Menu_ProductStandardInfo", "Menu_AuditCompanyWorkStatus",
-        };
-
         readonly DemoProgram program;
 
         public BasicScreensTests(DemoProgram program)
         {
             this.program = program;
-        }
-
-        [Fact]
-        public void EveryBasicInfoScreenOpensFromItsMenuWithoutAMessage()
-        {
-            program.Run(nameof(OpenEveryScreen));
-        }
-
-        static void OpenEveryScreen(frmMain m, MenuManager menus)
-        {
-            List<string> failures = new List<string>();
-            foreach (string name in Menus)
-            {
-                int seen = Dialogs.Log.Count;
-                Dialogs.Click(m, name);                  // as the menu opens it
-                Application.DoEvents();
-                if (m.MdiChildren.Length == 0) failures.Add(name + ": nothing opened");
-                foreach (Form child in m.MdiChildren) child.Close();
-                failures.AddRange(Messages(seen).Select(l => name + ": " + l));
-            }
-            Assert.True(failures.Count == 0, string.Join("\n", failures));
         }
 
         [Fact]
@@ -112,6 +84,24 @@ namespace ScreensTests
             Assert.Single(Messages(seen));
         }
 
+        [Fact]
+        public void TheUserListAndTheOpeningBalancesArePrintedThroughTheReportPreview()
+        {
+            program.Run(nameof(PrintLists));
+        }
+
+        static void PrintLists(frmMain m, MenuManager menus)
+        {
+            foreach (string menu in new[] { "TSUserid", "TSAccountCarry" })
+            {
+                Form f = Open(m, menus, menu);
+                int seen = Dialogs.Log.Count;
+                Call(f, "ucGridNavBar1_NavBarPrint", Config.Instance.configData.languages);
+                Assert.Equal(new[] { "dialog: frmReportPreview" }, Dialogs.Log.Skip(seen).ToArray());
+                f.Close();
+            }
+        }
+
         // ------------------------------------------------------------------ opening balances and month closing
 
         [Fact]
@@ -149,6 +139,8 @@ namespace ScreensTests
 DELETE d FROM am_c200_1483.chitdetailinfo d JOIN am_c200_1483.chitinfo c ON c.CHIT_CD = d.CHIT_CD
  WHERE c.INPUT_TYPE IN ('1', '2', '3') AND c.CHIT_YMD >= '2025-12-01';
 DELETE FROM am_c200_1483.chitinfo WHERE INPUT_TYPE IN ('1', '2', '3') AND CHIT_YMD >= '2025-12-01';
+DELETE d FROM am_c200_1483.chitdetailinfo d LEFT JOIN am_c200_1483.chitinfo c ON c.CHIT_CD = d.CHIT_CD
+ WHERE c.CHIT_CD IS NULL AND d.CHIT_YMD >= '2025-12-01';
 DELETE FROM am_c200_1483.closingmonth_info WHERE CLOSE_YMD >= '202512';
 DELETE FROM am_c200_1483.closingmonth_info_fixed WHERE CLOSE_YMD >= '202512';
 DELETE FROM am_c200_1483.closingmonth_info_cost WHERE CLOSE_YMD >= '202512';
@@ -172,16 +164,295 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
             Assert.False(Common.IsClosed(Common.VarToday.Year + "01"));
         }
 
+        [Fact]
+        public void ClosingTheFixedAssetDepreciationOfAMonthBooksItsDepreciationVouchers()
+        {
+            program.Run(nameof(CloseFixedAssetMonth));
+            InProgram.Sql(ClearClosings);
+        }
+
+        static void CloseFixedAssetMonth(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSAccYearClose");
+            var months = Dialogs.Field<DevExpress.XtraEditors.CheckedListBoxControl>(f, "checkedListBoxControl_Fixed");
+            ItemCheckingEventArgs close = new ItemCheckingEventArgs(1, CheckState.Checked, CheckState.Unchecked);   // February
+            Call(f, "checkedListBoxControl_Fixed_ItemChecking", months, close);
+            Assert.False(close.Cancel);
+            string ym = Common.VarToday.Year + "02";
+            Assert.True(Common.IsClosed_Fixed(ym));
+            int inUse = Convert.ToInt32(Net_Procedur.Instance.executeTable("SELECT COUNT(*) FROM fixedassets_info WHERE IFNULL(ISDEL,'0') <> '1' " +
+                "AND DEP_MONTH > 0 AND USE_YMD < DATE_ADD('" + ym + "01', INTERVAL 1 MONTH)").Rows[0][0]);
+            int booked = Convert.ToInt32(Net_Procedur.Instance.executeTable(
+                "SELECT COUNT(*) FROM chitinfo WHERE INPUT_TYPE = '2' AND DATE_FORMAT(CHIT_YMD, '%Y%m') = '" + ym + "'").Rows[0][0]);
+            Assert.True(inUse > 0 ? booked >= inUse : booked == 0, inUse + " assets in use, " + booked + " depreciation vouchers");
+        }
+
+        [Fact]
+        public void ClosingTheCostOfAMonthMarksItClosedWithItsCostOfSales()
+        {
+            program.Run(nameof(CloseCostMonth));
+            InProgram.Sql(ClearClosings);
+        }
+
+        static void CloseCostMonth(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSAccYearClose");
+            var months = Dialogs.Field<DevExpress.XtraEditors.CheckedListBoxControl>(f, "checkedListBoxControl_Cost");
+            ItemCheckingEventArgs close = new ItemCheckingEventArgs(0, CheckState.Checked, CheckState.Unchecked);   // January
+            Call(f, "checkedListBoxControl_Cost_ItemChecking", months, close);
+            Assert.False(close.Cancel);
+            Assert.True(Common.IsClosed_Cost(Common.VarToday.Year + "01"));
+            Assert.NotEmpty(Net_Procedur.Instance.executeTable("SELECT ACC_CD FROM closingmonth_detail_cost WHERE CLOSE_YMD = '" + Common.VarToday.Year + "01'").Rows);
+        }
+
+        // ------------------------------------------------------------------ company
+
+        [Fact]
+        public void TheCompanysDataIsSavedByATopAdminAndItsDialogsOpenWithoutAMessage()
+        {
+            program.Run(nameof(SaveCompany));
+            DataRow row = InProgram.Sql("SELECT TEL, ADDRESS_DO FROM company_info WHERE COMPANY_CD = '1483'").Rows[0];
+            InProgram.Sql("UPDATE company_info SET TEL = '024-0000-0001', ADDRESS_DO = '' WHERE COMPANY_CD = '1483'");
+            Assert.Equal("024-1234-5678", row["TEL"]);
+            Assert.Equal("01", row["ADDRESS_DO"]);
+        }
+
+        static void SaveCompany(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSCompanyManager");
+            var companies = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            companies.FocusedRowHandle = 1;                  // the user picks the branch, then the company
+            companies.FocusedRowHandle = 0;
+            Dialogs.Field<Control>(f, "txt_Tel").Text = "024-1234-5678";
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cbxAddressDO").EditValue = "01";
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarModify");           // a manager (21) may not: the code's own message
+            Assert.Single(Messages(seen));
+            string level = GlobalData.Instance.data.userLV;
+            try
+            {
+                GlobalData.Instance.data.userLV = Common.USER_LV[1];   // a top admin
+                Call(f, "ucGridNavBar1_NavBarModify");
+            }
+            finally { GlobalData.Instance.data.userLV = level; }
+            seen = Dialogs.Log.Count;
+            foreach (string button in new[] { "buttonBankAccount", "btn_viewWorkStatus", "btnEInvoiceConnect", "buttonOTPMobileNumber", "btnSecurityQuestions" })
+                Dialogs.Press(f, button);
+            Assert.Equal(5, Dialogs.Log.Skip(seen).Count(l => l.StartsWith("dialog:")));
+            Assert.Empty(Messages(seen));
+        }
+
+        // ------------------------------------------------------------------ code lists
+
+        [Fact]
+        public void ADepartmentIsSavedWithItsNameAndOneWithoutAnyNameGetsTheCodesMessage()
+        {
+            program.Run(nameof(SaveDepartment));
+            InProgram.Sql("DELETE FROM am_c200_1483.department_info WHERE DEP_NAME_ENG = 'Quality'");
+        }
+
+        static void SaveDepartment(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "tsDeparetment");
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // no name
+            Assert.Single(Messages(seen));
+            Dialogs.Field<Control>(f, "txt_Eng").Text = "Quality";
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Assert.Single(Rows(f, "gridControl").Select("DEP_NAME_ENG = 'Quality'"));
+        }
+
+        [Fact]
+        public void ACustomerGetsTheNextCodeAndOneWithoutTaxCodeGetsTheCodesMessage()
+        {
+            program.Run(nameof(SaveCustomer));
+            InProgram.Sql("DELETE FROM am_c200_1483.customer_info WHERE CUSTOMER_NM = 'Cong ty Thu'");
+        }
+
+        static void SaveCustomer(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSCustomer");
+            string next = "C" + (Rows(f, "gridControl").AsEnumerable().Select(r => r["CUSTOMER_CD"].ToString())
+                .Where(cd => System.Text.RegularExpressions.Regex.IsMatch(cd, "^C[0-9]+$")).Select(cd => int.Parse(cd.Substring(1))).DefaultIfEmpty().Max() + 1).ToString("0000");
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Dialogs.Field<Control>(f, "txtCUSTOMER_NM").Text = "Cong ty Thu";
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cbxAddressDO").EditValue = "01";
+            Dialogs.Field<Control>(f, "rtxtAddress").Text = "5 Trang Tien";
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // no tax code
+            Assert.Single(Messages(seen));
+            Dialogs.Field<Control>(f, "txt_TaxCode").Text = "0109999999";
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Assert.Equal("Cong ty Thu", Rows(f, "gridControl").Select("CUSTOMER_CD = '" + next + "'").Single()["CUSTOMER_NM"]);
+        }
+
+        [Fact]
+        public void ABankGetsTheNextCodeWithItsBranchAndOneWithoutNameGetsTheCodesMessage()
+        {
+            program.Run(nameof(SaveBank));
+            InProgram.Sql("DELETE FROM am_c200_1483.bank_info WHERE BANK_NM = 'Test Bank'");
+        }
+
+        static void SaveBank(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSBank");
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            foreach (string branch in new[] { "cb_Abbreviated_NM", "cb_Region_NM", "cb_CITAD_BANK_NM" })
+                Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, branch).ItemIndex = 1;
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // no name
+            Assert.Single(Messages(seen));
+            Dialogs.Field<Control>(f, "txt_BankName").Text = "Test Bank";
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            DataRow saved = Rows(f, "gridControl").Select("BANK_NM = 'Test Bank'").Single();
+            Assert.StartsWith("B", saved["BANK_CD"].ToString());
+            Assert.NotEqual(string.Empty, saved["CITAD_CODE"]);
+        }
+
+        [Fact]
+        public void ASubAccountIsAddedUnderItsParentAndDeletedAndItsPickerHandsItBack()
+        {
+            InProgram.Sql("DELETE FROM am_c200_1483.acclist_info WHERE ACC_CD = '6421'");
+            program.Run(nameof(AddAccount));
+            InProgram.Sql("DELETE FROM am_c200_1483.acclist_info WHERE ACC_CD = '6421'");
+        }
+
+        static void AddAccount(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSAccitemAdd");
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Dialogs.Field<Control>(f, "txt_AccCD").Text = "6421";
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // no name
+            Assert.Single(Messages(seen));
+            Dialogs.Field<Control>(f, "txt_Eng").Text = "Office rent";
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            DataRow added = Rows(f, "gridControl1").Select("ACC_CD = '6421'").Single();
+            Assert.Equal(2, Convert.ToInt32(added["LEVEL"]));                       // one below 642
+            f.Close();
+
+            frmAccountCodeInfo picker = new frmAccountCodeInfo("6421");           // as voucher entry opens it
+            AccountCode_Info picked = null;
+            picker.SelectAccountCode += info => picked = info;
+            picker.Show();
+            Application.DoEvents();
+            Call(picker, "grdView_DoubleClick", picker, EventArgs.Empty);
+            Assert.Equal("Office rent", picked.AccTitleNM_ENG);
+
+            f = Open(m, menus, "TSAccitemAdd");
+            var accounts = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            accounts.FocusedRowHandle = Rows(f, "gridControl1").Rows.IndexOf(Rows(f, "gridControl1").Select("ACC_CD = '6421'")[0]);
+            Call(f, "ucGridNavBar1_NavBarDelete");
+            Assert.Empty(Rows(f, "gridControl1").Select("ACC_CD = '6421'"));
+        }
+
+        [Fact]
+        public void AStoreIsSavedWithItsKindAndReadBackAsTheInputScreensReadIt()
+        {
+            program.Run(nameof(SaveStore));
+            InProgram.Sql("DELETE FROM am_c200_1483.store_info WHERE STORE_CD = 'S09'; DELETE FROM am_c200_1483.store_kind_info WHERE STORE_KIND_CD = 'K09'");
+        }
+
+        static void SaveStore(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "Menu_StoreKindInfo");
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Dialogs.Field<Control>(f, "txtStoreKindCD").Text = "K09";
+            Dialogs.Field<Control>(f, "txtStoreKindNM").Text = "Kho phụ";
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            f.Close();
+            f = Open(m, menus, "Menu_StoreInfo");
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Dialogs.Field<Control>(f, "txt_StoreCD").Text = "S09";
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit_StoreKind").EditValue = "K09";
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // no name
+            Assert.Single(Messages(seen));
+            Dialogs.Field<Control>(f, "txt_StoreNM").Text = "Kho HCM";
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Assert.Equal("Kho phụ", Rows(f, "gridControl1").Select("STORE_CD = 'S09'").Single()["STORE_KIND_NM"]);
+            Assert.Equal("Kho HCM", frmStoreInfo.getDataSimple("S09", "2").StoreNM);
+        }
+
+        [Fact]
+        public void AProductIsSavedWithItsKindAndUnitAndATakenCodeGetsTheCodesMessage()
+        {
+            program.Run(nameof(SaveProduct));
+            InProgram.Sql("DELETE FROM am_c200_1483.product_info WHERE PRODUCT_CD = 'P0099'");
+        }
+
+        static void SaveProduct(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "Menu_ProductInfo");
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Dialogs.Field<Control>(f, "txtPRODUCTCD").Text = "P0001";
+            Dialogs.Field<Control>(f, "txtPRODUCTNM").Text = "Túi giấy";
+            Dialogs.Field<Control>(f, "txtProductKindCD").Text = "PK01";
+            Dialogs.Field<Control>(f, "txtUnitStockCD").Text = "U01";
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // the code of Bột mì
+            Assert.Single(Messages(seen));
+            Dialogs.Field<Control>(f, "txtPRODUCTCD").Text = "P0099";
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            DataRow saved = Rows(f, "gridControl").Select("PRODUCT_CD = 'P0099'").Single();
+            Assert.Equal("Nguyên liệu", saved["PRODUCTKIND_NM"]);
+            Assert.Equal("Cái", saved["STOCK_UNIT_NM"]);
+        }
+
+        [Fact]
+        public void ProductKindsUnitsAndStandardsAreSavedWithTheirCodes()
+        {
+            program.Run(nameof(SaveProductCodes));
+            InProgram.Sql("DELETE FROM am_c200_1483.productkind_info WHERE PRODUCTKIND_CD = '9'; DELETE FROM am_c200_1483.productunit_info WHERE UNIT_CD = 'U09'; " +
+                          "DELETE FROM am_c200_1483.productstandard_info WHERE STANDARD_CD = 'ST09'");
+        }
+
+        static void SaveProductCodes(frmMain m, MenuManager menus)
+        {
+            foreach (string[] list in new[]
+            {
+                new[] { "Menu_ProductKindInfo", "textEdit_ProductKindCD", "9", "textEdit_ProductKindNM", "Bao bì", "PRODUCTKIND_CD", "PRODUCTKIND_NM" },
+                new[] { "Menu_ProductUnitInfo", "textEdit_ProductUnitCD", "U09", "textEdit_ProductUnitNM", "Hộp", "UNIT_CD", "UNIT_NM" },
+                new[] { "Menu_ProductStandardInfo", "textEdit_ProductStandardCD", "ST09", "textEdit_ProductStandardNM", "5x5", "STANDARD_CD", "STANDARD_NM" },
+            })
+            {
+                Form f = Open(m, menus, list[0]);
+                Call(f, "ucGridNavBar1_NavBarInsert");
+                Dialogs.Field<Control>(f, list[1]).Text = list[2];
+                Dialogs.Field<Control>(f, list[3]).Text = list[4];
+                Call(f, "ucGridNavBar1_NavBarInsert");
+                Assert.Equal(list[4], Rows(f, "gridControl").Select(list[5] + " = '" + list[2] + "'").Single()[list[6]]);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void TheAuditWorkStatusCountsTheVouchersOfTheCompaniesInCharge()
+        {
+            program.Run(nameof(CountVouchers));
+        }
+
+        static void CountVouchers(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "Menu_AuditCompanyWorkStatus");
+            DataRow company = Rows(f, "gridControl").Select("COMPANY_CD = '1483'").Single();
+            int vouchers = Convert.ToInt32(Net_Procedur.Instance.executeTable("SELECT COUNT(*) FROM chitinfo WHERE ISDEL <> '1' AND INPUT_TYPE NOT IN ('1', '2', '3') " +
+                "AND DATE_FORMAT(CHIT_YMD, '%Y%m') = '" + Common.VarToday.ToString("yyyyMM") + "'").Rows[0][0]);
+            Assert.Equal(vouchers, Convert.ToInt32(company["MONTHLY_VOUCHER"]));
+        }
+
         // ------------------------------------------------------------------ helpers of the jobs
 
-        /// <summary>Opens a menu screen as MenuManager creates it, inside the main window.</summary>
+        /// <summary>Opens a screen as its menu item does; it must open without a message.</summary>
         static Form Open(frmMain m, MenuManager menus, string menu)
         {
-            Form f = menus.CreateChildForm(menu);
-            f.MdiParent = m;
-            f.Show();
+            int seen = Dialogs.Log.Count;
+            Form[] before = m.MdiChildren;
+            Dialogs.Click(m, menu);
             Application.DoEvents();
-            return f;
+            Assert.Empty(Messages(seen));
+            return m.MdiChildren.Single(c => !before.Contains(c));
         }
 
         static object Call(object o, string method, params object[] args)
@@ -246,6 +517,12 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
                     {
                         if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
                         if (f is frmpopup) { f.Close(); return true; }
+                        if (f.Modal && f.Name != "Ne_MessageBox")
+                        {
+                            Dialogs.Log.Add("dialog: " + f.GetType().Name);   // a dialog a job opens: seen and closed
+                            f.Close();
+                            return true;
+                        }
                         if (!(f is frmMain)) return false;
                         main = (frmMain)f;
                         ready.Set();

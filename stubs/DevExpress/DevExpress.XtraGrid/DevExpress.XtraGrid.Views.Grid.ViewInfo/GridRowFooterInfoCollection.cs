@@ -10,7 +10,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         readonly List<GridRowFooterInfo> items = new List<GridRowFooterInfo>();
 
-        public int RowFooterCount { get; set; }
+        int rowFooterCount;
+        /// <summary>A row has no more footers than the groups around it (a layout that passes a hidden footer on to the next level stops there).</summary>
+        public int RowFooterCount { get { return rowFooterCount; } set { rowFooterCount = MaxRowFooterCount > 0 ? System.Math.Min(value, MaxRowFooterCount) : value; } }
+        internal int MaxRowFooterCount { get; set; }
         public int RowFootersHeight { get; set; }
         public Rectangle Bounds { get; set; }
         public int Count { get { return items.Count; } }

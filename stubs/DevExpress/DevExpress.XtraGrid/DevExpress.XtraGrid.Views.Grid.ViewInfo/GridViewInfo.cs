@@ -81,11 +81,15 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         /// <summary>The footers shown below a row, as CalcRowFooterInfo lays them out.</summary>
         internal GridRowFooterInfoCollection GetRowFooters(int rowHandle, int visibleIndex, bool isGroupRow, bool expanded, int level)
         {
+            // A data row's layout sits one level inside its innermost group, so that its first footer (that group's) is
+            // laid out at the data row's level, the level GetRowFooterCount asks about first.
+            if (!isGroupRow) level++;
             GridRowInfo ri = isGroupRow ? new GridGroupRowInfo(rowHandle, visibleIndex, level) : new GridRowInfo(rowHandle, visibleIndex, level, false);
             int count = GetRowFooterCount(rowHandle, visibleIndex, expanded);
             if (count <= 0) return ri.RowFooters;
             int h = GroupFooterHeight;
             int indent = level * LevelIndent;
+            ri.RowFooters.MaxRowFooterCount = isGroupRow ? level + 1 : level;
             ri.RowFooters.RowFooterCount = count;
             ri.RowFooters.RowFootersHeight = count * h;
             ri.Bounds = new Rectangle(0, 0, 1000, 20);
