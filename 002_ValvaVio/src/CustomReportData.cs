@@ -70,6 +70,9 @@ namespace ValvaVio
                 case ReportCode.MENU_CHUNGTU_PHIEU_THU:
                 case ReportCode.MENU_CHUNGTU_PHIEU_CHI:
                 case ReportCode.MENU_CHUNGTU_PHIEU_CHUYEN_KHOAN:
+                case ReportCode.JournalVoucher:
+                case ReportCode.CashReceipt:
+                case ReportCode.CashPayment:
                     ChitInfoSummary(strRptData.dsData);
                     break;
                 // This menu needs no reshaping and passes through unchanged.

@@ -493,6 +493,9 @@ namespace ValvaVio
                 case ReportCode.PAYROLL_SLIP:
                 case ReportCode.BILL_PRINT:
                 case ReportCode.BillApprInfo:
+                case ReportCode.JournalVoucher:
+                case ReportCode.CashReceipt:
+                case ReportCode.CashPayment:
                 case ReportCode.VAT_LIST:
                 case ReportCode.VAT_DECLARE:
                 case ReportCode.ASSET_RECEIVING_ADD:

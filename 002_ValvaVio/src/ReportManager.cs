@@ -236,6 +236,18 @@ namespace ValvaVio
             rpt._sChiefAccSignature = Common.VarChiefAccName;
             rpt._sOwnerSignature = Common.VarOwnerName;
             rpt._sReparedSignature = Common.VarReparedName;
+
+            // 전표: the forms CustomReportData fills with each voucher (date and number, customer lines,
+            // debit / credit accounts, signing date); the right header is the voucher's form number.
+            if (menuInfo == ReportCode.JournalVoucher || menuInfo == ReportCode.CashReceipt || menuInfo == ReportCode.CashPayment)
+            {
+                rpt._sDateInfo = lang.getLanguage("RPT_CHIT_DATEINFO", false);
+                rpt._sCustomInfo = lang.getLanguage("RPT_CHIT_CUSTOMINFO", false);
+                rpt._oETCData[0] = lang.getLanguage("RPT_CHIT_ACCOUNTS", false);
+                rpt._sRegistDate = lang.getLanguage("RPT_CHIT_SIGNDATE", false);
+                rpt._sRHeader = "{0}";
+                rpt._sETCInfo = "{0}";
+            }
         }
 
         /// <summary>

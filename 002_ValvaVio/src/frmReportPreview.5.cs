@@ -8,7 +8,7 @@ using DevExpress.XtraPrinting.Control;
 namespace ValvaVio
 {
     /// <summary>
-    /// 출력 미리보기 window: tool bar (PDF / Excel), the print control showing the document, the
+    /// 출력 미리보기 window: tool bar (Print / PDF / Excel), the print control showing the document, the
     /// grid of the report (set by the screen that prints) and the export progress panel.
     /// </summary>
     public partial class frmReportPreview
@@ -21,6 +21,7 @@ namespace ValvaVio
         private BarManager barManager1;
         private Bar bar1;
         private BarDockControl barDockControlTop;
+        private BarButtonItem bbtn_Print;
         private BarButtonItem bbtn_PDF;
         private BarButtonItem bbtn_EXCEL_XLS;
         private BarButtonItem bbtn_EXCEL_XLSX;
@@ -37,6 +38,7 @@ namespace ValvaVio
             this.barManager1 = new BarManager(this.components);
             this.bar1 = new Bar();
             this.barDockControlTop = new BarDockControl();
+            this.bbtn_Print = new BarButtonItem();
             this.bbtn_PDF = new BarButtonItem();
             this.bbtn_EXCEL_XLS = new BarButtonItem();
             this.bbtn_EXCEL_XLSX = new BarButtonItem();
@@ -55,8 +57,8 @@ namespace ValvaVio
             this.barManager1.Bars.AddRange(new Bar[] { this.bar1 });
             this.barManager1.DockControls.Add(this.barDockControlTop);
             this.barManager1.Form = this;
-            this.barManager1.Items.AddRange(new BarItem[] { this.bbtn_PDF, this.bbtn_EXCEL_XLS, this.bbtn_EXCEL_XLSX });
-            this.barManager1.MaxItemId = 3;
+            this.barManager1.Items.AddRange(new BarItem[] { this.bbtn_Print, this.bbtn_PDF, this.bbtn_EXCEL_XLS, this.bbtn_EXCEL_XLSX });
+            this.barManager1.MaxItemId = 4;
             //
             // bar1
             //
@@ -65,6 +67,7 @@ namespace ValvaVio
             this.bar1.DockRow = 0;
             this.bar1.DockStyle = BarDockStyle.Top;
             this.bar1.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
+                new LinkPersistInfo(this.bbtn_Print),
                 new LinkPersistInfo(this.bbtn_PDF),
                 new LinkPersistInfo(this.bbtn_EXCEL_XLS),
                 new LinkPersistInfo(this.bbtn_EXCEL_XLSX)});
@@ -73,6 +76,13 @@ namespace ValvaVio
             // barDockControlTop
             //
             this.barDockControlTop.Dock = DockStyle.Top;
+            //
+            // bbtn_Print
+            //
+            this.bbtn_Print.Caption = "Print";
+            this.bbtn_Print.Id = 3;
+            this.bbtn_Print.Name = "bbtn_Print";
+            this.bbtn_Print.ItemClick += new ItemClickEventHandler(this.bbtn_Print_ItemClick);
             //
             // bbtn_PDF
             //
@@ -145,6 +155,12 @@ namespace ValvaVio
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>Prints the pages shown on the printer.</summary>
+        private void bbtn_Print_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (this.prtContol.PrintingSystem != null) this.prtContol.PrintingSystem.Print();
         }
     }
 }

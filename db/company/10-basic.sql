@@ -1025,8 +1025,9 @@ BEGIN
       FROM customer_info c WHERE CUSTOMER_CD = p1;
   WHEN 4 THEN   -- bank name
     SELECT BANK_NM FROM bank_info WHERE BANK_CD = p1;
-  WHEN 5 THEN   -- accounts: p1 = extra condition ("AND ..."), p2 = decision
-    CALL basic_run(CONCAT('SELECT ACC_CD AS CD, ACCTITLE_NM_', l, ' AS NM, ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET,',
+  WHEN 5 THEN   -- accounts: p1 = extra condition ("AND ..."), p2 = decision; NM first: the ledgers'
+                -- account checklist shows column 0 and answers column 1 (Common.SetCheckedComboBox)
+    CALL basic_run(CONCAT('SELECT ACCTITLE_NM_', l, ' AS NM, ACC_CD AS CD, ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET,',
       ' LEVEL, ISABLEINPUT FROM acclist_info WHERE IFNULL(ISDEL,''0'') != ''1'' AND DECISION = ', QUOTE(IFNULL(p2, '')), ' ',
       IFNULL(p1, ''), ' ORDER BY ACC_CD'));
   WHEN 6 THEN   -- accounts with an opening balance: the postable accounts of decision p2

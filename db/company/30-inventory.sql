@@ -357,6 +357,27 @@ BEGIN
   END IF;
 END //
 
+-- The stock lines of a voucher line as product entry (frmProdutInput) edits them: type '3' its
+-- receipts, '4' its issues; pWHERE a condition on the move as the screen writes it (STATE_CD = the
+-- voucher line). CD is the move's code; one row shape for both types.
+CREATE OR REPLACE PROCEDURE PROC_CHIDETAIL_AMGEDIT_SEL(IN pTYPE VARCHAR(2), IN pLANG VARCHAR(10), IN pWHERE TEXT)
+BEGIN
+  CALL basic_run(CONCAT('SELECT m.', IF(pTYPE = '3', 'INPUT_CD', 'OUTPUT_CD'), ' AS CD, m.STATE_CD AS CHITDETAIL_CD, m.PRODUCT_CD,',
+    ' IFNULL(p.PRODUCT_NM, '''') AS PRODUCT_NM, IFNULL(p.STOCK_UNIT, '''') AS STOCK_UNIT, IFNULL(p.STANDARD_CD, '''') AS STANDARD_CD,',
+    ' IFNULL(p.PRODUCTKIND_CD, '''') AS PRODUCTKIND_CD, IFNULL(p.DIVISION_CD, '''') AS DIVISION, '''' AS DIVISION_NM,',
+    ' '''' AS PRODUCTKIND_NM, '''' AS STANDARD_NM, '''' AS ADDRESS, '''' AS CUS_ADDRESS_DO, '''' AS CUSTOM_ADDRESS,',
+    ' '''' AS VAT_COMPANY_NM, '''' AS VAT_SERIAL, '''' AS VAT_YMD, m.INVENTORY_YMD AS CHIT_YMD,',
+    ' m.STORE_CD, IFNULL(s.STORE_NM, '''') AS STORE_NM, m.QUANTITY, m.UNIT_PRICE_CC, m.UNIT_PRICE_FC, m.EXCHANGE_RATES,',
+    ' m.AMOUNT_CC, m.AMOUNT_FC, ', IF(pTYPE = '3', '0.0', 'm.AVE_AMOUNT'), ' AS AVE_UNIT_PRICE_MONTH, ',
+    IF(pTYPE = '3', 'm.IMPORT_AMOUNT, m.VAT_ETC', '0.0 AS IMPORT_AMOUNT, 0.0 AS VAT_ETC'), ', m.SUMMARY, m.AMOUNT_SHARE, m.AMOUNT_TOTAL,',
+    ' m.SHARE_TYPE, m.FC_TYPE, ', IF(pTYPE = '3', ''''' AS FINISHED_CD', 'm.FINISHED_CD'), ', m.UNIT_CD, IFNULL(u.UNIT_NM, '''') AS UNIT_NM,',
+    ' m.UNIT_CONVERT_RATE, m.UNIT_CONVERT_TYPE, m.UNIT_PRICE_CC * m.UNIT_CONVERT_RATE AS UNIT_PRICE_MAIN, m.INVENTORY_YMD',
+    ' FROM ', IF(pTYPE = '3', 'inventory_input', 'inventory_output'), ' m LEFT JOIN product_info p ON p.PRODUCT_CD = m.PRODUCT_CD',
+    ' LEFT JOIN store_info s ON s.STORE_CD = m.STORE_CD',
+    ' LEFT JOIN productunit_info u ON u.UNIT_CD = IF(m.UNIT_CD = '''', p.STOCK_UNIT, m.UNIT_CD)',
+    ' WHERE m.ISDEL <> ''1''', IF(IFNULL(pWHERE, '') = '', '', CONCAT(' AND m.', pWHERE)), ' ORDER BY CD'));
+END //
+
 -- Receipts (001 InventoryInput.SelectDataSet; frmCalculatingPriceInward): (type, state code, input,
 -- customer, store, language, product, product name, name initial); empty = any.
 CREATE OR REPLACE PROCEDURE getInventory_Input(IN pTYPE VARCHAR(2), IN pSTATE_CD VARCHAR(40), IN pINPUT_CD VARCHAR(30),
@@ -568,7 +589,7 @@ END //
 -- ---------------------------------------------------------------------------------------------
 -- Fixed assets. One row shape for the register, the asset book and the depreciation statement:
 -- the asset with its account, department and culture names.
-CREATE OR REPLACE PROCEDURE getFixedAssetRows(IN pSTATE VARCHAR(2), IN pDEPT VARCHAR(20), IN pACC VARCHAR(2000),
+CREATE OR REPLACE PROCEDURE getFixedAssetRows(IN pSTATE VARCHAR(10), IN pDEPT VARCHAR(20), IN pACC VARCHAR(2000),
     IN pFROM VARCHAR(10), IN pTO VARCHAR(10))
 BEGIN
   SELECT f.FA_CD, f.FA_NM, f.FA_NM_EN, f.FA_ACC_CD, f.FADEP_ACC_CD, f.FAEX_ACC_CD, f.DEPARTMENT_CD,
@@ -609,20 +630,20 @@ END //
 
 -- Register (frmFixedAssetInfo): (culture, decision, from, to, state); assets acquired in the period.
 CREATE OR REPLACE PROCEDURE getfixedassets_info(IN pCULTURE VARCHAR(10), IN pDECISION VARCHAR(10), IN pFROM VARCHAR(10),
-    IN pTO VARCHAR(10), IN pSTATE VARCHAR(2))
+    IN pTO VARCHAR(10), IN pSTATE VARCHAR(10))
 BEGIN
   CALL getFixedAssetRows(pSTATE, '', '', pFROM, pTO);
 END //
 
 -- Asset book (frmFixedAssetsBook): (from, to, state, department, accounts); assets acquired up to pTO.
-CREATE OR REPLACE PROCEDURE getfixedassets_book(IN pFROM VARCHAR(10), IN pTO VARCHAR(10), IN pSTATE VARCHAR(2),
+CREATE OR REPLACE PROCEDURE getfixedassets_book(IN pFROM VARCHAR(10), IN pTO VARCHAR(10), IN pSTATE VARCHAR(10),
     IN pDEPT VARCHAR(20), IN pACC VARCHAR(2000))
 BEGIN
   CALL getFixedAssetRows(pSTATE, pDEPT, pACC, '', pTO);
 END //
 
 -- Depreciation statement (frmFixedAssetsSpec): (accounts, state, department).
-CREATE OR REPLACE PROCEDURE getfixedassetsSpec_info_All(IN pACC VARCHAR(2000), IN pSTATE VARCHAR(2), IN pDEPT VARCHAR(20))
+CREATE OR REPLACE PROCEDURE getfixedassetsSpec_info_All(IN pACC VARCHAR(2000), IN pSTATE VARCHAR(10), IN pDEPT VARCHAR(20))
 BEGIN
   CALL getFixedAssetRows(pSTATE, pDEPT, pACC, '', '');
 END //

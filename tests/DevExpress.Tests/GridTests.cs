@@ -3,9 +3,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -26,10 +28,11 @@ namespace StandIn.Tests
             return dt;
         }
 
-        static GridControl ShowGrid(Form form, GridView view, DataTable data)
+        static GridControl ShowGrid(Form form, GridView view, DataTable data, GridControl grid = null)
         {
             // As a designer builds it: the view set up inside BeginInit/EndInit, data bound afterwards.
-            GridControl grid = new GridControl { Dock = DockStyle.Fill };
+            grid = grid ?? new GridControl();
+            grid.Dock = DockStyle.Fill;
             ((ISupportInitialize)grid).BeginInit();
             ((ISupportInitialize)view).BeginInit();
             grid.MainView = view;
@@ -70,6 +73,72 @@ namespace StandIn.Tests
                 view.SetRowCellValue(2, "AMOUNT", 150m);
                 Assert.Equal(150m, view.GetDataRow(2)["AMOUNT"]);
                 Assert.Equal(500m, view.Columns["AMOUNT"].SummaryItem.SummaryValue);
+                form.Close();
+            });
+        }
+
+        /// <summary>The texts of the shown rows, a line a row (cells joined by '|').</summary>
+        static string[] Shown(GridView view)
+        {
+            DataGridView shown = (DataGridView)view.GridControl.Controls[0];
+            string[] lines = new string[shown.Rows.Count];
+            for (int r = 0; r < lines.Length; r++)
+            {
+                string[] cells = new string[shown.Columns.Count];
+                for (int c = 0; c < cells.Length; c++) cells[c] = Convert.ToString(shown.Rows[r].Cells[c].FormattedValue).Trim();
+                lines[r] = string.Join("|", cells);
+            }
+            return lines;
+        }
+
+        [Fact]
+        public void AGroupedGridShowsEachGroupsFooterWithItsSumAndTheTotalBelow()
+        {
+            Ui.Run(() =>
+            {
+                // As the ledgers set theirs up: the program's grid with hideable group footers, fitted to the width,
+                // a footer below each group of more than one row (the screens' ShowGroupFooter rule).
+                Form form = new Form { Size = new Size(400, 250) };
+                HideableGroupRowFooters.MyGridView view = new HideableGroupRowFooters.MyGridView();
+                view.ShowGroupFooter += (s, e) =>
+                {
+                    GridView v = (GridView)s;
+                    int parent = v.GetParentRowHandle(e.RowHandle);
+                    if (v.IsGroupRow(parent)) e.Visible = v.GetChildRowCount(parent) > 1 && v.GetRowLevel(e.RowHandle) == e.FooterLevel;
+                };
+                ShowGrid(form, view, Sales(), new HideableGroupRowFooters.MyGridControl());
+                view.GroupFooterShowMode = GroupFooterShowMode.VisibleAlways;
+                view.Columns["AMOUNT"].Summary.Add(new GridColumnSummaryItem(SummaryItemType.Sum, "AMOUNT", "{0:n0}"));
+                view.GroupSummary.Add(new GridGroupSummaryItem(SummaryItemType.Sum, "AMOUNT", view.Columns["AMOUNT"], "{0:n0}"));
+                view.Columns["CITY"].GroupIndex = 0;
+                view.ExpandAllGroups();
+                Ui.Pump();
+
+                Assert.Equal(new[] { "CITY: Busan|", "A2|250", "CITY: Seoul|", "A1|100", "A3|50", "|150" }, Shown(view));
+                Assert.Equal(400m, view.Columns["AMOUNT"].SummaryItem.SummaryValue);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void RowStyleIsRaisedOnceForEachRowPainted()
+        {
+            Ui.Run(() =>
+            {
+                Form form = new Form { Size = new Size(400, 250) };
+                GridView view = new GridView();
+                ShowGrid(form, view, Sales());
+                Ui.Pump();
+                var rowStyles = new System.Collections.Generic.Dictionary<int, int>();
+                int cellStyles = 0;
+                view.RowStyle += (s, e) => rowStyles[e.RowHandle] = (rowStyles.ContainsKey(e.RowHandle) ? rowStyles[e.RowHandle] : 0) + 1;
+                view.RowCellStyle += (s, e) => cellStyles++;
+
+                view.GridControl.Controls[0].Refresh();
+
+                Assert.Equal(new[] { 0, 1, 2 }, rowStyles.Keys.OrderBy(k => k).ToArray());
+                Assert.All(rowStyles.Values, n => Assert.Equal(1, n));
+                Assert.True(cellStyles >= 9);        // RowCellStyle stays a cell's event
                 form.Close();
             });
         }

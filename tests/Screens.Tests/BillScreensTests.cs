@@ -160,6 +160,29 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void PrintingTheVatStatementsWritesTheReturnAsAnExcelFileInTheChosenFolder()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vat-statements-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("VAT_STATEMENTS_FOLDER", folder);     // the body captures nothing
+            InProgram.Run(() =>
+            {
+                InDemoCompany((m, menus) =>
+                {
+                    Form f = Open(m, menus, "TSPrintVATStatements", new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
+                    Dialogs.Field<Control>(f, "txtFolderpath").Text = Environment.GetEnvironmentVariable("VAT_STATEMENTS_FOLDER");
+                    DevExpress.XtraEditors.CheckedListBoxControl list = Dialogs.Field<DevExpress.XtraEditors.CheckedListBoxControl>(f, "checkedListBoxControl_MenuAccess");
+                    for (int i = 1; i < list.Items.Count; i++) list.Items[i].CheckState = CheckState.Unchecked;   // the return alone
+                    Dialogs.Press(f, "simpleButtonExportXLSX");
+                });
+            });
+            string[] files = System.IO.Directory.GetFiles(folder, "*_1483.xlsx");
+            Assert.Single(files);
+            Assert.True(new System.IO.FileInfo(files[0]).Length > 0);
+            System.IO.Directory.Delete(folder, true);
+        }
+
+        [Fact]
         public void TheVatAllocationTableKeepsTheTaxableShareOfTheSavedCommonVat()
         {
             InProgram.Sql(Company("DELETE FROM {db}.vat_allocation_save"));

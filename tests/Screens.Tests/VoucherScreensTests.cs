@@ -10,14 +10,21 @@ using Xunit;
 namespace ScreensTests
 {
     /// <summary>
-    /// The voucher, book, ledger and currency menu screens on the demo company 1483
-    /// (db/company/20-vouchers.sql, 92-vouchers-data.sql).
+    /// The voucher and book screens (menu [C]) on the demo company 1483 (db/company/20-vouchers.sql,
+    /// 92-vouchers-data.sql), each opened as the menu opens it.
     /// </summary>
     public class VoucherScreensTests
     {
-        // The trial balance, journal, ledgers, diaries and currency screens don't open clean yet (see the
-        // issue notes).
-        static readonly string[] Menus = { "lblChit", "rptCASHBOOK", "rptBANKBOOK", "MgStatement" };
+        // TSslipmng_trial (frmTrial) is left out: its grouped grid does not come up in the grid stand-in.
+        static readonly string[] Menus =
+        {
+            "lblChit", "rptCASHBOOK", "rptBANKBOOK", "TSslipmng_journal", "MgStatement", "TSslipmng_acc", "rptACCOUNTDETAILBOOK",
+            "TSslipmng_customer", "TSCustomerDetailLedger", "TSTrialBalance", "DetailReportOfProfit", "GeneralReportOfProfit",
+            "Menu_SaleDiaryDetail", "TS_PURCHASE_DAY",
+        };
+
+        /// <summary>Fills and saves the voucher entry screen when the list opens it.</summary>
+        static Action<FormCHIT_INPUT> entry;
 
         /// <summary>Logs in to 1483 and hands the main window's menus to <paramref name="job"/>.</summary>
         static void InDemoCompany(Action<frmMain, MenuManager> job)
@@ -26,6 +33,7 @@ namespace ScreensTests
             {
                 if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
                 if (f is frmpopup) { f.Close(); return true; }
+                if (f is FormCHIT_INPUT && entry != null) { entry((FormCHIT_INPUT)f); return true; }
                 frmMain m = f as frmMain;
                 if (m == null) return false;
                 job(m, Dialogs.Field<MenuManager>(m, "menuList"));
@@ -34,8 +42,65 @@ namespace ScreensTests
             });
         }
 
+        static Form Open(frmMain m, MenuManager menus, string name)
+        {
+            Form f = menus.CreateChildForm(name);
+            f.MdiParent = m;
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Searches a book between two days as its search button does; the rows it shows.</summary>
+        static DataRow[] Search(Form book, DateTime from, DateTime to)
+        {
+            object dates = Dialogs.Field<object>(book, "ucDate11");
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = from;
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = to;
+            book.GetType().GetMethod("simpleButton_Search_Click").Invoke(book, new object[] { null, EventArgs.Empty });
+            DataView rows = (DataView)Dialogs.Field<DevExpress.XtraGrid.GridControl>(book, "gridControl").DataSource;
+            return rows.Cast<DataRowView>().Select(r => r.Row).ToArray();
+        }
+
+        static double Sum(IEnumerable<DataRow> rows, string column)
+        {
+            return rows.Sum(r => Convert.ToDouble(r[column] is DBNull ? 0 : r[column]));
+        }
+
+        /// <summary>The voucher list searching receipts from <paramref name="day"/>.</summary>
+        static FormCHIT List(frmMain m, MenuManager menus, DateTime day)
+        {
+            FormCHIT list = (FormCHIT)Open(m, menus, "lblChit");
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "1";
+            Dialogs.Field<DateTimePicker>(list, "dateTimePickerBegin").Value = day;
+            Dialogs.Field<DateTimePicker>(list, "dateTimePickerEnd").Value = day;
+            list.buttonSearch_Click(null, EventArgs.Empty);
+            return list;
+        }
+
+        static DataRow[] Listed(FormCHIT list)
+        {
+            DataView rows = (DataView)Dialogs.Field<DevExpress.XtraGrid.GridControl>(list, "gridControl").DataSource;
+            return rows.Cast<DataRowView>().Select(r => r.Row).ToArray();
+        }
+
+        /// <summary>Types one line into the entry screen and presses its auto number and save buttons.</summary>
+        static void EnterLine(FormCHIT_INPUT f, string debit, string credit, double amount, string description)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            lines.FocusedRowHandle = 0;
+            lines.SetRowCellValue(0, "DEBIT", debit);
+            lines.SetRowCellValue(0, "CREDIT", credit);
+            lines.SetRowCellValue(0, "CUSTOMER_CD", "C0001");
+            lines.SetRowCellValue(0, "AMOUNT", amount);
+            Dialogs.Field<Control>(f, "textBoxDescription").Text = description;
+            Dialogs.Press(f, "buttonAutoInputChitNo");
+            Dialogs.Press(f, "buttonSave");
+            if (f.DialogResult != DialogResult.OK) f.Close();
+        }
+
         [Fact]
-        public void TheVoucherAndCashAndBankBookScreensOpenWithoutAnError()
+        public void EveryVoucherAndBookScreenOpensFromItsMenuWithoutAMessage()
         {
             InProgram.Run(() =>
             {
@@ -49,6 +114,7 @@ namespace ScreensTests
                         {
                             Dialogs.Click(m, name);                  // as the menu opens it
                             Application.DoEvents();
+                            if (m.MdiChildren.Length == 0) failures.Add(name + ": nothing opened");
                             foreach (Form child in m.MdiChildren) child.Close();
                         }
                         catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
@@ -59,56 +125,129 @@ namespace ScreensTests
             });
         }
 
-        /// <summary>The voucher list (FormCHIT) searching the days of <paramref name="day"/>; the CHIT_NOs it shows.</summary>
-        static string[] Listed(frmMain m, MenuManager menus, DateTime day)
-        {
-            Form list = menus.CreateChildForm("lblChit");
-            list.MdiParent = m;
-            list.Show();
-            Dialogs.Field<DateTimePicker>(list, "dateTimePickerBegin").Value = day;
-            Dialogs.Field<DateTimePicker>(list, "dateTimePickerEnd").Value = day;
-            ((FormCHIT)list).buttonSearch_Click(null, EventArgs.Empty);
-            DataView rows = (DataView)Dialogs.Field<DevExpress.XtraGrid.GridControl>(list, "gridControl").DataSource;
-            string[] numbers = rows.Cast<DataRowView>().Select(r => r["CHIT_NO"] + " " + r["AMOUNT"] + " " + r["DESCRIPTION"]).ToArray();
-            list.Close();
-            return numbers;
-        }
-
         [Fact]
-        public void AVoucherSavedByTheEntryScreenIsListedUntilItIsDeleted()
+        public void AVoucherEnteredFromTheListIsInTheBooksWithItsAmountUntilItIsDeleted()
         {
             InProgram.Run(() =>
             {
-                DateTime day = new DateTime(2026, 11, 20);
-                string[] before = null, saved = null, deleted = null, demo = null;
-                string chitNo = null;
+                DateTime day = new DateTime(2026, 11, 24), from = new DateTime(2026, 1, 1), to = new DateTime(2026, 12, 31);
+                string[] failures = null;
+                entry = f => EnterLine(f, "1111", "131", 1234000, "Customer pays");
                 InDemoCompany((m, menus) =>
                 {
-                    demo = Listed(m, menus, new DateTime(2026, 12, 1));
-                    before = Listed(m, menus, day);
+                    List<string> seen = new List<string>();
+                    Form chart = Open(m, menus, "TSTrialBalance");          // the daily chart before
+                    Func<double> cashDebits = () => Sum(Search(chart, day, day).Where(r => r["ACC_CD"].ToString() == "1111"), "DEBTOR_TOT");
+                    double before = cashDebits();
+                    FormCHIT list = List(m, menus, day);
+                    list.ucGridNavBar1_NavBarInsert();                   // new: the entry screen saves it
+                    DataRow saved = Listed(list).FirstOrDefault(r => r["DESCRIPTION"].ToString() == "Customer pays" && Convert.ToDouble(r["AMOUNT"]) == 1234000);
+                    Assert.NotNull(saved);
+                    string chitNo = saved["CHIT_NO"].ToString();
+                    Assert.StartsWith("IN-", chitNo);
 
-                    // The entry screen numbers the voucher (getCD_info) and builds its header; the
-                    // common save code writes header, line and description.
-                    FormCHIT_INPUT input = new FormCHIT_INPUT(AM_Enums.전표종류.입금전표, day, true);
-                    chit_Insert chit = input.checkValidWithGetChitData("", true, "", AM_Enums.전표종류.입금전표, 1200000.0, 1200000.0, day, "");
-                    input.Dispose();
-                    chitNo = chit.CHIT_NO;
-                    var line = new chitDetail_Insert { CHITDETAIL_CD = chit.CHIT_CD + "-1", CHIT_CD = chit.CHIT_CD, CHIT_YMD = chit.CHIT_YMD,
-                        DEBIT = "1111", CREDIT = "131", AMOUNT = 1200000, CUSTOMER_CD = "C0001", FC_TYPE = "VND", FC_DATETIME = day, INVENTORY_YMD = day };
-                    var text = new chitDescription_Insert { DESC_CD = 1, CHIT_CD = chit.CHIT_CD, LANG_TYPE = "ENG", DESCRIPTION = "Customer pays" };
-                    Assert.True(CommonFunc.InputDataProcess(AM_Enums.입력상태.입력, chit,
-                        new List<chitDetail_Insert> { line }, new List<chitDescription_Insert> { text }));
-                    saved = Listed(m, menus, day);
+                    // The cash book: the opening row, then the lines; opening + debit - credit = closing.
+                    Form cash = Open(m, menus, "rptCASHBOOK");
+                    DataRow[] book = Search(cash, from, to);
+                    DataRow line = book.FirstOrDefault(r => r["CHIT_NO"].ToString() == chitNo);
+                    if (line == null || Convert.ToDouble(line["DEBIT_AMOUNT"]) != 1234000) seen.Add("cash book: " + chitNo + " missing");
+                    DataRow[] lines = book.Skip(1).ToArray();
+                    double closing = Convert.ToDouble(book[0]["BALANCE"]) + Sum(lines, "DEBIT_AMOUNT") - Sum(lines, "CREDIT_AMOUNT");
+                    if (closing != Convert.ToDouble(book.Last()["BALANCE"])) seen.Add("cash book: closing " + book.Last()["BALANCE"] + " <> " + closing);
 
-                    Assert.True(CommonFunc.InputDataProcess<chit_Delete>(AM_Enums.입력상태.삭제,
-                        new List<chit_Delete> { new chit_Delete { CHIT_CD = chit.CHIT_CD, RECENT_IP = "127.0.0.1" } }));
-                    deleted = Listed(m, menus, day);
+                    // The account ledger of 111: the voucher, and its closing row.
+                    Form ledger = Open(m, menus, "TSslipmng_acc");
+                    Dialogs.Field<ucCheckedCombobox>(ledger, "ucCheckedCombobox1").setSelectValue("111");
+                    DataRow[] acc = Search(ledger, from, to);
+                    if (!acc.Any(r => r["CHIT_NO"].ToString() == chitNo)) seen.Add("account ledger: " + chitNo + " missing");
+
+                    // The daily chart of the day: cash debited by the amount, debits = credits.
+                    if (cashDebits() != before + 1234000) seen.Add("daily chart: 1111 not debited 1,234,000");
+                    DataRow[] trial = Search(chart, day, day);
+                    if (Sum(trial, "DEBTOR_TOT") != Sum(trial, "CREDIT_TOT")) seen.Add("daily chart: debits <> credits");
+
+                    // Deleted from the list (its question answered OK), it leaves the books.
+                    DevExpress.XtraGrid.Views.Grid.GridView grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdView");
+                    int handle = Enumerable.Range(0, grid.RowCount).First(h => grid.GetRowCellValue(h, "CHIT_NO").ToString() == chitNo);
+                    grid.FocusedColumn = grid.Columns["CHIT_NO"];
+                    grid.FocusedRowHandle = handle;
+                    grid.ClearSelection();
+                    grid.SelectRow(handle);
+                    list.ucGridNavBar1_NavBarDelete();
+                    if (Listed(list).Any(r => r["CHIT_NO"].ToString() == chitNo)) seen.Add("list: still there");
+                    if (Search(cash, from, to).Any(r => r["CHIT_NO"].ToString() == chitNo)) seen.Add("cash book: still there");
+                    if (cashDebits() != before) seen.Add("daily chart: still there");
+                    failures = seen.ToArray();
+                    foreach (Form child in m.MdiChildren) child.Close();
                 });
-                Assert.Contains("IN-000001 5500000 Cash sale", demo);
-                Assert.StartsWith("IN-", chitNo);
-                Assert.DoesNotContain(before, r => r.StartsWith(chitNo + " "));
-                Assert.Contains(chitNo + " 1200000 Customer pays", saved);
-                Assert.DoesNotContain(deleted, r => r.StartsWith(chitNo + " "));
+                Assert.Empty(failures);
+            });
+        }
+
+        [Fact]
+        public void AnUnbalancedVoucherOrALineWithoutAccountIsRefusedWithTheEntryScreensMessage()
+        {
+            InProgram.Run(() =>
+            {
+                string[] shown = null, expected = null;
+                int before = 0, after = 0;
+                entry = f =>
+                {
+                    if (shown == null) EnterLine(f, "1111", "", 500000, "Half a voucher");   // debit only: debits <> credits
+                    else EnterLine(f, "", "", 500000, "No account");                       // neither side
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 25));
+                    before = Listed(list).Length;
+                    int seen = Dialogs.Log.Count;
+                    list.ucGridNavBar1_NavBarInsert();
+                    shown = new string[0];
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.buttonSearch_Click(null, EventArgs.Empty);
+                    after = Listed(list).Length;
+                    shown = Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).ToArray();
+                    expected = new[] { "MSG_COMPARE_ACC1", "InputAccountCode" }.Select(k => "Ne_MessageBox: " + LanguageManager.Instance.getLanguage(k, true)).ToArray();
+                    list.Close();
+                });
+                Assert.Equal(before, after);
+                Assert.Equal(expected, shown);
+            });
+        }
+
+        [Fact]
+        public void TheBooksOfTheDemoYearAddUpFromTheOpeningBalances()
+        {
+            InProgram.Run(() =>
+            {
+                // What the live voucher lines of 2026 move on an account (the demo vouchers, and any a test left).
+                Func<string, double[]> moved = acc => InProgram.Sql("SELECT IFNULL(SUM(IF(d.DEBIT = @p0, d.AMOUNT, 0)), 0), IFNULL(SUM(IF(d.CREDIT = @p0, d.AMOUNT, 0)), 0)" +
+                    " FROM am_c200_1483.chitdetailinfo d JOIN am_c200_1483.chitinfo c USING (CHIT_CD) WHERE d.ISDEL <> '1' AND c.ISDEL <> '1' AND YEAR(d.CHIT_YMD) = 2026", acc)
+                    .Rows[0].ItemArray.Select(Convert.ToDouble).ToArray();
+                double[] cashMoved = moved("1111"), bankMoved = moved("1121");
+                DateTime from = new DateTime(2026, 1, 1), to = new DateTime(2026, 12, 31);
+                double[] cash = null, bank = null, trial = null;
+                InDemoCompany((m, menus) =>
+                {
+                    DataRow[] book = Search(Open(m, menus, "rptCASHBOOK"), from, to);
+                    cash = new[] { Convert.ToDouble(book[0]["BALANCE"]), Sum(book.Skip(1), "DEBIT_AMOUNT"), Sum(book.Skip(1), "CREDIT_AMOUNT"), Convert.ToDouble(book.Last()["BALANCE"]) };
+
+                    Form bankBook = Open(m, menus, "rptBANKBOOK");
+                    Dialogs.Field<ucType1>(bankBook, "ucType11").setSelectValue("1121");
+                    book = Search(bankBook, from, to);
+                    bank = new[] { Convert.ToDouble(book[0]["BALANCE"]), Sum(book.Skip(1), "DEBIT_AMOUNT"), Sum(book.Skip(1), "CREDIT_AMOUNT"), Convert.ToDouble(book.Last()["BALANCE"]) };
+
+                    // The trial balance: the top accounts' end balances, debit and credit.
+                    DataTable t = frmTrial.getDataSimple2("USD", "20260101", "20261231", "A001", "").Tables[0];
+                    DataRow[] top = t.Select("ColumnforLength = 3");
+                    trial = new[] { Sum(top, "endDeb"), Sum(top, "endCdt"), Sum(t.Select("ACC_CD = '411'"), "endCdt") };
+                    foreach (Form child in m.MdiChildren) child.Close();
+                });
+                // Openings of 92-vouchers-data.sql: cash 20,000,000, bank 80,000,000, capital 125,000,000.
+                Assert.Equal(new[] { 20000000, cashMoved[0], cashMoved[1], 20000000 + cashMoved[0] - cashMoved[1] }, cash);
+                Assert.Equal(new[] { 80000000, bankMoved[0], bankMoved[1], 80000000 + bankMoved[0] - bankMoved[1] }, bank);
+                Assert.Equal(trial[0], trial[1]);
+                Assert.Equal(125000000d, trial[2]);
             });
         }
     }

@@ -4,7 +4,7 @@ using DevExpress.XtraPrinting.Control;
 
 namespace DevExpress.XtraPrinting.Preview
 {
-    /// <summary>A window that shows a printing system's pages in a PrintControl.</summary>
+    /// <summary>A window that shows a printing system's pages in a PrintControl, with a tool bar whose Print prints them.</summary>
     public partial class PrintPreviewFormEx : Form
     {
         public PrintPreviewFormEx()
@@ -14,6 +14,9 @@ namespace DevExpress.XtraPrinting.Preview
             StartPosition = FormStartPosition.CenterScreen;
             PrintControl = new PrintControl { Dock = DockStyle.Fill };
             Controls.Add(PrintControl);
+            ToolStrip bar = new ToolStrip { Dock = DockStyle.Top };
+            bar.Items.Add("Print", null, (s, e) => { if (PrintingSystem != null) PrintingSystem.Print(); });
+            Controls.Add(bar);
         }
 
         public PrintControl PrintControl { get; private set; }

@@ -1,0 +1,27 @@
+-- Firm banking in the company DB, besides the e-banking tables of db/company/40-bills.sql: a transfer is
+-- recorded as sent (Status 0; the bank's folders move it on: 1 received, 2 done, 3 refused) with the
+-- paid flag the screens pass (STATE) and the kind of its request file (S_<kind>_...: 100 in Vietnam,
+-- 103 overseas, 110 a bulk file) as its transfer type. Argument order of Net_TransferOnline.Insert_Transfer_History_sQuery.
+ALTER TABLE transfer_history ADD COLUMN IF NOT EXISTS STATE VARCHAR(2) NOT NULL DEFAULT '';
+
+DELIMITER $$
+DROP PROCEDURE IF EXISTS transfer_history_insert $$
+CREATE PROCEDURE transfer_history_insert(IN pChit_CD VARCHAR(20), IN pCUSTOMER_CD VARCHAR(20), IN pFileNM VARCHAR(200),
+    IN pRegist_Date VARCHAR(20), IN pRemark VARCHAR(500), IN pCompany_BankAccount_CD VARCHAR(20), IN pCompany_ACCOUNT_NUM VARCHAR(50),
+    IN pCompany_BANK_NM VARCHAR(200), IN pCompany_PASSBOOK_NM VARCHAR(200), IN pDEBIT VARCHAR(20), IN pCREDIT VARCHAR(20),
+    IN pAMOUNT VARCHAR(30), IN pCURRENCY_TYPE VARCHAR(5), IN pCustomer_BankAccount_CD VARCHAR(50), IN pCustomer_ACCOUNT_NUM VARCHAR(50),
+    IN pCustomer_BANK_NM VARCHAR(200), IN pCustomer_PASSBOOK_NM VARCHAR(200), IN pCustomer_CITAD_CODE VARCHAR(20),
+    IN pCustomer_VIETNAM_CITAD_BANK_NAME VARCHAR(200), IN pCustomer_ACCOUNT_COUNTRY VARCHAR(5), IN pCustomer_ADDRESS VARCHAR(300),
+    IN pSTATE VARCHAR(2), IN pseq_no VARCHAR(20))
+BEGIN
+  INSERT INTO transfer_history (Chit_CD, CUSTOMER_CD, FileNM, Regist_Date, Remark, Company_BankAccount_CD, Company_ACCOUNT_NUM,
+      Company_BANK_NM, Company_PASSBOOK_NM, DEBIT, CREDIT, AMOUNT, CURRENCY_TYPE, Customer_BankAccount_CD, Customer_ACCOUNT_NUM,
+      Customer_BANK_NM, Customer_PASSBOOK_NM, Customer_CITAD_CODE, Customer_VIETNAM_CITAD_BANK_NAME, Customer_ACCOUNT_COUNTRY,
+      Customer_ADDRESS, Transfer_Type, Status, STATE, seq_no, ISDEL)
+  VALUES (pChit_CD, pCUSTOMER_CD, pFileNM, IF(pRegist_Date = '', NOW(), pRegist_Date), pRemark, pCompany_BankAccount_CD, pCompany_ACCOUNT_NUM,
+      pCompany_BANK_NM, pCompany_PASSBOOK_NM, pDEBIT, pCREDIT, CAST(pAMOUNT AS DOUBLE), pCURRENCY_TYPE, pCustomer_BankAccount_CD,
+      pCustomer_ACCOUNT_NUM, pCustomer_BANK_NM, pCustomer_PASSBOOK_NM, pCustomer_CITAD_CODE, pCustomer_VIETNAM_CITAD_BANK_NAME,
+      pCustomer_ACCOUNT_COUNTRY, pCustomer_ADDRESS, SUBSTRING_INDEX(SUBSTRING_INDEX(pFileNM, '_', 2), '_', -1), '0', pSTATE, pseq_no, '0');
+  SELECT LAST_INSERT_ID() AS History_CD;
+END $$
+DELIMITER ;

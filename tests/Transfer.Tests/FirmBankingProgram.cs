@@ -1,0 +1,143 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using AccountManager;
+using StartTests;
+
+namespace TransferTests
+{
+    /// <summary>
+    /// The program logged in to the firm-banking demo company 2089 (db/36-banking.sql) as a user does, started
+    /// once for a test class as InProgram starts it, with the bank's server (db/bank.sh) and the SMS gateway
+    /// stand-in on this machine. Run hands a job (a static method of the test class taking the main window and
+    /// its menus) to the program's UI thread. The user's answers: the security answer "Le Loi", the e-banking
+    /// password 123456 and the OTP the gateway received (or a wrong one while WrongOtp is set); an alert of the
+    /// firm-banking poll is logged as "alert: text"; message boxes are logged and answered OK.
+    /// </summary>
+    public class FirmBankingProgram : IDisposable
+    {
+        readonly AppDomain domain;
+        readonly Host host;
+
+        public FirmBankingProgram()
+        {
+            InProgram.Run(() => { });               // MariaDB and the update source, as InProgram starts them
+            string bin = Path.GetDirectoryName(typeof(FirmBankingProgram).Assembly.Location);
+            ProcessStartInfo psi = new ProcessStartInfo("bash", "\"" + Path.Combine(RepoRoot(), "db", "bank.sh") + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["AM_BUILD"] = Path.GetFullPath(Path.Combine(bin, ".."));
+            psi.EnvironmentVariables["AM_FIRMBANKING_XML"] = Path.Combine(bin, "FirmBanking.xml");
+            using (Process p = Process.Start(psi)) { p.WaitForExit(); if (p.ExitCode != 0) throw new InvalidOperationException("db/bank.sh failed"); }
+            domain = AppDomain.CreateDomain("Acc_Manager", null, new AppDomainSetup { ApplicationBase = bin + Path.DirectorySeparatorChar });
+            host = (Host)domain.CreateInstanceAndUnwrap(typeof(Host).Assembly.FullName, typeof(Host).FullName);
+            host.Start();
+        }
+
+        /// <summary>The local path of a path on the bank's FTP server.</summary>
+        public static string BankFile(string serverPath)
+        {
+            string bin = Path.GetDirectoryName(typeof(FirmBankingProgram).Assembly.Location);
+            return Path.GetFullPath(Path.Combine(bin, "..", "bank", "ftp")) + serverPath;
+        }
+
+        static string RepoRoot([System.Runtime.CompilerServices.CallerFilePath] string path = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "..", ".."));
+        }
+
+        public void Run(Type tests, string job)
+        {
+            string error = host.Run(tests.AssemblyQualifiedName, job);
+            if (error != null) throw new Exception(error);
+        }
+
+        public void Dispose()
+        {
+            host.Stop();
+            AppDomain.Unload(domain);
+        }
+
+        public class Host : MarshalByRefObject
+        {
+            public static bool WrongOtp;
+            static SmsGateway.SmsGatewayServer gateway;
+            frmMain main;
+            Thread thread;
+            readonly ManualResetEvent ready = new ManualResetEvent(false);
+
+            public override object InitializeLifetimeService() { return null; }
+
+            public void Start()
+            {
+                // at the default of the setting SmsGatewayUrl
+                gateway = new SmsGateway.SmsGatewayServer("http://127.0.0.1:9080/SMSBNAPI/", "amnote", "sms-demo", "AMNOTE", "demo-share-key");
+                thread = new Thread(() => Dialogs.Start("2089", "admin", "ENG", Answer));
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.IsBackground = true;
+                thread.Start();
+                if (!ready.WaitOne(TimeSpan.FromMinutes(2))) throw new TimeoutException("the program did not start: " + string.Join(" | ", Dialogs.Log));
+            }
+
+            bool Answer(Form f)
+            {
+                switch (f.GetType().Name)
+                {
+                    case "frmLogin": Dialogs.Login(f, "2089", "admin", "123456"); return true;
+                    case "frmpopup": f.Close(); return true;
+                    case "frmMain": main = (frmMain)f; ready.Set(); return true;
+                    case "AlertForm": Dialogs.Log.Add("alert: " + f.Controls[0].Text); return true;
+                    case "frmTransferOnline_Security_Answer":
+                        f.Controls.Find("txtAnswer", true)[0].Text = "Le Loi";
+                        Dialogs.Press(f, "btnOK");
+                        return true;
+                    case "frmConfirmPassWD_LV2":
+                        f.Controls.Find("txtPW", true)[0].Text = "123456";
+                        Dialogs.Press(f, "btnCheckingPWD");
+                        return true;
+                    case "frmTransfer_VerifyMobileNumber":
+                        SmsGateway.SmsGatewayServer.Message sms = gateway.Sent.Last();
+                        Dialogs.Log.Add("sms to " + sms.Msisdn);
+                        DevExpress.XtraEditors.TextEdit otp = (DevExpress.XtraEditors.TextEdit)f.Controls.Find("txtOTPCode", true)[0];
+                        // three wrong tries close the window, one right one confirms
+                        for (int i = 0; i < (WrongOtp ? 3 : 1) && f.Visible; i++)
+                        {
+                            otp.EditValue = WrongOtp ? "000000" : Regex.Match(sms.Text, @"\d{6}").Value;
+                            Dialogs.Press(f, "btnVerify");
+                        }
+                        return true;
+                }
+                if (f.Name == "Ne_MessageBox" || f.GetType().Name.StartsWith("WaitForm") || f.IsMdiChild) return false;
+                Dialogs.Log.Add("dialog: " + f.GetType().Name);
+                f.Close();
+                return true;
+            }
+
+            public string Run(string type, string job)
+            {
+                string error = null;
+                main.Invoke(new Action(() =>
+                {
+                    try
+                    {
+                        Type.GetType(type).GetMethod(job, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                            .Invoke(null, new object[] { main, Dialogs.Field<MenuManager>(main, "menuList") });
+                    }
+                    catch (Exception ex) { error = (ex.InnerException ?? ex).ToString() + "\nSeen: " + string.Join(" | ", Dialogs.Log); }
+                    finally { foreach (Form child in main.MdiChildren) child.Close(); }
+                }));
+                return error;
+            }
+
+            public void Stop()
+            {
+                main.BeginInvoke(new Action(main.Close));
+                thread.Join(TimeSpan.FromSeconds(30));
+                gateway.Dispose();
+            }
+        }
+    }
+}
