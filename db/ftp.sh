@@ -3,7 +3,8 @@
 # serving $AM_BUILD/ftp, which this script fills with the update folders the program lists:
 #   /home/amnote/AMUpdate/<AMUpdate.exe version>/AMUpdate.exe  (frmMain.checkAMUpdate)
 #   /home/amnote/Update/patch_list.xml + files                 (frmMain.checkUpdate, AMUpdate.exe)
-# and the folder where the e-invoice screens put each invoice's files (eInvoice_Config.PathSvr_Store, written).
+# the folder where the e-invoice screens put each invoice's files (eInvoice_Config.PathSvr_Store, written),
+# and /home/document_upload, where the voucher attachments go (FormAttachCHIT, written).
 # The patch version is the one Acc_Manager.exe carries, so the start goes on to the login.
 # Does nothing more if the server already answers. The FTP account is the one in the settings (Server.xml).
 set -eu
@@ -15,7 +16,7 @@ setting() { sed -n "s:.*<$1>\(.*\)</$1>.*:\1:p" "$settings" | head -n1; }
 port="${AM_FTP_PORT:-21}"; user=$(setting ftpID); pass=$(setting ftpPW)
 ver() { ikdasm -assembly "$1" 2>/dev/null | sed -n 's/^Version: *//p'; }
 if [ -z "${AM_FTP_KEEP:-}" ]; then
-  rm -rf "$root"; mkdir -p "$root/home/amnote/AMUpdate" "$root/home/amnote/Update" "$root/home/WEB/AMNote/wp-content/uploads/dowload/eInvoice"
+  rm -rf "$root"; mkdir -p "$root/home/amnote/AMUpdate" "$root/home/amnote/Update" "$root/home/WEB/AMNote/wp-content/uploads/dowload/eInvoice" "$root/home/document_upload"
   if [ -f "$bin/AMUpdate.exe" ]; then
     v=$(ver "$bin/AMUpdate.exe"); mkdir -p "$root/home/amnote/AMUpdate/$v"; cp "$bin/AMUpdate.exe" "$root/home/amnote/AMUpdate/$v/"
   fi

@@ -191,6 +191,7 @@ namespace ValvaVio
                 case ReportCode.VoucherSearchList:
                 case ReportCode.ESR_HistoryReport:
                 case ReportCode.VoucherList:
+                default:    // a screen's list or book with no report of its own: its grid, in the screen's orientation
                     this.CPPreviewReport = this.GridControlReport(this.gridControl, this._strReportData.Orientation);
                     break;
 
@@ -256,7 +257,7 @@ namespace ValvaVio
             this.SetFontXtraReport(this.DGPreviewReport);
             // This switch has to cover the same codes as the one above. A code that builds a
             // report there but is missing here never gets a document or a printing system in the
-            // preview. A code missing from both leaves the preview unchanged.
+            // preview. A code missing from both prints the screen's grid.
             switch (strReportData.menuInfo)
             {
                 case ReportCode.DailyAccountReport:
@@ -327,6 +328,7 @@ namespace ValvaVio
                 case ReportCode.VoucherSearchList:
                 case ReportCode.ESR_HistoryReport:
                 case ReportCode.VoucherList:
+                default:
                     // The print styling is applied only for the time the document is built. After
                     // that, the grid's own row, header and band heights are put back, so the
                     // on-screen grid keeps its look. Keep this order: style, build, restore.

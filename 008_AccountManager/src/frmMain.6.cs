@@ -223,8 +223,9 @@ namespace AccountManager
         /// 1. 접속정보 로드
         /// 2. 로그인 화면
         /// 3. 메인 화면
-        /// The form closes itself after Load has returned: Mono's Application.Run goes on with the form
-        /// after Load and fails on one closed inside it ("Cannot access a disposed object").
+        /// The form closes itself after Load has returned (unless starting the updater closed it):
+        /// Mono's Application.Run goes on with the form after Load and fails on one closed inside it
+        /// ("Cannot access a disposed object").
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -429,18 +430,18 @@ namespace AccountManager
                                                                BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"),
                                                                MessageBoxExButton.OK);
                     BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, BaseSingleton<LanguageManager>.Instance.getLanguage("MsgAgainStart"));
-                    BeginInvoke(new MethodInvoker(Close));
+                    if (!IsDisposed) BeginInvoke(new MethodInvoker(Close));
                 }
                 else
                 {
-                    BeginInvoke(new MethodInvoker(Close));
+                    if (!IsDisposed) BeginInvoke(new MethodInvoker(Close));
                 }
             }
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show("Close the Software : " + ex.Message, MessageBoxExButton.OK);
                 BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
-                BeginInvoke(new MethodInvoker(Close));
+                if (!IsDisposed) BeginInvoke(new MethodInvoker(Close));
             }
         }
 

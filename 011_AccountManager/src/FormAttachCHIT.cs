@@ -246,7 +246,7 @@ namespace AccountManager
 				String str = "";
 				for (int i = 0; i < Files.Length; i++)
 				{
-					ftp.upload(remote_path + "/" + Files[i], outputPath.Directory + "\\" + Files[i]);
+					ftp.upload(remote_path + "/" + Files[i].Name, outputPath.Directory + "\\" + Files[i].Name);
 				}
 			}
 			else

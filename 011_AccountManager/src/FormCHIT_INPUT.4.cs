@@ -510,9 +510,7 @@ namespace AccountManager
                     // 거래처정보
                     if (!string.IsNullOrEmpty(copydata["CUSTOMER_CD"].ToString()))
                     {
-                        // The customer code goes into the filter without quotes, so the filter
-                        // works only when the value reads as a literal.
-                        DataRow[] rowFinds = CommonFunc.getCustomer.Table.Select("CUSTOMER_CD = " + copydata["CUSTOMER_CD"]);
+                        DataRow[] rowFinds = CommonFunc.getCustomer.Table.Select("CUSTOMER_CD = '" + copydata["CUSTOMER_CD"].ToString().Replace("'", "''") + "'");
                         if (rowFinds.Length > 0 && rowFinds != null)
                         {
                             row.Row["CUSTOMER_NM"] = rowFinds[0]["CUSTOMER_NM"];

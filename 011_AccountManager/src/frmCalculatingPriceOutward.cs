@@ -10,10 +10,11 @@ namespace AccountManager
     /// stock of the chosen month by product (and store, when stock is kept by store) with its average
     /// price, and writes that price to the month's issues. Product entry, store change and the Excel
     /// import also use it as the stock cost calculation. The five result sets of getInventoryStock /
-    /// getInventoryStockNotByStore are, in order: opening stock, inputs, outputs, inputs without VAT,
-    /// outputs without VAT. The result table has one row per product and currency (and store) with the
-    /// opening stock (OPEN_*, double) and the period's inputs (INPUT_*, decimal) and outputs
-    /// (OUTPUT_*, double); the average price is (opening + inputs) / (opening + input quantity).
+    /// getInventoryStockNotByStore are, in order: the stock carried into the year, the year's inputs and
+    /// outputs before the period, the period's inputs and outputs. The result table has one row per
+    /// product and currency (and store) with the carried stock (OPEN_*, double) and the year's inputs
+    /// (INPUT_*, decimal) and outputs (OUTPUT_*, double) up to the period's end; the average price is
+    /// (carried stock + inputs) / (carried + input quantity).
     /// </summary>
     public partial class frmCalculatingPriceOutward : DevExpress.XtraEditors.XtraForm
     {

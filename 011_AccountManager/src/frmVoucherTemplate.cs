@@ -562,7 +562,7 @@ namespace AccountManager
             DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sqlNew);
             if (ds != null && ds.Tables.Count > 0)
             {
-                DataView dv = ds.Tables[0].AsDataView();               
+                DataView dv = new DataView(ds.Tables[0]); // AsDataView is not supported under Mono
 
                 foreach (DataRowView dr in dv)
                 {                  
@@ -588,7 +588,7 @@ namespace AccountManager
                     DataSet subDs = Utils.BaseSingleton<Net_Procedur>.Instance.execute(subSql);
                     if (subDs != null && subDs.Tables.Count > 0 && subDs.Tables[0].Rows.Count > 0)
                     {
-                        DataView dv2 = subDs.Tables[0].AsDataView();
+                        DataView dv2 = new DataView(subDs.Tables[0]);
                         foreach (DataRowView dr2 in dv2)
                         {                            
                             string LANG_TYPE = dr2["LANG_TYPE"].ToString(); 

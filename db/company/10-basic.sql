@@ -308,8 +308,8 @@ BEGIN
 END //
 
 -- ---------------------------------------------------------------- chart of accounts
--- type '9': CD, NM of the postable accounts; '8': accounts whose code matches pWHERE
--- (a condition, or a code prefix); other: the whole list.
+-- type '9': CD, NM of the postable accounts; '8': the same of the accounts whose code matches pWHERE
+-- (a condition, or a code prefix: the inventory ledger's account list); other: the whole list.
 CREATE OR REPLACE PROCEDURE getAcclist_Info(IN pTYPE VARCHAR(5), IN pLANG VARCHAR(10), IN pWHERE TEXT)
 BEGIN
   DECLARE l VARCHAR(10) DEFAULT basic_lang(pLANG);
@@ -317,7 +317,7 @@ BEGIN
   IF pTYPE = '8' AND IFNULL(TRIM(pWHERE), '') <> '' AND NOT pWHERE REGEXP '[ =<>()]' THEN
     SET w = CONCAT(' AND ACC_CD LIKE ', QUOTE(CONCAT(pWHERE, '%')));
   END IF;
-  IF pTYPE = '9' THEN
+  IF pTYPE IN ('8', '9') THEN
     CALL basic_run(CONCAT('SELECT ACC_CD AS CD, ACCTITLE_NM_', l, ' AS NM FROM acclist_info',
       ' WHERE IFNULL(ISDEL,''0'') != ''1'' AND ISABLEINPUT = ''1''', w, ' ORDER BY ACC_CD'));
   ELSE

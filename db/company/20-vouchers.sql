@@ -757,6 +757,17 @@ BEGIN
     FROM tmp_settle t ORDER BY t.CHIT_YMD, t.CHIT_NO, t.CHITDETAIL_CD;
   DROP TEMPORARY TABLE tmp_settle;
 END $$
+-- frmVoucherTemplate: loadVoucherTemplate(language, voucher) - the lines of a template's voucher as its list
+-- shows them; loadVoucherTemplate_Viet(voucher) - the same lines as an imported voucher takes them.
+CREATE OR REPLACE PROCEDURE loadVoucherTemplate_Viet(IN pCHIT_CD VARCHAR(60))
+  SELECT CHITDETAIL_CD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, FC_AMOUNT, FC_TYPE, FC_RATE, FC_BANK_RATE, FC_DATETIME,
+         CUSTOMER_CD, MG_CD, BANK_CD
+    FROM chitdetailinfo WHERE CHIT_CD = pCHIT_CD AND ISDEL <> '1' ORDER BY CHITDETAIL_CD $$
+CREATE OR REPLACE PROCEDURE loadVoucherTemplate(IN pLANG VARCHAR(10), IN pCHIT_CD VARCHAR(60))
+  SELECT d.CHIT_CD, d.DEPARTMENT_CD, d.DEBIT, d.CREDIT, d.AMOUNT, d.FC_AMOUNT, d.FC_TYPE, d.FC_RATE, d.FC_BANK_RATE, d.FC_DATETIME,
+         d.CUSTOMER_CD, d.MG_CD, d.BANK_CD, IFNULL(amLineDesc(d.CHITDETAIL_CD, pLANG), '') AS DESCRIPTION
+    FROM chitdetailinfo d WHERE d.CHIT_CD = pCHIT_CD AND d.ISDEL <> '1' ORDER BY d.CHITDETAIL_CD $$
+
 -- Common.GetCustomerBalanceInfo: getCustomerBalance(day, currency, display way): per customer and
 -- account the debits and credits before that day, with the customers' opening balances.
 CREATE OR REPLACE PROCEDURE getCustomerBalance(IN pDAY VARCHAR(30), IN pFC_TYPE VARCHAR(10), IN pWAY VARCHAR(10))
@@ -997,6 +1008,27 @@ CREATE OR REPLACE PROCEDURE getInventory_Sale(IN pFROM VARCHAR(30), IN pTO VARCH
    WHERE o.ISDEL <> '1' AND o.INVENTORY_YMD >= DATE(amDate(pFROM)) AND o.INVENTORY_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
      AND (IFNULL(pPRODUCT, '') IN ('', 'ALL', '-1') OR o.PRODUCT_CD = pPRODUCT)
    ORDER BY o.INVENTORY_YMD, c.CHIT_NO $$
+
+-- frmDetailSalesBook: getDetailSalesBook(from, to, product ('ALL' / '-1' / '' = all), currency, language):
+-- the revenue lines (credit 511) of the period, per product of the goods they sold (inventory_output
+-- of the line, else none), with the other side's account, quantity, unit price, amount and the output VAT
+-- of the same voucher and customer (VAT_GTGT1); Other (returns, discounts) has no source here (0).
+CREATE OR REPLACE PROCEDURE getDetailSalesBook(IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pPRODUCT VARCHAR(30), IN pFC_TYPE VARCHAR(10),
+    IN pLANG VARCHAR(10))
+  SELECT IFNULL(o.PRODUCT_CD, '') AS PRODUCT_CD, IFNULL(IF(pLANG = 'VIET', p.VIET, p.PRODUCT_NM_ENG), '') AS PRODUCT_NM,
+         d.CHIT_YMD AS BookDate, c.CHIT_NO, d.CHIT_YMD, d.CHIT_CD, d.CHITDETAIL_CD,
+         IFNULL(amChitDesc(d.CHIT_CD, pLANG), '') AS DESCRIPTION, d.DEBIT AS CSD_ACC_CD,
+         IFNULL(o.QUANTITY, 0) AS QUANTITY, IF(IFNULL(o.QUANTITY, 0) = 0, 0, d.AMOUNT / o.QUANTITY) AS UNIT_PRICE, d.AMOUNT,
+         IFNULL((SELECT SUM(v.AMOUNT) FROM chitdetailinfo v WHERE v.CHIT_CD = d.CHIT_CD AND v.ISDEL <> '1' AND v.CREDIT LIKE '3331%'
+                   AND v.CUSTOMER_CD = d.CUSTOMER_CD), 0) AS VAT_GTGT1, 0 AS Other
+    FROM chitdetailinfo d
+    JOIN chitinfo c ON c.CHIT_CD = d.CHIT_CD AND c.ISDEL <> '1'
+    LEFT JOIN inventory_output o ON o.STATE_CD = d.CHITDETAIL_CD AND o.ISDEL <> '1'
+    LEFT JOIN product_info p ON p.PRODUCT_CD = o.PRODUCT_CD
+   WHERE d.ISDEL <> '1' AND d.CREDIT LIKE '511%'
+     AND d.CHIT_YMD >= DATE(amDate(pFROM)) AND d.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
+     AND (IFNULL(pPRODUCT, '') IN ('', 'ALL', '-1') OR o.PRODUCT_CD = pPRODUCT)
+   ORDER BY o.PRODUCT_CD, d.CHIT_YMD, c.CHIT_NO $$
 
 -- frmPurchaseDiary: getInventory_Purchase(language, accounts, from, to): the goods put into stock by
 -- purchase vouchers, by the voucher line's debit account.

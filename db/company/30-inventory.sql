@@ -409,17 +409,22 @@ BEGIN
 END //
 
 -- ---------------------------------------------------------------------------------------------
--- Stock of a period in five parts (frmCalculatingPriceOutward, frmProdutInput, frmIventoryDate,
--- frmInventoryAssets_Stock, QuantityOfInventoriesImportClass): '1' opening stock (before pFROM),
--- '2' inputs and '3' outputs of the period, '4'/'5' inputs/outputs without VAT (kept in parts 2/3
--- here, so always empty). One row per product, currency and store (getInventoryStockNotByStore
--- leaves STORE_CD empty), each part in the same shape: the names the stock summary shows and
--- every OPEN_/INPUT_/OUTPUT_/STOCK_ figure, those of other parts 0.
+-- Stock of a period in five parts (frmInventoryAssets_Stock, frmCalculatingPriceOutward, frmProdutInput,
+-- QuantityOfInventoriesImportClass): '1' the stock carried into pFROM's year (moves before 1 January) of
+-- every product moved up to pTO (0 when none was carried: the summary only lists products of part 1),
+-- '2'/'3' the receipts/issues of that year before pFROM, '4'/'5' the receipts/issues from pFROM to pTO.
+-- The stock summary folds 1-3 into its opening and shows 4/5 as the period's in/out; the price
+-- calculation averages the carried stock and every receipt of the year up to pTO. One row per product,
+-- currency and store (getInventoryStockNotByStore leaves STORE_CD empty), each part in the same shape:
+-- the names the stock summary shows and every OPEN_/INPUT_/OUTPUT_/STOCK_ figure, those of other parts 0.
 CREATE OR REPLACE PROCEDURE getInventoryStockPart(IN pPART VARCHAR(2), IN pFROM VARCHAR(10), IN pTO VARCHAR(10),
     IN pLANG VARCHAR(10), IN pBYSTORE INT)
 BEGIN
   DECLARE dFrom DATETIME DEFAULT CAST(pFROM AS DATETIME);
   DECLARE dTo DATETIME DEFAULT CAST(pTO AS DATETIME) + INTERVAL 1 DAY;
+  DECLARE dYear DATETIME DEFAULT MAKEDATE(YEAR(CAST(pFROM AS DATETIME)), 1);
+  DECLARE dA DATETIME DEFAULT CASE pPART WHEN '1' THEN '1000-01-01' WHEN '2' THEN dYear WHEN '3' THEN dYear ELSE dFrom END;
+  DECLARE dB DATETIME DEFAULT CASE pPART WHEN '2' THEN dFrom WHEN '3' THEN dFrom ELSE dTo END;
   SELECT m.PRODUCT_CD, m.FC_TYPE, m.STORE_CD, IFNULL(s.STORE_NM, '') AS STORE_NM, IFNULL(s.STORE_KIND_CD, '') AS STORE_KIND_CD,
          IFNULL(sk.STORE_KIND_NM, '') AS STORE_KIND_NM, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM_VIET,
          IFNULL(p.PRODUCT_NM_ENG, '') AS PRODUCT_NM_ENG, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM_KOR, IFNULL(u.UNIT_NM, '') AS UNIT_NM,
@@ -431,18 +436,21 @@ BEGIN
          IFNULL(a.ACCTITLE_NM_VIET, '') AS ACCTITLE_NM_VIET, '' AS ACCTITLE_NM_JAPAN, '' AS ACCTITLE_NM_CHINA,
          IFNULL(d.DEP_NAME_KOR, '') AS DEP_NAME_KOR, IFNULL(d.DEP_NAME_ENG, '') AS DEP_NAME_ENG, IFNULL(d.DEP_NAME_VIET, '') AS DEP_NAME_VIET,
          IFNULL(d.DEP_NAME_JAPAN, '') AS DEP_NAME_JAPAN, IFNULL(d.DEP_NAME_CHINA, '') AS DEP_NAME_CHINA,
-         IF(pPART = '1', SUM(m.Q), 0) AS OPEN_QUANTITY, IF(pPART = '1', SUM(m.A), 0) AS OPEN_AMOUNT, IF(pPART = '1', SUM(m.F), 0) AS OPEN_AMOUNT_FC,
-         IF(pPART = '2', SUM(m.Q), 0) AS INPUT_QUANTITY, IF(pPART = '2', SUM(m.A), 0) AS INPUT_AMOUNT, IF(pPART = '2', SUM(m.F), 0) AS INPUT_AMOUNT_FC,
-         IF(pPART = '3', SUM(m.Q), 0) AS OUTPUT_QUANTITY, IF(pPART = '3', SUM(m.A), 0) AS OUTPUT_AMOUNT, IF(pPART = '3', SUM(m.F), 0) AS OUTPUT_AMOUNT_FC,
+         IF(pPART = '1', SUM(m.K * m.Q), 0) AS OPEN_QUANTITY, IF(pPART = '1', SUM(m.K * m.A), 0) AS OPEN_AMOUNT,
+         IF(pPART = '1', SUM(m.K * m.F), 0) AS OPEN_AMOUNT_FC,
+         IF(pPART IN ('2', '4'), SUM(m.K * m.Q), 0) AS INPUT_QUANTITY, IF(pPART IN ('2', '4'), SUM(m.K * m.A), 0) AS INPUT_AMOUNT,
+         IF(pPART IN ('2', '4'), SUM(m.K * m.F), 0) AS INPUT_AMOUNT_FC, IF(pPART IN ('3', '5'), SUM(m.K * m.Q), 0) AS OUTPUT_QUANTITY,
+         IF(pPART IN ('3', '5'), SUM(m.K * m.A), 0) AS OUTPUT_AMOUNT, IF(pPART IN ('3', '5'), SUM(m.K * m.F), 0) AS OUTPUT_AMOUNT_FC,
          0.0 AS OUTPUT_QUANTITY_CHANGE, 0.0 AS OUTPUT_AMOUNT_CHANGE, 0.0 AS STOCK_QUANTITY, 0.0 AS STOCK_AMOUNT, 0.0 AS STOCK_AMOUNT_FC
-    FROM (SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, '') AS STORE_CD, QUANTITY AS Q, AMOUNT_CC AS A, AMOUNT_FC AS F
+    FROM (SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, '') AS STORE_CD, IF(pPART = '1' AND INVENTORY_YMD >= dYear, 0, 1) AS K,
+                 QUANTITY AS Q, AMOUNT_CC AS A, AMOUNT_FC AS F
             FROM inventory_input
-           WHERE ISDEL <> '1' AND ((pPART = '1' AND INVENTORY_YMD < dFrom) OR (pPART = '2' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo))
+           WHERE ISDEL <> '1' AND pPART IN ('1', '2', '4') AND INVENTORY_YMD >= dA AND INVENTORY_YMD < dB
           UNION ALL
-          SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, ''), IF(pPART = '1', -1, 1) * QUANTITY,
-                 IF(pPART = '1', -1, 1) * AMOUNT_CC, IF(pPART = '1', -1, 1) * AMOUNT_FC
+          SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, ''), IF(pPART = '1', IF(INVENTORY_YMD >= dYear, 0, -1), 1),
+                 QUANTITY, AMOUNT_CC, AMOUNT_FC
             FROM inventory_output
-           WHERE ISDEL <> '1' AND ((pPART = '1' AND INVENTORY_YMD < dFrom) OR (pPART = '3' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo))) m
+           WHERE ISDEL <> '1' AND pPART IN ('1', '3', '5') AND INVENTORY_YMD >= dA AND INVENTORY_YMD < dB) m
     LEFT JOIN product_info p ON p.PRODUCT_CD = m.PRODUCT_CD
     LEFT JOIN productunit_info u ON u.UNIT_CD = p.STOCK_UNIT
     LEFT JOIN productkind_info k ON k.PRODUCTKIND_CD = p.PRODUCTKIND_CD

@@ -3,22 +3,28 @@
 -- to December 2026, a delivery van and a sales computer with their closed depreciation months, one
 -- salary month with one employee. Rows already there are kept.
 
+-- A product of this area's own: gift baskets, bought in November.
+INSERT IGNORE INTO product_info (PRODUCT_CD, PRODUCT_NM, PRODUCT_NM_ENG, VIET, DIVISION, DIVISION_CD, PRODUCTKIND_CD, STANDARD_CD,
+    STOCK_UNIT, INBOUND_UNIT, OUTBOUND_UNIT, MATERIALINPUT_UNIT, DEPARTMENT_CD, STORE_CD, UNIT_PRICE_CC, USERID) VALUES
+  ('PINV1', 'Giỏ quà', 'Gift basket', 'Giỏ quà', '156', '156', 'PK02', 'ST01', 'U01', 'U01', 'U01', 'U01', 'D02', 'S01', 120000, 'admin');
+
 DELETE FROM inventory_input WHERE INPUT_CD LIKE 'IN-DEMO-%';
 DELETE FROM inventory_output WHERE OUTPUT_CD LIKE 'OUT-DEMO-%';
 INSERT INTO inventory_input (INPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC,
-    AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID, FC_TYPE) VALUES
-  ('IN-DEMO-0001', 'P0003', '', 'S01', 'D02', 10,  120000, 1200000, 1200000, 'Gift boxes received', '2026-11-10', 'admin', 'VND'),
-  ('IN-DEMO-0002', 'P0001', '', 'S01', 'D03', 100, 15000,  1500000, 1500000, 'Flour received',      '2026-12-01', 'admin', 'VND'),
-  ('IN-DEMO-0003', 'P0001', '', 'S01', 'D03', 200, 14000,  2800000, 2800000, 'Flour opening stock', '2026-03-02', 'admin', 'VND'),
-  ('IN-DEMO-0004', 'P0001', '', 'S01', 'D03', 100, 17000,  1700000, 1700000, 'Flour received',      '2026-05-12', 'admin', 'VND'),
-  ('IN-DEMO-0005', 'P0002', '', 'S01', 'D03', 50,  40000,  2000000, 2000000, 'Cakes finished',      '2026-06-20', 'admin', 'VND');
+    AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID) VALUES
+  ('IN-DEMO-0001', 'P0003', '', 'S01', 'D02', 10,  120000, 1200000, 1200000, 'Gift boxes received', '2026-11-10', 'admin'),
+  ('IN-DEMO-0002', 'P0001', '', 'S01', 'D03', 100, 15000,  1500000, 1500000, 'Flour received',      '2026-12-01', 'admin'),
+  ('IN-DEMO-0003', 'P0001', '', 'S01', 'D03', 200, 14000,  2800000, 2800000, 'Flour opening stock', '2026-03-02', 'admin'),
+  ('IN-DEMO-0004', 'P0001', '', 'S01', 'D03', 100, 17000,  1700000, 1700000, 'Flour received',      '2026-05-12', 'admin'),
+  ('IN-DEMO-0005', 'P0002', '', 'S01', 'D03', 50,  40000,  2000000, 2000000, 'Cakes finished',      '2026-06-20', 'admin'),
+  ('IN-DEMO-0006', 'PINV1', '', 'S01', 'D02', 10,  120000, 1200000, 1200000, 'Gift baskets bought', '2026-11-12', 'admin');
 
 INSERT INTO inventory_output (OUTPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC,
-    AVE_AMOUNT, AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID, FC_TYPE) VALUES
-  ('OUT-DEMO-0001', 'P0001', '', 'S01', 'D03', 30, 15000, 15000, 450000, 450000, 'Flour to production', '2026-12-05', 'admin', 'VND'),
-  ('OUT-DEMO-0002', 'P0001', '', 'S01', 'D03', 80, 14000, 14000, 1120000, 1120000, 'Flour to production', '2026-04-08', 'admin', 'VND'),
-  ('OUT-DEMO-0003', 'P0001', '', 'S01', 'D03', 120, 15500, 15500, 1860000, 1860000, 'Flour to production', '2026-06-03', 'admin', 'VND'),
-  ('OUT-DEMO-0004', 'P0002', '', 'S01', 'D02', 20, 40000, 40000, 800000, 800000, 'Cakes sold',          '2026-07-15', 'admin', 'VND');
+    AVE_AMOUNT, AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID) VALUES
+  ('OUT-DEMO-0001', 'P0001', '', 'S01', 'D03', 30, 15000, 15000, 450000, 450000, 'Flour to production', '2026-12-05', 'admin'),
+  ('OUT-DEMO-0002', 'P0001', '', 'S01', 'D03', 80, 14000, 14000, 1120000, 1120000, 'Flour to production', '2026-04-08', 'admin'),
+  ('OUT-DEMO-0003', 'P0001', '', 'S01', 'D03', 120, 15500, 15500, 1860000, 1860000, 'Flour to production', '2026-06-03', 'admin'),
+  ('OUT-DEMO-0004', 'P0002', '', 'S01', 'D02', 20, 40000, 40000, 800000, 800000, 'Cakes sold',          '2026-07-15', 'admin');
 
 -- A production line (cost object) making cakes, for the WIP price calculation.
 INSERT IGNORE INTO department_info (DEPARTMENT_CD, DEP_NAME_KOR, DEP_NAME_ENG, DEP_NAME_VIET, DEP_ORDER, PRODUCT_CD, DEPARTMENT_USER_CD,

@@ -116,6 +116,16 @@ namespace StandIn.Tests
 
                 Assert.Equal(new[] { "CITY: Busan|", "A2|250", "CITY: Seoul|", "A1|100", "A3|50", "|150" }, Shown(view));
                 Assert.Equal(400m, view.Columns["AMOUNT"].SummaryItem.SummaryValue);
+
+                // The workbook has the same lines below its header, then the total.
+                string path = Path.Combine(Path.GetTempPath(), "grid-groups-test.xlsx");
+                view.ExportToXlsx(path);
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook(path))
+                {
+                    var ws = wb.Worksheet(1);
+                    Assert.Equal(new[] { "250", "", "100", "50", "150", "400" }, Enumerable.Range(3, 6).Select(r => ws.Cell(r, 2).GetString()).ToArray());
+                }
+                File.Delete(path);
                 form.Close();
             });
         }

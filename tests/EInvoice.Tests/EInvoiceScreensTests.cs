@@ -68,7 +68,8 @@ namespace EInvoiceTests
 
         static DataView Rows(Form f, string grid)
         {
-            return (DataView)Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, grid).DataSource;
+            object rows = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, grid).DataSource;
+            return rows as DataView ?? ((DataTable)rows).DefaultView;
         }
 
         /// <summary>The messages the program showed since the given count, other than the licence notice.</summary>
@@ -267,24 +268,20 @@ namespace EInvoiceTests
                 InProgram.Run(() => In("2088", (m, menus) =>
                 {
                     DataRowView[] history = null;
-                    modal = f =>
-                    {
-                        Console.WriteLine("D modal " + f.GetType().Name);
-                        if (!(f is frmSMSHistory)) return false;
-                        history = Rows(f, "gridControl").Cast<DataRowView>().ToArray();
-                        f.Close();
-                        return true;
-                    };
                     int seen = Dialogs.Log.Count;
                     NewInvoice(m, "btn_eInvoice_Certain", f =>
                     {
-                        Console.WriteLine("D then " + string.Join(" | ", Dialogs.Log)); var bb = f.Controls.Find("btn_SendSMS", true)[0]; Console.WriteLine("D sms btn " + bb.Enabled);
                         f.Controls.Find("txt_ToPhoneNumber", true)[0].Text = "0901234567";
                         f.Controls.Find("mm_SMSContent", true)[0].Text = "Invoice 0000002 is ready";
                         Dialogs.Press(f, "btn_SendSMS");
-                        Console.WriteLine("D sent " + string.Join(" | ", Dialogs.Log));
+                        modal = h =>
+                        {
+                            if (!(h is frmSMSHistory)) return false;
+                            history = Rows(h, "gridControl").Cast<DataRowView>().ToArray();
+                            h.Close();
+                            return true;
+                        };
                         Dialogs.Press(f, "btn_SMSHistory");
-                        Console.WriteLine("D hist");
                     });
                     Assert.Equal(new[] { Text("MSG_SUCCESS"), "Ne_MessageBox: " + string.Format(LanguageManager.Instance.getLanguage("MSG_SUCCESS_AND_FAIL"), 1, 0) }, Messages(seen));
                     Assert.Equal("84901234567", history.Single()["PHONE_NUMBER"]);

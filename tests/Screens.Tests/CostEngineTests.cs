@@ -1,6 +1,8 @@
+using System;
 using System.Data;
 using System.Linq;
 using AccountManager;
+using StartTests;
 using Xunit;
 
 namespace ScreensTests
@@ -8,10 +10,56 @@ namespace ScreensTests
     /// <summary>
     /// The stock cost calculation behind product entry and store change (frmCalculatingPriceOutward):
     /// the five stock result sets folded into one row per product and currency (and store when stock
-    /// is kept by store).
+    /// is kept by store); the issue price by the company's method, average or FIFO, on a few moves of
+    /// the demo company's gift baskets in October 2026 (10 at 100, then 30 at 140, 20 issued).
     /// </summary>
     public class CostEngineTests
     {
+        const string Clean = "DELETE FROM am_c200_1483.inventory_input WHERE STATE_CD LIKE 'COST-%';" +
+                             "DELETE FROM am_c200_1483.inventory_output WHERE STATE_CD LIKE 'COST-%'";
+
+        static void October()
+        {
+            InProgram.Sql(Clean + ";INSERT INTO am_c200_1483.inventory_input (INPUT_CD, PRODUCT_CD, STORE_CD, QUANTITY, UNIT_PRICE_CC, AMOUNT_CC," +
+                " STATE_CD, INVENTORY_YMD) VALUES ('COST-IN-1', 'PINV1', 'S01', 10, 100, 1000, 'COST-1', '2026-10-05')," +
+                " ('COST-IN-2', 'PINV1', 'S01', 30, 140, 4200, 'COST-2', '2026-10-10');" +
+                "INSERT INTO am_c200_1483.inventory_output (OUTPUT_CD, PRODUCT_CD, STORE_CD, QUANTITY, STATE_CD, INVENTORY_YMD)" +
+                " VALUES ('COST-OUT-1', 'PINV1', 'S01', 20, 'COST-3', '2026-10-20')");
+        }
+
+        [Fact]
+        public void TheOutwardPriceCalculationCostsTheMonthsIssuesAtTheAverageOfStockAndReceipts()
+        {
+            October();
+            InProgram.Run(() => InventoryScreensTests.InDemoCompany((m, menus) =>
+            {
+                frmCalculatingPriceOutward f = (frmCalculatingPriceOutward)menus.CreateChildForm("TSCalculatingPriceOutward");
+                Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(new DateTime(2026, 10, 1), new DateTime(2026, 10, 31));
+                Assert.Equal(1, f.setOutputPrice());
+                f.Dispose();
+            }));
+            DataRow issue = InProgram.Sql("SELECT UNIT_PRICE_CC, AMOUNT_CC FROM am_c200_1483.inventory_output WHERE OUTPUT_CD = 'COST-OUT-1'").Rows[0];
+            InProgram.Sql(Clean);
+            Assert.Equal(130.0, issue.Field<double>("UNIT_PRICE_CC"));          // (1,000 + 4,200) / 40
+            Assert.Equal(2600.0, issue.Field<double>("AMOUNT_CC"));
+        }
+
+        [Fact]
+        public void UnderFifoAnIssueEnteredInProductEntryTakesTheOldestLotsLeft()
+        {
+            October();
+            InProgram.Run(() => InventoryScreensTests.InDemoCompany((m, menus) =>
+            {
+                Common.VarSTOCKCALCNO = 2;
+                // 20 already issued used up the first lot and 10 of the second: 15 more come at 140
+                InventoryScreensTests.Enter(AM_Enums.전표종류.입금전표, "COST-4", "PINV1", 15, 0, new DateTime(2026, 10, 25, 10, 0, 0));
+            }));
+            DataRow issue = InProgram.Sql("SELECT UNIT_PRICE_CC, AMOUNT_CC FROM am_c200_1483.inventory_output WHERE STATE_CD = 'COST-4'").Rows[0];
+            InProgram.Sql(Clean);
+            Assert.Equal(140.0, issue.Field<double>("UNIT_PRICE_CC"));
+            Assert.Equal(2100.0, issue.Field<double>("AMOUNT_CC"));
+        }
+
         static DataSet Set(string prefix, params object[][] rows)
         {
             DataTable t = new DataTable();

@@ -17,19 +17,16 @@ namespace ScreensTests
     /// </summary>
     public class InventoryScreensTests
     {
-        // TSCalculatingProductPrice stays out until the captions STORE_CD/STORE_NM exist: CommonFunc.getStore
-        // renames its columns to them (an empty name is refused); TSFixedAssetsSpec until its grouped grid
-        // stops rebuilding without end in the DevExpress stand-in (GridDisplay.Rebuild on every layout change).
         static readonly string[] Menus =
         {
-            "TSFixedAssets", "TSFixedAssetsBook", "TSProduct_Transfer", "TSProductionCost",
+            "TSFixedAssets", "TSFixedAssetsBook", "TSFixedAssetsSpec", "TSProduct_Transfer", "TSProductionCost",
             "TSInventoryLedger_Product", "TSInventoryLedger_Department", "TSInventoryLedger_ACC", "TSInventoryLedger_Store",
-            "TSInventorySummary", "Menu_InventoryAssetJournal", "TSCalculatingPriceOutward", "TSCalculatingPriceInward",
+            "TSInventorySummary", "Menu_InventoryAssetJournal", "TSCalculatingPriceOutward", "TSCalculatingProductPrice", "TSCalculatingPriceInward",
             "TSProductionCost_MNG", "TSInventoryChangeStore", "TSPrintInventory",
         };
 
         /// <summary>Logs in to 1483 and hands the main window's menus to <paramref name="job"/>.</summary>
-        static void InDemoCompany(Action<frmMain, MenuManager> job)
+        internal static void InDemoCompany(Action<frmMain, MenuManager> job)
         {
             Dialogs.Start("1483", "admin", "ENG", f =>
             {
@@ -43,13 +40,21 @@ namespace ScreensTests
             });
         }
 
-        /// <summary>Opens a screen as the menu does and hands back its grid's rows.</summary>
-        static DataTable Rows(frmMain m, MenuManager menus, string menu, string grid = "gridControl")
+        /// <summary>
+        /// Opens a screen as the menu does (and searches again once <paramref name="choose"/> has set its
+        /// search controls) and hands back its grid's rows.
+        /// </summary>
+        internal static DataTable Rows(frmMain m, MenuManager menus, string menu, Action<Form> choose = null, string grid = "gridControl")
         {
             Form f = menus.CreateChildForm(menu);
             f.MdiParent = m;
             f.Show();
             Application.DoEvents();
+            if (choose != null)
+            {
+                choose(f);
+                f.GetType().GetMethod("simpleButton_Search_Click").Invoke(f, new object[] { f, EventArgs.Empty });
+            }
             object source = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, grid).DataSource;
             f.Close();
             return source is DataView ? ((DataView)source).ToTable() : (DataTable)source;
@@ -84,11 +89,12 @@ namespace ScreensTests
         /// Enters one line in product entry as voucher entry opens it (a cash payment receives stock, a cash
         /// receipt issues it) and stores what it hands back as the voucher's save does.
         /// </summary>
-        static void Enter(AM_Enums.전표종류 chitType, string chitDetailCD, string product, double quantity, double price)
+        internal static void Enter(AM_Enums.전표종류 chitType, string chitDetailCD, string product, double quantity, double price, DateTime? day = null)
         {
+            DateTime date = day ?? new DateTime(2026, 12, 20, 10, 0, 0);
             InventoryData saved = null;
             frmProdutInput f = new frmProdutInput(AM_Enums.입력상태.입력, chitType, null, chitDetailCD, "1561", "1111", quantity * price,
-                "INV-T", new DateTime(2026, 12, 20, 10, 0, 0), new Hashtable(), "D02", "", "", AM_Enums.전표종류.대체전표, "", "VND");
+                "INV-T", date, new Hashtable(), "D02", "Demo customer", "1 Demo Street", AM_Enums.전표종류.대체전표, "", "VND");
             f.WorkFinished += (cd, data) => saved = data;
             f.Show();
             Application.DoEvents();
@@ -106,9 +112,9 @@ namespace ScreensTests
             f.buttonSave_Click(f, EventArgs.Empty);
             Assert.NotNull(saved);
             if (saved.adjustType == AM_Enums.AdjustType.입고)
-                Assert.True(CommonFunc.InputDataProcess<setInventory_Input>(AM_Enums.입력상태.입력, InventoryInput.InputDataProcess_Inventory_Input(saved, chitDetailCD, new DateTime(2026, 12, 20))));
+                Assert.True(CommonFunc.InputDataProcess<setInventory_Input>(AM_Enums.입력상태.입력, InventoryInput.InputDataProcess_Inventory_Input(saved, chitDetailCD, date.Date)));
             else
-                Assert.True(CommonFunc.InputDataProcess<setInventory_Output>(AM_Enums.입력상태.입력, InventoryOutput.InputDataProcess_Inventory_Output(saved, chitDetailCD, new DateTime(2026, 12, 20))));
+                Assert.True(CommonFunc.InputDataProcess<setInventory_Output>(AM_Enums.입력상태.입력, InventoryOutput.InputDataProcess_Inventory_Output(saved, chitDetailCD, date.Date)));
         }
 
         [Fact]
@@ -122,33 +128,36 @@ namespace ScreensTests
                 DataTable summary = null, ledger = null;
                 InDemoCompany((m, menus) =>
                 {
-                    // Gift boxes: 10 at 120,000 in November; 5 at 130,000 now, then 4 issued.
-                    Enter(AM_Enums.전표종류.출금전표, "INVT-IN", "P0003", 5, 130000);
-                    Enter(AM_Enums.전표종류.입금전표, "INVT-OUT", "P0003", 4, 0);
-                    summary = Rows(m, menus, "TSInventorySummary");
-                    ledger = Rows(m, menus, "TSInventoryLedger_Product");
+                    // Gift baskets: 10 at 120,000 in November; 5 at 130,000 now, then 4 issued.
+                    Enter(AM_Enums.전표종류.출금전표, "INVT-IN", "PINV1", 5, 130000);
+                    Enter(AM_Enums.전표종류.입금전표, "INVT-OUT", "PINV1", 4, 0);
+                    // local and foreign amounts: the summary keeps moves without a currency type only then
+                    summary = Rows(m, menus, "TSInventorySummary",
+                        f => Dialogs.Field<ucFCType>(f, "ucFCType1").init(new stDisplayCurrency { DCWayCode = DisplayCurrencyWay.VND_FC }));
+                    // the baskets' account, merchandise
+                    ledger = Rows(m, menus, "TSInventoryLedger_Product", f => Dialogs.Field<ucType1>(f, "ucType12").setSelectValue("156"));
                 });
-                DataRow box = summary.Select("PRODUCT_CD = 'P0003'").Single();
+                DataRow box = summary.Select("PRODUCT_CD = 'PINV1'").Single();
                 Assert.Equal(10.0, Convert.ToDouble(box["OPEN_QUANTITY"]));
                 Assert.Equal(5.0, Convert.ToDouble(box["INPUT_QUANTITY"]));
                 Assert.Equal(4.0, Convert.ToDouble(box["OUTPUT_QUANTITY"]));
                 Assert.Equal(11.0, Convert.ToDouble(box["STOCK_QUANTITY"]));
-                // (1,200,000 + 650,000) / 15 a box
+                // (1,200,000 + 650,000) / 15 a basket
                 Assert.Equal(493333.33, Convert.ToDouble(box["OUTPUT_AMOUNT"]), 0);
-                Assert.Equal(650000.0, Convert.ToDouble(ledger.Select("PRODUCT_CD = 'P0003' AND INPUT_QUANTITY = 5").Single()["INPUT_AMOUNT"]));
-                Assert.Single(ledger.Select("PRODUCT_CD = 'P0003' AND OUTPUT_QUANTITY = 4"));
+                Assert.Equal(650000.0, Convert.ToDouble(ledger.Select("PRODUCT_CD = 'PINV1' AND INPUT_QUANTITY = 5").Single()["INPUT_AMOUNT"]));
+                Assert.Single(ledger.Select("PRODUCT_CD = 'PINV1' AND OUTPUT_QUANTITY = 4"));
             });
             InProgram.Sql(clean);
         }
 
         [Fact]
-        public void AnAssetRegisteredShowsInTheBookWithItsMonthlyDepreciation()
+        public void AnAssetRegisteredShowsInTheBookAndTheScheduleWithItsMonthlyDepreciation()
         {
             const string clean = "DELETE FROM am_c200_1483.fixedassets_info WHERE FA_CD = 'FA-INVT-1'";
             InProgram.Sql(clean);
             InProgram.Run(() =>
             {
-                DataTable book = null;
+                DataTable book = null, schedule = null;
                 InDemoCompany((m, menus) =>
                 {
                     // as the asset editor saves it: 24,000,000 over 24 months, in use from November
@@ -156,9 +165,11 @@ namespace ScreensTests
                         1, "FA-INVT-1", "211", "214", "642", "D01", "Máy in", "Printer", 0, 0, 24000000, "20261101", "20261101",
                         24, 0, 1, "VND", "USD", "S01", "", "", "", "", "1", "admin", 24000000, "", "", "", 24, "", "", "Cái", "");
                     book = Rows(m, menus, "TSFixedAssetsBook");
+                    schedule = Rows(m, menus, "TSFixedAssetsSpec");
                 });
-                // its December line: 1,000,000 a month, 1/24 of its cost
+                // 1,000,000 a month: 1/24 of its cost
                 Assert.Equal(100.0 / 24, Convert.ToDouble(book.Select("FA_CD = 'FA-INVT-1'").First()["DEP_RATE"]), 6);
+                Assert.Equal(1000000.0, Convert.ToDouble(schedule.Select("FA_CD = 'FA-INVT-1'").Single()["DEPMONTHMONEY"]));
             });
             InProgram.Sql(clean);
         }

@@ -20,11 +20,13 @@ namespace ScreensTests
         {
             "lblChit", "rptCASHBOOK", "rptBANKBOOK", "TSslipmng_journal", "MgStatement", "TSslipmng_acc", "rptACCOUNTDETAILBOOK",
             "TSslipmng_customer", "TSCustomerDetailLedger", "TSTrialBalance", "DetailReportOfProfit", "GeneralReportOfProfit",
-            "Menu_SaleDiaryDetail", "TS_PURCHASE_DAY",
+            "Menu_SaleDiaryDetail", "TS_PURCHASE_DAY", "TS_DETAIL_SALES_BOOK",
         };
 
         /// <summary>Fills and saves the voucher entry screen when the list opens it.</summary>
         static Action<FormCHIT_INPUT> entry;
+        /// <summary>Answers the other windows the screens open (true when answered).</summary>
+        static Func<Form, bool> dialog;
 
         /// <summary>Logs in to 1483 and hands the main window's menus to <paramref name="job"/>.</summary>
         static void InDemoCompany(Action<frmMain, MenuManager> job)
@@ -34,6 +36,7 @@ namespace ScreensTests
                 if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
                 if (f is frmpopup) { f.Close(); return true; }
                 if (f is FormCHIT_INPUT && entry != null) { entry((FormCHIT_INPUT)f); return true; }
+                if (dialog != null && dialog(f)) return true;
                 frmMain m = f as frmMain;
                 if (m == null) return false;
                 job(m, Dialogs.Field<MenuManager>(m, "menuList"));
@@ -248,6 +251,129 @@ namespace ScreensTests
                 Assert.Equal(new[] { 80000000, bankMoved[0], bankMoved[1], 80000000 + bankMoved[0] - bankMoved[1] }, bank);
                 Assert.Equal(trial[0], trial[1]);
                 Assert.Equal(125000000d, trial[2]);
+            });
+        }
+
+        [Fact]
+        public void AVoucherSavedAsTemplateFillsANewVoucherWithItsLines()
+        {
+            InProgram.Sql("UPDATE am_c200_1483.voucher_template SET ISDEL = '1' WHERE TEMPLATE_NM = 'Test sale'");
+            InProgram.Run(() =>
+            {
+                string[] lines = null;
+                dialog = f =>
+                {
+                    if (!(f is frmVoucherTemplate)) return false;
+                    DevExpress.XtraGrid.Views.Grid.GridView templates = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewTemplate");
+                    if (Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(f, "tP_ModifyData").PageVisible)
+                    {
+                        Dialogs.Field<Control>(f, "txt_TemplateNM").Text = "Test sale";       // save as template
+                        Dialogs.Press(f, "buttonSave");
+                    }
+                    else
+                    {
+                        templates.FocusedRowHandle = Enumerable.Range(0, templates.RowCount).First(h => templates.GetRowCellValue(h, "TEMPLATE_NM").ToString() == "Test sale");
+                        Dialogs.Press(f, "btnSelect");                                         // import
+                    }
+                    return true;
+                };
+                entry = f =>
+                {
+                    f.btImportTemplate_Click(null, EventArgs.Empty);
+                    lines = f.getChitDetailDataTable().Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r["DEBIT"].ToString() != "")
+                        .Select(r => r["DEBIT"] + "/" + r["CREDIT"] + " " + Convert.ToDouble(r["AMOUNT"])).ToArray();
+                    f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 1, 10));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "3";
+                    list.buttonSearch_Click(null, EventArgs.Empty);
+                    DevExpress.XtraGrid.Views.Grid.GridView grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdView");
+                    grid.FocusedColumn = grid.Columns["CHIT_NO"];
+                    grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(h => grid.GetRowCellValue(h, "CHIT_CD").ToString() == "1-3-D26011");
+                    grid.ClearSelection();
+                    grid.SelectRow(grid.FocusedRowHandle);
+                    list.btSaveVoucheTemplate_Click(null, EventArgs.Empty);
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                Assert.Equal(new[] { "131/511 20000000", "131/3331 2000000" }, lines);
+            });
+            InProgram.Sql("UPDATE am_c200_1483.voucher_template SET ISDEL = '1' WHERE TEMPLATE_NM = 'Test sale'");
+        }
+
+        [Fact]
+        public void AScanAttachedInTheEntryScreenGoesToTheDocumentServerAsPictures()
+        {
+            InProgram.Run(() =>
+            {
+                string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "am-attach-" + DateTime.Now.Ticks, "scan.pdf");
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(pdf));
+                System.IO.File.WriteAllText(pdf, "%PDF-1.1\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n" +
+                    "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 200 100]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n");
+                string[] listed = null;
+                dialog = f =>
+                {
+                    if (!(f is FormAttachCHIT)) return false;
+                    // What the upload button does with the file its dialog picked: Ghostscript, then FTP.
+                    f.GetType().GetMethod("ConvertSingleImage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { pdf });
+                    listed = Dialogs.Field<FTP_Manager>(f, "ftp").directoryListSimple("1483/" + DateTime.Today.ToString("yyyyMM") + "/10");
+                    f.Close();
+                    return true;
+                };
+                entry = f => { Dialogs.Press(f, "simpleButton1"); f.Close(); };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                Assert.Contains("scan1.png", listed);
+            });
+        }
+
+        [Fact]
+        public void AVatLineGetsItsInvoiceInTheVatDialogAndIsSavedWithIt()
+        {
+            InProgram.Run(() =>
+            {
+                dialog = f =>
+                {
+                    if (!(f is frmNewVAT)) return false;
+                    Dialogs.Field<Control>(f, "textBoxChitNo").Text = "0000777";            // the invoice number
+                    Dialogs.Field<Control>(f, "textBoxTaxable").Text = "1000000";           // taxable amount
+                    Dialogs.Field<Control>(f, "TxtBoxVATAmount").Text = "100000";
+                    Dialogs.Press(f, "buttonSave");
+                    return true;
+                };
+                entry = f =>
+                {
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "DEBIT", "131");
+                    lines.SetRowCellValue(0, "CREDIT", "3331");
+                    lines.SetRowCellValue(0, "CUSTOMER_CD", "C0001");
+                    lines.SetRowCellValue(0, "AMOUNT", 100000);
+                    f.buttonVAT_ButtonClick(new DevExpress.XtraEditors.ButtonEdit(), null);
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "VAT of invoice 777";
+                    Dialogs.Press(f, "buttonAutoInputChitNo");
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 27));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "3";
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                DataTable saved = InProgram.Sql("SELECT d.CHIT_CD, d.VAT_CHIT_NO, d.VAT_AMOUNT, d.VAT_TAXABLE_AMOUNT, DATE_FORMAT(d.VAT_YMD, '%Y%m%d') FROM am_c200_1483.chitdetailinfo d" +
+                    " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'VAT of invoice 777' WHERE d.ISDEL <> '1'");
+                InProgram.Sql("UPDATE am_c200_1483.chitinfo c JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = c.CHIT_CD" +
+                    " SET c.ISDEL = '1' WHERE s.DESCRIPTION = 'VAT of invoice 777'");
+                Assert.Equal(1, saved.Rows.Count);
+                Assert.Equal(new object[] { "0000777", 1000000d, 100000d, "20261127" }, saved.Rows[0].ItemArray.Skip(1).ToArray());
             });
         }
     }

@@ -98,22 +98,36 @@ namespace TransferTests
                         f.Controls.Find("txtPW", true)[0].Text = "123456";
                         Dialogs.Press(f, "btnCheckingPWD");
                         return true;
-                    case "frmTransfer_VerifyMobileNumber":
-                        SmsGateway.SmsGatewayServer.Message sms = gateway.Sent.Last();
-                        Dialogs.Log.Add("sms to " + sms.Msisdn);
-                        DevExpress.XtraEditors.TextEdit otp = (DevExpress.XtraEditors.TextEdit)f.Controls.Find("txtOTPCode", true)[0];
-                        // three wrong tries close the window, one right one confirms
-                        for (int i = 0; i < (WrongOtp ? 3 : 1) && f.Visible; i++)
-                        {
-                            otp.EditValue = WrongOtp ? "000000" : Regex.Match(sms.Text, @"\d{6}").Value;
-                            Dialogs.Press(f, "btnVerify");
-                        }
-                        return true;
+                    case "frmTransfer_VerifyMobileNumber": EnterOtp(f); return true;
                 }
                 if (f.Name == "Ne_MessageBox" || f.GetType().Name.StartsWith("WaitForm") || f.IsMdiChild) return false;
                 Dialogs.Log.Add("dialog: " + f.GetType().Name);
                 f.Close();
                 return true;
+            }
+
+            int smsSeen;
+
+            /// <summary>Types the OTP of the next SMS (once the window has sent it) and presses Verify.</summary>
+            void EnterOtp(Form f)
+            {
+                if (gateway.Sent.Count == smsSeen)
+                {
+                    System.Windows.Forms.Timer later = new System.Windows.Forms.Timer { Interval = 100 };
+                    later.Tick += delegate { later.Dispose(); EnterOtp(f); };
+                    later.Start();
+                    return;
+                }
+                SmsGateway.SmsGatewayServer.Message sms = gateway.Sent.Last();
+                smsSeen = gateway.Sent.Count;
+                Dialogs.Log.Add("sms to " + sms.Msisdn);
+                DevExpress.XtraEditors.TextEdit otp = (DevExpress.XtraEditors.TextEdit)f.Controls.Find("txtOTPCode", true)[0];
+                // three wrong tries close the window, one right one confirms
+                for (int i = 0; i < (WrongOtp ? 3 : 1) && f.Visible; i++)
+                {
+                    otp.EditValue = WrongOtp ? "000000" : Regex.Match(sms.Text, @"\d{6}").Value;
+                    Dialogs.Press(f, "btnVerify");
+                }
             }
 
             public string Run(string type, string job)

@@ -1,18 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using AccountManager;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Control;
+using StartTests;
 using Utils;
 using Xunit;
 
 namespace ValvaVio.Tests
 {
     /// <summary>
-    /// Printing through the report manager: SetReportData lays the screen's grid out as a document
-    /// in the preview window.
+    /// Printing through the report manager: SetReportData lays the screen's grid (or its vouchers) out as a
+    /// document in the preview window, whose Print sends the pages to the printer.
     /// </summary>
     public class PreviewTests
     {
@@ -52,31 +58,58 @@ namespace ValvaVio.Tests
         }
 
         [Fact]
-        public void Voucher_prints_the_A4_voucher_of_the_chit_data()
+        public void A_voucher_prints_its_accounts_and_amount_on_the_preview_and_on_the_printer()
         {
-            DataSet ds = new DataSet();
-            DataTable dt = ds.Tables.Add("VoucherInfo");
-            foreach (string col in new[] { "CHITINFO", "CHIT_NO", "CUSTOMERHEADER", "DATETOP", "ENDLINE", "ETC", "HEADER", "MONEYNUMBER",
-                                           "MONEYTEXT", "NO", "READMONEYNUMBER", "READMONEYTEXT", "SIGNDATE", "TITLE" })
-                dt.Columns.Add(col);
-            DataRow row = dt.NewRow();
-            row["CHIT_NO"] = "PT2024-0007";
-            row["TITLE"] = "PHIEU THU";
-            row["MONEYNUMBER"] = "1,500,000";
-            row["MONEYTEXT"] = "One million five hundred thousand dong";
-            dt.Rows.Add(row);
+            string printer = Path.Combine(Path.GetTempPath(), "am-printer-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("AM_PRINTER_DIR", printer);
+            try { InProgram.Run(PrintTheDemoReceipt); }
+            finally { Environment.SetEnvironmentVariable("AM_PRINTER_DIR", null); }
 
-            int pages;
-            List<string> texts = PrintedTexts(rm =>
+            // The printer stand-in wrote the job: the preview's one page.
+            string job = Directory.GetFiles(printer).Single();
+            Assert.Equal(1, Regex.Matches(File.ReadAllText(job), "/Type /Page ").Count);
+            Directory.Delete(printer, true);
+        }
+
+        /// <summary>
+        /// The demo receipt IN-000001 (db/company vouchers: 1111 / 511 5,000,000 and 1111 / 3331 500,000) printed from
+        /// the voucher list on the A4 form; the preview's Print sends it to the printer.
+        /// </summary>
+        static void PrintTheDemoReceipt()
+        {
+            string printed = null;
+            Dialogs.Start("1483", "admin", "ENG", f =>
             {
-                rm.Preview.dsChitInfo = ds;
-                rm._rptStruct.bReportType = true;      // 전표출력 (not the A5 delivery note)
-                rm._rptStruct._sVoucherType = "0";
-            }, rm => rm.SetReportData("15/01/2024", ReportCode.JournalVoucher), out pages);
-
-            Assert.True(pages >= 1);
-            Assert.Contains(texts, t => t.Contains("PT2024-0007"));
-            Assert.Contains(texts, t => t.Contains("One million five hundred thousand dong"));
+                if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                if (f is frmpopup) { f.Close(); return true; }
+                if (f is frmPreviewTypeSelectChitNo) { Dialogs.Press(f, "btn_Apply"); return true; }
+                if (f is frmReportPreview)
+                {
+                    PrintingSystemBase ps = FindPrintControl(f).PrintingSystem;
+                    printed = string.Join("\n", ps.Pages.Cast<Page>().SelectMany(p => p.Bricks).Select(b => b.Text));
+                    Dialogs.Click(Dialogs.Field<BarItem>(f, "bbtn_Print"));
+                    f.Close();
+                    return true;
+                }
+                frmMain m = f as frmMain;
+                if (m == null) return false;
+                FormCHIT list = (FormCHIT)Dialogs.Field<MenuManager>(m, "menuList").CreateChildForm("lblChit");
+                list.MdiParent = m;
+                list.Show();
+                Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "1";
+                Dialogs.Field<DateTimePicker>(list, "dateTimePickerBegin").Value = new DateTime(2026, 12, 1);
+                Dialogs.Field<DateTimePicker>(list, "dateTimePickerEnd").Value = new DateTime(2026, 12, 1);
+                list.buttonSearch_Click(null, EventArgs.Empty);
+                GridView view = Dialogs.Field<GridView>(list, "grdView");
+                view.SelectRow(0);
+                list.ucGridNavBar1_NavBarPrint("ENG");
+                m.Close();
+                return true;
+            });
+            Assert.Contains("IN-000001", printed);
+            Assert.Contains("Debit: 1111", printed);
+            Assert.Contains("Credit: 511;3331", printed);
+            Assert.Contains("5,500,000", printed);
         }
 
         [Fact]

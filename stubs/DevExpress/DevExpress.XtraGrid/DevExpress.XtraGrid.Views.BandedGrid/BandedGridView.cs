@@ -1,4 +1,5 @@
 // Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraGrid.Columns;
@@ -9,7 +10,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     /// <summary>
     /// A grid view whose columns sit under bands. The visible columns are those of visible bands (left to right,
-    /// child bands in order); the stand-in shows each column's header without the band row above it.
+    /// child bands in order); the band panel above the column headers shows each band over its columns.
     /// </summary>
     public partial class BandedGridView : GridView
     {
@@ -39,18 +40,52 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             return new BandedGridHitInfo { HitPoint = gi.HitPoint, View = this, RowHandle = gi.RowHandle, Column = gi.Column, HitTest = gi.HitTest };
         }
 
-        /// <summary>A column's header text with the captions of its bands above it (one line each).</summary>
-        internal override string GetColumnHeaderText(GridColumn column)
+        /// <summary>A band over the shown columns: its row in the band panel, how many band rows it takes (a band without
+        /// child bands reaches down to the column headers) and its first and last column (indexes into the shown columns).</summary>
+        internal struct BandCell { public GridBand Band; public int Level, Rows, First, Last; }
+
+        /// <summary>The band panel above the shown columns <paramref name="cols"/>, and how many band rows it has (none when
+        /// ShowBands is off).</summary>
+        internal List<BandCell> BandCells(List<GridColumn> cols, out int depth)
         {
-            string text = base.GetColumnHeaderText(column);
-            BandedGridColumn bc = column as BandedGridColumn;
-            if (bc == null || !OptionsView.ShowBands) return text;
-            List<string> captions = new List<string>();
-            for (GridBand b = bc.OwnerBand; b != null; b = b.ParentBand) if (!string.IsNullOrEmpty(b.Caption)) captions.Insert(0, b.Caption.Replace("\r\n", " "));
-            if (captions.Count == 0) return text;
-            if (captions[captions.Count - 1] == text) captions.RemoveAt(captions.Count - 1);
-            captions.Add(text);
-            return string.Join("\n", captions.ToArray());
+            List<BandCell> cells = new List<BandCell>();
+            depth = 0;
+            if (!OptionsView.ShowBands) return cells;
+            foreach (GridBand b in bands.Items) AddBandCell(b, 0, cols, cells, ref depth);
+            for (int i = 0; i < cells.Count; i++)
+            {
+                BandCell c = cells[i];
+                if (!HasShownChildren(c.Band, cells)) { c.Rows = depth - c.Level; cells[i] = c; }
+            }
+            return cells;
+        }
+
+        static void AddBandCell(GridBand band, int level, List<GridColumn> cols, List<BandCell> cells, ref int depth)
+        {
+            if (!band.Visible) return;
+            int at = cells.Count;
+            int first = int.MaxValue, last = -1;
+            if (band.Children.Count > 0)
+            {
+                foreach (GridBand c in band.Children.Items) AddBandCell(c, level + 1, cols, cells, ref depth);
+                for (int i = at; i < cells.Count; i++)
+                    if (cells[i].Level == level + 1) { first = Math.Min(first, cells[i].First); last = Math.Max(last, cells[i].Last); }
+            }
+            else
+                foreach (BandedGridColumn c in band.Columns.Items)
+                {
+                    int i = cols.IndexOf(c);
+                    if (i >= 0) { first = Math.Min(first, i); last = Math.Max(last, i); }
+                }
+            if (last < 0) return;
+            cells.Insert(at, new BandCell { Band = band, Level = level, Rows = 1, First = first, Last = last });
+            depth = Math.Max(depth, level + 1);
+        }
+
+        static bool HasShownChildren(GridBand band, List<BandCell> cells)
+        {
+            foreach (BandCell c in cells) if (c.Band.ParentBand == band) return true;
+            return false;
         }
 
         internal override List<GridColumn> VisibleColumnList()
