@@ -1,7 +1,7 @@
 -- Firm banking (parts 005, 010), manager side. The company DB side is db/company/96-banking-data.sql.
 -- 2089  the firm-banking demo company (login: company 2089, admin / 123456; e-banking password 123456):
 --       firm banking on with the code FB2089 and the security question at sign-in (question "Your first
---       school?", answer "Le Loi"), OTP by SMS to 0912345089 (the SMS gateway of SmsGatewayUrl), no token.
+--       school?", answer "Le Loi"), OTP by SMS to 0912345089 (the program's own account at the SMS gateway of SmsGatewayUrl), no token.
 --       Its two Belbevex accounts are the ones the bank's stand-in keeps (stubs/BankServer/accounts.tsv);
 --       the key files the program downloads from the bank are stubs/BankServer/keys/FB2089_*.asc, the
 --       secret key's passphrase is RECEIVE_PP below.
@@ -35,11 +35,6 @@ INSERT INTO company_bankaccount_info (Company_CD, BANK_NM, ACCOUNT_NUM, PASSBOOK
 
 DELETE FROM security_answer WHERE COMPANY_CD = '2089';
 INSERT INTO security_answer (COMPANY_CD, USERID, QUESTION, ANSWER) VALUES ('2089', 'admin', 'Your first school?', '1B76F68B6342EDC38589FD3EFFB24A36');
-
--- The SMS gateway account the OTP goes through (read at login into Common.SMS_*).
-DELETE FROM einvoice_config_user WHERE COMPANY_CD = '2089';
-INSERT INTO einvoice_config_user (COMPANY_CD, SMS_ID, SMS_PASS, SMS_BRAND_NM, SMS_SHAREKEY) VALUES
-  ('2089', 'amnote', 'sms-demo', 'AMNOTE', 'demo-share-key');
 
 -- 2089's company DB, made as 30-company.sql makes the others (db/start.sh then loads db/company/*.sql).
 CREATE DATABASE IF NOT EXISTS `am_c200_2089` /*!40100 DEFAULT CHARACTER SET utf8 COLLATE utf8_unicode_ci */;

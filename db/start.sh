@@ -33,6 +33,23 @@ load() {
         || { echo "db/start.sh: loading company/$(basename "$f") into $d failed"; exit 1; }
     done
   done
+  # am_manager.db_create_info, the scripts the C200/C133 wizards run on a new company DB: one row per schema
+  # file db/company/[1-8]*.sql as it is now (9x are demo data), less the DELIMITER lines the program can't
+  # send and the rows a schema file inserts (the wizards copy the company's own rows).
+  i=100
+  for f in "$here"/company/[1-8]*.sql; do
+    i=$((i + 1))
+    printf 'REPLACE INTO am_manager.db_create_info (RUN_INDEX, CONTENT) VALUES (%d, 0x%s);\n' "$i" "$(awk '
+      BEGIN { d = ";" }
+      /^DELIMITER / { d = $2; next }
+      { s = s $0 "\n"; t = $0; sub(/[ \t\r]+$/, "", t) }
+      length(t) >= length(d) && substr(t, length(t) - length(d) + 1) == d {
+        sub(/[ \t\r\n]+$/, "", s); s = substr(s, 1, length(s) - length(d)) ";\n"
+        k = s; gsub(/(^|\n)[ \t]*--[^\n]*/, "", k); sub(/^[ \t\n]+/, "", k)
+        if (toupper(k) !~ /^(INSERT|REPLACE|UPDATE|DELETE)/) printf "%s", s
+        s = "" }' "$f" | od -An -v -tx1 | tr -d ' \n')"
+  done | mariadb --no-defaults -h127.0.0.1 -P"$port" -u"$user" -p"$pass" \
+    || { echo "db/start.sh: filling db_create_info failed"; exit 1; }
 }
 
 if mariadb-admin --no-defaults -h127.0.0.1 -P"$port" --connect-timeout=2 ping >/dev/null 2>&1; then

@@ -10,5 +10,7 @@ namespace AccountManager
         VND = 0,
         FC = 1,
         VND_FC = 2,
+        /// <summary>The display (foreign) currency only: frmCashFlow's name for FC.</summary>
+        DC = FC,
     }
 }

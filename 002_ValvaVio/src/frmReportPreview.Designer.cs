@@ -231,21 +231,25 @@ namespace ValvaVio
                     _excelAssetListExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.BalanceSheet:
                 case ReportCode.BalanceSheetExcel_frmBalanceSheet:
                     ReportExportClass.BalanceSheetExportClass _excelBalanceSheetExcel = new ReportExportClass.BalanceSheetExportClass();
                     _excelBalanceSheetExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.IncomingStatement:
                 case ReportCode.ProfitLossExcel_frmProfitLoss:
                     ReportExportClass.ProfitLossExportClass _excelProfitLossExcel = new ReportExportClass.ProfitLossExportClass();
                     _excelProfitLossExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.IncomingStatementReport:
                 case ReportCode.PeriodPLExcel_frmPeriodPL:
                     ReportExportClass.PeriodPLExportClass _excelPeriodPLExcel = new ReportExportClass.PeriodPLExportClass();
                     _excelPeriodPLExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.CashFlow:
                 case ReportCode.CashFlowExcel_frmCashFlowStatement:
                     ReportExportClass.CashFlowExportClass _excelCashFlowExcel = new ReportExportClass.CashFlowExportClass();
                     _excelCashFlowExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);

@@ -223,9 +223,9 @@ namespace AccountManager
         /// 1. 접속정보 로드
         /// 2. 로그인 화면
         /// 3. 메인 화면
-        /// The form closes itself after Load has returned (unless starting the updater closed it):
-        /// Mono's Application.Run goes on with the form after Load and fails on one closed inside it
-        /// ("Cannot access a disposed object").
+        /// The form closes itself after Load has returned, also when the update check has started the
+        /// updater: Mono's Application.Run goes on with the form after Load and fails on one closed inside
+        /// it ("Cannot access a disposed object").
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -285,7 +285,7 @@ namespace AccountManager
                     #endregion
 
                     frmLog = new frmLogin();
-                    dResult = frmLog.ShowDialog();
+                    if (!updateStarted) dResult = frmLog.ShowDialog();
                 }
 
                 if (DialogResult.OK == dResult)
@@ -515,8 +515,12 @@ namespace AccountManager
                                                            , "Error", MessageBoxExButton.OK);
             }
 
-            Close();
+            // Within Load (the update check at the start, the form still hidden) Load closes the form.
+            if (Visible) Close(); else updateStarted = true;
         }
+
+        /// <summary>The update check at the start has started the updater: no login follows.</summary>
+        private bool updateStarted = false;
         
         /// <summary> 메뉴 버튼 클릭 이벤트 (화면출력)
         /// 

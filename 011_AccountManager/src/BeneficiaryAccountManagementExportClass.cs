@@ -211,7 +211,7 @@ namespace AccountManager
                                     "  AND b.ISDEL <> '1' " +
                                     "ORDER BY b." + columnName2 + " ; ";
 
-                System.Data.DataTable resultTable = Net_Procedur.Instance.executeTable(nameToken);
+                System.Data.DataTable resultTable = Net_Procedur.Instance.executeTable(nameToken, Net_DB.Net_DB_Manager);
                 // Moving id to ordinal 0 places it first in the table. The sheet writer reads the
                 // columns by name, so this ordering does not affect the exported cells.
                 resultTable.Columns["id"].SetOrdinal(0);               

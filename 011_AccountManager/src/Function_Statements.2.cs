@@ -161,5 +161,79 @@ namespace AccountManager
 				   ledger.setDataProcess(dataTable.DefaultView);
 				   return dataTable;
        }
+
+       /// <summary>
+       /// The statement of the period (startDay ~ endDay, yyyy-MM-dd) as its ITEM rows, computed by the
+       /// builder of the statement. bDetail adds the accounts under the expense items (setDetailStates);
+       /// the period compared is the year before, the month before with bByMonth.
+       /// </summary>
+       public DataTable Get_Trial(string startDay, string endDay, statements state, bool isDecision, string departmentCD, string FC_Type = "USD", bool bDetail = false, bool bByMonth = false)
+       {
+            DataSet ds = GetDataSetTrial(startDay, endDay, state, isDecision, departmentCD, FC_Type, bByMonth);
+            if (ds == null) return null;
+
+            switch (state)
+            {
+                case statements.대차대조표:
+                    SetBalanceSheet(ds, isDecision);
+                    break;
+                case statements.손익계산서:
+                    _bProfitLoss = false;
+                    SetProfit(startDay, endDay, ds, 0, isDecision);
+                    break;
+                case statements.기간별손익계산서:
+                    _bProfitLoss = true;
+                    SetPeriodProfit(ds, startDay, endDay, isDecision, state, departmentCD);
+                    break;
+                case statements.manufacturingCostStatement:
+                    SetManufacturingCostStatement(ds);
+                    break;
+            }
+            if (bDetail) setDetailStates(ds);
+
+            return ds.Tables["ITEM"];
+       }
+
+       /// <summary>
+       /// What the statement builders read: ITEM (the statement's lines, getStatement_info), THIS and LAST
+       /// (the trial balances of the period and of the one compared, frmTrial) and THIS_USE999 /
+       /// LAST_USE999 (the voucher lines of both). The statement by period gets a month and an FC
+       /// month column per month of the period.
+       /// </summary>
+       public DataSet GetDataSetTrial(string startDay, string endDay, statements state, bool isDecision, string departmentCD, string FC_Type = "USD", bool bByMonth = false)
+       {
+            DateTime dtStart = DateTime.Parse(startDay), dtEnd = DateTime.Parse(endDay);
+            DateTime dtLastStart = bByMonth ? dtStart.AddMonths(-1) : dtStart.AddYears(-1);
+            DateTime dtLastEnd = bByMonth ? dtEnd.AddMonths(-1) : dtEnd.AddYears(-1);
+
+            string sql = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getStatement_info", (int)state, BaseSingleton<GlobalData>.Instance.data.decision,
+                dtStart, dtEnd, dtLastStart, dtLastEnd, departmentCD);
+            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
+            if (ds == null || ds.Tables.Count < 5) return null;
+            ds.Tables[0].TableName = "ITEM";
+            ds.Tables[1].TableName = "THIS_USE999";
+            ds.Tables[2].TableName = "LAST_USE999";
+            ds.Tables[3].TableName = "THIS";
+            ds.Tables[4].TableName = "LAST";
+
+            // The trial balances are netted and rolled up into the parent accounts as the trial balance screen does.
+            frmTrial trial = new frmTrial();
+            trial.setDataProcess(ds.Tables["THIS"].DefaultView, Common.DateTimeToString(dtStart), Common.DateTimeToString(dtEnd), FC_Type);
+            trial.setDataProcess(ds.Tables["LAST"].DefaultView, Common.DateTimeToString(dtLastStart), Common.DateTimeToString(dtLastEnd), FC_Type);
+            trial.Dispose();
+
+            if (state == statements.기간별손익계산서)
+            {
+                string month = BaseSingleton<LanguageManager>.Instance.getLanguage("lblMONTH", false);
+                for (DateTime m = new DateTime(dtStart.Year, dtStart.Month, 1); m <= dtEnd; m = m.AddMonths(1))
+                {
+                    ds.Tables["ITEM"].Columns.Add(string.Format("{0} {1}", month, m.ToString("MM/yyyy")), typeof(double)).DefaultValue = 0d;
+                    ds.Tables["ITEM"].Columns.Add(string.Format("FC {0} {1}", month, m.ToString("MM/yyyy")), typeof(double)).DefaultValue = 0d;
+                }
+                foreach (DataRow row in ds.Tables["ITEM"].Rows)
+                    for (int i = 8; i < ds.Tables["ITEM"].Columns.Count; i++) row[i] = 0d;
+            }
+            return ds;
+       }
     }
 }

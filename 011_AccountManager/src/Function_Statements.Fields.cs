@@ -3,8 +3,8 @@ namespace AccountManager
     public partial class Function_Statements
     {
         /// <summary>
-        /// SetProfit's mode. Its only caller, SetPeriodProfit, fills one column pair per period,
-        /// which is the monthly mode (true); false is the accumulated current/prior mode.
+        /// SetProfit's mode: true fills one column pair per month (SetPeriodProfit, the statement by
+        /// period); false the accumulated current/prior mode (the income statement). Get_Trial sets it.
         /// </summary>
         public bool _bProfitLoss = true;
 

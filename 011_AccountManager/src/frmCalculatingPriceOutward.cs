@@ -35,7 +35,13 @@ namespace AccountManager
             grdView.OptionsBehavior.Editable = false;
             Controls.AddRange(new System.Windows.Forms.Control[] { ucDate31, simpleButton_Search, simpleButton_Calculate, gridControl });
             ClientSize = new System.Drawing.Size(910, 545);
+            // The screen is set up as it loads: product entry and store change create it as the cost
+            // calculation alone.
+            Load += (sender, e) => init();
+        }
 
+        private void init()
+        {
             Common.SetFont(this);
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
             ucDate31.setEditValueDateTime(new DateTime(Common.VarToday.Year, Common.VarToday.Month, 1), new DateTime(Common.VarToday.Year, Common.VarToday.Month, 1).AddMonths(1).AddDays(-1));
@@ -44,7 +50,7 @@ namespace AccountManager
             simpleButton_Calculate.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnCalculate", true);
             simpleButton_Search.Click += (sender, e) => getData();
             simpleButton_Calculate.Click += (sender, e) => setOutputPrice();
-            Shown += (sender, e) => getData();
+            getData();
         }
 
         /// <summary>The chosen period, from and to (yyyyMMdd).</summary>

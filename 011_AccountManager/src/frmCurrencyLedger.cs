@@ -890,7 +890,7 @@ namespace AccountManager
                             break;
                         case "ENG":
                         case "VIET":
-                            row["CHIT_YMD"] = Common.StringToDateTime(row["CHIT_YMD"].ToString()).ToString("dd/MM/yyyy");
+                            row["CHIT_YMD"] = Common.StringToDateTime(row["CHIT_YMD"].ToString()).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             break;
                     }
                 }
@@ -1307,9 +1307,8 @@ namespace AccountManager
             {
                 // Reads the focused row of grdView whatever view is passed in.
                 string chitno = (grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_CD")).ToString();
-                // CHIT_YMD holds the display string made in setDataProcess, so this parse depends
-                // on that format being readable in the current culture.
-                DateTime dt = Convert.ToDateTime((grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_YMD")).ToString());
+                // CHIT_YMD holds the display string made in setDataProcess, read back in its own format.
+                DateTime dt = DateTime.ParseExact((grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_YMD")).ToString(), new[] { "yyyy-MM-dd", "dd/MM/yyyy", "yyyyMMdd" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None);
                 string chitYmd = dt.ToString("yyyyMMdd");
                 if (null != chitno && chitno != string.Empty)
                 {

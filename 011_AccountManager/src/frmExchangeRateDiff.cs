@@ -1117,7 +1117,7 @@ namespace AccountManager
                             break;
                         case "ENG":
                         case "VIET":
-                            row["CHIT_YMD"] = Common.StringToDateTime(row["CHIT_YMD"].ToString()).ToString("dd/MM/yyyy");
+                            row["CHIT_YMD"] = Common.StringToDateTime(row["CHIT_YMD"].ToString()).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             break;
                     }
                 }
@@ -1575,7 +1575,7 @@ namespace AccountManager
 
                 // CHIT_YMD holds the text that setDataProcess reformatted, so this conversion
                 // parses that display format.
-                DateTime dt = Convert.ToDateTime(gridView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_YMD").ToString());
+                DateTime dt = DateTime.ParseExact(gridView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_YMD").ToString(), new[] { "yyyy-MM-dd", "dd/MM/yyyy", "yyyyMMdd" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None);
                 string sYmd = dt.ToString("yyyyMMdd");
 
                 if (sChitCd != null && sChitCd != string.Empty)

@@ -235,7 +235,7 @@ namespace AccountManager
 
             // Lots are consumed in the order the query returns them. For lots 10@100 and 5@120
             // with a quantity of 12: 10×100 + 2×120 = 1240, and 1240 / 12 ≈ 103.33.
-            foreach ( DataRowView thisRow in inputList.AsDataView( ) )
+            foreach ( DataRowView thisRow in new DataView( inputList ) ) // AsDataView is not supported under Mono
             {
                 string sProdCode = thisRow["PRODUCT_CD"].ToString( );
                 string sInCD = thisRow["IN_CD"].ToString( );

@@ -539,7 +539,7 @@ namespace AccountManager
             foreach (System.Data.DataRow dataRow3 in dataTable.Rows)
             {
                 double num = (!string.IsNullOrEmpty(dataRow3["OUTPUT_QUANTITY"].ToString())) ? System.Convert.ToDouble(dataRow3["OUTPUT_QUANTITY"].ToString()) : 0.0;
-                foreach (System.Data.DataRowView dataRowView in System.Data.DataTableExtensions.AsDataView(dataTable_InventoryInfo_Base_InFIFO))
+                foreach (System.Data.DataRowView dataRowView in new System.Data.DataView(dataTable_InventoryInfo_Base_InFIFO)) // AsDataView is not supported under Mono
                 {
                     dataRowView.BeginEdit();
                     double num2 = (!string.IsNullOrEmpty(dataRowView["INPUT_QUANTITY"].ToString())) ? System.Convert.ToDouble(dataRowView["INPUT_QUANTITY"].ToString()) : 0.0;

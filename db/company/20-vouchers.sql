@@ -331,9 +331,14 @@ CREATE OR REPLACE PROCEDURE setLogDataInput(IN pBODY TEXT, IN pUSERSN VARCHAR(20
   INSERT INTO log_data_input (BODY, USERSN) VALUES (pBODY, pUSERSN) $$
 
 -- The lines of the vouchers in tmp_chit_sel with their names and descriptions (chit_Select's
--- CHITDETAIL set and Net_ChitDetail_Select).
+-- CHITDETAIL set and Net_ChitDetail_Select); VAT_YMD as the entry screen keeps it ('yyyyMMdd').
 CREATE OR REPLACE PROCEDURE amChitLines(IN pLANG VARCHAR(10))
-  SELECT d.*, c.CHIT_NO, c.CHIT_TYPE,
+  SELECT d.CHITDETAIL_CD, d.CHIT_CD, d.CHIT_YMD, d.DEPARTMENT_CD, d.DEBIT, d.CREDIT, d.AMOUNT, d.MG_CD, d.CUSTOMER_CD, d.CUSTOMER_OWN_CD,
+         d.BANK_CD, d.BANK_OWN_CD, d.FC_AMOUNT, d.FC_SUM_AMOUNT, d.FC_DETAIL_OF, d.FC_RATE, d.FC_BANK_RATE, d.FC_DATETIME, d.FC_TYPE,
+         d.VAT_SERIAL_NO, d.VAT_CHIT_NO, d.VAT_AMOUNT, d.VAT_TAXABLE_AMOUNT, d.VAT_ISFREE, d.VAT_ETC, d.VAT_INFO_TYPE, d.VAT_COMPANY_ISSUE,
+         d.VAT_TAXCD_COMP, d.VAT_PRODUCT_NM, CAST(IFNULL(DATE_FORMAT(d.VAT_YMD, '%Y%m%d'), '') AS CHAR(20)) AS VAT_YMD, d.HASINVENTORY,
+         d.INVENTORY_YMD, d.VAT_INVOICE_CD, d.VAT_INVOICE_NM, d.IS_NEXTVAT, d.UNDEFINE, d.BILL_RELEASE_CD, d.AUDIT_NOTE, d.ISDEL,
+         c.CHIT_NO, c.CHIT_TYPE,
          IFNULL(cu.CUSTOMER_NM, '') AS CUSTOMER_NM, IFNULL(cu.TAX_CD, '') AS TAX_CD,
          IFNULL(cu.CUSTOMER_USER_CD, '') AS CUSTOMER_USER_CD, IFNULL(b.BANK_NM, '') AS BANK_NM,
          IFNULL(CASE pLANG WHEN 'KOR' THEN m.MG_DESC_KOR WHEN 'ENG' THEN m.MG_DESC_ENG ELSE m.MG_DESC_VIET END, '') AS MG_NM,
@@ -426,6 +431,11 @@ BEGIN
   UPDATE chitinfo SET ISDEL = '1', RECENT_IP = pRECENT_IP, LATEST_YMD = NOW() WHERE CHIT_CD = pCHIT_CD;
   UPDATE chitdetailinfo SET ISDEL = '1' WHERE CHIT_CD = pCHIT_CD;
   UPDATE chitdescriptioninfo SET ISDEL = '1' WHERE CHIT_CD = pCHIT_CD;
+  -- The currency its lines moved and the payments / collections it settled go with it.
+  UPDATE currency_input SET ISDEL = '1' WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM chitdetailinfo WHERE CHIT_CD = pCHIT_CD);
+  UPDATE currency_output SET ISDEL = '1' WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM chitdetailinfo WHERE CHIT_CD = pCHIT_CD);
+  UPDATE chitpayment SET ISDEL = '1' WHERE PAY_CHIT_CD = pCHIT_CD;
+  UPDATE chitcollect SET ISDEL = '1' WHERE COLLECT_CHIT_CD = pCHIT_CD;
 END $$
 
 -- chitDetail_Insert / _Update / _Delete: the 36 fields of chitDetail_Insert.
@@ -852,70 +862,8 @@ BEGIN
   END IF;
 END $$
 
--- getCurrency_Input(kind, account, currency, language, from, to, state): the opening balances ('0').
-CREATE OR REPLACE PROCEDURE getCurrency_Input(IN pKIND VARCHAR(1), IN pACC VARCHAR(20), IN pCUR VARCHAR(10), IN pLANG VARCHAR(10),
-    IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pSTATE VARCHAR(5))
-  SELECT INPUT_CD, ACC_CD, CURRENCY_CD, QUANTITY, EXCHANGE_RATE, AMOUNT_CC, BANK_EXCHANGE_RATE, AV_EXCHANGE_RATE, SUMMARY, INPUT_YMD
-    FROM currency_input
-   WHERE ISDEL <> '1' AND (IFNULL(pSTATE, '') = '' OR STATE = pSTATE)
-     AND (IFNULL(pACC, '') = '' OR ACC_CD = pACC) AND (IFNULL(pCUR, '') = '' OR CURRENCY_CD = pCUR)
-   ORDER BY ACC_CD, CURRENCY_CD, INPUT_CD $$
-
--- The currency movements: in (+) and out (-), opening balances dated as entered.
-CREATE OR REPLACE VIEW currency_move_vw AS
-  SELECT INPUT_CD AS MOVE_CD, 'IN' AS MOVE_KIND, ACC_CD, CURRENCY_CD, QUANTITY, AMOUNT_CC, EXCHANGE_RATE, BANK_EXCHANGE_RATE, SUMMARY, STATE, STATE_CD, INPUT_YMD AS MOVE_YMD
-    FROM currency_input WHERE ISDEL <> '1'
-  UNION ALL
-  SELECT OUTPUT_CD, 'OUT', ACC_CD, CURRENCY_CD, QUANTITY, AMOUNT_CC, EXCHANGE_RATE, BANK_EXCHANGE_RATE, SUMMARY, STATE, STATE_CD, OUTPUT_YMD
-    FROM currency_output WHERE ISDEL <> '1' $$
-
--- getCurrency_Ledger(kind 1 main / 2 base in / 3 base out / 4 period in / 5 period out, language,
--- group, accounts, from, to).
-CREATE OR REPLACE PROCEDURE getCurrency_Ledger(IN pKIND VARCHAR(1), IN pLANG VARCHAR(10), IN pGROUP VARCHAR(20), IN pACC TEXT,
-    IN pFROM VARCHAR(30), IN pTO VARCHAR(30))
-  SELECT m.CURRENCY_CD, m.ACC_CD, m.MOVE_YMD AS CHIT_YMD, m.STATE_CD AS CHITDETAIL_CD,
-         IF(m.MOVE_KIND = 'IN', m.QUANTITY, -m.QUANTITY) AS QUANTITY, IF(m.MOVE_KIND = 'IN', m.AMOUNT_CC, -m.AMOUNT_CC) AS AMOUNT,
-         0 AS BASE_QTY, 0 AS BASE_AMOUNT,
-         IF(m.MOVE_KIND = 'IN', m.QUANTITY, 0) AS INPUT_QUANTITY, IF(m.MOVE_KIND = 'OUT', m.QUANTITY, 0) AS OUTPUT_QUANTITY,
-         IF(m.MOVE_KIND = 'IN', m.AMOUNT_CC, 0) AS INPUT_AMOUNT, IF(m.MOVE_KIND = 'OUT', m.AMOUNT_CC, 0) AS OUTPUT_AMOUNT,
-         0 AS STOCK_QUANTITY, 0 AS STOCK_AMOUNT, ROUND(m.EXCHANGE_RATE) AS ROUND_EXCHANGE_RATE, m.EXCHANGE_RATE,
-         m.SUMMARY AS DESCRIPTION_KOR, m.SUMMARY AS DESCRIPTION_ENG, m.SUMMARY AS DESCRIPTION_VIET
-    FROM currency_move_vw m
-   WHERE amAccIn(m.ACC_CD, pACC) = 1
-     AND (pKIND = '1' AND m.MOVE_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-          OR pKIND = '2' AND m.MOVE_KIND = 'IN' AND m.MOVE_YMD < DATE(amDate(pFROM))
-          OR pKIND = '3' AND m.MOVE_KIND = 'OUT' AND m.MOVE_YMD < DATE(amDate(pFROM))
-          OR pKIND = '4' AND m.MOVE_KIND = 'IN' AND m.MOVE_YMD >= DATE(amDate(pFROM)) AND m.MOVE_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-          OR pKIND = '5' AND m.MOVE_KIND = 'OUT' AND m.MOVE_YMD >= DATE(amDate(pFROM)) AND m.MOVE_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY)
-   ORDER BY m.ACC_CD, m.CURRENCY_CD, m.MOVE_YMD, m.MOVE_CD $$
-
--- getCurrencyExRateDiff(kind as above, language, currency name, currency code ('' = all), from, to).
-CREATE OR REPLACE PROCEDURE getCurrencyExRateDiff(IN pKIND VARCHAR(1), IN pLANG VARCHAR(10), IN pCUR_NM VARCHAR(50), IN pCUR VARCHAR(10),
-    IN pFROM VARCHAR(30), IN pTO VARCHAR(30))
-  SELECT m.CURRENCY_CD, m.ACC_CD, m.MOVE_YMD AS FC_DATETIME, m.MOVE_YMD AS CHIT_YMD, m.STATE_CD AS CHITDETAIL_CD,
-         IF(m.MOVE_KIND = 'IN', m.QUANTITY, -m.QUANTITY) AS QUANTITY, IF(m.MOVE_KIND = 'IN', m.AMOUNT_CC, -m.AMOUNT_CC) AS AMOUNT,
-         0 AS BASE_QTY, 0 AS BASE_AMOUNT,
-         IF(m.MOVE_KIND = 'IN', m.QUANTITY, 0) AS INPUT_QUANTITY, IF(m.MOVE_KIND = 'OUT', m.QUANTITY, 0) AS OUTPUT_QUANTITY,
-         IF(m.MOVE_KIND = 'IN', m.AMOUNT_CC, 0) AS INPUT_AMOUNT, IF(m.MOVE_KIND = 'OUT', m.AMOUNT_CC, 0) AS OUTPUT_AMOUNT,
-         IF(m.MOVE_KIND = 'IN', m.QUANTITY, 0) AS DEBIT_FC_AMOUNT, IF(m.MOVE_KIND = 'OUT', m.QUANTITY, 0) AS CREDIT_FC_AMOUNT,
-         IF(m.MOVE_KIND = 'IN', m.AMOUNT_CC, 0) AS DEBIT_AMOUNT, IF(m.MOVE_KIND = 'OUT', m.AMOUNT_CC, 0) AS CREDIT_AMOUNT,
-         0 AS DIFF_DEBIT_AMOUNT, 0 AS DIFF_CREDIT_AMOUNT, 0 AS STOCK_QUANTITY, 0 AS STOCK_AMOUNT,
-         ROUND(m.EXCHANGE_RATE) AS ROUND_EXCHANGE_RATE, m.EXCHANGE_RATE, m.BANK_EXCHANGE_RATE,
-         m.SUMMARY AS DESCRIPTION_KOR, m.SUMMARY AS DESCRIPTION_ENG, m.SUMMARY AS DESCRIPTION_VIET
-    FROM currency_move_vw m
-   WHERE (IFNULL(pCUR, '') = '' OR m.CURRENCY_CD = pCUR)
-     AND (pKIND IN ('1', '5') AND m.MOVE_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-          OR pKIND = '2' AND m.MOVE_YMD < DATE(amDate(pFROM))
-          OR pKIND = '3' AND m.MOVE_KIND = 'IN' AND m.MOVE_YMD >= DATE(amDate(pFROM)) AND m.MOVE_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-          OR pKIND = '4' AND m.MOVE_KIND = 'OUT' AND m.MOVE_YMD >= DATE(amDate(pFROM)) AND m.MOVE_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY)
-   ORDER BY m.ACC_CD, m.CURRENCY_CD, m.MOVE_YMD, m.MOVE_CD $$
-
--- frmCalculateExchangeRate: UpdateExChangeRate(line, currency, account, calculated rate, converted
--- rate) puts the computed rate on the currency taken out by that voucher line.
-CREATE OR REPLACE PROCEDURE UpdateExChangeRate(IN pCHITDETAIL_CD VARCHAR(80), IN pCUR VARCHAR(10), IN pACC VARCHAR(20),
-    IN pRATE DOUBLE, IN pCONVERT DOUBLE)
-  UPDATE currency_output SET EXCHANGE_RATE = pRATE, AMOUNT_CC = QUANTITY * pRATE
-   WHERE STATE_CD = pCHITDETAIL_CD AND CURRENCY_CD = pCUR AND ACC_CD = pACC $$
+-- The currency screens' procedures (getCurrency_Input, getCurrency_Ledger, getCurrencyExRateDiff,
+-- UpdateExChangeRate): db/company/60-currency-salary.sql.
 
 -- getChitInventoryService(mode, line): '2' every live row, else the rows of that line.
 CREATE OR REPLACE PROCEDURE getChitInventoryService(IN pMODE VARCHAR(1), IN pCHIT_DETAIL_CD VARCHAR(80))

@@ -3,7 +3,7 @@
 -- one print layout (MAU01, an XSL that shows the invoice XML) and one template in every company DB;
 -- for the e-invoice companies 1483 (signs its invoices itself, IS_VAT_TYPE 1) and 2088 (has them
 -- certified by the tax office, IS_VAT_TYPE 2) an approved series 01GTKT0/001 AA/26E of 50 numbers
--- and one invoice not yet signed.
+-- in use from January 2 of this year and its number 1, an invoice of January 12 not yet signed.
 
 INSERT IGNORE INTO bill_kind_einvoice (BILLKIND_CD, BILLKIND_NM_KOR, BILLKIND_NM_ENG, BILLKIND_NM_VIET, BILLKIND_SYMBOL, ISDEL) VALUES
   ('01GTKT', '부가가치세 계산서', 'Value added invoice', 'Hóa đơn giá trị gia tăng', '01GTKT', '0'),
@@ -40,20 +40,20 @@ INSERT IGNORE INTO einvoice_template (TEMPLATE_CD, TEMPLATE_NM_VIET, TEMPLATE_NM
 INSERT IGNORE INTO bill_release_einvoice (BILL_RELEASE_CD, BILL_KIND_CD, RELEASE_COUNT, FROM_NUM, TO_NUM, FORM_SYMBOL, BILL_SYMBOL,
     USE_YMD, TEMPLATE_CD, AUTO_SAVE, IS_REMOVE_EMAIL, REGISTER_EINVOICE, IS_CANCEL_RELEASE, COMPANY_NM, COMPANY_TAX_CD,
     COMPANY_ADDRESS, COMPANY_ACCOUNT_NUM, COMPANY_BANK_NM, COMPANY_TEL, COMPANY_EMAIL, USERID, REGIST_DATE, ISDEL)
-SELECT '0000000001', '01GTKT', 50, '0000001', '0000050', '01GTKT0/001', 'AA/26E', '2026-01-02', '1', '0', '0', '1', '0',
-       c.COMPANY_NM, c.TAX_CD, c.ADDRESS, '0011001', 'Vietcombank', c.TEL, 'invoice@demo.example.com', 'admin', '2026-01-02 09:00:00', '0'
+SELECT '0000000001', '01GTKT', 50, '0000001', '0000050', '01GTKT0/001', 'AA/26E', MAKEDATE(YEAR(CURDATE()), 2), '1', '0', '0', '1', '0',
+       c.COMPANY_NM, c.TAX_CD, c.ADDRESS, '0011001', 'Vietcombank', c.TEL, 'invoice@demo.example.com', 'admin', MAKEDATE(YEAR(CURDATE()), 2), '0'
   FROM am_manager.company_info c
  WHERE DATABASE() IN ('am_c200_1483', 'am_c200_2088') AND c.COMPANY_CD = SUBSTRING_INDEX(DATABASE(), '_', -1);
 
 INSERT IGNORE INTO bill_info_einvoice (BILL_CD, BILL_RELEASE_CD, BILL_NO, BILL_YMD, BUYER_NM, TAX_CD, EMAIL, CUSTOMER_CD,
     VAT_COMPANY_ISSUE, ADDRESS, PAYMENT_CD, VAT, EX_RATE, AMOUNT, AMOUNT_FC, ISNOTVAT, ISEXPORT_INVOICE, ISNOTUSE,
     ADJUSTMENT_TYPE, TEL, CURRENCY_TYPE, KEY_RECEIVE, IS_SHOW_SUM_QTY, IS_SHOW_SUM_AMOUNT, USERID, REGIST_DATE, ISDEL)
-SELECT 'DEMO-1', '0000000001', '0000001', '2026-01-12', 'Nguyen Van A', '0300000099', 'buyer@example.com', '',
+SELECT 'DEMO-1', '0000000001', '0000001', MAKEDATE(YEAR(CURDATE()), 12), 'Nguyen Van A', '0300000099', 'buyer@example.com', '',
        'Saigon Trading Co., Ltd', '12 Le Loi, District 1, Ho Chi Minh City', 'TM/CK', 10, 1, 10000000, 0, '0', '0', '0',
-       '1', '0901234567', 'VND', CONCAT('09000012012', SUBSTRING_INDEX(DATABASE(), '_', -1), '11'), '0', '0', 'admin', '2026-01-12 09:00:00', '0'
+       '1', '0901234567', 'VND', CONCAT('09000012012', SUBSTRING_INDEX(DATABASE(), '_', -1), '11'), '0', '0', 'admin', MAKEDATE(YEAR(CURDATE()), 12), '0'
  WHERE DATABASE() IN ('am_c200_1483', 'am_c200_2088');
 
 INSERT IGNORE INTO billdetail_info_einvoice (BILLDETAIL_CD, BILL_CD, BILL_YMD, PRODUCT_NM, UNIT_NM, QUANTITY, UNIT_PRICE,
     BILL_AMOUNT, VAT, VAT_AMOUNT, PAYMENT_AMOUNT, IS_INCREASE_ITEM, ISDEL)
-SELECT 'DEMO-1-1', 'DEMO-1', '2026-01-12', 'Accounting software licence', 'set', 1, 10000000, 10000000, 10, 1000000, 11000000, '1', '0'
+SELECT 'DEMO-1-1', 'DEMO-1', MAKEDATE(YEAR(CURDATE()), 12), 'Accounting software licence', 'set', 1, 10000000, 10000000, 10, 1000000, 11000000, '1', '0'
  WHERE DATABASE() IN ('am_c200_1483', 'am_c200_2088');

@@ -17,7 +17,8 @@ namespace EInvoiceServer
     /// inv:transaction with inv:resend and inv:invoices. Each inv:invoice is checked: its enveloped
     /// XML signature over the invoiceData element (id "data") must verify with the certificate it
     /// carries, seller tax code, template, series and number must be present, and unless resend is
-    /// 1 the same invoice (tax code, template, series, number) must not be certified already.
+    /// 1 the same invoice (tax code, template, series, number) must not be certified already, unless it is the
+    /// cancellation (adjustmentType 7) of the certified one (originalInvoiceId).
     /// The answer repeats each invoice with sellerAppRecordId set from invoiceAppRecordId and adds
     /// either certifiedData (a new certifiedId, the certification date and the service's own RSA
     /// signature over the seller's signature) or an error (code and description). A body that is
@@ -181,12 +182,14 @@ namespace EInvoiceServer
             lock (certified)
             {
                 entry = certified.Find(c => c.SellerTaxCode == taxCode && c.TemplateCode == template && c.Series == series && c.Number == number);
-                if (entry != null && !resend)
+                // A cancellation (adjustment type 7) carries the number of the invoice it cancels.
+                bool cancels = entry != null && value("adjustmentType") == "7" && value("originalInvoiceId") == entry.CertifiedId;
+                if (entry != null && !resend && !cancels)
                 {
                     AddError(answer, "2003", "Invoice already certified: " + entry.CertifiedId);
                     return;
                 }
-                if (entry == null)
+                if (entry == null || cancels)
                 {
                     entry = new Certified
                     {

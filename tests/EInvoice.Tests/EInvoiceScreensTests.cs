@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -25,9 +24,14 @@ namespace EInvoiceTests
 
         public EInvoiceScreensTests()
         {
-            foreach (string table in new[] { "bill_info_einvoice", "billdetail_info_einvoice" })
-                foreach (string db in new[] { "am_c200_1483", "am_c200_2088" })
+            foreach (string db in new[] { "am_c200_1483", "am_c200_2088" })
+            {
+                foreach (string table in new[] { "bill_info_einvoice", "billdetail_info_einvoice", "sms_history" })
                     Env.SqlIn(db, "DELETE FROM " + table + " WHERE BILL_CD NOT LIKE 'DEMO-%'");
+                Env.SqlIn(db, "DELETE FROM bill_loss_einvoice");
+                Env.SqlIn(db, "DELETE FROM bill_release_einvoice WHERE BILL_RELEASE_CD <> '0000000001'");
+                Env.SqlIn(db, "DELETE FROM einvoice_template WHERE TEMPLATE_CD <> '1'");
+            }
         }
 
         public void Dispose()
@@ -156,6 +160,57 @@ namespace EInvoiceTests
                 if ((string)view.GetRowCellValue(h, "BILL_NO") == billNo) view.FocusedRowHandle = h;
             view.FocusedColumn = view.Columns["BILL_NO"];          // as a click on the row's number
             return list;
+        }
+
+        [Fact]
+        public void EveryEInvoiceMenuOpensItsScreenWithoutAMessage()
+        {
+            InProgram.Run(() => In("1483", (m, menus) =>
+            {
+                int seen = Dialogs.Log.Count;
+                string[] menu = { "TSInvoiceRelease_EInvoice", "TSInvoiceManagement_EInvoice", "TSInvoiceLoss_EInvoice", "TSInvoiceList_EInvoice", "TSReportUsingInvoice_EInvoice", "TSInvoiceTemplate" };
+                string[] opened = menu.Select(name =>
+                {
+                    Dialogs.Click(m, name);                        // as the menu opens it
+                    Application.DoEvents();
+                    Form child = m.ActiveMdiChild;
+                    child.Close();
+                    return child.GetType().Name;
+                }).ToArray();
+                Assert.Equal(new[] { "frmBillRelease_EInvoice", "frmBillInfo_EInvoice", "frmBillLoss_EInvoice", "frmBillList_EInvoice", "frmBillReportUsing_EInvoice", "frmEInvoiceTemplate" }, opened);
+                Assert.Empty(Messages(seen));
+            }));
+        }
+
+        [Fact]
+        public void ATemplateIsMadeAndEditedOnItsLayout()
+        {
+            InProgram.Run(() => In("1483", (m, menus) =>
+            {
+                var templates = Open<frmEInvoiceTemplate>(m, "TSInvoiceTemplate");
+                int seen = Dialogs.Log.Count;
+                string name = "Sales invoice layout";
+                modal = f =>
+                {
+                    if (!(f is frmEInvoiceTemplate_Input)) return false;
+                    if (f.Controls.Find("txtTemplateNMENG", true)[0].Text == "") Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cbReportTemplate").EditValue = "MAU01";
+                    else Dialogs.Press(f, "buttonModify");
+                    f.Controls.Find("txtTemplateNMENG", true)[0].Text = name;
+                    Dialogs.Press(f, "buttonSave");
+                    return true;
+                };
+                templates.ucGridNavBar1_NavBarInsert();
+                var view = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(templates, "grdView");
+                DataRowView made = Rows(templates, "gridControlMain").Cast<DataRowView>().Single(r => (string)r["TEMPLATE_NM_ENG"] == name);
+                Assert.Equal("MAU01", made["FORM_NM"]);
+                for (int h = 0; h < view.RowCount; h++)
+                    if ((string)view.GetRowCellValue(h, "TEMPLATE_NM_ENG") == name) view.FocusedRowHandle = h;
+                view.FocusedColumn = view.Columns["TEMPLATE_NM_ENG"];
+                name = "Sales invoice layout 2";
+                templates.ucGridNavBar1_NavBarModify();
+                Assert.Equal(name, Rows(templates, "gridControlMain").Cast<DataRowView>().Single(r => (string)r["TEMPLATE_CD"] == (string)made["TEMPLATE_CD"])["TEMPLATE_NM_ENG"]);
+                Assert.Empty(Messages(seen));
+            }));
         }
 
         [Fact]
@@ -289,6 +344,179 @@ namespace EInvoiceTests
                 }));
                 Assert.Equal("Invoice 0000002 is ready", gateway.Sent.Single().Text);
             }
+        }
+
+        [Fact]
+        public void ASeriesIsReleasedGivenItsTemplateAndApproved()
+        {
+            InProgram.Run(() => In("2088", (m, menus) =>
+            {
+                var release = Open<frmBillRelease_EInvoice>(m, "TSInvoiceRelease_EInvoice");
+                int seen = Dialogs.Log.Count;
+                release.ucGridNavBar1_NavBarInsert();                  // new series
+                release.Controls.Find("txtBillFormSymbol", true)[0].Text = "01GTKT0/002";
+                release.Controls.Find("txtBillSymbol", true)[0].Text = "AB/26E";
+                release.Controls.Find("txtBillReleaseCount", true)[0].Text = "100";
+                release.Controls.Find("txtFromNumber", true)[0].Text = "1";
+                release.Controls.Find("txtToNumber", true)[0].Text = "100";
+                release.ucGridNavBar1_NavBarInsert();                  // save
+                modal = f =>
+                {
+                    if (!(f is frmEInvoiceTemplate_Input)) return false;
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cbInvoiceTemplate").EditValue = "1";
+                    Dialogs.Press(f, "buttonSelect");
+                    return true;
+                };
+                Dialogs.Press(release, "btnSelectEInvoiceTemplate");
+                Dialogs.Press(release, "btnAcceptRegister");          // "approve?" answered Yes
+                DataRowView series = Rows(release, "gridControl").Cast<DataRowView>().Single(r => (string)r["FORM_SYMBOL"] == "01GTKT0/002");
+                Assert.Equal(new object[] { "AB/26E", 100, "0000001", "0000100", "1", "1", "0100002088" },
+                    new[] { "BILL_SYMBOL", "RELEASE_COUNT", "FROM_NUM", "TO_NUM", "TEMPLATE_CD", "REGISTER_EINVOICE", "COMPANY_TAX_CD" }.Select(c => series[c]).ToArray());
+                Assert.Equal(new[] { "Ne_MessageBox: " + string.Format(LanguageManager.Instance.getLanguage("Msg_Accept_Release", true), "01GTKT0/002", "AB/26E", "0000001", "0000100") }, Messages(seen));
+            }));
+        }
+
+        [Fact]
+        public void ACancelledNumberAndTheUsedOnesAddUpToTheSeriesInTheUsageReport()
+        {
+            InProgram.Run(() => In("1483", (m, menus) =>
+            {
+                var loss = Open<frmBillLoss_EInvoice>(m, "TSInvoiceLoss_EInvoice");
+                int seen = Dialogs.Log.Count;
+                modal = Pickers;
+                loss.ucGridNavBar1_NavBarInsert();
+                Dialogs.Press(loss, "btnBroseBillRelease");
+                loss.Controls.Find("txtBillNumber", true)[0].Text = "0000002";
+                loss.Controls.Find("txtReason", true)[0].Text = "Printed with a wrong buyer";
+                loss.ucGridNavBar1_NavBarInsert();                     // save
+                Assert.Equal("0000002", Rows(loss, "gridControl").Cast<DataRowView>().Single()["BILL_NUM"]);
+
+                var report = Open<frmBillReportUsing_EInvoice>(m, "TSReportUsingInvoice_EInvoice");
+                var period = Dialogs.Field<ucDate1>(report, "ucDate11");
+                Dialogs.Field<DateTimePicker>(period, "dateTimePicker1").Value = new DateTime(DateTime.Today.Year, 1, 1);
+                Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = new DateTime(DateTime.Today.Year, 12, 31);
+                report.buttonSearch_Click(null, null);
+                DataRowView series = Rows(report, "gridControl").Cast<DataRowView>().Single(r => (string)r["BILL_SYMBOL"] == "AA/26E");
+                Func<string, int> n = c => series[c] == DBNull.Value ? 0 : Convert.ToInt32(series[c]);
+                Assert.Equal(new[] { 50, 1, 1, 2, 48 }, new[] { n("OP_TOTAL"), n("USED_TOTAL"), n("CANCEL_TOTAL"), n("USED_ALL_TOTAL"), n("CLOSING_TOTAL") });
+                Assert.Equal("0000003", series["CLOSING_FROM_NUM"]);
+                Assert.Empty(Messages(seen));
+            }));
+        }
+
+        [Fact]
+        public void ACertifiedInvoiceIsCancelledWithTheTaxOffice()
+        {
+            InProgram.Run(() => In("2088", (m, menus) =>
+            {
+                int seen = Dialogs.Log.Count;
+                NewInvoice(m, "btn_eInvoice_Certain", f =>
+                {
+                    modal = p =>
+                    {
+                        if (Pickers(p)) return true;
+                        if (!(p is frmEInvoice_Processing)) return false;
+                        Dialogs.Field<DevExpress.XtraEditors.RadioGroup>(p, "radioGroup_PROCESS_TYPE").EditValue = "7";
+                        p.Controls.Find("txt_Reason_Delete_eInvoice", true)[0].Text = "Sold by mistake";
+                        Dialogs.Press(p, "btn_Process");
+                        return true;
+                    };
+                    Dialogs.Press(f, "btn_eInvoice_Processing");
+                });
+                Assert.Equal(new[] { Text("MSG_SUCCESS") }, Messages(seen));
+            }));
+            DataTable bills = Env.Sql2088("SELECT ADJUSTMENT_TYPE, CERTIFIED_ID, ORIGINALCERTIFIED_ID FROM bill_info_einvoice WHERE BILL_NO = '0000002' ORDER BY ADJUSTMENT_TYPE");
+            Assert.Equal(2, bills.Rows.Count);
+            Assert.Equal("7", bills.Rows[1]["ADJUSTMENT_TYPE"]);
+            Assert.StartsWith("LHD", (string)bills.Rows[1]["CERTIFIED_ID"]);
+            Assert.Equal(bills.Rows[0]["CERTIFIED_ID"], bills.Rows[1]["ORIGINALCERTIFIED_ID"]);
+            Assert.Equal(2, taxOffice.CertifiedInvoices.Count);
+        }
+
+        [Fact]
+        public void AReplacementInvoiceImportsTheLinesOfTheOriginalAndIsCertified()
+        {
+            InProgram.Run(() => In("2088", (m, menus) =>
+            {
+                int seen = Dialogs.Log.Count;
+                NewInvoice(m, "btn_eInvoice_Certain", f =>
+                {
+                    modal = p =>
+                    {
+                        if (Pickers(p)) return true;
+                        if (p is frmEInvoice_Processing)
+                        {
+                            Dialogs.Field<DevExpress.XtraEditors.RadioGroup>(p, "radioGroup_PROCESS_TYPE").EditValue = "3";   // replace
+                            Dialogs.Press(p, "btn_Process");
+                            return true;
+                        }
+                        if (p is frmImportProduct_EInvoice)
+                        {
+                            Dialogs.Press(p, "btn_Plus_All");
+                            Dialogs.Press(p, "btn_OK");
+                            return true;
+                        }
+                        if (!(p is frmBillInfo_Input_EInvoice)) return false;
+                        Dialogs.Press(p, "btn_Import_Product");
+                        Dialogs.Press(p, "buttonSave");
+                        Dialogs.Press(p, "btn_eInvoice_Certain");
+                        p.Close();
+                        return true;
+                    };
+                    Dialogs.Press(f, "btn_eInvoice_Processing");
+                });
+                Assert.Equal(new[] { Text("MSG_SUCCESS"), Text("MSG_SUCCESS") }, Messages(seen));
+            }));
+            DataTable bill = Env.Sql2088("SELECT b.BILL_NO, b.ADJUSTMENT_TYPE, b.CERTIFIED_ID, o.CERTIFIED_ID AS ORIGINAL, b.ORIGINALCERTIFIED_ID, d.PRODUCT_NM, d.PAYMENT_AMOUNT, d.BILLDETAIL_CD_ORIGIN " +
+                "FROM bill_info_einvoice b JOIN bill_info_einvoice o ON o.BILL_CD = b.ORIGINALBILL_CD JOIN billdetail_info_einvoice d ON d.BILL_CD = b.BILL_CD");
+            DataRow r = bill.Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "0000003", "3", "Printer paper", 660000d }, new[] { r["BILL_NO"], r["ADJUSTMENT_TYPE"], r["PRODUCT_NM"], r["PAYMENT_AMOUNT"] });
+            Assert.StartsWith("LHD", (string)r["CERTIFIED_ID"]);
+            Assert.Equal(r["ORIGINAL"], r["ORIGINALCERTIFIED_ID"]);
+            Assert.NotEqual("", r["BILLDETAIL_CD_ORIGIN"]);
+        }
+
+        [Fact]
+        public void TheAdjustmentRecordOfACertifiedInvoiceIsWrittenAsAWordDocument()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "einvoice-adjustment-record.docx");
+            System.IO.File.Delete(file);
+            InProgram.Run(() => In("2088", (m, menus) =>
+            {
+                int seen = Dialogs.Log.Count;
+                NewInvoice(m, "btn_eInvoice_Certain", f =>
+                {
+                    modal = p =>
+                    {
+                        if (p is frmEInvoice_Processing)
+                        {
+                            Dialogs.Field<DevExpress.XtraEditors.RadioGroup>(p, "radioGroup_PROCESS_TYPE").EditValue = "5";   // adjust
+                            Dialogs.Press(p, "btn_PrintAdjust");
+                            p.Close();
+                            return true;
+                        }
+                        if (p is frmPrintAdjust)
+                        {
+                            Dialogs.Press(p, "btn_ExportWord");
+                            p.Close();
+                            return true;
+                        }
+                        if (!p.GetType().FullName.Contains("CommonDialog")) return false;
+                        p.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "einvoice-adjustment-record.docx");
+                        p.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();     // the save dialog
+                        return true;
+                    };
+                    Dialogs.Press(f, "btn_eInvoice_Processing");
+                });
+                Assert.Equal(new[] { Text("MSG_SUCCESS"), Text("msgExportConfirmInvoice") }, Messages(seen));
+            }));
+            string text;
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
+            using (var reader = new System.IO.StreamReader(zip.GetEntry("word/document.xml").Open()))
+                text = reader.ReadToEnd();
+            Assert.Contains("BIÊN BẢN ĐIỀU CHỈNH HÓA ĐƠN", text);
+            Assert.Contains("Hanoi Books JSC", text);
+            Assert.Contains("0000002", text);
         }
 
         /// <summary>Python's smtpd on 127.0.0.1 printing what it receives.</summary>

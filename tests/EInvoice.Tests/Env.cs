@@ -23,7 +23,7 @@ namespace EInvoiceTests
             DBConnectManager.Instance.type_DB = "c200_";
             Common.VarCOMPANY_NAME = "AMNote Demo Company";
             Common.VarTAX_CD = "0100000001";
-            Sql("DELETE FROM bill_info_einvoice");
+            Sql("DELETE FROM bill_info_einvoice WHERE BILL_CD NOT LIKE 'DEMO-%'");
         }
 
         public static DataTable Sql(string sql, params object[] values)

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using AccountManager;
 using AM_eInvoice;
 using Xunit;
@@ -12,15 +9,14 @@ using Xunit;
 namespace EInvoiceTests
 {
     /// <summary>
-    /// Mailing a signed invoice to the buyer (eInvoice_MailServices, the invoice screens' mail
-    /// button) through the company's SMTP settings -- here Python's smtpd on 127.0.0.1 -- and the
-    /// record of each attempt in the website DB's mail history.
+    /// The error paths of mailing an invoice (eInvoice_MailServices, the invoice screens' mail
+    /// button): a mail that fails is recorded with its error in the website DB's mail history, and
+    /// an invoice not signed yet has nothing to send. The mail that reaches the buyer is tested
+    /// through the screens (EInvoiceScreensTests).
     /// </summary>
-    public class MailTests : IDisposable
+    public class MailTests
     {
         readonly int port = FreePort();
-        Process smtp;
-        readonly StringBuilder received = new StringBuilder();
 
         public MailTests()
         {
@@ -34,11 +30,6 @@ namespace EInvoiceTests
             Common.Email_SendName = "AMNote Demo Company";
         }
 
-        public void Dispose()
-        {
-            if (smtp != null) { smtp.Kill(); smtp.Dispose(); }
-        }
-
         static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
@@ -46,20 +37,6 @@ namespace EInvoiceTests
             int p = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             return p;
-        }
-
-        void StartSmtp()
-        {
-            smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-W ignore -u -m smtpd -n -c DebuggingServer 127.0.0.1:" + port)
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            smtp.OutputDataReceived += (s, e) => { lock (received) received.AppendLine(e.Data); };
-            smtp.BeginOutputReadLine();
-            smtp.BeginErrorReadLine();
-            for (int i = 0; ; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) { if (i > 100) throw; Thread.Sleep(100); }
-            }
         }
 
         /// <summary>The bill as the screen hands it over, with the signed invoice's view copy.</summary>
@@ -75,28 +52,6 @@ namespace EInvoiceTests
         static DataRow History()
         {
             return Env.Sql("SELECT * FROM amnote_db_v2.wp_einvoice_mail_history WHERE COMPANY_CD = '1483' AND BILL_CD = 'B001'").Rows[0];
-        }
-
-        [Fact]
-        public void SendMail_ReachesTheBuyer_AndIsRecorded()
-        {
-            StartSmtp();
-            var mail = new eInvoice_MailServices();
-            Assert.True(mail.innit(SignedBill(), Env.DetailTable("B001")));
-            Assert.Equal("", mail.Send_Email(""));   // to the bill's addresses
-
-            for (int i = 0; i < 50 && !received.ToString().Contains("X-Peer"); i++) Thread.Sleep(100);
-            string text;
-            lock (received) text = received.ToString();
-            Assert.Contains("buyer@example.com", text);
-            Assert.Contains("other@example.com", text);
-            Assert.Contains("1483_0000001_01GTKT0_001_AA_24E_05_03_2024.zip", text);
-
-            DataRow h = History();
-            Assert.Equal("1", h["STATE"]);
-            Assert.Equal("buyer@example.com;other@example.com", h["EMAIL"]);
-            Assert.Equal("20240305", h["BILL_YMD"]);
-            Assert.Equal("1", Env.Value("IS_SENDMAIL", "B001"));
         }
 
         [Fact]

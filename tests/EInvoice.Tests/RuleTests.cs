@@ -28,7 +28,7 @@ namespace EInvoiceTests
         public void NewInvoice_AllowedOnlyBelowThePurchasedCount()
         {
             Common.eInvoice_Type = "1";
-            Common.eInvoice_Count = 2;
+            Common.eInvoice_Count = 3;                    // with the demo invoice (db/company/95-einvoice-data.sql)
             Assert.True(common.acceptCreateInvoice());
             Env.AddBill("B001", "0000001", "2024-03-01");
             Env.AddBill("B009", "", "2024-03-01", isDel: "1");   // deleted: not counted

@@ -491,9 +491,13 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
                 host.Start();
             }
 
-            public void Run(string job)
+            /// <summary>A job's own answer to the windows it opens, tried first (set by the job, in the program's domain).</summary>
+            public static Func<Form, bool> Answer;
+
+            /// <summary>Runs a static job of <paramref name="jobs"/> (BasicScreensTests when not given).</summary>
+            public void Run(string job, Type jobs = null)
             {
-                string error = host.Run(job);
+                string error = host.Run((jobs ?? typeof(BasicScreensTests)).FullName, job);
                 if (error != null) throw new Exception(error);
             }
 
@@ -517,6 +521,7 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
                     {
                         if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
                         if (f is frmpopup) { f.Close(); return true; }
+                        if (Answer != null && Answer(f)) return true;
                         if (f.Modal && f.Name != "Ne_MessageBox")
                         {
                             Dialogs.Log.Add("dialog: " + f.GetType().Name);   // a dialog a job opens: seen and closed
@@ -534,14 +539,14 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
                     if (!ready.WaitOne(TimeSpan.FromMinutes(2))) throw new TimeoutException("the program did not start: " + string.Join(" | ", Dialogs.Log));
                 }
 
-                public string Run(string job)
+                public string Run(string jobs, string job)
                 {
                     string error = null;
                     main.Invoke(new Action(() =>
                     {
                         try
                         {
-                            typeof(BasicScreensTests).GetMethod(job, BindingFlags.Static | BindingFlags.NonPublic)
+                            typeof(BasicScreensTests).Assembly.GetType(jobs).GetMethod(job, BindingFlags.Static | BindingFlags.NonPublic)
                                 .Invoke(null, new object[] { main, Dialogs.Field<MenuManager>(main, "menuList") });
                         }
                         catch (Exception ex) { error = (ex.InnerException ?? ex).ToString() + "\nSeen: " + string.Join(" | ", Dialogs.Log); }

@@ -44,7 +44,7 @@ namespace ScreensTests
         /// Opens a screen as the menu does (and searches again once <paramref name="choose"/> has set its
         /// search controls) and hands back its grid's rows.
         /// </summary>
-        internal static DataTable Rows(frmMain m, MenuManager menus, string menu, Action<Form> choose = null, string grid = "gridControl")
+        internal static DataTable Rows(frmMain m, MenuManager menus, string menu, Action<Form> choose = null)
         {
             Form f = menus.CreateChildForm(menu);
             f.MdiParent = m;
@@ -55,7 +55,7 @@ namespace ScreensTests
                 choose(f);
                 f.GetType().GetMethod("simpleButton_Search_Click").Invoke(f, new object[] { f, EventArgs.Empty });
             }
-            object source = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, grid).DataSource;
+            object source = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl").DataSource;
             f.Close();
             return source is DataView ? ((DataView)source).ToTable() : (DataTable)source;
         }
@@ -172,6 +172,73 @@ namespace ScreensTests
                 Assert.Equal(1000000.0, Convert.ToDouble(schedule.Select("FA_CD = 'FA-INVT-1'").Single()["DEPMONTHMONEY"]));
             });
             InProgram.Sql(clean);
+        }
+        [Fact]
+        public void InwardPricesReadFromAWorkbookRepriceThePeriodsReceipts()
+        {
+            const string clean = "DELETE FROM am_c200_1483.inventory_input WHERE STATE_CD = 'INVT-PRICE'";
+            InProgram.Sql(clean + ";INSERT INTO am_c200_1483.inventory_input (INPUT_CD, PRODUCT_CD, STORE_CD, QUANTITY, STATE_CD, INVENTORY_YMD)" +
+                " VALUES ('INVT-PRICE-1', 'PINV1', 'S01', 4, 'INVT-PRICE', '2026-09-10')");
+            InProgram.Run(() =>
+            {
+                // the inward price template as its export lays it out: product code, unit price
+                string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "inward-prices.xlsx");
+                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+                Microsoft.Office.Interop.Excel.Workbook book = excel.Workbooks.Add();
+                Microsoft.Office.Interop.Excel.Worksheet sheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Sheets.get_Item(1);
+                sheet.Cells[1, 1] = "Product code";
+                sheet.Cells[1, 2] = "Unit price";
+                sheet.Cells[2, 1] = "PINV1";
+                sheet.Cells[2, 2] = "150";
+                book.SaveAs(path);
+                excel.Quit();
+                InDemoCompany((m, menus) =>
+                {
+                    frmCalculatingPriceInward f = (frmCalculatingPriceInward)menus.CreateChildForm("TSCalculatingPriceInward");
+                    Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
+                    Assert.Equal(1, f.importPrices(path));
+                    f.Dispose();
+                });
+            });
+            DataRow receipt = InProgram.Sql("SELECT UNIT_PRICE_CC, AMOUNT_CC FROM am_c200_1483.inventory_input WHERE INPUT_CD = 'INVT-PRICE-1'").Rows[0];
+            InProgram.Sql(clean);
+            Assert.Equal(150.0, receipt.Field<double>("UNIT_PRICE_CC"));
+            Assert.Equal(600.0, receipt.Field<double>("AMOUNT_CC"));
+        }
+        [Fact]
+        public void AStoreTransferSavedInItsEntryMovesTheStockBetweenTheStores()
+        {
+            const string clean = "DELETE i FROM am_c200_1483.inventory_input i JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = i.STATE_CD WHERE d.PRODUCT_CD = 'PINV1';" +
+                                 "DELETE o FROM am_c200_1483.inventory_output o JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = o.STATE_CD WHERE d.PRODUCT_CD = 'PINV1';" +
+                                 "DELETE c FROM am_c200_1483.change_store_info c JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_CD = c.CHANGE_STORE_CD WHERE d.PRODUCT_CD = 'PINV1';" +
+                                 "DELETE FROM am_c200_1483.change_store_detail_info WHERE PRODUCT_CD = 'PINV1'";
+            InProgram.Sql(clean);
+            InProgram.Run(() => InDemoCompany((m, menus) =>
+            {
+                frmInventoryChangeStore_INPUT f = new frmInventoryChangeStore_INPUT(AM_Enums.Change_Stock.Change_Store, new DateTime(2026, 12, 18), true);
+                f.Show();
+                Application.DoEvents();
+                GridView view = Dialogs.Field<GridView>(f, "grdView");
+                view.FocusedRowHandle = 0;
+                view.SetRowCellValue(0, "PRODUCT_CD", "PINV1");
+                view.SetRowCellValue(0, "STORE_FROM_CD", "S01");
+                view.SetRowCellValue(0, "STORE_TO_CD", "SINV1");
+                view.FocusedColumn = view.Columns["QUANTITY"];
+                view.SetRowCellValue(0, "QUANTITY", 2);
+                view.SetRowCellValue(0, "UNIT_PRICE", 120000);
+                view.SetRowCellValue(0, "AMOUNT", 240000);
+                DataRow line = ((DataView)view.DataSource).Table.Rows[0];  // the figures the pickers fill: unchanged after the move
+                foreach (string c in new[] { "UNIT_PRICE_AFTER", "AMOUNT_AFTER", "QUANTITY_AFTER" }) line[c] = line[c.Replace("_AFTER", "")];
+                foreach (DataColumn c in line.Table.Columns) if (line.IsNull(c) && c.DataType == typeof(double)) line[c] = 0.0;
+                f.buttonAutoInputChitNo_Click(f, EventArgs.Empty);       // numbered automatically
+                f.buttonSave_Click(f, EventArgs.Empty);
+                f.Close();
+            }));
+            DataTable moves = InProgram.Sql("SELECT 'IN' AS IO, i.STORE_CD, i.QUANTITY FROM am_c200_1483.inventory_input i JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = i.STATE_CD WHERE d.PRODUCT_CD = 'PINV1'" +
+                " UNION ALL SELECT 'OUT', o.STORE_CD, o.QUANTITY FROM am_c200_1483.inventory_output o JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = o.STATE_CD WHERE d.PRODUCT_CD = 'PINV1'");
+            InProgram.Sql(clean);
+            Assert.Equal(2.0, moves.Select("IO = 'OUT' AND STORE_CD = 'S01'").Single().Field<double>("QUANTITY"));
+            Assert.Equal(2.0, moves.Select("IO = 'IN' AND STORE_CD = 'SINV1'").Single().Field<double>("QUANTITY"));
         }
     }
 }

@@ -65,6 +65,13 @@ namespace ScreensTests
             return rows.Cast<DataRowView>().Select(r => r.Row).ToArray();
         }
 
+        /// <summary>Deletes (as the program does) the vouchers a test saved with this description.</summary>
+        static void Forget(string description)
+        {
+            foreach (DataRow r in InProgram.Sql("SELECT CHIT_CD FROM am_c200_1483.chitdescriptioninfo WHERE DESCRIPTION = @p0", description).Rows)
+                InProgram.Sql("CALL am_c200_1483.chit_Delete(@p0, '')", r[0]);
+        }
+
         static double Sum(IEnumerable<DataRow> rows, string column)
         {
             return rows.Sum(r => Convert.ToDouble(r[column] is DBNull ? 0 : r[column]));
@@ -338,6 +345,7 @@ namespace ScreensTests
         {
             InProgram.Run(() =>
             {
+                Forget("VAT of invoice 777");
                 dialog = f =>
                 {
                     if (!(f is frmNewVAT)) return false;
@@ -345,13 +353,14 @@ namespace ScreensTests
                     Dialogs.Field<Control>(f, "textBoxTaxable").Text = "1000000";           // taxable amount
                     Dialogs.Field<Control>(f, "TxtBoxVATAmount").Text = "100000";
                     Dialogs.Press(f, "buttonSave");
+                    if (f.Visible) f.Close();
                     return true;
                 };
                 entry = f =>
                 {
                     DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
                     lines.FocusedRowHandle = 0;
-                    lines.SetRowCellValue(0, "DEBIT", "131");
+                    lines.SetRowCellValue(0, "DEBIT", "1111");
                     lines.SetRowCellValue(0, "CREDIT", "3331");
                     lines.SetRowCellValue(0, "CUSTOMER_CD", "C0001");
                     lines.SetRowCellValue(0, "AMOUNT", 100000);
@@ -364,16 +373,61 @@ namespace ScreensTests
                 InDemoCompany((m, menus) =>
                 {
                     FormCHIT list = List(m, menus, new DateTime(2026, 11, 27));
-                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "3";
                     list.ucGridNavBar1_NavBarInsert();
                     list.Close();
                 });
                 DataTable saved = InProgram.Sql("SELECT d.CHIT_CD, d.VAT_CHIT_NO, d.VAT_AMOUNT, d.VAT_TAXABLE_AMOUNT, DATE_FORMAT(d.VAT_YMD, '%Y%m%d') FROM am_c200_1483.chitdetailinfo d" +
+                    " JOIN am_c200_1483.chitinfo c ON c.CHIT_CD = d.CHIT_CD AND c.ISDEL <> '1'" +
                     " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'VAT of invoice 777' WHERE d.ISDEL <> '1'");
-                InProgram.Sql("UPDATE am_c200_1483.chitinfo c JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = c.CHIT_CD" +
-                    " SET c.ISDEL = '1' WHERE s.DESCRIPTION = 'VAT of invoice 777'");
+                Forget("VAT of invoice 777");
                 Assert.Equal(1, saved.Rows.Count);
                 Assert.Equal(new object[] { "0000777", 1000000d, 100000d, "20261127" }, saved.Rows[0].ItemArray.Skip(1).ToArray());
+            });
+        }
+
+        [Fact]
+        public void AForeignCurrencyLineTakesItsAmountFromTheRateDialogAndRecordsTheCurrency()
+        {
+            InProgram.Run(() =>
+            {
+                Forget("USD from Seoul");
+                dialog = f =>
+                {
+                    if (!(f is frmExrate1122)) return false;
+                    Dialogs.Field<Control>(f, "txtFC").Text = "1000";                       // USD 1,000 at 25,500
+                    Dialogs.Field<Control>(f, "txtExrate").Text = "25500";
+                    Dialogs.Press(f, "btnSubmit");
+                    return true;
+                };
+                entry = f =>
+                {
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "DEBIT", "1122");
+                    lines.SetRowCellValue(0, "CREDIT", "131");
+                    lines.SetRowCellValue(0, "CUSTOMER_CD", "C0003");
+                    lines.FocusedColumn = lines.Columns["FC_AMOUNT"];
+                    f.GetType().GetMethod("ShowHelpWindow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);   // F2 on the amount
+                    lines.SetRowCellValue(0, "FC_TYPE", "USD");
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "USD from Seoul";
+                    Dialogs.Press(f, "buttonAutoInputChitNo");
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 27));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "3";
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                DataTable saved = InProgram.Sql("SELECT d.AMOUNT, d.FC_AMOUNT, d.FC_TYPE, d.FC_RATE, (SELECT SUM(QUANTITY) FROM am_c200_1483.currency_input i" +
+                    " WHERE i.STATE_CD = d.CHITDETAIL_CD AND i.ISDEL <> '1' AND i.CURRENCY_CD = 'USD') FROM am_c200_1483.chitdetailinfo d" +
+                    " JOIN am_c200_1483.chitinfo c ON c.CHIT_CD = d.CHIT_CD AND c.ISDEL <> '1'" +
+                    " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'USD from Seoul' WHERE d.ISDEL <> '1'");
+                Forget("USD from Seoul");
+                Assert.Equal(1, saved.Rows.Count);
+                Assert.Equal(new object[] { 25500000d, 1000d, "USD", 25500d, 1000d }, saved.Rows[0].ItemArray);
             });
         }
     }

@@ -6,7 +6,9 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using System.Data;
 using AccountManager;
+using Xunit;
 using StartTests;
 
 namespace TransferTests
@@ -16,7 +18,8 @@ namespace TransferTests
     /// once for a test class as InProgram starts it, with the bank's server (db/bank.sh) and the SMS gateway
     /// stand-in on this machine. Run hands a job (a static method of the test class taking the main window and
     /// its menus) to the program's UI thread. The user's answers: the security answer "Le Loi", the e-banking
-    /// password 123456 and the OTP the gateway received (or a wrong one while WrongOtp is set); an alert of the
+    /// password 123456, the OTP the gateway received (or a wrong one while WrongOtp is set), the accounts 331/1121 of
+    /// the vouchers made from bank lines; an alert of the
     /// firm-banking poll is logged as "alert: text"; message boxes are logged and answered OK.
     /// </summary>
     public class FirmBankingProgram : IDisposable
@@ -61,6 +64,67 @@ namespace TransferTests
             AppDomain.Unload(domain);
         }
 
+        /// <summary>The bank works on weekdays 6:00-20:00 Vietnam time.</summary>
+        public static bool BankOpen
+        {
+            get
+            {
+                DateTime vn = DateTime.UtcNow.AddHours(7);
+                return vn.DayOfWeek != DayOfWeek.Saturday && vn.DayOfWeek != DayOfWeek.Sunday && vn.Hour >= 6 && vn.Hour < 20;
+            }
+        }
+
+        // ------------------------------------------------------------------ the user's steps, on the UI thread
+
+        /// <summary>
+        /// Makes a transfer of amount in a transfer screen to its first beneficiary from the given account (the
+        /// first when null); returns the request's file name, or null when the screen refused it (outside the
+        /// bank's hours: with its date message).
+        /// </summary>
+        public static string Transfer(frmMain m, MenuManager menus, string menu, decimal amount, string account = null)
+        {
+            Form f = Open(m, menus, menu);
+            var from = Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cboxBankAccount_From");
+            if (account != null) from.ItemIndex = ((DataTable)from.Properties.DataSource).Rows.IndexOf(((DataTable)from.Properties.DataSource).Select("ACCOUNT_NUM = '" + account + "'")[0]);
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cboxBeneficiary").ItemIndex = 0;
+            Dialogs.Field<DevExpress.XtraEditors.TextEdit>(f, "txtAmount").EditValue = amount;
+            int seen = Dialogs.Log.Count, count = Count();
+            Dialogs.Press(f, "btnOK");
+            f.Close();
+            if (Count() == count)
+            {
+                Assert.False(amount > 0 && BankOpen && !Host.WrongOtp, "nothing sent: " + string.Join(" | ", Dialogs.Log.Skip(seen)));
+                if (amount > 0 && !BankOpen) Assert.Contains("Ne_MessageBox: " + LanguageManager.Instance.getLanguage("MSG_ERR_DateTime1", true), Dialogs.Log.Skip(seen));
+                return null;
+            }
+            Assert.Contains("Ne_MessageBox: " + LanguageManager.Instance.getLanguage("btn_Finish", true), Dialogs.Log.Skip(seen));
+            return Net_Procedur.Instance.executeTable("SELECT FileNM FROM transfer_history ORDER BY History_CD DESC LIMIT 1").Rows[0][0] + "";
+        }
+
+        public static Form Open(frmMain m, MenuManager menus, string menu)
+        {
+            Form[] before = m.MdiChildren;
+            Dialogs.Click(m, menu);
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            return m.MdiChildren.Single(c => !before.Contains(c));
+        }
+
+        public static DataRow History(string file)
+        {
+            return Net_Procedur.Instance.executeTable("SELECT Status, ErrorMessage, Receive_Date, Chit_CD FROM transfer_history WHERE FileNM = '" + file + "'").Rows[0];
+        }
+
+        public static int Count()
+        {
+            return Convert.ToInt32(Net_Procedur.Instance.executeTable("SELECT COUNT(*) FROM transfer_history").Rows[0][0]);
+        }
+
+        public static DataTable Rows(Form f)
+        {
+            object source = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl").DataSource;
+            return source is DataView ? ((DataView)source).Table : (DataTable)source;
+        }
+
         public class Host : MarshalByRefObject
         {
             public static bool WrongOtp;
@@ -73,8 +137,10 @@ namespace TransferTests
 
             public void Start()
             {
-                // at the default of the setting SmsGatewayUrl
-                gateway = new SmsGateway.SmsGatewayServer("http://127.0.0.1:9080/SMSBNAPI/", "amnote", "sms-demo", "AMNOTE", "demo-share-key");
+                // with the program's own account (SMS_Services for OTP), at the setting SmsGatewayUrl
+                gateway = new SmsGateway.SmsGatewayServer("http://127.0.0.1:" + SmsGateway.SmsGatewayServer.FreePort() + "/SMSBNAPI/", "amnote", "amnote", "AMNOTE", "amnote");
+                ((System.Configuration.ApplicationSettingsBase)Type.GetType("AccountManager.Properties.Settings, AccountManager.Common")
+                    .GetProperty("Default").GetValue(null))["SmsGatewayUrl"] = gateway.Prefix;
                 thread = new Thread(() => Dialogs.Start("2089", "admin", "ENG", Answer));
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.IsBackground = true;
@@ -99,6 +165,13 @@ namespace TransferTests
                         Dialogs.Press(f, "btnCheckingPWD");
                         return true;
                     case "frmTransfer_VerifyMobileNumber": EnterOtp(f); return true;
+                    case "frmInquiryHistory_Voucher":
+                        // the vouchers of the chosen lines: paid from the bank (1121) to the supplier (331)
+                        DataTable lines = (DataTable)Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl").DataSource;
+                        foreach (DataRow line in lines.Rows) { line["DEBIT"] = "331"; line["CREDIT"] = "1121"; }
+                        Dialogs.Log.Add("dialog: frmInquiryHistory_Voucher " + lines.Rows.Count);
+                        Dialogs.Press(f, "buttonOK");
+                        return true;
                 }
                 if (f.Name == "Ne_MessageBox" || f.GetType().Name.StartsWith("WaitForm") || f.IsMdiChild) return false;
                 Dialogs.Log.Add("dialog: " + f.GetType().Name);

@@ -13,31 +13,25 @@ namespace TransferTests
 {
     /// <summary>
     /// Belbevex sign-in / sign-out (frmTransferBelbevex_SignInOut -> InquiryHistory.Login_LogOut) on
-    /// the local MariaDB: the demo company and its admin with firm banking and the security question on.
+    /// the local MariaDB: the firm-banking demo company 2089 (db/36-banking.sql), whose admin answers \"Your first school?\".
     /// </summary>
     public class SignInTests : IDisposable
     {
+        const string RestoreAnswer = "INSERT IGNORE INTO security_answer (COMPANY_CD, USERID, QUESTION, ANSWER) SELECT '2089', 'admin', "
+            + "'Your first school?', '1B76F68B6342EDC38589FD3EFFB24A36' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM security_answer WHERE COMPANY_CD = '2089' AND USERID = 'admin')";
+
         public SignInTests()
         {
-            Config.Instance.configData.companyCD = "1483";
+            Config.Instance.configData.companyCD = "2089";
             Config.Instance.configData.userID = "admin";
             Config.Instance.configData.testServerConnect = 0;
-            Sql("CREATE TABLE IF NOT EXISTS security_answer (COMPANY_CD VARCHAR(10) NOT NULL, USERID VARCHAR(50) NOT NULL, "
-              + "QUESTION VARCHAR(200) NOT NULL DEFAULT '', ANSWER VARCHAR(400) NOT NULL DEFAULT '', ISDEL VARCHAR(1) NOT NULL DEFAULT '0'); "
-              + "DELETE FROM security_answer WHERE COMPANY_CD = '1483' AND USERID = 'admin'; "
-              + "INSERT INTO security_answer (COMPANY_CD, USERID, QUESTION, ANSWER) VALUES ('1483', 'admin', 'Your first school?', '"
-              + new AriaSecurity.AriaProvider().EncryptToString("Le Loi") + "'); "
-              + "UPDATE company_info SET IS_FIRM_BANKING = '1', IS_QUESTION_CONFIRM = '1' WHERE COMPANY_CD = '1483'; "
-              + "UPDATE user_info SET IS_FIRM_BANKING = '1' WHERE COMPANY_CD = '1483' AND USERID = 'admin';");
             Common.dicAmNoteControl = new Dictionary<string, string> { { "IS_CHECK_ANTIVIRUS", "0" } };
             Common.BelbevexLogin = false;
         }
 
         public void Dispose()
         {
-            Sql("DELETE FROM security_answer WHERE COMPANY_CD = '1483' AND USERID = 'admin'; "
-              + "UPDATE company_info SET IS_FIRM_BANKING = '0', IS_QUESTION_CONFIRM = '0' WHERE COMPANY_CD = '1483'; "
-              + "UPDATE user_info SET IS_FIRM_BANKING = '0' WHERE COMPANY_CD = '1483' AND USERID = 'admin';");
+            Sql(RestoreAnswer);
             Common.BelbevexLogin = false;
         }
 
@@ -136,7 +130,7 @@ namespace TransferTests
         [Fact]
         public void SignIn_WithoutSecurityQuestion_IsRefused()
         {
-            Sql("DELETE FROM security_answer WHERE COMPANY_CD = '1483' AND USERID = 'admin';");
+            Sql("DELETE FROM security_answer WHERE COMPANY_CD = '2089' AND USERID = 'admin';");
             var shown = new List<string>();
             Assert.False(SignInOut(shown, Wait, Ok));
             Assert.False(Common.BelbevexLogin);

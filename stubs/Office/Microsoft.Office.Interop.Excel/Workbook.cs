@@ -85,8 +85,10 @@ namespace Microsoft.Office.Interop.Excel
 
         void Write(string file)
         {
-            using (FileStream fs = new FileStream(file, FileMode.Create, FileAccess.ReadWrite))
-                Xl.SaveAs(fs);
+            // Through a stream that stays open: ClosedXML reads its last saved stream again when the workbook is saved once more.
+            MemoryStream ms = new MemoryStream();
+            Xl.SaveAs(ms);
+            File.WriteAllBytes(file, ms.ToArray());
         }
     }
 }

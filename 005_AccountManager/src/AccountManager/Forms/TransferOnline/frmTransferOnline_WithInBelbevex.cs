@@ -122,7 +122,7 @@ namespace AccountManager
 				String[] strAry =
 				{
 					"H", sCountry, hdr_upmu_make_date, sysDateTime.ToString("HHmmss"), "S", hdr_upmu_send_gubun, "1", sCODE, hdr_upmu_g_filenm, "1",
-					"D", "1", sTransferType, hdr_upmu_make_date, sAmount, sCountry, sCompany_ACCOUNT_NUM, sCurrencyType, sPASSBOOK_NM, "0", "",
+					"D", "1", sTransferType, hdr_upmu_make_date, sAmount, sCountry, sCompany_ACCOUNT_NUM, sCurrencyType, sPASSBOOK_NM, "0",
 					// Deposit Receiver's Information: BIC (overseas), country, bank, CITAD code (domestic), fund code
 					TrxType == 3 ? sBIC_To : "", sCountry_To, sBankNM_To, TrxType == 2 ? sBIC_To : "", SBFundCode, sCurrencyType,
 					sCountry_To, sNAME_To, "", sACCOUNT_NUM_To, "", "0", "", sRemark,

@@ -89,7 +89,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getDepartmentSelect()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            DataTable dataTable = getDataToDataTable(Net_Define.Net_GetProductKind_Info, Net_DB.Net_DB_Company, BaseSingleton<Config>.Instance.configData.languages);
+            DataTable dataTable = getDataToDataTable(Net_Define.Net_Department_Select, Net_DB.Net_DB_Company, BaseSingleton<Config>.Instance.configData.languages);
             KeyValuePair<String, String> value1 = new KeyValuePair<string, string>("A001", BaseSingleton<LanguageManager>.Instance.getLanguage("ALL", true));
             result.Add(value1);
             if (dataTable != null)

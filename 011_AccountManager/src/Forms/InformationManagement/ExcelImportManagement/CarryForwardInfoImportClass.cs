@@ -128,7 +128,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             else
             {
-                qry = "INSERT INTO before_states (OPEN_YMD,ACC_CD,DEBIT_ACCMONEY,CREDIT_ACCMONEY,USERID) VALUES ('" + escapeSql(BaseSingleton<Config>.Instance.configData.companyCD) + "','" + escapeSql(carryForward.ACC_CD) + "'," + carryForward.DEBIT + "," + carryForward.CREDIT + ",'" + escapeSql(BaseSingleton<Config>.Instance.configData.userID) + "')";
+                qry = "INSERT INTO before_states (OPEN_YMD,ACC_CD,DEBIT_ACCMONEY,CREDIT_ACCMONEY,USERID) VALUES ('" + escapeSql(Common.VarCARRYFORWARD_YMD) + "','" + escapeSql(carryForward.ACC_CD) + "'," + carryForward.DEBIT + "," + carryForward.CREDIT + ",'" + escapeSql(BaseSingleton<Config>.Instance.configData.userID) + "')";
             }
             BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.Net_DB_Company);
         }

@@ -261,7 +261,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     , 1
                     , "*"
                     );
-                Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetInventory_Input, Net_DB.Net_DB_Company, new object[] { sSql, StringEx.ToInt32(Common.VarUSERSN) });
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_SetLogDataInput, Net_DB.Net_DB_Company, new object[] { sSql, StringEx.ToInt32(Common.VarUSERSN) });
                 Utils.BaseSingleton<Net_Procedur>.Instance.execute(sSql);
             }
             catch (Exception ex)

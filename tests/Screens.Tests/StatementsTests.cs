@@ -1,0 +1,197 @@
+using System;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountManager;
+using DevExpress.XtraGrid;
+using StartTests;
+using Xunit;
+
+namespace ScreensTests
+{
+    /// <summary>
+    /// The financial statements (menu [D]) on the demo company 1483 (db/company/70-statements.sql, 97-statements-data.sql):
+    /// each statement, opened as its menu item opens it and searched for a period of the demo year, keeps its rule. The
+    /// program starts once for the class (BasicScreensTests.DemoProgram).
+    /// </summary>
+    public class StatementsTests : IClassFixture<BasicScreensTests.DemoProgram>
+    {
+        readonly BasicScreensTests.DemoProgram program;
+
+        public StatementsTests(BasicScreensTests.DemoProgram program)
+        {
+            this.program = program;
+        }
+
+        [Fact]
+        public void TheBalanceSheetOfTheBakeryBalances()
+        {
+            program.Run(nameof(BalanceSheet), typeof(StatementsTests));
+        }
+
+        static void BalanceSheet(frmMain m, MenuManager menus)
+        {
+            // The bakery (department D03): flour bought, a month of production, cakes sold, the year's closing.
+            Form f = Search(m, menus, "TSBalancesheet", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), "D03");
+            DataTable t = Rows(f);
+            Assert.Equal("1,560,000", Item(t, "270", "THISYEARMONEY"));
+            Assert.Equal(Item(t, "270", "THISYEARMONEY"), Item(t, "440", "THISYEARMONEY"));
+            Assert.Equal("1,200,000", Item(t, "421b", "THISYEARMONEY"));
+        }
+
+        [Fact]
+        public void TheIncomeStatementsProfitIsTheRevenueLessTheCostsAndExpenses()
+        {
+            RunWithDecemberClosed(nameof(IncomeStatement));
+        }
+
+        static void IncomeStatement(frmMain m, MenuManager menus)
+        {
+            DataTable t = Rows(Search(m, menus, "TSProfitLoss", new DateTime(2026, 1, 1), new DateTime(2026, 9, 30)));
+            Func<string, double> item = no => Money(Item(t, no, "THISYEARMONEY"));
+            Assert.Equal(PeriodProfit("20260101", "20260930"), item("60"));
+            Assert.Equal(item("01") - item("02") - item("11") + item("21") - item("22") - item("25") - item("26")
+                + item("31") - item("32") - item("51") - item("52"), item("60"));
+        }
+
+        [Fact]
+        public void TheStatementByPeriodShowsEachMonthsProfit()
+        {
+            program.Run(nameof(StatementByPeriod), typeof(StatementsTests));
+        }
+
+        static void StatementByPeriod(frmMain m, MenuManager menus)
+        {
+            DataTable t = Rows(Search(m, menus, "TSperiod_PL", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)));
+            DataColumn[] months = t.Columns.Cast<DataColumn>().Where(c => c.Ordinal >= 8 && !c.ColumnName.StartsWith("FC")).ToArray();
+            Assert.Equal(12, months.Length);
+            for (int month = 1; month <= 9; month++)
+            {
+                DateTime from = new DateTime(2026, month, 1);
+                Assert.Equal(PeriodProfit(from.ToString("yyyyMMdd"), from.AddMonths(1).AddDays(-1).ToString("yyyyMMdd")),
+                    Money(t.Select("ITEM_NM_NO = '60'")[0][months[month - 1]].ToString()));
+            }
+        }
+
+        [Fact]
+        public void TheManufacturingCostStatementAddsUpTheProductionCostAccounts()
+        {
+            program.Run(nameof(ManufacturingCost), typeof(StatementsTests));
+        }
+
+        static void ManufacturingCost(frmMain m, MenuManager menus)
+        {
+            DataTable t = Rows(Search(m, menus, "TSManufacturingCostStatement", new DateTime(2026, 10, 1), new DateTime(2026, 11, 30)));
+            double costs = Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT SUM(DEBIT_AMOUNT) FROM chitline_vw WHERE ACC_CD REGEXP '^62[127]'" +
+                " AND CHIT_YMD BETWEEN '2026-10-01' AND '2026-11-30'").Rows[0][0]);
+            Assert.Equal(5800000d, costs);
+            Assert.Equal(costs, Money(Item(t, "40", "THISYEARMONEY")));
+            Assert.Equal(costs, Money(Item(t, "10", "THISYEARMONEY")) + Money(Item(t, "20", "THISYEARMONEY")) + Money(Item(t, "30", "THISYEARMONEY")));
+            Assert.Equal(1000000d, Money(Item(t, "70", "THISYEARMONEY")));        // work in progress at the end
+        }
+
+        [Fact]
+        public void TheCashFlowTiesToTheChangeInCash()
+        {
+            program.Run(nameof(CashFlow), typeof(StatementsTests));
+        }
+
+        static void CashFlow(frmMain m, MenuManager menus)
+        {
+            Form f = Search(m, menus, "TSCashFlow", new DateTime(2026, 1, 1), new DateTime(2026, 9, 30));
+            DataTable t = Rows(f);
+            Func<string, double> line = code => Convert.ToDouble(t.Select("CODE = '" + code + "'")[0]["THISPERIOD"]);
+            Func<string, double> cash = day => Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT SUM(DEBIT_AMOUNT - CREDIT_AMOUNT) FROM" +
+                " (SELECT ACC_CD, CHIT_YMD, DEBIT_AMOUNT, CREDIT_AMOUNT FROM chitline_vw UNION ALL SELECT ACC_CD, OPEN_YMD - INTERVAL 1 DAY, DEBIT_ACCMONEY," +
+                " CREDIT_ACCMONEY FROM before_states) l WHERE ACC_CD REGEXP '^11[123]' AND CHIT_YMD <= '" + day + "'").Rows[0][0]);
+            Assert.Equal(cash("2025-12-31"), line("60"));                        // the opening balances
+            Assert.Equal(line("20") + line("30") + line("40"), line("50"));
+            Assert.Equal(line("50") + line("60") + line("61"), line("70"));
+            Assert.Equal(cash("2026-09-30"), line("70"));
+        }
+
+        [Fact]
+        public void EachStatementIsPrintedAndExportedToExcel()
+        {
+            RunWithDecemberClosed(nameof(PrintAndExport));
+        }
+
+        static void PrintAndExport(frmMain m, MenuManager menus)
+        {
+            foreach (var s in new[] {
+                Tuple.Create("TSBalancesheet", ValvaVio.ReportCode.BalanceSheet, "TOTAL ASSETS"),
+                Tuple.Create("TSProfitLoss", ValvaVio.ReportCode.IncomingStatement, "Net revenue"),
+                Tuple.Create("TSperiod_PL", ValvaVio.ReportCode.IncomingStatementReport, "Gross profit"),
+                Tuple.Create("TSCashFlow", ValvaVio.ReportCode.CashFlow, "Net cash flows from operating activities"),
+                Tuple.Create("TSManufacturingCostStatement", ValvaVio.ReportCode.ManufacturingCostStatementExcel_frmManufacturingCostStatement, "Direct labour costs") })
+            {
+                Form f = Search(m, menus, s.Item1, new DateTime(2026, 10, 1), new DateTime(2026, 11, 30));
+                int seen = Dialogs.Log.Count;
+                f.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(f, new object[] { "ENG" });
+                Assert.Equal(new[] { "dialog: frmReportPreview" }, Dialogs.Log.Skip(seen).ToArray());
+
+                // The Excel export of the preview's grid, filled as the print fills it.
+                string path = Path.Combine(Path.GetTempPath(), s.Item1 + "-" + Guid.NewGuid().ToString("N") + ".xlsx");
+                ValvaVio.ReportManager reports = Utils.BaseSingleton<ValvaVio.ReportManager>.Instance;
+                f.GetType().GetMethod("getData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { reports.Preview.gridControl });
+                reports.SetReportDataExcel("01/10/2026", "30/11/2026", s.Item2, path, false);
+                using (ZipArchive xlsx = ZipFile.OpenRead(path))
+                using (StreamReader texts = new StreamReader(xlsx.GetEntry("xl/sharedStrings.xml").Open()))
+                    Assert.Contains(s.Item3, texts.ReadToEnd());
+                File.Delete(path);
+                f.Close();
+            }
+        }
+
+        // ------------------------------------------------------------------ helpers of the jobs
+
+        /// <summary>The income statement of a year after the carry-forward year asks for the December before it closed.</summary>
+        void RunWithDecemberClosed(string job)
+        {
+            InProgram.Sql("REPLACE INTO am_c200_1483.closingmonth_info (CLOSE_YMD, ISCLOSE, userid) VALUES ('202512', '1', 'admin')");
+            try { program.Run(job, typeof(StatementsTests)); }
+            finally { InProgram.Sql("DELETE FROM am_c200_1483.closingmonth_info WHERE CLOSE_YMD = '202512'"); }
+        }
+
+        /// <summary>The revenue less the costs and expenses of the vouchers between two days (yyyyMMdd), the closing left out.</summary>
+        static double PeriodProfit(string from, string to)
+        {
+            return Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT IFNULL(SUM(CREDIT_AMOUNT - DEBIT_AMOUNT), 0) FROM chitline_vw" +
+                " WHERE ACC_CD REGEXP '^[5-8]' AND ACC_CD NOT LIKE '62%' AND CHIT_CD NOT LIKE 'ST-CL-%' AND CHIT_YMD BETWEEN '" + from + "' AND '" + to + "'").Rows[0][0]);
+        }
+
+        /// <summary>Opens a statement as its menu item does (without a message) and searches a period as its search button does.</summary>
+        static Form Search(frmMain m, MenuManager menus, string menu, DateTime from, DateTime to, string department = null)
+        {
+            int seen = Dialogs.Log.Count;
+            Form[] before = m.MdiChildren;
+            Dialogs.Click(m, menu);
+            Application.DoEvents();
+            Form f = m.MdiChildren.Single(c => !before.Contains(c));
+            Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(from, to);
+            if (department != null) Dialogs.Field<ucDepartment>(f, "ucDepartment1").setSelectValue(department);
+            Dialogs.Press(f, "btnSer", "simpleButton_Search");
+            Assert.Empty(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox") && !l.Contains("licence")));
+            return f;
+        }
+
+        static DataTable Rows(Form f)
+        {
+            object source = Dialogs.Field<GridControl>(f, "gridControl").DataSource;
+            return source is DataView ? ((DataView)source).Table : (DataTable)source;
+        }
+
+        static string Item(DataTable t, string no, string column)
+        {
+            return t.Select("ITEM_NM_NO = '" + no + "'")[0][column].ToString();
+        }
+
+        static double Money(string shown)
+        {
+            return shown == "" ? 0 : double.Parse(shown, System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}
