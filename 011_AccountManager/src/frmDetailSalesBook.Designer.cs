@@ -58,14 +58,14 @@ namespace AccountManager
             this.panelControl1.Size = new System.Drawing.Size(1024, 40);
             this.ucDate11.Location = new System.Drawing.Point(5, 5);
             this.ucDate11.Name = "ucDate11";
-            this.ucDate11.Size = new System.Drawing.Size(300, 30);
-            this.ucFCType1.Location = new System.Drawing.Point(310, 5);
+            this.ucDate11.Size = new System.Drawing.Size(330, 30);
+            this.ucFCType1.Location = new System.Drawing.Point(340, 5);
             this.ucFCType1.Name = "ucFCType1";
             this.ucFCType1.Size = new System.Drawing.Size(250, 30);
-            this.ucCheckedComboboxAcc.Location = new System.Drawing.Point(565, 5);
+            this.ucCheckedComboboxAcc.Location = new System.Drawing.Point(595, 5);
             this.ucCheckedComboboxAcc.Name = "ucCheckedComboboxAcc";
             this.ucCheckedComboboxAcc.Size = new System.Drawing.Size(300, 30);
-            this.simpleButton_Search.Location = new System.Drawing.Point(870, 8);
+            this.simpleButton_Search.Location = new System.Drawing.Point(900, 8);
             this.simpleButton_Search.Name = "simpleButton_Search";
             this.simpleButton_Search.Size = new System.Drawing.Size(80, 24);
             // 
@@ -141,11 +141,13 @@ namespace AccountManager
             this.colAMOUNT.DisplayFormat.FormatString = "N0";
             this.colAMOUNT.Summary.Add(new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "AMOUNT", "{0:N0}"));
             this.colVAT_GTGT1.FieldName = "VAT_GTGT1";
+            this.colVAT_GTGT1.Tag = "VAT";
             this.colVAT_GTGT1.Visible = true;
             this.colVAT_GTGT1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colVAT_GTGT1.DisplayFormat.FormatString = "N0";
             this.colVAT_GTGT1.Summary.Add(new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "VAT_GTGT1", "{0:N0}"));
             this.colOther.FieldName = "Other";
+            this.colOther.Tag = "ETC";
             this.colOther.Visible = true;
             this.colOther.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colOther.DisplayFormat.FormatString = "N0";

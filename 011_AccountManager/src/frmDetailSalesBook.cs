@@ -58,8 +58,10 @@ namespace AccountManager
             this.simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
             this.ucFCType1.changeLanguage();
             this.ucDate11.changeLanguage();
-            foreach (GridBand band in grdView.Bands) band.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage(band.Name, true);
-            foreach (BandedGridColumn col in grdView.Columns) col.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage(col.FieldName, true);
+            foreach (BandedGridColumn col in grdView.Columns) col.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage((col.Tag as string) ?? col.FieldName, true);
+            // A band of one column is headed as its column; the others by their own caption keys.
+            foreach (GridBand band in grdView.Bands)
+                band.Caption = band.Columns.Count == 1 ? band.Columns[0].Caption : BaseSingleton<LanguageManager>.Instance.getLanguage(band.Name, true);
         }
 
         public void simpleButton_Search_Click(object sender, EventArgs e)

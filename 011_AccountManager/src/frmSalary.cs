@@ -755,7 +755,7 @@ namespace AccountManager
 
             // The rate set is looked up by the selected month's date text, not by the company
             // salary number the main query uses.
-            string salaryYearMonth = Common.DateTimeToString(dvEdit.Table.Rows[iSelectedCmbIndex]["NAME"].ToString());
+            string salaryYearMonth = Common.DateTimeToString(dvEdit[iSelectedCmbIndex]["NAME"].ToString());
             DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCompany_Salary, Net_DB.Net_DB_Company, new object[] { salaryYearMonth });
 
             if (null != ds && 0 < ds.Tables.Count)
@@ -1719,8 +1719,8 @@ namespace AccountManager
                     }
                 }
 
-                // Sorting changes the view order but not dv.Table.Rows. ItemIndex and
-                // setDataProcess index into the table rows, so the two orders can differ.
+                // Sorting changes the view order but not dv.Table.Rows; ItemIndex and setDataProcess
+                // index into the view.
                 dv.Sort = "NAME";
 
                 this.lookUpEdit_Salary_YearMonth.DataBindings.Clear();

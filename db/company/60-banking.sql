@@ -1,8 +1,11 @@
--- Firm banking in the company DB, besides the e-banking tables of db/company/40-bills.sql: a transfer is
+-- Firm banking in the company DB, besides the e-banking tables of db/company/40-bills.sql (its two procedures
+-- transfer_history_insert and gettransfer_history are replaced here). A transfer is
 -- recorded as sent (Status 0; the bank's folders move it on: 1 received, 2 done, 3 refused) with the
 -- paid flag the screens pass (STATE) and the kind of its request file (S_<kind>_...: 100 in Vietnam,
 -- 103 overseas, 110 a bulk file) as its transfer type. Argument order of Net_TransferOnline.Insert_Transfer_History_sQuery.
 ALTER TABLE transfer_history ADD COLUMN IF NOT EXISTS STATE VARCHAR(2) NOT NULL DEFAULT '';
+-- The balances an account had (frmInquiryHistory marks the last one deleted and adds the new one): a key of its own.
+ALTER TABLE balance_history ADD COLUMN IF NOT EXISTS Balance_History_CD INT NOT NULL AUTO_INCREMENT FIRST, DROP PRIMARY KEY, ADD PRIMARY KEY (Balance_History_CD);
 
 DELIMITER $$
 DROP PROCEDURE IF EXISTS transfer_history_insert $$
@@ -23,5 +26,29 @@ BEGIN
       pCustomer_ACCOUNT_NUM, pCustomer_BANK_NM, pCustomer_PASSBOOK_NM, pCustomer_CITAD_CODE, pCustomer_VIETNAM_CITAD_BANK_NAME,
       pCustomer_ACCOUNT_COUNTRY, pCustomer_ADDRESS, SUBSTRING_INDEX(SUBSTRING_INDEX(pFileNM, '_', 2), '_', -1), '0', pSTATE, pseq_no, '0');
   SELECT LAST_INSERT_ID() AS History_CD;
+END $$
+
+-- The transfer history (frmTransferHistory), with the beneficiary's name and bank under the names the
+-- screen's voucher making and print read (BeneficiaryName, ReceivingBank).
+-- pSTATUS: '' or 'ALL' = every status; pACCOUNT: '' or 'ALL' = every account.
+DROP PROCEDURE IF EXISTS gettransfer_history $$
+CREATE PROCEDURE gettransfer_history(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pLANG VARCHAR(10), IN pACCOUNT VARCHAR(50), IN pSTATUS VARCHAR(10))
+BEGIN
+  SELECT h.History_CD, h.Regist_Date AS REGIST_DATE, h.Receive_Date AS RECEIVE_DATE, h.Transfer_Type,
+         h.Company_ACCOUNT_NUM AS ACCOUNT_FROM, h.Company_BankAccount_CD AS COMPANY_BANKACCOUNT_CD,
+         h.Company_BANK_NM AS COMPANY_BANK_NM, h.Company_PASSBOOK_NM AS COMPANY_PASSBOOK_NM, h.CUSTOMER_CD,
+         h.Customer_PASSBOOK_NM AS ReceiverPayer, h.Customer_PASSBOOK_NM AS BeneficiaryName, h.Customer_ACCOUNT_NUM AS CUSTOMER_ACCOUNT_NUM,
+         h.Customer_BankAccount_CD AS CUSTOMER_BANKACCOUNT_CD, h.Customer_BANK_NM AS CUSTOMER_BANK_NM,
+         h.Customer_CITAD_CODE AS CUSTOMER_CITAD_CODE, h.Customer_VIETNAM_CITAD_BANK_NAME AS ReceivingBank,
+         h.Customer_ACCOUNT_COUNTRY AS CUSTOMER_ACCOUNT_COUNTRY, '' AS CUSTOMER_ACCOUNT_COUNTRY_NM, h.Customer_ADDRESS AS CUSTOMER_ADDRESS,
+         h.AMOUNT, h.CURRENCY_TYPE, h.Remark AS REMARK, h.FileNM AS FILENM, h.Status AS STATUS, h.ErrorMessage AS MSG_STATUS,
+         h.Chit_CD AS CHIT_CD, IFNULL(c.CHIT_NO, '') AS CHIT_NO, h.DEBIT, h.CREDIT
+    FROM transfer_history h
+    LEFT JOIN chitinfo c ON c.CHIT_CD = h.Chit_CD AND h.Chit_CD <> ''
+   WHERE IFNULL(h.ISDEL, '0') <> '1'
+     AND DATE(h.Regist_Date) BETWEEN pFROM AND pTO
+     AND (pACCOUNT = '' OR pACCOUNT = 'ALL' OR h.Company_ACCOUNT_NUM = pACCOUNT)
+     AND (pSTATUS = '' OR pSTATUS = 'ALL' OR h.Status = pSTATUS)
+   ORDER BY h.Regist_Date, h.History_CD;
 END $$
 DELIMITER ;

@@ -228,7 +228,115 @@ DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_YMD = '2026-12-10' AND CHIT_C
             return lines;
         }
 
+        // ------------------------------------------------------------------ salary
+
+        [Fact]
+        public void AnEmployeeIsAddedWithHisDepartmentRenamedAndRetired()
+        {
+            try { program.Run(nameof(KeepEmployee), typeof(CurrencySalaryTests)); }
+            finally { InProgram.Sql("DELETE FROM am_c200_1483.employee_info WHERE EMPLOYEE_CODE = 'E699'"); }
+        }
+
+        static void KeepEmployee(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "barButtonItem_Employee_Info");
+            GridView grid = Dialogs.Field<GridView>(f, "grdView");
+            grid.FocusedRowHandle = grid.RowCount - 1;
+            Key(f, "frmEmployeeInfo_KeyDown", Keys.Down);                     // a new row under the last
+            int row = grid.RowCount - 1;
+            grid.SetRowCellValue(row, "EMPLOYEE_CODE", "E699");
+            grid.SetRowCellValue(row, "NAME", "Lê Văn Cường");
+            grid.SetRowCellValue(row, "DEPARTMENT_CD", "D03");
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");                            // save
+            Func<DataRow> saved = () => Net_Procedur.Instance.executeTable("SELECT NAME, DEPARTMENT_CD, IS_DEL FROM employee_info WHERE EMPLOYEE_CODE = 'E699'").Rows[0];
+            Assert.Equal(new object[] { "Lê Văn Cường", "D03", "0" }, saved().ItemArray);
+            DataRow listed = Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E699'").Single();
+            grid.FocusedRowHandle = Rows(f, "gridControl").Rows.IndexOf(listed);
+            grid.SetRowCellValue(grid.FocusedRowHandle, "NAME", "Lê Văn Cương");
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            Assert.Equal("Lê Văn Cương", saved()["NAME"]);
+            grid.FocusedRowHandle = Rows(f, "gridControl").Rows.IndexOf(Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E699'").Single());
+            Call(f, "ucGridNavBar1_NavBarDelete");                            // its question answered OK
+            Assert.Equal("1", saved()["IS_DEL"]);
+            Assert.Empty(Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E699'"));
+            Assert.Single(Messages(seen));                                    // the question alone
+        }
+
+        [Fact]
+        public void ANewMonthTakesTheEmployeesSalaryItemsOfTheMonthBeforeAndSavesTheirChange()
+        {
+            try { program.Run(nameof(KeepSalaryItems), typeof(CurrencySalaryTests)); }
+            finally { InProgram.Sql("DELETE FROM am_c200_1483.employee_salary_info WHERE EMPLOYEE_NO IN (601, 602) AND COMPANY_SALARY_NO <> 611"); }
+        }
+
+        /// <summary>December 2026 (the month after 611) gets E601 and E602 with their November items; E601's gross is changed.</summary>
+        static void KeepSalaryItems(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "barButtonItem_Employee_Salary");
+            int december = Convert.ToInt32(Net_Procedur.Instance.executeTable("SELECT COMPANY_SALARY_NO FROM company_salary_info WHERE SHOW_YEAR_MONTH = '2026-12-01'").Rows[0][0]);
+            int seen = Dialogs.Log.Count;
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit_Salary_YearMonth").EditValue = december;
+            DataRow binh = Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E601'").Single();
+            Assert.Equal(new[] { 20000000d, 730000d }, new[] { Num(binh, "EMPLOYEE_GROSS_SALARY"), Num(binh, "MEAL_ALLOWANCE") });
+            GridView grid = Dialogs.Field<GridView>(f, "grdView");
+            grid.FocusedRowHandle = Rows(f, "gridControl").Rows.IndexOf(binh);
+            grid.SetRowCellValue(grid.FocusedRowHandle, "EMPLOYEE_GROSS_SALARY", 22000000d);
+            Call(f, "ucGridNavBar1_NavBarInsert");                            // save
+            Assert.Empty(Messages(seen));
+            Assert.Equal(22000000d, Convert.ToDouble(Net_Procedur.Instance.executeTable(
+                "SELECT GROSS_SALARY FROM employee_salary_info WHERE EMPLOYEE_NO = 601 AND IS_DEL <> '1' AND COMPANY_SALARY_NO = " + december).Rows[0][0]));
+            Assert.Equal(22000000d, Num(Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E601'").Single(), "EMPLOYEE_GROSS_SALARY"));
+        }
+
+        [Fact]
+        public void ThePayrollComputesEachEmployeesInsuranceFromTheMonthsRates()
+        {
+            program.Run(nameof(ComputePayroll), typeof(CurrencySalaryTests));
+        }
+
+        static void ComputePayroll(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "barButtonItem_Salary");
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit_Salary_YearMonth").EditValue = 611;   // November 2026
+            DataRow binh = Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E601'").Single();
+            DataRow john = Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E602'").Single();
+            // 20,000,000 x (8% + 1.5% + 1%); a foreigner pays health insurance only, on at most 46,800,000
+            Assert.Equal(2100000d, Num(binh, "TOTAL_INS_CHARGE_EMPLOYEE"));
+            Assert.Equal(new[] { 0d, 702000d, 0d }, new[] { Num(john, "SOCIAL_INS_EMPLOYEE"), Num(john, "HEALTH_INS_EMPLOYEE"), Num(john, "UNEMPLOYMENT_INS_EMPLOYEE") });
+        }
+
+        [Fact]
+        public void TheCurrencyAndSalaryScreensPrintThroughTheReportPreview()
+        {
+            program.Run(nameof(PrintScreens), typeof(CurrencySalaryTests));
+        }
+
+        static void PrintScreens(frmMain m, MenuManager menus)
+        {
+            foreach (string menu in new[] { "TSCurrencyOpenning", "TSCurrencyLedger", "TSExchangeRateDiff", "barButtonItem_Employee_Info", "barButtonItem_Employee_Salary", "barButtonItem_Salary" })
+            {
+                Form f = Open(m, menus, menu);
+                if (menu.StartsWith("TSCurrencyL") || menu.StartsWith("TSExchange")) Search(f, "USD");
+                int seen = Dialogs.Log.Count;
+                Call(f, "ucGridNavBar1_NavBarPrint", Config.Instance.configData.languages);
+                Assert.Equal(new[] { "dialog: frmReportPreview" }, Dialogs.Log.Skip(seen).ToArray());
+                f.Close();
+            }
+        }
+
         // ------------------------------------------------------------------ helpers of the jobs
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>A key as the screen's own key handler gets it.</summary>
+        static void Key(Form f, string handler, Keys key)
+        {
+            Call(f, handler, f, new KeyEventArgs(key));
+        }
 
         /// <summary>Opens a screen as its menu item does; it must open without a message.</summary>
         static Form Open(frmMain m, MenuManager menus, string menu)

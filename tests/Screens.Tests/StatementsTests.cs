@@ -146,6 +146,36 @@ namespace ScreensTests
             }
         }
 
+        [Fact]
+        public void TheCashBookOfAPeriodIsPrintedThroughTheReportLibrary()
+        {
+            program.Run(nameof(PrintCashBook), typeof(StatementsTests));
+        }
+
+        static void PrintCashBook(frmMain m, MenuManager menus)
+        {
+            Form[] before = m.MdiChildren;
+            Dialogs.Click(m, "TSFinancialBooks");
+            Application.DoEvents();
+            Form f = m.MdiChildren.Single(c => !before.Contains(c));
+            object dates = Dialogs.Field<object>(f, "ucDate11");
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 10, 1);
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 10, 31);
+            Dialogs.Field<DevExpress.XtraEditors.ListBoxControl>(f, "listBooks").SelectedIndex = 0;     // the cash book
+            // The report library asks for the print language first.
+            BasicScreensTests.DemoProgram.Answer = d => d.Name == "frmSelect" && Dialogs.Answer(d, "btnOK");
+            try { Dialogs.Press(f, "btnPrint"); }
+            finally { BasicScreensTests.DemoProgram.Answer = null; }
+
+            DevExpress.XtraPrinting.Preview.PrintPreviewFormEx preview = Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>().Single();
+            string[] lines = preview.PrintingSystem.Pages.Cast<DevExpress.XtraPrinting.Page>().SelectMany(p => p.Bricks)
+                .Where(b => !string.IsNullOrEmpty(b.Text)).Select(b => b.Text).ToArray();
+            preview.Close();
+            // The cash paid out in October: flour, its VAT, the bakery's electricity and wages.
+            foreach (string paid in new[] { "2,000,000", "200,000", "500,000", "3,800,000" }) Assert.Contains(paid, lines);
+            Assert.Contains("S07-DN", lines);
+        }
+
         // ------------------------------------------------------------------ helpers of the jobs
 
         /// <summary>The income statement of a year after the carry-forward year asks for the December before it closed.</summary>

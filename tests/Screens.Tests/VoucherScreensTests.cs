@@ -15,10 +15,9 @@ namespace ScreensTests
     /// </summary>
     public class VoucherScreensTests
     {
-        // TSslipmng_trial (frmTrial) is left out: its grouped grid does not come up in the grid stand-in.
         static readonly string[] Menus =
         {
-            "lblChit", "rptCASHBOOK", "rptBANKBOOK", "TSslipmng_journal", "MgStatement", "TSslipmng_acc", "rptACCOUNTDETAILBOOK",
+            "lblChit", "rptCASHBOOK", "rptBANKBOOK", "TSslipmng_trial", "TSslipmng_journal", "MgStatement", "TSslipmng_acc", "rptACCOUNTDETAILBOOK",
             "TSslipmng_customer", "TSCustomerDetailLedger", "TSTrialBalance", "DetailReportOfProfit", "GeneralReportOfProfit",
             "Menu_SaleDiaryDetail", "TS_PURCHASE_DAY", "TS_DETAIL_SALES_BOOK",
         };
@@ -248,9 +247,9 @@ namespace ScreensTests
                     bank = new[] { Convert.ToDouble(book[0]["BALANCE"]), Sum(book.Skip(1), "DEBIT_AMOUNT"), Sum(book.Skip(1), "CREDIT_AMOUNT"), Convert.ToDouble(book.Last()["BALANCE"]) };
 
                     // The trial balance: the top accounts' end balances, debit and credit.
-                    DataTable t = frmTrial.getDataSimple2("USD", "20260101", "20261231", "A001", "").Tables[0];
-                    DataRow[] top = t.Select("ColumnforLength = 3");
-                    trial = new[] { Sum(top, "endDeb"), Sum(top, "endCdt"), Sum(t.Select("ACC_CD = '411'"), "endCdt") };
+                    DataRow[] t = Search(Open(m, menus, "TSslipmng_trial"), from, to);
+                    DataRow[] top = t.Where(r => r["ACC_CD"].ToString().Length == 3).ToArray();
+                    trial = new[] { Sum(top, "endDeb"), Sum(top, "endCdt"), Sum(t.Where(r => r["ACC_CD"].ToString() == "411"), "endCdt") };
                     foreach (Form child in m.MdiChildren) child.Close();
                 });
                 // Openings of 92-vouchers-data.sql: cash 20,000,000, bank 80,000,000, capital 125,000,000.

@@ -126,6 +126,7 @@ namespace StartTests
                         f.Close();
                         return true;
                     });
+                    Assert.DoesNotContain("closed during Load", Dialogs.Log);
                 });
                 // The updater that frmMain started fetches the update into the program's folder.
                 Assert.True(WaitFor(() => File.Exists(Path.Combine(bin, "update_notes.txt")), 60), "AMUpdate.exe did not run");
