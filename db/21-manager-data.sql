@@ -4,8 +4,10 @@
 --   1483  demo company, C200 DB only (the login window's FreeWare button: 1483 / admin / 123456);
 --         admin is a manager (user level 21) in charge of 1484 as well
 --   1484  branch of 1483 (DE_COMPANY_CD 1483), C200 DB only
---   1485  has its old DB and its C200 DB: the start asks which one to use (frmSelectC200)
---   1486  has its old DB only: the start offers the C200 conversion (frmConvertC200Manager)
+--   1485  has its old DB and its C200 DB: the start asks which one to use (frmSelectC200); the old
+--         DB has a department the C200 DB has not (db/company/98-convert-data.sql)
+--   1486  has its old DB only: the start offers the C200 conversion (frmConvertC200Manager); the old
+--         DB keeps 2014 books in the Decision 15 chart (account 142, db/company/98-convert-data.sql)
 --   1487  Decision 48 company with its old DB and its C133 DB: the start asks (frmSelectC133)
 -- DECISION is stored as the code reads it: '15' the big-company chart (its C200 DB; the company
 -- screen shows it as 15 or 200), '48' the small-company chart.

@@ -5,11 +5,12 @@
 -- line, so the member names a procedure of its own. Loadable again on a loaded DB.
 USE am_manager;
 
-DELETE FROM Procedure_info WHERE ProcedureNo IN (6, 7, 8, 10, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 37, 38, 39, 40);
+DELETE FROM Procedure_info WHERE ProcedureNo IN (6, 7, 8, 9, 10, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 37, 38, 39, 40);
 INSERT INTO Procedure_info (ProcedureNo, ProcedureName, Comment) VALUES
   (6, 'getCD_info', 'Net_GetCD_info'),
   (7, 'chit_Select', 'Net_Chit_Select: CHIT, CHITDETAIL, CHITDESCRIPTION, CHITDETAILDESCRIPTION'),
   (8, 'chitDetail_Select', 'Net_ChitDetail_Select: the lines of one voucher (code, type, lang, decision)'),
+  (9, 'chit_Select_Etc', 'Net_Chit_Select_Etc: the vouchers made from a line''s stock entry (line code)'),
   (10, 'getAccLedgerMulti', 'Net_GetAccledger'),
   (13, 'getDayMonth_info', 'Net_GetDayMonth_info: frmTrialBalance, the daily/monthly chart (6 values)'),
   (14, 'getCustomerledger', 'Net_GetCustomerledger'),

@@ -307,6 +307,8 @@ namespace ValvaVio
         ListForm15,
         ListForm16,
         ListForm17,
-        ListForm19
+        ListForm19,
+        /// <summary>The financial statements with their notes (frmAuditReport, RptBalanceSheet).</summary>
+        PR_CodeD
     }
 }

@@ -231,7 +231,7 @@ namespace AccountManager
             }
             // The checks above run in every state, but the mode switch and the row counts below
             // only run from the view state, so pressing modify twice does not reset the counts.
-            if (inputState == AM_Enums.입력상태.NONE) {
+            if (inputState == AM_Enums.입력상태.조회) {
                 inputState = AM_Enums.입력상태.수정;
                 setEnabledInputcontrols(true);
 

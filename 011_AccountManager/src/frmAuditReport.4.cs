@@ -344,7 +344,7 @@ namespace AccountManager
 
         private void setLanguageforControls()
         {
-            this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_127", true);
+            this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_107", true);
             btnSer.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
             ucDate11.changeLanguage();
             stDisplayCurrency displayCurrency = displayCurrencyInGrid;

@@ -23,14 +23,14 @@ namespace AccountManager
 
             String sql = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("Audit_Report_Select"
                                                                       , new object[] { startDay.ToString("yyyyMMdd"), endDay.ToString("yyyyMMdd") });
-            DataTable dataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB);
+            DataTable dataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
             if (BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("Msg_Question_ResetFormDefault", true)
                                                 , "Question", MessageBoxExButton.YesNo) == MessageBoxExResult.Yes)
             {
                 sql = string.Format("UPDATE audit_report SET IS_DEL = '1' WHERE FROM_DATE = '{0}' AND TO_DATE = '{1}'; "
                                     , startDay.ToString("yyyyMMdd"), endDay.ToString("yyyyMMdd"));
-                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB);
+                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
                 initDataSet(ref dsAuditReportRoot, true);
                 isDifDay = true;
@@ -193,7 +193,7 @@ namespace AccountManager
                                 DataRow r = rowDelete[i];
                                 string sql = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("Audit_Report_Delete"
                                                                                         , new object[] { r["AUDIT_REPORT_CD"].ToString() });
-                                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB);
+                                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
                                 dt.Rows.Remove(r);
 
@@ -204,7 +204,7 @@ namespace AccountManager
                             //xoa database
                             string sql = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("Audit_Report_Delete"
                                                                                         , new object[] { currentRow["AUDIT_REPORT_CD"].ToString() });
-                            BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB);
+                            BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
                             dt.Rows.Remove(currentRow);
                             grdView.FocusedRowHandle = index;
@@ -301,7 +301,7 @@ namespace AccountManager
                                                                        , row["IS_HEAD_TB"] + ""
                                                                        , row["IS_TABLE"] + ""
                                                                        , row["PAGE_NM"] + "" });
-                            BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB);
+                            BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
                         }
                         else // Add or modify in one page
                         {
@@ -353,7 +353,7 @@ namespace AccountManager
                                                                        , row["IS_HEAD_TB"] + ""
                                                                        , row["IS_TABLE"] + ""
                                                                        , row["PAGE_NM"] + "" });
-                                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB);
+                                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
 
                             }
                             else if (row.RowState == DataRowState.Modified)
@@ -403,7 +403,7 @@ namespace AccountManager
                                                                        , row["IS_HEAD_TB"] + ""
                                                                        , row["IS_TABLE"] + ""
                                                                        , row["PAGE_NM"] + ""});
-                                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB);
+                                BaseSingleton<Net_Procedur>.Instance.executeTable(sql, Net_DB.Net_DB_Company);
                             }
                         }
 
@@ -427,7 +427,7 @@ namespace AccountManager
         private string getMaxCode(string sPrefix)
         {
             string safePrefix = sPrefix.Replace("\\", "\\\\").Replace("'", "''");
-            DataTable tbl = BaseSingleton<Net_Procedur>.Instance.executeTable("SELECT MAX(SUBSTRING(AUDIT_REPORT_CD," + (sPrefix.Length + 1) + ",LENGTH(AUDIT_REPORT_CD) - " + sPrefix.Length + ")+0) FROM audit_report WHERE CONCAT(SUBSTRING_INDEX(AUDIT_REPORT_CD,'_',2),'_') = '" + safePrefix + "';", Net_DB.Net_DB);
+            DataTable tbl = BaseSingleton<Net_Procedur>.Instance.executeTable("SELECT MAX(SUBSTRING(AUDIT_REPORT_CD," + (sPrefix.Length + 1) + ",LENGTH(AUDIT_REPORT_CD) - " + sPrefix.Length + ")+0) FROM audit_report WHERE CONCAT(SUBSTRING_INDEX(AUDIT_REPORT_CD,'_',2),'_') = '" + safePrefix + "';", Net_DB.Net_DB_Company);
 
             if (tbl.Rows[0][0] + "" == "")
                 return sPrefix + "1";

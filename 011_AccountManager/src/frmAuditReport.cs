@@ -74,10 +74,10 @@ namespace AccountManager
             ucDate11.init();
             registerEvents();
             // Grid amounts are shown in USD.
-            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.USD;
+            displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.FC;
             displayCurrencyInGrid.FC_TYPE = "USD";
             initControl();
-            ucGridNavBar1.init(AccessMenuCode.AccessMenu_111614);
+            ucGridNavBar1.init(AccessMenuCode.FINANCIAL_STATEMENTS);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", true);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
         }
@@ -112,14 +112,14 @@ namespace AccountManager
             #region Thiết lập giá trị mặc định
             // Only a real period loads figures. A range dated 19000101 falls to the else branch
             // and shows the default template rows alone.
-            if (startDay.DateTimeToString() != "19000101" && endDay.DateTimeToString() != "19000101")
+            if (Common.DateTimeToString(startDay) != "19000101" && Common.DateTimeToString(endDay) != "19000101")
             {
                 DateTime dtCarryForw = DateTime.ParseExact(Common.VarCARRYFORWARD_YMD, "yyyyMMdd", null);
 
                 // Compares year-month values as yyyyMM numbers. For example, a carry-forward date
                 // of 20230401 gives 202304. A start of 20230315 gives 202303, which is earlier, so
                 // the search stops before any data is loaded.
-                if (dtCarryForw.DateTimeToString().Substring(0, 6).ToInt32() > startDay.DateTimeToString().Substring(0, 6).ToInt32())
+                if (Common.DateTimeToString(dtCarryForw).Substring(0, 6).ToInt32() > Common.DateTimeToString(startDay).Substring(0, 6).ToInt32())
                 {
                     DateTime dtMonth = DateTime.ParseExact(Common.VarCARRYFORWARD_YMD, "yyyyMMdd", null);
                     string sMessage = string.Format(LanguageManager.Instance.getLanguage("MSG_SEARCH_FAIL"), dtMonth.ToShortDateString());
@@ -130,7 +130,7 @@ namespace AccountManager
                 // When the start year differs from the carry-forward year, December of the
                 // previous year must be closed. Otherwise the opening figures would not be final.
                 // This check is skipped for company code "2026".
-                if (dtCarryForw.DateTimeToString().Substring(0, 4) != startDay.Year.ToString())
+                if (Common.DateTimeToString(dtCarryForw).Substring(0, 4) != startDay.Year.ToString())
                 {
                     // close_ymd is matched as year plus "12". For example, a start in 2024 looks
                     // for '202312'.
@@ -152,7 +152,7 @@ namespace AccountManager
                 bool isDecision15Over = GlobalData.Instance.data.decision.Equals("15");
                 dsAuditReport.DataSetName = "dsAuditReport";
                 dsAuditReport.Tables.Add("tb_BalanceSheet");
-                dtClone = _function.Get_Trial(startDay.ToString("yyyy-MM-dd"), endDay.ToString("yyyy-MM-dd"), AM_Net_Manager.statements.대차대조표,isDecision15Over, languages);
+                dtClone = _function.Get_Trial(startDay.ToString("yyyy-MM-dd"), endDay.ToString("yyyy-MM-dd"), statements.대차대조표,isDecision15Over, languages);
                 dsAuditReport.Tables["tb_BalanceSheet"].Merge(dtClone);
                 dsAuditReport.Tables.Add("tb_ProfitLoss");
                 frmProfitLoss _frmProfitLoss = new frmProfitLoss(startDay, endDay, true, displayCurrencyInGrid);
@@ -183,7 +183,7 @@ namespace AccountManager
                 _frmCustomerLedge.Dispose();
 
                 dsAuditReport.Tables.Add("tbAccLedgerThis");
-                DataSet ds = _function.GetDataSetTrial(startDay.ToString("yyyy-MM-dd"), endDay.ToString("yyyy-MM-dd"), AM_Net_Manager.statements.손익계산서, isDecision15Over, languages);
+                DataSet ds = _function.GetDataSetTrial(startDay.ToString("yyyy-MM-dd"), endDay.ToString("yyyy-MM-dd"), statements.손익계산서, isDecision15Over, languages);
                 dtClone = ds.Tables["THIS_USE999"];
                 // The debit and credit copies are doubles so that SUM over them in Compute adds
                 // numbers instead of failing on text.
@@ -352,7 +352,7 @@ namespace AccountManager
                                dt.Rows[i]["TAB_NM_VIET"], dt.Rows[i]["TAB_NM_ENG"], 
                                dt.Rows[i]["TAB_NM_KOR"]);
             }
-            ucType61.init(dtCbo.DefaultView.ToTable(false, "CD", "NM"), "ERR_SELECT_DEFAULT1", false, "", false, "");
+            ucType61.init(dtCbo.DefaultView.ToTable(false, "CD", "NM"), code.Show_All, "ERR_SELECT_DEFAULT1", false, "", false, "");
 
             dt = null;
             // Only the column of the current UI language starts checked.
@@ -373,7 +373,7 @@ namespace AccountManager
             }
             // The current selection is read before init clears the list, and is then put back.
             string cbosch = ucType61.getResult() + "";
-            ucType61.init(dtCbo.DefaultView.ToTable(false, "CD", "NM"), "ERR_SELECT_DEFAULT1", false, "", false, "");
+            ucType61.init(dtCbo.DefaultView.ToTable(false, "CD", "NM"), code.Show_All, "ERR_SELECT_DEFAULT1", false, "", false, "");
             ucType61.setSelectValue(cbosch);
             
             ChkCb_colums_language.Properties.SelectAllItemCaption =LanguageManager.Instance.getLanguage("MsgSelectedAll");

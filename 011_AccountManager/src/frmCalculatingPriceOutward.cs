@@ -45,9 +45,7 @@ namespace AccountManager
             Common.SetFont(this);
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
             ucDate31.setEditValueDateTime(new DateTime(Common.VarToday.Year, Common.VarToday.Month, 1), new DateTime(Common.VarToday.Year, Common.VarToday.Month, 1).AddMonths(1).AddDays(-1));
-            Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_64", true);
-            simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSearch", true);
-            simpleButton_Calculate.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnCalculate", true);
+            changeLanguage();
             simpleButton_Search.Click += (sender, e) => getData();
             simpleButton_Calculate.Click += (sender, e) => setOutputPrice();
             getData();
@@ -93,10 +91,42 @@ namespace AccountManager
             {
                 gridControl.DataSource = getPriceTable(period[0], period[1]).DefaultView;
                 grdView.PopulateColumns();
+                setLanguageforGridControl();
             }
             catch (Exception ex)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
+            }
+        }
+
+        /// <summary>언어 변경시: the title, buttons and column captions again.</summary>
+        public void changeLanguage()
+        {
+            Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_64", true);
+            simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSearch", true);
+            simpleButton_Calculate.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnCalculate", true);
+            setLanguageforGridControl();
+        }
+
+        /// <summary>
+        /// Column captions as the stock summary gives its bands and columns: the part of the stock
+        /// (opening, receipts, issues, stock left) and the figure (quantity, amount, amount in foreign currency).
+        /// </summary>
+        private void setLanguageforGridControl()
+        {
+            LanguageManager language = BaseSingleton<LanguageManager>.Instance;
+            foreach (DevExpress.XtraGrid.Columns.GridColumn col in grdView.Columns)
+            {
+                string part = col.FieldName.StartsWith("OPEN_") ? "lblopen_stock" : col.FieldName.StartsWith("INPUT_") ? "lblin_stock"
+                    : col.FieldName.StartsWith("OUTPUT_") ? "lblout_stock" : col.FieldName.StartsWith("STOCK_") ? "lblstock" : null;
+                if (part != null)
+                {
+                    string figure = col.FieldName.EndsWith("_QUANTITY") ? "lblQUANTITY" : col.FieldName.EndsWith("_AMOUNT_FC") ? "AMOUNT_FC" : "ACC_MONEY";
+                    col.Caption = language.getLanguage(part) + " " + language.getLanguage(figure);
+                }
+                else if (col.FieldName == "STORE_CD") col.Caption = language.getLanguage("lblstore_cd");
+                else if (col.FieldName == "AVE_PRICE") col.Caption = language.getLanguage("UNIT_PRICE");
+                else col.Caption = language.getLanguage(col.FieldName);
             }
         }
 

@@ -29,6 +29,22 @@ namespace AccountManager
             init();
         }
 
+        /// <summary>The statement of a period set by another screen (the notes to the financial statements).</summary>
+        public frmCashFlow(DateTime begin, DateTime end, bool isOtherForm_Call = false, stDisplayCurrency dc = new stDisplayCurrency())
+        {
+            InitializeComponent();
+            init();
+            ucDate31.setEditValueDateTime(begin, end);
+            if (isOtherForm_Call) displayCurrencyInGrid = dc;
+        }
+
+        /// <summary>Loads the grid as the search does and returns its rows.</summary>
+        public DataTable GetDataFromGridControll()
+        {
+            getData(gridControl);
+            return ((DataView)gridControl.DataSource).Table;
+        }
+
         void init()
         {
             Common.SetFont(this);

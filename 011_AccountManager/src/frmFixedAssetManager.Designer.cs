@@ -1,5 +1,7 @@
 // Control fields and InitializeComponent of frmFixedAssetManager: the form has no designer file.
-// Kept plain: the controls are created and placed; the rows of the two vertical grids are not.
+// Kept plain: the controls are created and placed; the rows of the two vertical grids stand where the code
+// reads them (vGridControl_Main.Rows[0].ChildRows[n], vGridControl_ETC.Rows[0].ChildRows[n]), each with the
+// editor the code fills and handles.
 using System;
 using System.Windows.Forms;
 
@@ -78,6 +80,8 @@ namespace AccountManager
         private DevExpress.XtraVerticalGrid.Rows.CategoryRow category_Main_Info;
         private DevExpress.XtraVerticalGrid.Rows.CategoryRow category_sub_Money;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow row_ETC_Title_1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit rItemButtonEdit_DEPMonth;
+        private System.Windows.Forms.Panel panelButtons;
 
         /// <summary>
         /// Names of the last row of the side grid (vGridControl_ETC) and of the main grid: Tab there
@@ -116,9 +120,6 @@ namespace AccountManager
             this.GridControl_Prepaid = new DevExpress.XtraGrid.GridControl();
             this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
             this.bnt_cancel = new DevExpress.XtraEditors.SimpleButton();
-            this.row_TITLE_4 = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
-            this.row_TITLE_20 = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
-            this.row_TITLE_21 = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rItemButtonEdit = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.rItemLookUpEdit_Status = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.rItemButtonEdit_Chit_In = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
@@ -154,94 +155,171 @@ namespace AccountManager
             this.REMAINMONEY = new System.Windows.Forms.Label();
             this.category_Main_Info = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();
             this.category_sub_Money = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();
-            this.row_ETC_Title_1 = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.rItemButtonEdit_DEPMonth = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.panelButtons = new System.Windows.Forms.Panel();
             this.SuspendLayout();
             this.vGridControl_Main.Name = "vGridControl_Main";
             this.vGridControl_ETC.Name = "vGridControl_ETC";
             this.grdView.Name = "grdView";
             this.gridControl.Name = "gridControl";
-            this.rItemLookUpEdit_TeamInfo.Name = "rItemLookUpEdit_TeamInfo";
-            this.rItemLookUpEdit_Country.Name = "rItemLookUpEdit_Country";
-            this.rItemLookUpEdit_ManagementInfo.Name = "rItemLookUpEdit_ManagementInfo";
-            this.GridView_Prepaid.Name = "GridView_Prepaid";
             this.btnSave.Name = "btnSave";
-            this.gridControl_DepMonth.Name = "gridControl_DepMonth";
-            this.grdView_DepMonth.Name = "grdView_DepMonth";
-            this.rItemComboBox_Status.Name = "rItemComboBox_Status";
-            this.rItemLookUpEdit_Title_1.Name = "rItemLookUpEdit_Title_1";
-            this.rItemLookUpEdit_Title_2.Name = "rItemLookUpEdit_Title_2";
-            this.rItemLookUpEdit_Title_3.Name = "rItemLookUpEdit_Title_3";
+            this.btnclose.Name = "btnclose";
+            this.simpleButton1.Name = "simpleButton1";
             this.simpleButton2.Name = "simpleButton2";
             this.bnt_delete.Name = "bnt_delete";
-            this.btnclose.Name = "btnclose";
-            this.xtraTabControl1.Name = "xtraTabControl1";
-            this.rItemDateEdit_Title_5.Name = "rItemDateEdit_Title_5";
-            this.rItemDateEdit_Title_6.Name = "rItemDateEdit_Title_6";
-            this.rItemDateEdit_StopYMD.Name = "rItemDateEdit_StopYMD";
             this.bnt_saveAll.Name = "bnt_saveAll";
-            this.rItemCheckEdit.Name = "rItemCheckEdit";
-            this.rItemLookUpEdit_VAT_CHIT_NO.Name = "rItemLookUpEdit_VAT_CHIT_NO";
-            this.GridControl_Prepaid.Name = "GridControl_Prepaid";
-            this.simpleButton1.Name = "simpleButton1";
             this.bnt_cancel.Name = "bnt_cancel";
-            this.row_TITLE_4.Name = "row_TITLE_4";
-            this.row_TITLE_20.Name = "row_TITLE_20";
-            this.row_TITLE_21.Name = "row_TITLE_21";
-            this.rItemButtonEdit.Name = "rItemButtonEdit";
-            this.rItemLookUpEdit_Status.Name = "rItemLookUpEdit_Status";
-            this.rItemButtonEdit_Chit_In.Name = "rItemButtonEdit_Chit_In";
-            this.rItemButtonEdit_CARGO.Name = "rItemButtonEdit_CARGO";
-            this.rItemMemoExEdit1.Name = "rItemMemoExEdit1";
-            this.rItemButtonEdit_Chit_Out.Name = "rItemButtonEdit_Chit_Out";
-            this.rItemButtonEdit_Chit_MIX.Name = "rItemButtonEdit_Chit_MIX";
-            this.rItemDateEdit_VAT_YMD_BUY.Name = "rItemDateEdit_VAT_YMD_BUY";
-            this.lblEndDay.Name = "lblEndDay";
-            this.lblOldDays.Name = "lblOldDays";
-            this.lblRemainDays.Name = "lblRemainDays";
-            this.lblOldMonths.Name = "lblOldMonths";
-            this.lblRemainMonths.Name = "lblRemainMonths";
-            this.lblMonthMoney.Name = "lblMonthMoney";
-            this.lblSumMoney.Name = "lblSumMoney";
-            this.lblRemainMoney.Name = "lblRemainMoney";
+            this.xtraTabControl1.Name = "xtraTabControl1";
             this.xtraTabPage1.Name = "xtraTabPage1";
             this.xtraTabPage2.Name = "xtraTabPage2";
-            this.gboxPrepaidExpenses.Name = "gboxPrepaidExpenses";
-            this.lblPrepaidExpensesDescription.Name = "lblPrepaidExpensesDescription";
-            this.lbl_NotaBene.Name = "lbl_NotaBene";
-            this.lbl_DepMessage.Name = "lbl_DepMessage";
-            this.groupControl2.Name = "groupControl2";
-            this.groupControl1.Name = "groupControl1";
-            this.groupControl3.Name = "groupControl3";
-            this.lbl_DepEndDay.Name = "lbl_DepEndDay";
-            this.lbl_DepDay.Name = "lbl_DepDay";
-            this.lbl_RamainDay.Name = "lbl_RamainDay";
-            this.lbl_DepMonth.Name = "lbl_DepMonth";
-            this.lbl_RamainMonth.Name = "lbl_RamainMonth";
-            this.DEPMONTHMONEY.Name = "DEPMONTHMONEY";
-            this.ACCUMONEY.Name = "ACCUMONEY";
-            this.REMAINMONEY.Name = "REMAINMONEY";
-            this.category_Main_Info.Name = "category_Main_Info";
-            this.category_sub_Money.Name = "category_sub_Money";
-            this.row_ETC_Title_1.Name = "row_ETC_Title_1";
             this.gridControl.MainView = this.grdView;
             this.grdView.GridControl = this.gridControl;
             this.gridControl_DepMonth.MainView = this.grdView_DepMonth;
             this.grdView_DepMonth.GridControl = this.gridControl_DepMonth;
             this.GridControl_Prepaid.MainView = this.GridView_Prepaid;
             this.GridView_Prepaid.GridControl = this.GridControl_Prepaid;
+            this.grdView_DepMonth.OptionsBehavior.Editable = false;
+            this.GridView_Prepaid.OptionsBehavior.Editable = false;
+
+            // vGridControl_Main: the asset (accounts, name, dates, depreciation months, amounts, state, vouchers)
+            DevExpress.XtraVerticalGrid.Rows.CategoryRow category_Asset = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_1 = row("row_TITLE_1", this.rItemLookUpEdit_Title_1);       // [0] expense account
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_2 = row("row_TITLE_2", this.rItemLookUpEdit_Title_2);       // [1] depreciation account
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_3 = row("row_TITLE_3", this.rItemLookUpEdit_Title_3);       // [2] asset account
+            this.row_TITLE_4 = row("row_TITLE_4", null);                                                                    // [3] asset name
+            this.row_TITLE_4.ChildRows.Add(row("row_TITLE_4_1", null));                                                     //     product code
+            this.row_TITLE_4.ChildRows.Add(row("row_TITLE_4_2", null));                                                     //     name (ENG)
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_5 = row("row_TITLE_5", this.rItemDateEdit_Title_5);         // [4] acquired
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_6 = row("row_TITLE_6", this.rItemDateEdit_Title_6);         // [5] in use from
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_7 = row("row_TITLE_7", this.rItemCheckEdit);                // [6] prepaid expense
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_8 = row("row_TITLE_8", this.rItemButtonEdit_DEPMonth);      // [7] depreciation months
+            this.category_sub_Money.Name = "category_sub_Money";                                                            // [8] acquisition amount
+            this.category_sub_Money.ChildRows.Add(row("row_TITLE_9", this.rItemButtonEdit));                                //     exchange rate
+            this.category_sub_Money.ChildRows.Add(row("row_TITLE_10", null));                                               //     amount (VND)
+            this.category_sub_Money.ChildRows.Add(row("row_TITLE_11", null));                                               //     amount (USD)
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_12 = row("row_TITLE_12", null);                            // [9] depreciated so far
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_13 = row("row_TITLE_13", null);                            // [10] book value
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_14 = row("row_TITLE_14", this.rItemComboBox_Status);        // [11] state
+            row_TITLE_14.ChildRows.Add(row("row_TITLE_15", this.rItemDateEdit_StopYMD));                                    //     since
+            row_TITLE_14.ChildRows.Add(row("row_TITLE_16", this.rItemMemoExEdit1));                                         //     reason
+            row_TITLE_14.ChildRows.Add(row("row_TITLE_17", null));                                                          //     sale VAT invoice
+            row_TITLE_14.ChildRows.Add(row("row_TITLE_18", this.rItemDateEdit_VAT_YMD_BUY));                                //     its date
+            foreach (DevExpress.XtraVerticalGrid.Rows.BaseRow r in row_TITLE_14.ChildRows) r.Visible = false;             // shown for a state other than in use
+            DevExpress.XtraVerticalGrid.Rows.CategoryRow row_TITLE_19 = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();  // [12] vouchers
+            row_TITLE_19.Name = "row_TITLE_19";
+            this.row_TITLE_20 = row("row_TITLE_20", this.rItemButtonEdit_Chit_In);                                          //     receipt
+            this.row_TITLE_21 = row("row_TITLE_21", this.rItemButtonEdit_Chit_Out);                                         //     payment
+            row_TITLE_19.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
+                this.row_TITLE_20, this.row_TITLE_21, row("row_TITLE_22", this.rItemButtonEdit_Chit_MIX),                    //     transfer
+                row("row_TITLE_23", this.rItemLookUpEdit_VAT_CHIT_NO), row("row_TITLE_24", null) });                         //     VAT invoice, its date
+            category_Asset.Name = "category_Asset";
+            category_Asset.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
+                row_TITLE_1, row_TITLE_2, row_TITLE_3, this.row_TITLE_4, row_TITLE_5, row_TITLE_6, row_TITLE_7, row_TITLE_8,
+                this.category_sub_Money, row_TITLE_12, row_TITLE_13, row_TITLE_14, row_TITLE_19 });
+            this.vGridControl_Main.Rows.Add(category_Asset);
+            this.vGridControl_Main.RowHeaderWidth = 220;
+            this.vGridControl_Main.CellValueChanged += new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler(this.vGridControl_Main_CellValueChanged);
+
+            // vGridControl_ETC: the options (store, quantity, origin, place, months depreciated, unit, management code)
+            DevExpress.XtraVerticalGrid.Rows.CategoryRow category_Option = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();
+            category_Option.Name = "category_Option";
+            this.category_Main_Info.Name = "category_Main_Info";                                                           // [0] store
+            this.row_ETC_Title_1 = row("row_ETC_Title_1", this.rItemButtonEdit_CARGO);                                      //     store code
+            DevExpress.XtraVerticalGrid.Rows.EditorRow row_ETC_Title_2 = row("row_ETC_Title_2", null);                      //     store name
+            row_ETC_Title_2.Properties.ReadOnly = true;
+            this.category_Main_Info.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] { this.row_ETC_Title_1, row_ETC_Title_2 });
+            category_Option.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
+                this.category_Main_Info, row("row_ETC_Title_3", null), row("row_ETC_Title_4", this.rItemLookUpEdit_Country),
+                row("row_ETC_Title_5", this.rItemLookUpEdit_TeamInfo), row("row_ETC_Title_6", null), row("row_ETC_Title_7", null),
+                row("row_ETC_Title_8", this.rItemLookUpEdit_ManagementInfo) });
+            this.vGridControl_ETC.Rows.Add(category_Option);
+            this.vGridControl_ETC.RowHeaderWidth = 180;
+
+            // the editors' buttons
+            this.rItemButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.rItemButtonEdit_Click);
+            this.rItemButtonEdit_CARGO.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.rItemButtonEdit_CARGO_Click);
+            this.rItemButtonEdit_DEPMonth.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.rItemButtonEdit_DEPMonth_Click);
+            this.rItemButtonEdit_Chit_In.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.rItemButtonEdit_Chit_In_Click);
+            this.rItemButtonEdit_Chit_Out.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.rItemButtonEdit_Chit_Out_Click);
+            this.rItemButtonEdit_Chit_MIX.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.rItemButtonEdit_Chit_MIX_Click);
+            this.rItemComboBox_Status.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+
+            // page 1: the asset; page 2: the options, the depreciation worked out and its months
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
             this.xtraTabControl1.Dock = DockStyle.Fill;
             this.vGridControl_Main.Dock = DockStyle.Fill;
             this.xtraTabPage1.Controls.Add(this.vGridControl_Main);
-            this.vGridControl_ETC.Dock = DockStyle.Fill;
+            this.vGridControl_ETC.Dock = DockStyle.Left;
+            this.vGridControl_ETC.Width = 400;
+            System.Windows.Forms.Label[] captions = { this.lbl_DepEndDay, this.lbl_DepDay, this.lbl_RamainDay, this.lbl_DepMonth, this.lbl_RamainMonth, this.DEPMONTHMONEY, this.ACCUMONEY, this.REMAINMONEY };
+            System.Windows.Forms.Label[] values = { this.lblEndDay, this.lblOldDays, this.lblRemainDays, this.lblOldMonths, this.lblRemainMonths, this.lblMonthMoney, this.lblSumMoney, this.lblRemainMoney };
+            for (int i = 0; i < captions.Length; i++)
+            {
+                captions[i].SetBounds(8, 26 + i * 22, 150, 20);
+                values[i].SetBounds(160, 26 + i * 22, 150, 20);
+                values[i].TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+                this.groupControl2.Controls.Add(captions[i]);
+                this.groupControl2.Controls.Add(values[i]);
+            }
+            this.groupControl2.Dock = DockStyle.Top;
+            this.groupControl2.Height = 210;
+            this.gridControl_DepMonth.Dock = DockStyle.Fill;
+            this.groupControl1.Controls.Add(this.gridControl_DepMonth);
+            this.groupControl1.Dock = DockStyle.Fill;
+            this.GridControl_Prepaid.Dock = DockStyle.Fill;
+            this.groupControl3.Controls.Add(this.GridControl_Prepaid);
+            this.groupControl3.Dock = DockStyle.Right;
+            this.groupControl3.Width = 220;
+            this.lblPrepaidExpensesDescription.Dock = DockStyle.Fill;
+            this.gboxPrepaidExpenses.Controls.Add(this.lblPrepaidExpensesDescription);
+            this.gboxPrepaidExpenses.Dock = DockStyle.Bottom;
+            this.gboxPrepaidExpenses.Height = 60;
+            this.lbl_NotaBene.Dock = DockStyle.Bottom;
+            this.lbl_DepMessage.Dock = DockStyle.Bottom;
+            this.xtraTabPage2.Controls.Add(this.groupControl1);
+            this.xtraTabPage2.Controls.Add(this.groupControl3);
+            this.xtraTabPage2.Controls.Add(this.groupControl2);
+            this.xtraTabPage2.Controls.Add(this.gboxPrepaidExpenses);
+            this.xtraTabPage2.Controls.Add(this.lbl_DepMessage);
+            this.xtraTabPage2.Controls.Add(this.lbl_NotaBene);
             this.xtraTabPage2.Controls.Add(this.vGridControl_ETC);
+
+            // the buttons: save/close alone, or the list's insert, save, delete, save all and cancel
+            System.Windows.Forms.Control[] buttons = { this.btnSave, this.btnclose, this.simpleButton2, this.simpleButton1, this.bnt_delete, this.bnt_saveAll, this.bnt_cancel };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].SetBounds(5 + i * 125, 5, 120, 26);
+                this.panelButtons.Controls.Add(buttons[i]);
+            }
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnclose.Click += new System.EventHandler(this.btnclose_Click);
+            this.simpleButton2.Click += new System.EventHandler(this.bnt_Insert_Click);
+            this.simpleButton1.Click += new System.EventHandler(this.bnt_Save_Click);
+            this.bnt_delete.Click += new System.EventHandler(this.bnt_delete_Click);
+            this.bnt_saveAll.Click += new System.EventHandler(this.bnt_saveAll_Click);
+            this.bnt_cancel.Click += new System.EventHandler(this.bnt_cancle_Click);
+            this.panelButtons.Dock = DockStyle.Bottom;
+            this.panelButtons.Height = 36;
             this.gridControl.Dock = DockStyle.Bottom;
+            this.gridControl.Height = 200;
             this.Controls.Add(this.xtraTabControl1);
             this.Controls.Add(this.gridControl);
+            this.Controls.Add(this.panelButtons);
             this.ClientSize = new System.Drawing.Size(900, 640);
+            this.KeyPreview = true;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "frmFixedAssetManager";
             this.ResumeLayout(false);
+        }
+
+        /// <summary>A row of the vertical grids, named as the code finds it, edited with the given editor.</summary>
+        private static DevExpress.XtraVerticalGrid.Rows.EditorRow row(string name, DevExpress.XtraEditors.Repository.RepositoryItem edit)
+        {
+            DevExpress.XtraVerticalGrid.Rows.EditorRow r = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            r.Name = name;
+            r.Properties.RowEdit = edit;
+            return r;
         }
     }
 }

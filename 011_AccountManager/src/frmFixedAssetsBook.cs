@@ -24,7 +24,7 @@ using System.Linq;
 
 namespace AccountManager
 {
-    public class frmFixedAssetsBook : DevExpress.XtraEditors.XtraForm
+    public partial class frmFixedAssetsBook : DevExpress.XtraEditors.XtraForm
     {
         private DevExpress.XtraBars.Docking2010.Views.Tabbed.Document document1;
         private System.Windows.Forms.SplitContainer splitCt;

@@ -20,7 +20,7 @@ using ValvaVio;
 
 namespace AccountManager
 {
-    public class frmFixedAssetsSpec : DevExpress.XtraEditors.XtraForm
+    public partial class frmFixedAssetsSpec : DevExpress.XtraEditors.XtraForm
     {
         private DevExpress.XtraBars.Docking2010.Views.Tabbed.Document document1;
         private System.Windows.Forms.SplitContainer splitCt;

@@ -586,7 +586,7 @@ namespace AccountManager
                 /////////////////////////////////////   기초재고 FC_TYPE 설정 
 
                 DisplayCurrencyWay dcWayCode = displayCurrencyInGrid.DCWayCode;
-                if (!DisplayCurrencyWay.VND_FC.Equals(dcWayCode))
+                if (!DisplayCurrencyWay.VND.Equals(dcWayCode))
                 {
                     string fcType = displayCurrencyInGrid.FC_TYPE;
 
@@ -599,14 +599,14 @@ namespace AccountManager
                         // counts as blank. Blank rows are dropped in every currency mode except
                         // InputOutputAmount.
                         if ("".Equals(string.Concat(row["FC_TYPE"]))) dsOpenInfo.Tables[0].Rows.Remove(row);
-                        else if (DisplayCurrencyWay.VND.Equals(dcWayCode))
+                        else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
                         {
                             // In ExcludeOtherCountryAmount and ExceptNationalCurrency, opening
                             // rows are kept only when FC_TYPE equals the currency chosen in
                             // ucFCType1.
                             if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsOpenInfo.Tables[0].Rows.Remove(row);
                         }
-                        else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
+                        else if (DisplayCurrencyWay.VND_FC.Equals(dcWayCode))
                             if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsOpenInfo.Tables[0].Rows.Remove(row);
                     }
                 }
@@ -756,7 +756,7 @@ namespace AccountManager
             }
             ///////////////////////////////////
             DisplayCurrencyWay dcWayCode = displayCurrencyInGrid.DCWayCode;
-            if (!DisplayCurrencyWay.VND_FC.Equals(dcWayCode))
+            if (!DisplayCurrencyWay.VND.Equals(dcWayCode))
             {
                 string fcType = displayCurrencyInGrid.FC_TYPE;
 
@@ -764,7 +764,7 @@ namespace AccountManager
                 {
                     DataRow row = dsInputInfo.Tables[0].Rows[i];
                     if ("".Equals(string.Concat(row["FC_TYPE"]))) dsInputInfo.Tables[0].Rows.Remove(row);
-                    else if (DisplayCurrencyWay.VND.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
                     {
                         // Both the receipt and issue filters compare text. In
                         // ExcludeOtherCountryAmount a row is dropped when its foreign amount
@@ -772,40 +772,40 @@ namespace AccountManager
                         // as "0.00" is kept.
                         if ("0".Equals(string.Concat(row["INPUT_AMOUNT_FC"])) || !string.Concat(row["FC_TYPE"]).Equals(fcType)) dsInputInfo.Tables[0].Rows.Remove(row);
                     }
-                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.VND_FC.Equals(dcWayCode))
                         if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsInputInfo.Tables[0].Rows.Remove(row);
                 }
                 for (int i = dsNoVatInputInfo.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dsNoVatInputInfo.Tables[0].Rows[i];
                     if ("".Equals(string.Concat(row["FC_TYPE"]))) dsNoVatInputInfo.Tables[0].Rows.Remove(row);
-                    else if (DisplayCurrencyWay.VND.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
                     {
                         if ("0".Equals(string.Concat(row["INPUT_AMOUNT_FC"])) || !string.Concat(row["FC_TYPE"]).Equals(fcType)) dsNoVatInputInfo.Tables[0].Rows.Remove(row);
                     }
-                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.VND_FC.Equals(dcWayCode))
                         if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsNoVatInputInfo.Tables[0].Rows.Remove(row);
                 }
                 for (int i = dsOutputInfo.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dsOutputInfo.Tables[0].Rows[i];
                     if ("".Equals(string.Concat(row["FC_TYPE"]))) dsOutputInfo.Tables[0].Rows.Remove(row);
-                    else if (DisplayCurrencyWay.VND.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
                     {
                         if ("0".Equals(string.Concat(row["OUTPUT_AMOUNT_FC"])) || !string.Concat(row["FC_TYPE"]).Equals(fcType)) dsOutputInfo.Tables[0].Rows.Remove(row);
                     }
-                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode)) 
+                    else if (DisplayCurrencyWay.VND_FC.Equals(dcWayCode)) 
                         if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsOutputInfo.Tables[0].Rows.Remove(row);
                 }
                 for (int i = dsNoVatOutputInfo.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = dsNoVatOutputInfo.Tables[0].Rows[i];
                     if ("".Equals(string.Concat(row["FC_TYPE"]))) dsNoVatOutputInfo.Tables[0].Rows.Remove(row);
-                    else if (DisplayCurrencyWay.VND.Equals(dcWayCode)) 
+                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode)) 
                     {
                         if ("0".Equals(string.Concat(row["OUTPUT_AMOUNT_FC"])) || !string.Concat(row["FC_TYPE"]).Equals(fcType)) dsNoVatOutputInfo.Tables[0].Rows.Remove(row);
                     }
-                    else if (DisplayCurrencyWay.FC.Equals(dcWayCode))
+                    else if (DisplayCurrencyWay.VND_FC.Equals(dcWayCode))
                         if (!string.Concat(row["FC_TYPE"]).Equals(fcType)) dsNoVatOutputInfo.Tables[0].Rows.Remove(row);
                 }
             }
@@ -1063,13 +1063,13 @@ namespace AccountManager
                 {
                     col.DisplayFormat.FormatType = FormatType.Numeric;
                     col.DisplayFormat.FormatString = "N" + Common.NUMBER_DIGIT;
-                    col.Visible = !DisplayCurrencyWay.VND_FC.Equals(dcWayCode);
+                    col.Visible = !DisplayCurrencyWay.VND.Equals(dcWayCode);
                 }
                 else if (col.FieldName.IndexOf("AMOUNT") > -1)
                 {
                     col.DisplayFormat.FormatType = FormatType.Numeric;
                     col.DisplayFormat.FormatString = "N0";
-                    col.Visible = !DisplayCurrencyWay.VND.Equals(dcWayCode);
+                    col.Visible = !DisplayCurrencyWay.FC.Equals(dcWayCode);
                 }
                 else if (col.FieldName.IndexOf("QUANTITY") > -1)
                 {

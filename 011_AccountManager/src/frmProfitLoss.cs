@@ -850,6 +850,16 @@ namespace AccountManager
         }
 
         /// <summary>
+        /// The statement of the form's period as the grid shows it (the notes to the financial statements
+        /// read it): loads the grid as the search does and returns its table.
+        /// </summary>
+        public DataTable GetDataTrailBalanceC_D()
+        {
+            getData(gridControl);
+            return gridControl.DataSource is DataView ? ((DataView)gridControl.DataSource).Table : null;
+        }
+
+        /// <summary>
         /// Fills an external grid for export. It then reassigns grdView to that grid's view, so
         /// later handlers on this form act on the export view.
         /// </summary>

@@ -47,5 +47,10 @@ namespace AccountManager
         {
             return this.dateTimePicker1.Value.Date;
         }
+
+        public void setEditValue(DateTime date)
+        {
+            this.dateTimePicker1.Value = date;
+        }
     }
 }

@@ -317,6 +317,12 @@ BEGIN
   IF pTYPE = '8' AND IFNULL(TRIM(pWHERE), '') <> '' AND NOT pWHERE REGEXP '[ =<>()]' THEN
     SET w = CONCAT(' AND ACC_CD LIKE ', QUOTE(CONCAT(pWHERE, '%')));
   END IF;
+  -- type '8' (the account pickers of the inventory ledger, purchase diary, currency ledger): the accounts
+  -- of the company's own accounting regime, each once.
+  IF pTYPE = '8' THEN
+    SET w = CONCAT(w, ' AND DECISION = ', QUOTE(IFNULL((SELECT DECISION FROM am_manager.company_info
+      WHERE COMPANY_CD = SUBSTRING_INDEX(DATABASE(), '_', -1)), '')));
+  END IF;
   IF pTYPE IN ('8', '9') THEN
     CALL basic_run(CONCAT('SELECT ACC_CD AS CD, ACCTITLE_NM_', l, ' AS NM FROM acclist_info',
       ' WHERE IFNULL(ISDEL,''0'') != ''1'' AND ISABLEINPUT = ''1''', w, ' ORDER BY ACC_CD'));
@@ -497,9 +503,9 @@ BEGIN
     UPDATE management_info SET ISDEL = '1', USERID = pUSERID WHERE MG_CD = pMG_CD;
   ELSE
     INSERT INTO management_info (MG_CD, MG_DESC_KOR, MG_DESC_ENG, MG_DESC_VIET, MG_DESC_JAPAN, MG_DESC_CHINA, USERID, ISDEL)
-    VALUES (pMG_CD, pKOR, pENG, pVIET, pJAPAN, pCHINA, pUSERID, '0')
-    ON DUPLICATE KEY UPDATE MG_DESC_KOR = pKOR, MG_DESC_ENG = pENG, MG_DESC_VIET = pVIET, MG_DESC_JAPAN = pJAPAN,
-        MG_DESC_CHINA = pCHINA, USERID = pUSERID, ISDEL = '0';
+    VALUES (pMG_CD, pKOR, pENG, pVIET, IFNULL(pJAPAN, ''), IFNULL(pCHINA, ''), pUSERID, '0')   -- the Excel import reads no Japanese/Chinese names
+    ON DUPLICATE KEY UPDATE MG_DESC_KOR = pKOR, MG_DESC_ENG = pENG, MG_DESC_VIET = pVIET, MG_DESC_JAPAN = IFNULL(pJAPAN, ''),
+        MG_DESC_CHINA = IFNULL(pCHINA, ''), USERID = pUSERID, ISDEL = '0';
   END IF;
 END //
 

@@ -407,6 +407,14 @@ BEGIN
   DROP TEMPORARY TABLE tmp_chit_sel;
 END $$
 
+-- Net_Chit_Select_Etc(line): the vouchers made from a voucher line's stock entry (frmProdutInput's other
+-- vouchers; FormCHIT_INPUT deletes them with the line's stock).
+CREATE OR REPLACE PROCEDURE chit_Select_Etc(IN pCHITDETAIL_CD VARCHAR(80))
+  SELECT c.CHIT_CD, c.CHIT_NO, c.CHIT_TYPE, c.CHIT_YMD, c.AMOUNT, IFNULL(amChitDesc(c.CHIT_CD, 'ENG'), '') AS DESCRIPTION,
+         c.INVENTORY_CHITDETAIL_CD, c.ISEXCEL, c.LATEST_YMD, c.Modify_UserID, c.USERID, c.USERID AS USERNM
+    FROM chitinfo c WHERE c.INVENTORY_CHITDETAIL_CD = pCHITDETAIL_CD AND pCHITDETAIL_CD <> '' AND c.ISDEL <> '1'
+   ORDER BY c.CHIT_YMD, c.CHIT_NO $$
+
 -- Net_Chit_Insert / Net_Chit_Update: the fields of chit_Insert but REF_CHIT_NO (14).
 CREATE OR REPLACE PROCEDURE chit_Insert(IN pCHIT_CD VARCHAR(60), IN pCHIT_NO VARCHAR(60), IN pCHIT_YMD VARCHAR(30), IN pCHIT_TYPE INT,
     IN pISDEL VARCHAR(1), IN pUSERID VARCHAR(50), IN pISEXCEL VARCHAR(1), IN pAMOUNT DOUBLE, IN pINPUT_TYPE VARCHAR(10),

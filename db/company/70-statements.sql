@@ -283,3 +283,107 @@ CREATE OR REPLACE PROCEDURE getPreviousCashInfo()
 CREATE OR REPLACE PROCEDURE getPreviousCashInfo_etc() CALL getPreviousCashInfo() $$
 
 DELIMITER ;
+
+-- The notes to the financial statements (frmFinancialStatements, frmAuditReport): one row a line of the
+-- notes of a period (FROM_DATE, TO_DATE yyyyMMdd), ordered by AUDIT_ORDER; the rows of the period
+-- 19000101 are the template a new period starts from. TAB groups the lines in pages (IS_TAB '1': the
+-- page's own line, TAB_NM_* its name); ITEM_NM_* is the line's text and ITEM_COL_n_* its columns.
+CREATE TABLE IF NOT EXISTS audit_report (
+  AUDIT_REPORT_CD VARCHAR(40)  NOT NULL PRIMARY KEY,
+  AUDIT_ORDER     VARCHAR(40)  NOT NULL DEFAULT '',
+  FROM_DATE       VARCHAR(8)   NOT NULL DEFAULT '',
+  `TO_DATE`       VARCHAR(8)   NOT NULL DEFAULT '',
+  ITEM_NM_VIET    TEXT, ITEM_NM_ENG TEXT, ITEM_NM_KOR TEXT,
+  ITEM_COL_1_VIET TEXT, ITEM_COL_2_VIET TEXT, ITEM_COL_3_VIET TEXT, ITEM_COL_4_VIET TEXT, ITEM_COL_5_VIET TEXT,
+  ITEM_COL_6_VIET TEXT, ITEM_COL_7_VIET TEXT, ITEM_COL_8_VIET TEXT, ITEM_COL_9_VIET TEXT,
+  ITEM_COL_1_ENG TEXT, ITEM_COL_2_ENG TEXT, ITEM_COL_3_ENG TEXT, ITEM_COL_4_ENG TEXT, ITEM_COL_5_ENG TEXT,
+  ITEM_COL_6_ENG TEXT, ITEM_COL_7_ENG TEXT, ITEM_COL_8_ENG TEXT, ITEM_COL_9_ENG TEXT,
+  ITEM_COL_1_KOR TEXT, ITEM_COL_2_KOR TEXT, ITEM_COL_3_KOR TEXT, ITEM_COL_4_KOR TEXT, ITEM_COL_5_KOR TEXT,
+  ITEM_COL_6_KOR TEXT, ITEM_COL_7_KOR TEXT, ITEM_COL_8_KOR TEXT, ITEM_COL_9_KOR TEXT,
+  DESCRIPTION     VARCHAR(100) NOT NULL DEFAULT '',
+  IS_BOLD         VARCHAR(1)   NOT NULL DEFAULT '0',
+  IS_TAB          VARCHAR(1)   NOT NULL DEFAULT '0',
+  TAB             VARCHAR(20)  NOT NULL DEFAULT '',
+  TAB_NM_VIET     VARCHAR(200) NOT NULL DEFAULT '',
+  TAB_NM_ENG      VARCHAR(200) NOT NULL DEFAULT '',
+  TAB_NM_KOR      VARCHAR(200) NOT NULL DEFAULT '',
+  IS_HEAD_TB      VARCHAR(1)   NOT NULL DEFAULT '0',
+  IS_TABLE        VARCHAR(1)   NOT NULL DEFAULT '0',
+  PAGE_NM         VARCHAR(100) NOT NULL DEFAULT '',
+  IS_DEL          VARCHAR(1)   NOT NULL DEFAULT '0',
+  KEY (FROM_DATE, `TO_DATE`)
+);
+
+-- The template (form B09-DN, its first pages): the pages I-V, their headings, and the anchors the
+-- screen fills from the statements (V.01.01: cash and cash equivalents).
+DELETE FROM audit_report WHERE FROM_DATE = '19000101' AND `TO_DATE` = '19000101';
+INSERT INTO audit_report (AUDIT_REPORT_CD, AUDIT_ORDER, FROM_DATE, `TO_DATE`, ITEM_NM_VIET, ITEM_NM_ENG, ITEM_NM_KOR, DESCRIPTION,
+    IS_BOLD, IS_TAB, TAB, TAB_NM_VIET, TAB_NM_ENG, TAB_NM_KOR) VALUES
+  ('19000101_I_1', 'I', '19000101', '19000101', 'I. Đặc điểm hoạt động của doanh nghiệp', 'I. Operating characteristics of the enterprise',
+   'I. 기업의 영업 특성', 'I', '1', '1', 'I', 'Đặc điểm hoạt động', 'Operating characteristics', '영업 특성'),
+  ('19000101_I_2', 'I.01', '19000101', '19000101', '1. Hình thức sở hữu vốn: Công ty TNHH', '1. Form of ownership: limited liability company',
+   '1. 소유 형태: 유한책임회사', 'I.01', '0', '0', 'I', '', '', ''),
+  ('19000101_I_3', 'I.02', '19000101', '19000101', '2. Lĩnh vực kinh doanh: Thương mại, sản xuất', '2. Business field: trading and production',
+   '2. 사업 분야: 상업, 제조', 'I.02', '0', '0', 'I', '', '', ''),
+  ('19000101_II_1', 'II', '19000101', '19000101', 'II. Kỳ kế toán, đơn vị tiền tệ sử dụng trong kế toán', 'II. Accounting period and currency',
+   'II. 회계기간 및 기능통화', 'II', '1', '1', 'II', 'Kỳ kế toán', 'Accounting period', '회계기간'),
+  ('19000101_II_2', 'II.01', '19000101', '19000101', '1. Kỳ kế toán năm: từ 01/01 đến 31/12', '1. Accounting year: from 1 January to 31 December',
+   '1. 회계연도: 1월 1일부터 12월 31일까지', 'II.01', '0', '0', 'II', '', '', ''),
+  ('19000101_II_3', 'II.02', '19000101', '19000101', '2. Đơn vị tiền tệ sử dụng trong kế toán: Việt Nam đồng (VND)', '2. Accounting currency: Vietnamese dong (VND)',
+   '2. 기능통화: 베트남 동 (VND)', 'II.02', '0', '0', 'II', '', '', ''),
+  ('19000101_III_1', 'III', '19000101', '19000101', 'III. Chuẩn mực và chế độ kế toán áp dụng', 'III. Accounting standards and regime',
+   'III. 적용 회계기준 및 제도', 'III', '1', '1', 'III', 'Chuẩn mực kế toán', 'Accounting standards', '회계기준'),
+  ('19000101_III_2', 'III.01', '19000101', '19000101', '1. Chế độ kế toán áp dụng: Thông tư 200/2014/TT-BTC', '1. Accounting regime: Circular 200/2014/TT-BTC',
+   '1. 적용 회계제도: 시행규칙 200/2014/TT-BTC', 'III.01', '0', '0', 'III', '', '', ''),
+  ('19000101_V_1', 'V', '19000101', '19000101', 'V. Thông tin bổ sung cho các khoản mục trình bày trong Bảng cân đối kế toán',
+   'V. Additional information on the items of the balance sheet', 'V. 재무상태표 항목의 추가 정보', 'V', '1', '1', 'V',
+   'Bảng cân đối kế toán', 'Balance sheet', '재무상태표'),
+  ('19000101_V_2', 'V.01', '19000101', '19000101', '1. Tiền', '1. Cash', '1. 현금', 'V.01', '1', '0', 'V', '', '', ''),
+  ('19000101_V_3', 'V.01.01', '19000101', '19000101', '', '', '', '', '0', '0', 'V', '', '', '');
+
+DELIMITER $$
+
+-- frmAuditReport: Audit_Report_Select(from, to) - the notes saved for the period; a period without
+-- them gets an empty first result and the template as the second, which the screen saves as the
+-- period's own.
+CREATE OR REPLACE PROCEDURE Audit_Report_Select(IN pFROM VARCHAR(8), IN pTO VARCHAR(8))
+BEGIN
+  IF pFROM = '19000101' OR EXISTS (SELECT 1 FROM audit_report WHERE FROM_DATE = pFROM AND `TO_DATE` = pTO AND IS_DEL <> '1') THEN
+    SELECT * FROM audit_report WHERE FROM_DATE = pFROM AND `TO_DATE` = pTO AND IS_DEL <> '1' ORDER BY AUDIT_ORDER;
+  ELSE
+    SELECT * FROM audit_report WHERE 1 = 0;
+    SELECT * FROM audit_report WHERE FROM_DATE = '19000101' AND `TO_DATE` = '19000101' AND IS_DEL <> '1' ORDER BY AUDIT_ORDER;
+  END IF;
+END $$
+
+-- Audit_Report_Insert / Audit_Report_Update(code, order, from, to, the line's texts in VIET, ENG, KOR,
+-- its nine columns in VIET, ENG and KOR, DESCRIPTION, IS_BOLD, IS_TAB, TAB, the page's names in VIET,
+-- ENG, KOR, IS_HEAD_TB, IS_TABLE, PAGE_NM): a line saved as it stands.
+CREATE OR REPLACE PROCEDURE Audit_Report_Insert(IN pCD VARCHAR(40), IN pORDER VARCHAR(40), IN pFROM VARCHAR(8), IN pTO VARCHAR(8),
+    IN pNM_VIET TEXT, IN pNM_ENG TEXT, IN pNM_KOR TEXT,
+    IN pV1 TEXT, IN pV2 TEXT, IN pV3 TEXT, IN pV4 TEXT, IN pV5 TEXT, IN pV6 TEXT, IN pV7 TEXT, IN pV8 TEXT, IN pV9 TEXT,
+    IN pE1 TEXT, IN pE2 TEXT, IN pE3 TEXT, IN pE4 TEXT, IN pE5 TEXT, IN pE6 TEXT, IN pE7 TEXT, IN pE8 TEXT, IN pE9 TEXT,
+    IN pK1 TEXT, IN pK2 TEXT, IN pK3 TEXT, IN pK4 TEXT, IN pK5 TEXT, IN pK6 TEXT, IN pK7 TEXT, IN pK8 TEXT, IN pK9 TEXT,
+    IN pDESCRIPTION VARCHAR(100), IN pIS_BOLD VARCHAR(1), IN pIS_TAB VARCHAR(1), IN pTAB VARCHAR(20),
+    IN pTAB_VIET VARCHAR(200), IN pTAB_ENG VARCHAR(200), IN pTAB_KOR VARCHAR(200), IN pIS_HEAD_TB VARCHAR(1), IN pIS_TABLE VARCHAR(1),
+    IN pPAGE_NM VARCHAR(100))
+  REPLACE INTO audit_report VALUES (pCD, pORDER, pFROM, pTO, pNM_VIET, pNM_ENG, pNM_KOR, pV1, pV2, pV3, pV4, pV5, pV6, pV7, pV8, pV9,
+    pE1, pE2, pE3, pE4, pE5, pE6, pE7, pE8, pE9, pK1, pK2, pK3, pK4, pK5, pK6, pK7, pK8, pK9, pDESCRIPTION, IFNULL(NULLIF(pIS_BOLD, ''), '0'),
+    IFNULL(NULLIF(pIS_TAB, ''), '0'), pTAB, pTAB_VIET, pTAB_ENG, pTAB_KOR, IFNULL(NULLIF(pIS_HEAD_TB, ''), '0'), IFNULL(NULLIF(pIS_TABLE, ''), '0'),
+    pPAGE_NM, '0') $$
+CREATE OR REPLACE PROCEDURE Audit_Report_Update(IN pCD VARCHAR(40), IN pORDER VARCHAR(40), IN pFROM VARCHAR(8), IN pTO VARCHAR(8),
+    IN pNM_VIET TEXT, IN pNM_ENG TEXT, IN pNM_KOR TEXT,
+    IN pV1 TEXT, IN pV2 TEXT, IN pV3 TEXT, IN pV4 TEXT, IN pV5 TEXT, IN pV6 TEXT, IN pV7 TEXT, IN pV8 TEXT, IN pV9 TEXT,
+    IN pE1 TEXT, IN pE2 TEXT, IN pE3 TEXT, IN pE4 TEXT, IN pE5 TEXT, IN pE6 TEXT, IN pE7 TEXT, IN pE8 TEXT, IN pE9 TEXT,
+    IN pK1 TEXT, IN pK2 TEXT, IN pK3 TEXT, IN pK4 TEXT, IN pK5 TEXT, IN pK6 TEXT, IN pK7 TEXT, IN pK8 TEXT, IN pK9 TEXT,
+    IN pDESCRIPTION VARCHAR(100), IN pIS_BOLD VARCHAR(1), IN pIS_TAB VARCHAR(1), IN pTAB VARCHAR(20),
+    IN pTAB_VIET VARCHAR(200), IN pTAB_ENG VARCHAR(200), IN pTAB_KOR VARCHAR(200), IN pIS_HEAD_TB VARCHAR(1), IN pIS_TABLE VARCHAR(1),
+    IN pPAGE_NM VARCHAR(100))
+  CALL Audit_Report_Insert(pCD, pORDER, pFROM, pTO, pNM_VIET, pNM_ENG, pNM_KOR, pV1, pV2, pV3, pV4, pV5, pV6, pV7, pV8, pV9,
+    pE1, pE2, pE3, pE4, pE5, pE6, pE7, pE8, pE9, pK1, pK2, pK3, pK4, pK5, pK6, pK7, pK8, pK9, pDESCRIPTION, pIS_BOLD, pIS_TAB, pTAB,
+    pTAB_VIET, pTAB_ENG, pTAB_KOR, pIS_HEAD_TB, pIS_TABLE, pPAGE_NM) $$
+-- Audit_Report_Delete(code): the line leaves the notes.
+CREATE OR REPLACE PROCEDURE Audit_Report_Delete(IN pCD VARCHAR(40))
+  UPDATE audit_report SET IS_DEL = '1' WHERE AUDIT_REPORT_CD = pCD $$
+
+DELIMITER ;

@@ -33,7 +33,8 @@ namespace ScreensTests
         [Fact]
         public void ACurrencyOpeningBalanceIsSavedWithItsRateAndReadBackAndDeleted()
         {
-            program.Run(nameof(SaveOpening), typeof(CurrencySalaryTests));
+            try { program.Run(nameof(SaveOpening), typeof(CurrencySalaryTests)); }
+            finally { InProgram.Sql("DELETE FROM am_c200_1483.currency_input WHERE CURRENCY_CD = 'JPY'"); }
         }
 
         static void SaveOpening(frmMain m, MenuManager menus)
@@ -140,7 +141,8 @@ namespace ScreensTests
         const string ClearEntered = @"
 DELETE o FROM am_c200_1483.currency_output o JOIN am_c200_1483.chitdetailinfo d ON d.CHITDETAIL_CD = o.STATE_CD WHERE d.CHIT_YMD = '2026-12-10';
 DELETE c FROM am_c200_1483.chitinfo c WHERE c.CHIT_YMD = '2026-12-10' AND c.CHIT_CD IN (SELECT CHIT_CD FROM am_c200_1483.chitdetailinfo WHERE FC_TYPE = 'EUR');
-DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_YMD = '2026-12-10' AND CHIT_CD NOT IN (SELECT CHIT_CD FROM am_c200_1483.chitinfo);";
+DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_YMD = '2026-12-10' AND CHIT_CD NOT IN (SELECT CHIT_CD FROM am_c200_1483.chitinfo);
+DELETE FROM am_c200_1483.chitdescriptioninfo WHERE DESCRIPTION = 'Currency sold';";
 
         [Fact]
         public void EuroSoldAboveTheBookRateMakesItsDifferenceLineAndTheDifferenceScreenShowsTheSameAmount()
@@ -267,7 +269,7 @@ DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_YMD = '2026-12-10' AND CHIT_C
         public void ANewMonthTakesTheEmployeesSalaryItemsOfTheMonthBeforeAndSavesTheirChange()
         {
             try { program.Run(nameof(KeepSalaryItems), typeof(CurrencySalaryTests)); }
-            finally { InProgram.Sql("DELETE FROM am_c200_1483.employee_salary_info WHERE EMPLOYEE_NO IN (601, 602) AND COMPANY_SALARY_NO <> 611"); }
+            finally { InProgram.Sql(ClearCarried); }
         }
 
         /// <summary>December 2026 (the month after 611) gets E601 and E602 with their November items; E601's gross is changed.</summary>
@@ -309,8 +311,13 @@ DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_YMD = '2026-12-10' AND CHIT_C
         [Fact]
         public void TheCurrencyAndSalaryScreensPrintThroughTheReportPreview()
         {
-            program.Run(nameof(PrintScreens), typeof(CurrencySalaryTests));
+            try { program.Run(nameof(PrintScreens), typeof(CurrencySalaryTests)); }
+            finally { InProgram.Sql(ClearCarried); }
         }
+
+        /// <summary>The salary rows the employee salary screen carries into a month when it shows it.</summary>
+        const string ClearCarried = "DELETE FROM am_c200_1483.employee_salary_info WHERE (COMPANY_SALARY_NO = 611 AND EMPLOYEE_NO NOT IN (601, 602)) " +
+                                    "OR (COMPANY_SALARY_NO <> 611 AND EMPLOYEE_NO IN (601, 602))";
 
         static void PrintScreens(frmMain m, MenuManager menus)
         {

@@ -176,6 +176,40 @@ namespace ScreensTests
             Assert.Contains("S07-DN", lines);
         }
 
+        [Fact]
+        public void TheNotesToTheStatementsAreSavedAndReadBack()
+        {
+            InProgram.Sql("DELETE FROM am_c200_1483.audit_report WHERE FROM_DATE = '20260101'");
+            RunWithDecemberClosed(nameof(Notes));
+            Assert.Equal("1. Form of ownership: joint stock company", InProgram.Sql("SELECT ITEM_NM_ENG FROM am_c200_1483.audit_report" +
+                " WHERE FROM_DATE = '20260101' AND `TO_DATE` = '20261231' AND AUDIT_ORDER = 'I.01' AND IS_DEL <> '1'").Rows[0][0]);
+            InProgram.Sql("DELETE FROM am_c200_1483.audit_report WHERE FROM_DATE = '20260101'");
+        }
+
+        static void Notes(frmMain m, MenuManager menus)
+        {
+            // A period without notes starts from the template; a line edited and saved reads back.
+            Func<Form> open = () =>
+            {
+                Form[] before = m.MdiChildren;
+                Dialogs.Click(m, "TSFinancialStatements");
+                Application.DoEvents();
+                Form f = m.MdiChildren.Single(c => !before.Contains(c));
+                object dates = Dialogs.Field<object>(f, "ucDate11");
+                Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 1, 1);
+                Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 12, 31);
+                Dialogs.Press(f, "btnSer");
+                return f;
+            };
+            Form notes = open();
+            DataRow row = Rows(notes).Select("AUDIT_ORDER = 'I.01'").Single();
+            Assert.Equal("1. Form of ownership: limited liability company", row["ITEM_NM_ENG"]);
+            row["ITEM_NM_ENG"] = "1. Form of ownership: joint stock company";
+            typeof(frmAuditReport).GetMethod("ucGridNavBar1_NavBarDelete", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notes, null);   // its save button
+            notes.Close();
+            Assert.Equal("1. Form of ownership: joint stock company", Rows(open()).Select("AUDIT_ORDER = 'I.01'").Single()["ITEM_NM_ENG"]);
+        }
+
         // ------------------------------------------------------------------ helpers of the jobs
 
         /// <summary>The income statement of a year after the carry-forward year asks for the December before it closed.</summary>

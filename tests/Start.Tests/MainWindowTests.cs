@@ -16,13 +16,6 @@ namespace StartTests
     /// </summary>
     public class MainWindowTests
     {
-        /// <summary>Lets the window's queued work run until done() holds (at most the given seconds).</summary>
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            for (int i = 0; i < seconds * 20 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
-            return done();
-        }
-
         [Fact]
         public void ACompanyWithItsOldDbOnlyIsConvertedToC200AndThenOpensOnItsNewDbWithTheCopiedData()
         {
@@ -33,30 +26,31 @@ namespace StartTests
                 string steps = null, db = null, debit = null, balance = null, account = null, finish = null;
                 try
                 {
-                Dialogs.Start("1486", "admin", "ENG", f =>
-                {
-                    if (f is frmLogin) { Dialogs.Login(f, "1486", "admin", "123456"); return true; }
-                    if (f is frmConvertC200Manager)
+                    Dialogs.Start("1486", "admin", "ENG", f =>
                     {
-                        Dialogs.Press(f, "btnStart");
-                        Control start = f.Controls.Find("btnStart", true)[0];
-                        Pump(() => !start.Visible, 60);
-                        steps = Dialogs.Text(f, "memoEditWindowStatus");
-                        Dialogs.Press(f, "btnCancel");
+                        if (f is frmLogin) { Dialogs.Login(f, "1486", "admin", "123456"); return true; }
+                        if (f is frmConvertC200Manager)
+                        {
+                            Dialogs.Press(f, "btnStart");
+                            Control start = f.Controls.Find("btnStart", true)[0];
+                            // The wizard works on a thread of its own and hides Start when it is through.
+                            for (int i = 0; i < 1200 && start.Visible; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                            steps = Dialogs.Text(f, "memoEditWindowStatus");
+                            Dialogs.Press(f, "btnCancel");
+                            return true;
+                        }
+                        if (f is frmSelectC200) { Dialogs.MouseClick(f, "pn_C200"); return true; }
+                        frmMain m = f as frmMain;
+                        if (m == null) return false;
+                        db = Utils.BaseSingleton<DBConnectManager>.Instance.CompanyDBConnect.Database;
+                        Net_Procedur p = Net_Procedur.Instance;
+                        debit = p.executeTable("SELECT DEBIT FROM chitdetailinfo WHERE CHITDETAIL_CD = 'CV20141215001-1'").Rows[0][0].ToString();
+                        balance = p.executeTable("SELECT CONCAT(ACC_CD, ' ', DEBIT) FROM closingmonth_detail WHERE CLOSE_YMD = '201412'").Rows[0][0].ToString();
+                        account = p.executeTable("SELECT ACCTITLE_NM_ENG FROM acclist_info WHERE ACC_CD = '242' AND DECISION = '15'").Rows[0][0].ToString();
+                        m.Close();
                         return true;
-                    }
-                    if (f is frmSelectC200) { Dialogs.MouseClick(f, "pn_C200"); return true; }
-                    frmMain m = f as frmMain;
-                    if (m == null) return false;
-                    db = Utils.BaseSingleton<DBConnectManager>.Instance.CompanyDBConnect.Database;
-                    Net_Procedur p = Net_Procedur.Instance;
-                    debit = p.executeTable("SELECT DEBIT FROM chitdetailinfo WHERE CHITDETAIL_CD = 'CV20141215001-1'").Rows[0][0].ToString();
-                    balance = p.executeTable("SELECT CONCAT(ACC_CD, ' ', DEBIT) FROM closingmonth_detail WHERE CLOSE_YMD = '201412'").Rows[0][0].ToString();
-                    account = p.executeTable("SELECT ACCTITLE_NM_ENG FROM acclist_info WHERE ACC_CD = '242' AND DECISION = '15'").Rows[0][0].ToString();
-                    m.Close();
-                    return true;
-                });
-                finish = InProgram.Sql("SELECT CONVERT_FINISH FROM c200_convert_status WHERE COMPANY_CD = '1486'").Rows[0][0].ToString();
+                    });
+                    finish = InProgram.Sql("SELECT CONVERT_FINISH FROM c200_convert_status WHERE COMPANY_CD = '1486'").Rows[0][0].ToString();
                 }
                 finally
                 {

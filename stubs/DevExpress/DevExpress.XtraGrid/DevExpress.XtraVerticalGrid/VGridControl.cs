@@ -38,7 +38,7 @@ namespace DevExpress.XtraVerticalGrid
             view.CellValueNeeded += OnCellValueNeeded;
             view.CellValuePushed += OnCellValuePushed;
             view.CellFormatting += OnCellFormatting;
-            view.CellBeginEdit += (s, e) => { BaseRow r = RowAt(e.RowIndex); e.Cancel = r == null || r is CategoryRow || r.Properties.ReadOnly; };
+            view.CellBeginEdit += (s, e) => { BaseRow r = RowAt(e.RowIndex); e.Cancel = r == null || r is CategoryRow || r.Properties.ReadOnly || ShowRowEditor(r); };
             view.CurrentCellChanged += (s, e) => { if (syncing == 0 && view.CurrentCell != null) FocusedRow = RowAt(view.CurrentCell.RowIndex); };
             view.DataError += (s, e) => { e.ThrowException = false; };
             Controls.Add(view);
@@ -61,6 +61,7 @@ namespace DevExpress.XtraVerticalGrid
             set
             {
                 if (value == focusedRow) return;
+                CloseRowEditor();
                 BaseRow old = focusedRow;
                 focusedRow = value;
                 SyncCurrentCell();
@@ -78,9 +79,10 @@ namespace DevExpress.XtraVerticalGrid
         public void ShowEditor()
         {
             SyncCurrentCell();
-            if (view.CurrentCell != null && focusedRow != null && !(focusedRow is CategoryRow)) view.BeginEdit(true);
+            if (focusedRow == null || focusedRow is CategoryRow || focusedRow.Properties.ReadOnly || ShowRowEditor(focusedRow)) return;
+            if (view.CurrentCell != null) view.BeginEdit(true);
         }
-        public void CloseEditor() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
+        public void CloseEditor() { if (view.IsCurrentCellInEditMode) view.EndEdit(); CloseRowEditor(); }
 
         internal int GetVisibleIndex(BaseRow row) { Rebuild(); return shown.IndexOf(row); }
         BaseRow RowAt(int index) { return index >= 0 && index < shown.Count ? shown[index] : null; }

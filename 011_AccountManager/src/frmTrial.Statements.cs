@@ -1,0 +1,15 @@
+using System.Data;
+
+namespace AccountManager
+{
+    /// <summary>The trial balance of the form's period as the notes to the financial statements read it (frmAuditReport).</summary>
+    public partial class frmTrial
+    {
+        /// <summary>Loads the grid as the search does and returns its table.</summary>
+        public DataTable GetDataTrailBalanceC_D()
+        {
+            getData(gridControl);
+            return gridControl.DataSource is DataView ? ((DataView)gridControl.DataSource).Table : null;
+        }
+    }
+}
