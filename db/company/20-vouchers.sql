@@ -1,6 +1,7 @@
--- Vouchers & books (company DB): vouchers (chitinfo, its detail lines and their descriptions), the
--- month closing tables, the currency in/out tables, and the procedures the voucher screens
--- (FormCHIT, FormCHIT_INPUT), the books and ledgers and the currency screens call.
+-- Vouchers & books (company DB): vouchers (chitinfo, its detail lines and their descriptions), their
+-- templates and payment/collection allocations, the month closing tables, the currency in/out tables,
+-- and the procedures the voucher screens (FormCHIT, FormCHIT_INPUT), the books and ledgers (the
+-- detail sales book included) and the currency screens call.
 -- Plainest form: the columns the code reads or writes. Loaded into every company DB; loadable again.
 -- Parameter lists follow the callers: Net_Procedur sends `call <name>('a', 1, ...)` with dates as
 -- 'yyyyMMdd' (detail lines: 'yyyy-MM-dd HH:mm:ss') and null as ''; the reflection-built calls

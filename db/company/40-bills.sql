@@ -756,55 +756,13 @@ CREATE PROCEDURE setVatAllocation_info(IN pFROM VARCHAR(6), IN pTO VARCHAR(6), I
   REPLACE INTO vat_allocation_save (FromYYMM, ToYYMM, COMMON_VAT) VALUES (pFROM, pTO, pCOMMON_VAT) $$
 
 -- ---------------------------------------------------------------- e-banking
--- pSTATUS: '' or 'ALL' = every status; pACCOUNT: '' or 'ALL' = every account. The transfer
--- type is the Belbevex header code (hdr_upmu_g) of the request the transfer came from.
-DROP PROCEDURE IF EXISTS gettransfer_history $$
-CREATE PROCEDURE gettransfer_history(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pLANG VARCHAR(10), IN pACCOUNT VARCHAR(50), IN pSTATUS VARCHAR(10))
-BEGIN
-  SELECT h.History_CD, h.Regist_Date AS REGIST_DATE, h.Receive_Date AS RECEIVE_DATE, h.Transfer_Type,
-         h.Company_ACCOUNT_NUM AS ACCOUNT_FROM, h.Company_BankAccount_CD AS COMPANY_BANKACCOUNT_CD,
-         h.Company_BANK_NM AS COMPANY_BANK_NM, h.Company_PASSBOOK_NM AS COMPANY_PASSBOOK_NM, h.CUSTOMER_CD,
-         h.Customer_PASSBOOK_NM AS ReceiverPayer, h.Customer_ACCOUNT_NUM AS CUSTOMER_ACCOUNT_NUM,
-         h.Customer_BankAccount_CD AS CUSTOMER_BANKACCOUNT_CD, h.Customer_BANK_NM AS CUSTOMER_BANK_NM,
-         h.Customer_CITAD_CODE AS CUSTOMER_CITAD_CODE, h.Customer_ACCOUNT_COUNTRY AS CUSTOMER_ACCOUNT_COUNTRY,
-         '' AS CUSTOMER_ACCOUNT_COUNTRY_NM, h.Customer_ADDRESS AS CUSTOMER_ADDRESS,
-         h.AMOUNT, h.CURRENCY_TYPE, h.Remark AS REMARK, h.FileNM AS FILENM, h.Status AS STATUS, h.ErrorMessage AS MSG_STATUS,
-         h.Chit_CD AS CHIT_CD, IFNULL(c.CHIT_NO, '') AS CHIT_NO, h.DEBIT, h.CREDIT
-    FROM transfer_history h
-    LEFT JOIN chitinfo c ON c.CHIT_CD = h.Chit_CD AND h.Chit_CD <> ''
-   WHERE IFNULL(h.ISDEL, '0') <> '1'
-     AND DATE(h.Regist_Date) BETWEEN pFROM AND pTO
-     AND (pACCOUNT = '' OR pACCOUNT = 'ALL' OR h.Company_ACCOUNT_NUM = pACCOUNT)
-     AND (pSTATUS = '' OR pSTATUS = 'ALL' OR h.Status = pSTATUS)
-   ORDER BY h.Regist_Date, h.History_CD;
-END $$
-
--- Argument order of Net_TransferOnline.Insert_Transfer_History_sQuery; returns the new code.
-DROP PROCEDURE IF EXISTS transfer_history_insert $$
-CREATE PROCEDURE transfer_history_insert(IN pChit_CD VARCHAR(20), IN pCUSTOMER_CD VARCHAR(20), IN pFileNM VARCHAR(200),
-    IN pRegist_Date VARCHAR(20), IN pRemark VARCHAR(500), IN pCompany_BankAccount_CD VARCHAR(20), IN pCompany_ACCOUNT_NUM VARCHAR(50),
-    IN pCompany_BANK_NM VARCHAR(200), IN pCompany_PASSBOOK_NM VARCHAR(200), IN pDEBIT VARCHAR(20), IN pCREDIT VARCHAR(20),
-    IN pAMOUNT VARCHAR(30), IN pCURRENCY_TYPE VARCHAR(5), IN pCustomer_BankAccount_CD VARCHAR(50), IN pCustomer_ACCOUNT_NUM VARCHAR(50),
-    IN pCustomer_BANK_NM VARCHAR(200), IN pCustomer_PASSBOOK_NM VARCHAR(200), IN pCustomer_CITAD_CODE VARCHAR(20),
-    IN pCustomer_VIETNAM_CITAD_BANK_NAME VARCHAR(200), IN pCustomer_ACCOUNT_COUNTRY VARCHAR(5), IN pCustomer_ADDRESS VARCHAR(300),
-    IN pSTATE VARCHAR(2), IN pseq_no VARCHAR(20))
-BEGIN
-  INSERT INTO transfer_history (Chit_CD, CUSTOMER_CD, FileNM, Regist_Date, Remark, Company_BankAccount_CD, Company_ACCOUNT_NUM,
-      Company_BANK_NM, Company_PASSBOOK_NM, DEBIT, CREDIT, AMOUNT, CURRENCY_TYPE, Customer_BankAccount_CD, Customer_ACCOUNT_NUM,
-      Customer_BANK_NM, Customer_PASSBOOK_NM, Customer_CITAD_CODE, Customer_VIETNAM_CITAD_BANK_NAME, Customer_ACCOUNT_COUNTRY,
-      Customer_ADDRESS, Status, seq_no, ISDEL)
-  VALUES (pChit_CD, pCUSTOMER_CD, pFileNM, IF(pRegist_Date = '', NOW(), pRegist_Date), pRemark, pCompany_BankAccount_CD, pCompany_ACCOUNT_NUM,
-      pCompany_BANK_NM, pCompany_PASSBOOK_NM, pDEBIT, pCREDIT, CAST(pAMOUNT AS DOUBLE), pCURRENCY_TYPE, pCustomer_BankAccount_CD,
-      pCustomer_ACCOUNT_NUM, pCustomer_BANK_NM, pCustomer_PASSBOOK_NM, pCustomer_CITAD_CODE, pCustomer_VIETNAM_CITAD_BANK_NAME,
-      pCustomer_ACCOUNT_COUNTRY, pCustomer_ADDRESS, pSTATE, pseq_no, '0');
-  SELECT LAST_INSERT_ID() AS History_CD;
-END $$
-
+-- The transfer history and its insert stand in db/company/60-banking.sql.
 -- pIN: the approval flag wanted ('0' waiting, '1' approved); pNOTAPPROVE: '1' = the refused ones.
+-- The transfer type is the STATE the request was saved with (frmTransferMoney: 1), as for transfer_history.
 DROP PROCEDURE IF EXISTS transfer_request_select $$
 CREATE PROCEDURE transfer_request_select(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pIN VARCHAR(1), IN pNOTAPPROVE VARCHAR(1))
 BEGIN
-  SELECT r.Transfer_Request_CD, r.Regist_Date AS REGIST_DATE, r.Approve_Date AS APPROVE_DATE, r.hdr_upmu_g AS Transfer_Type,
+  SELECT r.Transfer_Request_CD, r.Regist_Date AS REGIST_DATE, r.Approve_Date AS APPROVE_DATE, r.STATE AS Transfer_Type,
          r.Company_ACCOUNT_NUM AS lblCOMPANY_ACCOUNT_NUM, r.Company_BankAccount_CD, r.Company_BANK_NM, r.Company_PASSBOOK_NM,
          r.Company_ACCOUNT_COUNTRY, r.CUSTOMER_CD, r.Customer_PASSBOOK_NM AS BeneficiaryName,
          r.Customer_ACCOUNT_NUM AS lblCUSTOMER_ACCOUNT_NUM, r.Customer_BankAccount_CD, r.Customer_BANK_NM,

@@ -1,9 +1,9 @@
--- Firm banking in the company DB, besides the e-banking tables of db/company/40-bills.sql (its two procedures
--- transfer_history_insert and gettransfer_history are replaced here). A transfer is
--- recorded as sent (Status 0; the bank's folders move it on: 1 received, 2 done, 3 refused) with the
--- paid flag the screens pass (STATE) and the kind of its request file (S_<kind>_...: 100 in Vietnam,
--- 103 overseas, 110 a bulk file) as its transfer type. Argument order of Net_TransferOnline.Insert_Transfer_History_sQuery.
-ALTER TABLE transfer_history ADD COLUMN IF NOT EXISTS STATE VARCHAR(2) NOT NULL DEFAULT '';
+-- Firm banking in the company DB, besides the e-banking tables and procedures of db/company/40-bills.sql. A transfer
+-- is recorded as sent (Status 0; the bank's folders move it on: 1 received, 2 done, 3 refused) with the transfer
+-- type the screens pass as STATE (1 from a voucher, 2 within Belbevex, 3 domestic, 4 and 5 their bulk files,
+-- 6 overseas), which the history and the approval read as Transfer_Type.
+-- Argument order of Net_TransferOnline.Insert_Transfer_History_sQuery (below).
+
 -- The balances an account had (frmInquiryHistory marks the last one deleted and adds the new one): a key of its own.
 ALTER TABLE balance_history ADD COLUMN IF NOT EXISTS Balance_History_CD INT NOT NULL AUTO_INCREMENT FIRST, DROP PRIMARY KEY, ADD PRIMARY KEY (Balance_History_CD);
 
@@ -20,11 +20,11 @@ BEGIN
   INSERT INTO transfer_history (Chit_CD, CUSTOMER_CD, FileNM, Regist_Date, Remark, Company_BankAccount_CD, Company_ACCOUNT_NUM,
       Company_BANK_NM, Company_PASSBOOK_NM, DEBIT, CREDIT, AMOUNT, CURRENCY_TYPE, Customer_BankAccount_CD, Customer_ACCOUNT_NUM,
       Customer_BANK_NM, Customer_PASSBOOK_NM, Customer_CITAD_CODE, Customer_VIETNAM_CITAD_BANK_NAME, Customer_ACCOUNT_COUNTRY,
-      Customer_ADDRESS, Transfer_Type, Status, STATE, seq_no, ISDEL)
+      Customer_ADDRESS, Transfer_Type, Status, seq_no, ISDEL)
   VALUES (pChit_CD, pCUSTOMER_CD, pFileNM, IF(pRegist_Date = '', NOW(), pRegist_Date), pRemark, pCompany_BankAccount_CD, pCompany_ACCOUNT_NUM,
       pCompany_BANK_NM, pCompany_PASSBOOK_NM, pDEBIT, pCREDIT, CAST(pAMOUNT AS DOUBLE), pCURRENCY_TYPE, pCustomer_BankAccount_CD,
       pCustomer_ACCOUNT_NUM, pCustomer_BANK_NM, pCustomer_PASSBOOK_NM, pCustomer_CITAD_CODE, pCustomer_VIETNAM_CITAD_BANK_NAME,
-      pCustomer_ACCOUNT_COUNTRY, pCustomer_ADDRESS, SUBSTRING_INDEX(SUBSTRING_INDEX(pFileNM, '_', 2), '_', -1), '0', pSTATE, pseq_no, '0');
+      pCustomer_ACCOUNT_COUNTRY, pCustomer_ADDRESS, pSTATE, '0', pseq_no, '0');
   SELECT LAST_INSERT_ID() AS History_CD;
 END $$
 

@@ -3,6 +3,17 @@
 -- to December 2026, a delivery van and a sales computer with their closed depreciation months, one
 -- salary month with one employee. Rows already there are kept.
 
+-- Accounts the demo chart lacks: the depreciation expense of selling (6414) and administration (6424), which
+-- the fixed-asset editor offers as expense accounts, and main raw materials (1521), which the WIP price
+-- calculation reads as the materials a production line used.
+INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, ISABLETYPE, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET,
+    ACCTITLE_NM_JAPAN, ACCTITLE_NM_CHINA)
+  SELECT a.ACC_CD, d.DECISION, 0, 2, '1', '1', a.KOR, a.ENG, a.VIET, a.ENG, a.ENG
+    FROM (SELECT '6414' AS ACC_CD, '판매 감가상각비' AS KOR, 'Selling expenses: depreciation' AS ENG, 'Chi phí khấu hao TSCĐ (bán hàng)' AS VIET
+          UNION ALL SELECT '6424', '관리 감가상각비', 'Administrative expenses: depreciation', 'Chi phí khấu hao TSCĐ (quản lý)'
+          UNION ALL SELECT '1521', '주요 원재료', 'Main raw materials', 'Nguyên liệu, vật liệu chính') a,
+         (SELECT '200' AS DECISION UNION ALL SELECT '15' UNION ALL SELECT '48') d;
+
 -- A product of this area's own: gift baskets, bought in November.
 INSERT IGNORE INTO product_info (PRODUCT_CD, PRODUCT_NM, PRODUCT_NM_ENG, VIET, DIVISION, DIVISION_CD, PRODUCTKIND_CD, STANDARD_CD,
     STOCK_UNIT, INBOUND_UNIT, OUTBOUND_UNIT, MATERIALINPUT_UNIT, DEPARTMENT_CD, STORE_CD, UNIT_PRICE_CC, USERID) VALUES
@@ -35,15 +46,22 @@ INSERT IGNORE INTO department_info (DEPARTMENT_CD, DEP_NAME_KOR, DEP_NAME_ENG, D
     IS_PRODUCT, USERID) VALUES
   ('DINV1', '케이크 라인', 'Cake line', 'Dây chuyền bánh', 90, 'P0002', 'INV1', '1', 'admin');
 
-INSERT IGNORE INTO product_basic_rate (PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCENT, PRODUCT_GROUP) VALUES
+DELETE FROM product_basic_rate WHERE PRODUCTKIND_CD = 'PK02';
+INSERT INTO product_basic_rate (PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCENT, PRODUCT_GROUP) VALUES
   ('PK02', 'Thành phẩm', 100, 1);
+
+-- The demo vouchers' lines whose stock moves are entered (inventory_input/output.STATE_CD) are marked as voucher
+-- entry marks a line with products, so that the inventory journal and the receipt/issue slips list them.
+UPDATE chitdetailinfo d SET d.HASINVENTORY = '1'
+ WHERE EXISTS (SELECT 1 FROM inventory_input i WHERE i.STATE_CD = d.CHITDETAIL_CD AND IFNULL(i.ISDEL, '0') <> '1')
+    OR EXISTS (SELECT 1 FROM inventory_output o WHERE o.STATE_CD = d.CHITDETAIL_CD AND IFNULL(o.ISDEL, '0') <> '1');
 
 DELETE FROM fixedassets_info WHERE FA_CD LIKE 'FA-DEMO-%';
 INSERT INTO fixedassets_info (FA_CD, FA_ACC_CD, FADEP_ACC_CD, FAEX_ACC_CD, DEPARTMENT_CD, FA_NM, FA_NM_EN, ACQ_MONEY, HANG_MONEY,
     ACQ_YMD, USE_YMD, DEP_MONTH, TOTAL_DEP_MONTH, QUANTITY, CC_TYPE, STATE, UNIT_NM, USERID) VALUES
-  ('FA-DEMO-0001', '211', '214', '642', 'D01', 'Xe tải giao hàng', 'Delivery van', 600000000, 600000000,
+  ('FA-DEMO-0001', '211', '214', '6424', 'D01', 'Xe tải giao hàng', 'Delivery van', 600000000, 600000000,
    '2026-01-15', '2026-02-01', 120, 120, 1, 'VND', '1', 'Chiếc', 'admin'),
-  ('FA-DEMO-0002', '211', '214', '641', 'D02', 'Máy tính bán hàng', 'Sales computer', 36000000, 36000000,
+  ('FA-DEMO-0002', '211', '214', '6414', 'D02', 'Máy tính bán hàng', 'Sales computer', 36000000, 36000000,
    '2026-03-10', '2026-04-01', 36, 36, 2, 'VND', '1', 'Bộ', 'admin');
 
 -- Depreciation of the closed months (straight line: cost / months of the asset).

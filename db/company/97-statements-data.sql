@@ -9,7 +9,7 @@
 --     2026-10-30 OUT wages paid: 334/1111 3,800,000
 --     2026-10-31 TF  costs into work in progress: 1541/621 1,500,000; 1541/622 3,000,000; 1541/6271 800,000;
 --                    1541/6277 500,000; 120 cakes finished: 155/1541 4,800,000 (1,000,000 stays in progress)
---     2026-11-10 IN  60 cakes sold for cash: 1111/511 3,600,000; 1111/3331 360,000; their cost 632/155 2,400,000
+--     2026-10-31 IN  60 cakes sold for cash: 1111/511 3,600,000; 1111/3331 360,000; their cost 632/155 2,400,000
 --   the month-end closing to profit and loss, as the month closing books it (Function_Statements reads the
 --   income statement's costs from it): each month's revenue and expense accounts (5xx, 63x-64x, 7xx, 8xx)
 --   of the vouchers loaded before this file, per department, into 911, and 911 into 4212 (ST-CL-<yyyymm>):
@@ -38,7 +38,7 @@ BEGIN NOT ATOMIC
       ('ST-PR-3', 'OUT-ST-PR-3', '2026-10-26', 2, '0', 'admin', 500000, 'admin', '127.0.0.1'),
       ('ST-PR-4', 'OUT-ST-PR-4', '2026-10-30', 2, '0', 'admin', 3800000, 'admin', '127.0.0.1'),
       ('ST-PR-5', 'TF-ST-PR-5', '2026-10-31', 3, '0', 'admin', 10600000, 'admin', '127.0.0.1'),
-      ('ST-PR-6', 'IN-ST-PR-6', '2026-11-10', 1, '0', 'admin', 6360000, 'admin', '127.0.0.1');
+      ('ST-PR-6', 'IN-ST-PR-6', '2026-10-31', 1, '0', 'admin', 6360000, 'admin', '127.0.0.1');
     INSERT INTO chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, CUSTOMER_CD, FC_TYPE) VALUES
       ('ST-PR-1-1', 'ST-PR-1', '2026-10-12', 'D03', '621', '152', 1500000, '', 'VND'),
       ('ST-PR-2-1', 'ST-PR-2', '2026-10-20', 'D03', '622', '334', 3000000, '', 'VND'),
@@ -50,9 +50,9 @@ BEGIN NOT ATOMIC
       ('ST-PR-5-3', 'ST-PR-5', '2026-10-31', 'D03', '1541', '6271', 800000, '', 'VND'),
       ('ST-PR-5-4', 'ST-PR-5', '2026-10-31', 'D03', '1541', '6277', 500000, '', 'VND'),
       ('ST-PR-5-5', 'ST-PR-5', '2026-10-31', 'D03', '155', '1541', 4800000, '', 'VND'),
-      ('ST-PR-6-1', 'ST-PR-6', '2026-11-10', 'D03', '1111', '511', 3600000, 'C0001', 'VND'),
-      ('ST-PR-6-2', 'ST-PR-6', '2026-11-10', 'D03', '1111', '3331', 360000, 'C0001', 'VND'),
-      ('ST-PR-6-3', 'ST-PR-6', '2026-11-10', 'D03', '632', '155', 2400000, '', 'VND');
+      ('ST-PR-6-1', 'ST-PR-6', '2026-10-31', 'D03', '1111', '511', 3600000, 'C0001', 'VND'),
+      ('ST-PR-6-2', 'ST-PR-6', '2026-10-31', 'D03', '1111', '3331', 360000, 'C0001', 'VND'),
+      ('ST-PR-6-3', 'ST-PR-6', '2026-10-31', 'D03', '632', '155', 2400000, '', 'VND');
     INSERT INTO chitdescriptioninfo (DESC_CD, CHIT_CD, LANG_TYPE, DESCRIPTION) VALUES
       (1, 'ST-PR-1', 'ENG', 'Flour into production'), (1, 'ST-PR-2', 'ENG', 'Bakery wages'), (1, 'ST-PR-3', 'ENG', 'Bakery electricity'),
       (1, 'ST-PR-4', 'ENG', 'Bakery wages paid'), (1, 'ST-PR-5', 'ENG', 'Production costs of October'), (1, 'ST-PR-6', 'ENG', 'Cakes sold for cash');

@@ -13,7 +13,7 @@
 # and moves the request to Request/Done. The keys the program downloads are served from
 # /home/calvolix/amnotekey/<code>/.
 #   bank.py ROOT PORT USER PASSWORD STATE_DIR
-import datetime, decimal, json, os, shutil, subprocess, sys
+import datetime, decimal, json, os, shutil, signal, subprocess, sys
 
 from pyftpdlib.authorizers import DummyAuthorizer
 from pyftpdlib.handlers import FTPHandler
@@ -195,7 +195,11 @@ def main():
     authorizer = DummyAuthorizer()
     authorizer.add_user(user, password, root, perm='elradfmwMT')
     BankHandler.authorizer = authorizer
-    FTPServer(('127.0.0.1', port), BankHandler).serve_forever()
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
+    try:
+        FTPServer(('127.0.0.1', port), BankHandler).serve_forever()
+    finally:  # gpg started an agent for the bank's keys: it goes with the bank
+        subprocess.run(['gpgconf', '--homedir', bank.gnupg, '--kill', 'gpg-agent'])
 
 
 if __name__ == '__main__':

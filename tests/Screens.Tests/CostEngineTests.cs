@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using AccountManager;
 using StartTests;
 using Xunit;
@@ -11,10 +12,18 @@ namespace ScreensTests
     /// The stock cost calculation behind product entry and store change (frmCalculatingPriceOutward):
     /// the five stock result sets folded into one row per product and currency (and store when stock
     /// is kept by store); the issue price by the company's method, average or FIFO, on a few moves of
-    /// the demo company's gift baskets in October 2026 (10 at 100, then 30 at 140, 20 issued).
+    /// the demo company's gift baskets in October 2026 (10 at 100, then 30 at 140, 20 issued). The program starts
+    /// once for the class (BasicScreensTests.DemoProgram).
     /// </summary>
-    public class CostEngineTests
+    public class CostEngineTests : IClassFixture<BasicScreensTests.DemoProgram>
     {
+        readonly BasicScreensTests.DemoProgram program;
+
+        public CostEngineTests(BasicScreensTests.DemoProgram program)
+        {
+            this.program = program;
+        }
+
         const string Clean = "DELETE FROM am_c200_1483.inventory_input WHERE STATE_CD LIKE 'COST-%';" +
                              "DELETE FROM am_c200_1483.inventory_output WHERE STATE_CD LIKE 'COST-%'";
 
@@ -31,33 +40,46 @@ namespace ScreensTests
         public void TheOutwardPriceCalculationCostsTheMonthsIssuesAtTheAverageOfStockAndReceipts()
         {
             October();
-            InProgram.Run(() => InventoryScreensTests.InDemoCompany((m, menus) =>
-            {
-                frmCalculatingPriceOutward f = (frmCalculatingPriceOutward)menus.CreateChildForm("TSCalculatingPriceOutward");
-                Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(new DateTime(2026, 10, 1), new DateTime(2026, 10, 31));
-                Assert.Equal(1, f.setOutputPrice());
-                f.Dispose();
-            }));
+            program.Run(nameof(PriceOctobersIssues), typeof(CostEngineTests));
             DataRow issue = InProgram.Sql("SELECT UNIT_PRICE_CC, AMOUNT_CC FROM am_c200_1483.inventory_output WHERE OUTPUT_CD = 'COST-OUT-1'").Rows[0];
             InProgram.Sql(Clean);
             Assert.Equal(130.0, issue.Field<double>("UNIT_PRICE_CC"));          // (1,000 + 4,200) / 40
             Assert.Equal(2600.0, issue.Field<double>("AMOUNT_CC"));
         }
 
+        /// <summary>The outward price screen of October, its columns captioned, calculated.</summary>
+        static void PriceOctobersIssues(frmMain m, MenuManager menus)
+        {
+            Form f = menus.CreateChildForm("TSCalculatingPriceOutward");
+            f.MdiParent = m;
+            f.Show();
+            Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(new DateTime(2026, 10, 1), new DateTime(2026, 10, 31));
+            Dialogs.Press(f, "simpleButton_Search");
+            DevExpress.XtraGrid.Views.Grid.GridView view = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            Assert.Equal("Opening stock Quantity", view.Columns["OPEN_QUANTITY"].Caption);
+            Assert.DoesNotContain(view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>(), c => c.Caption == "");
+            Assert.Equal(1, ((frmCalculatingPriceOutward)f).setOutputPrice());
+            f.Close();
+        }
+
         [Fact]
         public void UnderFifoAnIssueEnteredInProductEntryTakesTheOldestLotsLeft()
         {
             October();
-            InProgram.Run(() => InventoryScreensTests.InDemoCompany((m, menus) =>
-            {
-                Common.VarSTOCKCALCNO = 2;
-                // 20 already issued used up the first lot and 10 of the second: 15 more come at 140
-                InventoryScreensTests.Enter(AM_Enums.전표종류.입금전표, "COST-4", "PINV1", 15, 0, new DateTime(2026, 10, 25, 10, 0, 0));
-            }));
+            program.Run(nameof(IssueUnderFifo), typeof(CostEngineTests));
             DataRow issue = InProgram.Sql("SELECT UNIT_PRICE_CC, AMOUNT_CC FROM am_c200_1483.inventory_output WHERE STATE_CD = 'COST-4'").Rows[0];
             InProgram.Sql(Clean);
             Assert.Equal(140.0, issue.Field<double>("UNIT_PRICE_CC"));
             Assert.Equal(2100.0, issue.Field<double>("AMOUNT_CC"));
+        }
+
+        static void IssueUnderFifo(frmMain m, MenuManager menus)
+        {
+            int method = Common.VarSTOCKCALCNO;
+            Common.VarSTOCKCALCNO = 2;
+            // 20 already issued used up the first lot and 10 of the second: 15 more come at 140
+            try { InventoryScreensTests.Enter(AM_Enums.전표종류.입금전표, "COST-4", "PINV1", 15, 0, new DateTime(2026, 10, 25, 10, 0, 0)); }
+            finally { Common.VarSTOCKCALCNO = method; }
         }
 
         static DataSet Set(string prefix, params object[][] rows)

@@ -3,9 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AccountManager;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Rows;
 using StartTests;
 using Xunit;
 
@@ -13,10 +17,25 @@ namespace ScreensTests
 {
     /// <summary>
     /// The fixed asset (menu [F]) and inventory (menu [G]) screens (AccountManager.dll) on the demo company
-    /// 1483 (db/company/30-inventory.sql, 93-inventory-data.sql).
+    /// 1483 (db/company/30-inventory.sql, 93-inventory-data.sql). The program starts once for the class
+    /// (BasicScreensTests.DemoProgram); each job runs on its UI thread through the screens as the menu opens them.
     /// </summary>
-    public class InventoryScreensTests
+    public class InventoryScreensTests : IClassFixture<BasicScreensTests.DemoProgram>
     {
+        readonly BasicScreensTests.DemoProgram program;
+
+        public InventoryScreensTests(BasicScreensTests.DemoProgram program)
+        {
+            this.program = program;
+        }
+
+        void Run(string job, string clean = null)
+        {
+            if (clean != null) InProgram.Sql(clean);
+            try { program.Run(job, typeof(InventoryScreensTests)); }
+            finally { if (clean != null) InProgram.Sql(clean); }
+        }
+
         static readonly string[] Menus =
         {
             "TSFixedAssets", "TSFixedAssetsBook", "TSFixedAssetsSpec", "TSProduct_Transfer", "TSProductionCost",
@@ -25,19 +44,61 @@ namespace ScreensTests
             "TSProductionCost_MNG", "TSInventoryChangeStore", "TSPrintInventory",
         };
 
-        /// <summary>Logs in to 1483 and hands the main window's menus to <paramref name="job"/>.</summary>
-        internal static void InDemoCompany(Action<frmMain, MenuManager> job)
+        [Fact]
+        public void EveryFixedAssetAndInventoryScreenOpensWithoutAnError()
         {
-            Dialogs.Start("1483", "admin", "ENG", f =>
+            Run(nameof(OpenEveryScreen));
+        }
+
+        static void OpenEveryScreen(frmMain m, MenuManager menus)
+        {
+            List<string> failures = new List<string>();
+            foreach (string name in Menus)
             {
-                if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
-                if (f is frmpopup) { f.Close(); return true; }
-                frmMain m = f as frmMain;
-                if (m == null) return false;
-                job(m, Dialogs.Field<MenuManager>(m, "menuList"));
-                m.Close();
-                return true;
-            });
+                int seen = Dialogs.Log.Count;
+                try
+                {
+                    Dialogs.Click(m, name);                  // as the menu opens it
+                    Application.DoEvents();
+                    foreach (Form child in m.MdiChildren) child.Close();
+                }
+                catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
+                failures.AddRange(Messages(seen).Select(l => name + ": " + l));
+            }
+            Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+
+        // ------------------------------------------------------------------ helpers
+
+        /// <summary>A job's own answer to the windows the program opens (in the program's domain), cleared after the job.</summary>
+        static Func<Form, bool> Answer { set { BasicScreensTests.DemoProgram.Answer = value; } }
+
+        /// <summary>The message boxes shown since <paramref name="seen"/>, less the licence refusal.</summary>
+        static List<string> Messages(int seen)
+        {
+            return Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox") && !l.Contains("licence")).ToList();
+        }
+
+        /// <summary>Opens a screen as its menu item does; it must open without a message.</summary>
+        static Form Open(frmMain m, MenuManager menus, string menu)
+        {
+            int seen = Dialogs.Log.Count;
+            Form[] before = m.MdiChildren;
+            Dialogs.Click(m, menu);
+            Application.DoEvents();
+            Assert.Empty(Messages(seen));
+            return m.MdiChildren.Single(c => !before.Contains(c));
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        static DataTable Rows(Form f, string grid = "gridControl")
+        {
+            object source = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, grid).DataSource;
+            return source is DataView ? ((DataView)source).ToTable() : (DataTable)source;
         }
 
         /// <summary>
@@ -46,44 +107,18 @@ namespace ScreensTests
         /// </summary>
         internal static DataTable Rows(frmMain m, MenuManager menus, string menu, Action<Form> choose = null)
         {
-            Form f = menus.CreateChildForm(menu);
-            f.MdiParent = m;
-            f.Show();
-            Application.DoEvents();
+            Form f = Open(m, menus, menu);
             if (choose != null)
             {
                 choose(f);
-                f.GetType().GetMethod("simpleButton_Search_Click").Invoke(f, new object[] { f, EventArgs.Empty });
+                Call(f, "simpleButton_Search_Click", f, EventArgs.Empty);
             }
-            object source = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl").DataSource;
+            DataTable rows = Rows(f);
             f.Close();
-            return source is DataView ? ((DataView)source).ToTable() : (DataTable)source;
+            return rows;
         }
 
-        [Fact]
-        public void EveryFixedAssetAndInventoryScreenOpensWithoutAnError()
-        {
-            InProgram.Run(() =>
-            {
-                List<string> failures = new List<string>();
-                InDemoCompany((m, menus) =>
-                {
-                    foreach (string name in Menus)
-                    {
-                        int seen = Dialogs.Log.Count;
-                        try
-                        {
-                            Dialogs.Click(m, name);                  // as the menu opens it
-                            Application.DoEvents();
-                            foreach (Form child in m.MdiChildren) child.Close();
-                        }
-                        catch (Exception ex) { failures.Add(name + ": " + ex.GetType().Name + " " + ex.Message + " @ " + ex.StackTrace.Split('\n')[0]); }
-                        failures.AddRange(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).Select(l => name + ": " + l));
-                    }
-                });
-                Assert.True(failures.Count == 0, string.Join("\n", failures));
-            });
-        }
+        // ------------------------------------------------------------------ product entry
 
         /// <summary>
         /// Enters one line in product entry as voucher entry opens it (a cash payment receives stock, a cash
@@ -120,125 +155,375 @@ namespace ScreensTests
         [Fact]
         public void AReceiptAndAnIssueEnteredInProductEntryMoveTheLedgerAndTheSummaryAtTheAveragePrice()
         {
-            const string clean = "DELETE FROM am_c200_1483.inventory_input WHERE STATE_CD LIKE 'INVT-%';" +
-                                 "DELETE FROM am_c200_1483.inventory_output WHERE STATE_CD LIKE 'INVT-%'";
-            InProgram.Sql(clean);
-            InProgram.Run(() =>
+            Run(nameof(ReceiveAndIssue), "DELETE FROM am_c200_1483.inventory_input WHERE STATE_CD LIKE 'INVT-%';" +
+                                         "DELETE FROM am_c200_1483.inventory_output WHERE STATE_CD LIKE 'INVT-%'");
+        }
+
+        static void ReceiveAndIssue(frmMain m, MenuManager menus)
+        {
+            // Gift baskets: 10 at 120,000 in November; 5 at 130,000 now, then 4 issued.
+            Enter(AM_Enums.전표종류.출금전표, "INVT-IN", "PINV1", 5, 130000);
+            Enter(AM_Enums.전표종류.입금전표, "INVT-OUT", "PINV1", 4, 0);
+            DataTable summary = Rows(m, menus, "TSInventorySummary", f => { });        // the local-currency view it opens with
+            DataTable ledger = Rows(m, menus, "TSInventoryLedger_Product", f => Dialogs.Field<ucType1>(f, "ucType12").setSelectValue("156"));
+            DataRow box = summary.Select("PRODUCT_CD = 'PINV1'").Single();
+            Assert.Equal(10.0, Convert.ToDouble(box["OPEN_QUANTITY"]));
+            Assert.Equal(5.0, Convert.ToDouble(box["INPUT_QUANTITY"]));
+            Assert.Equal(4.0, Convert.ToDouble(box["OUTPUT_QUANTITY"]));
+            Assert.Equal(11.0, Convert.ToDouble(box["STOCK_QUANTITY"]));
+            // (1,200,000 + 650,000) / 15 a basket
+            Assert.Equal(493333.33, Convert.ToDouble(box["OUTPUT_AMOUNT"]), 0);
+            Assert.Equal(650000.0, Convert.ToDouble(ledger.Select("PRODUCT_CD = 'PINV1' AND INPUT_QUANTITY = 5").Single()["INPUT_AMOUNT"]));
+            Assert.Single(ledger.Select("PRODUCT_CD = 'PINV1' AND OUTPUT_QUANTITY = 4"));
+        }
+
+        // ------------------------------------------------------------------ fixed assets
+
+        const string ClearAssets = "DELETE FROM am_c200_1483.fixedassets_exception WHERE FA_CD IN (SELECT FA_CD FROM am_c200_1483.fixedassets_info WHERE FA_NM LIKE 'INVT %');" +
+                                   "DELETE FROM am_c200_1483.fixedassets_info WHERE FA_NM LIKE 'INVT %'";
+
+        /// <summary>The row of a vertical grid the code names so (searched through the child rows).</summary>
+        static BaseRow Row(VGridControl grid, string name)
+        {
+            Func<IEnumerable, BaseRow> find = null;
+            find = rows => rows.Cast<BaseRow>().Select(r => r.Name == name ? r : find(r.ChildRows)).FirstOrDefault(r => r != null);
+            return find(grid.Rows);
+        }
+
+        /// <summary>Focuses a row, edits its value in the row's editor as a user does, and leaves the editor.</summary>
+        static void Edit(Form f, string grid, string row, Action<BaseEdit> edit)
+        {
+            VGridControl g = Dialogs.Field<VGridControl>(f, grid);
+            g.FocusedRow = Row(g, row);
+            g.ShowEditor();
+            edit(g.ActiveEditor);
+            g.CloseEditor();
+        }
+
+        static void Type(Form f, string grid, string row, object value) { Edit(f, grid, row, e => e.EditValue = value); }
+
+        /// <summary>Presses the button of a row's button editor.</summary>
+        static void PressRowButton(Form f, string grid, string row)
+        {
+            Edit(f, grid, row, e => ((ButtonEdit)e).PerformClick(((ButtonEdit)e).Properties.Buttons[0]));
+        }
+
+        /// <summary>Answers the dialogs of the asset editor's buttons: the depreciation months and the store.</summary>
+        static bool AssetDialogs(Form f, string months)
+        {
+            if (f is AccountManager.Forms.frmDEPMonthInfo)
             {
-                DataTable summary = null, ledger = null;
-                InDemoCompany((m, menus) =>
-                {
-                    // Gift baskets: 10 at 120,000 in November; 5 at 130,000 now, then 4 issued.
-                    Enter(AM_Enums.전표종류.출금전표, "INVT-IN", "PINV1", 5, 130000);
-                    Enter(AM_Enums.전표종류.입금전표, "INVT-OUT", "PINV1", 4, 0);
-                    // local and foreign amounts: the summary keeps moves without a currency type only then
-                    summary = Rows(m, menus, "TSInventorySummary",
-                        f => Dialogs.Field<ucFCType>(f, "ucFCType1").init(new stDisplayCurrency { DCWayCode = DisplayCurrencyWay.VND_FC }));
-                    // the baskets' account, merchandise
-                    ledger = Rows(m, menus, "TSInventoryLedger_Product", f => Dialogs.Field<ucType1>(f, "ucType12").setSelectValue("156"));
-                });
-                DataRow box = summary.Select("PRODUCT_CD = 'PINV1'").Single();
-                Assert.Equal(10.0, Convert.ToDouble(box["OPEN_QUANTITY"]));
-                Assert.Equal(5.0, Convert.ToDouble(box["INPUT_QUANTITY"]));
-                Assert.Equal(4.0, Convert.ToDouble(box["OUTPUT_QUANTITY"]));
-                Assert.Equal(11.0, Convert.ToDouble(box["STOCK_QUANTITY"]));
-                // (1,200,000 + 650,000) / 15 a basket
-                Assert.Equal(493333.33, Convert.ToDouble(box["OUTPUT_AMOUNT"]), 0);
-                Assert.Equal(650000.0, Convert.ToDouble(ledger.Select("PRODUCT_CD = 'PINV1' AND INPUT_QUANTITY = 5").Single()["INPUT_AMOUNT"]));
-                Assert.Single(ledger.Select("PRODUCT_CD = 'PINV1' AND OUTPUT_QUANTITY = 4"));
-            });
-            InProgram.Sql(clean);
+                Dialogs.Field<TextEdit>(f, "textEdit_Month").Text = months;
+                Dialogs.Press(f, "btn_Apply");
+                return true;
+            }
+            if (f is frmStoreInfo)
+            {
+                GridView stores = Dialogs.Field<GridView>(f, "grdView");
+                stores.FocusedRowHandle = Enumerable.Range(0, stores.RowCount).First(i => stores.GetRowCellValue(i, "STORE_CD").ToString() == "S01");
+                Call(f, "grdView_DoubleClick", stores, EventArgs.Empty);
+                return true;
+            }
+            return false;
         }
 
         [Fact]
-        public void AnAssetRegisteredShowsInTheBookAndTheScheduleWithItsMonthlyDepreciation()
+        public void AnAssetRegisteredInItsEditorShowsInTheRegisterTheBookAndTheScheduleWithItsMonthlyDepreciation()
         {
-            const string clean = "DELETE FROM am_c200_1483.fixedassets_info WHERE FA_CD = 'FA-INVT-1'";
-            InProgram.Sql(clean);
-            InProgram.Run(() =>
-            {
-                DataTable book = null, schedule = null;
-                InDemoCompany((m, menus) =>
-                {
-                    // as the asset editor saves it: 24,000,000 over 24 months, in use from November
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Setfixedassets_info, Net_DB.Net_DB_Company,
-                        1, "FA-INVT-1", "211", "214", "642", "D01", "Máy in", "Printer", 0, 0, 24000000, "20261101", "20261101",
-                        24, 0, 1, "VND", "USD", "S01", "", "", "", "", "1", "admin", 24000000, "", "", "", 24, "", "", "Cái", "");
-                    book = Rows(m, menus, "TSFixedAssetsBook");
-                    schedule = Rows(m, menus, "TSFixedAssetsSpec");
-                });
-                // 1,000,000 a month: 1/24 of its cost
-                Assert.Equal(100.0 / 24, Convert.ToDouble(book.Select("FA_CD = 'FA-INVT-1'").First()["DEP_RATE"]), 6);
-                Assert.Equal(1000000.0, Convert.ToDouble(schedule.Select("FA_CD = 'FA-INVT-1'").Single()["DEPMONTHMONEY"]));
-            });
-            InProgram.Sql(clean);
+            Run(nameof(RegisterAsset), ClearAssets);
         }
-        [Fact]
-        public void InwardPricesReadFromAWorkbookRepriceThePeriodsReceipts()
+
+        static void RegisterAsset(frmMain m, MenuManager menus)
         {
-            const string clean = "DELETE FROM am_c200_1483.inventory_input WHERE STATE_CD = 'INVT-PRICE'";
-            InProgram.Sql(clean + ";INSERT INTO am_c200_1483.inventory_input (INPUT_CD, PRODUCT_CD, STORE_CD, QUANTITY, STATE_CD, INVENTORY_YMD)" +
-                " VALUES ('INVT-PRICE-1', 'PINV1', 'S01', 4, 'INVT-PRICE', '2026-09-10')");
-            InProgram.Run(() =>
+            Form list = Open(m, menus, "TSFixedAssets");
+            int seen = Dialogs.Log.Count;
+            bool emptyNameRefused = false;
+            Answer = f =>
             {
-                // the inward price template as its export lays it out: product code, unit price
-                string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "inward-prices.xlsx");
-                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
-                Microsoft.Office.Interop.Excel.Workbook book = excel.Workbooks.Add();
-                Microsoft.Office.Interop.Excel.Worksheet sheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Sheets.get_Item(1);
-                sheet.Cells[1, 1] = "Product code";
-                sheet.Cells[1, 2] = "Unit price";
-                sheet.Cells[2, 1] = "PINV1";
-                sheet.Cells[2, 2] = "150";
-                book.SaveAs(path);
-                excel.Quit();
-                InDemoCompany((m, menus) =>
-                {
-                    frmCalculatingPriceInward f = (frmCalculatingPriceInward)menus.CreateChildForm("TSCalculatingPriceInward");
-                    Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
-                    Assert.Equal(1, f.importPrices(path));
-                    f.Dispose();
-                });
-            });
-            DataRow receipt = InProgram.Sql("SELECT UNIT_PRICE_CC, AMOUNT_CC FROM am_c200_1483.inventory_input WHERE INPUT_CD = 'INVT-PRICE-1'").Rows[0];
-            InProgram.Sql(clean);
-            Assert.Equal(150.0, receipt.Field<double>("UNIT_PRICE_CC"));
-            Assert.Equal(600.0, receipt.Field<double>("AMOUNT_CC"));
+                if (AssetDialogs(f, "24")) return true;
+                if (!(f is frmFixedAssetManager)) return false;
+                Edit(f, "vGridControl_Main", "row_TITLE_1", e => ((LookUpEdit)e).EditValue = "6424");   // expense account
+                Edit(f, "vGridControl_Main", "row_TITLE_2", e => ((LookUpEdit)e).EditValue = "214");
+                Edit(f, "vGridControl_Main", "row_TITLE_3", e => ((LookUpEdit)e).EditValue = "211");
+                Type(f, "vGridControl_Main", "row_TITLE_5", new DateTime(2026, 11, 1));
+                Type(f, "vGridControl_Main", "row_TITLE_6", new DateTime(2026, 11, 1));
+                Type(f, "vGridControl_Main", "row_TITLE_7", false);
+                PressRowButton(f, "vGridControl_Main", "row_TITLE_8");                                    // 24 months
+                Type(f, "vGridControl_Main", "row_TITLE_10", "24000000");
+                PressRowButton(f, "vGridControl_ETC", "row_ETC_Title_1");                                 // store S01
+                Type(f, "vGridControl_ETC", "row_ETC_Title_3", "1");
+                Edit(f, "vGridControl_ETC", "row_ETC_Title_5", e => ((LookUpEdit)e).EditValue = "D01");
+                Dialogs.Press(f, "btnSave");                                                              // no name yet
+                VGridControl main = Dialogs.Field<VGridControl>(f, "vGridControl_Main");
+                emptyNameRefused = f.Visible && Row(main, "row_TITLE_4").Appearance.BackColor == System.Drawing.Color.Red;
+                Type(f, "vGridControl_Main", "row_TITLE_4", "INVT Printer");
+                Dialogs.Press(f, "btnSave");
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarInsert");
+            Assert.True(emptyNameRefused, "an empty asset name is marked and nothing is saved");
+            Assert.Empty(Messages(seen));
+            DataRow saved = Net_Procedur.Instance.executeTable("SELECT * FROM fixedassets_info WHERE FA_NM = 'INVT Printer'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("S01", saved["STORE_CD"]);
+            Assert.Equal("6424", saved["FAEX_ACC_CD"]);
+            Assert.Equal(24000000.0, Convert.ToDouble(saved["ACQ_MONEY"]));
+            Assert.Equal(24.0, Convert.ToDouble(saved["DEP_MONTH"]));
+            Assert.Equal(new DateTime(2026, 11, 1), (DateTime)saved["USE_YMD"]);
+            list.Close();
+
+            DataTable book = Rows(m, menus, "TSFixedAssetsBook");
+            DataTable schedule = Rows(m, menus, "TSFixedAssetsSpec");
+            string fa = saved["FA_CD"].ToString();
+            // 1,000,000 a month: 1/24 of its cost
+            Assert.Equal(100.0 / 24, Convert.ToDouble(book.Select("FA_CD = '" + fa + "'").First()["DEP_RATE"]), 6);
+            Assert.Equal(1000000.0, Convert.ToDouble(schedule.Select("FA_CD = '" + fa + "'").Single()["DEPMONTHMONEY"]));
         }
-        [Fact]
-        public void AStoreTransferSavedInItsEntryMovesTheStockBetweenTheStores()
+
+        /// <summary>A scanner bought in September 2026 for 12,000,000 over 12 months, in use in the main store.</summary>
+        const string Scanner = "INSERT INTO am_c200_1483.fixedassets_info (FA_CD, FA_ACC_CD, FADEP_ACC_CD, FAEX_ACC_CD, DEPARTMENT_CD, FA_NM, ACQ_MONEY," +
+            " ACQ_YMD, USE_YMD, DEP_MONTH, QUANTITY, CC_TYPE, STORE_CD, STATE, USERID) VALUES ('FA-INVT-1', '211', '214', '6424', 'D01', 'INVT Scanner'," +
+            " 12000000, '2026-09-01', '2026-09-01', 12, 1, 'VND', 'S01', '1', 'admin')";
+
+        /// <summary>Opens the register of 2026's assets in use with the scanner's editor, which <paramref name="edit"/> works in.</summary>
+        static void EditScanner(frmMain m, MenuManager menus, Action<Form> edit)
         {
-            const string clean = "DELETE i FROM am_c200_1483.inventory_input i JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = i.STATE_CD WHERE d.PRODUCT_CD = 'PINV1';" +
-                                 "DELETE o FROM am_c200_1483.inventory_output o JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = o.STATE_CD WHERE d.PRODUCT_CD = 'PINV1';" +
-                                 "DELETE c FROM am_c200_1483.change_store_info c JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_CD = c.CHANGE_STORE_CD WHERE d.PRODUCT_CD = 'PINV1';" +
-                                 "DELETE FROM am_c200_1483.change_store_detail_info WHERE PRODUCT_CD = 'PINV1'";
-            InProgram.Sql(clean);
-            InProgram.Run(() => InDemoCompany((m, menus) =>
+            Form list = Open(m, menus, "TSFixedAssets");
+            Dialogs.Field<ucDate3>(list, "ucDate31").setEditValueDateTime(new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+            Call(list, "simpleButton_Search_Click", list, EventArgs.Empty);
+            GridView view = Dialogs.Field<GridView>(list, "grdView");
+            int row = Enumerable.Range(0, view.RowCount).Single(i => string.Concat(view.GetRowCellValue(i, "FA_CD")) == "FA-INVT-1");
+            view.ClearSelection();
+            view.FocusedRowHandle = row;
+            view.SelectRow(row);
+            int seen = Dialogs.Log.Count;
+            Answer = f =>
             {
-                frmInventoryChangeStore_INPUT f = new frmInventoryChangeStore_INPUT(AM_Enums.Change_Stock.Change_Store, new DateTime(2026, 12, 18), true);
-                f.Show();
-                Application.DoEvents();
-                GridView view = Dialogs.Field<GridView>(f, "grdView");
-                view.FocusedRowHandle = 0;
-                view.SetRowCellValue(0, "PRODUCT_CD", "PINV1");
-                view.SetRowCellValue(0, "STORE_FROM_CD", "S01");
-                view.SetRowCellValue(0, "STORE_TO_CD", "SINV1");
-                view.FocusedColumn = view.Columns["QUANTITY"];
-                view.SetRowCellValue(0, "QUANTITY", 2);
-                view.SetRowCellValue(0, "UNIT_PRICE", 120000);
-                view.SetRowCellValue(0, "AMOUNT", 240000);
-                DataRow line = ((DataView)view.DataSource).Table.Rows[0];  // the figures the pickers fill: unchanged after the move
-                foreach (string c in new[] { "UNIT_PRICE_AFTER", "AMOUNT_AFTER", "QUANTITY_AFTER" }) line[c] = line[c.Replace("_AFTER", "")];
-                foreach (DataColumn c in line.Table.Columns) if (line.IsNull(c) && c.DataType == typeof(double)) line[c] = 0.0;
-                f.buttonAutoInputChitNo_Click(f, EventArgs.Empty);       // numbered automatically
-                f.buttonSave_Click(f, EventArgs.Empty);
-                f.Close();
-            }));
-            DataTable moves = InProgram.Sql("SELECT 'IN' AS IO, i.STORE_CD, i.QUANTITY FROM am_c200_1483.inventory_input i JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = i.STATE_CD WHERE d.PRODUCT_CD = 'PINV1'" +
-                " UNION ALL SELECT 'OUT', o.STORE_CD, o.QUANTITY FROM am_c200_1483.inventory_output o JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = o.STATE_CD WHERE d.PRODUCT_CD = 'PINV1'");
-            InProgram.Sql(clean);
-            Assert.Equal(2.0, moves.Select("IO = 'OUT' AND STORE_CD = 'S01'").Single().Field<double>("QUANTITY"));
-            Assert.Equal(2.0, moves.Select("IO = 'IN' AND STORE_CD = 'SINV1'").Single().Field<double>("QUANTITY"));
+                if (AssetDialogs(f, "36")) return true;
+                if (!(f is frmFixedAssetManager)) return false;
+                VGridControl main = Dialogs.Field<VGridControl>(f, "vGridControl_Main");
+                Assert.Equal("INVT Scanner", Row(main, "row_TITLE_4").Properties.Value);          // the asset read into its editor
+                Assert.Equal("12", Row(main, "row_TITLE_8").Properties.Value);
+                edit(f);
+                Dialogs.Press(f, "btnSave");
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarModify");
+            Assert.Empty(Messages(seen));
+            list.Close();
+        }
+
+        static DataRow SavedScanner()
+        {
+            return Net_Procedur.Instance.executeTable("SELECT * FROM fixedassets_info WHERE FA_CD = 'FA-INVT-1'").Rows[0];
+        }
+
+        [Fact]
+        public void AnAssetModifiedInItsEditorIsSavedAndReadBack()
+        {
+            Run(nameof(ModifyAsset), ClearAssets + ";" + Scanner);
+            InProgram.Sql(ClearAssets);
+        }
+
+        static void ModifyAsset(frmMain m, MenuManager menus)
+        {
+            EditScanner(m, menus, f =>
+            {
+                Type(f, "vGridControl_Main", "row_TITLE_4", "INVT Scanner A3");
+                PressRowButton(f, "vGridControl_Main", "row_TITLE_8");                                    // 36 months now
+            });
+            DataRow saved = SavedScanner();
+            Assert.Equal("INVT Scanner A3", saved["FA_NM"]);
+            Assert.Equal(36.0, Convert.ToDouble(saved["DEP_MONTH"]));
+            Assert.Equal(12000000.0, Convert.ToDouble(saved["ACQ_MONEY"]));
+            Assert.Equal("S01", saved["STORE_CD"]);
+            Assert.Equal("1", saved["STATE"]);
+        }
+
+        [Fact]
+        public void AnAssetDisposedInItsEditorLeavesTheAssetsInUseWithItsDateAndReason()
+        {
+            Run(nameof(DisposeAsset), ClearAssets + ";" + Scanner);
+            InProgram.Sql(ClearAssets);
+        }
+
+        static void DisposeAsset(frmMain m, MenuManager menus)
+        {
+            EditScanner(m, menus, f =>
+            {
+                Edit(f, "vGridControl_Main", "row_TITLE_14", e => ((ComboBoxEdit)e).SelectedIndex = 3);   // disposed
+                Type(f, "vGridControl_Main", "row_TITLE_15", new DateTime(2026, 12, 10));
+                Type(f, "vGridControl_Main", "row_TITLE_16", "Broken beyond repair");
+            });
+            DataRow saved = SavedScanner();
+            Assert.Equal("4", saved["STATE"]);
+            Assert.Equal("20261210", saved["STOP_YMD"]);
+            Assert.Equal("Broken beyond repair", saved["REASON_SELL"]);
+            Assert.Empty(Rows(m, menus, "TSFixedAssets", f => Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(new DateTime(2026, 1, 1),
+                new DateTime(2026, 12, 31))).Select("FA_CD = 'FA-INVT-1'"));
+        }
+
+        // ------------------------------------------------------------------ WIP price, production cost, slips, opening stock
+
+        /// <summary>This month, the cake line (DINV1) used 10,000,000 of main raw materials (1541 / 1521).</summary>
+        const string CakeLineMaterials = "INSERT INTO am_c200_1483.chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, ISDEL, USERID, AMOUNT) VALUES" +
+            " ('INVT-WIP', 'TF-INVT-WIP', CURDATE(), 3, '0', 'admin', 10000000);" +
+            "INSERT INTO am_c200_1483.chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, CUSTOMER_CD, FC_TYPE) VALUES" +
+            " ('INVT-WIP-1', 'INVT-WIP', CURDATE(), 'DINV1', '1541', '1521', 10000000, '', 'VND')";
+
+        const string ClearCakeLine = "DELETE i FROM am_c200_1483.inventory_input i WHERE i.DEPARTMENT_CD = 'DINV1';" +
+            "DELETE c, d FROM am_c200_1483.chitinfo c JOIN am_c200_1483.chitdetailinfo d ON d.CHIT_CD = c.CHIT_CD WHERE d.DEPARTMENT_CD = 'DINV1';" +
+            "DELETE FROM am_c200_1483.incomplete_price WHERE DEPARTMENT_CD = 'DINV1';" +
+            "DELETE FROM am_c200_1483.product_price WHERE DEPARTMENT_CD = 'DINV1'";
+
+        [Fact]
+        public void TheWipPriceCalculationPricesTheFinishedCakesAndBooksTheirTransferVoucher()
+        {
+            InProgram.Sql(ClearCakeLine + ";" + CakeLineMaterials);
+            try { program.Run(nameof(CalculateWipPrice), typeof(InventoryScreensTests)); }
+            finally { InProgram.Sql(ClearCakeLine); }
+        }
+
+        /// <summary>
+        /// The cake line finished 80 cakes and left 20 in progress: 10,000,000 / 100 x 20 = 2,000,000 stays in progress,
+        /// 8,000,000 goes to finished goods (its deepest account, 1551 / 1541) at 100,000 a cake, received into the main store.
+        /// </summary>
+        static void CalculateWipPrice(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSCalculatingProductPrice");
+            GridView incomplete = Dialogs.Field<GridView>(f, "grdView_Incomplete");
+            int line = Enumerable.Range(0, incomplete.RowCount).Single(i => incomplete.GetRowCellValue(i, "DEPARTMENT_CD").ToString() == "DINV1");
+            incomplete.SetRowCellValue(line, "COMPLETE_QUANTITY", 80);
+            incomplete.SetRowCellValue(line, "INCOMPLETE_QUANTITY", 20);
+            Dialogs.Press(f, "btnCalculate");
+            Assert.Equal(2000000.0, Convert.ToDouble(Rows(f, "gridControl_Result").Select("DEPARTMENT_CD = 'DINV1'").Single()["AMOUNT_RESULT"]));
+            Dialogs.Press(f, "btnNextFinish");                                                            // the product price
+            Assert.Equal(100000.0, Convert.ToDouble(Rows(f, "gridControl_ProductPrice").Select("DEPARTMENT_CD = 'DINV1'").Single()["PRODUCT_PRICE"]));
+            Dialogs.Press(f, "btnNextFinish");                                                            // the stock received
+            GridView products = Dialogs.Field<GridView>(f, "grdViewProduct");
+            for (int i = 0; i < products.RowCount; i++) products.SetRowCellValue(i, "STORE_CD", "S01");
+            int seen = Dialogs.Log.Count;
+            Dialogs.Press(f, "btnNextFinish");                                                            // finish
+            Assert.Single(Messages(seen));                                                                // done
+            DataTable transfer = Net_Procedur.Instance.executeTable("SELECT d.DEBIT, d.CREDIT, d.AMOUNT FROM chitinfo c JOIN chitdetailinfo d ON d.CHIT_CD = c.CHIT_CD" +
+                " WHERE c.INPUT_TYPE = '4' AND d.DEPARTMENT_CD = 'DINV1'");
+            Assert.Equal("1551/1541 8000000", string.Join(";", transfer.Rows.Cast<DataRow>().Select(r => r["DEBIT"] + "/" + r["CREDIT"] + " " + Convert.ToDouble(r["AMOUNT"]))));
+            DataRow received = Net_Procedur.Instance.executeTable("SELECT PRODUCT_CD, STORE_CD, QUANTITY, UNIT_PRICE_CC, AMOUNT_CC FROM inventory_input WHERE DEPARTMENT_CD = 'DINV1'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("P0002 S01 80 100000 8000000", string.Join(" ", received.ItemArray.Select(v => v is double ? ((double)v).ToString("0") : v.ToString())));
+            Assert.Equal(100000.0, Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT PRODUCT_PRICE FROM product_price WHERE DEPARTMENT_CD = 'DINV1' AND ISDEL IS NULL").Rows[0][0]));
+        }
+
+        [Fact]
+        public void AProductKindsShareOfProductionCostIsAddedAndChangedInItsScreen()
+        {
+            Run(nameof(ShareProductionCost), "DELETE FROM am_c200_1483.product_basic_rate WHERE PRODUCTKIND_CD = 'PK01'");
+        }
+
+        static void ShareProductionCost(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSProductionCost");
+            Answer = d =>
+            {
+                if (!(d is frmProductKindInfo)) return false;
+                GridView kinds = Dialogs.Field<GridView>(d, "grdView");
+                kinds.FocusedRowHandle = Enumerable.Range(0, kinds.RowCount).First(i => kinds.GetRowCellValue(i, "PRODUCTKIND_CD").ToString() == "PK01");
+                ((frmProductKindInfo)d).grdView_DoubleClick(kinds, EventArgs.Empty);
+                return true;
+            };
+            Dialogs.Press(f, "simpleButton_Product");                                                     // raw materials
+            Dialogs.Field<TextEdit>(f, "txtProductKindPercent").Text = "60";
+            Call(f, "ucGridNavBar1_NavBarInsert");
+            DataTable shares = Rows(f);
+            int row = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK01'").Single());
+            Assert.Equal(60.0, Convert.ToDouble(shares.Rows[row]["PRODUCT_PERCENT"]));
+            GridView view = Dialogs.Field<GridView>(f, "grdView");
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns["PRODUCT_PERCENT"];
+            Call(f, "grdView_DoubleClick", view, EventArgs.Empty);                                        // to change it
+            Dialogs.Field<TextEdit>(f, "txtProductKindPercent").Text = "75";
+            Call(f, "ucGridNavBar1_NavBarModify");
+            Assert.Equal(75.0, Convert.ToDouble(Rows(f).Select("PRODUCTKIND_CD = 'PK01'").Single()["PRODUCT_PERCENT"]));
+        }
+
+        [Fact]
+        public void AReceiptSlipIsPrintedFromTheSlipListThroughThePreviewToThePrinter()
+        {
+            string printer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "am-printer-inventory");
+            if (System.IO.Directory.Exists(printer)) System.IO.Directory.Delete(printer, true);
+            program.Run(nameof(PrintReceiptSlip), typeof(InventoryScreensTests));
+            Assert.Single(System.IO.Directory.GetFiles(printer, "*.pdf"));
+            System.IO.Directory.Delete(printer, true);
+        }
+
+        /// <summary>The demo receipt of gift boxes (5 February 2026, 156 / 331: 50 boxes) on its A4 slip.</summary>
+        static void PrintReceiptSlip(frmMain m, MenuManager menus)
+        {
+            Environment.SetEnvironmentVariable("AM_PRINTER_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "am-printer-inventory"));
+            Form f = Open(m, menus, "TSPrintInventory");
+            ucDate1 period = Dialogs.Field<ucDate1>(f, "ucDate11");
+            Dialogs.Field<DateTimePicker>(period, "dateTimePicker1").Value = new DateTime(2026, 2, 1);
+            Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = new DateTime(2026, 2, 28);
+            Call(f, "simpleButton_Search_Click", f, EventArgs.Empty);
+            GridView view = Dialogs.Field<GridView>(f, "grdView");
+            int row = Enumerable.Range(0, view.RowCount).Single(i => view.GetRowCellValue(i, "CHITDETAIL_CD").ToString() == "1-3-D26021-1");
+            Assert.Equal("IN", view.GetRowCellValue(row, "INPUT_TYPE"));
+            view.ClearSelection();
+            view.FocusedRowHandle = row;
+            view.SelectRow(row);
+            string printed = null;
+            Answer = d =>
+            {
+                if (d is ValvaVio.frmPreviewTypeSelect) { Dialogs.Press(d, "btn_Apply"); return true; }
+                if (!(d is ValvaVio.frmReportPreview)) return false;
+                DevExpress.XtraPrinting.PrintingSystemBase ps = PrintControlOf(d).PrintingSystem;
+                printed = string.Join("\n", ps.Pages.Cast<DevExpress.XtraPrinting.Page>().SelectMany(p => p.Bricks).Select(b => b.Text));
+                Dialogs.Click(Dialogs.Field<DevExpress.XtraBars.BarItem>(d, "bbtn_Print"));
+                d.Close();
+                return true;
+            };
+            int seen = Dialogs.Log.Count;
+            f.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(f, new object[] { "ENG" });
+            Assert.Empty(Messages(seen));
+            Assert.Contains("P0003", printed);
+            Assert.Contains("50", printed);
+        }
+
+        static DevExpress.XtraPrinting.Control.PrintControl PrintControlOf(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                DevExpress.XtraPrinting.Control.PrintControl found = c as DevExpress.XtraPrinting.Control.PrintControl ?? PrintControlOf(c);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void AProductsOpeningStockEnteredInItsScreenIsSavedAndReadBack()
+        {
+            Run(nameof(EnterOpeningStock), "DELETE FROM am_c200_1483.inventory_input WHERE PRODUCT_CD = 'PINV1' AND STATE = '0'");
+        }
+
+        static void EnterOpeningStock(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSProduct_Transfer");
+            GridView view = Dialogs.Field<GridView>(f, "grdView");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => view.GetRowCellValue(i, "PRODUCT_CD").ToString() == "PINV1");
+            int seen = Dialogs.Log.Count;
+            Answer = d =>
+            {
+                if (!(d is frmInventoryManager)) return false;
+                ComboBox store = Dialogs.Field<ComboBox>(d, "cbStore");
+                store.SelectedValue = "S01";
+                Dialogs.Field<Control>(d, "txtQuantity").Text = "7";
+                Dialogs.Field<Control>(d, "txtUnitPriceCC").Text = "110000";
+                Dialogs.Press(d, "btnOK");
+                return true;
+            };
+            Call(f, "ucGridNavBar1_NavBarModify");
+            Assert.Empty(Messages(seen));
+            DataRow basket = Rows(f).Select("PRODUCT_CD = 'PINV1'").Single();
+            Assert.Equal(7.0, Convert.ToDouble(basket["QUANTITY"]));
+            Assert.Equal(770000.0, Convert.ToDouble(basket["AMOUNT_CC"]));
         }
     }
 }

@@ -135,13 +135,21 @@ namespace ScreensTests
         }
 
         [Fact]
-        public void AVoucherEnteredFromTheListIsInTheBooksWithItsAmountUntilItIsDeleted()
+        public void AVoucherEnteredFromTheListIsInTheBooksWithItsAmountAsChangedUntilItIsDeleted()
         {
             InProgram.Run(() =>
             {
                 DateTime day = new DateTime(2026, 11, 24), from = new DateTime(2026, 1, 1), to = new DateTime(2026, 12, 31);
                 string[] failures = null;
-                entry = f => EnterLine(f, "1111", "131", 1234000, "Customer pays");
+                int opened = 0;
+                entry = f =>
+                {
+                    if (opened++ == 0) { EnterLine(f, "1111", "131", 1234000, "Customer pays"); return; }
+                    Dialogs.Press(f, "buttonModify");                       // opened again from the list: 1,500,000
+                    Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView").SetRowCellValue(0, "AMOUNT", 1500000);
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
                 InDemoCompany((m, menus) =>
                 {
                     List<string> seen = new List<string>();
@@ -175,13 +183,22 @@ namespace ScreensTests
                     DataRow[] trial = Search(chart, day, day);
                     if (Sum(trial, "DEBTOR_TOT") != Sum(trial, "CREDIT_TOT")) seen.Add("daily chart: debits <> credits");
 
-                    // Deleted from the list (its question answered OK), it leaves the books.
+                    // Opened from the list and modified, it shows its new amount.
                     DevExpress.XtraGrid.Views.Grid.GridView grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdView");
-                    int handle = Enumerable.Range(0, grid.RowCount).First(h => grid.GetRowCellValue(h, "CHIT_NO").ToString() == chitNo);
-                    grid.FocusedColumn = grid.Columns["CHIT_NO"];
-                    grid.FocusedRowHandle = handle;
-                    grid.ClearSelection();
-                    grid.SelectRow(handle);
+                    Action focus = () =>
+                    {
+                        int handle = Enumerable.Range(0, grid.RowCount).First(h => grid.GetRowCellValue(h, "CHIT_NO").ToString() == chitNo);
+                        grid.FocusedColumn = grid.Columns["CHIT_NO"];
+                        grid.FocusedRowHandle = handle;
+                        grid.ClearSelection();
+                        grid.SelectRow(handle);
+                    };
+                    focus();
+                    list.GetType().GetMethod("grdView_DoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { grid, EventArgs.Empty });
+                    if (cashDebits() != before + 1500000) seen.Add("daily chart: 1111 not debited 1,500,000 after the change");
+
+                    // Deleted from the list (its question answered OK), it leaves the books.
+                    focus();
                     list.ucGridNavBar1_NavBarDelete();
                     if (Listed(list).Any(r => r["CHIT_NO"].ToString() == chitNo)) seen.Add("list: still there");
                     if (Search(cash, from, to).Any(r => r["CHIT_NO"].ToString() == chitNo)) seen.Add("cash book: still there");

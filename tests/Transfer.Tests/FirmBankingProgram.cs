@@ -62,6 +62,9 @@ namespace TransferTests
         {
             host.Stop();
             AppDomain.Unload(domain);
+            ProcessStartInfo psi = new ProcessStartInfo("bash", "\"" + Path.Combine(RepoRoot(), "db", "bank.sh") + "\" stop") { UseShellExecute = false };
+            psi.EnvironmentVariables["AM_BUILD"] = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FirmBankingProgram).Assembly.Location), ".."));
+            using (Process p = Process.Start(psi)) p.WaitForExit();
         }
 
         /// <summary>The bank works on weekdays 6:00-20:00 Vietnam time.</summary>
@@ -88,6 +91,15 @@ namespace TransferTests
             if (account != null) from.ItemIndex = ((DataTable)from.Properties.DataSource).Rows.IndexOf(((DataTable)from.Properties.DataSource).Select("ACCOUNT_NUM = '" + account + "'")[0]);
             Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cboxBeneficiary").ItemIndex = 0;
             Dialogs.Field<DevExpress.XtraEditors.TextEdit>(f, "txtAmount").EditValue = amount;
+            return Send(f, amount);
+        }
+
+        /// <summary>
+        /// Presses OK in a transfer screen whose transfer is filled in and closes it; returns the request's file name,
+        /// or null when the screen refused it (outside the bank's hours: with its date message).
+        /// </summary>
+        public static string Send(Form f, decimal amount)
+        {
             int seen = Dialogs.Log.Count, count = Count();
             Dialogs.Press(f, "btnOK");
             f.Close();
@@ -125,9 +137,36 @@ namespace TransferTests
             return source is DataView ? ((DataView)source).Table : (DataTable)source;
         }
 
+        /// <summary>Reads a workbook of transfers (rows under a header row) into a bulk transfer screen, as a user picks it.</summary>
+        public static void OpenWorkbook(Form f, params string[][] rows)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "bulk-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("Transfers");
+                ws.Row(1).Cell(1).InsertData(new[] { new[] { "Account", "Name", "Bank code", "Bank", "Amount", "Remark" } });
+                for (int i = 0; i < rows.Length; i++)
+                    for (int c = 0; c < rows[i].Length; c++)
+                        if (c == 4) ws.Cell(i + 2, c + 1).Value = decimal.Parse(rows[i][c]); else ws.Cell(i + 2, c + 1).Value = rows[i][c];
+                wb.SaveAs(path);
+            }
+            Host.Also = d =>
+            {
+                FileDialog dialog = d.GetType().Name == "DialogForm" ? Dialogs.Field<CommonDialog>(d, "owner") as FileDialog : null;
+                if (dialog == null) return false;
+                Dialogs.Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Dialogs.Field<Button>(dialog, "openSaveButton").PerformClick();
+                return true;
+            };
+            try { Dialogs.Press(f, "btnOpenFile"); }
+            finally { Host.Also = null; File.Delete(path); }
+        }
+
         public class Host : MarshalByRefObject
         {
             public static bool WrongOtp;
+            /// <summary>A test's own answer to the next windows (true: dealt with).</summary>
+            public static Func<Form, bool> Also;
             static SmsGateway.SmsGatewayServer gateway;
             frmMain main;
             Thread thread;
@@ -150,6 +189,7 @@ namespace TransferTests
 
             bool Answer(Form f)
             {
+                if (Also != null && Also(f)) return true;
                 switch (f.GetType().Name)
                 {
                     case "frmLogin": Dialogs.Login(f, "2089", "admin", "123456"); return true;

@@ -134,7 +134,8 @@ namespace AccountManager
 				FileInfo fiFile = new FileInfo(NewSendFile);
 				String sSave_Upload = Net_TransferOnline.Instance.Insert_Transfer_History("", "", fiFile.Name, sysDateTime.ToString("yyyyMMddHHmmss"), sRemark,
 					drFrom["Company_BankAccount_CD"] + "", sCompany_ACCOUNT_NUM, drFrom["BANK_NM"] + "", sPASSBOOK_NM, "", "", sAmount, sCurrencyType,
-					drTo["Beneficiary_Account_CD"] + "", sACCOUNT_NUM_To, sBankNM_To, sNAME_To, sBIC_To, sBankNM_To, sCountry_To, "", "1", "0001", "");
+					drTo["Beneficiary_Account_CD"] + "", sACCOUNT_NUM_To, sBankNM_To, sNAME_To, sBIC_To, sBankNM_To, sCountry_To, "",
+					TrxType == 1 ? "2" : TrxType == 2 ? "3" : "6", "0001", "");				// Transfer_Type: 2 trong Belbevex, 3 trong nước, 6 ra nước ngoài
 				if (sSave_Upload == "")
 				{
 					Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgSaveFail", true) + " ...", MessageBoxExButton.OK);
@@ -191,6 +192,19 @@ namespace AccountManager
 		/// <summary>The company's firm-banking accounts and the beneficiaries of this screen's type.</summary>
 		private void getBankAccount()
 		{
+			setBankAccount(cboxBankAccount_From);
+
+			DataTable dtTo = Net_Procedur.Instance.executeTable(String.Format("CALL Beneficiary_Account_Management_Select({0},'{1}')", 0, TrxType), Net_DB.Net_DB_Company);
+			dtTo.Columns.Add("SHOW", typeof(String), "Beneficiary_Account_Name + ' - ' + Beneficiary_Account + ' (' + ReceivingBank + ')'");
+			cboxBeneficiary.Properties.DataSource = dtTo;
+			cboxBeneficiary.Properties.DisplayMember = "SHOW";
+			cboxBeneficiary.Properties.ValueMember = "Beneficiary_Account_CD";
+			cboxBeneficiary.Properties.NullText = String.Empty;
+		}
+
+		/// <summary>Lists the company's firm-banking accounts in the box (also the bulk screens').</summary>
+		internal static void setBankAccount(DevExpress.XtraEditors.LookUpEdit cboxBankAccount_From)
+		{
 			String sql = String.Format("SELECT Company_BankAccount_CD, BANK_NM, ACCOUNT_NUM, REMARK, PASSBOOK_NM, CONCAT(ACCOUNT_NUM, ' (', REMARK, ')') AS ACCOUNT_NUM_SHOW"
 										+ " FROM company_bankaccount_info WHERE Company_CD = '{0}' AND CODE_FIRM_BANKING <> '' AND IFNULL(ISDEL, '0') <> '1'; ",
 										Config.Instance.configData.companyCD.Replace("'", "''"));
@@ -200,13 +214,6 @@ namespace AccountManager
 			cboxBankAccount_From.Properties.ValueMember = "Company_BankAccount_CD";
 			cboxBankAccount_From.Properties.NullText = String.Empty;
 			if (dt.Rows.Count > 0) cboxBankAccount_From.ItemIndex = 0;
-
-			DataTable dtTo = Net_Procedur.Instance.executeTable(String.Format("CALL Beneficiary_Account_Management_Select({0},'{1}')", 0, TrxType), Net_DB.Net_DB_Company);
-			dtTo.Columns.Add("SHOW", typeof(String), "Beneficiary_Account_Name + ' - ' + Beneficiary_Account + ' (' + ReceivingBank + ')'");
-			cboxBeneficiary.Properties.DataSource = dtTo;
-			cboxBeneficiary.Properties.DisplayMember = "SHOW";
-			cboxBeneficiary.Properties.ValueMember = "Beneficiary_Account_CD";
-			cboxBeneficiary.Properties.NullText = String.Empty;
 		}
 	}
 

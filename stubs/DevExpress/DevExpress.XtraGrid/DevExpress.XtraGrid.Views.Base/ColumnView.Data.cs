@@ -679,9 +679,10 @@ namespace DevExpress.XtraGrid.Views.Base
             RaiseFocusedRowChanged(prev, cur);
         }
 
+        /// <summary>The focused column; while none was focused, the first visible one of a view with a focused row (as DevExpress focuses the first cell).</summary>
         public GridColumn FocusedColumn
         {
-            get { return focusedColumn; }
+            get { if (focusedColumn != null || !IsValidRowHandle(FocusedRowHandle)) return focusedColumn; List<GridColumn> shown = VisibleColumnList(); return shown.Count > 0 ? shown[0] : null; }
             set
             {
                 if (value == focusedColumn) return;

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress v12.1 (not available here): see stubs/DevExpress/README.md.
-// The in-place editors of a vertical grid (the fixed-asset editor's rows): a row with a RowEdit is edited
-// with an editor made from it, shown over the row's value cell.
+// The in-place editors of a vertical grid (the fixed-asset editor's rows): a row is edited with an editor made
+// from its RowEdit (a text editor when it has none), shown over the row's value cell.
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
@@ -12,21 +12,22 @@ namespace DevExpress.XtraVerticalGrid
         BaseEdit activeEditor;
         BaseRow editedRow;
         bool editorModified;
+        readonly DevExpress.XtraEditors.Repository.RepositoryItemTextEdit defaultEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 
         /// <summary>The in-place editor shown for the focused row (null when none is shown).</summary>
         public BaseEdit ActiveEditor { get { return activeEditor; } }
 
         /// <summary>
         /// Shows the row's RowEdit over its value cell with the row's value; its settings' handlers run as the
-        /// user edits. Returns false for a row that has no RowEdit (edited in the cell as text).
+        /// user edits.
         /// </summary>
         bool ShowRowEditor(BaseRow row)
         {
-            if (row == null || row.Properties.RowEdit == null) return false;
+            if (row == null) return false;
             if (activeEditor != null && editedRow == row) return true;
             CloseRowEditor();
             int i = shown.IndexOf(row);
-            BaseEdit edit = row.Properties.RowEdit.CreateEditor();
+            BaseEdit edit = (row.Properties.RowEdit ?? defaultEdit).CreateEditor();
             edit.EditValue = row.Properties.Value;
             edit.EditValueChanged += (s, e) => editorModified = true;
             if (i >= 0) edit.Bounds = view.GetCellDisplayRectangle(1, i, false);

@@ -79,8 +79,7 @@ namespace DevExpress.XtraVerticalGrid
         public void ShowEditor()
         {
             SyncCurrentCell();
-            if (focusedRow == null || focusedRow is CategoryRow || focusedRow.Properties.ReadOnly || ShowRowEditor(focusedRow)) return;
-            if (view.CurrentCell != null) view.BeginEdit(true);
+            if (focusedRow != null && !(focusedRow is CategoryRow) && !focusedRow.Properties.ReadOnly) ShowRowEditor(focusedRow);
         }
         public void CloseEditor() { if (view.IsCurrentCellInEditMode) view.EndEdit(); CloseRowEditor(); }
 
