@@ -29,3 +29,21 @@ INSERT INTO procedure_Parameter_info (ParameterNo, ProcedureNo, ParameterOrder, 
   (8904, 89, 4, 'pDISUSE_YMD', 253, 10, 1),
   (8905, 89, 5, 'pSTATE', 253, 2, 1),
   (8906, 89, 6, 'pREMARK', 253, 500, 1);
+
+-- The forms the receipt and issue slips fill (ReportManager.FillReportData -> CustomReportData.AssetReceiveNote /
+-- AssetDeliveryNote -> RptReceiveInventory*/RptDeliveryInventory*): the slip number ({0}), the amount-in-words
+-- and attachment lines, the captions of the signing date (day, month, year, tab-separated) and the issue slip's
+-- receiver lines ({0} receiver, {1} delivery address, {2} reason, {3} warehouse, {4} its address). JP, TH and CN
+-- repeat US.
+REPLACE INTO t_message_info (`KEY`, KR, US, VN, JP, TH, CN, COMMENT) VALUES
+  ('RPT_SLIP_NOINFO', '번호: {0}', 'No.: {0}', 'Số: {0}', 'No.: {0}', 'No.: {0}', 'No.: {0}', ''),
+  ('RPT_SLIP_ETCINFO', '총액(글): \r\n첨부: ........ 증빙서류', 'Total amount in words: \r\nAttached: ........ original documents',
+   'Tổng số tiền (viết bằng chữ): \r\nSố chứng từ gốc kèm theo: ........', 'Total amount in words: \r\nAttached: ........ original documents',
+   'Total amount in words: \r\nAttached: ........ original documents', 'Total amount in words: \r\nAttached: ........ original documents', ''),
+  ('RPT_SLIP_SIGNDATE', '일\t월\t년', 'Day\tMonth\tYear', 'Ngày\tTháng\tNăm', 'Day\tMonth\tYear', 'Day\tMonth\tYear', 'Day\tMonth\tYear', ''),
+  ('RPT_SLIP_CUSTOMINFO', '받는 사람: {0}\r\n배송 주소: {1}\r\n적요: {2}\r\n창고: {3}\t\t창고 주소: {4}',
+   'Receiver: {0}\r\nDelivery address: {1}\r\nReason: {2}\r\nWarehouse: {3}\t\tWarehouse address: {4}',
+   'Người nhận hàng: {0}\r\nĐịa chỉ giao hàng: {1}\r\nLý do xuất kho: {2}\r\nXuất tại kho: {3}\t\tĐịa điểm: {4}',
+   'Receiver: {0}\r\nDelivery address: {1}\r\nReason: {2}\r\nWarehouse: {3}\t\tWarehouse address: {4}',
+   'Receiver: {0}\r\nDelivery address: {1}\r\nReason: {2}\r\nWarehouse: {3}\t\tWarehouse address: {4}',
+   'Receiver: {0}\r\nDelivery address: {1}\r\nReason: {2}\r\nWarehouse: {3}\t\tWarehouse address: {4}', '');

@@ -56,11 +56,11 @@ namespace ValvaVio
                         VATService(strReportData.gcReportData);
                     }
                     break;
-                case ReportCode.MENU_KETOAN1_5:
+                case ReportCode.ASSET_DILIVERY_ADD:
                 case ReportCode.SXXDT_PHIEU_XUAT_DIEU_CHUYEN_NOI_BO:
                     AssetDeliveryNote(strReportData.dsData);
                     break;
-                case ReportCode.MENU_HANG_NHAP_MUA:
+                case ReportCode.ASSET_RECEIVING_ADD:
                 case ReportCode.SXXNT_PHIEU_NHAP_DIEU_CHUYEN_NOI_BO:
                     AssetReceiveNote(strReportData.dsData);
                     break;
@@ -469,7 +469,7 @@ namespace ValvaVio
                 // ValDescription.
                 if (BaseSingleton<Config>.Instance.configData.companyCD == "2062")
                 {
-                    if (strReportData.menuInfo == ReportCode.MENU_HANG_NHAP_MUA)
+                    if (strReportData.menuInfo == ReportCode.ASSET_RECEIVING_ADD)
                     {
                         strCustomInfo = strCustomInfo + "\r\n" + BaseSingleton<LanguageManager>.Instance.getLanguage("lblReason", true) + " : " + row["ValDescription"];
                     }

@@ -248,6 +248,16 @@ namespace ValvaVio
                 rpt._sRHeader = "{0}";
                 rpt._sETCInfo = "{0}";
             }
+            // 입고증 / 출고증: the forms AssetReceiveNote / AssetDeliveryNote fill with each slip (its number, the
+            // issue slip's receiver lines) and the slip layouts split (amount in words and attachments, signing date).
+            if (menuInfo == ReportCode.ASSET_RECEIVING || menuInfo == ReportCode.ASSET_RECEIVING_ADD || menuInfo == ReportCode.ASSET_DILIVERY || menuInfo == ReportCode.ASSET_DILIVERY_ADD)
+            {
+                rpt._sDateInfo = lang.getLanguage("RPT_SLIP_NOINFO", false);
+                rpt._sETCInfo = lang.getLanguage("RPT_SLIP_ETCINFO", false);
+                rpt._sRegistDate = lang.getLanguage("RPT_SLIP_SIGNDATE", false);
+                if (menuInfo == ReportCode.ASSET_DILIVERY || menuInfo == ReportCode.ASSET_DILIVERY_ADD)
+                    rpt._sCustomInfo = lang.getLanguage("RPT_SLIP_CUSTOMINFO", false);
+            }
         }
 
         /// <summary>

@@ -81,21 +81,25 @@ namespace ValvaVio
                     _excelVoucherExcel3.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.CashBook:
                 case ReportCode.CashBookExcel_frmCashBook:
                     ReportExportClass.CashBookExportClass _excelCashBookExcel = new ReportExportClass.CashBookExportClass();
                     _excelCashBookExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.BankBook:
                 case ReportCode.BankBookExcel_frmBankBook:
                     ReportExportClass.BankBookExportClass _excelBankBookExcel = new ReportExportClass.BankBookExportClass();
                     _excelBankBookExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.TrialBalance:
                 case ReportCode.TrialBalanceExcel_frmTrialBalance:
                     ReportExportClass.TrialBalanceExportClass _excelTrialBalanceExcel = new ReportExportClass.TrialBalanceExportClass();
                     _excelTrialBalanceExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.Total_Journal:
                 case ReportCode.JournalExcel_frmGeneralJournalTable:
                     ReportExportClass.JournalExportClass _excelJournalExcel = new ReportExportClass.JournalExportClass();
                     _excelJournalExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
@@ -106,11 +110,13 @@ namespace ValvaVio
                     _excelMngCodeExcell.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.Ledger:
                 case ReportCode.AccountLedgerExcel_frmAccountLedger:
                     ReportExportClass.AccountLedgerExportClass _excelAccountLedgerExcel = new ReportExportClass.AccountLedgerExportClass();
                     _excelAccountLedgerExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.QueryGeneralLedger:
                 case ReportCode.AccountDetailLedgerExcel_frmAccountDetailLedger:
                     ReportExportClass.AccountDetailLedgerExportClass _excelAccountDetailLedgerExcel = new ReportExportClass.AccountDetailLedgerExportClass();
                     _excelAccountDetailLedgerExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
@@ -141,6 +147,7 @@ namespace ValvaVio
                     _excelDetailReportExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);
                     break;
 
+                case ReportCode.SalesLedger:
                 case ReportCode.SaleDiaryDetailExcel_frmSaleDiaryDetailTable:
                     ReportExportClass.SaleDiaryDetailExportClass _excelSaleDiaryDetailExcel = new ReportExportClass.SaleDiaryDetailExportClass();
                     _excelSaleDiaryDetailExcel.SetExportExcel(_strReportData, bType, progressBar1, labelprogress);

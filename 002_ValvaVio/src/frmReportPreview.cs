@@ -229,10 +229,10 @@ namespace ValvaVio
                     this.CPPreviewReport = this.GridControlReport(this.gridControl, false);
                     break;
 
-                case ReportCode.Fixed_Asset:
-                case ReportCode.RealEstate:
-                case ReportCode.Eif_UpdateFixedAsset_All:
-                case ReportCode.Eif_UpdateFixedAsset_Each:
+                case ReportCode.ASSET_DILIVERY:
+                case ReportCode.ASSET_RECEIVING:
+                case ReportCode.ASSET_RECEIVING_ADD:
+                case ReportCode.ASSET_DILIVERY_ADD:
                     this.DGPreviewReport = this.AssetReport(this.gridControl, this._strReportData.menuInfo);
                     break;
 
@@ -344,12 +344,12 @@ namespace ValvaVio
                     this.DGPreviewReport.CreateDocument();
                     break;
 
-                case ReportCode.Fixed_Asset:
-                case ReportCode.RealEstate:
+                case ReportCode.ASSET_DILIVERY:
+                case ReportCode.ASSET_RECEIVING:
                 case ReportCode.VATSummaryReport:
                 case ReportCode.VATJounalDetail:
-                case ReportCode.Eif_UpdateFixedAsset_All:
-                case ReportCode.Eif_UpdateFixedAsset_Each:
+                case ReportCode.ASSET_RECEIVING_ADD:
+                case ReportCode.ASSET_DILIVERY_ADD:
                     this.prtContol.PrintingSystem = this.DGPreviewReport.PrintingSystem;
                     this.DGPreviewReport.CreateDocument();
                     break;

@@ -352,7 +352,7 @@ namespace AccountManager
                                dt.Rows[i]["TAB_NM_VIET"], dt.Rows[i]["TAB_NM_ENG"], 
                                dt.Rows[i]["TAB_NM_KOR"]);
             }
-            ucType61.init(dtCbo.DefaultView.ToTable(false, "CD", "NM"), code.Show_All, "ERR_SELECT_DEFAULT1", false, "", false, "");
+            ucType61.init(dtCbo.DefaultView.ToTable(false, "CD", "NM"), code.NORMAL_TYPE, "ERR_SELECT_DEFAULT1", false, "", false, "");
 
             dt = null;
             // Only the column of the current UI language starts checked.
@@ -373,7 +373,7 @@ namespace AccountManager
             }
             // The current selection is read before init clears the list, and is then put back.
             string cbosch = ucType61.getResult() + "";
-            ucType61.init(dtCbo.DefaultView.ToTable(false, "CD", "NM"), code.Show_All, "ERR_SELECT_DEFAULT1", false, "", false, "");
+            ucType61.init(dtCbo.DefaultView.ToTable(false, "CD", "NM"), code.NORMAL_TYPE, "ERR_SELECT_DEFAULT1", false, "", false, "");
             ucType61.setSelectValue(cbosch);
             
             ChkCb_colums_language.Properties.SelectAllItemCaption =LanguageManager.Instance.getLanguage("MsgSelectedAll");

@@ -201,16 +201,16 @@ namespace AccountManager
             DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_13 = row("row_TITLE_13", null);                            // [10] book value
             DevExpress.XtraVerticalGrid.Rows.EditorRow row_TITLE_14 = row("row_TITLE_14", this.rItemComboBox_Status);        // [11] state
             row_TITLE_14.ChildRows.Add(row("row_TITLE_15", this.rItemDateEdit_StopYMD));                                    //     since
-            row_TITLE_14.ChildRows.Add(row("row_TITLE_16", this.rItemMemoExEdit1));                                         //     reason
-            row_TITLE_14.ChildRows.Add(row("row_TITLE_17", null));                                                          //     sale VAT invoice
-            row_TITLE_14.ChildRows.Add(row("row_TITLE_18", this.rItemDateEdit_VAT_YMD_BUY));                                //     its date
+            row_TITLE_14.ChildRows.Add(row("row_TITLE_18", this.rItemMemoExEdit1));                                         //     reason (text: not reformatted as an amount)
+            row_TITLE_14.ChildRows.Add(row("row_TITLE_22", null));                                                          //     sale VAT invoice (text, too)
+            row_TITLE_14.ChildRows.Add(row("row_TITLE_16", this.rItemDateEdit_VAT_YMD_BUY));                                //     its date
             foreach (DevExpress.XtraVerticalGrid.Rows.BaseRow r in row_TITLE_14.ChildRows) r.Visible = false;             // shown for a state other than in use
             DevExpress.XtraVerticalGrid.Rows.CategoryRow row_TITLE_19 = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();  // [12] vouchers
             row_TITLE_19.Name = "row_TITLE_19";
             this.row_TITLE_20 = row("row_TITLE_20", this.rItemButtonEdit_Chit_In);                                          //     receipt
             this.row_TITLE_21 = row("row_TITLE_21", this.rItemButtonEdit_Chit_Out);                                         //     payment
             row_TITLE_19.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
-                this.row_TITLE_20, this.row_TITLE_21, row("row_TITLE_22", this.rItemButtonEdit_Chit_MIX),                    //     transfer
+                this.row_TITLE_20, this.row_TITLE_21, row("row_TITLE_17", this.rItemButtonEdit_Chit_MIX),                    //     transfer
                 row("row_TITLE_23", this.rItemLookUpEdit_VAT_CHIT_NO), row("row_TITLE_24", null) });                         //     VAT invoice, its date
             category_Asset.Name = "category_Asset";
             category_Asset.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {

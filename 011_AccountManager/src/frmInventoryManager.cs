@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -123,15 +124,17 @@ namespace AccountManager
             info.State = "0";
             info.StateCD = "";
             info.InventoryYMD = DateTime.Now;
-            info.AmountTotal = quantity * info.UnitPriceCC;
+            info.AmountCC = quantity * info.UnitPriceCC;
+            info.AmountFC = quantity * info.UnitPriceFC;
+            info.AmountTotal = info.AmountCC;
             info.ShareType = "";
             info.fc_type = cbFCType.SelectedItem + "";
 
+            // Written as product entry writes its receipts (setInventory_Input with the unit columns).
             InventoryInput inventoryInput = new InventoryInput();
             bool done;
-            if (row == null) done = quantity == 0 || inventoryInput.Insert(info);
-            else if (quantity == 0) done = inventoryInput.Delete(info);
-            else done = inventoryInput.Update(info);
+            if (row == null) done = quantity == 0 || CommonFunc.InputDataProcess(AM_Enums.입력상태.입력, new List<setInventory_Input> { inventoryInput.GetInsertData(0, info) });
+            else done = CommonFunc.InputDataProcess(AM_Enums.입력상태.입력, new List<setInventory_Input> { quantity == 0 ? inventoryInput.GetDeleteData(0, info) : inventoryInput.GetUpdateData(0, info) });
             if (done) this.DialogResult = DialogResult.OK;
         }
 

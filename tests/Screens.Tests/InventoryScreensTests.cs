@@ -352,7 +352,7 @@ namespace ScreensTests
             {
                 Edit(f, "vGridControl_Main", "row_TITLE_14", e => ((ComboBoxEdit)e).SelectedIndex = 3);   // disposed
                 Type(f, "vGridControl_Main", "row_TITLE_15", new DateTime(2026, 12, 10));
-                Type(f, "vGridControl_Main", "row_TITLE_16", "Broken beyond repair");
+                Type(f, "vGridControl_Main", "row_TITLE_18", "Broken beyond repair");
             });
             DataRow saved = SavedScanner();
             Assert.Equal("4", saved["STATE"]);

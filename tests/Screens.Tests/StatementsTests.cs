@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -114,34 +113,19 @@ namespace ScreensTests
         }
 
         [Fact]
-        public void EachStatementIsPrintedAndExportedToExcel()
+        public void EachStatementIsPrintedThroughTheReportPreview()
         {
-            RunWithDecemberClosed(nameof(PrintAndExport));
+            RunWithDecemberClosed(nameof(Print));
         }
 
-        static void PrintAndExport(frmMain m, MenuManager menus)
+        static void Print(frmMain m, MenuManager menus)
         {
-            foreach (var s in new[] {
-                Tuple.Create("TSBalancesheet", ValvaVio.ReportCode.BalanceSheet, "TOTAL ASSETS"),
-                Tuple.Create("TSProfitLoss", ValvaVio.ReportCode.IncomingStatement, "Net revenue"),
-                Tuple.Create("TSperiod_PL", ValvaVio.ReportCode.IncomingStatementReport, "Gross profit"),
-                Tuple.Create("TSCashFlow", ValvaVio.ReportCode.CashFlow, "Net cash flows from operating activities"),
-                Tuple.Create("TSManufacturingCostStatement", ValvaVio.ReportCode.ManufacturingCostStatementExcel_frmManufacturingCostStatement, "Direct labour costs") })
+            foreach (string menu in new[] { "TSBalancesheet", "TSProfitLoss", "TSperiod_PL", "TSCashFlow", "TSManufacturingCostStatement" })
             {
-                Form f = Search(m, menus, s.Item1, new DateTime(2026, 10, 1), new DateTime(2026, 11, 30));
+                Form f = Search(m, menus, menu, new DateTime(2026, 10, 1), new DateTime(2026, 11, 30));
                 int seen = Dialogs.Log.Count;
                 f.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(f, new object[] { "ENG" });
                 Assert.Equal(new[] { "dialog: frmReportPreview" }, Dialogs.Log.Skip(seen).ToArray());
-
-                // The Excel export of the preview's grid, filled as the print fills it.
-                string path = Path.Combine(Path.GetTempPath(), s.Item1 + "-" + Guid.NewGuid().ToString("N") + ".xlsx");
-                ValvaVio.ReportManager reports = Utils.BaseSingleton<ValvaVio.ReportManager>.Instance;
-                f.GetType().GetMethod("getData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { reports.Preview.gridControl });
-                reports.SetReportDataExcel("01/10/2026", "30/11/2026", s.Item2, path, false);
-                using (ZipArchive xlsx = ZipFile.OpenRead(path))
-                using (StreamReader texts = new StreamReader(xlsx.GetEntry("xl/sharedStrings.xml").Open()))
-                    Assert.Contains(s.Item3, texts.ReadToEnd());
-                File.Delete(path);
                 f.Close();
             }
         }

@@ -2,10 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using AccountManager;
 using ClosedXML.Excel;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using StartTests;
 using Utils;
 using ValvaVio;
 using Xunit;
@@ -83,6 +87,77 @@ namespace ValvaVio.Tests
                 Assert.Equal(XLPageOrientation.Portrait, ws.PageSetup.PageOrientation);
             }
             File.Delete(path);
+        }
+
+        [Fact]
+        public void Trial_balance_excel_from_its_preview_writes_the_accounts_of_its_screen()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "trial-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Environment.SetEnvironmentVariable("AM_TEST_EXPORT", path);       // the body captures nothing
+            try { InProgram.Run(ExportTheTrialBalance); }
+            finally { Environment.SetEnvironmentVariable("AM_TEST_EXPORT", null); }
+
+            using (XLWorkbook wb = new XLWorkbook(path))
+            {
+                IXLWorksheet ws = wb.Worksheet(1);
+                string[] accounts = File.ReadAllLines(path + ".accounts");
+                string[] written = ws.Column(1).CellsUsed().Select(c => c.GetString()).ToArray();
+                Assert.NotEmpty(accounts);
+                Assert.All(accounts, a => Assert.Contains(a, written));
+                Assert.Contains(ws.CellsUsed(), c => c.GetString() == "Trial balance");
+            }
+            File.Delete(path);
+            File.Delete(path + ".accounts");
+        }
+
+        /// <summary>
+        /// The trial balance of Nov-Dec 2026 on the demo company, printed from its screen; the preview's Excel (xlsx)
+        /// asks where to save, writes the workbook and says so. The screen's account codes go beside the workbook.
+        /// </summary>
+        static void ExportTheTrialBalance()
+        {
+            string path = Environment.GetEnvironmentVariable("AM_TEST_EXPORT");
+            Form preview = null;
+            Dialogs.Start("1483", "admin", "ENG", f =>
+            {
+                if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                if (f is frmpopup) { f.Close(); return true; }
+                if (f is frmReportPreview)
+                {
+                    preview = f;
+                    Dialogs.Field<SaveFileDialog>(f, "_saveFileDlg").FileName = path;
+                    Dialogs.Click(Dialogs.Field<DevExpress.XtraBars.BarItem>(f, "bbtn_EXCEL_XLSX"));
+                    return true;
+                }
+                if (f.Text == "Save As")
+                {
+                    Func<Control, Button> save = null;
+                    save = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save") ?? c.Controls.Cast<Control>().Select(save).FirstOrDefault(b => b != null);
+                    save(f).PerformClick();
+                    return true;
+                }
+                if (f.Name == "Ne_MessageBox" && preview != null)
+                {
+                    Dialogs.Answer(f, "btnOK");                 // "Excel file ... Export complete", shown by the export's worker
+                    preview.BeginInvoke(new MethodInvoker(preview.Close));
+                    return true;
+                }
+                frmMain m = f as frmMain;
+                if (m == null) return false;
+                frmTrial trial = (frmTrial)Dialogs.Field<MenuManager>(m, "menuList").CreateChildForm("TSslipmng_trial");
+                trial.MdiParent = m;
+                trial.Show();
+                object period = Dialogs.Field<object>(trial, "ucDate11");
+                Dialogs.Field<DateTimePicker>(period, "dateTimePicker1").Value = new DateTime(2026, 11, 1);
+                Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = new DateTime(2026, 12, 31);
+                trial.simpleButton_Search_Click(null, EventArgs.Empty);
+                DataView rows = (DataView)Dialogs.Field<GridControl>(trial, "gridControl").DataSource;
+                File.WriteAllLines(path + ".accounts", rows.Cast<DataRowView>().Select(r => r["ACC_CD"].ToString()).Where(a => a != "").ToArray());
+                trial.ucGridNavBar1_NavBarPrint("ENG");
+                m.Close();
+                return true;
+            });
+            Assert.Contains(Dialogs.Log, l => l.Contains(path) && l.Contains("Export complete"));
         }
     
         [Fact]

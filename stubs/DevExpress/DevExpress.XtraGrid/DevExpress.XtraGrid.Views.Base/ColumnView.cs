@@ -282,6 +282,8 @@ namespace DevExpress.XtraGrid.Views.Base
             string text;
             if (column.ColumnEdit != null && !(column.ColumnEdit.GetType() == typeof(RepositoryItem)))
                 text = column.ColumnEdit.DisplayFormat.IsEmpty && !column.DisplayFormat.IsEmpty ? column.DisplayFormat.GetDisplayText(value) : column.ColumnEdit.GetDisplayText(value);
+            else if (value is DateTime && column.DisplayFormat.IsEmpty)
+                text = ((DateTime)value).ToString("d");     // a date column's default editor shows the short date
             else
                 text = column.DisplayFormat.GetDisplayText(value);
             if (Events[customColumnDisplayText] != null)
