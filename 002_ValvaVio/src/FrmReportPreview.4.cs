@@ -411,6 +411,7 @@ namespace ValvaVio
                     }
 
                 case ReportCode.LEDGER_DETAIL:   //보조원장
+                case ReportCode.Ledger:
                     if (strReportData.Orientation == true)
                     {
                         ValvaVio.Jounalandledger.rpAccountLedger reports = new ValvaVio.Jounalandledger.rpAccountLedger(strReportData);
@@ -425,6 +426,7 @@ namespace ValvaVio
                     }
 
                 case ReportCode.JOURNAL_PRINT:
+                case ReportCode.Total_Journal:
 
                     if (strReportData.Orientation == true)
                     {

@@ -665,7 +665,7 @@ namespace AccountManager
             try
             {
                 string query = "SELECT CM.COMPANY_CD , CM.CURRENCY_YMD FROM company_info AS CM WHERE CM.COMPANY_CD = '" + EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.companyCD) + "'";
-                System.Data.DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(query, Net_DB.Net_DB_Manager);
+                System.Data.DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(query);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     Common.VarCURRENCY_YMD = dt.Rows[0]["CURRENCY_YMD"].ToString();

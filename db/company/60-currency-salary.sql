@@ -6,12 +6,11 @@
 
 DELIMITER $$
 
--- The company's own row of the manager's company_info, as the screens read and set it in the company DB
--- (CURRENCY_YMD: frmCurrencyOpenning sets it, the rate queries join it).
-BEGIN NOT ATOMIC
-  EXECUTE IMMEDIATE CONCAT('CREATE OR REPLACE VIEW company_info AS SELECT * FROM am_manager.company_info WHERE COMPANY_CD = ''',
-                           SUBSTRING_INDEX(DATABASE(), '_', -1), '''');
-END $$
+-- The company's own row of company_info, as the screens read and set it in the company DB (CURRENCY_YMD:
+-- frmCurrencyOpenning sets it, frmMain and the rate queries read it; the C200/C133 wizards copy it).
+-- The row is copied from the manager's in 96-currency-salary-data.sql.
+DROP VIEW IF EXISTS company_info $$
+CREATE TABLE IF NOT EXISTS company_info LIKE am_manager.company_info $$
 
 -- One row per movement of a currency on an account: in (+) or out, the opening balances and the live
 -- voucher lines, with the line's date, rate time and the other account of the line.

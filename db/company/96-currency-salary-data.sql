@@ -4,6 +4,8 @@
 --   2026-10-05 TF  EUR 300 paid for services at 27,000, D01: 642/1122 8,100,000
 --   2026-12-03 TF  USD 500 sold to the bank at 25,400: 1121/1122 12,700,000
 -- So on 1122 at 2026-12-31: USD 2,500 / 63,100,000 VND, EUR 700 / 18,900,000 VND.
+-- The company's own row of company_info (db/company/60-currency-salary.sql).
+INSERT IGNORE INTO company_info SELECT * FROM am_manager.company_info WHERE COMPANY_CD = SUBSTRING_INDEX(DATABASE(), '_', -1);
 INSERT IGNORE INTO codedesc_info (TABLE_NM, FIELD_NM, FIELD_VALUE, DESC_KOR, DESC_ENG, DESC_VIET, DESC_JAPAN, DESC_CHINA) VALUES
   ('currency_info', 'CURRENCY_CD', 'USD', '미국 달러', 'US dollar', 'Đô la Mỹ', 'US dollar', 'US dollar'),
   ('currency_info', 'CURRENCY_CD', 'KRW', '원', 'Korean won', 'Won Hàn Quốc', 'Korean won', 'Korean won'),

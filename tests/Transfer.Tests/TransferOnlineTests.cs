@@ -125,7 +125,9 @@ namespace TransferTests
             Save(f, 2, "1900111222", "ACB CUSTOMER", d =>
             {
                 Dialogs.Field<DevExpress.XtraEditors.TextEdit>(d, "txtSearch").Text = "Á Châu";
-                Dialogs.Press(d, "btnInquiry", "btnselect");
+                Dialogs.Press(d, "btnInquiry");
+                Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(d, "grdView").FocusedRowHandle = 0;
+                Dialogs.Press(d, "btnselect");
             });
             // overseas: the bank found by its BIC in the foreign banks' list, ticked
             Save(f, 3, "KR7788", "HANA CUSTOMER", d =>
