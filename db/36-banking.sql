@@ -33,6 +33,10 @@ INSERT INTO company_bankaccount_info (Company_CD, BANK_NM, ACCOUNT_NUM, PASSBOOK
   ('2089', 'Belbevex Bank', '700100208901', 'AMNOTE FIRM BANKING COMPANY', 'FB2089', 'VND'),
   ('2089', 'Belbevex Bank', '700100208902', 'AMNOTE FIRM BANKING COMPANY', 'FB2089', 'USD');
 
+-- The antivirus programs the firm-banking sign-in looks for when amnote_control's IS_CHECK_ANTIVIRUS and the company's
+-- ISUSED_ANTIVIRUS are '1' (both '0' in the demo): the process and its folder under Program Files.
+INSERT IGNORE INTO antivirus_info (PROCESS_NAME, LOCAL_PATH) VALUES ('avp', 'Kaspersky Lab');
+
 DELETE FROM security_answer WHERE COMPANY_CD = '2089';
 INSERT INTO security_answer (COMPANY_CD, USERID, QUESTION, ANSWER) VALUES ('2089', 'admin', 'Your first school?', '1B76F68B6342EDC38589FD3EFFB24A36');
 

@@ -2,7 +2,8 @@
 # Starts the firm-banking server: the bank's stand-in (stubs/BankServer/bank.py, an FTP server on Debian's
 # python3-pyftpdlib that answers each uploaded request) on the address, port and account of FirmBanking.xml
 # (005_AccountManager), serving $AM_BUILD/bank/ftp; its own state (balances, gpg home) is kept in $AM_BUILD/bank.
-# A new start opens the bank anew (opening balances, empty folders); does nothing if the server already answers.
+# A new start goes on with the bank's folders and balances of this build (as the company DB keeps its transfers,
+# whose file names the folders number); does nothing if the server already answers.
 # "db/bank.sh stop" stops the bank this build started (and its gpg-agent).
 set -eu
 cd "$(dirname "$0")/.."
@@ -17,7 +18,7 @@ settings=${AM_FIRMBANKING_XML:-$PWD/005_AccountManager/FirmBanking.xml}
 setting() { sed -n "s:.*<$1>\(.*\)</$1>.*:\1:p" "$settings" | head -n1; }
 port=$(setting PortNumber); user=$(setting UserName); pass=$(setting Password)
 if (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then exit 0; fi
-rm -rf "$state"; mkdir -p "$state/ftp"
+mkdir -p "$state/ftp"
 nohup /usr/bin/python3 stubs/BankServer/bank.py "$state/ftp" "$port" "$user" "$pass" "$state" > "$state/bank.log" 2>&1 &
 echo $! > "$state/bank.pid"
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && exit 0; sleep 0.2; done

@@ -64,11 +64,12 @@ namespace AccountManager
     }
 
     /// <summary>
-    /// Numbering keys of Common.GetMAXCode; the member name is the key.
+    /// Numbering keys of Common.GetMAXCode (cdgen_info.TYPE_CD), numbered as the other kinds are: stock
+    /// receipts 172, the number the opening stock receipts take (issues 173).
     /// </summary>
-    public enum CodeKind
+    public static class CodeKind
     {
-        재고입력번호,
+        public const string 재고입력번호 = "172";
     }
 
     /// <summary>

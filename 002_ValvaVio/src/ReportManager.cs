@@ -258,6 +258,16 @@ namespace ValvaVio
                 if (menuInfo == ReportCode.ASSET_DILIVERY || menuInfo == ReportCode.ASSET_DILIVERY_ADD)
                     rpt._sCustomInfo = lang.getLanguage("RPT_SLIP_CUSTOMINFO", false);
             }
+            // 분개장 / 원장 / 매출세부장 (JounalLedgerReport): their reports read three header lines a side and a sign line
+            // under each signature title.
+            if (menuInfo == ReportCode.Total_Journal || menuInfo == ReportCode.Ledger || menuInfo == ReportCode.BUDGET_INVENTORY_FIXED_ASSET_STATEMENT_PRINT)
+            {
+                rpt._sLHeader = Common.VarCOMPANY_NAME + "\n" + Common.VarCOMPANY_ADDRESS + "\n";
+                rpt._sRHeader = Common.VarTAX_CD + "\n\n";
+                rpt._sLSignatureRoot += "\r\n" + lang.getLanguage("txtprepared_sub", false);
+                rpt._sCSignatureRoot += "\r\n" + lang.getLanguage("txtprepared_sub", false);
+                rpt._sRSignatureRoot += "\r\n" + lang.getLanguage("txtdirector_sub", false);
+            }
         }
 
         /// <summary>

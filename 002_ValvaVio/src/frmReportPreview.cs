@@ -248,6 +248,7 @@ namespace ValvaVio
 
                 case ReportCode.JV_TransferMemo:
                 case ReportCode.JV_TransferMemoList:
+                case ReportCode.TRANSFER_MONEY_HISTORY:
                     this.DGPreviewReport = this.AssetReport(this._strReportData, this._strReportData.menuInfo);
                     break;
             }
@@ -395,6 +396,7 @@ namespace ValvaVio
 
                 case ReportCode.JV_TransferMemo:
                 case ReportCode.JV_TransferMemoList:
+                case ReportCode.TRANSFER_MONEY_HISTORY:
                     this.prtContol.PrintingSystem = this.DGPreviewReport.PrintingSystem;
                     this.DGPreviewReport.CreateDocument();
                     break;

@@ -217,7 +217,7 @@ namespace AccountManager
             ds.Tables[4].TableName = "LAST";
 
             // The trial balances are netted and rolled up into the parent accounts as the trial balance screen does.
-            frmTrial trial = new frmTrial();
+            frmTrial trial = new frmTrial(departmentCD);
             trial.setDataProcess(ds.Tables["THIS"].DefaultView, Common.DateTimeToString(dtStart), Common.DateTimeToString(dtEnd), FC_Type);
             trial.setDataProcess(ds.Tables["LAST"].DefaultView, Common.DateTimeToString(dtLastStart), Common.DateTimeToString(dtLastEnd), FC_Type);
             trial.Dispose();

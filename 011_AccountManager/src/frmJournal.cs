@@ -273,7 +273,7 @@ namespace AccountManager
             }
             catch (Exception ex)
             {
-                Ne_MessageBox.Instance.show(ex.Message, "error");
+                Ne_MessageBox.Instance.show(ex.ToString(), "error"); //SCRATCH
             }
             finally
             {

@@ -58,10 +58,34 @@ namespace AccountManager
             ucDate11.init();
             // The KRW view is the default until a search reads ucFCType1.
             this.displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
-            ucGridNavBar1.init(AccessMenuCode.PRODUCT_COST_ACC);
+            ucGridNavBar1.init(MenuCode);
             // Only the print group (navBarGroup3, opened by Ctrl+P) stays visible in the side bar.
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
+        }
+
+        /// <summary>
+        /// The parts a list of production costs by another kind of code (frmProductCost_Mng) sets: its
+        /// menu, its print, the codes the left grid lists, their costs of a period (ACC_CD, the titles,
+        /// Deb, Cdt, FC_Deb, FC_Cdt) and the table its list is saved in (NO, ACC_CD).
+        /// </summary>
+        protected virtual AccessMenuCode MenuCode { get { return AccessMenuCode.PRODUCT_COST_ACC; } }
+        protected virtual ReportCode PrintCode { get { return ReportCode.ProductCostAccountExcel_frmProductCostAccount; } }
+        protected virtual string ListTable { get { return "productcost_acc"; } }
+
+        protected virtual string getListQuery()
+        {
+            // Accounts whose code starts with 00 and rows flagged ISDEL = '1' are excluded.
+            // Only the current decision type is listed.
+            return "select ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET"
+                                    + " FROM acclist_info"
+                                    + " WHERE ACC_CD not like '00%' AND decision = '" + escapeSql(Convert.ToString(BaseSingleton<GlobalData>.Instance.data.decision)) + "'"
+                                    + " AND (ISDEL is null or ISDEL != '1')";
+        }
+
+        protected virtual DataSet getCostData(string fcType, DateTime startDate, DateTime endDate)
+        {
+            return frmTrial.getDataSimple2(fcType, Common.DateTimeToString(startDate), Common.DateTimeToString(endDate), "A001", string.Empty);
         }
 
 
@@ -160,7 +184,7 @@ namespace AccountManager
                         (
                             Common.StringToShortDateString(Common.DateTimeToString(startDate)),
                             Common.StringToShortDateString(Common.DateTimeToString(endDate)),
-                            ReportCode.ProductCostAccountExcel_frmProductCostAccount
+                            PrintCode
                         );
                 }
                 catch (Exception ex)
@@ -207,7 +231,7 @@ namespace AccountManager
 
         }
 
-        private void setLanguageforControls()
+        protected virtual void setLanguageforControls()
         {
             this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_55", true);
 
@@ -224,7 +248,7 @@ namespace AccountManager
             this.ucGridNavBar1.changeLanguage(grdView);
         }
 
-        private void setLanguageforGridControl(GridControl grid)
+        protected virtual void setLanguageforGridControl(GridControl grid)
         {
             if (null == grid || null == grid.DefaultView) return;
 
@@ -591,7 +615,7 @@ namespace AccountManager
         private void selectFirstTimeData()
         {
             // Rows are read in saved NO order, so the list reappears in the order it was saved.
-            string strsql = @"SELECT NO, ACC_CD FROM productcost_acc ORDER BY NO";
+            string strsql = @"SELECT NO, ACC_CD FROM " + ListTable + " ORDER BY NO";
             DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strsql);
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -755,7 +779,7 @@ namespace AccountManager
                     {
                         // Save replaces the stored list wholesale: every row is deleted, then one
                         // row is inserted per grid row. Each statement runs as its own call.
-                        string strsql = @"DELETE FROM productcost_acc";
+                        string strsql = @"DELETE FROM " + ListTable;
 
                         BaseSingleton<Net_Procedur>.Instance.executeTable(strsql);
 
@@ -769,7 +793,7 @@ namespace AccountManager
 
                             // NO must parse as an integer, which holds because CanculatedPercent
                             // always writes it as a counter.
-                            string query = "INSERT INTO productcost_acc VALUES (" + int.Parse(no) + ", '" + escapeSql(acc_cd) + "')";
+                            string query = "INSERT INTO " + ListTable + " VALUES (" + int.Parse(no) + ", '" + escapeSql(acc_cd) + "')";
 
                             BaseSingleton<Net_Procedur>.Instance.executeTable(query);
                         }
@@ -864,7 +888,7 @@ namespace AccountManager
 
                         // Deleting writes to productcost_acc immediately. Removed accounts are
                         // gone from the stored list even if Save is never pressed.
-                        string strDelsql = "DELETE FROM productcost_acc WHERE " + connectWhereCd;
+                        string strDelsql = "DELETE FROM " + ListTable + " WHERE " + connectWhereCd;
 
                         BaseSingleton<Net_Procedur>.Instance.executeTable(strDelsql);
 
@@ -1174,12 +1198,7 @@ namespace AccountManager
                     return;
                 }
 
-                // Accounts whose code starts with 00 and rows flagged ISDEL = '1' are excluded.
-                // Only the current decision type is listed.
-                string query = "select ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET"
-                                        + " FROM acclist_info"
-                                        + " WHERE ACC_CD not like '00%' AND decision = '" + escapeSql(Convert.ToString(BaseSingleton<GlobalData>.Instance.data.decision)) + "'"
-                                        + " AND (ISDEL is null or ISDEL != '1')";
+                string query = getListQuery();
 
                 DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query);
                 if (ds != null && ds.Tables.Count > 0)
@@ -1294,7 +1313,7 @@ namespace AccountManager
             // The currency view is captured at search time. Column visibility and the printed unit
             // follow the last search, not the current selector.
             this.displayCurrencyInGrid = displayCurrency;
-            DataSet ds = frmTrial.getDataSimple2(displayCurrency.FC_TYPE, Common.DateTimeToString(startDate), Common.DateTimeToString(endDate), "A001", string.Empty);
+            DataSet ds = getCostData(displayCurrency.FC_TYPE, startDate, endDate);
 
             if (ds != null && ds.Tables.Count > 0)
             {
@@ -1339,7 +1358,7 @@ namespace AccountManager
             }
 
             //define number
-            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PRODUCT_COST_ACC, gridView.Name);
+            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(MenuCode, gridView.Name);
             foreach (GridColumn col in gridView.Columns)
             {
                 // Saved widths are matched by AbsoluteIndex. Columns beyond the saved array keep
@@ -1515,7 +1534,7 @@ namespace AccountManager
             }
 
             //define number
-            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PRODUCT_COST_ACC, gridView.Name);
+            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(MenuCode, gridView.Name);
             foreach (GridColumn col in gridView.Columns)
             {
                 if (null != gridColumnWidth && gridColumnWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)

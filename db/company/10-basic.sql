@@ -320,9 +320,9 @@ BEGIN
   IF pTYPE = '8' AND IFNULL(TRIM(pWHERE), '') <> '' AND NOT pWHERE REGEXP '[ =<>()]' THEN
     SET w = CONCAT(' AND ACC_CD LIKE ', QUOTE(CONCAT(pWHERE, '%')));
   END IF;
-  -- type '8' (the account pickers of the inventory ledger, purchase diary, currency ledger): the accounts
-  -- of the company's own accounting regime, each once.
-  IF pTYPE = '8' THEN
+  -- type '8' (the account pickers of the inventory ledger, purchase diary, currency ledger) and '9' (the
+  -- import templates' account lists): the accounts of the company's own accounting regime, each once.
+  IF pTYPE IN ('8', '9') THEN
     SET w = CONCAT(w, ' AND DECISION = ', QUOTE(IFNULL((SELECT DECISION FROM am_manager.company_info
       WHERE COMPANY_CD = SUBSTRING_INDEX(DATABASE(), '_', -1)), '')));
   END IF;
@@ -934,6 +934,13 @@ CREATE OR REPLACE PROCEDURE setCloseDetail_info(IN pSEQ INT, IN pYM VARCHAR(8), 
   VALUES (pYM, pACC, pDEBIT, pCREDIT, IF(pSEQ = 1, pFC_DEBIT, 0), IF(pSEQ = 1, pFC_CREDIT, 0))
   ON DUPLICATE KEY UPDATE DEBIT = pDEBIT, CREDIT = pCREDIT, DEBIT_USD = IF(pSEQ = 1, pFC_DEBIT, DEBIT_USD),
       CREDIT_USD = IF(pSEQ = 1, pFC_CREDIT, CREDIT_USD) //
+-- Common.RecentCloseMonthInfo: getCloseMonth_Search(month 'yyyyMM') - the accounts' balances the month's
+-- closing kept, in the columns of the opening balances (pcsOpeningBalance mode 7) that the books read in
+-- their place; the closing keeps no currency but USD.
+CREATE OR REPLACE PROCEDURE getCloseMonth_Search(IN pYM VARCHAR(8))
+  SELECT ACC_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, 0 AS DEBIT_EUR, 0 AS CREDIT_EUR, 0 AS DEBIT_KRW, 0 AS CREDIT_KRW,
+         0 AS DEBIT_HKD, 0 AS CREDIT_HKD, 0 AS DEBIT_JPY, 0 AS CREDIT_JPY, 0 AS DEBIT_SGD, 0 AS CREDIT_SGD
+    FROM closingmonth_detail WHERE CLOSE_YMD = pYM ORDER BY ACC_CD //
 -- The amounts a fixed-asset / cost closing booked, by account and department.
 CREATE OR REPLACE PROCEDURE setCloseDetail_info_fixed(IN pYM VARCHAR(8), IN pACC VARCHAR(20), IN pDEBIT DOUBLE, IN pCREDIT DOUBLE,
     IN pDEPT VARCHAR(20))

@@ -616,24 +616,24 @@ CREATE OR REPLACE PROCEDURE getAccLedgerMulti(IN pFC_TYPE VARCHAR(10), IN pACC T
   CALL amBookLines(pACC, pFROM, pTO, pDEPT, '', '', '') $$
 
 -- Net_GetTrial_info(carry-forward month, currency, from, to, where, decision, department): per
--- account of the chart (a parent sums its sub-accounts), the debits and credits before the period
--- (pre: the opening balances of before_states, dated the day before they open, and the vouchers),
--- the period's movements and the end sums; accounts without any amount are left out. frmTrial nets
--- the end balances.
+-- account of the chart, its own debits and credits before the period (pre: the opening balances of
+-- before_states, dated the day before they open, and the vouchers), the period's movements and the
+-- end sums; accounts without any amount of their own or of a sub-account are left out. frmTrial nets
+-- the end balances and adds each sub-account into its parent.
 CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
                                           IN pWHERE TEXT, IN pDECISION VARCHAR(10), IN pDEPT VARCHAR(20))
   SELECT t.*, t.preDeb + t.Deb AS endDeb, t.preCdt + t.Cdt AS endCdt, t.FC_preDeb + t.FC_Deb AS FC_endDeb, t.FC_preCdt + t.FC_Cdt AS FC_endCdt
     FROM (SELECT a.ACC_CD, LEFT(a.ACC_CD, 1) AS SORT, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET,
                  a.ACCTITLE_NM_KOR AS DESCRIPTION_KOR, a.ACCTITLE_NM_ENG AS DESCRIPTION_ENG, a.ACCTITLE_NM_VIET AS DESCRIPTION_VIET,
                  a.ACCTITLE_NM_ENG AS DESCRIPTION2_ENG, a.ACCTITLE_NM_VIET AS DESCRIPTION2_VIET,
-                 SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)), l.DEBIT_AMOUNT, 0)) AS preDeb,
-                 SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)), l.CREDIT_AMOUNT, 0)) AS preCdt,
-                 SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)), l.DEBIT_AMOUNT, 0)) AS Deb,
-                 SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)), l.CREDIT_AMOUNT, 0)) AS Cdt,
-                 SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)), l.DEBIT_FC_AMOUNT, 0)) AS FC_preDeb,
-                 SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)), l.CREDIT_FC_AMOUNT, 0)) AS FC_preCdt,
-                 SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)), l.DEBIT_FC_AMOUNT, 0)) AS FC_Deb,
-                 SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)), l.CREDIT_FC_AMOUNT, 0)) AS FC_Cdt
+                 SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.DEBIT_AMOUNT, 0)) AS preDeb,
+                 SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.CREDIT_AMOUNT, 0)) AS preCdt,
+                 SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.DEBIT_AMOUNT, 0)) AS Deb,
+                 SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.CREDIT_AMOUNT, 0)) AS Cdt,
+                 SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.DEBIT_FC_AMOUNT, 0)) AS FC_preDeb,
+                 SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.CREDIT_FC_AMOUNT, 0)) AS FC_preCdt,
+                 SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.DEBIT_FC_AMOUNT, 0)) AS FC_Deb,
+                 SUM(IF(l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.CREDIT_FC_AMOUNT, 0)) AS FC_Cdt
             FROM acclist_info a
             JOIN (SELECT ACC_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT_AMOUNT, CREDIT_AMOUNT, DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT FROM chitline_vw
                   UNION ALL

@@ -28,8 +28,8 @@ BEGIN
   SELECT LAST_INSERT_ID() AS History_CD;
 END $$
 
--- The transfer history (frmTransferHistory), with the beneficiary's name and bank under the names the
--- screen's voucher making and print read (BeneficiaryName, ReceivingBank).
+-- The transfer history (frmTransferHistory), with the beneficiary's account, name and bank under the names the
+-- screen's grid, voucher making and print read (ACCOUNT_TO, BeneficiaryName, ReceivingBank).
 -- pSTATUS: '' or 'ALL' = every status; pACCOUNT: '' or 'ALL' = every account.
 DROP PROCEDURE IF EXISTS gettransfer_history $$
 CREATE PROCEDURE gettransfer_history(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pLANG VARCHAR(10), IN pACCOUNT VARCHAR(50), IN pSTATUS VARCHAR(10))
@@ -37,7 +37,7 @@ BEGIN
   SELECT h.History_CD, h.Regist_Date AS REGIST_DATE, h.Receive_Date AS RECEIVE_DATE, h.Transfer_Type,
          h.Company_ACCOUNT_NUM AS ACCOUNT_FROM, h.Company_BankAccount_CD AS COMPANY_BANKACCOUNT_CD,
          h.Company_BANK_NM AS COMPANY_BANK_NM, h.Company_PASSBOOK_NM AS COMPANY_PASSBOOK_NM, h.CUSTOMER_CD,
-         h.Customer_PASSBOOK_NM AS ReceiverPayer, h.Customer_PASSBOOK_NM AS BeneficiaryName, h.Customer_ACCOUNT_NUM AS CUSTOMER_ACCOUNT_NUM,
+         h.Customer_PASSBOOK_NM AS ReceiverPayer, h.Customer_PASSBOOK_NM AS BeneficiaryName, h.Customer_ACCOUNT_NUM AS ACCOUNT_TO,
          h.Customer_BankAccount_CD AS CUSTOMER_BANKACCOUNT_CD, h.Customer_BANK_NM AS CUSTOMER_BANK_NM,
          h.Customer_CITAD_CODE AS CUSTOMER_CITAD_CODE, h.Customer_VIETNAM_CITAD_BANK_NAME AS ReceivingBank,
          h.Customer_ACCOUNT_COUNTRY AS CUSTOMER_ACCOUNT_COUNTRY, '' AS CUSTOMER_ACCOUNT_COUNTRY_NM, h.Customer_ADDRESS AS CUSTOMER_ADDRESS,

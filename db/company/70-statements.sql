@@ -282,7 +282,31 @@ CREATE OR REPLACE PROCEDURE getPreviousCashInfo()
    GROUP BY m.YM ORDER BY m.YM $$
 CREATE OR REPLACE PROCEDURE getPreviousCashInfo_etc() CALL getPreviousCashInfo() $$
 
+-- frmProductCost_Mng: getProductCost_Mng(currency, from, to, the production cost accounts 'c1,c2,...'):
+-- per management code, under the names the list reads (ACC_CD the code, ACCTITLE_NM_* its names), the
+-- debits and credits of the period (and in the currency) of the voucher lines booked with it on the
+-- accounts under the production cost accounts.
+CREATE OR REPLACE PROCEDURE getProductCost_Mng(IN pFC_TYPE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pACCS TEXT)
+  SELECT m.MG_CD AS ACC_CD, m.MG_DESC_KOR AS ACCTITLE_NM_KOR, m.MG_DESC_ENG AS ACCTITLE_NM_ENG, m.MG_DESC_VIET AS ACCTITLE_NM_VIET,
+         m.MG_DESC_JAPAN AS ACCTITLE_NM_JAPAN, m.MG_DESC_CHINA AS ACCTITLE_NM_CHINA,
+         IFNULL(SUM(l.DEBIT_AMOUNT), 0) AS Deb, IFNULL(SUM(l.CREDIT_AMOUNT), 0) AS Cdt,
+         IFNULL(SUM(IF(l.FC_TYPE = pFC_TYPE, l.DEBIT_FC_AMOUNT, 0)), 0) AS FC_Deb,
+         IFNULL(SUM(IF(l.FC_TYPE = pFC_TYPE, l.CREDIT_FC_AMOUNT, 0)), 0) AS FC_Cdt
+    FROM management_info m
+    LEFT JOIN chitline_vw l ON l.MG_CD = m.MG_CD AND l.ACC_CD REGEXP CONCAT('^(', REPLACE(pACCS, ',', '|'), ')')
+         AND l.CHIT_YMD >= DATE(amDate(pFROM)) AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
+   WHERE IFNULL(m.ISDEL, '0') <> '1'
+   GROUP BY m.MG_CD, m.MG_DESC_KOR, m.MG_DESC_ENG, m.MG_DESC_VIET, m.MG_DESC_JAPAN, m.MG_DESC_CHINA
+   ORDER BY m.MG_CD $$
+
 DELIMITER ;
+
+-- frmProductCost_Mng: the management codes of its list, in order (the shape of productcost_acc: the
+-- code in ACC_CD).
+CREATE TABLE IF NOT EXISTS productcost_mng (
+  NO     INT         NOT NULL PRIMARY KEY,
+  ACC_CD VARCHAR(30) NOT NULL
+);
 
 -- The notes to the financial statements (frmFinancialStatements, frmAuditReport): one row a line of the
 -- notes of a period (FROM_DATE, TO_DATE yyyyMMdd), ordered by AUDIT_ORDER; the rows of the period

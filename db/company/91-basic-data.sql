@@ -1,6 +1,6 @@
 -- Demo basic data of a company DB: a small chart of accounts (Circular 200
--- codes the screens name: cash 111, deposits 112, receivables 131, inventories 15x, payables 331,
--- revenue 511, costs 632/642 ...), common codes, provinces, departments, customers, banks,
+-- codes the screens name: cash 111, deposits 112, receivables 131/1311, inventories 15x, payables
+-- 331/3311, capital 411/4111, revenue 511, costs 632/642 ...), common codes, provinces, departments, customers, banks,
 -- management codes, a store and a few products. Rows already there are kept.
 
 INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET) VALUES
@@ -11,6 +11,7 @@ INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, 
   ('1121', '200', 0, 2, '1', '예금(VND)',      'Deposits in VND',              'Tiền Việt Nam'),
   ('1122', '200', 0, 2, '1', '예금(외화)',     'Deposits in foreign currency', 'Ngoại tệ'),
   ('131',  '200', 0, 1, '1', '외상매출금',     'Receivables from customers',   'Phải thu của khách hàng'),
+  ('1311', '200', 0, 2, '1', '단기외상매출금', 'Short-term receivables from customers', 'Phải thu ngắn hạn của khách hàng'),
   ('133',  '200', 1, 1, '0', '부가세대급금',   'Deductible VAT',               'Thuế GTGT được khấu trừ'),
   ('1331', '200', 0, 2, '1', '부가세대급금(재화)', 'Deductible VAT on goods',  'Thuế GTGT được khấu trừ của hàng hóa, dịch vụ'),
   ('141',  '200', 0, 1, '1', '선급금',         'Advances',                     'Tạm ứng'),
@@ -22,10 +23,12 @@ INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, 
   ('211',  '200', 0, 1, '1', '유형고정자산',   'Tangible fixed assets',        'Tài sản cố định hữu hình'),
   ('214',  '200', 0, 1, '1', '감가상각누계액', 'Accumulated depreciation',     'Hao mòn tài sản cố định'),
   ('331',  '200', 0, 1, '1', '외상매입금',     'Payables to suppliers',        'Phải trả cho người bán'),
+  ('3311', '200', 0, 2, '1', '단기외상매입금', 'Short-term payables to suppliers', 'Phải trả ngắn hạn cho người bán'),
   ('333',  '200', 1, 1, '0', '세금과공과',     'Taxes payable',                'Thuế và các khoản phải nộp Nhà nước'),
   ('3331', '200', 0, 2, '1', '부가세예수금',   'VAT output',                   'Thuế giá trị gia tăng phải nộp'),
   ('334',  '200', 0, 1, '1', '미지급급여',     'Payables to employees',        'Phải trả người lao động'),
   ('411',  '200', 0, 1, '1', '자본금',         'Owner''s capital',             'Vốn đầu tư của chủ sở hữu'),
+  ('4111', '200', 0, 2, '1', '출자금',         'Owners'' contributed capital', 'Vốn góp của chủ sở hữu'),
   ('421',  '200', 0, 1, '1', '이익잉여금',     'Retained earnings',            'Lợi nhuận sau thuế chưa phân phối'),
   ('511',  '200', 0, 1, '1', '매출',           'Revenue',                      'Doanh thu bán hàng và cung cấp dịch vụ'),
   ('515',  '200', 0, 1, '1', '금융수익',       'Financial income',             'Doanh thu hoạt động tài chính'),
@@ -40,14 +43,14 @@ INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, 
 UPDATE acclist_info SET ACCTITLE_NM_JAPAN = ACCTITLE_NM_ENG, ACCTITLE_NM_CHINA = ACCTITLE_NM_ENG WHERE ACCTITLE_NM_JAPAN = '';
 -- How an account's opening balance is entered (OpeningInputType): receivables and payables by customer,
 -- deposits by bank, work in progress by department, the other postable accounts as one amount.
-UPDATE acclist_info SET ISABLETYPE = CASE WHEN ACC_CD IN ('131', '331') THEN '2' WHEN ACC_CD LIKE '112_' THEN '4'
+UPDATE acclist_info SET ISABLETYPE = CASE WHEN ACC_CD IN ('131', '1311', '331', '3311') THEN '2' WHEN ACC_CD LIKE '112_' THEN '4'
                                           WHEN ACC_CD = '154' THEN '3' ELSE '1' END
  WHERE ISABLEINPUT = '1' AND ISABLETYPE = '0';
 -- The same chart under decision 15 (the code's name for the C200 chart: frmAuditCompanyWorkStatus,
 -- frmBalanceSheet) and 48 (small companies), whichever the company's DECISION says.
-INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET,
+INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, ISABLETYPE, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET,
     ACCTITLE_NM_JAPAN, ACCTITLE_NM_CHINA)
-  SELECT ACC_CD, d.DECISION, ACC_CNT, LEVEL, ISABLEINPUT, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET, ACCTITLE_NM_JAPAN,
+  SELECT ACC_CD, d.DECISION, ACC_CNT, LEVEL, ISABLEINPUT, ISABLETYPE, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET, ACCTITLE_NM_JAPAN,
          ACCTITLE_NM_CHINA
     FROM acclist_info, (SELECT '15' AS DECISION UNION ALL SELECT '48') d WHERE acclist_info.DECISION = '200';
 
@@ -69,10 +72,10 @@ INSERT IGNORE INTO address (ADDRESS_TYPE, ADDRESS_CD, ADDRESS_NM) VALUES
   ('ETC',  'JP', 'Japan');
 
 INSERT IGNORE INTO cultures (CULTURE_CD, CULTURE_NM_KOR, CULTURE_NM_ENG, CULTURE_NM_VIET, CULTURE_NM_JAPAN, CULTURE_NM_CHINA, CULTURE_NM_NATURE) VALUES
-  ('VN', '베트남', 'Vietnam',     'Việt Nam',  'ベトナム', '越南', 'Việt Nam'),
-  ('KR', '한국',   'Korea',       'Hàn Quốc',  '韓国',     '韩国', '한국'),
-  ('JP', '일본',   'Japan',       'Nhật Bản',  '日本',     '日本', '日本'),
-  ('US', '미국',   'United States', 'Hoa Kỳ',  'アメリカ', '美国', 'United States');
+  ('704', '베트남', 'Vietnam',     'Việt Nam',  'ベトナム', '越南', 'Việt Nam'),
+  ('410', '한국',   'Korea',       'Hàn Quốc',  '韓国',     '韩国', '한국'),
+  ('392', '일본',   'Japan',       'Nhật Bản',  '日本',     '日本', '日本'),
+  ('840', '미국',   'United States', 'Hoa Kỳ',  'アメリカ', '美国', 'United States');
 
 INSERT IGNORE INTO department_info (DEPARTMENT_CD, DEP_NAME_KOR, DEP_NAME_ENG, DEP_NAME_VIET, DEP_NAME_JAPAN, DEP_NAME_CHINA, DEP_ORDER, USERID) VALUES
   ('D01', '관리부', 'Administration', 'Phòng hành chính', 'Administration', 'Administration', 1, 'admin'),

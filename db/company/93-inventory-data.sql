@@ -4,14 +4,15 @@
 -- salary month with one employee. Rows already there are kept.
 
 -- Accounts the demo chart lacks: the depreciation expense of selling (6414) and administration (6424), which
--- the fixed-asset editor offers as expense accounts, and main raw materials (1521), which the WIP price
--- calculation reads as the materials a production line used.
+-- the fixed-asset editor offers as expense accounts, main raw materials (1521), which the WIP price calculation
+-- reads as the materials a production line used, and finished goods (1551), where it transfers them (C200).
 INSERT IGNORE INTO acclist_info (ACC_CD, DECISION, ACC_CNT, LEVEL, ISABLEINPUT, ISABLETYPE, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET,
     ACCTITLE_NM_JAPAN, ACCTITLE_NM_CHINA)
   SELECT a.ACC_CD, d.DECISION, 0, 2, '1', '1', a.KOR, a.ENG, a.VIET, a.ENG, a.ENG
     FROM (SELECT '6414' AS ACC_CD, '판매 감가상각비' AS KOR, 'Selling expenses: depreciation' AS ENG, 'Chi phí khấu hao TSCĐ (bán hàng)' AS VIET
           UNION ALL SELECT '6424', '관리 감가상각비', 'Administrative expenses: depreciation', 'Chi phí khấu hao TSCĐ (quản lý)'
-          UNION ALL SELECT '1521', '주요 원재료', 'Main raw materials', 'Nguyên liệu, vật liệu chính') a,
+          UNION ALL SELECT '1521', '주요 원재료', 'Main raw materials', 'Nguyên liệu, vật liệu chính'
+          UNION ALL SELECT '1551', '제품', 'Finished goods', 'Thành phẩm nhập kho') a,
          (SELECT '200' AS DECISION UNION ALL SELECT '15' UNION ALL SELECT '48') d;
 
 -- A product of this area's own: gift baskets, bought in November.
@@ -74,11 +75,11 @@ INSERT IGNORE INTO monthlyfixedassets_info (FA_CD, CLOSE_YM, AMOUNT, CHIT_CD, CH
 INSERT IGNORE INTO company_salary_info (COMPANY_SALARY_NO, SHOW_YEAR_MONTH, START_MONTH, END_MONTH, WORKING_DAYS, EXCHANGE_RATE_1,
     LIMIT_MAX_SALARY_SOCIAL_INS, TAX_DEDUCABLE, DEPENDENT, SOCIAL_INS_EXCHANGE_RATE, SOCIAL_INS_EMPLOYEE, HEALTH_INS_EMPLOYEE,
     UNEMPLOYMENT_EMPLOYEE, SOCIAL_INS_COMPANY, HEALTH_INS_COMPANY, UNEMPLOYMENT_COMPANY, TRADE_UNION_COMPANY, OUT_PUT) VALUES
-  (1, '2026-12-01', '2026-12-01', '2026-12-31', 26, 25000, 46800000, 11000000, 4400000, 25000, 8, 1.5, 1, 17.5, 3, 1, 2, '0');
+  (1, '2026-12-01', '2026-12-01', '2026-12-31', 26, 25000, 46800000, 11000000, 4400000, 25000, 0.08, 0.015, 0.01, 0.175, 0.03, 0.01, 0.02, '0');
 
 INSERT IGNORE INTO employee_info (EMPLOYEE_NO, EMPLOYEE_CODE, NAME, JOINING_DATE, RESIGN_DATE, SEX, DEPARTMENT_CD, MOBILE_PHONE,
     BANK_NAME, BANK_ACCOUNT_NUMBER, ADDRESS, EMAIL) VALUES
-  (1, 'E001', 'Nguyễn Văn An', '2025-03-01', ' ', 'M', 'D01', '0900000001', 'Demo Bank', '0001000100', '1 Demo Street, Hanoi', 'an@example.com');
+  (1, 'E001', 'Nguyễn Văn An', '2025-03-01', ' ', '1', 'D01', '0900000001', 'Demo Bank', '0001000100', '1 Demo Street, Hanoi', 'an@example.com');
 
 INSERT IGNORE INTO employee_salary_info (EMPLOYEE_SALARY_NO, COMPANY_SALARY_NO, EMPLOYEE_NO, EMPLOYEE_TYPE, PROBATION_PERIOD,
     FOREIGNER, CURRENCY, EMPLOYEE_MEAL_ALLOWANCE, GROSS_OR_NET, NUMBER_OF_DEPENDENT, MEAL_ALLOWANCE, TOTAL_ALLOWANCE, GROSS_SALARY) VALUES

@@ -134,17 +134,17 @@ namespace ScreensTests
             InProgram.Sql(ClearClosings);
         }
 
-        /// <summary>The closings and closing vouchers of the demo year (and of the month before it).</summary>
+        /// <summary>The closings and closing vouchers of the demo year (and of the month before it, whose closing the demo data keeps).</summary>
         const string ClearClosings = @"
 DELETE d FROM am_c200_1483.chitdetailinfo d JOIN am_c200_1483.chitinfo c ON c.CHIT_CD = d.CHIT_CD
  WHERE c.INPUT_TYPE IN ('1', '2', '3') AND c.CHIT_YMD >= '2025-12-01';
 DELETE FROM am_c200_1483.chitinfo WHERE INPUT_TYPE IN ('1', '2', '3') AND CHIT_YMD >= '2025-12-01';
 DELETE d FROM am_c200_1483.chitdetailinfo d LEFT JOIN am_c200_1483.chitinfo c ON c.CHIT_CD = d.CHIT_CD
  WHERE c.CHIT_CD IS NULL AND d.CHIT_YMD >= '2025-12-01';
-DELETE FROM am_c200_1483.closingmonth_info WHERE CLOSE_YMD >= '202512';
+DELETE FROM am_c200_1483.closingmonth_info WHERE CLOSE_YMD > '202512';
 DELETE FROM am_c200_1483.closingmonth_info_fixed WHERE CLOSE_YMD >= '202512';
 DELETE FROM am_c200_1483.closingmonth_info_cost WHERE CLOSE_YMD >= '202512';
-DELETE FROM am_c200_1483.closingmonth_detail WHERE CLOSE_YMD >= '202512';
+DELETE FROM am_c200_1483.closingmonth_detail WHERE CLOSE_YMD > '202512';
 DELETE FROM am_c200_1483.closingmonth_detail_fixed WHERE CLOSE_YMD >= '202512';
 DELETE FROM am_c200_1483.closingmonth_detail_cost WHERE CLOSE_YMD >= '202512';
 DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";

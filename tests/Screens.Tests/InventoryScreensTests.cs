@@ -165,7 +165,14 @@ namespace ScreensTests
             Enter(AM_Enums.전표종류.출금전표, "INVT-IN", "PINV1", 5, 130000);
             Enter(AM_Enums.전표종류.입금전표, "INVT-OUT", "PINV1", 4, 0);
             DataTable summary = Rows(m, menus, "TSInventorySummary", f => { });        // the local-currency view it opens with
-            DataTable ledger = Rows(m, menus, "TSInventoryLedger_Product", f => Dialogs.Field<ucType1>(f, "ucType12").setSelectValue("156"));
+            int listed = 0;
+            DataTable ledger = Rows(m, menus, "TSInventoryLedger_Product", f =>
+            {
+                ucType1 accounts = Dialogs.Field<ucType1>(f, "ucType12");
+                accounts.setSelectValue("156");
+                listed = Dialogs.Field<ComboBox>(accounts, "cbType").Items.Cast<DataRowView>().Count(r => r["CD"].ToString() == "156");
+            });
+            Assert.Equal(1, listed);                                                                      // the company's chart, once
             DataRow box = summary.Select("PRODUCT_CD = 'PINV1'").Single();
             Assert.Equal(10.0, Convert.ToDouble(box["OPEN_QUANTITY"]));
             Assert.Equal(5.0, Convert.ToDouble(box["INPUT_QUANTITY"]));
@@ -227,6 +234,27 @@ namespace ScreensTests
             return false;
         }
 
+        /// <summary>
+        /// Fills a new asset's editor as a user does: a printer bought for 24,000,000 and used from November 2026,
+        /// written off over 24 months (asked in the months dialog), kept in the main store (picked from the
+        /// store list) by the management department; its name is left to the caller.
+        /// </summary>
+        static void FillAsset(Form f)
+        {
+            // 6424 is not offered by the expense list on the demo chart (its query wants ISDEL NULL): set as typed.
+            Edit(f, "vGridControl_Main", "row_TITLE_1", e => ((LookUpEdit)e).EditValue = "6424");
+            Edit(f, "vGridControl_Main", "row_TITLE_2", e => ((LookUpEdit)e).EditValue = "214");
+            Edit(f, "vGridControl_Main", "row_TITLE_3", e => ((LookUpEdit)e).EditValue = "211");
+            Type(f, "vGridControl_Main", "row_TITLE_5", new DateTime(2026, 11, 1));
+            Type(f, "vGridControl_Main", "row_TITLE_6", new DateTime(2026, 11, 1));
+            Type(f, "vGridControl_Main", "row_TITLE_7", false);
+            PressRowButton(f, "vGridControl_Main", "row_TITLE_8");
+            Type(f, "vGridControl_Main", "row_TITLE_10", "24000000");
+            PressRowButton(f, "vGridControl_ETC", "row_ETC_Title_1");
+            Type(f, "vGridControl_ETC", "row_ETC_Title_3", "1");
+            Edit(f, "vGridControl_ETC", "row_ETC_Title_5", e => ((LookUpEdit)e).EditValue = "D01");
+        }
+
         [Fact]
         public void AnAssetRegisteredInItsEditorShowsInTheRegisterTheBookAndTheScheduleWithItsMonthlyDepreciation()
         {
@@ -242,17 +270,7 @@ namespace ScreensTests
             {
                 if (AssetDialogs(f, "24")) return true;
                 if (!(f is frmFixedAssetManager)) return false;
-                Edit(f, "vGridControl_Main", "row_TITLE_1", e => ((LookUpEdit)e).EditValue = "6424");   // expense account
-                Edit(f, "vGridControl_Main", "row_TITLE_2", e => ((LookUpEdit)e).EditValue = "214");
-                Edit(f, "vGridControl_Main", "row_TITLE_3", e => ((LookUpEdit)e).EditValue = "211");
-                Type(f, "vGridControl_Main", "row_TITLE_5", new DateTime(2026, 11, 1));
-                Type(f, "vGridControl_Main", "row_TITLE_6", new DateTime(2026, 11, 1));
-                Type(f, "vGridControl_Main", "row_TITLE_7", false);
-                PressRowButton(f, "vGridControl_Main", "row_TITLE_8");                                    // 24 months
-                Type(f, "vGridControl_Main", "row_TITLE_10", "24000000");
-                PressRowButton(f, "vGridControl_ETC", "row_ETC_Title_1");                                 // store S01
-                Type(f, "vGridControl_ETC", "row_ETC_Title_3", "1");
-                Edit(f, "vGridControl_ETC", "row_ETC_Title_5", e => ((LookUpEdit)e).EditValue = "D01");
+                FillAsset(f);
                 Dialogs.Press(f, "btnSave");                                                              // no name yet
                 VGridControl main = Dialogs.Field<VGridControl>(f, "vGridControl_Main");
                 emptyNameRefused = f.Visible && Row(main, "row_TITLE_4").Appearance.BackColor == System.Drawing.Color.Red;
@@ -360,6 +378,25 @@ namespace ScreensTests
             Assert.Equal("Broken beyond repair", saved["REASON_SELL"]);
             Assert.Empty(Rows(m, menus, "TSFixedAssets", f => Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(new DateTime(2026, 1, 1),
                 new DateTime(2026, 12, 31))).Select("FA_CD = 'FA-INVT-1'"));
+
+            // An asset registered already out of use has its disposal recorded (setfixedassets_Exception).
+            Form list = Open(m, menus, "TSFixedAssets");
+            Answer = f =>
+            {
+                if (AssetDialogs(f, "24")) return true;
+                if (!(f is frmFixedAssetManager)) return false;
+                FillAsset(f);
+                Type(f, "vGridControl_Main", "row_TITLE_4", "INVT Old printer");
+                Edit(f, "vGridControl_Main", "row_TITLE_14", e => ((ComboBoxEdit)e).SelectedIndex = 3);
+                Type(f, "vGridControl_Main", "row_TITLE_15", new DateTime(2026, 12, 1));
+                Type(f, "vGridControl_Main", "row_TITLE_18", "Scrapped");
+                Dialogs.Press(f, "btnSave");
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarInsert");
+            DataRow exception = Net_Procedur.Instance.executeTable("SELECT e.* FROM fixedassets_exception e JOIN fixedassets_info f ON f.FA_CD = e.FA_CD" +
+                " WHERE f.FA_NM = 'INVT Old printer'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("4 20261101 20261201 Scrapped", string.Join(" ", exception["STATE"], exception["USE_YMD"], exception["DISUSE_YMD"], exception["REMARK"]));
         }
 
         // ------------------------------------------------------------------ WIP price, production cost, slips, opening stock

@@ -42,9 +42,23 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheBalanceSheetOfTheWholeCompanyBalances()
+        {
+            program.Run(nameof(CompanyBalanceSheet), typeof(StatementsTests));
+        }
+
+        static void CompanyBalanceSheet(frmMain m, MenuManager menus)
+        {
+            // Every department: the openings, a year of vouchers on the sub-accounts the sheet reads, the closings.
+            DataTable t = Rows(Search(m, menus, "TSBalancesheet", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)));
+            Assert.Equal("125,000,000", Item(t, "411", "THISYEARMONEY"));
+            Assert.Equal(Item(t, "270", "THISYEARMONEY"), Item(t, "440", "THISYEARMONEY"));
+        }
+
+        [Fact]
         public void TheIncomeStatementsProfitIsTheRevenueLessTheCostsAndExpenses()
         {
-            RunWithDecemberClosed(nameof(IncomeStatement));
+            program.Run(nameof(IncomeStatement), typeof(StatementsTests));
         }
 
         static void IncomeStatement(frmMain m, MenuManager menus)
@@ -113,9 +127,34 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheProductionCostsByManagementCodeShowEachListedCodesCostsOfThePeriodAndItsShare()
+        {
+            program.Run(nameof(ProductCostByManagementCode), typeof(StatementsTests));
+        }
+
+        static void ProductCostByManagementCode(frmMain m, MenuManager menus)
+        {
+            // The list of the demo (M01, M02) in October: the bakery's costs on 621-627 booked with each project.
+            Form[] before = m.MdiChildren;
+            Dialogs.Click(m, "TSProductCost_Mng");
+            Application.DoEvents();
+            Form f = m.MdiChildren.Single(c => !before.Contains(c));
+            object dates = Dialogs.Field<object>(f, "ucDate11");
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 10, 1);
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 10, 31);
+            Dialogs.Press(f, "btnSearch");
+            DataTable list = ((DataView)Dialogs.Field<GridControl>(f, "gridControl1").DataSource).Table;
+            Func<string, string, double> cost = (code, column) => Money(list.Select("ACC_CD = '" + code + "'").Single()[column].ToString());
+            Assert.Equal(new[] { 4500000d, 1300000d }, new[] { cost("M01", "AMOUNT"), cost("M02", "AMOUNT") });
+            Assert.Equal(100d, Math.Round(cost("M01", "RATIO") + cost("M02", "RATIO"), 6));
+            Assert.Equal(Math.Round(4500000d / 5800000 * 100, 6), Math.Round(cost("M01", "RATIO"), 6));
+            f.Close();
+        }
+
+        [Fact]
         public void EachStatementIsPrintedThroughTheReportPreview()
         {
-            RunWithDecemberClosed(nameof(Print));
+            program.Run(nameof(Print), typeof(StatementsTests));
         }
 
         static void Print(frmMain m, MenuManager menus)
@@ -164,7 +203,7 @@ namespace ScreensTests
         public void TheNotesToTheStatementsAreSavedAndReadBack()
         {
             InProgram.Sql("DELETE FROM am_c200_1483.audit_report WHERE FROM_DATE = '20260101'");
-            RunWithDecemberClosed(nameof(Notes));
+            program.Run(nameof(Notes), typeof(StatementsTests));
             Assert.Equal("1. Form of ownership: joint stock company", InProgram.Sql("SELECT ITEM_NM_ENG FROM am_c200_1483.audit_report" +
                 " WHERE FROM_DATE = '20260101' AND `TO_DATE` = '20261231' AND AUDIT_ORDER = 'I.01' AND IS_DEL <> '1'").Rows[0][0]);
             InProgram.Sql("DELETE FROM am_c200_1483.audit_report WHERE FROM_DATE = '20260101'");
@@ -195,14 +234,6 @@ namespace ScreensTests
         }
 
         // ------------------------------------------------------------------ helpers of the jobs
-
-        /// <summary>The income statement of a year after the carry-forward year asks for the December before it closed.</summary>
-        void RunWithDecemberClosed(string job)
-        {
-            InProgram.Sql("REPLACE INTO am_c200_1483.closingmonth_info (CLOSE_YMD, ISCLOSE, userid) VALUES ('202512', '1', 'admin')");
-            try { program.Run(job, typeof(StatementsTests)); }
-            finally { InProgram.Sql("DELETE FROM am_c200_1483.closingmonth_info WHERE CLOSE_YMD = '202512'"); }
-        }
 
         /// <summary>The revenue less the costs and expenses of the vouchers between two days (yyyyMMdd), the closing left out.</summary>
         static double PeriodProfit(string from, string to)

@@ -30,11 +30,13 @@ namespace ScreensTests
             {
                 string outp = "/tmp/vouchers2-scratch.txt";
                 File.WriteAllText(outp, "");
+                AppDomain.CurrentDomain.FirstChanceException += (o, e) => { if (!(e.Exception is System.Threading.ThreadAbortException) && e.Exception.GetType().Name != "MySqlException") File.AppendAllText(outp, "FIRST " + e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + Environment.StackTrace.Split('\n').Skip(3).Take(8).Aggregate("", (a, b) => a + b + "\n")); };
                 string[] menus = (Environment.GetEnvironmentVariable("SCRATCH_MENUS") ?? "TSslipmng_journal").Split(',');
                 Dialogs.Start("1483", "admin", "ENG", f =>
                 {
                     if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
                     if (f is frmpopup) { f.Close(); return true; }
+                    if (f is ValvaVio.frmPageKindSelect) { Dialogs.Press(f, "btn_Apply"); return true; }
                     if (f is ValvaVio.frmReportPreview)
                     {
                         var pc = FindPrintControl(f);
@@ -62,6 +64,8 @@ namespace ScreensTests
                             object dates = Dialogs.Field<object>(book, "ucDate11");
                             Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 1, 1);
                             Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 12, 31);
+                            var acc = book.GetType().GetField("ucCheckedCombobox1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                            if (acc != null) ((ucCheckedCombobox)acc.GetValue(book)).setSelectValue(Environment.GetEnvironmentVariable("SCRATCH_ACC") ?? "111");
                             book.GetType().GetMethod("simpleButton_Search_Click").Invoke(book, new object[] { null, EventArgs.Empty });
                             var grid = Dialogs.Field<DevExpress.XtraGrid.GridControl>(book, "gridControl");
                             var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;

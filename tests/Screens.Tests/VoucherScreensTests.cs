@@ -321,7 +321,7 @@ namespace ScreensTests
                     list.ucGridNavBar1_NavBarInsert();
                     list.Close();
                 });
-                Assert.Equal(new[] { "131/511 20000000", "131/3331 2000000" }, lines);
+                Assert.Equal(new[] { "1311/511 20000000", "1311/3331 2000000" }, lines);
             });
             InProgram.Sql("UPDATE am_c200_1483.voucher_template SET ISDEL = '1' WHERE TEMPLATE_NM = 'Test sale'");
         }

@@ -128,6 +128,19 @@ namespace TransferTests
         }
 
         [Fact]
+        public void SignIn_WithTheAntivirusCheckOnAndNoAntivirusInstalled_IsRefused()
+        {
+            Common.dicAmNoteControl["IS_CHECK_ANTIVIRUS"] = "1";     // amnote_control, as the login reads them
+            Common.ISUSED_ANTIVIRUS = "1";
+            Common.dtAntiVirus = Net_Procedur.Instance.executeTable("select * from antivirus_info where ifnull(is_del,'') != '1'", Net_DB.Net_DB_Manager);
+            var shown = new List<string>();
+            try { Assert.False(SignInOut(shown, Ok)); }
+            finally { Common.ISUSED_ANTIVIRUS = "0"; }
+            Assert.False(Common.BelbevexLogin);
+            Assert.Equal(new[] { "Ne_MessageBox: " + LanguageManager.Instance.getLanguage("MSG_NOT_HAVE_KASPERSKY", true) }, shown);
+        }
+
+        [Fact]
         public void SignIn_WithoutSecurityQuestion_IsRefused()
         {
             Sql("DELETE FROM security_answer WHERE COMPANY_CD = '2089' AND USERID = 'admin';");

@@ -15,8 +15,9 @@ namespace TransferTests
     /// The online transfer screens (menu [I] Belbevex online, AMBelbevexTransfer.dll) of the firm-banking demo
     /// company 2089 against the bank's server (stubs/BankServer): a transfer goes to the bank as an encrypted
     /// request, and the bank's answer comes back through the poll (the transfer history's search) as an alert
-    /// and as the transfer's status. The bank works only on weekdays 6:00-20:00 Vietnam time: outside them the
-    /// screens refuse a transfer with their own message, and that is what the transfer tests then check.
+    /// and as the transfer's status; a bulk workbook goes as one request; beneficiaries take their bank from the
+    /// bank searches. The bank works only on weekdays 6:00-20:00 Vietnam time (the machine's clock): outside them
+    /// the screens refuse a transfer with their own message, and that is what the transfer tests then check.
     /// </summary>
     public class TransferOnlineTests : IClassFixture<FirmBankingProgram>
     {

@@ -48,6 +48,8 @@ namespace DevExpress.XtraEditors.Repository
                 }
             }
             finally { items.EndUpdate(); }
+            CheckedComboBoxEdit edit = OwnerEdit as CheckedComboBoxEdit;
+            if (edit != null) edit.CheckItemsOfValue();         // the edit value stays: its items are checked again
         }
         protected override void OnEndInit() { base.OnEndInit(); LoadItemsFromDataSource(); }
 

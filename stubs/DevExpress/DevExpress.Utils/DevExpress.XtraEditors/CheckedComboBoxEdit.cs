@@ -34,13 +34,14 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnEditValueChanged()
         {
-            if (!syncing)
-            {
-                syncing = true;
-                try { Properties.SetCheckedFromValue(EditValue); }
-                finally { syncing = false; }
-            }
+            if (!syncing) CheckItemsOfValue();
             base.OnEditValueChanged();
+        }
+        internal void CheckItemsOfValue()
+        {
+            syncing = true;
+            try { Properties.SetCheckedFromValue(EditValue); }
+            finally { syncing = false; }
         }
 
         /// <summary>Checks the items whose values the text lists.</summary>

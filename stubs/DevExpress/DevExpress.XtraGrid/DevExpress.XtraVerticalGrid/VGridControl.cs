@@ -126,7 +126,8 @@ namespace DevExpress.XtraVerticalGrid
         {
             BaseRow r = RowAt(e.RowIndex);
             if (r == null) return;
-            e.Value = e.ColumnIndex == 0 ? r.Properties.Caption : r.Properties.Value == null ? "" : r.Properties.Format.GetDisplayText(r.Properties.Value);
+            e.Value = e.ColumnIndex == 0 ? r.Properties.Caption : r.Properties.Value == null ? ""
+                : r.Properties.RowEdit != null ? r.Properties.RowEdit.GetDisplayText(r.Properties.Value) : r.Properties.Format.GetDisplayText(r.Properties.Value);
         }
 
         void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)

@@ -620,7 +620,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getCarryForwardAmount()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            String sql = "SELECT ca.debit,ca.credit FROM acclist_info ac left JOIN carryforward_vw ca on ac.ACC_CD = ca.ACC_CD WHERE ISABLETYPE = 1 AND (ISDEL IS NULL OR ISDEL != '1') AND ISABLEINPUT <> 0 ORDER BY ac.ACC_CD";
+            String sql = "SELECT ca.debit,ca.credit FROM acclist_info ac left JOIN carryforward_vw ca on ac.ACC_CD = ca.ACC_CD WHERE ac.DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + "' AND ISABLETYPE = 1 AND (ISDEL IS NULL OR ISDEL != '1') AND ISABLEINPUT <> 0 ORDER BY ac.ACC_CD";
             DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
             if (dataSet != null)
             {
@@ -644,7 +644,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
         public static List<KeyValuePair<String, String>> getCarryForward()
         {
             List<KeyValuePair<String, String>> result = new List<KeyValuePair<String, String>>();
-            String sql = "SELECT ac.ACC_CD,ac.ACCTITLE_NM_" + BaseSingleton<Config>.Instance.configData.languages + " FROM acclist_info ac left JOIN carryforward_vw ca on ac.ACC_CD = ca.ACC_CD WHERE ISABLETYPE = 1 AND (ISDEL IS NULL OR ISDEL != '1') AND ISABLEINPUT <> 0 ORDER BY ac.ACC_CD";
+            String sql = "SELECT ac.ACC_CD,ac.ACCTITLE_NM_" + BaseSingleton<Config>.Instance.configData.languages + " FROM acclist_info ac left JOIN carryforward_vw ca on ac.ACC_CD = ca.ACC_CD WHERE ac.DECISION = '" + BaseSingleton<GlobalData>.Instance.data.decision + "' AND ISABLETYPE = 1 AND (ISDEL IS NULL OR ISDEL != '1') AND ISABLEINPUT <> 0 ORDER BY ac.ACC_CD";
             DataSet dataSet = BaseSingleton<Net_Procedur>.Instance.execute(sql, Net_DB.Net_DB_Company);
 
             if (dataSet != null)

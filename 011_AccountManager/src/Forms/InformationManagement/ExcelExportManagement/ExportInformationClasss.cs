@@ -48,7 +48,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             {
                 try
                 {
-                    memoEditWindowStatus.Text = memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_5") + ": " + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
+                    memoEditWindowStatus.Text = memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_9") + ": " + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
 
                     // Cleared before any work starts. The finally block sets it back, so it is
                     // always true again after an attempt, whether that attempt succeeded or threw.

@@ -49,7 +49,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 {
                     // Each status line is appended with the current date and time, so the memo
                     // keeps a running log rather than only the latest message.
-                    memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_11", true) + ": " + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
+                    memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_28", true) + ": " + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                     //process...
                     this.frmExcelIE.ProcessFinished = false;
                     memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_36", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";

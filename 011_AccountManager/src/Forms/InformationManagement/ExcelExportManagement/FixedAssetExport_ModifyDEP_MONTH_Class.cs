@@ -49,7 +49,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             {
                 try
                 {
-                    memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_11", true) + ": " +LanguageManager.Instance.getLanguage("FILE_MANAGER_31", true) +
+                    memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_28", true) + ": " +LanguageManager.Instance.getLanguage("FILE_MANAGER_31", true) +
                         " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
 
                     // ProcessFinished stays false for the whole export and is set back to true in

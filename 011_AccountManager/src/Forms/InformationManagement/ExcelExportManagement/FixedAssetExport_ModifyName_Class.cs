@@ -50,7 +50,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             if (string.IsNullOrEmpty(exportFileDir)) return;
             try
             {
-                memoEditWindowStatus.Text = memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_11", true) + ": " + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + System.Environment.NewLine;
+                memoEditWindowStatus.Text = memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_28", true) + ": " + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + System.Environment.NewLine;
                 // This flag is cleared before work starts and set again in the finally block, so
                 // it is true again after both success and failure.
                 frmExcelIE.ProcessFinished = false;

@@ -42,7 +42,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 try
                 {
 
-                    this.memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_11", true) + ": " +
+                    this.memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_87", true) + ": " +
                                 LanguageManager.Instance.getLanguage("FILE_MANAGER_31", true) + " [" +
                                 DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                     // ProcessFinished stays false during the export, and finally resets it even
@@ -116,7 +116,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 {
                     // Column A shows a date-format sample on row 4, which is the same row where
                     // code lists begin in the other columns.
-                    ws.Cells[4, i + 1] = "yyyy/MM/dd, Ex: 2014/04/03";
+                    ws.Cells[4, i + 1] = "dd/MM/yyyy, Ex: 30/04/2014";
                 }
 
                 //to explain external equal code

@@ -43,7 +43,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 try
                 {
                     memoEditWindowStatus.Text = string.Concat(memoEditWindowStatus.Text,
-                        Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_11", true),
+                        Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_88", true),
                         ": ", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31", true),
                         " [", DateTime.Now.ToShortDateString(), " ", DateTime.Now.ToLongTimeString(), "]\r\n");
 

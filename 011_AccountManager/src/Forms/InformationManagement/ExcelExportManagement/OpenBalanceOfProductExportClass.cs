@@ -33,7 +33,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement {
             // progress bar stays reset.
             if (!String.IsNullOrEmpty(exportFileDir)) {
                 try {
-                    memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_5") + ": "
+                    memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_33") + ": "
                         + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_31")
                         + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString()
                         + "]\r\n";

@@ -57,7 +57,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 progressBarReset(progressBarControl);
 
                 memoEditWindowStatus.Text +=
-                    LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_7", true) + ": " +
+                    LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_40", true) + ": " +
                     LanguageManager.Instance.getLanguage("FILE_MANAGER_01", true) + " [" +
                     DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
 
