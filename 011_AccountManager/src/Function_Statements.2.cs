@@ -222,6 +222,19 @@ namespace AccountManager
             trial.setDataProcess(ds.Tables["LAST"].DefaultView, Common.DateTimeToString(dtLastStart), Common.DateTimeToString(dtLastEnd), FC_Type);
             trial.Dispose();
 
+            // The C133 balance sheet reads the receivables and payables by customer (ACC, the account) from table "001".
+            if (BaseSingleton<GlobalData>.Instance.data.decision == "48")
+            {
+                DataTable customers = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomerledger, Net_DB.Net_DB_Company,
+                    Common.VarCARRYFORWARD_YMD, "ALL", Common.DateTimeToString(dtStart), Common.DateTimeToString(dtEnd), "-1",
+                    Account_C200_Manager._s131 + "," + Account_C200_Manager._s331, BaseSingleton<GlobalData>.Instance.data.decision, FC_Type,
+                    string.Empty, departmentCD).Tables[0];
+                new frmCustomerLedger().setDataProcess(customers.DefaultView);
+                customers = customers.Copy();
+                customers.TableName = "001";
+                ds.Tables.Add(customers);
+            }
+
             if (state == statements.기간별손익계산서)
             {
                 string month = BaseSingleton<LanguageManager>.Instance.getLanguage("lblMONTH", false);

@@ -624,6 +624,7 @@ CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VAR
                                           IN pWHERE TEXT, IN pDECISION VARCHAR(10), IN pDEPT VARCHAR(20))
   SELECT t.*, t.preDeb + t.Deb AS endDeb, t.preCdt + t.Cdt AS endCdt, t.FC_preDeb + t.FC_Deb AS FC_endDeb, t.FC_preCdt + t.FC_Cdt AS FC_endCdt
     FROM (SELECT a.ACC_CD, LEFT(a.ACC_CD, 1) AS SORT, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET,
+                 a.ACCTITLE_NM_JAPAN, a.ACCTITLE_NM_CHINA,
                  a.ACCTITLE_NM_KOR AS DESCRIPTION_KOR, a.ACCTITLE_NM_ENG AS DESCRIPTION_ENG, a.ACCTITLE_NM_VIET AS DESCRIPTION_VIET,
                  a.ACCTITLE_NM_ENG AS DESCRIPTION2_ENG, a.ACCTITLE_NM_VIET AS DESCRIPTION2_VIET,
                  SUM(IF(l.CHIT_YMD < DATE(amDate(pFROM)) AND l.ACC_CD = a.ACC_CD, l.DEBIT_AMOUNT, 0)) AS preDeb,
@@ -643,7 +644,8 @@ CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VAR
              AND a.DECISION = IF(EXISTS (SELECT 1 FROM acclist_info WHERE DECISION = pDECISION), pDECISION, a.DECISION)
              AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
              AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
-           GROUP BY a.ACC_CD, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET) t
+           GROUP BY a.ACC_CD, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET, a.ACCTITLE_NM_JAPAN,
+                    a.ACCTITLE_NM_CHINA) t
    ORDER BY t.ACC_CD $$
 
 -- Net_GetDayMonth_info(currency, DailyChart/MonthlyChart, from, to, decision, department)

@@ -23,7 +23,7 @@ CREATE TABLE IF NOT EXISTS itemsinfo (
   PRIMARY KEY (STATEMENT_TYPE, DECISION, SORT_NO)
 );
 
-DELETE FROM itemsinfo WHERE DECISION IN ('15', '200');
+DELETE FROM itemsinfo WHERE DECISION IN ('15', '200', '48');
 INSERT INTO itemsinfo (STATEMENT_TYPE, DECISION, SORT_NO, ITEM_NM_NO, ITEM_NM_KOR, ITEM_NM_ENG, ITEM_NM_VIET, ITEM_NM_DESC, ISBOLD) VALUES
   -- Balance sheet (form B01-DN)
   (2, '15',  1, '100', 'A. 유동자산', 'A. CURRENT ASSETS', 'A. TÀI SẢN NGẮN HẠN', '', '1'),
@@ -182,6 +182,76 @@ UPDATE itemsinfo SET ITEM_NM_JAPAN = ITEM_NM_ENG, ITEM_NM_CHINA = ITEM_NM_ENG WH
 -- Decision 200 names the same C200 chart (91-basic-data.sql).
 INSERT INTO itemsinfo SELECT STATEMENT_TYPE, '200', SORT_NO, ITEM_NM_NO, ITEM_NM_KOR, ITEM_NM_ENG, ITEM_NM_VIET, ITEM_NM_JAPAN,
     ITEM_NM_CHINA, ITEM_NM_DESC, ISBOLD FROM itemsinfo WHERE DECISION = '15';
+-- Decision 48 (Circular 133, the C133 code's layouts of Function_Statements.3 and .5): the balance sheet
+-- B01a-DNN (FormNo_B01a; its receivables and payables by customer: table "001" of GetDataSetTrial) and
+-- the income statement B02-DNN; the manufacturing cost statement as decision 15's.
+INSERT INTO itemsinfo (STATEMENT_TYPE, DECISION, SORT_NO, ITEM_NM_NO, ITEM_NM_KOR, ITEM_NM_ENG, ITEM_NM_VIET, ISBOLD) VALUES
+  (2, '48',  1, '110', 'I. 현금및현금성자산', 'I. Cash and cash equivalents', 'I. Tiền và các khoản tương đương tiền', '1'),
+  (2, '48',  2, '120', 'II. 금융투자', 'II. Financial investments', 'II. Đầu tư tài chính', '1'),
+  (2, '48',  3, '121', '1. 단기매매증권', '1. Trading securities', '1. Chứng khoán kinh doanh', '0'),
+  (2, '48',  4, '122', '2. 만기보유투자', '2. Held-to-maturity investments', '2. Đầu tư nắm giữ đến ngày đáo hạn', '0'),
+  (2, '48',  5, '123', '3. 기타지분투자', '3. Investments in other entities', '3. Đầu tư góp vốn vào đơn vị khác', '0'),
+  (2, '48',  6, '124', '4. 투자손실충당금(*)', '4. Provision for investment losses (*)', '4. Dự phòng tổn thất đầu tư tài chính (*)', '0'),
+  (2, '48',  7, '130', 'III. 채권', 'III. Receivables', 'III. Các khoản phải thu', '1'),
+  (2, '48',  8, '131', '1. 매출채권', '1. Trade receivables', '1. Phải thu của khách hàng', '0'),
+  (2, '48',  9, '132', '2. 선급금', '2. Prepayments to suppliers', '2. Trả trước cho người bán', '0'),
+  (2, '48', 10, '133', '3. 종속단위 운영자본', '3. Working capital in dependent units', '3. Vốn kinh doanh ở đơn vị trực thuộc', '0'),
+  (2, '48', 11, '134', '4. 기타채권', '4. Other receivables', '4. Phải thu khác', '0'),
+  (2, '48', 12, '135', '5. 처리대기부족자산', '5. Shortage of assets awaiting resolution', '5. Tài sản thiếu chờ xử lý', '0'),
+  (2, '48', 13, '136', '6. 대손충당금(*)', '6. Provision for doubtful debts (*)', '6. Dự phòng phải thu khó đòi (*)', '0'),
+  (2, '48', 14, '140', 'IV. 재고자산', 'IV. Inventories', 'IV. Hàng tồn kho', '1'),
+  (2, '48', 15, '141', '1. 재고자산', '1. Inventories', '1. Hàng tồn kho', '0'),
+  (2, '48', 16, '142', '2. 재고자산평가충당금(*)', '2. Provision for devaluation of inventories (*)', '2. Dự phòng giảm giá hàng tồn kho (*)', '0'),
+  (2, '48', 17, '150', 'V. 유형자산', 'V. Fixed assets', 'V. Tài sản cố định', '1'),
+  (2, '48', 18, '151', '- 취득원가', '- Cost', '- Nguyên giá', '0'),
+  (2, '48', 19, '152', '- 감가상각누계액(*)', '- Accumulated depreciation (*)', '- Giá trị hao mòn lũy kế (*)', '0'),
+  (2, '48', 20, '160', 'VI. 투자부동산', 'VI. Investment property', 'VI. Bất động sản đầu tư', '1'),
+  (2, '48', 21, '161', '- 취득원가', '- Cost', '- Nguyên giá', '0'),
+  (2, '48', 22, '162', '- 감가상각누계액(*)', '- Accumulated depreciation (*)', '- Giá trị hao mòn lũy kế (*)', '0'),
+  (2, '48', 23, '170', 'VII. 건설중인자산', 'VII. Construction in progress', 'VII. Xây dựng cơ bản dở dang', '1'),
+  (2, '48', 24, '180', 'VIII. 기타자산', 'VIII. Other assets', 'VIII. Tài sản khác', '1'),
+  (2, '48', 25, '181', '1. 부가세대급금', '1. Deductible VAT', '1. Thuế GTGT được khấu trừ', '0'),
+  (2, '48', 26, '182', '2. 기타자산', '2. Other assets', '2. Tài sản khác', '0'),
+  (2, '48', 27, '200', '자산총계 (200 = 110 + 120 + 130 + 140 + 150 + 160 + 170 + 180)', 'TOTAL ASSETS (200 = 110 + 120 + 130 + 140 + 150 + 160 + 170 + 180)', 'TỔNG CỘNG TÀI SẢN (200 = 110 + 120 + 130 + 140 + 150 + 160 + 170 + 180)', '1'),
+  (2, '48', 28, '300', 'I. 부채', 'I. LIABILITIES', 'I. NỢ PHẢI TRẢ', '1'),
+  (2, '48', 29, '311', '1. 매입채무', '1. Trade payables', '1. Phải trả người bán', '0'),
+  (2, '48', 30, '312', '2. 선수금', '2. Advances from customers', '2. Người mua trả tiền trước', '0'),
+  (2, '48', 31, '313', '3. 미지급세금', '3. Taxes and amounts payable to the State', '3. Thuế và các khoản phải nộp Nhà nước', '0'),
+  (2, '48', 32, '314', '4. 미지급급여', '4. Payables to employees', '4. Phải trả người lao động', '0'),
+  (2, '48', 33, '315', '5. 기타채무', '5. Other payables', '5. Phải trả khác', '0'),
+  (2, '48', 34, '316', '6. 차입금', '6. Borrowings and finance lease liabilities', '6. Vay và nợ thuê tài chính', '0'),
+  (2, '48', 35, '317', '7. 내부운영자본채무', '7. Intra-company payables for operating capital', '7. Phải trả nội bộ về vốn kinh doanh', '0'),
+  (2, '48', 36, '318', '8. 충당부채', '8. Provisions', '8. Dự phòng phải trả', '0'),
+  (2, '48', 37, '319', '9. 상여복지기금', '9. Bonus and welfare fund', '9. Quỹ khen thưởng, phúc lợi', '0'),
+  (2, '48', 38, '320', '10. 과학기술개발기금', '10. Science and technology development fund', '10. Quỹ phát triển khoa học và công nghệ', '0'),
+  (2, '48', 39, '400', 'II. 자본', 'II. OWNERS'' EQUITY', 'II. VỐN CHỦ SỞ HỮU', '1'),
+  (2, '48', 40, '411', '1. 자본금', '1. Owners'' contributed capital', '1. Vốn góp của chủ sở hữu', '0'),
+  (2, '48', 41, '412', '2. 주식발행초과금', '2. Share premium', '2. Thặng dư vốn cổ phần', '0'),
+  (2, '48', 42, '413', '3. 기타자본', '3. Other capital', '3. Vốn khác của chủ sở hữu', '0'),
+  (2, '48', 43, '414', '4. 자기주식(*)', '4. Treasury shares (*)', '4. Cổ phiếu quỹ (*)', '0'),
+  (2, '48', 44, '415', '5. 외환차이', '5. Foreign exchange differences', '5. Chênh lệch tỷ giá hối đoái', '0'),
+  (2, '48', 45, '416', '6. 자본기금', '6. Funds of owners'' equity', '6. Các quỹ thuộc vốn chủ sở hữu', '0'),
+  (2, '48', 46, '417', '7. 미처분이익잉여금', '7. Undistributed profit after tax', '7. Lợi nhuận sau thuế chưa phân phối', '0'),
+  (2, '48', 47, '500', '부채와 자본총계 (500 = 300 + 400)', 'TOTAL RESOURCES (500 = 300 + 400)', 'TỔNG CỘNG NGUỒN VỐN (500 = 300 + 400)', '1'),
+  (1, '48',  1, '01', '1. 매출액', '1. Revenue from sales and services', '1. Doanh thu bán hàng và cung cấp dịch vụ', '0'),
+  (1, '48',  2, '02', '2. 매출차감', '2. Revenue deductions', '2. Các khoản giảm trừ doanh thu', '0'),
+  (1, '48',  3, '10', '3. 순매출액 (10 = 01 - 02)', '3. Net revenue (10 = 01 - 02)', '3. Doanh thu thuần về bán hàng và cung cấp dịch vụ (10 = 01 - 02)', '1'),
+  (1, '48',  4, '11', '4. 매출원가', '4. Cost of goods sold', '4. Giá vốn hàng bán', '0'),
+  (1, '48',  5, '20', '5. 매출총이익 (20 = 10 - 11)', '5. Gross profit (20 = 10 - 11)', '5. Lợi nhuận gộp về bán hàng và cung cấp dịch vụ (20 = 10 - 11)', '1'),
+  (1, '48',  6, '21', '6. 금융수익', '6. Financial income', '6. Doanh thu hoạt động tài chính', '0'),
+  (1, '48',  7, '22', '7. 금융비용', '7. Financial expenses', '7. Chi phí tài chính', '0'),
+  (1, '48',  8, '23', '- 이자비용', '- of which interest expense', '- Trong đó: Chi phí lãi vay', '0'),
+  (1, '48',  9, '24', '8. 판매관리비', '8. Business management expenses', '8. Chi phí quản lý kinh doanh', '0'),
+  (1, '48', 10, '30', '9. 영업이익 (30 = 20 + 21 - 22 - 24)', '9. Operating profit (30 = 20 + 21 - 22 - 24)', '9. Lợi nhuận thuần từ hoạt động kinh doanh (30 = 20 + 21 - 22 - 24)', '1'),
+  (1, '48', 11, '31', '10. 기타수익', '10. Other income', '10. Thu nhập khác', '0'),
+  (1, '48', 12, '32', '11. 기타비용', '11. Other expenses', '11. Chi phí khác', '0'),
+  (1, '48', 13, '40', '12. 기타손익 (40 = 31 - 32)', '12. Other profit (40 = 31 - 32)', '12. Lợi nhuận khác (40 = 31 - 32)', '1'),
+  (1, '48', 14, '50', '13. 법인세차감전이익 (50 = 30 + 40)', '13. Accounting profit before tax (50 = 30 + 40)', '13. Tổng lợi nhuận kế toán trước thuế (50 = 30 + 40)', '1'),
+  (1, '48', 15, '51', '14. 법인세비용', '14. Corporate income tax expense', '14. Chi phí thuế TNDN', '0'),
+  (1, '48', 16, '60', '15. 당기순이익 (60 = 50 - 51)', '15. Profit after tax (60 = 50 - 51)', '15. Lợi nhuận sau thuế thu nhập doanh nghiệp (60 = 50 - 51)', '1');
+INSERT INTO itemsinfo SELECT STATEMENT_TYPE, '48', SORT_NO, ITEM_NM_NO, ITEM_NM_KOR, ITEM_NM_ENG, ITEM_NM_VIET, ITEM_NM_JAPAN,
+    ITEM_NM_CHINA, ITEM_NM_DESC, ISBOLD FROM itemsinfo WHERE DECISION = '15' AND STATEMENT_TYPE = 8;
+UPDATE itemsinfo SET ITEM_NM_JAPAN = ITEM_NM_ENG, ITEM_NM_CHINA = ITEM_NM_ENG WHERE DECISION = '48';
 
 DELIMITER $$
 

@@ -56,6 +56,33 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void WithTheBalanceSheetSettingTheTrialBalanceAddsEachSubAccountIntoItsParentOnce()
+        {
+            const string setting = "am_c200_1483.user_setting_info WHERE KEY_NAME = 'Balance_sheet_account'";
+            InProgram.Sql("DELETE FROM " + setting + "; INSERT INTO am_c200_1483.user_setting_info VALUES ('admin', 'Balance_sheet_account', 'Balance_sheet_account', '1')");
+            try { program.Run(nameof(TrialWithTheBalanceSheetSetting), typeof(StatementsTests)); }
+            finally { InProgram.Sql("DELETE FROM " + setting); }
+        }
+
+        static void TrialWithTheBalanceSheetSetting(frmMain m, MenuManager menus)
+        {
+            Form[] before = m.MdiChildren;
+            Dialogs.Click(m, "TSslipmng_trial");
+            Application.DoEvents();
+            Form f = m.MdiChildren.Single(c => !before.Contains(c));
+            object dates = Dialogs.Field<object>(f, "ucDate11");
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 1, 1);
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 12, 31);
+            f.GetType().GetMethod("simpleButton_Search_Click").Invoke(f, new object[] { null, EventArgs.Empty });
+            DataTable t = ((DataView)Dialogs.Field<GridControl>(f, "gridControl").DataSource).Table;
+            Func<string, double> end = code => t.Select("ACC_CD = '" + code + "'").Sum(r => Convert.ToDouble(r["endDeb"]) - Convert.ToDouble(r["endCdt"]));
+            Assert.Equal(end("1111") + end("1112"), end("111"));
+            Assert.Equal(end("1121") + end("1122"), end("112"));
+            Assert.Equal(-125000000d, end("411"));
+            f.Close();
+        }
+
+        [Fact]
         public void TheIncomeStatementsProfitIsTheRevenueLessTheCostsAndExpenses()
         {
             program.Run(nameof(IncomeStatement), typeof(StatementsTests));
@@ -152,6 +179,36 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AnAccountAddedToTheProductionCostsByAccountShowsItsCostsOfThePeriod()
+        {
+            program.Run(nameof(ProductCostByAccount), typeof(StatementsTests));
+        }
+
+        static void ProductCostByAccount(frmMain m, MenuManager menus)
+        {
+            // Its menu item is hidden: opened as the menu would. The flour of 2026-10-12 on 621, before its transfer of the 31st.
+            int seen = Dialogs.Log.Count;
+            Form f = menus.CreateChildForm("TSProductCost_Acc");
+            f.MdiParent = m;
+            f.Show();
+            Application.DoEvents();
+            object dates = Dialogs.Field<object>(f, "ucDate11");
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 10, 1);
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 10, 20);
+            Dialogs.Press(f, "btnSearch");
+            DevExpress.XtraGrid.Views.Grid.GridView accounts = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            accounts.FocusedColumn = accounts.Columns["ACC_CD"];
+            accounts.FocusedRowHandle = Enumerable.Range(0, accounts.RowCount).First(h => accounts.GetRowCellValue(h, "ACC_CD").ToString() == "621");
+            accounts.ClearSelection();
+            accounts.SelectRow(accounts.FocusedRowHandle);
+            Dialogs.Press(f, "btnInsert");
+            Assert.Empty(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox") && !l.Contains("licence")));
+            DataRow added = ((DataView)Dialogs.Field<GridControl>(f, "gridControl1").DataSource).Table.Select("ACC_CD = '621'").Single();
+            Assert.Equal(new[] { 1500000d, 100d }, new[] { Money(added["AMOUNT"].ToString()), Money(added["RATIO"].ToString()) });
+            f.Close();
+        }
+
+        [Fact]
         public void EachStatementIsPrintedThroughTheReportPreview()
         {
             program.Run(nameof(Print), typeof(StatementsTests));
@@ -167,6 +224,53 @@ namespace ScreensTests
                 Assert.Equal(new[] { "dialog: frmReportPreview" }, Dialogs.Log.Skip(seen).ToArray());
                 f.Close();
             }
+        }
+
+        [Fact]
+        public void TheBalanceSheetIsExportedToExcelFromItsPreview()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "balance-sheet-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Environment.SetEnvironmentVariable("AM_STATEMENT_EXPORT", path);
+            program.Run(nameof(ExportBalanceSheet), typeof(StatementsTests));
+            try
+            {
+                using (var xlsx = System.IO.Compression.ZipFile.OpenRead(path))
+                using (var strings = new StreamReader(xlsx.GetEntry("xl/sharedStrings.xml").Open()))
+                    Assert.Contains("TOTAL ASSETS (270 = 100 + 200)", strings.ReadToEnd());
+            }
+            finally { File.Delete(path); }
+        }
+
+        static void ExportBalanceSheet(frmMain m, MenuManager menus)
+        {
+            string path = Environment.GetEnvironmentVariable("AM_STATEMENT_EXPORT");
+            Form f = Search(m, menus, "TSBalancesheet", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+            Form preview = null;
+            int seen = Dialogs.Log.Count;
+            BasicScreensTests.DemoProgram.Answer = d =>
+            {
+                if (d is ValvaVio.frmReportPreview)
+                {
+                    preview = d;
+                    Dialogs.Field<SaveFileDialog>(d, "_saveFileDlg").FileName = path;
+                    Dialogs.Click(Dialogs.Field<DevExpress.XtraBars.BarItem>(d, "bbtn_EXCEL_XLSX"));
+                    return true;
+                }
+                if (d.Text == "Save As")
+                {
+                    Func<Control, Button> save = null;
+                    save = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save") ?? c.Controls.Cast<Control>().Select(save).FirstOrDefault(b => b != null);
+                    save(d).PerformClick();
+                    return true;
+                }
+                if (d.Name != "Ne_MessageBox" || preview == null) return false;
+                Dialogs.Answer(d, "btnOK");                     // the export's "complete", then the preview closes
+                preview.BeginInvoke(new MethodInvoker(preview.Close));
+                return true;
+            };
+            try { f.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(f, new object[] { "ENG" }); }
+            finally { BasicScreensTests.DemoProgram.Answer = null; }
+            Assert.Contains(Dialogs.Log.Skip(seen), l => l.Contains("Export complete"));
         }
 
         [Fact]
@@ -271,6 +375,50 @@ namespace ScreensTests
         static double Money(string shown)
         {
             return shown == "" ? 0 : double.Parse(shown, System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+
+    /// <summary>
+    /// The statements of the decision-48 company 1487 (its C133 database): the lines of its own forms, the receivables
+    /// read per customer. It logs in to that company, so it runs without the demo program of the class above.
+    /// </summary>
+    public class Decision48StatementsTests
+    {
+        [Fact]
+        public void TheC133BalanceSheetShowsItsOwnLinesWithTheReceivablesOfTheCustomers()
+        {
+            const string db = "am_c133_1487";
+            InProgram.Sql("REPLACE INTO " + db + ".before_states (ACC_CD, DEBIT_ACCMONEY, CREDIT_ACCMONEY, OPEN_YMD, USERID) VALUES" +
+                " ('1111', 10000000, 0, '2026-01-01', 'test'), ('4111', 0, 10000000, '2026-01-01', 'test');" +
+                " REPLACE INTO " + db + ".chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, ISDEL, USERID, AMOUNT) VALUES ('ST48-1', 'TF-ST48-1', '2026-03-02', 3, '0', 'test', 5000000);" +
+                " REPLACE INTO " + db + ".chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, CUSTOMER_CD, FC_TYPE) VALUES" +
+                " ('ST48-1-1', 'ST48-1', '2026-03-02', 'A001', '1311', '511', 5000000, 'C0001', 'VND')");
+            try
+            {
+                InProgram.Run(() => Dialogs.Start("1487", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Login(f, "1487", "admin", "123456"); return true; }
+                    if (f is frmSelectC133) { Dialogs.MouseClick(f, "pn_C133"); return true; }
+                    if (!(f is frmMain)) return false;
+                    frmMain m = (frmMain)f;
+                    Dialogs.Click(m, "TSBalancesheet");
+                    Application.DoEvents();
+                    Form sheet = m.MdiChildren.Single();
+                    Dialogs.Field<ucDate3>(sheet, "ucDate31").setEditValueDateTime(new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                    Dialogs.Press(sheet, "btnSer");
+                    DataTable t = ((DataView)Dialogs.Field<GridControl>(sheet, "gridControl").DataSource).Table;
+                    m.Close();
+                    Func<string, string> item = no => t.Select("ITEM_NM_NO = '" + no + "'").Single()["THISYEARMONEY"].ToString();
+                    Assert.Equal("III. Receivables", t.Select("ITEM_NM_NO = '130'").Single()["ITEM_NM_ENG"]);
+                    Assert.Equal(new[] { "10,000,000", "5,000,000", "15,000,000", "10,000,000" }, new[] { item("110"), item("131"), item("200"), item("411") });
+                    return true;
+                }));
+            }
+            finally
+            {
+                InProgram.Sql("DELETE FROM " + db + ".chitdetailinfo WHERE CHIT_CD = 'ST48-1'; DELETE FROM " + db + ".chitinfo WHERE CHIT_CD = 'ST48-1';" +
+                    " DELETE FROM " + db + ".before_states WHERE USERID = 'test'");
+            }
         }
     }
 }

@@ -8,7 +8,8 @@ namespace DevExpress.XtraReports.UI
         readonly XRControl owner;
         public XRBindingCollection(XRControl owner) { this.owner = owner; }
 
-        public new void Add(XRBinding binding) { binding.Control = owner; base.Add(binding); }
+        // one binding per property: a new one takes the place of the one bound before
+        public new void Add(XRBinding binding) { binding.Control = owner; RemoveAll(b => b.PropertyName == binding.PropertyName); base.Add(binding); }
         public XRBinding Add(string propertyName, object dataSource, string dataMember) { return Add(propertyName, dataSource, dataMember, null); }
         public XRBinding Add(string propertyName, object dataSource, string dataMember, string formatString)
         {
