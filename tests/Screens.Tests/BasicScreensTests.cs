@@ -541,18 +541,8 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
 
                 public string Run(string jobs, string job)
                 {
-                    string error = null;
-                    main.Invoke(new Action(() =>
-                    {
-                        try
-                        {
-                            typeof(BasicScreensTests).Assembly.GetType(jobs).GetMethod(job, BindingFlags.Static | BindingFlags.NonPublic)
-                                .Invoke(null, new object[] { main, Dialogs.Field<MenuManager>(main, "menuList") });
-                        }
-                        catch (Exception ex) { error = (ex.InnerException ?? ex).ToString() + "\nSeen: " + string.Join(" | ", Dialogs.Log); }
-                        finally { foreach (Form child in main.MdiChildren) child.Close(); }
-                    }));
-                    return error;
+                    return Dialogs.RunJob(main, () => typeof(BasicScreensTests).Assembly.GetType(jobs).GetMethod(job, BindingFlags.Static | BindingFlags.NonPublic)
+                        .Invoke(null, new object[] { main, Dialogs.Field<MenuManager>(main, "menuList") }));
                 }
 
                 public void Stop()

@@ -243,34 +243,23 @@ namespace ScreensTests
 
         static void ExportBalanceSheet(frmMain m, MenuManager menus)
         {
-            string path = Environment.GetEnvironmentVariable("AM_STATEMENT_EXPORT");
+            // The preview's xlsx export with the file its save dialog would give (Mono's file dialog, answered at once,
+            // races its folder thread): the export class of the statement's print code writes the workbook.
             Form f = Search(m, menus, "TSBalancesheet", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
-            Form preview = null;
             int seen = Dialogs.Log.Count;
             BasicScreensTests.DemoProgram.Answer = d =>
             {
-                if (d is ValvaVio.frmReportPreview)
-                {
-                    preview = d;
-                    Dialogs.Field<SaveFileDialog>(d, "_saveFileDlg").FileName = path;
-                    Dialogs.Click(Dialogs.Field<DevExpress.XtraBars.BarItem>(d, "bbtn_EXCEL_XLSX"));
-                    return true;
-                }
-                if (d.Text == "Save As")
-                {
-                    Func<Control, Button> save = null;
-                    save = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save") ?? c.Controls.Cast<Control>().Select(save).FirstOrDefault(b => b != null);
-                    save(d).PerformClick();
-                    return true;
-                }
-                if (d.Name != "Ne_MessageBox" || preview == null) return false;
-                Dialogs.Answer(d, "btnOK");                     // the export's "complete", then the preview closes
-                preview.BeginInvoke(new MethodInvoker(preview.Close));
+                ValvaVio.frmReportPreview preview = d as ValvaVio.frmReportPreview;
+                if (preview == null) return false;
+                ValvaVio.ReportManager.ReportData data = Dialogs.Field<ValvaVio.ReportManager.ReportData>(preview, "_strReportData");
+                data._sFilePath = Environment.GetEnvironmentVariable("AM_STATEMENT_EXPORT");
+                preview.SelectExportClass(data.menuInfo, false);
+                preview.Close();
                 return true;
             };
             try { f.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(f, new object[] { "ENG" }); }
             finally { BasicScreensTests.DemoProgram.Answer = null; }
-            Assert.Contains(Dialogs.Log.Skip(seen), l => l.Contains("Export complete"));
+            Assert.Empty(Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")));
         }
 
         [Fact]

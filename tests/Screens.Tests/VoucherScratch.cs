@@ -34,6 +34,7 @@ namespace ScreensTests
                 string[] menus = (Environment.GetEnvironmentVariable("SCRATCH_MENUS") ?? "TSslipmng_journal").Split(',');
                 Dialogs.Start("1483", "admin", "ENG", f =>
                 {
+                    File.AppendAllText(outp, "FORM " + f.GetType().FullName + " " + f.Text + "\n");
                     if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
                     if (f is frmpopup) { f.Close(); return true; }
                     if (f is ValvaVio.frmPageKindSelect) { Dialogs.Press(f, "btn_Apply"); return true; }
@@ -70,7 +71,11 @@ namespace ScreensTests
                             var grid = Dialogs.Field<DevExpress.XtraGrid.GridControl>(book, "gridControl");
                             var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
                             File.AppendAllText(outp, "rows=" + view.RowCount + " visible=" + string.Join(",", view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Select(c => c.FieldName)) + "\n");
+                            File.AppendAllText(outp, "PRINT\n");
+                            var watch = new System.Threading.Timer(_ => { try { File.AppendAllText(outp, "OPEN " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + (x.Visible ? "+" : "-"))) + "\n"); } catch (Exception e2) { File.AppendAllText(outp, "OPENEX " + e2.Message + "\n"); } }, null, 5000, 5000);
                             book.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(book, new object[] { "ENG" });
+                            watch.Dispose();
+                            File.AppendAllText(outp, "PRINTED\n");
                             book.Close();
                         }
                         catch (Exception ex) { File.AppendAllText(outp, "EX " + ex + "\n"); }

@@ -245,18 +245,8 @@ namespace TransferTests
 
             public string Run(string type, string job)
             {
-                string error = null;
-                main.Invoke(new Action(() =>
-                {
-                    try
-                    {
-                        Type.GetType(type).GetMethod(job, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-                            .Invoke(null, new object[] { main, Dialogs.Field<MenuManager>(main, "menuList") });
-                    }
-                    catch (Exception ex) { error = (ex.InnerException ?? ex).ToString() + "\nSeen: " + string.Join(" | ", Dialogs.Log); }
-                    finally { foreach (Form child in main.MdiChildren) child.Close(); }
-                }));
-                return error;
+                return Dialogs.RunJob(main, () => Type.GetType(type).GetMethod(job, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                    .Invoke(null, new object[] { main, Dialogs.Field<MenuManager>(main, "menuList") }));
             }
 
             public void Stop()
