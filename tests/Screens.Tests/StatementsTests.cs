@@ -49,8 +49,9 @@ namespace ScreensTests
 
         static void CompanyBalanceSheet(frmMain m, MenuManager menus)
         {
-            // Every department: the openings, a year of vouchers on the sub-accounts the sheet reads, the closings.
-            DataTable t = Rows(Search(m, menus, "TSBalancesheet", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)));
+            // Every department: the openings, two months of vouchers on the sub-accounts the sheet reads (receivables 1311,
+            // payables 3311, capital 4111) and their closings; months the other jobs of the tests leave vouchers in come later.
+            DataTable t = Rows(Search(m, menus, "TSBalancesheet", new DateTime(2026, 1, 1), new DateTime(2026, 2, 28)));
             Assert.Equal("125,000,000", Item(t, "411", "THISYEARMONEY"));
             Assert.Equal(Item(t, "270", "THISYEARMONEY"), Item(t, "440", "THISYEARMONEY"));
         }

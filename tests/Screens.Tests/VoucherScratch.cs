@@ -71,11 +71,11 @@ namespace ScreensTests
                             var grid = Dialogs.Field<DevExpress.XtraGrid.GridControl>(book, "gridControl");
                             var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
                             File.AppendAllText(outp, "rows=" + view.RowCount + " visible=" + string.Join(",", view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Select(c => c.FieldName)) + "\n");
-                            File.AppendAllText(outp, "PRINT\n");
+                            File.AppendAllText(outp, "PRINT " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + (x.Visible ? "+" : "-") + (x.Modal ? "M" : ""))) + " ds=" + (grid.DataSource == null ? "null" : grid.DataSource.GetType().Name) + "\n");
                             var watch = new System.Threading.Timer(_ => { try { File.AppendAllText(outp, "OPEN " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + (x.Visible ? "+" : "-"))) + "\n"); } catch (Exception e2) { File.AppendAllText(outp, "OPENEX " + e2.Message + "\n"); } }, null, 5000, 5000);
                             book.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(book, new object[] { "ENG" });
                             watch.Dispose();
-                            File.AppendAllText(outp, "PRINTED\n");
+                            File.AppendAllText(outp, "PRINTED " + string.Join(" | ", Dialogs.Log.Skip(seen)) + "\n");
                             book.Close();
                         }
                         catch (Exception ex) { File.AppendAllText(outp, "EX " + ex + "\n"); }
