@@ -296,7 +296,6 @@ namespace AccountManager
             // The print data is read from the on-screen grid's DataView. It is null when no search
             // has bound a source yet, and in that case printing stops without a message.
             DataTable dt = getDataTable();
-            System.IO.File.AppendAllText("/tmp/vouchers2-scratch.txt", "DBG dt=" + (dt == null ? "null" : dt.Rows.Count.ToString()) + " formNo2=" + ucGridNavBar1.getResult_Chk("FORM_NO_2_ACC_DETAIL_LEDGER") + "\n"); //SCRATCH
             if (null == dt)
             {
                 return;
@@ -458,7 +457,6 @@ namespace AccountManager
                 isPrinting = false;
                 this.isPrinting_From2 = false;
                 Utils.BaseSingleton<Ne_MessageBox>.Instance.show(msg.Message, "error", MessageBoxExButton.OK);
-                System.IO.File.AppendAllText("/tmp/vouchers2-scratch.txt", "DBG " + msg + "\n"); //SCRATCH
             }
             finally
             {

@@ -273,7 +273,7 @@ namespace AccountManager
             }
             catch (Exception ex)
             {
-                Ne_MessageBox.Instance.show(ex.ToString(), "error"); //SCRATCH
+                Ne_MessageBox.Instance.show(ex.Message, "error");
             }
             finally
             {

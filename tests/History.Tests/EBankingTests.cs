@@ -102,6 +102,8 @@ namespace HistoryTests
 
         static void Requests(frmMain m, MenuManager menus)
         {
+            // the bank's keys, as the transfer screens download them when they open
+            Assert.True(InquiryHistory.Instance.Download_Secret_Key());
             // two requests made from vouchers (frmTransferMoney's Transfer_Request): STATE 1, file kind 100
             string account = Net_Procedur.Instance.executeTable("SELECT Company_BankAccount_CD FROM company_bankaccount_info WHERE ACCOUNT_NUM = '700100208901'", Net_DB.Net_DB_Manager).Rows[0][0] + "";
             string[] request = new[] { 1100000, 1300000 }.Select(amount => Net_Procedur.Instance.executeTable(

@@ -537,7 +537,9 @@ namespace ScreensTests
         [Fact]
         public void AProductsOpeningStockEnteredInItsScreenIsSavedAndReadBack()
         {
-            Run(nameof(EnterOpeningStock), "DELETE FROM am_c200_1483.inventory_input WHERE PRODUCT_CD = 'PINV1' AND STATE = '0'");
+            InProgram.Sql(ImportExportTests.CancelDecembersClosing);
+            try { Run(nameof(EnterOpeningStock), "DELETE FROM am_c200_1483.inventory_input WHERE PRODUCT_CD = 'PINV1' AND STATE = '0'"); }
+            finally { InProgram.Sql(ImportExportTests.CloseDecember); }
         }
 
         static void EnterOpeningStock(frmMain m, MenuManager menus)
