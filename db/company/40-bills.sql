@@ -7,16 +7,6 @@
 -- Dates are yyyyMMdd text, as the screens' own SQL reads and compares them; the procedures hand
 -- them to the screens as dates (STR_TO_DATE), which the screens convert; codes are text.
 
--- A company DB loaded before the invoice dates became yyyyMMdd text (bill_info with CUSTOMER_NM)
--- gets its invoice tables made again.
-DELIMITER $$
-BEGIN NOT ATOMIC
-  IF EXISTS (SELECT 1 FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'bill_info' AND COLUMN_NAME = 'CUSTOMER_NM') THEN
-    DROP TABLE IF EXISTS bill_info, bill_release, chit_bill_release, bill_loss, chit_bill_loss;
-  END IF;
-END $$
-DELIMITER ;
-
 CREATE TABLE IF NOT EXISTS bill_kind (
   BILLKIND_CD      VARCHAR(10)  NOT NULL PRIMARY KEY,
   BILLKIND_NM_KOR  VARCHAR(200) NOT NULL DEFAULT '',
