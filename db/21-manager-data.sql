@@ -15,8 +15,8 @@ USE am_manager;
 
 INSERT INTO company_info (COMPANY_CD, DE_COMPANY_CD, COMPANY_NM, COMPANY_LV, COMPANY_TYPE, DECISION,
                           IS_VAT_TYPE, ADDRESS, TAX_CD, TEL, OWNER_NM, IS_POPUP_ADS, CURRENCY_YMD) VALUES
-  ('1483', '1483', 'AMNote Demo Company', '1', 1, '15', '1', '1 Demo Street, Hanoi', '0100000001', '024-0000-0001', 'Demo Owner', '1', '20150101'),
-  ('1484', '1483', 'AMNote Demo Branch',  '11', 1, '15', '0', '2 Demo Street, Hanoi', '0100000002', '024-0000-0002', 'Demo Owner', '0', '20150101'),
+  ('1483', '1483', 'Demo Trading Company', '1', 1, '15', '1', '1 Demo Street, Hanoi', '0100000001', '024-0000-0001', 'Demo Owner', '1', '20150101'),
+  ('1484', '1483', 'Demo Branch',          '11', 1, '15', '0', '2 Demo Street, Hanoi', '0100000002', '024-0000-0002', 'Demo Owner', '0', '20150101'),
   ('1485', '1485', 'Two Books Company',   '11', 1, '15', '0', '3 Demo Street, Hanoi', '0100000003', '024-0000-0003', 'Owner 3', '0', '20150101'),
   ('1486', '1486', 'Old Books Company',   '11', 1, '15', '0', '4 Demo Street, Hanoi', '0100000004', '024-0000-0004', 'Owner 4', '0', '20150101'),
   ('1487', '1487', 'Decision 48 Company', '11', 1, '48',  '0', '5 Demo Street, Hanoi', '0100000005', '024-0000-0005', 'Owner 5', '0', '20170101');

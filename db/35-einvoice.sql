@@ -15,7 +15,7 @@ USE am_manager;
 DELETE FROM company_info WHERE COMPANY_CD = '2088';
 INSERT INTO company_info (COMPANY_CD, DE_COMPANY_CD, COMPANY_NM, COMPANY_LV, COMPANY_TYPE, DECISION, IS_VAT_TYPE, ADDRESS,
                           TAX_CD, TEL, EMAIL, OWNER_NM, CURRENCY_YMD)
-SELECT '2088', '2088', 'AMNote E-Invoice Company', '11', COMPANY_TYPE, DECISION, '2', '8 Demo Street, Hanoi',
+SELECT '2088', '2088', 'Demo E-Invoice Company', '11', COMPANY_TYPE, DECISION, '2', '8 Demo Street, Hanoi',
        '0100002088', '024-0000-2088', 'invoice@einvoice.example.com', 'Demo Owner', CURRENCY_YMD
   FROM company_info WHERE COMPANY_CD = '1483';
 DELETE FROM user_info WHERE COMPANY_CD = '2088';
@@ -28,10 +28,10 @@ INSERT INTO company_accdate_info (COMPANY_CD, ACCOUNT_CNT, ACCSTART_YMD, ACCEND_
 DELETE FROM einvoice_config_user WHERE COMPANY_CD IN ('1483', '2088');
 INSERT INTO einvoice_config_user (COMPANY_CD, Email_Server, Email_Port, Email_SendName, Email_MailFrom, Email_SecurityType,
                                   SMS_ID, SMS_PASS, SMS_BRAND_NM, SMS_SHAREKEY, WebRequest_Authorization_PW) VALUES
-  ('1483', '127.0.0.1', '2525', 'AMNote Demo Company', 'invoice@demo.example.com', '0',
-   'amnote', 'sms-demo', 'AMNOTE', 'demo-share-key', ''),
-  ('2088', '127.0.0.1', '2525', 'AMNote E-Invoice Company', 'invoice@einvoice.example.com', '0',
-   'amnote', 'sms-demo', 'AMNOTE', 'demo-share-key', 'DF9AD6FEB8CA6E0EE7DC72482BA1B2E9D3878C5765572C20FAA6F2FC7E44509E');
+  ('1483', '127.0.0.1', '2525', 'Demo Trading Company', 'invoice@demo.example.com', '0',
+   'demo-sms', 'sms-demo', 'DEMO', 'demo-share-key', ''),
+  ('2088', '127.0.0.1', '2525', 'Demo E-Invoice Company', 'invoice@einvoice.example.com', '0',
+   'demo-sms', 'sms-demo', 'DEMO', 'demo-share-key', 'DF9AD6FEB8CA6E0EE7DC72482BA1B2E9D3878C5765572C20FAA6F2FC7E44509E');
 
 -- 2088's company DB, made as 30-company.sql makes the others (db/start.sh then loads db/company/*.sql).
 CREATE DATABASE IF NOT EXISTS `am_c200_2088` /*!40100 DEFAULT CHARACTER SET utf8 COLLATE utf8_unicode_ci */;

@@ -16,7 +16,7 @@ DELETE FROM company_info WHERE COMPANY_CD = '2089';
 INSERT INTO company_info (COMPANY_CD, DE_COMPANY_CD, COMPANY_NM, COMPANY_LV, COMPANY_TYPE, DECISION, IS_VAT_TYPE, ADDRESS,
                           TAX_CD, TEL, OWNER_NM, CURRENCY_YMD, IS_FIRM_BANKING, CODE_FIRM_BANKING, IS_QUESTION_CONFIRM,
                           IS_SMS_CONFIRM, SMS_MOBILE_NUMBER, IS_NOT_TOKEN)
-SELECT '2089', '2089', 'AMNote Firm Banking Company', '11', COMPANY_TYPE, DECISION, '0', '9 Demo Street, Hanoi',
+SELECT '2089', '2089', 'Demo Firm Banking Company', '11', COMPANY_TYPE, DECISION, '0', '9 Demo Street, Hanoi',
        '0100002089', '024-0000-2089', 'Demo Owner', CURRENCY_YMD, '1', 'FB2089', '1', '1', '0912345089', '1'
   FROM company_info WHERE COMPANY_CD = '1483';
 DELETE FROM user_info WHERE COMPANY_CD = '2089';
@@ -30,8 +30,8 @@ DELETE FROM company_fb_key WHERE CODE_FIRM_BANKING = 'FB2089';
 INSERT INTO company_fb_key (CODE_FIRM_BANKING, SEND_PP, RECEIVE_PP) VALUES ('FB2089', '', 'fb2089-receive');
 DELETE FROM company_bankaccount_info WHERE Company_CD = '2089';
 INSERT INTO company_bankaccount_info (Company_CD, BANK_NM, ACCOUNT_NUM, PASSBOOK_NM, CODE_FIRM_BANKING, REMARK) VALUES
-  ('2089', 'Belbevex Bank', '700100208901', 'AMNOTE FIRM BANKING COMPANY', 'FB2089', 'VND'),
-  ('2089', 'Belbevex Bank', '700100208902', 'AMNOTE FIRM BANKING COMPANY', 'FB2089', 'USD');
+  ('2089', 'Belbevex Bank', '700100208901', 'DEMO FIRM BANKING COMPANY', 'FB2089', 'VND'),
+  ('2089', 'Belbevex Bank', '700100208902', 'DEMO FIRM BANKING COMPANY', 'FB2089', 'USD');
 
 -- The antivirus programs the firm-banking sign-in looks for when amnote_control's IS_CHECK_ANTIVIRUS and the company's
 -- ISUSED_ANTIVIRUS are '1' (both '0' in the demo): the process and its folder under Program Files.

@@ -83,8 +83,8 @@ INSERT IGNORE INTO department_info (DEPARTMENT_CD, DEP_NAME_KOR, DEP_NAME_ENG, D
   ('D03', '생산부', 'Production',     'Phòng sản xuất',   'Production',     'Production',     3, 'admin');
 
 INSERT IGNORE INTO bank_info (BANK_CD, BANK_NM, ACC_CD, ACCOUNT_NUM, PASSBOOK_NM, CITAD_CODE, USERID) VALUES
-  ('B01', 'Vietcombank', '1121', '0011000000001', 'AMNote Demo Company', '01202001', 'admin'),
-  ('B02', 'ACB',         '1122', '0000000000002', 'AMNote Demo Company', '79307001', 'admin');
+  ('B01', 'Vietcombank', '1121', '0011000000001', 'Demo Trading Company', '01202001', 'admin'),
+  ('B02', 'ACB',         '1122', '0000000000002', 'Demo Trading Company', '79307001', 'admin');
 
 INSERT IGNORE INTO customer_info (CUSTOMER_CD, CATEGORY_CD, CUSTOMER_TYPE, CUSTOMER_NM, CUSTOMER_NM_EN, CUSTOMER_NM_KOR, CUSTOMER_USER_CD,
     TAX_CD, BANK_CD, OWNER_NM, TEL, ADDRESS_DO, ADDRESS, EMAIL, USERID) VALUES

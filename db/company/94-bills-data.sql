@@ -56,7 +56,7 @@ INSERT IGNORE INTO transfer_history (History_CD, seq_no, FileNM, Regist_Date, Re
     Company_BANK_NM, Company_PASSBOOK_NM, AMOUNT, CURRENCY_TYPE, Customer_ACCOUNT_NUM, Customer_BANK_NM, Customer_PASSBOOK_NM,
     Customer_ACCOUNT_COUNTRY, Transfer_Type, Status, ISDEL)
 SELECT 1, '000001', 'TR20261201000001.txt', '2026-12-01 10:00:00', '2026-12-01 10:05:00', 'Invoice 0000001', '700-001',
-    'Belbevex Bank', 'AMNote Demo Company', 11000000, 'VND', '0071000123456', 'Vietcombank', 'Saigon Trading Co., Ltd',
+    'Belbevex Bank', 'Demo Trading Company', 11000000, 'VND', '0071000123456', 'Vietcombank', 'Saigon Trading Co., Ltd',
     'VN', '3', '2', '0'
  WHERE DATABASE() = 'am_c200_1483';
 

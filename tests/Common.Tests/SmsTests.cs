@@ -10,11 +10,11 @@ namespace CommonTests
     {
         static SmsGatewayServer Gateway(string shareKey = "share-1")
         {
-            var gw = new SmsGatewayServer("http://127.0.0.1:" + SmsGatewayServer.FreePort() + "/SMSBNAPI/", "am_sms", "pw-1", "AMNOTE", shareKey);
+            var gw = new SmsGatewayServer("http://127.0.0.1:" + SmsGatewayServer.FreePort() + "/SMSBNAPI/", "am_sms", "pw-1", "DEMO", shareKey);
             AccountManager.Properties.Settings.Default.SmsGatewayUrl = gw.Prefix;
             Common.SMS_ID = "am_sms";
             Common.SMS_Pass = "pw-1";
-            Common.SMS_BrandName = "AMNOTE";
+            Common.SMS_BrandName = "DEMO";
             Common.SMS_Sharekey = "share-1";
             Env.UseDb();
             return gw;

@@ -318,7 +318,7 @@ namespace EInvoiceTests
         [Fact]
         public void AnSmsAboutACertifiedInvoiceReachesTheGatewayAndIsInItsHistory()
         {
-            using (var gateway = new SmsGateway.SmsGatewayServer("http://127.0.0.1:9080/SMSBNAPI/", "amnote", "sms-demo", "AMNOTE", "demo-share-key"))
+            using (var gateway = new SmsGateway.SmsGatewayServer("http://127.0.0.1:9080/SMSBNAPI/", "demo-sms", "sms-demo", "DEMO", "demo-share-key"))
             {
                 InProgram.Run(() => In("2088", (m, menus) =>
                 {

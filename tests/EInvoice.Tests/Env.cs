@@ -21,7 +21,7 @@ namespace EInvoiceTests
             Config.Instance.configData.userID = "admin";
             Config.Instance.configData.testServerConnect = 0;
             DBConnectManager.Instance.type_DB = "c200_";
-            Common.VarCOMPANY_NAME = "AMNote Demo Company";
+            Common.VarCOMPANY_NAME = "Demo Trading Company";
             Common.VarTAX_CD = "0100000001";
             Sql("DELETE FROM bill_info_einvoice WHERE BILL_CD NOT LIKE 'DEMO-%'");
         }
@@ -74,7 +74,7 @@ namespace EInvoiceTests
                 "VAT_COMPANY_ISSUE", "BUYER_NM", "IS_REMOVE_EMAIL", "EMAIL", "TEL", "BANK_NM", "ACC_NUM", "ISNOTVAT", "VAT", "LOGO", "BACKGROUND",
                 "KEY_RECEIVE", "PO_NO", "IS_SHOW_SUM_QTY", "IS_SHOW_SUM_AMOUNT" };
             object[] values = { billCD, billNo, "2024-03-05", "01GTKT", "Hóa đơn giá trị gia tăng", "01GTKT0/001", "MAU01", "AA/24E",
-                "0", "VND", "1", "", "", "AMNote Demo Company", "0100000001", "1 Demo Street, Hanoi",
+                "0", "VND", "1", "", "", "Demo Trading Company", "0100000001", "1 Demo Street, Hanoi",
                 "024-0000-0001", "", "demo@example.com", "", "0011001;0022002", "Vietcombank;BIDV", "TM/CK", "0100000099", "9 Buyer Road, Hanoi",
                 "Buyer Co.", "Nguyen Van A", "0", "buyer@example.com;other@example.com", "", "", "", "0", "10", "", "",
                 "KEY" + billCD, "", "0", "0" };

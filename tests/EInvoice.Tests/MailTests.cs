@@ -27,7 +27,7 @@ namespace EInvoiceTests
             Common.Email_Port = port;
             Common.Email_SecurityType = 0;
             Common.Email_MailFrom = "invoice@demo.example.com";
-            Common.Email_SendName = "AMNote Demo Company";
+            Common.Email_SendName = "Demo Trading Company";
         }
 
         static int FreePort()

@@ -107,7 +107,7 @@ namespace HistoryTests
             // two requests made from vouchers (frmTransferMoney's Transfer_Request): STATE 1, file kind 100
             string account = Net_Procedur.Instance.executeTable("SELECT Company_BankAccount_CD FROM company_bankaccount_info WHERE ACCOUNT_NUM = '700100208901'", Net_DB.Net_DB_Manager).Rows[0][0] + "";
             string[] request = new[] { 1100000, 1300000 }.Select(amount => Net_Procedur.Instance.executeTable(
-                InquiryHistory.Instance.transfer_request_insert_query("0", "", "", "700100208901", "VN", "AMNOTE FIRM BANKING COMPANY", amount.ToString(), "VND",
+                InquiryHistory.Instance.transfer_request_insert_query("0", "", "", "700100208901", "VN", "DEMO FIRM BANKING COMPANY", amount.ToString(), "VND",
                     "700300400501", "Belbevex Bank", "SAIGON TRADING CO LTD", "", "VN", "", "request " + amount, "0", "", account, "Belbevex Bank", "", "", "1", "0", "100")).Rows[0][0] + "").ToArray();
             Form f = FirmBankingProgram.Open(m, menus, "TSTransferListRequest");
             Func<string, DataRow> row = cd => FirmBankingProgram.Rows(f).Select("Transfer_Request_CD = " + cd).Single();

@@ -159,7 +159,7 @@ namespace StartTests
                     return true;
                 });
                 Assert.StartsWith("AccountManager Ver.", program);
-                Assert.Equal(program + "\r\n1483 - AMNote Demo Company\r\nadmin\r\nLicense: LIC_NOT", about);
+                Assert.Equal(program + "\r\n1483 - Demo Trading Company\r\nadmin\r\nLicense: LIC_NOT", about);
             });
         }
 

@@ -37,7 +37,7 @@ namespace StartTests
                 });
                 Assert.Contains("Ne_MessageBox: No valid licence: the menus are disabled", Dialogs.Log);
                 Assert.Contains("frmpopup", Dialogs.Log);
-                Assert.Contains("[1483 - AMNote Demo Company (", title);
+                Assert.Contains("[1483 - Demo Trading Company (", title);
                 Assert.EndsWith("] File", fileCaption);
                 Assert.EndsWith("] Company", companyCaption);
                 Assert.True(fileEnabled);
@@ -144,7 +144,7 @@ namespace StartTests
                     return false;
                 });
                 Assert.Equal("Your password is older than 3 months. Change it now?", question);
-                Assert.Contains("[1483 - AMNote Demo Company (", title);
+                Assert.Contains("[1483 - Demo Trading Company (", title);
                 DataRow row = InProgram.Sql("SELECT PASSWD, LASTEST_UPDATE_PW FROM user_info WHERE COMPANY_CD = '1483' AND USERID = 'olduser'").Rows[0];
                 Assert.Equal(new AriaSecurity.AriaProvider().EncryptToString("newpass99"), row["PASSWD"]);
                 Assert.Equal(DateTime.Today, (DateTime)row["LASTEST_UPDATE_PW"]);
@@ -348,7 +348,7 @@ namespace StartTests
                 });
                 Assert.True(visible);
                 Assert.Single(companies);
-                Assert.EndsWith("AMNote Demo Branch [1484]", companies[0]);
+                Assert.EndsWith("Demo Branch [1484]", companies[0]);
             });
         }
 

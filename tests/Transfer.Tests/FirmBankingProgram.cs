@@ -177,7 +177,7 @@ namespace TransferTests
             public void Start()
             {
                 // with the program's own account (SMS_Services for OTP), at the setting SmsGatewayUrl
-                gateway = new SmsGateway.SmsGatewayServer("http://127.0.0.1:" + SmsGateway.SmsGatewayServer.FreePort() + "/SMSBNAPI/", "amnote", "amnote", "AMNOTE", "amnote");
+                gateway = new SmsGateway.SmsGatewayServer("http://127.0.0.1:" + SmsGateway.SmsGatewayServer.FreePort() + "/SMSBNAPI/", "demo", "demo", "DEMO", "demo");
                 ((System.Configuration.ApplicationSettingsBase)Type.GetType("AccountManager.Properties.Settings, AccountManager.Common")
                     .GetProperty("Default").GetValue(null))["SmsGatewayUrl"] = gateway.Prefix;
                 thread = new Thread(() => Dialogs.Start("2089", "admin", "ENG", Answer));
