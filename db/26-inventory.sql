@@ -47,3 +47,7 @@ REPLACE INTO t_message_info (`KEY`, KR, US, VN, JP, TH, CN, COMMENT) VALUES
    'Receiver: {0}\r\nDelivery address: {1}\r\nReason: {2}\r\nWarehouse: {3}\t\tWarehouse address: {4}',
    'Receiver: {0}\r\nDelivery address: {1}\r\nReason: {2}\r\nWarehouse: {3}\t\tWarehouse address: {4}',
    'Receiver: {0}\r\nDelivery address: {1}\r\nReason: {2}\r\nWarehouse: {3}\t\tWarehouse address: {4}', '');
+-- The store transfer's slip: its date and number ({0}, {1}, apart), its description ({0}).
+REPLACE INTO t_message_info (`KEY`, KR, US, VN, JP, TH, CN, COMMENT) VALUES
+  ('RPT_TRANSFER_DATEINFO', '일자: {0}\t번호: {1}', 'Date: {0}\tNo.: {1}', 'Ngày: {0}\tSố: {1}', 'Date: {0}\tNo.: {1}', 'Date: {0}\tNo.: {1}', 'Date: {0}\tNo.: {1}', ''),
+  ('RPT_TRANSFER_CUSTOMINFO', '적요: {0}', 'Description: {0}', 'Diễn giải: {0}', 'Description: {0}', 'Description: {0}', 'Description: {0}', '');

@@ -83,6 +83,7 @@ namespace ValvaVio
                     BillInfoSummary(strRptData.dsData);
                     break;
                 case ReportCode.SXXTH_PHIEU_CHUYEN_KHO:
+                case ReportCode.Asset_DailyProductProtection_InventoryAndChangeStore:
                     // strReportData is passed by ref, so strRptData inside
                     // InventoryChangeStoreSummary is the same storage as this field.
                     InventoryChangeStoreSummary(strRptData.dsData, ref strReportData);

@@ -223,6 +223,8 @@ namespace ValvaVio
             {
 
                 case ReportCode.ASSET_MOVE_CHANGE:
+                case ReportCode.Asset_DailyProductProtection_InventoryAndChangeStore:
+                case ReportCode.SXXTH_PHIEU_CHUYEN_KHO:
                     // The page-size choice reads the form's _strReportData field, not the
                     // strReportData parameter, so the two must describe the same report or the
                     // size and the data can disagree.
@@ -503,6 +505,8 @@ namespace ValvaVio
                 case ReportCode.ASSET_RECEIVING_ADD:
                 case ReportCode.ASSET_DILIVERY_ADD:
                 case ReportCode.ASSET_MOVE_CHANGE:
+                case ReportCode.Asset_DailyProductProtection_InventoryAndChangeStore:
+                case ReportCode.SXXTH_PHIEU_CHUYEN_KHO:
 
                     // All three case groups make the same call; the grouping does not change the
                     // behaviour.

@@ -258,6 +258,14 @@ namespace ValvaVio
                 if (menuInfo == ReportCode.ASSET_DILIVERY || menuInfo == ReportCode.ASSET_DILIVERY_ADD)
                     rpt._sCustomInfo = lang.getLanguage("RPT_SLIP_CUSTOMINFO", false);
             }
+            // 창고 이동: the transfer forms (RptInventoryChangeStore_A4 / _A5) read the date and the number apart, which
+            // CustomReportData fills in with the transfer's (and its description).
+            if (menuInfo == ReportCode.Asset_DailyProductProtection_InventoryAndChangeStore || menuInfo == ReportCode.SXXTH_PHIEU_CHUYEN_KHO)
+            {
+                rpt._sDateInfo = lang.getLanguage("RPT_TRANSFER_DATEINFO", false);
+                rpt._sCustomInfo = lang.getLanguage("RPT_TRANSFER_CUSTOMINFO", false);
+                rpt._sRegistDate = lang.getLanguage("RPT_SLIP_SIGNDATE", false);
+            }
             // 분개장 / 원장 / 매출세부장 (JounalLedgerReport): their reports read three header lines a side and a sign line
             // under each signature title.
             if (menuInfo == ReportCode.Total_Journal || menuInfo == ReportCode.Ledger || menuInfo == ReportCode.BUDGET_INVENTORY_FIXED_ASSET_STATEMENT_PRINT)

@@ -134,7 +134,9 @@ namespace ValvaVio
             // The conversion runs before the report builders below, which read the converted
             // report data.
             this.customReportDataConverter(strReportData.menuInfo);
-            switch (strReportData.menuInfo)
+            // The journal's form 1 hands the screen's own grid, not banded: the journal report reads bands, so that grid prints as it is.
+            ReportCode layout = strReportData.menuInfo == ReportCode.Total_Journal && !(defaultView is BandedGridView) ? ReportCode.JOURNAL_PRINT : strReportData.menuInfo;
+            switch (layout)
             {
                 case ReportCode.DailyAccountReport:
                 case ReportCode.DailyLedgerReport:
@@ -248,6 +250,8 @@ namespace ValvaVio
 
                 case ReportCode.JV_TransferMemo:
                 case ReportCode.JV_TransferMemoList:
+                case ReportCode.Asset_DailyProductProtection_InventoryAndChangeStore:
+                case ReportCode.SXXTH_PHIEU_CHUYEN_KHO:
                 case ReportCode.TRANSFER_MONEY_HISTORY:
                     this.DGPreviewReport = this.AssetReport(this._strReportData, this._strReportData.menuInfo);
                     break;
@@ -259,7 +263,7 @@ namespace ValvaVio
             // This switch has to cover the same codes as the one above. A code that builds a
             // report there but is missing here never gets a document or a printing system in the
             // preview. A code missing from both prints the screen's grid.
-            switch (strReportData.menuInfo)
+            switch (layout)
             {
                 case ReportCode.DailyAccountReport:
                 case ReportCode.DailyLedgerReport:
@@ -396,6 +400,8 @@ namespace ValvaVio
 
                 case ReportCode.JV_TransferMemo:
                 case ReportCode.JV_TransferMemoList:
+                case ReportCode.Asset_DailyProductProtection_InventoryAndChangeStore:
+                case ReportCode.SXXTH_PHIEU_CHUYEN_KHO:
                 case ReportCode.TRANSFER_MONEY_HISTORY:
                     this.prtContol.PrintingSystem = this.DGPreviewReport.PrintingSystem;
                     this.DGPreviewReport.CreateDocument();

@@ -463,6 +463,7 @@ namespace AccountManager
 				string msg = string.Format(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_SEARCH_FAIL", true), carryDay.ToShortDateString());
 				BaseSingleton<Ne_MessageBox>.Instance.show(msg, BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true)
 					, MessageBoxExButton.OK);
+				Common.CloseWaitForm();
 				return;
 			}
 

@@ -504,6 +504,7 @@ namespace AccountManager
                 DateTime searchFromDate = DateTime.ParseExact(Common.VarCURRENCY_YMD, "yyyyMMdd", null);
                 string msg = string.Format(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_SEARCH_FAIL", true), searchFromDate.ToShortDateString());
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(msg, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true));
+                Common.CloseWaitForm();
                 return;
             }
             else

@@ -480,7 +480,7 @@ namespace AccountManager
 
             DataTable dt = getChitDetailDataTable();
              
-            if (chitType == AM_Enums.Change_Stock.Change_Amount)
+            if (chitType == AM_Enums.Change_Stock.Change_Store)
             {
                 for (int i = 0; i < columnListStoreChange.Count; i++)
                 {
@@ -505,7 +505,7 @@ namespace AccountManager
                     }
                 }
             }
-            else if (chitType == AM_Enums.Change_Stock.Change_Store)
+            else if (chitType == AM_Enums.Change_Stock.Change_Amount)
             {
                 for (int i = 0; i < columnListStoreChangeGo.Count; i++)
                 {

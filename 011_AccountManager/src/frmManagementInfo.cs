@@ -182,8 +182,6 @@ namespace AccountManager
 
         public void ucGridNavBar1_NavBarPrint(string cultureName)
         {
-            Common.ShowWaitForm(this);
-
             DataTable dt = getDataTable();
             if (dt == null) return;
             if (dt.Rows.Count == 0)
@@ -197,6 +195,7 @@ namespace AccountManager
             // the visible grid is handed to the preview as is.
             bool isEqualCultureName = Config.Instance.configData.languages == cultureName;
             string currentCulture = Config.Instance.configData.languages;
+            Common.ShowWaitForm(this);
             try
             {
                 if (!isEqualCultureName)

@@ -126,9 +126,10 @@ CREATE TABLE IF NOT EXISTS voucher_template (
   ISDEL          VARCHAR(1)   NOT NULL DEFAULT '0'
 );
 
+-- frmChitInoManager inserts the prefix alone and updates / deletes it by SEQ_NO.
 CREATE TABLE IF NOT EXISTS chitnomanager (
-  CHIT_NO VARCHAR(60) NOT NULL PRIMARY KEY,
-  SEQ_NO  INT         NOT NULL DEFAULT 0
+  SEQ_NO  INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CHIT_NO VARCHAR(60) NOT NULL UNIQUE
 );
 
 CREATE TABLE IF NOT EXISTS chit_delete_history (
@@ -526,9 +527,12 @@ CREATE OR REPLACE PROCEDURE chitDetailDescription_Select(IN pCHITDETAIL_CD VARCH
 
 -- The lines of the books and ledgers: chitline_vw for the accounts in pACC, between two dates,
 -- of one department ('' / A001 = all) and bank ('' / ALL = all, else a list of codes), with the
--- descriptions in the three languages.
-CREATE OR REPLACE PROCEDURE amBookLines(IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pDEPT VARCHAR(20), IN pMG VARCHAR(30),
+-- descriptions in the three languages; amBookTable leaves them in tmp_book for the books that show fewer columns.
+CREATE OR REPLACE PROCEDURE amBookTable(IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pDEPT VARCHAR(20), IN pMG VARCHAR(30),
                                         IN pCUSTOMER VARCHAR(30), IN pBANK TEXT)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmp_book;
+  CREATE TEMPORARY TABLE tmp_book AS
   SELECT l.CHIT_CD, l.CHITDETAIL_CD, l.CHITDETAIL_CD AS CHITDETAIL_CD1, l.CHIT_NO, l.CHIT_TYPE, l.CHIT_YMD, l.ACC_CD,
          l.COR_ACC_CD AS CSD_ACC_CD, l.COR_ACC_CD, l.DEBIT, l.CREDIT,
          l.DEBIT_AMOUNT, l.CREDIT_AMOUNT, l.DEBIT_FC_AMOUNT, l.CREDIT_FC_AMOUNT, l.AMOUNT, l.FC_AMOUNT, l.FC_TYPE, l.FC_RATE,
@@ -565,16 +569,33 @@ CREATE OR REPLACE PROCEDURE amBookLines(IN pACC TEXT, IN pFROM VARCHAR(30), IN p
      AND (IFNULL(pMG, '') IN ('', 'ALL', '-1') OR l.MG_CD = pMG)
      AND (IFNULL(pCUSTOMER, '') IN ('', 'ALL', '-1') OR l.CUSTOMER_CD = pCUSTOMER)
      AND (IFNULL(pBANK, '') IN ('', 'ALL', '-1') OR FIND_IN_SET(l.BANK_CD, REPLACE(REPLACE(pBANK, '''', ''), ' ', '')) > 0)
-  WINDOW w AS (PARTITION BY l.ACC_CD ORDER BY l.CHIT_YMD, l.CHIT_NO, l.CHITDETAIL_CD)
-   ORDER BY l.ACC_CD, l.CHIT_YMD, l.CHIT_NO, l.CHITDETAIL_CD $$
+  WINDOW w AS (PARTITION BY l.ACC_CD ORDER BY l.CHIT_YMD, l.CHIT_NO, l.CHITDETAIL_CD);
+END $$
+CREATE OR REPLACE PROCEDURE amBookLines(IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pDEPT VARCHAR(20), IN pMG VARCHAR(30),
+                                        IN pCUSTOMER VARCHAR(30), IN pBANK TEXT)
+BEGIN
+  CALL amBookTable(pACC, pFROM, pTO, pDEPT, pMG, pCUSTOMER, pBANK);
+  SELECT * FROM tmp_book ORDER BY ACC_CD, CHIT_YMD, CHIT_NO, CHITDETAIL_CD;
+END $$
+-- The cash and bank books: the columns frmCashBook / frmBankBook, their print and export (002 CashBookExportClass /
+-- BankBookExportClass lay out about ten shown columns) and the report library's books read; the screens hide the rest.
+CREATE OR REPLACE PROCEDURE amCashBankBook(IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pDEPT VARCHAR(20), IN pBANK TEXT)
+BEGIN
+  CALL amBookTable(pACC, pFROM, pTO, pDEPT, '', '', pBANK);
+  SELECT CHIT_CD, CHIT_NO, CHIT_TYPE, CHIT_YMD, ACC_CD, CSD_ACC_CD, BANK_CD, DEBIT_AMOUNT, CREDIT_AMOUNT, BALANCE,
+         DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT, FC_BALANCE, FC_TYPE, FC_DATETIME, CUSTOMER_NM, CUSTOMER_NM_EN, CUSTOMER_NM_KOR, NOTE, LATEST_YMD,
+         ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET, DESCRIPTION_KOR, DESCRIPTION_ENG, DESCRIPTION_VIET,
+         DESCRIPTION2_KOR, DESCRIPTION2_ENG, DESCRIPTION2_VIET, MG_DESC_KOR, MG_DESC_ENG, MG_DESC_VIET
+    FROM tmp_book ORDER BY ACC_CD, CHIT_YMD, CHIT_NO, CHITDETAIL_CD;
+END $$
 
 -- Net_GetCashBook(accounts, from, to, currency, department).
 CREATE OR REPLACE PROCEDURE getCashBook(IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pFC_TYPE VARCHAR(10), IN pDEPT VARCHAR(20))
-  CALL amBookLines(IF(IFNULL(pACC, '') = '', '111', pACC), pFROM, pTO, pDEPT, '', '', '') $$
+  CALL amCashBankBook(IF(IFNULL(pACC, '') = '', '111', pACC), pFROM, pTO, pDEPT, '') $$
 -- Net_GetBankBook(accounts, bank, from, to, currency, department, sort by amount).
 CREATE OR REPLACE PROCEDURE getBankBook(IN pACC TEXT, IN pBANK VARCHAR(30), IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pFC_TYPE VARCHAR(10),
                                         IN pDEPT VARCHAR(20), IN pSORT VARCHAR(5))
-  CALL amBookLines(IF(IFNULL(pACC, '') IN ('', 'ALL'), '112,128', pACC), pFROM, pTO, pDEPT, '', '', pBANK) $$
+  CALL amCashBankBook(IF(IFNULL(pACC, '') IN ('', 'ALL'), '112,128', pACC), pFROM, pTO, pDEPT, pBANK) $$
 -- Net_GetJournal_info(type 1 normal / 2 foreign currency lines, currency, from, to, decision,
 -- department): each live voucher line once, debit and credit side by side, in date order.
 CREATE OR REPLACE PROCEDURE getJournal_info(IN pTYPE VARCHAR(10), IN pFC_TYPE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
@@ -622,6 +643,9 @@ CREATE OR REPLACE PROCEDURE getAccLedgerMulti(IN pFC_TYPE VARCHAR(10), IN pACC T
 -- the end balances and adds each sub-account into its parent.
 CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VARCHAR(10), IN pFROM VARCHAR(30), IN pTO VARCHAR(30),
                                           IN pWHERE TEXT, IN pDECISION VARCHAR(10), IN pDEPT VARCHAR(20))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmp_trial;
+  CREATE TEMPORARY TABLE tmp_trial AS
   SELECT t.*, t.preDeb + t.Deb AS endDeb, t.preCdt + t.Cdt AS endCdt, t.FC_preDeb + t.FC_Deb AS FC_endDeb, t.FC_preCdt + t.FC_Cdt AS FC_endCdt
     FROM (SELECT a.ACC_CD, LEFT(a.ACC_CD, 1) AS SORT, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET,
                  a.ACCTITLE_NM_JAPAN, a.ACCTITLE_NM_CHINA,
@@ -640,13 +664,16 @@ CREATE OR REPLACE PROCEDURE getTrial_info(IN pCF_YM VARCHAR(10), IN pFC_TYPE VAR
                   UNION ALL
                   SELECT ACC_CD, OPEN_YMD - INTERVAL 1 DAY, '', DEBIT_ACCMONEY, CREDIT_ACCMONEY, DEBIT_USD, CREDIT_USD
                     FROM before_states WHERE ISDEL <> '1') l ON l.ACC_CD LIKE CONCAT(a.ACC_CD, '%')
-           WHERE a.ISDEL <> '1'
+           WHERE IFNULL(a.ISDEL, '0') <> '1'
              AND a.DECISION = IF(EXISTS (SELECT 1 FROM acclist_info WHERE DECISION = pDECISION), pDECISION, a.DECISION)
              AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
              AND (IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001') OR l.DEPARTMENT_CD = pDEPT)
            GROUP BY a.ACC_CD, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET, a.ACCTITLE_NM_JAPAN,
-                    a.ACCTITLE_NM_CHINA) t
-   ORDER BY t.ACC_CD $$
+                    a.ACCTITLE_NM_CHINA) t;
+  -- pWHERE: the caller's "where ..." on the accounts (frmTrial's account filter, the month closing's one account) or ''.
+  EXECUTE IMMEDIATE CONCAT('SELECT * FROM tmp_trial ', IFNULL(pWHERE, ''), ' ORDER BY ACC_CD');
+  DROP TEMPORARY TABLE tmp_trial;
+END $$
 
 -- Net_GetDayMonth_info(currency, DailyChart/MonthlyChart, from, to, decision, department)
 -- (frmTrialBalance, the daily / monthly chart of the period the user picks): per account moved in

@@ -279,7 +279,7 @@ CREATE OR REPLACE PROCEDURE amStatementTrial(IN pFROM VARCHAR(30), IN pTO VARCHA
                        SELECT ACC_CD, OPEN_YMD - INTERVAL 1 DAY, DEBIT_ACCMONEY, CREDIT_ACCMONEY, DEBIT_USD, CREDIT_USD
                          FROM before_states WHERE ISDEL <> '1' AND IFNULL(pDEPT, '') IN ('', 'ALL', '-1', 'A001')) l
                    ON l.ACC_CD = a.ACC_CD AND l.CHIT_YMD < DATE(amDate(pTO)) + INTERVAL 1 DAY
-           WHERE a.ISDEL <> '1' AND a.DECISION = pDECISION
+           WHERE IFNULL(a.ISDEL, '0') <> '1' AND a.DECISION = pDECISION
            GROUP BY a.ACC_CD, a.LEVEL, a.ISABLEINPUT, a.ACCTITLE_NM_KOR, a.ACCTITLE_NM_ENG, a.ACCTITLE_NM_VIET) t
    ORDER BY t.ACC_CD $$
 
@@ -305,7 +305,7 @@ BEGIN
             UNION ALL
             SELECT i.SORT_NO, a.ACC_CD, CONCAT('  - ', a.ACCTITLE_NM_KOR), CONCAT('  - ', a.ACCTITLE_NM_ENG), CONCAT('  - ', a.ACCTITLE_NM_VIET),
                    CONCAT('  - ', a.ACCTITLE_NM_JAPAN), CONCAT('  - ', a.ACCTITLE_NM_CHINA), a.ACC_CD, '', '0', '7', a.ACC_CD
-              FROM itemsinfo i JOIN acclist_info a ON a.DECISION = i.DECISION AND a.ACC_CD LIKE '627_%' AND a.ISDEL <> '1'
+              FROM itemsinfo i JOIN acclist_info a ON a.DECISION = i.DECISION AND a.ACC_CD LIKE '627_%' AND IFNULL(a.ISDEL, '0') <> '1'
              WHERE i.STATEMENT_TYPE = 8 AND pTYPE = 8 AND i.DECISION = pDECISION AND i.ITEM_NM_NO = '30') t
      ORDER BY t.SORT_NO, t.ACC_SORT;
   END IF;

@@ -205,6 +205,31 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
             Assert.NotEmpty(Net_Procedur.Instance.executeTable("SELECT ACC_CD FROM closingmonth_detail_cost WHERE CLOSE_YMD = '" + Common.VarToday.Year + "01'").Rows);
         }
 
+        [Fact]
+        public void ClosingTheCostOfAMonthMovesItsWorkInProgressIntoTheCostOfSales()
+        {
+            program.Run(nameof(CloseCostOfOctober));
+            InProgram.Sql(ClearClosings);
+        }
+
+        /// <summary>Work in progress (1541) at the end of October: the demo's production line leaves 1,000,000 there.</summary>
+        static double WorkInProgress()
+        {
+            return Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT IFNULL(SUM(DEBIT_AMOUNT - CREDIT_AMOUNT), 0) FROM chitline_vw" +
+                " WHERE ACC_CD = '1541' AND CHIT_YMD < '" + Common.VarToday.Year + "-11-01'").Rows[0][0]);
+        }
+
+        static void CloseCostOfOctober(frmMain m, MenuManager menus)
+        {
+            Assert.NotEqual(0.0, WorkInProgress());
+            Form f = Open(m, menus, "TSAccYearClose");
+            var months = Dialogs.Field<DevExpress.XtraEditors.CheckedListBoxControl>(f, "checkedListBoxControl_Cost");
+            ItemCheckingEventArgs close = new ItemCheckingEventArgs(9, CheckState.Checked, CheckState.Unchecked);   // October
+            Call(f, "checkedListBoxControl_Cost_ItemChecking", months, close);
+            Assert.False(close.Cancel);
+            Assert.Equal(0.0, WorkInProgress(), 2);          // its balance, read through the trial balance of that one account, moved on
+        }
+
         // ------------------------------------------------------------------ company
 
         [Fact]

@@ -241,7 +241,7 @@ namespace ScreensTests
         /// </summary>
         static void FillAsset(Form f)
         {
-            // 6424 is not offered by the expense list on the demo chart (its query wants ISDEL NULL): set as typed.
+            // 6424: administrative depreciation, from the expense list.
             Edit(f, "vGridControl_Main", "row_TITLE_1", e => ((LookUpEdit)e).EditValue = "6424");
             Edit(f, "vGridControl_Main", "row_TITLE_2", e => ((LookUpEdit)e).EditValue = "214");
             Edit(f, "vGridControl_Main", "row_TITLE_3", e => ((LookUpEdit)e).EditValue = "211");
@@ -295,6 +295,33 @@ namespace ScreensTests
             // 1,000,000 a month: 1/24 of its cost
             Assert.Equal(100.0 / 24, Convert.ToDouble(book.Select("FA_CD = '" + fa + "'").First()["DEP_RATE"]), 6);
             Assert.Equal(1000000.0, Convert.ToDouble(schedule.Select("FA_CD = '" + fa + "'").Single()["DEPMONTHMONEY"]));
+        }
+
+        [Fact]
+        public void TheAssetEditorOffersTheLiveDepreciationExpenseAccountsOfTheChart()
+        {
+            const string restore = "UPDATE am_c200_1483.acclist_info SET ISDEL = NULL WHERE ACC_CD = '6414'";
+            Run(nameof(OfferExpenseAccounts), restore);
+        }
+
+        static void OfferExpenseAccounts(frmMain m, MenuManager menus)
+        {
+            Net_Procedur.Instance.executeTable("UPDATE acclist_info SET ISDEL = '1' WHERE ACC_CD = '6414'");   // deleted from the chart
+            Form list = Open(m, menus, "TSFixedAssets");
+            List<string> offered = null;
+            Answer = f =>
+            {
+                if (!(f is frmFixedAssetManager)) return false;
+                offered = ((DataTable)Dialogs.Field<DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit>(f, "rItemLookUpEdit_Title_1").DataSource)
+                    .Rows.Cast<DataRow>().Select(r => r["CD"].ToString()).ToList();
+                f.Close();
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarInsert");
+            list.Close();
+            Assert.Contains("6424", offered);
+            Assert.DoesNotContain("6414", offered);
+            Assert.DoesNotContain("642", offered);                                                           // the parent itself is left out
         }
 
         /// <summary>A scanner bought in September 2026 for 12,000,000 over 12 months, in use in the main store.</summary>
@@ -532,6 +559,103 @@ namespace ScreensTests
                 if (found != null) return found;
             }
             return null;
+        }
+
+        // ------------------------------------------------------------------ ledgers
+
+        [Fact]
+        public void TheLedgersByProductDepartmentAccountAndStoreTheSummaryAndTheJournalAgreeForAMonth()
+        {
+            Run(nameof(LedgersAgree));
+        }
+
+        /// <summary>
+        /// October 2026, flour (P0001): 100 kg on hand, 100 kg received with its voucher (1-2-D26101-1, 2,000,000).
+        /// Each ledger's total and stock rows, the summary's row and the journal's line tell the same month.
+        /// </summary>
+        static void LedgersAgree(frmMain m, MenuManager menus)
+        {
+            DateTime from = new DateTime(2026, 10, 1), to = new DateTime(2026, 10, 31);
+            Action<Form> october = f => Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(from, to);
+            DataRow month = Rows(m, menus, "TSInventorySummary", october).Select("PRODUCT_CD = 'P0001'").Single();
+            Func<string, double> n = c => Convert.ToDouble(month[c]);
+            Assert.Equal("100 100 0 200", string.Join(" ", n("OPEN_QUANTITY"), n("INPUT_QUANTITY"), n("OUTPUT_QUANTITY"), n("STOCK_QUANTITY")));
+            Assert.Equal(n("OPEN_AMOUNT") + n("INPUT_AMOUNT") - n("OUTPUT_AMOUNT"), n("STOCK_AMOUNT"), 0);
+            string expected = string.Join(" ", n("INPUT_QUANTITY"), n("INPUT_AMOUNT"), n("OUTPUT_QUANTITY"), n("OUTPUT_AMOUNT"), n("STOCK_QUANTITY"), n("STOCK_AMOUNT"));
+            foreach (string menu in new[] { "TSInventoryLedger_Product", "TSInventoryLedger_Department", "TSInventoryLedger_ACC", "TSInventoryLedger_Store" })
+            {
+                DataRow[] rows = Rows(m, menus, menu, october).Select("PRODUCT_CD = 'P0001'");
+                Console.WriteLine("DBG " + menu + ": " + string.Join(" / ", rows.Select(r => r["ACC_NM"] + ":" + r["INPUT_QUANTITY"] + ":" + r["STOCK_QUANTITY"])));
+                DataRow total = rows.Single(r => r["ACC_NM"].ToString() == "Total"), stock = rows.Single(r => r["ACC_NM"].ToString() == "Stock");
+                Func<DataRow, string, double> v = (r, c) => Convert.ToDouble(r[c] is DBNull ? 0 : r[c]);
+                Assert.Equal(menu + " " + expected, menu + " " + string.Join(" ", v(total, "INPUT_QUANTITY"), v(total, "INPUT_AMOUNT"), v(total, "OUTPUT_QUANTITY"),
+                    v(total, "OUTPUT_AMOUNT"), v(stock, "STOCK_QUANTITY"), v(stock, "STOCK_AMOUNT")));
+            }
+            DataRow line = Rows(m, menus, "Menu_InventoryAssetJournal", f =>
+            {
+                ucDate1 period = Dialogs.Field<ucDate1>(f, "ucDate11");
+                Dialogs.Field<DateTimePicker>(period, "dateTimePicker1").Value = from;
+                Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = to;
+            }).Select("CHITDETAIL_CD = '1-2-D26101-1'").Single();
+            Assert.Equal(n("INPUT_AMOUNT"), Convert.ToDouble(line["AMOUNT"]));
+        }
+
+        // ------------------------------------------------------------------ store transfers
+
+        const string ClearTransfers = "DELETE i FROM am_c200_1483.inventory_input i JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = i.STATE_CD;" +
+            "DELETE o FROM am_c200_1483.inventory_output o JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = o.STATE_CD;" +
+            "DELETE FROM am_c200_1483.change_store_detail_info; DELETE FROM am_c200_1483.change_store_description_info; DELETE FROM am_c200_1483.change_store_info";
+
+        [Fact]
+        public void AStoreTransferSavedInItsEntryMovesTheStockBetweenTheStoresAndPrintsItsSlip()
+        {
+            Run(nameof(TransferStock), ClearTransfers);
+        }
+
+        /// <summary>The gift boxes in the main store (20 left: 50 in, 40 out, 10 in) all go to the shop's store today.</summary>
+        static void TransferStock(frmMain m, MenuManager menus)
+        {
+            Form list = Open(m, menus, "TSInventoryChangeStore");
+            Dialogs.Field<LookUpEdit>(list, "lookUpEditChitType").EditValue = "1";                       // store to store
+            int seen = Dialogs.Log.Count;
+            Answer = d =>
+            {
+                frmInventoryChangeStore_INPUT entry = d as frmInventoryChangeStore_INPUT;
+                if (entry == null) return false;
+                GridView lines = Dialogs.Field<GridView>(d, "grdView");
+                lines.FocusedRowHandle = 0;
+                entry.storefromInfo_SelectStore(frmStoreInfo.getDataSimple("S01", "2"));
+                entry.storetoInfo_SelectStore(frmStoreInfo.getDataSimple("SINV1", "2"));
+                entry.productInfo_SelectProduct(frmProductInfo.getDataSimple("P0003", "3"));           // its stock and price in the store
+                Dialogs.Field<TextEdit>(d, "textBoxChitNo").Text = "CS-INVT-1";
+                entry.buttonSave_Click(d, EventArgs.Empty);
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarInsert");
+            Assert.Empty(Messages(seen));
+            DataTable ledger = Rows(m, menus, "TSInventoryLedger_Store");
+            DataRow[] moves = ledger.Select("PRODUCT_CD = 'P0003' AND (INPUT_QUANTITY > 0 OR OUTPUT_QUANTITY > 0)");      // this month's
+            Assert.Equal("S01 out 20, SINV1 in 20", string.Join(", ", moves.OrderBy(r => r["STORE_CD"]).Select(r =>
+                r["STORE_CD"] + (Convert.ToDouble(r["INPUT_QUANTITY"]) > 0 ? " in " + r["INPUT_QUANTITY"] : " out " + r["OUTPUT_QUANTITY"]))));
+            Assert.Equal(Convert.ToDouble(moves[0]["AMOUNT"]), Convert.ToDouble(moves[1]["AMOUNT"]));
+
+            // Its slip, printed from the list.
+            GridView transfers = Dialogs.Field<GridView>(list, "grdView");
+            transfers.FocusedRowHandle = Enumerable.Range(0, transfers.RowCount).Single(r => transfers.GetRowCellValue(r, "CHANGE_STORE_NO").ToString() == "CS-INVT-1");
+            string printed = null;
+            Answer = d =>
+            {
+                if (d is ValvaVio.frmPreviewTypeSelect) { Dialogs.Press(d, "btn_Apply"); return true; }
+                if (!(d is ValvaVio.frmReportPreview)) return false;
+                printed = string.Join("\n", PrintControlOf(d).PrintingSystem.Pages.Cast<DevExpress.XtraPrinting.Page>().SelectMany(p => p.Bricks).Select(b => b.Text));
+                d.Close();
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarPrint", "ENG");
+            Assert.Empty(Messages(seen));
+            Assert.Contains("No.: CS-INVT-1", printed);                                                  // the date and number filled in
+            Assert.Contains("P0003\n", printed);
+            Assert.Contains(Convert.ToDouble(moves[0]["AMOUNT"]).ToString("#,##0"), printed);
         }
 
         [Fact]

@@ -108,6 +108,371 @@ namespace ScreensTests
             if (f.DialogResult != DialogResult.OK) f.Close();
         }
 
+        /// <summary>The texts of the pages a report preview shows.</summary>
+        static string[] Printed(Form preview)
+        {
+            Func<Control, DevExpress.XtraPrinting.Control.PrintControl> find = null;
+            find = c => c as DevExpress.XtraPrinting.Control.PrintControl ?? c.Controls.Cast<Control>().Select(find).FirstOrDefault(p => p != null);
+            return find(preview).PrintingSystem.Pages.Cast<DevExpress.XtraPrinting.Page>().SelectMany(p => p.Bricks)
+                .Where(b => !string.IsNullOrEmpty(b.Text)).Select(b => b.Text).ToArray();
+        }
+
+        /// <summary>Prints a book searched over the demo year; what its preview shows.</summary>
+        static string[] PrintBook(frmMain m, MenuManager menus, string menu, Action<Form> prepare)
+        {
+            string[] printed = null;
+            dialog = f =>
+            {
+                if (f is ValvaVio.frmPageKindSelect) { Dialogs.Press(f, "btn_Apply"); return true; }
+                if (!(f is ValvaVio.frmReportPreview)) return false;
+                printed = Printed(f);
+                f.Close();
+                return true;
+            };
+            Form book = Open(m, menus, menu);
+            if (prepare != null) prepare(book);
+            Search(book, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+            book.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(book, new object[] { "ENG" });
+            book.Close();
+            return printed;
+        }
+
+        [Fact]
+        public void TheJournalIsPrintedWithItsVouchersInBothForms()
+        {
+            InProgram.Run(() =>
+            {
+                string[] grid = null, banded = null;
+                InDemoCompany((m, menus) =>
+                {
+                    grid = PrintBook(m, menus, "TSslipmng_journal", null);
+                    banded = PrintBook(m, menus, "TSslipmng_journal", b => Dialogs.Field<DevExpress.XtraEditors.CheckEdit[]>(Dialogs.Field<object>(b, "ucGridNavBar1"), "chk")[0].Checked = true);
+                });
+                // The January sale of the demo vouchers: 1311 / 511 20,000,000.
+                foreach (string[] printed in new[] { grid, banded })
+                    foreach (string text in new[] { "TF-1-3-D26011", "1311", "511", "20,000,000" }) Assert.Contains(text, printed);
+            });
+        }
+
+        /// <summary>Exports a book searched over the demo year to Excel from its preview (the preview's xlsx export with the
+        /// file its save dialog would give); the workbook's texts.</summary>
+        static string ExportBook(frmMain m, MenuManager menus, string menu, Action<Form> prepare)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), menu + "-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            dialog = f =>
+            {
+                if (f is ValvaVio.frmPageKindSelect) { Dialogs.Press(f, "btn_Apply"); return true; }
+                ValvaVio.frmReportPreview preview = f as ValvaVio.frmReportPreview;
+                if (preview == null) return false;
+                ValvaVio.ReportManager.ReportData data = Dialogs.Field<ValvaVio.ReportManager.ReportData>(preview, "_strReportData");
+                data._sFilePath = path;
+                preview.SelectExportClass(data.menuInfo, false);
+                preview.Close();
+                return true;
+            };
+            Form book = Open(m, menus, menu);
+            if (prepare != null) prepare(book);
+            Search(book, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+            book.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(book, new object[] { "ENG" });
+            book.Close();
+            try
+            {
+                using (var xlsx = System.IO.Compression.ZipFile.OpenRead(path))
+                using (var strings = new System.IO.StreamReader(xlsx.GetEntry("xl/sharedStrings.xml").Open()))
+                    return strings.ReadToEnd();
+            }
+            finally { System.IO.File.Delete(path); }
+        }
+
+        [Fact]
+        public void TheCashAndBankBooksAreExportedToExcelFromTheirScreensGrid()
+        {
+            InProgram.Run(() =>
+            {
+                string cash = null, bank = null;
+                string[] shown = null;
+                InDemoCompany((m, menus) =>
+                {
+                    int seen = Dialogs.Log.Count;
+                    cash = ExportBook(m, menus, "rptCASHBOOK", null);
+                    bank = ExportBook(m, menus, "rptBANKBOOK", b => Dialogs.Field<ucType1>(b, "ucType11").setSelectValue("1121"));
+                    shown = Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).ToArray();
+                });
+                Assert.Empty(shown);
+                foreach (string text in new[] { "Cash book", "Customer pays in cash", "Prepared by" }) Assert.Contains(text, cash);
+                foreach (string text in new[] { "Bank book", "Supplier paid by bank", "TF-1-3-D26031" }) Assert.Contains(text, bank);
+            });
+        }
+
+        [Fact]
+        public void AVoucherNumberedInTheChosenStyleUnderANewPrefixIsSavedWithThatNumber()
+        {
+            InProgram.Run(() =>
+            {
+                Forget("Numbered in style");
+                dialog = f =>
+                {
+                    if (f is AccountManager.Forms.frmChitInoManager)                      // the prefix PT
+                    {
+                        Dialogs.Field<Control>(f, "textEdit_ChitNo").Text = "PT";
+                        Dialogs.Press(f, "btn_Apply");
+                        Dialogs.Press(f, "btn_Close");
+                        return true;
+                    }
+                    if (!(f is frmSelectChitNoStyle)) return false;                       // year in 4 digits, counter in 3
+                    Dialogs.Field<CheckBox>(f, "chk_Year4number").Checked = true;
+                    Dialogs.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cb_Number").SelectedIndex = 1;
+                    Dialogs.Press(f, "btnSubmit");
+                    return true;
+                };
+                entry = f =>
+                {
+                    Dialogs.Press(f, "btn_ChitNoManage");
+                    Dialogs.Press(f, "btnSelect_ChitNo_Style");
+                    Dialogs.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cb_chitType").SelectedItem = "PT";
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "DEBIT", "1111");
+                    lines.SetRowCellValue(0, "CREDIT", "131");
+                    lines.SetRowCellValue(0, "CUSTOMER_CD", "C0001");
+                    lines.SetRowCellValue(0, "AMOUNT", 700000);
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "Numbered in style";
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                try
+                {
+                    InDemoCompany((m, menus) =>
+                    {
+                        FormCHIT list = List(m, menus, new DateTime(2026, 11, 24));
+                        list.ucGridNavBar1_NavBarInsert();
+                        list.Close();
+                    });
+                    DataTable saved = InProgram.Sql("SELECT c.CHIT_NO FROM am_c200_1483.chitinfo c JOIN am_c200_1483.chitdescriptioninfo s" +
+                        " ON s.CHIT_CD = c.CHIT_CD AND s.DESCRIPTION = 'Numbered in style' WHERE c.ISDEL <> '1'");
+                    Assert.Equal(new[] { "PT202611-001" }, saved.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+                }
+                finally
+                {
+                    Forget("Numbered in style");
+                    InProgram.Sql("DELETE FROM am_c200_1483.chitnomanager WHERE CHIT_NO = 'PT'; DELETE FROM am_c200_1483.user_setting_info WHERE KEY_NAME = 'ChitNoStyle'");
+                }
+            });
+        }
+
+        [Fact]
+        public void SelectedVouchersAreRenumberedUnderAnotherPrefix()
+        {
+            InProgram.Run(() =>
+            {
+                dialog = f =>
+                {
+                    if (!(f is MultiUpdateChitNo)) return false;
+                    Dialogs.Field<Control>(f, "txtFindText").Text = "IN-";
+                    Dialogs.Press(f, "buttonCheck");
+                    Dialogs.Field<Control>(f, "txtReplaceText").Text = "RC-";
+                    Dialogs.Press(f, "buttonMultiChangeNo");                               // its question answered OK
+                    return true;
+                };
+                try
+                {
+                    InDemoCompany((m, menus) =>
+                    {
+                        // The demo receipts of January and October (IN-1-1-D26011, IN-ST-PR-6), selected in the list.
+                        FormCHIT list = List(m, menus, new DateTime(2026, 1, 1));
+                        Dialogs.Field<DateTimePicker>(list, "dateTimePickerEnd").Value = new DateTime(2026, 10, 31);
+                        list.buttonSearch_Click(null, EventArgs.Empty);
+                        DevExpress.XtraGrid.Views.Grid.GridView grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdView");
+                        grid.SelectRow(0);
+                        grid.SelectRow(1);
+                        list.buttonMultiChange_Click(null, EventArgs.Empty);
+                        Assert.Equal(new[] { "RC-1-1-D26011", "RC-ST-PR-6" }, Listed(list).Select(r => r["CHIT_NO"].ToString()).OrderBy(n => n).ToArray());
+                        list.Close();
+                    });
+                    Assert.Equal(2, InProgram.Sql("SELECT * FROM am_c200_1483.chitinfo WHERE CHIT_NO IN ('RC-1-1-D26011', 'RC-ST-PR-6')").Rows.Count);
+                }
+                finally { InProgram.Sql("UPDATE am_c200_1483.chitinfo SET CHIT_NO = CONCAT('IN-', SUBSTRING(CHIT_NO, 4)) WHERE CHIT_NO IN ('RC-1-1-D26011', 'RC-ST-PR-6')"); }
+            });
+        }
+
+        [Fact]
+        public void APaymentAndAReceiptSettlingPartOfAPurchaseAndOfASaleAreSavedWithTheirAllocations()
+        {
+            InProgram.Run(() =>
+            {
+                string[] descriptions = { "Part of the February purchase", "Part of the January sale" };
+                foreach (string d in descriptions) Forget(d);
+                // The supplier's and the customer's open lines: 3,000,000 of the February purchase, 5,000,000 of the January sale.
+                dialog = f =>
+                {
+                    bool pay = f is frmCustomerVoucherPayment;
+                    if (!pay && !(f is frmCustomerVoucherCollect)) return false;
+                    DataRow open = ((DataTable)Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl").DataSource)
+                        .Select(pay ? "DEBIT_CHITDETAIL_CD = '1-3-D26021-1'" : "RECEIVABLES_CHITDETAIL_CD = '1-3-D26011-1'")[0];
+                    open["choice"] = true;
+                    open[pay ? "PayAmount" : "CollectAmount"] = pay ? 3000000d : 5000000d;
+                    Dialogs.Press(f, pay ? "simpleButton_PAY" : "simpleButton_COLLECT");
+                    return true;
+                };
+                int saved = 0;
+                entry = f =>
+                {
+                    bool pay = saved++ == 0;
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "DEBIT", pay ? "331" : "1111");
+                    lines.SetRowCellValue(0, "CREDIT", pay ? "1111" : "131");
+                    lines.SetRowCellValue(0, "CUSTOMER_CD", pay ? "C0002" : "C0001");
+                    Dialogs.Press(f, pay ? "simpleButton_VoucherPayment" : "simpleButton_VoucherCollect");
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = descriptions[pay ? 0 : 1];
+                    Dialogs.Press(f, "buttonAutoInputChitNo");
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "2";
+                    list.ucGridNavBar1_NavBarInsert();
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "1";
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                DataTable settled = InProgram.Sql("SELECT d.AMOUNT, IFNULL(p.DEBIT_CHIT_CD, k.RECEIVABLES_CHIT_CD), IFNULL(p.PAYAMOUNT, k.COLLECTAMOUNT)" +
+                    " FROM am_c200_1483.chitdetailinfo d JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION IN (@p0, @p1)" +
+                    " LEFT JOIN am_c200_1483.chitpayment p ON p.PAY_CHIT_CD = d.CHIT_CD AND p.ISDEL <> '1'" +
+                    " LEFT JOIN am_c200_1483.chitcollect k ON k.COLLECT_CHIT_CD = d.CHIT_CD AND k.ISDEL <> '1' WHERE d.ISDEL <> '1' ORDER BY d.AMOUNT", descriptions[0], descriptions[1]);
+                foreach (string d in descriptions) Forget(d);
+                Assert.Equal(new[] { "3000000 1-3-D26021 3000000", "5000000 1-3-D26011 5000000" }, settled.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray());
+            });
+        }
+
+        /// <summary>Deletes (as the program does) the vouchers a test saved with this description, and their stock moves.</summary>
+        static void ForgetWithStock(string description)
+        {
+            InProgram.Sql("DELETE i FROM am_c200_1483.inventory_input i JOIN am_c200_1483.chitdetailinfo d ON d.CHITDETAIL_CD = i.STATE_CD" +
+                " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = @p0", description);
+            Forget(description);
+        }
+
+        [Fact]
+        public void AStockReceiptEnteredFromAPurchaseLineIsSavedWithTheVoucher()
+        {
+            InProgram.Run(() =>
+            {
+                ForgetWithStock("Gift boxes bought");
+                dialog = f =>
+                {
+                    if (!(f is frmProdutInput)) return false;
+                    DevExpress.XtraGrid.Views.Grid.GridView products = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewProduct");
+                    products.FocusedRowHandle = 0;
+                    products.SetRowCellValue(0, "STORE_CD", "S01");
+                    products.SetRowCellValue(0, "PRODUCT_CD", "P0003");
+                    products.FocusedColumn = products.Columns["QUANTITY"];
+                    products.SetRowCellValue(0, "QUANTITY", 4d);
+                    products.FocusedColumn = products.Columns["UNIT_PRICE_CC"];
+                    products.SetRowCellValue(0, "UNIT_PRICE_CC", 50000d);
+                    ((frmProdutInput)f).buttonSave_Click(f, EventArgs.Empty);
+                    if (f.Visible) f.Close();
+                    return true;
+                };
+                entry = f =>
+                {
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "DEBIT", "156");
+                    lines.SetRowCellValue(0, "CREDIT", "1111");
+                    lines.SetRowCellValue(0, "AMOUNT", 200000);
+                    f.buttonInventory_Click(new DevExpress.XtraEditors.ButtonEdit(), null);
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "Gift boxes bought";
+                    Dialogs.Press(f, "buttonAutoInputChitNo");
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "2";
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                DataTable stock = InProgram.Sql("SELECT i.PRODUCT_CD, i.STORE_CD, i.QUANTITY, i.AMOUNT_CC FROM am_c200_1483.inventory_input i" +
+                    " JOIN am_c200_1483.chitdetailinfo d ON d.CHITDETAIL_CD = i.STATE_CD AND d.ISDEL <> '1'" +
+                    " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'Gift boxes bought'");
+                ForgetWithStock("Gift boxes bought");
+                Assert.Equal(1, stock.Rows.Count);
+                Assert.Equal(new object[] { "P0003", "S01", 4d, 200000d }, stock.Rows[0].ItemArray);
+            });
+        }
+
+        [Fact]
+        public void APurchaseCostSharedOntoAStockReceiptRaisesItsCost()
+        {
+            InProgram.Run(() =>
+            {
+                ForgetWithStock("Gift boxes with freight");
+                dialog = f =>
+                {
+                    if (f is frmProdutInput)
+                    {
+                        DevExpress.XtraGrid.Views.Grid.GridView products = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewProduct");
+                        products.FocusedRowHandle = 0;
+                        products.SetRowCellValue(0, "STORE_CD", "S01");
+                        products.SetRowCellValue(0, "PRODUCT_CD", "P0003");
+                        products.FocusedColumn = products.Columns["QUANTITY"];
+                        products.SetRowCellValue(0, "QUANTITY", 4d);
+                        products.FocusedColumn = products.Columns["UNIT_PRICE_CC"];
+                        products.SetRowCellValue(0, "UNIT_PRICE_CC", 50000d);
+                        Dialogs.Press(f, "buttonAddChit");                                    // the costs to share
+                        ((frmProdutInput)f).buttonSave_Click(f, EventArgs.Empty);
+                        if (f.Visible) f.Close();
+                        return true;
+                    }
+                    if (f is FormCHIT)                                                        // the February purchase's 8,000,000 on 156
+                    {
+                        Dialogs.Field<DateTimePicker>(f, "dateTimePickerBegin").Value = new DateTime(2026, 2, 5);
+                        Dialogs.Field<DateTimePicker>(f, "dateTimePickerEnd").Value = new DateTime(2026, 2, 5);
+                        ((FormCHIT)f).buttonSearch_Click(null, EventArgs.Empty);
+                        System.IO.File.WriteAllText("/tmp/v3-share.txt", string.Join("\n", Listed((FormCHIT)f).Select(r => string.Join(" ", r.ItemArray))));
+                        f.GetType().GetMethod("CheckAll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(f, new object[] { Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView") });    // its Select header
+                        Dialogs.Press(f, "btnShare");
+                        if (f.Visible) f.Close();
+                        return true;
+                    }
+                    if (!(f is frmChoseTranfer)) return false;
+                    Dialogs.Press(f, "btn_Apply");                                            // by amount
+                    return true;
+                };
+                entry = f =>
+                {
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "DEBIT", "156");
+                    lines.SetRowCellValue(0, "CREDIT", "1111");
+                    lines.SetRowCellValue(0, "AMOUNT", 200000);
+                    f.buttonInventory_Click(new DevExpress.XtraEditors.ButtonEdit(), null);
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "Gift boxes with freight";
+                    Dialogs.Press(f, "buttonAutoInputChitNo");
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "2";
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                DataTable stock = InProgram.Sql("SELECT i.* FROM am_c200_1483.inventory_input i" +
+                    " JOIN am_c200_1483.chitdetailinfo d ON d.CHITDETAIL_CD = i.STATE_CD AND d.ISDEL <> '1'" +
+                    " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'Gift boxes with freight'");
+                System.IO.File.AppendAllText("/tmp/v3-share.txt", "\n" + string.Join("\n", stock.Rows.Cast<DataRow>().Select(r => string.Join(" ", stock.Columns.Cast<DataColumn>().Select(c => c.ColumnName + "=" + r[c])))));
+                ForgetWithStock("Gift boxes with freight");
+                Assert.Equal(1, stock.Rows.Count);
+            });
+        }
+
         [Fact]
         public void EveryVoucherAndBookScreenOpensFromItsMenuWithoutAMessage()
         {

@@ -113,7 +113,7 @@ namespace StartTests
         }
 
         [Fact]
-        public void TheWaitFormIsGoneOnceAScreenHasOpenedAndOnceOneHasFailedToOpen()
+        public void TheWaitFormIsGoneOnceAScreenHasOpenedOnceOneHasFailedToOpenAndAfterARefusedSearch()
         {
             InProgram.Run(() =>
             {
@@ -128,7 +128,8 @@ namespace StartTests
                     // A screen whose class its DLL lacks (left out of the build): CreateChildForm fails.
                     string notBuilt = menus.Menus.Rows.Cast<System.Data.DataRow>().First(r => System.Reflection.Assembly.LoadFrom(AppDomain.CurrentDomain.BaseDirectory + r["Assembly"])
                         .GetType("AccountManager." + r["FormName"], false, true) == null)["MenuName"].ToString();
-                    Queue<string> items = new Queue<string>(new[] { "TSBank", notBuilt });
+                    // Last, a currency ledger search from before the company's currency start (20150101), which is refused.
+                    Queue<string> items = new Queue<string>(new[] { "TSBank", notBuilt, "TSCurrencyLedger", "search 2014" });
                     // Each item is clicked from the message loop, which then goes idle before the next tick looks.
                     Timer timer = new Timer { Interval = 500 };
                     string clicked = null;
@@ -139,7 +140,15 @@ namespace StartTests
                             seen.Add(clicked + ": " + string.Join(",", m.MdiChildren.Select(c => c.Name)) + (SplashScreenManager.IsSplashFormVisible ? " + wait form" : ""));
                         if (items.Count == 0) { m.Close(); return; }
                         clicked = items.Dequeue();
-                        Dialogs.Click(m, clicked);
+                        if (clicked == "search 2014")
+                        {
+                            Form ledger = m.MdiChildren.Single(c => c.Name == "frmCurrencyLedger");
+                            Control dates = ledger.Controls.Find("ucDate31", true)[0];
+                            ((DateTimePicker)dates.Controls.Find("dateTimePicker1", true)[0]).Value = new DateTime(2014, 1, 1);
+                            ((DateTimePicker)dates.Controls.Find("dateTimePicker2", true)[0]).Value = new DateTime(2014, 1, 31);
+                            Dialogs.Press(ledger, "simpleButton_Search");
+                        }
+                        else Dialogs.Click(m, clicked);
                         timer.Start();
                     };
                     timer.Start();
@@ -147,7 +156,9 @@ namespace StartTests
                 });
                 Assert.Equal("TSBank: frmBankInfo", seen[0]);
                 Assert.Matches("^[A-Za-z_]+: frmBankInfo$", seen[1]);
-                Assert.StartsWith("Ne_MessageBox: ", Dialogs.Log.Last());
+                Assert.StartsWith("Ne_MessageBox: ", Dialogs.Log[Dialogs.Log.Count - 2]);
+                Assert.Equal("search 2014: frmBankInfo,frmCurrencyLedger", seen[3]);
+                Assert.Matches("^Ne_MessageBox: .*2015", Dialogs.Log.Last());
             });
         }
 
