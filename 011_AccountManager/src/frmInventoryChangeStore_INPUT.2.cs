@@ -140,6 +140,7 @@ namespace AccountManager
             this.chitType = _changeType;
 
             globalChitCD = _chitCD;
+            this.inputState = AM_Enums.입력상태.조회; //input 상태
 
             // The procedure takes dates as yyyyMMdd strings. Single quotes in the voucher code are
             // doubled, so a code like A'1 is sent as 'A''1'. A null code is sent as ''.

@@ -477,7 +477,7 @@ namespace ScreensTests
         }
 
         [Fact]
-        public void AProductKindsShareOfProductionCostIsAddedAndChangedInItsScreen()
+        public void AProductKindsShareOfProductionCostIsAddedChangedAndPrintedInItsScreen()
         {
             Run(nameof(ShareProductionCost), "DELETE FROM am_c200_1483.product_basic_rate WHERE PRODUCTKIND_CD = 'PK01'");
         }
@@ -506,6 +506,19 @@ namespace ScreensTests
             Dialogs.Field<TextEdit>(f, "txtProductKindPercent").Text = "75";
             Call(f, "ucGridNavBar1_NavBarModify");
             Assert.Equal(75.0, Convert.ToDouble(Rows(f).Select("PRODUCTKIND_CD = 'PK01'").Single()["PRODUCT_PERCENT"]));
+
+            // Printed in another language: the preview's own grid is filled anew in it.
+            string[] printed = null;
+            Answer = d =>
+            {
+                if (!(d is ValvaVio.frmReportPreview)) return false;
+                printed = PrintControlOf(d).PrintingSystem.Pages.Cast<DevExpress.XtraPrinting.Page>().SelectMany(p => p.Bricks).Select(b => b.Text).ToArray();
+                d.Close();
+                return true;
+            };
+            Call(f, "ucGridNavBar1_NavBarPrint", "VIET");
+            Assert.Contains("75", printed);
+            Assert.Contains("Tỷ lệ hệ số sản phẩm", printed);
         }
 
         [Fact]
@@ -585,7 +598,6 @@ namespace ScreensTests
             foreach (string menu in new[] { "TSInventoryLedger_Product", "TSInventoryLedger_Department", "TSInventoryLedger_ACC", "TSInventoryLedger_Store" })
             {
                 DataRow[] rows = Rows(m, menus, menu, october).Select("PRODUCT_CD = 'P0001'");
-                Console.WriteLine("DBG " + menu + ": " + string.Join(" / ", rows.Select(r => r["ACC_NM"] + ":" + r["INPUT_QUANTITY"] + ":" + r["STOCK_QUANTITY"])));
                 DataRow total = rows.Single(r => r["ACC_NM"].ToString() == "Total"), stock = rows.Single(r => r["ACC_NM"].ToString() == "Stock");
                 Func<DataRow, string, double> v = (r, c) => Convert.ToDouble(r[c] is DBNull ? 0 : r[c]);
                 Assert.Equal(menu + " " + expected, menu + " " + string.Join(" ", v(total, "INPUT_QUANTITY"), v(total, "INPUT_AMOUNT"), v(total, "OUTPUT_QUANTITY"),
@@ -596,15 +608,72 @@ namespace ScreensTests
                 ucDate1 period = Dialogs.Field<ucDate1>(f, "ucDate11");
                 Dialogs.Field<DateTimePicker>(period, "dateTimePicker1").Value = from;
                 Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = to;
-            }).Select("CHITDETAIL_CD = '1-2-D26101-1'").Single();
+            }).Select("CHITDETAIL_CD = '1-2-D26101-1'").Single();                                        // the receipt's voucher line
             Assert.Equal(n("INPUT_AMOUNT"), Convert.ToDouble(line["AMOUNT"]));
+        }
+
+        // ------------------------------------------------------------------ inward prices through Excel
+
+        const string FlourAt15000 = "UPDATE am_c200_1483.inventory_input SET UNIT_PRICE_CC = 15000, AMOUNT_CC = 1500000 WHERE INPUT_CD = 'IN-DEMO-0002'";
+
+        [Fact]
+        public void InwardPricesTypedIntoTheExportedWorkbookAreImportedIntoTheMonthsReceipts()
+        {
+            Run(nameof(ImportInwardPrices), FlourAt15000);
+        }
+
+        /// <summary>December's flour receipt (100 kg at 15,000) is priced at 16,000 through the screen's workbook.</summary>
+        static void ImportInwardPrices(frmMain m, MenuManager menus)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "inward-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Form f = Open(m, menus, "TSCalculatingPriceInward");
+            Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(new DateTime(2026, 12, 1), new DateTime(2026, 12, 31));
+            try
+            {
+                ImportExportTests.WithFile(path, () => Dialogs.Press(f, "simpleButton_Export"));
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook(path))
+                    Assert.Contains("P0001 (", wb.Worksheet(1).Column(1).CellsUsed().Select(c => c.GetString()).First(c => c.StartsWith("P0001")));    // the products listed
+                ImportExportTests.Fill(path, new[] { "P0001", "16000" });
+                int seen = Dialogs.Log.Count;
+                ImportExportTests.WithFile(path, () => Dialogs.Press(f, "simpleButton_Import"));
+                Assert.Empty(Messages(seen));
+            }
+            finally { System.IO.File.Delete(path); }
+            DataRow flour = Rows(f).Select("INPUT_CD = 'IN-DEMO-0002'").Single();
+            Assert.Equal("16000 1600000", Convert.ToDouble(flour["UNIT_PRICE_CC"]) + " " + Convert.ToDouble(flour["AMOUNT_CC"]));
+        }
+
+        [Fact]
+        public void TheProductTransactionStatementListsTheMonthsReceiptsAndIssuesAndPrintsThem()
+        {
+            Run(nameof(ListTransactions));
+        }
+
+        /// <summary>December 2026 as the screen opens: the flour received (100 kg, 1,500,000) and issued to production (30 kg).</summary>
+        static void ListTransactions(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSProductionCost_MNG");
+            Assert.Equal("IN P0001 100 1500000 0, OUT P0001 0 0 30", string.Join(", ", Rows(f).Select("PRODUCT_CD = 'P0001'").Select(r => string.Join(" ", r["CHIT_TYPE"],
+                r["PRODUCT_CD"], Convert.ToDouble(r["INPUT_QUANTITY"]), Convert.ToDouble(r["INPUT_AMOUNT"]), Convert.ToDouble(r["OUTPUT_QUANTITY"])))));
+            string[] printed = null;
+            Answer = d =>
+            {
+                if (!(d is ValvaVio.frmReportPreview)) return false;
+                printed = PrintControlOf(d).PrintingSystem.Pages.Cast<DevExpress.XtraPrinting.Page>().SelectMany(p => p.Bricks).Select(b => b.Text).ToArray();
+                d.Close();
+                return true;
+            };
+            Call(f, "ucGridNavBar1_NavBarPrint", "ENG");
+            foreach (string text in new[] { "IN-DEMO-0002", "OUT-DEMO-0001", "1500000", "30" }) Assert.Contains(text, printed);
         }
 
         // ------------------------------------------------------------------ store transfers
 
-        const string ClearTransfers = "DELETE i FROM am_c200_1483.inventory_input i JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = i.STATE_CD;" +
-            "DELETE o FROM am_c200_1483.inventory_output o JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_DETAIL_CD = o.STATE_CD;" +
-            "DELETE FROM am_c200_1483.change_store_detail_info; DELETE FROM am_c200_1483.change_store_description_info; DELETE FROM am_c200_1483.change_store_info";
+        const string ClearTransfers = "DELETE c, e, d, i, o FROM am_c200_1483.change_store_info c" +
+            " LEFT JOIN am_c200_1483.change_store_description_info e ON e.CHANGE_STORE_CD = c.CHANGE_STORE_CD" +
+            " LEFT JOIN am_c200_1483.change_store_detail_info d ON d.CHANGE_STORE_CD = c.CHANGE_STORE_CD" +
+            " LEFT JOIN am_c200_1483.inventory_input i ON i.STATE_CD = d.CHANGE_STORE_DETAIL_CD" +
+            " LEFT JOIN am_c200_1483.inventory_output o ON o.STATE_CD = d.CHANGE_STORE_DETAIL_CD WHERE c.CHANGE_STORE_NO = 'CS-INVT-1'";
 
         [Fact]
         public void AStoreTransferSavedInItsEntryMovesTheStockBetweenTheStoresAndPrintsItsSlip()
@@ -656,6 +725,18 @@ namespace ScreensTests
             Assert.Contains("No.: CS-INVT-1", printed);                                                  // the date and number filled in
             Assert.Contains("P0003\n", printed);
             Assert.Contains(Convert.ToDouble(moves[0]["AMOUNT"]).ToString("#,##0"), printed);
+            // And from its entry, opened again from the list.
+            Func<Form, bool> preview = BasicScreensTests.DemoProgram.Answer;
+            printed = null;
+            Answer = d =>
+            {
+                if (!(d is frmInventoryChangeStore_INPUT)) return preview(d);
+                Dialogs.Press(d, "buttonPrint");
+                d.Close();
+                return true;
+            };
+            Call(list, "grdView_DoubleClick", transfers, EventArgs.Empty);
+            Assert.Contains("No.: CS-INVT-1", printed);
         }
 
         [Fact]

@@ -356,61 +356,12 @@ namespace ScreensTests
         }
 
         [Fact]
-        public void AStockReceiptEnteredFromAPurchaseLineIsSavedWithTheVoucher()
-        {
-            InProgram.Run(() =>
-            {
-                ForgetWithStock("Gift boxes bought");
-                dialog = f =>
-                {
-                    if (!(f is frmProdutInput)) return false;
-                    DevExpress.XtraGrid.Views.Grid.GridView products = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewProduct");
-                    products.FocusedRowHandle = 0;
-                    products.SetRowCellValue(0, "STORE_CD", "S01");
-                    products.SetRowCellValue(0, "PRODUCT_CD", "P0003");
-                    products.FocusedColumn = products.Columns["QUANTITY"];
-                    products.SetRowCellValue(0, "QUANTITY", 4d);
-                    products.FocusedColumn = products.Columns["UNIT_PRICE_CC"];
-                    products.SetRowCellValue(0, "UNIT_PRICE_CC", 50000d);
-                    ((frmProdutInput)f).buttonSave_Click(f, EventArgs.Empty);
-                    if (f.Visible) f.Close();
-                    return true;
-                };
-                entry = f =>
-                {
-                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
-                    lines.FocusedRowHandle = 0;
-                    lines.SetRowCellValue(0, "DEBIT", "156");
-                    lines.SetRowCellValue(0, "CREDIT", "1111");
-                    lines.SetRowCellValue(0, "AMOUNT", 200000);
-                    f.buttonInventory_Click(new DevExpress.XtraEditors.ButtonEdit(), null);
-                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "Gift boxes bought";
-                    Dialogs.Press(f, "buttonAutoInputChitNo");
-                    Dialogs.Press(f, "buttonSave");
-                    if (f.DialogResult != DialogResult.OK) f.Close();
-                };
-                InDemoCompany((m, menus) =>
-                {
-                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
-                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "2";
-                    list.ucGridNavBar1_NavBarInsert();
-                    list.Close();
-                });
-                DataTable stock = InProgram.Sql("SELECT i.PRODUCT_CD, i.STORE_CD, i.QUANTITY, i.AMOUNT_CC FROM am_c200_1483.inventory_input i" +
-                    " JOIN am_c200_1483.chitdetailinfo d ON d.CHITDETAIL_CD = i.STATE_CD AND d.ISDEL <> '1'" +
-                    " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'Gift boxes bought'");
-                ForgetWithStock("Gift boxes bought");
-                Assert.Equal(1, stock.Rows.Count);
-                Assert.Equal(new object[] { "P0003", "S01", 4d, 200000d }, stock.Rows[0].ItemArray);
-            });
-        }
-
-        [Fact]
-        public void APurchaseCostSharedOntoAStockReceiptRaisesItsCost()
+        public void AStockReceiptEnteredFromAPaymentLineTakesTheFreightSlipSharedOntoIt()
         {
             InProgram.Run(() =>
             {
                 ForgetWithStock("Gift boxes with freight");
+                Forget("Freight of the gift boxes");
                 dialog = f =>
                 {
                     if (f is frmProdutInput)
@@ -428,12 +379,11 @@ namespace ScreensTests
                         if (f.Visible) f.Close();
                         return true;
                     }
-                    if (f is FormCHIT)                                                        // the February purchase's 8,000,000 on 156
+                    if (f is FormCHIT)                                                        // the service slips of the day: the freight
                     {
-                        Dialogs.Field<DateTimePicker>(f, "dateTimePickerBegin").Value = new DateTime(2026, 2, 5);
-                        Dialogs.Field<DateTimePicker>(f, "dateTimePickerEnd").Value = new DateTime(2026, 2, 5);
+                        Dialogs.Field<DateTimePicker>(f, "dateTimePickerBegin").Value = new DateTime(2026, 11, 26);
+                        Dialogs.Field<DateTimePicker>(f, "dateTimePickerEnd").Value = new DateTime(2026, 11, 26);
                         ((FormCHIT)f).buttonSearch_Click(null, EventArgs.Empty);
-                        System.IO.File.WriteAllText("/tmp/v3-share.txt", string.Join("\n", Listed((FormCHIT)f).Select(r => string.Join(" ", r.ItemArray))));
                         f.GetType().GetMethod("CheckAll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                             .Invoke(f, new object[] { Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView") });    // its Select header
                         Dialogs.Press(f, "btnShare");
@@ -444,8 +394,10 @@ namespace ScreensTests
                     Dialogs.Press(f, "btn_Apply");                                            // by amount
                     return true;
                 };
+                int saved = 0;
                 entry = f =>
                 {
+                    if (saved++ == 0) { EnterLine(f, "156", "331", 400000, "Freight of the gift boxes"); return; }   // a service slip
                     DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
                     lines.FocusedRowHandle = 0;
                     lines.SetRowCellValue(0, "DEBIT", "156");
@@ -460,16 +412,72 @@ namespace ScreensTests
                 InDemoCompany((m, menus) =>
                 {
                     FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "4";
+                    list.ucGridNavBar1_NavBarInsert();
                     Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "2";
                     list.ucGridNavBar1_NavBarInsert();
                     list.Close();
                 });
-                DataTable stock = InProgram.Sql("SELECT i.* FROM am_c200_1483.inventory_input i" +
+                DataTable stock = InProgram.Sql("SELECT i.AMOUNT_CC, i.AMOUNT_SHARE, i.AMOUNT_TOTAL FROM am_c200_1483.inventory_input i" +
                     " JOIN am_c200_1483.chitdetailinfo d ON d.CHITDETAIL_CD = i.STATE_CD AND d.ISDEL <> '1'" +
                     " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'Gift boxes with freight'");
-                System.IO.File.AppendAllText("/tmp/v3-share.txt", "\n" + string.Join("\n", stock.Rows.Cast<DataRow>().Select(r => string.Join(" ", stock.Columns.Cast<DataColumn>().Select(c => c.ColumnName + "=" + r[c])))));
                 ForgetWithStock("Gift boxes with freight");
+                Forget("Freight of the gift boxes");
                 Assert.Equal(1, stock.Rows.Count);
+                Assert.Equal(new object[] { 200000d, 400000d, 600000d }, stock.Rows[0].ItemArray);      // the freight on the 4 boxes
+            });
+        }
+
+        [Fact]
+        public void AnAssetRegisteredFromAPaymentLineIsSavedWithTheVoucher()
+        {
+            InProgram.Run(() =>
+            {
+                Forget("Office printer");
+                InProgram.Sql("DELETE FROM am_c200_1483.fixedassets_info WHERE FA_NM = 'Office printer'");
+                string[] shown = null;
+                dialog = f =>
+                {
+                    // The asset editor, named after the voucher, filled as the fixed-asset tests fill it (InventoryScreensTests):
+                    // a printer of 24,000,000 over 24 months in the main store.
+                    Func<string, System.Reflection.MethodInfo> filler = n => typeof(InventoryScreensTests).GetMethod(n, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                    if ((bool)filler("AssetDialogs").Invoke(null, new object[] { f, "24" })) return true;
+                    if (!(f is frmFixedAssetManager)) return false;
+                    filler("FillAsset").Invoke(null, new object[] { f });
+                    Dialogs.Press(f, "bnt_saveAll");                                           // save and hand the list back
+                    if (f.Visible) f.Close();
+                    return true;
+                };
+                entry = f =>
+                {
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "DEBIT", "211");
+                    lines.SetRowCellValue(0, "CREDIT", "1111");
+                    lines.SetRowCellValue(0, "AMOUNT", 24000000);
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "Office printer";
+                    f.GetType().GetMethod("buttonFixAsset_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(f, new object[] { new DevExpress.XtraEditors.ButtonEdit(), null });
+                    Dialogs.Press(f, "buttonAutoInputChitNo");
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    int seen = Dialogs.Log.Count;
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "2";
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                    shown = Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).ToArray();
+                });
+                DataTable asset = InProgram.Sql("SELECT a.FA_NM, a.FA_ACC_CD, a.ACQ_MONEY, a.DEP_MONTH, a.CHIT_CD_OUT = d.CHIT_CD FROM am_c200_1483.fixedassets_info a JOIN am_c200_1483.chitdetailinfo d ON d.CHITDETAIL_CD = a.CHITDETAIL_CD AND d.ISDEL <> '1'" +
+                    " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'Office printer' WHERE a.ISDEL IS NULL OR a.ISDEL <> '1'");
+                Forget("Office printer");
+                InProgram.Sql("DELETE FROM am_c200_1483.fixedassets_info WHERE FA_NM = 'Office printer'");
+                Assert.Empty(shown);
+                Assert.Equal(1, asset.Rows.Count);
+                Assert.Equal(new object[] { "Office printer", "211", 24000000d, 24d, 1 }, asset.Rows[0].ItemArray);  // bought by this voucher
             });
         }
 

@@ -59,7 +59,7 @@ namespace StartTests
         }
 
         [Fact]
-        public void TheCustomerScreensLabelsButtonsAndColumnHeadersAreCaptionedInEnglish()
+        public void TheCustomerAndDailySummaryScreensLabelsButtonsAndColumnHeadersAreCaptionedInEnglish()
         {
             InProgram.Run(() =>
             {
@@ -77,6 +77,10 @@ namespace StartTests
                     Form screen = m.MdiChildren.Single();
                     title = screen.Text;
                     captions = Captions(screen, blank);
+                    // The daily/monthly summary's columns (debit and credit, cash and non-cash, totals) come from its query.
+                    Dialogs.Click(m, "TSTrialBalance");
+                    for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    captions += Captions(m.MdiChildren.Single(c => c.Name == "frmTrialBalance"), blank);
                     m.Close();
                     return true;
                 });
