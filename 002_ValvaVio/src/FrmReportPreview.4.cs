@@ -446,6 +446,7 @@ namespace ValvaVio
 
                 // This report has a single layout, so Orientation is not checked.
                 case ReportCode.BUDGET_INVENTORY_FIXED_ASSET_STATEMENT_PRINT:
+                case ReportCode.DetailedSalesBook_frmDetailedSalesBook:
                     ValvaVio.Jounalandledger.rpDetailSalesBook SPSreports = new ValvaVio.Jounalandledger.rpDetailSalesBook(strReportData);
                     SPSreports.GroupHeader1.RepeatEveryPage = Common.RepeatEveryPage;
                     return SPSreports;

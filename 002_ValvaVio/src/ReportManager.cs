@@ -268,7 +268,8 @@ namespace ValvaVio
             }
             // 분개장 / 원장 / 매출세부장 (JounalLedgerReport): their reports read three header lines a side and a sign line
             // under each signature title.
-            if (menuInfo == ReportCode.Total_Journal || menuInfo == ReportCode.Ledger || menuInfo == ReportCode.BUDGET_INVENTORY_FIXED_ASSET_STATEMENT_PRINT)
+            if (menuInfo == ReportCode.Total_Journal || menuInfo == ReportCode.Ledger || menuInfo == ReportCode.BUDGET_INVENTORY_FIXED_ASSET_STATEMENT_PRINT
+                || menuInfo == ReportCode.DetailedSalesBook_frmDetailedSalesBook)
             {
                 rpt._sLHeader = Common.VarCOMPANY_NAME + "\n" + Common.VarCOMPANY_ADDRESS + "\n";
                 rpt._sRHeader = Common.VarTAX_CD + "\n\n";

@@ -207,6 +207,7 @@ namespace ValvaVio
                 case ReportCode.Ledger:
                 case ReportCode.AR_CreditLedgerReport:
                 case ReportCode.Total_Journal:
+                case ReportCode.DetailedSalesBook_frmDetailedSalesBook:
                     this.DGPreviewReport = this.JounalLedgerReport(this._strReportData.menuInfo, this._strReportData);
                     break;
 
@@ -394,6 +395,7 @@ namespace ValvaVio
                 case ReportCode.Ledger:
                 case ReportCode.AR_CreditLedgerReport:
                 case ReportCode.Total_Journal:
+                case ReportCode.DetailedSalesBook_frmDetailedSalesBook:
                     this.prtContol.PrintingSystem = this.DGPreviewReport.PrintingSystem;
                     this.DGPreviewReport.CreateDocument();
                     break;

@@ -998,13 +998,15 @@ CREATE OR REPLACE PROCEDURE getInventory_Sale(IN pFROM VARCHAR(30), IN pTO VARCH
 -- frmDetailSalesBook: getDetailSalesBook(from, to, product ('ALL' / '-1' / '' = all), currency, language):
 -- the revenue lines (credit 511) of the period, per product of the goods they sold (inventory_output
 -- of the line, else none), with the other side's account, quantity, unit price, amount and the output VAT
--- of the same voucher and customer (VAT_GTGT1); Other (returns, discounts) has no source here (0).
+-- of the same voucher and customer (VAT_GTGT1); Other (returns, discounts) has no source here (0). Its print
+-- (002 rpDetailSalesBook) totals AMOUNT_CC / AMOUNT_FC.
 CREATE OR REPLACE PROCEDURE getDetailSalesBook(IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pPRODUCT VARCHAR(30), IN pFC_TYPE VARCHAR(10),
     IN pLANG VARCHAR(10))
   SELECT IFNULL(o.PRODUCT_CD, '') AS PRODUCT_CD, IFNULL(IF(pLANG = 'VIET', p.VIET, p.PRODUCT_NM_ENG), '') AS PRODUCT_NM,
          d.CHIT_YMD AS BookDate, c.CHIT_NO, d.CHIT_YMD, d.CHIT_CD, d.CHITDETAIL_CD,
          IFNULL(amChitDesc(d.CHIT_CD, pLANG), '') AS DESCRIPTION, d.DEBIT AS CSD_ACC_CD,
          IFNULL(o.QUANTITY, 0) AS QUANTITY, IF(IFNULL(o.QUANTITY, 0) = 0, 0, d.AMOUNT / o.QUANTITY) AS UNIT_PRICE, d.AMOUNT,
+         d.AMOUNT AS AMOUNT_CC, d.FC_AMOUNT AS AMOUNT_FC,
          IFNULL((SELECT SUM(v.AMOUNT) FROM chitdetailinfo v WHERE v.CHIT_CD = d.CHIT_CD AND v.ISDEL <> '1' AND v.CREDIT LIKE '3331%'
                    AND v.CUSTOMER_CD = d.CUSTOMER_CD), 0) AS VAT_GTGT1, 0 AS Other
     FROM chitdetailinfo d

@@ -132,25 +132,28 @@ namespace ScreensTests
             Form book = Open(m, menus, menu);
             if (prepare != null) prepare(book);
             Search(book, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
-            book.GetType().GetMethod("ucGridNavBar1_NavBarPrint").Invoke(book, new object[] { "ENG" });
+            book.GetType().GetMethod("ucGridNavBar1_NavBarPrint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(book, new object[] { "ENG" });
             book.Close();
             return printed;
         }
 
         [Fact]
-        public void TheJournalIsPrintedWithItsVouchersInBothForms()
+        public void TheJournalInBothFormsAndTheAccountDetailLedgerArePrintedWithTheirVouchers()
         {
             InProgram.Run(() =>
             {
-                string[] grid = null, banded = null;
+                string[] grid = null, banded = null, ledger = null;
                 InDemoCompany((m, menus) =>
                 {
                     grid = PrintBook(m, menus, "TSslipmng_journal", null);
                     banded = PrintBook(m, menus, "TSslipmng_journal", b => Dialogs.Field<DevExpress.XtraEditors.CheckEdit[]>(Dialogs.Field<object>(b, "ucGridNavBar1"), "chk")[0].Checked = true);
+                    ledger = PrintBook(m, menus, "rptACCOUNTDETAILBOOK", null);
                 });
-                // The January sale of the demo vouchers: 1311 / 511 20,000,000.
+                // The January sale of the demo vouchers: 1311 / 511 20,000,000; the ledger's cash: its opening and January's receipt.
                 foreach (string[] printed in new[] { grid, banded })
                     foreach (string text in new[] { "TF-1-3-D26011", "1311", "511", "20,000,000" }) Assert.Contains(text, printed);
+                foreach (string text in new[] { "Account detail ledger", "20,000,000", "IN-1-1-D26011", "12,000,000" }) Assert.Contains(text, ledger);
             });
         }
 
@@ -182,6 +185,18 @@ namespace ScreensTests
                     return strings.ReadToEnd();
             }
             finally { System.IO.File.Delete(path); }
+        }
+
+        [Fact]
+        public void TheDetailedSalesBookIsPrintedOnItsReportWithTheSalesOfThePeriod()
+        {
+            InProgram.Run(() =>
+            {
+                string[] printed = null;
+                InDemoCompany((m, menus) => printed = PrintBook(m, menus, "TS_DETAIL_SALES_BOOK", null));
+                // The report's own title and signature lines, and the January sale on credit: 1311 / 511 20,000,000.
+                foreach (string text in new[] { "Detailed sales book", "TF-1-3-D26011", "1311", "20,000,000" }) Assert.Contains(text, printed);
+            });
         }
 
         [Fact]
@@ -379,7 +394,7 @@ namespace ScreensTests
                         if (f.Visible) f.Close();
                         return true;
                     }
-                    if (f is FormCHIT)                                                        // the service slips of the day: the freight
+                    if (f is FormCHIT && f.Modal)                                            // the service slips of the day: the freight
                     {
                         Dialogs.Field<DateTimePicker>(f, "dateTimePickerBegin").Value = new DateTime(2026, 11, 26);
                         Dialogs.Field<DateTimePicker>(f, "dateTimePickerEnd").Value = new DateTime(2026, 11, 26);
@@ -478,6 +493,32 @@ namespace ScreensTests
                 Assert.Empty(shown);
                 Assert.Equal(1, asset.Rows.Count);
                 Assert.Equal(new object[] { "Office printer", "211", 24000000d, 24d, 1 }, asset.Rows[0].ItemArray);  // bought by this voucher
+            });
+        }
+
+        [Fact]
+        public void ALineOfTheCashBookOpensItsVoucherInTheEntryScreen()
+        {
+            InProgram.Run(() =>
+            {
+                string[] opened = null;
+                entry = f =>
+                {
+                    DataRow line = f.getChitDetailDataTable().Rows[0];
+                    opened = new[] { Dialogs.Field<Control>(f, "textBoxChitNo").Text, line["DEBIT"] + "/" + line["CREDIT"] + " " + Convert.ToDouble(line["AMOUNT"]) };
+                    f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    Form cash = Open(m, menus, "rptCASHBOOK");
+                    Search(cash, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                    DevExpress.XtraGrid.Views.Grid.GridView grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(cash, "grdView");
+                    grid.FocusedColumn = grid.Columns["CHIT_YMD"];
+                    grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(h => grid.GetRowCellValue(h, "CHIT_NO").ToString() == "IN-1-1-D26011");
+                    cash.GetType().GetMethod("grdView_DoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cash, new object[] { grid, EventArgs.Empty });
+                    cash.Close();
+                });
+                Assert.Equal(new[] { "IN-1-1-D26011", "1111/1311 12000000" }, opened);     // the customer's payment of January
             });
         }
 

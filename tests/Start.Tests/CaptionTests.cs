@@ -117,7 +117,7 @@ namespace StartTests
         }
 
         [Fact]
-        public void TheWaitFormIsGoneOnceAScreenHasOpenedOnceOneHasFailedToOpenAndAfterARefusedSearch()
+        public void TheWaitFormIsGoneOnceAScreenHasOpenedOnceOneHasFailedToOpenAndAfterARefusal()
         {
             InProgram.Run(() =>
             {
@@ -132,8 +132,9 @@ namespace StartTests
                     // A screen whose class its DLL lacks (left out of the build): CreateChildForm fails.
                     string notBuilt = menus.Menus.Rows.Cast<System.Data.DataRow>().First(r => System.Reflection.Assembly.LoadFrom(AppDomain.CurrentDomain.BaseDirectory + r["Assembly"])
                         .GetType("AccountManager." + r["FormName"], false, true) == null)["MenuName"].ToString();
-                    // Last, a currency ledger search from before the company's currency start (20150101), which is refused.
-                    Queue<string> items = new Queue<string>(new[] { "TSBank", notBuilt, "TSCurrencyLedger", "search 2014" });
+                    // Then two refusals: a currency ledger search from before the company's currency start (20150101), and
+                    // modifying the e-invoice template that a registered release uses.
+                    Queue<string> items = new Queue<string>(new[] { "TSBank", notBuilt, "TSCurrencyLedger", "search 2014", "TSInvoiceTemplate", "modify used template" });
                     // Each item is clicked from the message loop, which then goes idle before the next tick looks.
                     Timer timer = new Timer { Interval = 500 };
                     string clicked = null;
@@ -152,6 +153,11 @@ namespace StartTests
                             ((DateTimePicker)dates.Controls.Find("dateTimePicker2", true)[0]).Value = new DateTime(2014, 1, 31);
                             Dialogs.Press(ledger, "simpleButton_Search");
                         }
+                        else if (clicked == "modify used template")
+                        {
+                            Form templates = m.MdiChildren.Single(c => c.Name == "frmEInvoiceTemplate");
+                            templates.GetType().GetMethod("ucGridNavBar1_NavBarModify").Invoke(templates, null);
+                        }
                         else Dialogs.Click(m, clicked);
                         timer.Start();
                     };
@@ -160,9 +166,13 @@ namespace StartTests
                 });
                 Assert.Equal("TSBank: frmBankInfo", seen[0]);
                 Assert.Matches("^[A-Za-z_]+: frmBankInfo$", seen[1]);
-                Assert.StartsWith("Ne_MessageBox: ", Dialogs.Log[Dialogs.Log.Count - 2]);
                 Assert.Equal("search 2014: frmBankInfo,frmCurrencyLedger", seen[3]);
-                Assert.Matches("^Ne_MessageBox: .*2015", Dialogs.Log.Last());
+                Assert.Equal("modify used template: frmBankInfo,frmCurrencyLedger,frmEInvoiceTemplate", seen[5]);
+                string[] messages = Dialogs.Log.Where(l => l.StartsWith("Ne_MessageBox: ")).ToArray();
+                // After the licence message: the failed screen's, then the two refusals.
+                Assert.Equal(4, messages.Length);
+                Assert.Contains("2015", messages[2]);
+                Assert.Equal("Ne_MessageBox: This data is already in use", messages[3]);
             });
         }
 

@@ -83,10 +83,10 @@ namespace AccountManager {
             if (grdView.FocusedColumn != null && grdView.FocusedRowHandle >= 0) {
                 Common.ShowWaitForm(this);
                 string strTemplateCD = grdView.GetRowCellValue(grdView.FocusedRowHandle, "TEMPLATE_CD").ToString();
-                // This early return leaves the wait form opened just above still open; selectData
-                // is reached only when the template has no such reference.
+                // selectData is reached only when the template has no such reference.
                 if(BaseSingleton<eInvoice_Common>.Instance.checkExistsTemplateCD(strTemplateCD, " AND IFNULL(REGISTER_EINVOICE,'') = '1' ")) {
                     BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_DATA_USED", true), MessageBoxExButton.OK);
+                    Common.CloseWaitForm();
                     return;
                 }
                 selectData(EInvoiceTemplateInput.modify);
