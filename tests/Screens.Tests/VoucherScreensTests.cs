@@ -311,6 +311,45 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheVouchersOfADayUnderAPrefixAreRenumberedInOrder()
+        {
+            // Two receipts of 26/11 numbered by hand under the prefix PT (this company's numbers carry the day).
+            const string clear = "DELETE FROM am_c200_1483.chitinfo WHERE CHIT_CD IN ('T-ARR-1', 'T-ARR-2'); DELETE FROM am_c200_1483.chitnomanager WHERE CHIT_NO = 'PT'";
+            InProgram.Sql(clear + "; INSERT INTO am_c200_1483.chitnomanager (CHIT_NO) VALUES ('PT');" +
+                " INSERT INTO am_c200_1483.chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE) VALUES ('T-ARR-1', 'PT20261126-07', '2026-11-26', 1), ('T-ARR-2', 'PT20261126-09', '2026-11-26', 1)");
+            try
+            {
+                InProgram.Run(() =>
+                {
+                    dialog = f =>
+                    {
+                        if (!(f is MultiUpdateChitNo)) return false;
+                        Dialogs.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cb_chitType").SelectedItem = "PT";
+                        Dialogs.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cb_Year").SelectedItem = "2026";
+                        Dialogs.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cb_Month").SelectedItem = "11";
+                        Dialogs.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cb_Date").SelectedItem = "26";
+                        Dialogs.Field<CheckBox>(f, "chk_Year4number").Checked = true;
+                        Dialogs.Field<CheckBox>(f, "ck_replace4Number").Checked = true;
+                        Dialogs.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cb_Number").SelectedItem = "3";
+                        Dialogs.Press(f, "btnView");
+                        Dialogs.Press(f, "btnAction");                                      // its question answered OK
+                        f.Close();
+                        return true;
+                    };
+                    InDemoCompany((m, menus) =>
+                    {
+                        FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
+                        list.buttonMultiChange_Click(null, EventArgs.Empty);
+                        list.Close();
+                    });
+                });
+                Assert.Equal(new[] { "PT20261126-001", "PT20261126-002" }, InProgram.Sql("SELECT CHIT_NO FROM am_c200_1483.chitinfo WHERE CHIT_CD IN ('T-ARR-1', 'T-ARR-2') ORDER BY CHIT_CD")
+                    .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            }
+            finally { InProgram.Sql(clear); }
+        }
+
+        [Fact]
         public void APaymentAndAReceiptSettlingPartOfAPurchaseAndOfASaleAreSavedWithTheirAllocations()
         {
             InProgram.Run(() =>
