@@ -54,4 +54,13 @@ REPLACE INTO t_message_info (`KEY`, KR, US, VN, JP, CN) VALUES
   ('VAT_COMPANY_ADDRESS', '회사 주소', 'Company address', 'Địa chỉ đơn vị', 'Company address', 'Company address'),
   ('VAT_CON', '항목', 'Indicator', 'Chỉ tiêu', 'Indicator', 'Indicator'),
   ('VAT_HHDV', '재화·용역 가액', 'Value of goods and services', 'Giá trị hàng hóa, dịch vụ', 'Value of goods and services', 'Value of goods and services'),
+  ('AMOUNT_SHARE', '배분 금액', 'Shared amount', 'Số tiền phân bổ', 'Shared amount', 'Shared amount'),
+  ('AMOUNT_TOTAL', '합계 금액', 'Total amount', 'Tổng số tiền', 'Total amount', 'Total amount'),
+  ('ETC_AMOUNT', '기타 비용', 'Other costs', 'Chi phí khác', 'Other costs', 'Other costs'),
+  ('IMPORT_DUTY', '수입 관세', 'Import duty', 'Thuế nhập khẩu', 'Import duty', 'Import duty'),
+  ('IS_CHIT', '전표 여부', 'Made from a voucher', 'Từ chứng từ', 'Made from a voucher', 'Made from a voucher'),
+  ('SHARE_TYPE', '배분 방법', 'Sharing way', 'Cách phân bổ', 'Sharing way', 'Sharing way'),
+  ('STATE_CD', '전표 상세코드', 'Voucher line code', 'Mã dòng chứng từ', 'Voucher line code', 'Voucher line code'),
+  ('UNIT_CONVERT_RATE', '단위 환산율', 'Unit conversion rate', 'Tỷ lệ quy đổi đơn vị', 'Unit conversion rate', 'Unit conversion rate'),
+  ('UNIT_CONVERT_TYPE', '단위 환산 방법', 'Unit conversion way', 'Cách quy đổi đơn vị', 'Unit conversion way', 'Unit conversion way'),
   ('VOUCHER_CD', '전표코드', 'Voucher code', 'Mã chứng từ', 'Voucher code', 'Voucher code');

@@ -316,6 +316,7 @@ namespace AccountManager
                     if (string.IsNullOrEmpty(store_CD))
                     {
                         Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("NEED_INPUT", true), LanguageManager.Instance.getLanguage("TIT_NOTIFICATION", true));
+                        Common.CloseWaitForm();
                         return;
                     }
                 }
@@ -327,6 +328,7 @@ namespace AccountManager
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                     Close();
                 }
+                else Common.CloseWaitForm();
             }
         }
 

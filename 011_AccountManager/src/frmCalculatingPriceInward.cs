@@ -81,6 +81,7 @@ namespace AccountManager
                 if (null == table) return;
                 gridControl.DataSource = table.DefaultView;
                 grdView.PopulateColumns();
+                foreach (DevExpress.XtraGrid.Columns.GridColumn col in grdView.Columns) col.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage(col.FieldName, true);
             }
             catch (Exception ex)
             {

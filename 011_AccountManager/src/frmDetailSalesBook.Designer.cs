@@ -58,14 +58,14 @@ namespace AccountManager
             this.panelControl1.Size = new System.Drawing.Size(1024, 40);
             this.ucDate11.Location = new System.Drawing.Point(5, 5);
             this.ucDate11.Name = "ucDate11";
-            this.ucDate11.Size = new System.Drawing.Size(330, 30);
-            this.ucFCType1.Location = new System.Drawing.Point(340, 5);
+            this.ucDate11.Size = new System.Drawing.Size(365, 30);
+            this.ucFCType1.Location = new System.Drawing.Point(375, 5);
             this.ucFCType1.Name = "ucFCType1";
-            this.ucFCType1.Size = new System.Drawing.Size(250, 30);
-            this.ucCheckedComboboxAcc.Location = new System.Drawing.Point(595, 5);
+            this.ucFCType1.Size = new System.Drawing.Size(310, 30);
+            this.ucCheckedComboboxAcc.Location = new System.Drawing.Point(690, 5);
             this.ucCheckedComboboxAcc.Name = "ucCheckedComboboxAcc";
             this.ucCheckedComboboxAcc.Size = new System.Drawing.Size(300, 30);
-            this.simpleButton_Search.Location = new System.Drawing.Point(900, 8);
+            this.simpleButton_Search.Location = new System.Drawing.Point(995, 8);
             this.simpleButton_Search.Name = "simpleButton_Search";
             this.simpleButton_Search.Size = new System.Drawing.Size(80, 24);
             // 

@@ -58,10 +58,12 @@ namespace AccountManager
             this.simpleButton_Search.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
             this.ucFCType1.changeLanguage();
             this.ucDate11.changeLanguage();
+            this.ucCheckedComboboxAcc.changeLanguage();
             foreach (BandedGridColumn col in grdView.Columns) col.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage((col.Tag as string) ?? col.FieldName, true);
             // A band of one column is headed as its column; the others by their own caption keys.
             foreach (GridBand band in grdView.Bands)
                 band.Caption = band.Columns.Count == 1 ? band.Columns[0].Caption : BaseSingleton<LanguageManager>.Instance.getLanguage(band.Name, true);
+            this.ucGridNavBar1.changeLanguage(grdView, this.ucFCType1.getResult().FC_TYPE);
         }
 
         public void simpleButton_Search_Click(object sender, EventArgs e)

@@ -38,17 +38,17 @@ namespace AccountManager
             // 
             this.ucDate11.Location = new System.Drawing.Point(6, 6);
             this.ucDate11.Name = "ucDate11";
-            this.ucDate11.Size = new System.Drawing.Size(330, 32);
+            this.ucDate11.Size = new System.Drawing.Size(365, 32);
             // 
             // ucDepartment1
             // 
-            this.ucDepartment1.Location = new System.Drawing.Point(342, 6);
+            this.ucDepartment1.Location = new System.Drawing.Point(377, 6);
             this.ucDepartment1.Name = "ucDepartment1";
             this.ucDepartment1.Size = new System.Drawing.Size(250, 32);
             // 
             // btnPrint
             // 
-            this.btnPrint.Location = new System.Drawing.Point(600, 9);
+            this.btnPrint.Location = new System.Drawing.Point(635, 9);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(90, 25);
             // 

@@ -58,14 +58,14 @@ namespace AccountManager
             this.ucDate11.Appearance.Options.UseFont = true;
             this.ucDate11.Location = new System.Drawing.Point(5, 5);
             this.ucDate11.Name = "ucDate11";
-            this.ucDate11.Size = new System.Drawing.Size(330, 30);
+            this.ucDate11.Size = new System.Drawing.Size(365, 30);
             this.ucDate11.TabIndex = 0;
             // 
             // simpleButton_Search
             // 
             this.simpleButton_Search.Appearance.Font = new System.Drawing.Font("Verdana", 9F);
             this.simpleButton_Search.Appearance.Options.UseFont = true;
-            this.simpleButton_Search.Location = new System.Drawing.Point(345, 8);
+            this.simpleButton_Search.Location = new System.Drawing.Point(380, 8);
             this.simpleButton_Search.Name = "simpleButton_Search";
             this.simpleButton_Search.Size = new System.Drawing.Size(90, 25);
             this.simpleButton_Search.TabIndex = 1;
@@ -74,7 +74,7 @@ namespace AccountManager
             // 
             this.simpleButton_Save.Appearance.Font = new System.Drawing.Font("Verdana", 9F);
             this.simpleButton_Save.Appearance.Options.UseFont = true;
-            this.simpleButton_Save.Location = new System.Drawing.Point(445, 8);
+            this.simpleButton_Save.Location = new System.Drawing.Point(480, 8);
             this.simpleButton_Save.Name = "simpleButton_Save";
             this.simpleButton_Save.Size = new System.Drawing.Size(90, 25);
             this.simpleButton_Save.TabIndex = 2;

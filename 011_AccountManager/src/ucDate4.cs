@@ -16,17 +16,17 @@ namespace AccountManager
         {
             this.label1 = new Label();
             this.dateTimePicker1 = new DateTimePicker();
-            this.label1.AutoSize = true;
+            this.label1.Size = new Size(100, 16);
             this.label1.Location = new Point(3, 7);
             this.label1.Name = "label1";
             this.dateTimePicker1.Format = DateTimePickerFormat.Short;
-            this.dateTimePicker1.Location = new Point(90, 3);
+            this.dateTimePicker1.Location = new Point(104, 3);
             this.dateTimePicker1.Name = "dateTimePicker1";
             this.dateTimePicker1.Size = new Size(120, 22);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.dateTimePicker1);
             this.Name = "ucDate4";
-            this.Size = new Size(215, 30);
+            this.Size = new Size(229, 30);
         }
 
         /// <param name="text">the caption</param>

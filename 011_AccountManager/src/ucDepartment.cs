@@ -19,7 +19,7 @@ namespace AccountManager
         {
             this.label1 = new Label();
             this.lookUpEditDepartment = new LookUpEdit();
-            this.label1.AutoSize = true;
+            this.label1.Size = new Size(86, 16);
             this.label1.Location = new Point(3, 7);
             this.label1.Name = "lblDepartment";
             this.lookUpEditDepartment.Location = new Point(90, 3);

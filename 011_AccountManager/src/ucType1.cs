@@ -25,7 +25,7 @@ namespace AccountManager
             this.label1 = new Label();
             this.cbType = new ComboBox();
             this.SuspendLayout();
-            this.label1.AutoSize = true;
+            this.label1.Size = new Size(86, 16);
             this.label1.Location = new Point(3, 7);
             this.label1.Name = "label1";
             this.cbType.DropDownStyle = ComboBoxStyle.DropDownList;

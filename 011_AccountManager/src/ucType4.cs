@@ -49,6 +49,7 @@ namespace AccountManager
             for (int ii = 0; ii < rbtn.Length; ii++)
             {
                 rbtn[ii].Text = BaseSingleton<LanguageManager>.Instance.getLanguage(rbtn[ii].Name);
+                rbtn[ii].Width = rbtn[ii].PreferredSize.Width;
                 // Each button follows the previous one's (auto) width.
                 rbtn[ii].Location = ii == 0 ? st : new Point(rbtn[ii - 1].Right + 4, st.Y);
             }

@@ -80,5 +80,47 @@ namespace ScreensTests
                 Assert.True(list > 0, "voucher list rows: " + list);
             });
         }
+
+        /// <summary>Every caption and option in the filter panel of the menu item's screen: not blank, as wide as its text, inside its box.</summary>
+        static void FilterCaptionsShow(frmMain m, string menu)
+        {
+            Dialogs.Click(m, menu);
+            Application.DoEvents();
+            Form f = m.MdiChildren.Last();
+            Control[] captions = All(Dialogs.Field<Control>(f, "panelControl1")).Where(c => c.Visible && (c is Label || c is RadioButton)).ToArray();
+            Assert.True(captions.Length > 3, menu);
+            foreach (Control c in captions)
+            {
+                string at = menu + ": " + c.Parent.Name + "/" + c.Name + " \"" + c.Text + "\" " + c.Bounds;
+                Assert.False(string.IsNullOrWhiteSpace(c.Text), at);
+                Assert.True(c.Width >= TextRenderer.MeasureText(c.Text, c.Font).Width - 8 && c.Left >= 0 && c.Right <= c.Parent.ClientSize.Width, at);
+            }
+            f.Close();
+        }
+
+        static Control[] All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k))).ToArray();
+        }
+
+        [Fact]
+        public void TheBankBookAndTheFixedAssetScreensShowTheirFilterCaptionsWhole()
+        {
+            InProgram.Run(() =>
+            {
+                Dialogs.Start("1483", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
+                    if (f is frmpopup) { f.Close(); return true; }
+                    frmMain m = f as frmMain;
+                    if (m == null) return false;
+                    FilterCaptionsShow(m, "rptBANKBOOK");
+                    FilterCaptionsShow(m, "TSFixedAssets");
+                    FilterCaptionsShow(m, "TSFixedAssetsSpec");
+                    m.Close();
+                    return true;
+                });
+            });
+        }
     }
 }

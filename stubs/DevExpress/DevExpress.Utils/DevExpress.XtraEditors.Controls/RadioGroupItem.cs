@@ -7,7 +7,10 @@ namespace DevExpress.XtraEditors.Controls
         public RadioGroupItem(object value, string description) : this(value, description, true) { }
         public RadioGroupItem(object value, string description, bool enabled) { Value = value; Description = description; Enabled = enabled; }
         public object Value { get; set; }
-        public string Description { get; set; }
+        string description;
+        /// <summary>Raised when Description changes, so that the group shows the new text.</summary>
+        internal event System.EventHandler Changed;
+        public string Description { get { return description; } set { description = value; if (Changed != null) Changed(this, System.EventArgs.Empty); } }
         public bool Enabled { get; set; }
         public object Tag { get; set; }
         public override string ToString() { return Description ?? ""; }
