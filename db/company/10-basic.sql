@@ -472,8 +472,8 @@ CREATE OR REPLACE PROCEDURE setBank_Info(IN pTYPE VARCHAR(5), IN pUSERID VARCHAR
     IN pBANK_CD VARCHAR(20), IN pTO_CD VARCHAR(20), IN pBANK_NM VARCHAR(200), IN pACC_CD VARCHAR(20), IN pACCOUNT_NUM VARCHAR(50),
     IN pPASSBOOK_NM VARCHAR(200), IN pREMARK VARCHAR(300), IN pCITAD_CODE VARCHAR(20))
 BEGIN
-  IF IFNULL(pBANK_CD, '') = '' THEN   -- a new bank: the next code
-    SET pBANK_CD = basic_nextCode('B', (SELECT GROUP_CONCAT(BANK_CD) FROM bank_info), 2);
+  IF IFNULL(pBANK_CD, '') = '' THEN   -- a new bank: the next number (frmBankInfo sorts the codes as numbers, frmTransferMoney reads them unquoted)
+    SET pBANK_CD = (SELECT IFNULL(MAX(CAST(BANK_CD AS UNSIGNED)), 0) + 1 FROM bank_info WHERE BANK_CD REGEXP '^[0-9]+$');
   END IF;
   IF pTYPE = '3' THEN
     UPDATE bank_info SET ISDEL = '1', USERID = pUSERID WHERE BANK_CD = pBANK_CD;

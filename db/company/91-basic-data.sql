@@ -83,13 +83,13 @@ INSERT IGNORE INTO department_info (DEPARTMENT_CD, DEP_NAME_KOR, DEP_NAME_ENG, D
   ('D03', '생산부', 'Production',     'Phòng sản xuất',   'Production',     'Production',     3, 'admin');
 
 INSERT IGNORE INTO bank_info (BANK_CD, BANK_NM, ACC_CD, ACCOUNT_NUM, PASSBOOK_NM, CITAD_CODE, USERID) VALUES
-  ('B01', 'Vietcombank', '1121', '0011000000001', 'Demo Trading Company', '01202001', 'admin'),
-  ('B02', 'ACB',         '1122', '0000000000002', 'Demo Trading Company', '79307001', 'admin');
+  ('1',   'Vietcombank', '1121', '0011000000001', 'Demo Trading Company', '01202001', 'admin'),
+  ('2',   'ACB',         '1122', '0000000000002', 'Demo Trading Company', '79307001', 'admin');
 
 INSERT IGNORE INTO customer_info (CUSTOMER_CD, CATEGORY_CD, CUSTOMER_TYPE, CUSTOMER_NM, CUSTOMER_NM_EN, CUSTOMER_NM_KOR, CUSTOMER_USER_CD,
     TAX_CD, BANK_CD, OWNER_NM, TEL, ADDRESS_DO, ADDRESS, EMAIL, USERID) VALUES
-  ('C0001', '1', '1', 'Công ty TNHH Minh An',     'Minh An Co., Ltd',     '민안',   'MINHAN',  '0101111111', 'B01', 'Nguyễn Văn An', '024-1111-1111', '01', '10 Phố Huế',       'minhan@example.com', 'admin'),
-  ('C0002', '2', '1', 'Công ty CP Thành Công',    'Thanh Cong JSC',       '탄콩',   'THANHCONG','0302222222', 'B02', 'Trần Thị Bình', '028-2222-2222', '79', '20 Lê Lợi',        'thanhcong@example.com', 'admin'),
+  ('C0001', '1', '1', 'Công ty TNHH Minh An',     'Minh An Co., Ltd',     '민안',   'MINHAN',  '0101111111', '1',   'Nguyễn Văn An', '024-1111-1111', '01', '10 Phố Huế',       'minhan@example.com', 'admin'),
+  ('C0002', '2', '1', 'Công ty CP Thành Công',    'Thanh Cong JSC',       '탄콩',   'THANHCONG','0302222222', '2',   'Trần Thị Bình', '028-2222-2222', '79', '20 Lê Lợi',        'thanhcong@example.com', 'admin'),
   ('C0003', '1', '2', 'Seoul Trading Co.',        'Seoul Trading Co.',    '서울상사','SEOUL',  '',           '',    'Kim',           '+82-2-333-3333', 'KR', 'Seoul',           'seoul@example.com', 'admin');
 
 INSERT IGNORE INTO management_info (MG_CD, MG_DESC_KOR, MG_DESC_ENG, MG_DESC_VIET, MG_DESC_JAPAN, MG_DESC_CHINA, USERID) VALUES

@@ -331,7 +331,7 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
             Dialogs.Field<Control>(f, "txt_BankName").Text = "Test Bank";
             Call(f, "ucGridNavBar1_NavBarInsert");
             DataRow saved = Rows(f, "gridControl").Select("BANK_NM = 'Test Bank'").Single();
-            Assert.StartsWith("B", saved["BANK_CD"].ToString());
+            Assert.Matches("^[0-9]+$", saved["BANK_CD"].ToString());
             Assert.NotEqual(string.Empty, saved["CITAD_CODE"]);
         }
 
