@@ -277,16 +277,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>A group footer's text under a column: the group's summaries shown in that column's footer.</summary>
+        /// <summary>A group footer's text under a column: the first group summary shown in that column's footer (a footer cell holds one).</summary>
         internal string GetGroupFooterText(int groupHandle, GridColumn c)
         {
-            List<string> parts = new List<string>();
             foreach (GridSummaryItem i in GroupSummary)
             {
                 GridGroupSummaryItem g = i as GridGroupSummaryItem;
-                if (g != null && g.ShowInGroupColumnFooter == c) parts.Add(GetGroupSummaryDisplayText(groupHandle, g));
+                if (g != null && g.ShowInGroupColumnFooter == c) return GetGroupSummaryDisplayText(groupHandle, g);
             }
-            return string.Join(" ", parts.ToArray());
+            return "";
         }
     }
 }
