@@ -106,7 +106,17 @@ namespace AccountManager
             매출전표 = 101,
             매입전표 = 102,
             외화자동결재금액 = 103,
-            환율산정 = 104
+            환율산정 = 104,
+            // Kinds that the older screens (frmJournalGeneralLedger, frmProductionBusinessCost,
+            // frmVATDeduction, frmVATOutput) name in their lists; no screen stores them.
+            결의전표 = 105,
+            일반전표 = 106,
+            대체원본 = 107,
+            대체사본 = 108,
+            ST_ASSETS = 109,
+            ST_MULTIPLE = 110,
+            CASH_MOVE = 111,
+            CASH_TRANSFER = 112
         }
 
         public enum AdjustType

@@ -55,7 +55,7 @@ namespace AccountManager
             ucDepartment1.init();
             ucFCType1.init();
             displayCurrencyInGrid.DCWayCode = DisplayCurrencyWay.VND;
-            ucGridNavBar1.init(AccessMenuCode.손익계산서_013);
+            ucGridNavBar1.init(AccessMenuCode.PROFIT_LOSS);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             _dsSet.Tables.Add("ProfitLoss");
@@ -75,7 +75,7 @@ namespace AccountManager
             ucDepartment1.init();
             ucFCType1.init(dc);
             displayCurrencyInGrid = dc;
-            ucGridNavBar1.init(AccessMenuCode.손익계산서_013);
+            ucGridNavBar1.init(AccessMenuCode.PROFIT_LOSS);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             _dsSet.Tables.Add("ProfitLoss");
@@ -190,7 +190,7 @@ namespace AccountManager
                         BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dc.FC_TYPE);
 
                 }
-                else if (dc.DCWayCode == DisplayCurrencyWay.VND_BASED_FC)
+                else if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
                     ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND/{1}",
                         BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dc.FC_TYPE);
@@ -200,7 +200,7 @@ namespace AccountManager
                 // Landscape orientation is used when more than four columns are visible.
                 BaseSingleton<ReportManager>.Instance._rptStruct.Orientation = (grdView.VisibleColumns.Count > 4);
                 BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate)),
-                    Common.StringToShortDateString(Common.DateTimeToString(toDate)), ReportCode.손익계산서_96);
+                    Common.StringToShortDateString(Common.DateTimeToString(toDate)), ReportCode.IncomingStatement);
             }
             catch (Exception e)
             {
@@ -674,7 +674,7 @@ namespace AccountManager
                 ucGridNavBar1.addColumnVisible("THISYEARMONEY_USD");
                 ucGridNavBar1.addColumnVisible("LASTYEARMONEY_USD");
             }
-            if (dc.DCWayCode == DisplayCurrencyWay.VND_BASED_FC)
+            if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
             {
                 view.Columns["THISYEARMONEY"].Visible = true;
                 view.Columns["LASTYEARMONEY"].Visible = true;
@@ -687,7 +687,7 @@ namespace AccountManager
             }
 
 
-            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.손익계산서_013, view.Name);
+            int[] gridColumnWidth = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PROFIT_LOSS, view.Name);
 
             foreach (GridColumn col in view.Columns)
             {
@@ -732,7 +732,7 @@ namespace AccountManager
                     view.Columns["LASTYEARMONEY_USD"].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
 
                 }
-                if (dc.DCWayCode == DisplayCurrencyWay.VND_BASED_FC)
+                if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
                     view.Columns["THISYEARMONEY"].AppearanceCell.TextOptions.VAlignment = VertAlignment.Center;
                     view.Columns["THISYEARMONEY"].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
@@ -1104,7 +1104,7 @@ namespace AccountManager
                 GridColumn col = grdView.Columns[i];
                 gridColumnWidth[i] = col.Width;
             }
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.손익계산서_013, grdView.Name,gridColumnWidth);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.PROFIT_LOSS, grdView.Name,gridColumnWidth);
         }
 
         void bandedGridView_RowStyle(object sender, RowStyleEventArgs e)

@@ -74,7 +74,7 @@ namespace AccountManager
             
             ucDepartment1.init();
 
-            ucGridNavBar1.init(AccessMenuCode.MENU11_CHIT_SELECT____GENERALLEDGER);
+            ucGridNavBar1.init(AccessMenuCode.JOURNAL);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
 
             initcbIsLock();
@@ -101,7 +101,7 @@ namespace AccountManager
             
             ucDepartment1.init();
 
-            ucGridNavBar1.init(AccessMenuCode.MENU11_CHIT_SELECT____GENERALLEDGER);
+            ucGridNavBar1.init(AccessMenuCode.JOURNAL);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
 
             initcbIsLock();
@@ -200,7 +200,7 @@ namespace AccountManager
 
                     ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(_begin)),
                         Common.StringToShortDateString(Common.DateTimeToString(_end)),
-                       ReportCode.rptJournalGeneralLedger);
+                       ReportCode.Total_Journal);
                 }
                 catch (Exception ex)
                 {
@@ -843,7 +843,7 @@ namespace AccountManager
             _recentClosingMonthInfo = Common.GetLastClosingMonthInfo(_yyyy, _mm, begin.Day.ToString()); //_recentClosingMonthInfo[1] = fromYMD
             #endregion
 
-            DataTable _dtRecentUseInfo = Common.ClosingUseMonthFinder(_recentClosingMonthInfo, code.YMD_MONTH, begin);
+            DataTable _dtRecentUseInfo = Common.ClosingUseMonthFinder(_recentClosingMonthInfo, code.CLOSE_SET_TYPE_CLOSE, begin);
 
             // Main account group prefixes. Each one needs DEB_, CRE_, FC_DEB_ and FC_CRE_ columns
             // in the result table, or the indexers in the cal* methods throw.
@@ -1382,7 +1382,7 @@ namespace AccountManager
             #endregion
 
             int[] widthOfGrid = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(
-                                AccessMenuCode.MENU11_CHIT_SELECT____GENERALLEDGER, view.Name);
+                                AccessMenuCode.JOURNAL, view.Name);
 
             foreach (GridColumn col in view.Columns)
             {
@@ -1669,7 +1669,7 @@ namespace AccountManager
                 widthOfGrid[i] = col.Width;
             }
 
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.MENU11_CHIT_SELECT____GENERALLEDGER,
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.JOURNAL,
                 ((DevExpress.XtraGrid.Views.Grid.GridView)this.grdView).Name, widthOfGrid);
         }
 

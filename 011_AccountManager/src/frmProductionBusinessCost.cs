@@ -70,7 +70,7 @@ namespace AccountManager
             ucDate11.init();
             ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.일별_잔고장_명세서);
+            ucGridNavBar1.init(AccessMenuCode.TRIAL_BALANCE);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -84,7 +84,7 @@ namespace AccountManager
             ucDate11.init(begin, end);
             ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             ucDepartment1.init();
-            ucGridNavBar1.init(AccessMenuCode.일별_잔고장_명세서);
+            ucGridNavBar1.init(AccessMenuCode.TRIAL_BALANCE);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -156,7 +156,7 @@ namespace AccountManager
                 ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[2] = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("SUMMARY_ON_PAGE", true);
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._totalStr = string.Format("{0}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblTOTAL", true));
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.dsLocationFields = new DataSet();
-                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(date_begin)), Common.StringToShortDateString(Common.DateTimeToString(date_end)), ReportCode.월계표_KOR);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(date_begin)), Common.StringToShortDateString(Common.DateTimeToString(date_end)), ValvaVio.ReportCode.DailyAccountReport);
                 #endregion
             }
             catch (Exception exc)
@@ -652,7 +652,7 @@ namespace AccountManager
                 string strTODMTH = dch_ymd.Month.ToString();
                 string[] strMonth = new string[2];
                 strMonth = Common.GetLastClosingMonthInfo(strFRDMTH, strTODMTH, dch_ymd.Day.ToString());
-                DataTable dtRecentUseInfo = Common.ClosingUseMonthFinder(strMonth, code.CLOSING_BALANCE_ACC_CD, dch_ymd);
+                DataTable dtRecentUseInfo = Common.ClosingUseMonthFinder(strMonth, code.CLOSE_SET_TYPE_CLOSE, dch_ymd);
                 setListACC(dv.Table, dtRecentUseInfo);
 
                 string debit = "";
@@ -704,7 +704,7 @@ namespace AccountManager
                         case AM_Enums.전표종류.대체전표:
                             sChitTypeNm = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_04", true); //대체전표
                             break;
-                        case AM_Enums.전표종류.환률조정전표:
+                        case AM_Enums.전표종류.환율산정:
                             sChitTypeNm = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_05", true); //환율조정전표
                             break;
                         default:
@@ -985,7 +985,7 @@ namespace AccountManager
 
             setGroupColumn(grid, "GROUPTEXT_" + Utils.BaseSingleton<Config>.Instance.configData.languages);
 
-            int[] saGridColumnWidth = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.일별_잔고장_명세서, grdView.Name);
+            int[] saGridColumnWidth = Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.TRIAL_BALANCE, grdView.Name);
 
             foreach (GridColumn col in grdView.Columns)
             {
@@ -1115,7 +1115,7 @@ namespace AccountManager
                 sGridColumnWidth[i] = col.Width;
             }
 
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.일별_잔고장_명세서, grdView.Name
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.TRIAL_BALANCE, grdView.Name
                 , sGridColumnWidth);
         }
 

@@ -368,7 +368,7 @@ namespace AccountManager
 
             string sentence = " {0}preDeb <> 0 or {0}preCdt <> 0 or {0}Deb <> 0 or {0}Cdt <> 0 or {0}endDeb <> 0 or {0}endCdt <> 0";
             stDisplayCurrency scurr = displayCurrency;
-            if (scurr.DCWayCode == DisplayCurrencyWay.Original)
+            if (scurr.DCWayCode == DisplayCurrencyWay.VND)
             {
                 if (isAccountCode007)
                     rowFilter = string.Format("ACC_CD like '{0}%' AND (" + findStr + string.Format(sentence, "") + ")", Account_C200_Manager._s007);
@@ -567,7 +567,7 @@ namespace AccountManager
                 }
 
                 // display원화외화 처리
-                if (column.FieldName.IndexOf("FC_") > -1) column.Visible = (scurr.DCWayCode != DisplayCurrencyWay.Original);
+                if (column.FieldName.IndexOf("FC_") > -1) column.Visible = (scurr.DCWayCode != DisplayCurrencyWay.VND);
                 if (column.FieldName.Equals("AMOUNT")
                     || column.FieldName.Equals("DEBIT_AMOUNT")
                     || column.FieldName.Equals("CREDIT_AMOUNT")
@@ -839,7 +839,7 @@ namespace AccountManager
                 }
 
                 // display원화외화 처리
-                if (column.FieldName.IndexOf("FC_") > -1) column.Visible = (scurr.DCWayCode != DisplayCurrencyWay.Original);
+                if (column.FieldName.IndexOf("FC_") > -1) column.Visible = (scurr.DCWayCode != DisplayCurrencyWay.VND);
                 if (column.FieldName.Equals("AMOUNT")
                     || column.FieldName.Equals("DEBIT_AMOUNT")
                     || column.FieldName.Equals("CREDIT_AMOUNT")

@@ -53,7 +53,7 @@ namespace AccountManager
             ucDate11.init();
             //ucGridNavBar1 초기화
             ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode,"COMMON_INFO","NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
-            ucGridNavBar1.init(AccessMenuCode.VATDeduccion_VIEW);
+            ucGridNavBar1.init(AccessMenuCode.VALUE_ADDED_TAX);
         }
 
         private void init(DateTime begin, DateTime end, bool isOtherForm_Call, stDisplayCurrency dc)
@@ -66,7 +66,7 @@ namespace AccountManager
             ucDate11.init(begin, end);
             ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
             //ucGridNavBar1 초기화
-            ucGridNavBar1.init(AccessMenuCode.VATDeduccion_VIEW);
+            ucGridNavBar1.init(AccessMenuCode.VALUE_ADDED_TAX);
         }
 
 
@@ -127,7 +127,7 @@ namespace AccountManager
 
                 BaseSingleton<ReportManager>.Instance._rptStruct._totalStr = string.Format("{0}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblTOTAL", true));
                 BaseSingleton<ReportManager>.Instance._rptStruct.dsLocationFields = new System.Data.DataSet();
-                BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(sDate)), Common.StringToShortDateString(Common.DateTimeToString(eDate)), ReportCode.VATDeduccion);
+                BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(sDate)), Common.StringToShortDateString(Common.DateTimeToString(eDate)), ReportCode.MENU_KOREAN_VAT_1_B);
             }
             catch (Exception ex)
             {
@@ -519,7 +519,7 @@ namespace AccountManager
             string[] LastClosingMonthInfo = new string[2];
             LastClosingMonthInfo = Common.GetLastClosingMonthInfo(sBegin, sMonth, sDate.Day.ToString());
             //// 이월정보
-            DataTable dtRecentUseInfo = Common.ClosingUseMonthFinder(LastClosingMonthInfo, code.EndClosing, sDate);
+            DataTable dtRecentUseInfo = Common.ClosingUseMonthFinder(LastClosingMonthInfo, code.CLOSE_SET_TYPE_CLOSE, sDate);
 
             String curDebit = "";
             String curCredit = "";
@@ -542,7 +542,7 @@ namespace AccountManager
                     case 전표종류.출금전표: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_02", true); break;
                     case 전표종류.CASH_MOVE: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_03", true); break;
                     case 전표종류.CASH_TRANSFER: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_04", true); break;
-                    case 전표종류.GENERAL_INPUT: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_05", true); break;
+                    case 전표종류.일반전표: chitType_Nm = BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txttitle_05", true); break;
                     default: chitType_Nm = string.Empty; break;
                 }
                 row["CHIT_TYPE_NM"] = chitType_Nm;
@@ -701,7 +701,7 @@ namespace AccountManager
             gridView.Columns["CHIT_TYPE"].Visible = false;
             gridView.Columns["CHITDETAIL_CD"].Visible = false;
 
-            int[] imsi = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.VATAccountHistory_VIEW, gridView.Name);
+            int[] imsi = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.VALUE_ADDED_TAX, gridView.Name);
             
             foreach (GridColumn column in gridView.Columns)
             {
@@ -849,7 +849,7 @@ namespace AccountManager
                 widthList[i] = column.Width;
             }
 
-            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.VATAccountHistory_VIEW, grdView.Name, widthList);
+            BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.VALUE_ADDED_TAX, grdView.Name, widthList);
         }
         #endregion
 

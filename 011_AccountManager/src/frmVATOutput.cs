@@ -51,7 +51,7 @@ namespace AccountManager
 
             ucDate11.init();
             ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
-            ucGridNavBar1.init(AccessMenuCode.AccessMenuCode_41);
+            ucGridNavBar1.init(AccessMenuCode.VALUE_ADDED_TAX);
         }
         private void init(DateTime begin, DateTime end, bool isOtherForm_Call, stDisplayCurrency dc)
         {
@@ -61,7 +61,7 @@ namespace AccountManager
 
             ucDate11.init(begin, end);
             ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), code.NORMAL_TYPE, "lblType");
-            ucGridNavBar1.init(AccessMenuCode.AccessMenuCode_41);
+            ucGridNavBar1.init(AccessMenuCode.VALUE_ADDED_TAX);
 
         }
         private void initControl()
@@ -124,7 +124,7 @@ namespace AccountManager
 
                 ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin))
                                         , Common.StringToShortDateString(Common.DateTimeToString(end))
-                                        , ReportCode.corp_plate);
+                                        , ReportCode.MENU_KOREAN_VAT_1_A);
             }
             catch (Exception ex)
             {
@@ -527,7 +527,7 @@ namespace AccountManager
             string[] closeInfoRecent = new String[2];
             closeInfoRecent = Common.GetLastClosingMonthInfo(year_month, month, begin.Day.ToString());
 
-            DataTable dtRecentUseInfo = Common.ClosingUseMonthFinder(closeInfoRecent, code.CLOSING35, begin);
+            DataTable dtRecentUseInfo = Common.ClosingUseMonthFinder(closeInfoRecent, code.CLOSE_SET_TYPE_CLOSE, begin);
 
             string debCode = "";
             string crCode = "";
@@ -712,7 +712,7 @@ namespace AccountManager
             view.Columns["CHIT_TYPE"].Visible = false;
             view.Columns["CHITDETAIL_CD"].Visible = false;
 
-            int[] gridColumnWidths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.AccessMenuCode_21, view.Name);
+            int[] gridColumnWidths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.VALUE_ADDED_TAX, view.Name);
 
             foreach (GridColumn gc in view.Columns)
             {
@@ -838,7 +838,7 @@ namespace AccountManager
                 colWidths[index] = gc.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.AccessMenuCode_21, grdView.Name, colWidths);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.VALUE_ADDED_TAX, grdView.Name, colWidths);
         }
         #endregion
 
@@ -1062,7 +1062,7 @@ namespace AccountManager
         
         private void ToolStripMenuItem_AuditNote_Click(object sender, EventArgs e)
         {
-            if (GlobalData.Instance.data.userLV == Common.USER_LV[(int)AM_Enums.사용자.일반])
+            if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
             {
                 Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoHavePermission1", true), "info");
                 return;
@@ -1109,7 +1109,7 @@ namespace AccountManager
         }
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            if (GlobalData.Instance.data.userLV == Common.USER_LV[(int)AM_Enums.사용자.일반])
+            if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
             {
                 e.Cancel = true;
             }

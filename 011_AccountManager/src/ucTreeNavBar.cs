@@ -479,7 +479,7 @@ namespace AccountManager
             this.simpleButton_Save.Text = LanguageManager.Instance.getLanguage("TIT_SAVE");
             this.simpleButton_Delete.Text = LanguageManager.Instance.getLanguage("btndelete");
 
-            if (Common.VarCOMPANY_TYPE == COMPANY.COMP_SOLRELIA_LORVITRA)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG)
             {
                 if (radioGroup1.Properties.Items.Count == 3)
                 {
@@ -491,7 +491,7 @@ namespace AccountManager
                 radioGroup1.Properties.Items[0].Description = LanguageManager.Instance.getLanguage("lblVIET");
                 radioGroup1.Properties.Items[1].Description = LanguageManager.Instance.getLanguage("lblENG");
             }
-            else if (Common.VarCOMPANY_TYPE == COMPANY.COMP_DRATENIA)
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
             {
                 if (radioGroup1.Properties.Items.Count == 3)
                 {
