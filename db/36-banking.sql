@@ -1,5 +1,8 @@
 -- Firm banking (parts 005, 010), manager side. The company DB side is db/company/96-banking-data.sql.
 -- 2089  the firm-banking demo company (login: company 2089, admin / 123456; e-banking password 123456):
+--       admin approves transfers (is_firm_banking 1); maker / 123456 (e-banking password 123456, same security
+--       answer) asks for them (is_firm_banking 2: the voucher list's transfer button makes a request, which admin
+--       approves or refuses in the request list);
 --       firm banking on with the code FB2089 and the security question at sign-in (question "Your first
 --       school?", answer "Le Loi"), OTP by SMS to 0912345089 (the program's own account at the SMS gateway of SmsGatewayUrl), no token.
 --       Its two Belbevex accounts are the ones the bank's stand-in keeps (stubs/BankServer/accounts.tsv);
@@ -21,7 +24,8 @@ SELECT '2089', '2089', 'Demo Firm Banking Company', '11', COMPANY_TYPE, DECISION
   FROM company_info WHERE COMPANY_CD = '1483';
 DELETE FROM user_info WHERE COMPANY_CD = '2089';
 INSERT INTO user_info (COMPANY_CD, USERID, USERNM, PASSWD, PASSWD_LV2, USERLV, LASTEST_UPDATE_PW, IS_FIRM_BANKING) VALUES
-  ('2089', 'admin', 'Admin 2089', 'D555FC11361245D6840D2983FA5C4C5F', 'D555FC11361245D6840D2983FA5C4C5F', '1', NOW(), '1');
+  ('2089', 'admin', 'Admin 2089', 'D555FC11361245D6840D2983FA5C4C5F', 'D555FC11361245D6840D2983FA5C4C5F', '1', NOW(), '1'),
+  ('2089', 'maker', 'Maker 2089', 'D555FC11361245D6840D2983FA5C4C5F', 'D555FC11361245D6840D2983FA5C4C5F', '41', NOW(), '2');
 DELETE FROM company_accdate_info WHERE COMPANY_CD = '2089';
 INSERT INTO company_accdate_info (COMPANY_CD, ACCOUNT_CNT, ACCSTART_YMD, ACCEND_YMD)
   VALUES ('2089', 1, CONCAT(YEAR(CURDATE()), '0101'), CONCAT(YEAR(CURDATE()), '1231'));
@@ -38,7 +42,8 @@ INSERT INTO company_bankaccount_info (Company_CD, BANK_NM, ACCOUNT_NUM, PASSBOOK
 INSERT IGNORE INTO antivirus_info (PROCESS_NAME, LOCAL_PATH) VALUES ('avp', 'Kaspersky Lab');
 
 DELETE FROM security_answer WHERE COMPANY_CD = '2089';
-INSERT INTO security_answer (COMPANY_CD, USERID, QUESTION, ANSWER) VALUES ('2089', 'admin', 'Your first school?', '1B76F68B6342EDC38589FD3EFFB24A36');
+INSERT INTO security_answer (COMPANY_CD, USERID, QUESTION, ANSWER) VALUES ('2089', 'admin', 'Your first school?', '1B76F68B6342EDC38589FD3EFFB24A36'),
+  ('2089', 'maker', 'Your first school?', '1B76F68B6342EDC38589FD3EFFB24A36');
 
 -- 2089's company DB, made as 30-company.sql makes the others (db/start.sh then loads db/company/*.sql).
 CREATE DATABASE IF NOT EXISTS `am_c200_2089` /*!40100 DEFAULT CHARACTER SET utf8 COLLATE utf8_unicode_ci */;

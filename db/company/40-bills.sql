@@ -747,12 +747,18 @@ CREATE PROCEDURE setVatAllocation_info(IN pFROM VARCHAR(6), IN pTO VARCHAR(6), I
 
 -- ---------------------------------------------------------------- e-banking
 -- The transfer history and its insert stand in db/company/60-banking.sql.
+-- The transfer type a screen shows: a transfer from a voucher (type 1, frmTransferMoney) is the kind its
+-- beneficiary makes it, as the approval routes it: 6 overseas, 2 within Belbevex, 3 domestic.
+CREATE OR REPLACE FUNCTION amTransferType(pTYPE VARCHAR(2), pCOUNTRY VARCHAR(5), pBANK VARCHAR(200)) RETURNS VARCHAR(2) DETERMINISTIC
+  RETURN IF(pTYPE <> '1', pTYPE, IF(pCOUNTRY <> 'VN', '6', IF(pBANK LIKE '%belbevex%', '2', '3'))) $$
+
 -- pIN: the approval flag wanted ('0' waiting, '1' approved); pNOTAPPROVE: '1' = the refused ones.
--- The transfer type is the STATE the request was saved with (frmTransferMoney: 1), as for transfer_history.
+-- The transfer type is the STATE the request was saved with (frmTransferMoney: 1, shown as amTransferType makes it), as for transfer_history.
 DROP PROCEDURE IF EXISTS transfer_request_select $$
 CREATE PROCEDURE transfer_request_select(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pIN VARCHAR(1), IN pNOTAPPROVE VARCHAR(1))
 BEGIN
-  SELECT r.Transfer_Request_CD, r.Regist_Date AS REGIST_DATE, r.Approve_Date AS APPROVE_DATE, r.STATE AS Transfer_Type,
+  SELECT r.Transfer_Request_CD, r.Regist_Date AS REGIST_DATE, r.Approve_Date AS APPROVE_DATE,
+         amTransferType(r.STATE, r.Customer_ACCOUNT_COUNTRY, r.Customer_BANK_NM) AS Transfer_Type,
          r.Company_ACCOUNT_NUM AS lblCOMPANY_ACCOUNT_NUM, r.Company_BankAccount_CD, r.Company_BANK_NM, r.Company_PASSBOOK_NM,
          r.Company_ACCOUNT_COUNTRY, r.CUSTOMER_CD, r.Customer_PASSBOOK_NM AS BeneficiaryName,
          r.Customer_ACCOUNT_NUM AS lblCUSTOMER_ACCOUNT_NUM, r.Customer_BankAccount_CD, r.Customer_BANK_NM,

@@ -1,7 +1,7 @@
 -- Firm banking in the company DB, besides the e-banking tables and procedures of db/company/40-bills.sql. A transfer
 -- is recorded as sent (Status 0; the bank's folders move it on: 1 received, 2 done, 3 refused) with the transfer
 -- type the screens pass as STATE (1 from a voucher, 2 within Belbevex, 3 domestic, 4 and 5 their bulk files,
--- 6 overseas), which the history and the approval read as Transfer_Type.
+-- 6 overseas), which the history and the approval read as Transfer_Type (type 1 as its beneficiary makes it).
 -- Argument order of Net_TransferOnline.Insert_Transfer_History_sQuery (below).
 
 -- The balances an account had (frmInquiryHistory marks the last one deleted and adds the new one): a key of its own.
@@ -34,7 +34,8 @@ END $$
 DROP PROCEDURE IF EXISTS gettransfer_history $$
 CREATE PROCEDURE gettransfer_history(IN pFROM VARCHAR(8), IN pTO VARCHAR(8), IN pLANG VARCHAR(10), IN pACCOUNT VARCHAR(50), IN pSTATUS VARCHAR(10))
 BEGIN
-  SELECT h.History_CD, h.Regist_Date AS REGIST_DATE, h.Receive_Date AS RECEIVE_DATE, h.Transfer_Type,
+  SELECT h.History_CD, h.Regist_Date AS REGIST_DATE, h.Receive_Date AS RECEIVE_DATE,
+         amTransferType(h.Transfer_Type, h.Customer_ACCOUNT_COUNTRY, h.Customer_BANK_NM) AS Transfer_Type,
          h.Company_ACCOUNT_NUM AS ACCOUNT_FROM, h.Company_BankAccount_CD AS COMPANY_BANKACCOUNT_CD,
          h.Company_BANK_NM AS COMPANY_BANK_NM, h.Company_PASSBOOK_NM AS COMPANY_PASSBOOK_NM, h.CUSTOMER_CD,
          h.Customer_PASSBOOK_NM AS ReceiverPayer, h.Customer_PASSBOOK_NM AS BeneficiaryName, h.Customer_ACCOUNT_NUM AS ACCOUNT_TO,

@@ -20,8 +20,8 @@ namespace EInvoiceServer
     /// 1 the same invoice (tax code, template, series, number) must not be certified already, unless it is the
     /// cancellation (adjustmentType 7) of the certified one (originalInvoiceId).
     /// The answer repeats each invoice with sellerAppRecordId set from invoiceAppRecordId and adds
-    /// either certifiedData (a new certifiedId, the certification date and the service's own RSA
-    /// signature over the seller's signature) or an error (code and description). A body that is
+    /// either certifiedData (a new certifiedId, numbered on from the last one given, also after a restart; the
+    /// certification date and the service's own RSA signature over the seller's signature) or an error (code and description). A body that is
     /// not such a transaction gets a transaction-level error with a 3-character code.
     /// </summary>
     public class EInvoiceServer : IDisposable
@@ -39,11 +39,15 @@ namespace EInvoiceServer
         readonly RSACryptoServiceProvider serviceKey = new RSACryptoServiceProvider(2048);
         readonly List<Certified> certified = new List<Certified>();
         readonly Thread thread;
+        // The last certified number, kept beside this assembly so that a new start goes on from it.
+        readonly string sequenceFile = Path.Combine(Path.GetDirectoryName(typeof(EInvoiceServer).Assembly.Location), "EInvoiceServer.sequence");
         int sequence;
 
         public EInvoiceServer(string prefix, string authorization)
         {
             this.authorization = authorization;
+            if (File.Exists(sequenceFile))
+                int.TryParse(File.ReadAllText(sequenceFile), out sequence);
             Prefix = prefix.EndsWith("/") ? prefix : prefix + "/";
             listener.Prefixes.Add(Prefix);
             listener.Start();
@@ -198,6 +202,7 @@ namespace EInvoiceServer
                         InvoiceAppRecordId = value("invoiceAppRecordId")
                     };
                     certified.Add(entry);
+                    File.WriteAllText(sequenceFile, sequence.ToString());
                 }
             }
 

@@ -162,6 +162,32 @@ namespace EInvoiceTests
             return list;
         }
 
+        /// <summary>In the invoice form: the invoice is cancelled with the tax office (processing type 7).</summary>
+        static void CancelWithTheTaxOffice(Form input)
+        {
+            modal = p =>
+            {
+                if (Pickers(p)) return true;
+                if (!(p is frmEInvoice_Processing)) return false;
+                Dialogs.Field<DevExpress.XtraEditors.RadioGroup>(p, "radioGroup_PROCESS_TYPE").EditValue = "7";
+                p.Controls.Find("txt_Reason_Delete_eInvoice", true)[0].Text = "Sold by mistake";
+                Dialogs.Press(p, "btn_Process");
+                return true;
+            };
+            Dialogs.Press(input, "btn_eInvoice_Processing");
+        }
+
+        /// <summary>The usage report's row of a series for this year.</summary>
+        static DataRowView Usage(frmMain m, string series)
+        {
+            var report = Open<frmBillReportUsing_EInvoice>(m, "TSReportUsingInvoice_EInvoice");
+            var period = Dialogs.Field<ucDate1>(report, "ucDate11");
+            Dialogs.Field<DateTimePicker>(period, "dateTimePicker1").Value = new DateTime(DateTime.Today.Year, 1, 1);
+            Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = new DateTime(DateTime.Today.Year, 12, 31);
+            report.buttonSearch_Click(null, null);
+            return Rows(report, "gridControl").Cast<DataRowView>().Single(r => (string)r["BILL_SYMBOL"] == series);
+        }
+
         [Fact]
         public void EveryEInvoiceMenuOpensItsScreenWithoutAMessage()
         {
@@ -234,7 +260,7 @@ namespace EInvoiceTests
         }
     
         [Fact]
-        public void AnInvoiceChangedAfterItsSignatureIsRefusedWithTheTaxOfficesMessage()
+        public void AnInvoiceChangedAfterItsSignatureIsRefusedAndItsNumberIsCancelledInTheUsageReport()
         {
             taxOffice.Dispose();                                   // not reachable: the invoice is signed and kept, not sent
             taxOffice = null;
@@ -259,8 +285,14 @@ namespace EInvoiceTests
                     };
                     list.selectData();                                 // opens the invoice
                     Assert.Equal(new[] { "Ne_MessageBox: Error code:2001\r\nInvalid seller signature" }, Messages(seen));
+
+                    NewInvoice(m, "btn_eInvoice_Certain", CancelWithTheTaxOffice);    // 0000003, certified then cancelled
+                    // 0000001 and 0000003 issued, the refused 0000002 cancelled, 0000004-0000050 remaining: the 50 of the series
+                    DataRowView series = Usage(m, "AA/26E");
+                    Assert.Equal(new[] { 2, 1, 47 }, new[] { "USED_TOTAL", "CANCEL_TOTAL", "CLOSING_TOTAL" }.Select(c => Convert.ToInt32(series[c])).ToArray());
+                    Assert.Equal("0000002", series["CANCEL_NUM_DETAIL"]);
                 }));
-                Assert.Empty(office.CertifiedInvoices);
+                Assert.Equal(new[] { "0000003", "0000003" }, office.CertifiedInvoices.Select(c => c.Number).ToArray());
             }
             Assert.Equal("1", Env.Sql2088("SELECT ISNOTUSE FROM bill_info_einvoice WHERE BILL_NO = '0000002'").Rows[0][0]);
         }
@@ -391,12 +423,7 @@ namespace EInvoiceTests
                 loss.ucGridNavBar1_NavBarInsert();                     // save
                 Assert.Equal("0000002", Rows(loss, "gridControl").Cast<DataRowView>().Single()["BILL_NUM"]);
 
-                var report = Open<frmBillReportUsing_EInvoice>(m, "TSReportUsingInvoice_EInvoice");
-                var period = Dialogs.Field<ucDate1>(report, "ucDate11");
-                Dialogs.Field<DateTimePicker>(period, "dateTimePicker1").Value = new DateTime(DateTime.Today.Year, 1, 1);
-                Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = new DateTime(DateTime.Today.Year, 12, 31);
-                report.buttonSearch_Click(null, null);
-                DataRowView series = Rows(report, "gridControl").Cast<DataRowView>().Single(r => (string)r["BILL_SYMBOL"] == "AA/26E");
+                DataRowView series = Usage(m, "AA/26E");
                 Func<string, int> n = c => series[c] == DBNull.Value ? 0 : Convert.ToInt32(series[c]);
                 Assert.Equal(new[] { 50, 1, 1, 2, 48 }, new[] { n("OP_TOTAL"), n("USED_TOTAL"), n("CANCEL_TOTAL"), n("USED_ALL_TOTAL"), n("CLOSING_TOTAL") });
                 Assert.Equal("0000003", series["CLOSING_FROM_NUM"]);
@@ -410,19 +437,7 @@ namespace EInvoiceTests
             InProgram.Run(() => In("2088", (m, menus) =>
             {
                 int seen = Dialogs.Log.Count;
-                NewInvoice(m, "btn_eInvoice_Certain", f =>
-                {
-                    modal = p =>
-                    {
-                        if (Pickers(p)) return true;
-                        if (!(p is frmEInvoice_Processing)) return false;
-                        Dialogs.Field<DevExpress.XtraEditors.RadioGroup>(p, "radioGroup_PROCESS_TYPE").EditValue = "7";
-                        p.Controls.Find("txt_Reason_Delete_eInvoice", true)[0].Text = "Sold by mistake";
-                        Dialogs.Press(p, "btn_Process");
-                        return true;
-                    };
-                    Dialogs.Press(f, "btn_eInvoice_Processing");
-                });
+                NewInvoice(m, "btn_eInvoice_Certain", CancelWithTheTaxOffice);
                 Assert.Equal(new[] { Text("MSG_SUCCESS") }, Messages(seen));
             }));
             DataTable bills = Env.Sql2088("SELECT ADJUSTMENT_TYPE, CERTIFIED_ID, ORIGINALCERTIFIED_ID FROM bill_info_einvoice WHERE BILL_NO = '0000002' ORDER BY ADJUSTMENT_TYPE");

@@ -104,7 +104,8 @@ namespace HistoryTests
         {
             // the bank's keys, as the transfer screens download them when they open
             Assert.True(InquiryHistory.Instance.Download_Secret_Key());
-            // two requests made from vouchers (frmTransferMoney's Transfer_Request): STATE 1, file kind 100
+            // two requests made from vouchers (frmTransferMoney's Transfer_Request): STATE 1, file kind 100; sent as
+            // within Belbevex (type 2), as their beneficiary makes them
             string account = Net_Procedur.Instance.executeTable("SELECT Company_BankAccount_CD FROM company_bankaccount_info WHERE ACCOUNT_NUM = '700100208901'", Net_DB.Net_DB_Manager).Rows[0][0] + "";
             string[] request = new[] { 1100000, 1300000 }.Select(amount => Net_Procedur.Instance.executeTable(
                 InquiryHistory.Instance.transfer_request_insert_query("0", "", "", "700100208901", "VN", "DEMO FIRM BANKING COMPANY", amount.ToString(), "VND",
@@ -131,7 +132,7 @@ namespace HistoryTests
             Assert.StartsWith("S_100_FB2089_VN_", file);
             Assert.True(System.IO.File.Exists(FirmBankingProgram.BankFile(AMBelbevexTransfer.AMServerConfig.PathSvr_Request_Done + file + ".asc")));
             DataRow sent = Net_Procedur.Instance.executeTable("SELECT Transfer_Type, AMOUNT, Customer_ACCOUNT_NUM FROM transfer_history WHERE FileNM = '" + file + "'").Rows[0];
-            Assert.Equal(new object[] { "1", 1100000d, "700300400501" }, new object[] { sent["Transfer_Type"], Convert.ToDouble(sent["AMOUNT"]), sent["Customer_ACCOUNT_NUM"] });
+            Assert.Equal(new object[] { "2", 1100000d, "700300400501" }, new object[] { sent["Transfer_Type"], Convert.ToDouble(sent["AMOUNT"]), sent["Customer_ACCOUNT_NUM"] });
         }
 
         [Fact]

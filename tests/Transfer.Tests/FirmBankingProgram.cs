@@ -14,7 +14,7 @@ using StartTests;
 namespace TransferTests
 {
     /// <summary>
-    /// The program logged in to the firm-banking demo company 2089 (db/36-banking.sql) as a user does, started
+    /// The program logged in to the firm-banking demo company 2089 (db/36-banking.sql) as a user does (admin, the approver, unless As names another), started
     /// once for a test class as InProgram starts it, with the bank's server (db/bank.sh) and the SMS gateway
     /// stand-in on this machine. Run hands a job (a static method of the test class taking the main window and
     /// its menus) to the program's UI thread. The user's answers: the security answer "Le Loi", the e-banking
@@ -27,7 +27,17 @@ namespace TransferTests
         readonly AppDomain domain;
         readonly Host host;
 
-        public FirmBankingProgram()
+        public FirmBankingProgram() : this("admin")
+        {
+        }
+
+        /// <summary>The program logged in as another user of 2089 (maker, who asks for transfers).</summary>
+        public static FirmBankingProgram As(string user)
+        {
+            return new FirmBankingProgram(user);
+        }
+
+        FirmBankingProgram(string user)
         {
             InProgram.Run(() => { });               // MariaDB and the update source, as InProgram starts them
             string bin = Path.GetDirectoryName(typeof(FirmBankingProgram).Assembly.Location);
@@ -37,7 +47,7 @@ namespace TransferTests
             using (Process p = Process.Start(psi)) { p.WaitForExit(); if (p.ExitCode != 0) throw new InvalidOperationException("db/bank.sh failed"); }
             domain = AppDomain.CreateDomain("Acc_Manager", null, new AppDomainSetup { ApplicationBase = bin + Path.DirectorySeparatorChar });
             host = (Host)domain.CreateInstanceAndUnwrap(typeof(Host).Assembly.FullName, typeof(Host).FullName);
-            host.Start();
+            host.Start(user);
         }
 
         /// <summary>The local path of a path on the bank's FTP server.</summary>
@@ -174,13 +184,16 @@ namespace TransferTests
 
             public override object InitializeLifetimeService() { return null; }
 
-            public void Start()
+            static string user;
+
+            public void Start(string userID)
             {
+                user = userID;
                 // with the program's own account (SMS_Services for OTP), at the setting SmsGatewayUrl
                 gateway = new SmsGateway.SmsGatewayServer("http://127.0.0.1:" + SmsGateway.SmsGatewayServer.FreePort() + "/SMSBNAPI/", "demo", "demo", "DEMO", "demo");
                 ((System.Configuration.ApplicationSettingsBase)Type.GetType("AccountManager.Properties.Settings, AccountManager.Common")
                     .GetProperty("Default").GetValue(null))["SmsGatewayUrl"] = gateway.Prefix;
-                thread = new Thread(() => Dialogs.Start("2089", "admin", "ENG", Answer));
+                thread = new Thread(() => Dialogs.Start("2089", user, "ENG", Answer));
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.IsBackground = true;
                 thread.Start();
@@ -192,7 +205,7 @@ namespace TransferTests
                 if (Also != null && Also(f)) return true;
                 switch (f.GetType().Name)
                 {
-                    case "frmLogin": Dialogs.Login(f, "2089", "admin", "123456"); return true;
+                    case "frmLogin": Dialogs.Login(f, "2089", user, "123456"); return true;
                     case "frmpopup": f.Close(); return true;
                     case "frmMain": main = (frmMain)f; ready.Set(); return true;
                     case "AlertForm": Dialogs.Log.Add("alert: " + f.Controls[0].Text); return true;

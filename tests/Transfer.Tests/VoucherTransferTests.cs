@@ -33,7 +33,7 @@ namespace TransferTests
 
         static void SendVoucher(frmMain m, MenuManager menus)
         {
-            Net_Procedur.Instance.execute("DELETE FROM transfer_history WHERE Chit_CD = 'VT-1'");     // sent by an earlier run
+            Net_Procedur.Instance.execute("DELETE FROM transfer_history WHERE Chit_CD = 'VT-1'; DELETE FROM transfer_request WHERE Chit_CD = 'VT-1'");     // sent or asked for by an earlier run
             int seen = Dialogs.Log.Count, count = FirmBankingProgram.Count();
             Form list = Voucher(m, menus, "VT-1");
             Control button = Dialogs.Field<Control>(list, "btnTransferBankAccount");
@@ -66,7 +66,7 @@ namespace TransferTests
         }
 
         /// <summary>The voucher list of today's transfer vouchers, the voucher focused.</summary>
-        static Form Voucher(frmMain m, MenuManager menus, string chitCD)
+        public static Form Voucher(frmMain m, MenuManager menus, string chitCD)
         {
             Form list = FirmBankingProgram.Open(m, menus, "lblChit");
             Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "3";
@@ -79,7 +79,7 @@ namespace TransferTests
         }
 
         /// <summary>Presses the transfer button; the window it opens (of the type named) gets OK once it is the last one open, then is closed.</summary>
-        static void Press(Form list, string window)
+        public static void Press(Form list, string window)
         {
             FirmBankingProgram.Host.Also = f =>
             {

@@ -205,12 +205,24 @@ namespace AM_eInvoice
             }
         }
 
-        /// <summary>An invoice the tax office rejected is cancelled: its number counts as not used.</summary>
+        /// <summary>
+        /// An invoice the tax office rejected is cancelled: it counts as not used, and the number its release gave
+        /// it is recorded as a cancelled number of the release (as the loss screen records one; the office's error
+        /// is the reason), which the usage report counts. A refused cancellation (type 7) has the number of the
+        /// invoice it cancels, which stays issued.
+        /// </summary>
         public void save_Cancel_Invoice_Info(DataRow drBill)
         {
             query(Net_DB.Net_DB_Company,
                 "UPDATE bill_info_einvoice SET ISNOTUSE = '1' WHERE BILL_CD = @billCD",
                 new MySqlParameter("@billCD", drBill["BILL_CD"] + ""));
+            query(Net_DB.Net_DB_Company,
+                "INSERT INTO bill_loss_einvoice (BILL_LOSS_CD, BILL_RELEASE_CD, BILL_NUM, REASON, BILL_LOSS_TYPE, BILL_LOSS_YMD, USERID, ISDEL) " +
+                "SELECT LPAD(IFNULL((SELECT MAX(CAST(BILL_LOSS_CD AS UNSIGNED)) FROM bill_loss_einvoice), 0) + 1, 10, '0'), BILL_RELEASE_CD, BILL_NO, " +
+                "CONCAT(IFNULL(ERROR_CODE, ''), ': ', IFNULL(ERROR_DESCRIPTION, '')), '0', BILL_YMD, @userID, '0' " +
+                "FROM bill_info_einvoice WHERE BILL_CD = @billCD AND IFNULL(ADJUSTMENT_TYPE, '') <> '7'",
+                new MySqlParameter("@billCD", drBill["BILL_CD"] + ""),
+                new MySqlParameter("@userID", BaseSingleton<Config>.Instance.configData.userID));
         }
         #endregion
 
