@@ -305,6 +305,13 @@ CREATE OR REPLACE VIEW inv_accname_vw AS
          MAX(ACCTITLE_NM_VIET) AS ACCTITLE_NM_VIET
     FROM acclist_info GROUP BY ACC_CD;
 
+-- Receipts as the stock procedures read them: an opening (STATE '0', as the opening-stock screen and its import
+-- write it, dated when it was entered) counts on the last day before its year, as that year's opening stock.
+CREATE OR REPLACE VIEW inventory_input_stock AS
+  SELECT INPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC, UNIT_PRICE_FC, AMOUNT_CC, AMOUNT_FC,
+         SUMMARY, FC_TYPE, IS_CHIT, ISDEL, IF(STATE = '0', MAKEDATE(YEAR(INVENTORY_YMD), 1) - INTERVAL 1 DAY, INVENTORY_YMD) AS INVENTORY_YMD
+    FROM inventory_input;
+
 DELIMITER //
 
 -- ---------------------------------------------------------------------------------------------
@@ -444,7 +451,7 @@ BEGIN
          0.0 AS OUTPUT_QUANTITY_CHANGE, 0.0 AS OUTPUT_AMOUNT_CHANGE, 0.0 AS STOCK_QUANTITY, 0.0 AS STOCK_AMOUNT, 0.0 AS STOCK_AMOUNT_FC
     FROM (SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, '') AS STORE_CD, IF(pPART = '1' AND INVENTORY_YMD >= dYear, 0, 1) AS K,
                  QUANTITY AS Q, AMOUNT_CC AS A, AMOUNT_FC AS F
-            FROM inventory_input
+            FROM inventory_input_stock
            WHERE ISDEL <> '1' AND pPART IN ('1', '2', '4') AND INVENTORY_YMD >= dA AND INVENTORY_YMD < dB
           UNION ALL
           SELECT PRODUCT_CD, FC_TYPE, IF(pBYSTORE = 1, STORE_CD, ''), IF(pPART = '1', IF(INVENTORY_YMD >= dYear, 0, -1), 1),
@@ -499,7 +506,7 @@ BEGIN
       FROM (SELECT PRODUCT_CD, STORE_CD, DEPARTMENT_CD, FC_TYPE, INVENTORY_YMD, SUMMARY, QUANTITY, AMOUNT_CC AS AMOUNT, AMOUNT_FC,
                    QUANTITY AS IQ, 0.0 AS OQ, AMOUNT_CC AS IA, 0.0 AS OA, AMOUNT_FC AS IF_, 0.0 AS OF_, INPUT_CD AS CD,
                    UNIT_PRICE_CC, UNIT_PRICE_FC, CUSTOMER_CD, 'IN' AS IO
-              FROM inventory_input WHERE ISDEL <> '1' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo
+              FROM inventory_input_stock WHERE ISDEL <> '1' AND INVENTORY_YMD >= dFrom AND INVENTORY_YMD < dTo
             UNION ALL
             SELECT PRODUCT_CD, STORE_CD, DEPARTMENT_CD, FC_TYPE, INVENTORY_YMD, SUMMARY, QUANTITY, AMOUNT_CC, AMOUNT_FC,
                    0.0, QUANTITY, 0.0, AMOUNT_CC, 0.0, AMOUNT_FC, OUTPUT_CD, UNIT_PRICE_CC, UNIT_PRICE_FC, CUSTOMER_CD, 'OUT'
@@ -519,7 +526,7 @@ BEGIN
            p.PRODUCT_NM, p.PRODUCT_NM AS PRODUCT_NM_VIET, p.PRODUCT_NM_ENG, p.PRODUCT_NM AS PRODUCT_NM_KOR, s.STORE_NM,
            CASE pLANG WHEN 'KOR' THEN a.ACCTITLE_NM_KOR WHEN 'VIET' THEN a.ACCTITLE_NM_VIET ELSE a.ACCTITLE_NM_ENG END AS ACC_NM
       FROM (SELECT PRODUCT_CD, STORE_CD, DEPARTMENT_CD, FC_TYPE, QUANTITY, AMOUNT_CC, AMOUNT_FC, IS_CHIT, INVENTORY_YMD, ISDEL, 'I' AS IO
-              FROM inventory_input
+              FROM inventory_input_stock
             UNION ALL
             SELECT PRODUCT_CD, STORE_CD, DEPARTMENT_CD, FC_TYPE, QUANTITY, AMOUNT_CC, AMOUNT_FC, IS_CHIT, INVENTORY_YMD, ISDEL, 'O'
               FROM inventory_output) m
@@ -565,7 +572,7 @@ BEGIN
   ELSE
     SELECT i.INPUT_CD AS IN_CD, i.PRODUCT_CD, IFNULL(p.PRODUCT_NM, '') AS PRODUCT_NM, i.STORE_CD, i.QUANTITY AS INPUT_QUANTITY,
            i.AMOUNT_CC AS INPUT_AMOUNT, IF(i.QUANTITY = 0, i.UNIT_PRICE_CC, i.AMOUNT_CC / i.QUANTITY) AS UNIT_PRICE_CC
-      FROM inventory_input i LEFT JOIN product_info p ON p.PRODUCT_CD = i.PRODUCT_CD
+      FROM inventory_input_stock i LEFT JOIN product_info p ON p.PRODUCT_CD = i.PRODUCT_CD
      WHERE pMODE = '3' AND i.ISDEL <> '1' AND i.INVENTORY_YMD <= dTo AND (pPRODUCT = '' OR i.PRODUCT_CD = pPRODUCT)
        AND (pSTORE = '' OR i.STORE_CD = pSTORE) AND (pDEPT = '' OR i.DEPARTMENT_CD = pDEPT) AND (pACC = '' OR p.DIVISION_CD = pACC)
      ORDER BY i.INVENTORY_YMD, i.INPUT_CD;

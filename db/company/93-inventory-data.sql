@@ -60,9 +60,9 @@ UPDATE chitdetailinfo d SET d.HASINVENTORY = '1'
 DELETE FROM fixedassets_info WHERE FA_CD LIKE 'FA-DEMO-%';
 INSERT INTO fixedassets_info (FA_CD, FA_ACC_CD, FADEP_ACC_CD, FAEX_ACC_CD, DEPARTMENT_CD, FA_NM, FA_NM_EN, ACQ_MONEY, HANG_MONEY,
     ACQ_YMD, USE_YMD, DEP_MONTH, TOTAL_DEP_MONTH, QUANTITY, CC_TYPE, STATE, UNIT_NM, USERID) VALUES
-  ('FA-DEMO-0001', '211', '214', '6424', 'D01', 'Xe tải giao hàng', 'Delivery van', 600000000, 600000000,
+  ('FA-DEMO-0001', '211', '214', '6424', 'D01', 'Xe tải giao hàng', 'Delivery van', 600000000, 0,
    '2026-01-15', '2026-02-01', 120, 120, 1, 'VND', '1', 'Chiếc', 'admin'),
-  ('FA-DEMO-0002', '211', '214', '6414', 'D02', 'Máy tính bán hàng', 'Sales computer', 36000000, 36000000,
+  ('FA-DEMO-0002', '211', '214', '6414', 'D02', 'Máy tính bán hàng', 'Sales computer', 36000000, 0,
    '2026-03-10', '2026-04-01', 36, 36, 2, 'VND', '1', 'Bộ', 'admin');
 
 -- Depreciation of the closed months (straight line: cost / months of the asset).

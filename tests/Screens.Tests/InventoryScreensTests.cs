@@ -740,7 +740,41 @@ namespace ScreensTests
         }
 
         [Fact]
-        public void AProductsOpeningStockEnteredInItsScreenIsSavedAndReadBack()
+        public void AQuantityTypedIntoAStoreTransfersLineIsSavedAtThatQuantitysAmountInBothStores()
+        {
+            Run(nameof(TransferTypedQuantity), ClearTransfers);
+        }
+
+        /// <summary>Of the 20 gift boxes offered from the main store, 8 typed into the line's quantity cell go to the shop's store.</summary>
+        static void TransferTypedQuantity(frmMain m, MenuManager menus)
+        {
+            Form list = Open(m, menus, "TSInventoryChangeStore");
+            Dialogs.Field<LookUpEdit>(list, "lookUpEditChitType").EditValue = "1";
+            Answer = d =>
+            {
+                frmInventoryChangeStore_INPUT entry = d as frmInventoryChangeStore_INPUT;
+                if (entry == null) return false;
+                GridView lines = Dialogs.Field<GridView>(d, "grdView");
+                lines.FocusedRowHandle = 0;
+                entry.storefromInfo_SelectStore(frmStoreInfo.getDataSimple("S01", "2"));
+                entry.storetoInfo_SelectStore(frmStoreInfo.getDataSimple("SINV1", "2"));
+                entry.productInfo_SelectProduct(frmProductInfo.getDataSimple("P0003", "3"));
+                lines.FocusedColumn = lines.Columns["QUANTITY"];
+                lines.ShowEditor();
+                lines.GridControl.Controls.OfType<DataGridView>().Single().EditingControl.Text = "8";
+                lines.CloseEditor();
+                Dialogs.Field<TextEdit>(d, "textBoxChitNo").Text = "CS-INVT-1";
+                entry.buttonSave_Click(d, EventArgs.Empty);
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarInsert");
+            DataRow[] moves = Rows(m, menus, "TSInventoryLedger_Store").Select("PRODUCT_CD = 'P0003' AND (INPUT_QUANTITY > 0 OR OUTPUT_QUANTITY > 0)");
+            Assert.Equal("S01 8, SINV1 8", string.Join(", ", moves.OrderBy(r => r["STORE_CD"]).Select(r => r["STORE_CD"] + " " + r["QUANTITY"])));
+            foreach (DataRow move in moves) Assert.Equal(8 * Convert.ToDouble(move["UNIT_PRICE_CC"]), Convert.ToDouble(move["AMOUNT"]), 0);
+        }
+
+        [Fact]
+        public void AProductsOpeningStockEnteredInItsScreenIsReadBackAndIsTheOpeningOfItsYearInTheStockSummary()
         {
             InProgram.Sql(ImportExportTests.CancelDecembersClosing);
             try { Run(nameof(EnterOpeningStock), "DELETE FROM am_c200_1483.inventory_input WHERE PRODUCT_CD = 'PINV1' AND STATE = '0'"); }
@@ -768,6 +802,10 @@ namespace ScreensTests
             DataRow basket = Rows(f).Select("PRODUCT_CD = 'PINV1'").Single();
             Assert.Equal(7.0, Convert.ToDouble(basket["QUANTITY"]));
             Assert.Equal(770000.0, Convert.ToDouble(basket["AMOUNT_CC"]));
+            int year = DateTime.Today.Year;
+            DataRow stock = Rows(m, menus, "TSInventorySummary", s => Dialogs.Field<ucDate3>(s, "ucDate31").setEditValueDateTime(new DateTime(year, 1, 1),
+                new DateTime(year, 12, 31))).Select("PRODUCT_CD = 'PINV1'").Single();
+            Assert.Equal("7 770000", Convert.ToDouble(stock["OPEN_QUANTITY"]) + " " + Convert.ToDouble(stock["OPEN_AMOUNT"]));
         }
     }
 }
