@@ -99,7 +99,7 @@ namespace AccountManager {
 
             displayCurrencyInGrid.DCWayCode = (DisplayCurrencyWay.VND);
             ucDate11.init();
-            ucType1CorAccCondition.init(this.getCorAccountCode(), code.ACC_CD, "CSD_ACC_CD");
+            ucType1CorAccCondition.init(this.getCorAccountCode(), code.Show_All, "CSD_ACC_CD");
             DataTable dtTemp = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != dtTemp) {
                 DataRow insRow = dtTemp.NewRow();
@@ -139,7 +139,7 @@ namespace AccountManager {
             ucType22.init("FORM_NO_1_CUSTOMER_DT", "FORM_NO_2_CUSTOMER_DT");
             ucGridNavBar1.init_Ctrl_Chk("SheetAll", "FORM_NO_2_CUS_DETAIL_LEDGER");
 
-            ucType1CorAccCondition.init(this.getCorAccountCode(), code.ACC_CD, "ACC_CD");
+            ucType1CorAccCondition.init(this.getCorAccountCode(), code.Show_All, "ACC_CD");
             DataTable type11Dt = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != type11Dt) {
                 DataRow insRow = type11Dt.NewRow();
@@ -186,7 +186,7 @@ namespace AccountManager {
             ucType21.init("ALL", "REQUIRED_CUSTOMER");
             ucType22.init("FORM_NO_1_CUSTOMER_DT", "FORM_NO_2_CUSTOMER_DT");
             ucGridNavBar1.init_Ctrl_Chk("SheetAll", "FORM_NO_2_CUS_DETAIL_LEDGER");
-            ucType1CorAccCondition.init(this.getCorAccountCode(), code.ACC_CD, "ACC_CD");
+            ucType1CorAccCondition.init(this.getCorAccountCode(), code.Show_All, "ACC_CD");
             DataTable dtTemp = Common.GetEtcDatas(EtcDataCode.Customer_Group, null, "");
             if (null != dtTemp) {
                 DataRow insRow = dtTemp.NewRow();
@@ -424,7 +424,7 @@ namespace AccountManager {
             ucFCType1.changeLanguage();
             ucDate11.changeLanguage();
             ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.getAccnt_cd_temp, string.Empty, accCD2076), code.ACC_CD);
-            ucType1CorAccCondition.changeLanguage(this.getCorAccountCode(), code.ACC_CD);
+            ucType1CorAccCondition.changeLanguage(this.getCorAccountCode(), code.Show_All);
             stDisplayCurrency dc = ucFCType1.getResult();
             ucGridNavBar1.changeLanguage(grdView, dc.FC_TYPE);
 

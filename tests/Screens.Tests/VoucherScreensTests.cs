@@ -562,6 +562,34 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheCustomerDetailLedgerListsTheCustomersLinesAtItsDefaultFilters()
+        {
+            // Today, a cash sale to C0002: 1111/511 and its output VAT 1111/3331.
+            const string clear = "DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_CD = 'T-CDL'; DELETE FROM am_c200_1483.chitinfo WHERE CHIT_CD = 'T-CDL'";
+            InProgram.Sql(clear + "; INSERT INTO am_c200_1483.chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, ISDEL, USERID, AMOUNT) VALUES ('T-CDL', 'IN-T-CDL', CURDATE(), 1, '0', 'admin', 1100000);" +
+                " INSERT INTO am_c200_1483.chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, CUSTOMER_CD, FC_TYPE) VALUES" +
+                " ('T-CDL-1', 'T-CDL', CURDATE(), 'A001', '1111', '511', 1000000, 'C0002', 'VND'), ('T-CDL-2', 'T-CDL', CURDATE(), 'A001', '1111', '3331', 100000, 'C0002', 'VND')");
+            try
+            {
+                InProgram.Run(() =>
+                {
+                    string[] lines = null;
+                    InDemoCompany((m, menus) =>
+                    {
+                        Form ledger = Open(m, menus, "TSCustomerDetailLedger");
+                        Dialogs.Field<AccountManager.Forms.Controls.ucSearchLookUpEditControl>(ledger, "ucSearchLookUpEditControl1").setSelectValue("C0002");
+                        ledger.GetType().GetMethod("simpleButton_Search_Click").Invoke(ledger, new object[] { null, EventArgs.Empty });
+                        lines = ((DataView)Dialogs.Field<DevExpress.XtraGrid.GridControl>(ledger, "gridControl").DataSource).Cast<DataRowView>()
+                            .Where(r => r["CSD_ACC_CD"].ToString() != "").Select(r => r["CSD_ACC_CD"] + " " + Convert.ToDouble(r["DEBIT_AMOUNT"])).ToArray();
+                        ledger.Close();
+                    });
+                    Assert.Equal(new[] { "511 1000000", "3331 100000" }, lines);     // the counter accounts: all of them
+                });
+            }
+            finally { InProgram.Sql(clear); }
+        }
+
+        [Fact]
         public void EveryVoucherAndBookScreenOpensFromItsMenuWithoutAMessage()
         {
             InProgram.Run(() =>
