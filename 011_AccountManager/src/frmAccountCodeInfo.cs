@@ -212,10 +212,12 @@ namespace AccountManager
             // 상위 계정: the longest account code the new code starts with
             DataRow parent = dt.AsEnumerable().Where(r => info.AccountCD.Length > r["ACC_CD"].ToString().Length && info.AccountCD.StartsWith(r["ACC_CD"].ToString()))
                 .OrderByDescending(r => r["ACC_CD"].ToString().Length).FirstOrDefault();
-            if (string.Empty == info.AccountCD || (isNew && (dt.Select("ACC_CD = '" + info.AccountCD.Replace("'", "''") + "'").Length > 0 || parent == null)))
+            string codeMessage = string.Empty == info.AccountCD ? "InputAccountCode" : !isNew ? null
+                : dt.Select("ACC_CD = '" + info.AccountCD.Replace("'", "''") + "'").Length > 0 ? "MsgEqualCode" : parent == null ? "NoHaveAccountCode" : null;
+            if (null != codeMessage)
             {
                 txt_AccCD.Focus();
-                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgEqualCode", true), "info", MessageBoxExButton.OK);
+                BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage(codeMessage, true), "info", MessageBoxExButton.OK);
                 return;
             }
             if (string.Empty == info.AccTitleNM_KOR && string.Empty == info.AccTitleNM_ENG && string.Empty == info.AccTitleNM_VIET)

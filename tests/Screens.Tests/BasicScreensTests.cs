@@ -347,8 +347,13 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
         {
             Form f = Open(m, menus, "TSAccitemAdd");
             Call(f, "ucGridNavBar1_NavBarInsert");
-            Dialogs.Field<Control>(f, "txt_AccCD").Text = "6421";
             int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // no code
+            Dialogs.Field<Control>(f, "txt_AccCD").Text = "1388";
+            Call(f, "ucGridNavBar1_NavBarInsert");          // no parent account 138
+            Assert.Equal(new[] { "InputAccountCode", "NoHaveAccountCode" }.Select(k => "Ne_MessageBox: " + LanguageManager.Instance.getLanguage(k, true)), Messages(seen));
+            Dialogs.Field<Control>(f, "txt_AccCD").Text = "6421";
+            seen = Dialogs.Log.Count;
             Call(f, "ucGridNavBar1_NavBarInsert");          // no name
             Assert.Single(Messages(seen));
             Dialogs.Field<Control>(f, "txt_Eng").Text = "Office rent";
