@@ -171,13 +171,13 @@ namespace AccountManager
             // present, IndexOf returns -1 and the first character is cut instead.
             if (Common.VarCOMPANY_TYPE == 3)
             {
-                string strFormText = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_61", true);
+                string strFormText = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_62", true);
                 int iIndex = strFormText.IndexOf(']');
                 this.Text = strFormText.Substring(iIndex + 2, strFormText.Length - iIndex - 2);
             }
             else
             {
-                this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_61", true);
+                this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_62", true);
             }
 
             this.buttonSearch.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);

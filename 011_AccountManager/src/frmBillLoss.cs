@@ -842,13 +842,13 @@ namespace AccountManager
         {
             if (Common.VarCOMPANY_TYPE == 3)
             {
-                string sTitle = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_60");
+                string sTitle = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_61");
                 int iPos = sTitle.IndexOf(']');
                 // For this company type the title is cut after ']' plus one more character, so it
                 // expects "[x] Title" and keeps "Title".
                 this.Text = sTitle.Substring(iPos + 2, sTitle.Length - iPos - 2);
             }
-            else { this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_60"); }
+            else { this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_61"); }
 
             ucGridNavBar1.changeLanguage(grdView);
 

@@ -272,14 +272,14 @@ namespace AccountManager
                 // For company type 3 the menu name is expected to contain a "]" prefix. The title
                 // becomes the text two characters past it. For example "[X] Report" has "]" at
                 // index 2, so the title is taken from index 4 and becomes "Report".
-                string oName = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_62");
+                string oName = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_63");
                 int index = oName.IndexOf(']');
                 //부모메뉴 주소를 제거해줌(공인인증기만)
                 this.Text = oName.Substring(index + 2, oName.Length - index - 2);
             }
             else
             {
-                this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_62");
+                this.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_63");
             }
             this.buttonSearch.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer");
             // The nav bar receives the number grid's view, not the main view.

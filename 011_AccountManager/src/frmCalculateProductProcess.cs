@@ -267,7 +267,7 @@ namespace AccountManager
 
         private void setLanguageforControls()
         {
-            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_64", true);
+            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_65", true);
             this.btnBack.Text = LanguageManager.Instance.getLanguage("btnBack", true);
             this.btnNextFinish.Text = LanguageManager.Instance.getLanguage("btnNext", true);
             this.btnCancel.Text = LanguageManager.Instance.getLanguage("btncancel2", true);

@@ -293,7 +293,7 @@ namespace AccountManager
         /// </summary>
         private void setLanguageforControls()
         {
-            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_51");
+            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_50");
 
             simpleButton_Search.Text = LanguageManager.Instance.getLanguage("btnSer");
 

@@ -232,7 +232,7 @@ namespace AccountManager
         #region [언어 및 폰트 변경]
         private void setLanguageforControls()
         {
-            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_109");
+            this.Text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_108");
             this.simpleButton_Search.Text = LanguageManager.Instance.getLanguage("btnSer");
 
             ucDate11.changeLanguage();
