@@ -405,9 +405,9 @@ END $$
 
 -- The usage of each series (form and serial) from pFROM to pTO: releases before and in the period,
 -- the numbers used (invoices) and lost/cancelled/deleted in it; the screen works out the opening,
--- used and closing ranges from these. An invoice waiting for its resend after a system error
--- (a 3-character code) is used, as one not sent yet; one the tax office refused (any other code)
--- is a cancelled number (eInvoice_Common.save_Cancel_Invoice_Info).
+-- used and closing ranges from these. An invoice with an error code is not used, as the screen's own
+-- number list reads them; one the tax office refused is a cancelled number
+-- (eInvoice_Common.save_Cancel_Invoice_Info).
 CREATE OR REPLACE PROCEDURE getBillReportUsing_EInvoice(IN pFROM VARCHAR(8), IN pTO VARCHAR(8))
 BEGIN
   DECLARE vFrom DATE DEFAULT DATE(amDate(pFROM));
@@ -417,7 +417,7 @@ BEGIN
   SELECT r.FORM_SYMBOL, r.BILL_SYMBOL, b.BILL_NO
     FROM bill_info_einvoice b JOIN bill_release_einvoice r ON r.BILL_RELEASE_CD = b.BILL_RELEASE_CD
    WHERE IFNULL(b.ISDEL, '0') <> '1' AND IFNULL(r.ISDEL, '0') <> '1' AND IFNULL(b.ADJUSTMENT_TYPE, '') <> '7'
-     AND CHAR_LENGTH(IFNULL(b.ERROR_CODE, '')) IN (0, 3) AND IFNULL(b.BILL_NO, '') <> '' AND b.BILL_YMD BETWEEN vFrom AND vTo;
+     AND IFNULL(b.ERROR_CODE, '') = '' AND IFNULL(b.BILL_NO, '') <> '' AND b.BILL_YMD BETWEEN vFrom AND vTo;
   DROP TEMPORARY TABLE IF EXISTS tmp_loss_einvoice;
   CREATE TEMPORARY TABLE tmp_loss_einvoice AS
   SELECT r.FORM_SYMBOL, r.BILL_SYMBOL, l.BILL_NUM, l.BILL_LOSS_TYPE
