@@ -884,7 +884,7 @@ namespace AccountManager
                 dr_data["ITEM_FORM_SYMBOL"] = dr_inf["FORM_SYMBOL"].ToString();
                 dr_data["ITEM_BILL_SYMBOL"] = dr_inf["BILL_SYMBOL"].ToString();
                 dr_data["ITEM_BILL_NUMBER"] = dr_inf["BILL_NO"].ToString();
-                dr_data["ITEM_BILL_YMD"] = Common.StringToDateTime(dr_inf["BILL_YMD"].ToString()).ToShortDateString();
+                dr_data["ITEM_BILL_YMD"] = Convert.ToDateTime(dr_inf["BILL_YMD"]).ToShortDateString();
                 // State codes are: 1 issued, 2 not used (when ISNOTUSE is "1"), 3 and 4 for loss
                 // rows.
                 dr_data["ITEM_BILL_STATE"] = (dr_inf["ISNOTUSE"].ToString() == "1" ? "2" : "1");

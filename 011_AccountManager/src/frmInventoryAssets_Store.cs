@@ -942,14 +942,17 @@ namespace AccountManager
                     DataRow[] drResults = dv.Table.Select(string.Format(EACH_UNDER, pdt_cd, store_cd));
                     if (drResults.Length == 0)
                     {
+                        // The pair's opening is summed over its currency rows, as the branch above sums it.
+                        DataTable dtPair = dtStockInfo.Select(string.Format(EACH_UNDER, pdt_cd, store_cd)).CopyToDataTable();
+                        object qty = dtPair.Compute("SUM(QUANTITY)", ""), amount = dtPair.Compute("SUM(AMOUNT)", ""), amount_fc = dtPair.Compute("SUM(AMOUNT_FC)", "");
                         DataRow newRow = dv.Table.NewRow();
                         newRow.BeginEdit();
-                        newRow["BASE_QTY"] = row["QUANTITY"];
-                        newRow["BASE_AMOUNT"] = Math.Round(StringEx.ToDouble(row["AMOUNT"].ToString()), 0);
-                        newRow["BASE_AMOUNT_FC"] = row["AMOUNT_FC"];
-                        newRow["STOCK_QUANTITY"] = row["QUANTITY"];
-                        newRow["STOCK_AMOUNT"] = Math.Round(StringEx.ToDouble(row["AMOUNT"].ToString()), 0);
-                        newRow["STOCK_AMOUNT_FC"] = row["AMOUNT_FC"];
+                        newRow["BASE_QTY"] = qty;
+                        newRow["BASE_AMOUNT"] = Math.Round(StringEx.ToDouble(amount.ToString()), 0);
+                        newRow["BASE_AMOUNT_FC"] = amount_fc;
+                        newRow["STOCK_QUANTITY"] = qty;
+                        newRow["STOCK_AMOUNT"] = Math.Round(StringEx.ToDouble(amount.ToString()), 0);
+                        newRow["STOCK_AMOUNT_FC"] = amount_fc;
                         newRow["ACC_NM"] = LanguageManager.Instance.getLanguage("TSProduct_Transfer", true);
                         newRow["PRODUCT_CD"] = row["PRODUCT_CD"];
                         newRow["PRODUCT_NM"] = row["PRODUCT_NM"];
@@ -961,11 +964,10 @@ namespace AccountManager
 
                         newRow.EndEdit();
 
-                        // Only the first store seen for each product gets a row. Later stores of
-                        // the same product are counted in iCnt but not added.
-                        if (!arlAdd.Contains(row["PRODUCT_CD"].ToString()))
+                        // Each product and store pair gets one row.
+                        if (!arlAdd.Contains(pdt_cd + "#" + store_cd))
                         {
-                            arlAdd.Add(row["PRODUCT_CD"].ToString());
+                            arlAdd.Add(pdt_cd + "#" + store_cd);
                             CommonFunc.createGroupTextProductCode(newRow, productTable, pdt_cd, colGroupText);
                             dv.Table.Rows.Add(newRow);
                         }

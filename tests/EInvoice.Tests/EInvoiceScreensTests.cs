@@ -420,6 +420,7 @@ namespace EInvoiceTests
                 Dialogs.Press(loss, "btnBroseBillRelease");
                 loss.Controls.Find("txtBillNumber", true)[0].Text = "0000002";
                 loss.Controls.Find("txtReason", true)[0].Text = "Printed with a wrong buyer";
+                Dialogs.Field<DateTimePicker>(loss, "dtClosedate").Value = new DateTime(DateTime.Today.Year, 1, 20);
                 loss.ucGridNavBar1_NavBarInsert();                     // save
                 Assert.Equal("0000002", Rows(loss, "gridControl").Cast<DataRowView>().Single()["BILL_NUM"]);
 
@@ -427,6 +428,9 @@ namespace EInvoiceTests
                 Func<string, int> n = c => series[c] == DBNull.Value ? 0 : Convert.ToInt32(series[c]);
                 Assert.Equal(new[] { 50, 1, 1, 2, 48 }, new[] { n("OP_TOTAL"), n("USED_TOTAL"), n("CANCEL_TOTAL"), n("USED_ALL_TOTAL"), n("CLOSING_TOTAL") });
                 Assert.Equal("0000003", series["CLOSING_FROM_NUM"]);
+                var numbers = Rows(m.MdiChildren.OfType<frmBillReportUsing_EInvoice>().Last(), "gridControlNumber").Cast<DataRowView>();
+                Assert.Equal(new[] { "0000001 " + new DateTime(DateTime.Today.Year, 1, 12).ToShortDateString(), "0000002 " + new DateTime(DateTime.Today.Year, 1, 20).ToShortDateString() },
+                    numbers.Select(r => r["ITEM_BILL_NUMBER"] + " " + r["ITEM_BILL_YMD"]).ToArray());   // the invoice's and the cancelled number's own dates
                 Assert.Empty(Messages(seen));
             }));
         }

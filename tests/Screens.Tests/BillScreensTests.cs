@@ -450,6 +450,7 @@ namespace ScreensTests
                     Form f = Open(m, menus, "TSReportUseInvoice", new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
                     Call(f, "buttonSearch_Click");
                     usage = Rows(f).Rows.Cast<DataRow>().Single(r => r["BILL_SYMBOL"].ToString() == "CB/26E");
+                    Assert.Equal(new DateTime(2026, 11, 5).ToShortDateString(), Rows(f, "gridControlNumber").Select("ITEM_BILL_NUMBER = '0000001'").Single()["ITEM_BILL_YMD"]);
                 });
                 Func<string, int> n = c => usage[c] is DBNull ? 0 : Convert.ToInt32(usage[c]);
                 Assert.Equal(50, n("OP_TOTAL"));                      // released before November, none used before

@@ -579,7 +579,10 @@ namespace ScreensTests
         [Fact]
         public void TheLedgersByProductDepartmentAccountAndStoreTheSummaryAndTheJournalAgreeForAMonth()
         {
-            Run(nameof(LedgersAgree));
+            InProgram.Sql("INSERT INTO am_c200_1483.inventory_input (INPUT_CD, PRODUCT_CD, CUSTOMER_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC, " +
+                "AMOUNT_CC, AMOUNT_TOTAL, SUMMARY, INVENTORY_YMD, USERID) VALUES ('IN-T-CAKE', 'P0002', '', 'SINV1', 'D03', 23, 40000, 920000, 920000, 'Cakes to the shop', '2026-11-20', 'admin')");
+            try { Run(nameof(LedgersAgree)); }
+            finally { InProgram.Sql("DELETE FROM am_c200_1483.inventory_input WHERE INPUT_CD = 'IN-T-CAKE'"); }
         }
 
         /// <summary>
@@ -610,6 +613,11 @@ namespace ScreensTests
                 Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = to;
             }).Select("CHITDETAIL_CD = '1-2-D26101-1'").Single();                                        // the receipt's voucher line
             Assert.Equal(n("INPUT_AMOUNT"), Convert.ToDouble(line["AMOUNT"]));
+            // December at all warehouses: cakes (23 of them into the shop in November) and gift boxes only have openings, each warehouse's whole
+            DataRow[] openings = Rows(m, menus, "TSInventoryLedger_Store", f => Dialogs.Field<ucDate3>(f, "ucDate31").setEditValueDateTime(
+                new DateTime(2026, 12, 1), new DateTime(2026, 12, 31))).Select("PRODUCT_CD IN ('P0002', 'P0003')", "PRODUCT_CD, STORE_CD");
+            Assert.Equal("P0002 S01 30 1200000, P0002 SINV1 23 920000, P0003 S01 20 2800000",
+                string.Join(", ", openings.Select(r => r["PRODUCT_CD"] + " " + r["STORE_CD"] + " " + r["STOCK_QUANTITY"] + " " + r["STOCK_AMOUNT"])));
         }
 
         // ------------------------------------------------------------------ inward prices through Excel

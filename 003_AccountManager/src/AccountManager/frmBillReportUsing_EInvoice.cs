@@ -1031,7 +1031,7 @@ namespace AccountManager
                 row["ITEM_FORM_SYMBOL"] = itemRow["FORM_SYMBOL"].ToString();
                 row["ITEM_BILL_SYMBOL"] = itemRow["BILL_SYMBOL"].ToString();
                 row["ITEM_BILL_NUMBER"] = itemRow["BILL_NO"].ToString();
-                row["ITEM_BILL_YMD"] = Common.StringToDateTime(itemRow["BILL_YMD"].ToString()).ToShortDateString();
+                row["ITEM_BILL_YMD"] = Convert.ToDateTime(itemRow["BILL_YMD"]).ToShortDateString();
                 // ITEM_BILL_STATE codes: "2" means not used (ISNOTUSE = "1"), "1" means used, and
                 // "4" (below) means cancelled. The code is hidden and only the display text is
                 // shown.
@@ -1048,7 +1048,7 @@ namespace AccountManager
                 row["ITEM_FORM_SYMBOL"] = itemRow["FORM_SYMBOL"].ToString();
                 row["ITEM_BILL_SYMBOL"] = itemRow["BILL_SYMBOL"].ToString();
                 row["ITEM_BILL_NUMBER"] = itemRow["BILL_NUM"].ToString();
-                row["ITEM_BILL_YMD"] = Common.StringToDateTime(itemRow["BILL_LOSS_YMD"].ToString()).ToShortDateString();
+                row["ITEM_BILL_YMD"] = Convert.ToDateTime(itemRow["BILL_LOSS_YMD"]).ToShortDateString();
                 row["ITEM_BILL_STATE"] = "4";
                 row["ITEM_BILL_STATE_DISPLAY"] = BaseSingleton<LanguageManager>.Instance.getLanguage("btncancel2", true);
                 table.Rows.Add(row);
