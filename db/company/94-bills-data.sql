@@ -87,10 +87,10 @@ BEGIN NOT ATOMIC
       (1, 'VAT-S1', 'ENG', 'Sale of services'), (1, 'VAT-P1', 'ENG', 'Purchase of furniture'),
       (1, 'VAT-S2', 'ENG', 'Sale of goods'), (1, 'VAT-P2', 'ENG', 'Printing costs'), (1, 'VAT-S3', 'ENG', 'Sale of textbooks');
     -- The output VAT invoices above (0000001, 0000002, 0000004) come from this chit invoice release
-    -- (0000001-0000050); 0000003 was cancelled.
+    -- (0000001-0000050), which is in use; 0000003 was cancelled.
     INSERT IGNORE INTO chit_bill_release (BILL_RELEASE_CD, BILL_KIND_CD, RELEASE_COUNT, FROM_NUM, TO_NUM, FORM_SYMBOL, BILL_SYMBOL,
-        RELEASE_YMD, USE_YMD, FORMAT_YEAR, USERID, REGIST_DATE, ISDEL) VALUES
-      ('0000000001', '01', 50, '0000001', '0000050', '01GTKT0/001', 'CB/26E', '20261020', '20261101', '2', 'admin', '2026-10-20 09:00:00', '0');
+        RELEASE_YMD, USE_YMD, FORMAT_YEAR, STATE, USERID, REGIST_DATE, ISDEL) VALUES
+      ('0000000001', '01', 50, '0000001', '0000050', '01GTKT0/001', 'CB/26E', '20261020', '20261101', '2', '1', 'admin', '2026-10-20 09:00:00', '0');
     INSERT IGNORE INTO chit_bill_loss (BILL_LOSS_CD, BILL_RELEASE_CD, BILL_NUM, REASON, BILL_LOSS_TYPE, BILL_LOSS_YMD, VAT_CHIT_TYPE, USERID, ISDEL) VALUES
       ('0000000001', '0000000001', '0000003', 'Wrong buyer', '0', '20261115', '0', 'admin', '0');
   END IF;

@@ -417,6 +417,52 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AChitInvoiceReleaseSavedInUseGivesANewSalesVatLineItsNextNumber()
+        {
+            InProgram.Sql(Company("UPDATE {db}.chit_bill_release SET STATE = '0' WHERE BILL_SYMBOL = 'CB/26E'"));
+            InProgram.Run(() =>
+            {
+                int reopened = -1;
+                string suggested = null;
+                InDemoCompany((m, menus) =>
+                {
+                    Form f = Open(m, menus, "TSChitBillRelease");
+                    var view = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    var use = Dialogs.Field<DevExpress.XtraEditors.RadioGroup>(f, "radioGroup1");
+                    int cb = Enumerable.Range(0, view.RowCount).Single(h => view.GetRowCellValue(h, "BILL_SYMBOL").ToString() == "CB/26E");
+                    view.FocusedRowHandle = -1;                       // the release's row chosen
+                    view.FocusedRowHandle = cb;
+                    use.SelectedIndex = 1;                            // Use
+                    Call(f, "ucGridNavBar1_NavBarModify");            // save
+                    view.FocusedRowHandle = -1;                       // opened again
+                    view.FocusedRowHandle = cb;
+                    reopened = use.SelectedIndex;
+                    f.Close();
+                    FormCHIT list = (FormCHIT)Open(m, menus, "lblChit");
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "1";
+                    list.ucGridNavBar1_NavBarInsert();                // a new receipt, after the demo's invoices of November
+                    list.Close();
+                }, f =>
+                {
+                    if (f is frmNewVAT) { suggested = Dialogs.Field<Control>(f, "textBoxChitNo").Text; f.Close(); return true; }
+                    FormCHIT_INPUT entry = f as FormCHIT_INPUT;
+                    if (entry == null) return false;
+                    var lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "grdView");
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "DEBIT", "1111");
+                    lines.SetRowCellValue(0, "CREDIT", "3331");
+                    lines.SetRowCellValue(0, "CUSTOMER_CD", "C0001");
+                    lines.SetRowCellValue(0, "AMOUNT", 100000);
+                    entry.buttonVAT_ButtonClick(new DevExpress.XtraEditors.ButtonEdit(), null);
+                    entry.Close();
+                    return true;
+                });
+                Assert.Equal(1, reopened);
+                Assert.Equal("0000005", suggested);
+            });
+        }
+
+        [Fact]
         public void ACancelledChitInvoiceNumberIsRecordedAgainstItsRelease()
         {
             InProgram.Sql(Company("DELETE FROM {db}.chit_bill_loss WHERE BILL_NUM = '0000030'"));

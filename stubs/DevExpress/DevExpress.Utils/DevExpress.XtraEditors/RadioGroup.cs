@@ -15,7 +15,7 @@ namespace DevExpress.XtraEditors
         readonly Panel panel;
         readonly List<RadioButton> buttons = new List<RadioButton>();
         bool updating;
-        int lastIndex = -1;
+        int lastIndex = -1, chosen = -1;
 
         public RadioGroup()
         {
@@ -30,12 +30,24 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler SelectedIndexChanged;
 
-        /// <summary>The index of the item whose Value is the edit value; -1 for none. Setting it chooses that item.</summary>
+        /// <summary>
+        /// The index of the item whose Value is the edit value; -1 for none. Setting it chooses that item. Items of
+        /// one value (the designer's null) are told apart by the item chosen last.
+        /// </summary>
         [Browsable(false)]
         public int SelectedIndex
         {
-            get { return Properties.Items.GetItemIndexByValue(EditValue); }
-            set { EditValue = value < 0 || value >= Properties.Items.Count ? null : Properties.Items[value].Value; }
+            get { return chosen >= 0 && chosen < Properties.Items.Count && object.Equals(Properties.Items[chosen].Value, EditValue) ? chosen : Properties.Items.GetItemIndexByValue(EditValue); }
+            set { Choose(value < 0 || value >= Properties.Items.Count ? -1 : value, false); }
+        }
+
+        void Choose(int index, bool byUser)
+        {
+            chosen = index;
+            object value = index < 0 ? null : Properties.Items[index].Value;
+            if (!object.Equals(value, EditValue)) { SetEditValueCore(value, byUser); return; }
+            UpdateDisplayText();
+            RaiseIndexChanged();
         }
 
         protected override void ApplyProperties()
@@ -58,7 +70,7 @@ namespace DevExpress.XtraEditors
                 {
                     int index = i;
                     RadioButton b = new RadioButton { Text = items[i].Description ?? "", Enabled = items[i].Enabled, AutoSize = false, TabStop = i == 0 };
-                    b.CheckedChanged += (s, e) => { if (!updating && b.Checked) SetEditValueCore(Properties.Items[index].Value, true); };
+                    b.CheckedChanged += (s, e) => { if (!updating && b.Checked) Choose(index, true); };
                     buttons.Add(b);
                     panel.Controls.Add(b);
                 }
@@ -93,6 +105,11 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            RaiseIndexChanged();
+        }
+
+        void RaiseIndexChanged()
+        {
             int i = SelectedIndex;
             if (i == lastIndex) return;
             lastIndex = i;
@@ -106,7 +123,7 @@ namespace DevExpress.XtraEditors
             int step = e.KeyCode == Keys.Down || e.KeyCode == Keys.Right ? 1 : e.KeyCode == Keys.Up || e.KeyCode == Keys.Left ? -1 : 0;
             if (step == 0) return;
             int i = Math.Max(0, Math.Min(Properties.Items.Count - 1, SelectedIndex + step));
-            SetEditValueCore(Properties.Items[i].Value, true);
+            Choose(i, true);
             e.Handled = true;
         }
     }
