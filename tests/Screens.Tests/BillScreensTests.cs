@@ -447,12 +447,7 @@ namespace ScreensTests
                     if (f is frmNewVAT) { suggested = Dialogs.Field<Control>(f, "textBoxChitNo").Text; f.Close(); return true; }
                     FormCHIT_INPUT entry = f as FormCHIT_INPUT;
                     if (entry == null) return false;
-                    var lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "grdView");
-                    lines.FocusedRowHandle = 0;
-                    lines.SetRowCellValue(0, "DEBIT", "1111");
-                    lines.SetRowCellValue(0, "CREDIT", "3331");
-                    lines.SetRowCellValue(0, "CUSTOMER_CD", "C0001");
-                    lines.SetRowCellValue(0, "AMOUNT", 100000);
+                    VoucherScreensTests.TypeLine(entry, "1111", "3331", 100000);
                     entry.buttonVAT_ButtonClick(new DevExpress.XtraEditors.ButtonEdit(), null);
                     entry.Close();
                     return true;

@@ -93,8 +93,8 @@ namespace ScreensTests
             return rows.Cast<DataRowView>().Select(r => r.Row).ToArray();
         }
 
-        /// <summary>Types one line into the entry screen and presses its auto number and save buttons.</summary>
-        static void EnterLine(FormCHIT_INPUT f, string debit, string credit, double amount, string description)
+        /// <summary>Types one line of customer C0001 into the entry screen's first row.</summary>
+        internal static void TypeLine(FormCHIT_INPUT f, string debit, string credit, double amount)
         {
             DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
             lines.FocusedRowHandle = 0;
@@ -102,6 +102,12 @@ namespace ScreensTests
             lines.SetRowCellValue(0, "CREDIT", credit);
             lines.SetRowCellValue(0, "CUSTOMER_CD", "C0001");
             lines.SetRowCellValue(0, "AMOUNT", amount);
+        }
+
+        /// <summary>Types one line into the entry screen and presses its auto number and save buttons.</summary>
+        static void EnterLine(FormCHIT_INPUT f, string debit, string credit, double amount, string description)
+        {
+            TypeLine(f, debit, credit, amount);
             Dialogs.Field<Control>(f, "textBoxDescription").Text = description;
             Dialogs.Press(f, "buttonAutoInputChitNo");
             Dialogs.Press(f, "buttonSave");
@@ -855,12 +861,7 @@ namespace ScreensTests
                 };
                 entry = f =>
                 {
-                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
-                    lines.FocusedRowHandle = 0;
-                    lines.SetRowCellValue(0, "DEBIT", "1111");
-                    lines.SetRowCellValue(0, "CREDIT", "3331");
-                    lines.SetRowCellValue(0, "CUSTOMER_CD", "C0001");
-                    lines.SetRowCellValue(0, "AMOUNT", 100000);
+                    TypeLine(f, "1111", "3331", 100000);
                     f.buttonVAT_ButtonClick(new DevExpress.XtraEditors.ButtonEdit(), null);
                     Dialogs.Field<Control>(f, "textBoxDescription").Text = "VAT of invoice 777";
                     Dialogs.Press(f, "buttonAutoInputChitNo");
