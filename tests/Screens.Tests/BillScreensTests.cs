@@ -458,6 +458,33 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheChitInvoiceReleaseHighlightedAfterTheSortIsTheOneInTheEditorAndSavesUnchanged()
+        {
+            // An own release of December: listed after the demo's CB/26E of October, sorted before it by its symbol.
+            InProgram.Sql(Company("REPLACE INTO {db}.chit_bill_release (BILL_RELEASE_CD, BILL_KIND_CD, RELEASE_COUNT, FROM_NUM, TO_NUM, FORM_SYMBOL, BILL_SYMBOL, RELEASE_YMD, USE_YMD)"
+                + " VALUES ('0000000090', '01', 50, '0000001', '0000050', '01GTKT0/001', 'AK/26E', '20261201', '20261205')"));
+            try
+            {
+                InProgram.Run(() =>
+                {
+                    string highlighted = null, shown = null, messages = null;
+                    InDemoCompany((m, menus) =>
+                    {
+                        Form f = Open(m, menus, "TSChitBillRelease");
+                        highlighted = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView").GetFocusedRowCellValue("BILL_SYMBOL").ToString();
+                        shown = Dialogs.Field<Control>(f, "txtBillSymbol").Text;
+                        int seen = Dialogs.Log.Count;
+                        Call(f, "ucGridNavBar1_NavBarModify");            // save, unchanged
+                        messages = string.Join(" | ", Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")));
+                    });
+                    Assert.Equal(highlighted, shown);
+                    Assert.Equal("", messages);
+                });
+            }
+            finally { InProgram.Sql(Company("DELETE FROM {db}.chit_bill_release WHERE BILL_SYMBOL = 'AK/26E'")); }
+        }
+
+        [Fact]
         public void ACancelledChitInvoiceNumberIsRecordedAgainstItsRelease()
         {
             InProgram.Sql(Company("DELETE FROM {db}.chit_bill_loss WHERE BILL_NUM = '0000030'"));

@@ -40,6 +40,7 @@ namespace DevExpress.XtraGrid.Views.Base
         readonly Dictionary<GridColumn, Dictionary<object, object>> unboundValues = new Dictionary<GridColumn, Dictionary<object, object>>();
         string activeFilterString = "", findFilterText = "";
         int focusedRowHandle = GridControl.InvalidRowHandle;
+        object focusedRecord;   // the focused data row's record: it keeps the focus when the same rows are sorted, grouped or filtered again
         GridColumn focusedColumn;
         readonly List<int> selectedRows = new List<int>();
         int selectionLock;
@@ -70,10 +71,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (columns.Count == 0 && Source.Properties.Count > 0) PopulateColumns();
             int prev = focusedRowHandle;
             focusedRowHandle = GridControl.InvalidRowHandle;
+            focusedRecord = null;
             selectedRows.Clear();
             EnsureData();
             if (DataRowCount > 0 || RowCount > 0) focusedRowHandle = GetVisibleRowHandle(0);
             if (focusedRowHandle != GridControl.InvalidRowHandle) selectedRows.Add(focusedRowHandle);
+            NoteFocusedRecord();
             RaiseDataSourceChanged();
             OnDataRebuilt();
             // New rows: the focus starts again on the first one.
@@ -644,6 +647,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (v == focusedRowHandle) return;
                 int prev = focusedRowHandle;
                 focusedRowHandle = v;
+                NoteFocusedRecord();
                 if (!IsMultiSelectCore)
                 {
                     selectedRows.Clear();
@@ -661,10 +665,17 @@ namespace DevExpress.XtraGrid.Views.Base
             Raise<FocusedRowChangedEventHandler>(focusedRowChanged, h => h(this, new FocusedRowChangedEventArgs(prev, current)));
         }
 
+        static object RecordOf(object row) { DataRowView drv = row as DataRowView; return drv != null ? drv.Row : row; }
+        void NoteFocusedRecord() { focusedRecord = focusedRowHandle >= 0 && focusedRowHandle < dataRows.Count ? RecordOf(source.GetRow(dataRows[focusedRowHandle])) : null; }
+
+        /// <summary>The focused record's handle after a rebuild: the focus follows it; where it is filtered out or gone, the position is kept.</summary>
         void ValidateFocusAfterRebuild()
         {
             int prev = focusedRowHandle;
             int cur = prev;
+            if (focusedRecord != null)
+                for (int i = 0; i < source.Count; i++)
+                    if (Equals(RecordOf(source.GetRow(i)), focusedRecord)) { if (sourceToHandle[i] != GridControl.InvalidRowHandle) cur = sourceToHandle[i]; break; }
             if (cur != GridControl.AutoFilterRowHandle && !IsValidRowHandle(cur))
             {
                 if (displayRows.Count == 0) cur = GridControl.InvalidRowHandle;
@@ -672,8 +683,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 else cur = displayRows[0];
             }
             selectedRows.RemoveAll(h => !IsValidRowHandle(h));
-            if (cur == prev) return;
             focusedRowHandle = cur;
+            NoteFocusedRecord();
+            if (cur == prev) return;
             if (!IsMultiSelectCore && IsValidRowHandle(cur) && !selectedRows.Contains(cur)) { selectedRows.Clear(); selectedRows.Add(cur); }
             OnFocusedRowChangedCore(prev, cur);
             RaiseFocusedRowChanged(prev, cur);
