@@ -29,11 +29,12 @@ namespace ScreensTests
         }
 
         [Fact]
-        public void AManagementCodeSavedInItsScreenIsListedWithItsName()
+        public void AManagementCodeAndAColumnLayoutSavedInItsScreenAreListedWithTheirNames()
         {
-            InProgram.Sql("DELETE FROM am_c200_1483.management_info WHERE MG_CD = 'MT1'");
+            const string clear = "DELETE FROM am_c200_1483.management_info WHERE MG_CD = 'MT1'; DELETE FROM am_c200_1483.user_setting_info WHERE NAME = 'mine'";
+            InProgram.Sql(clear);
             program.Run(nameof(SaveManagementCode));
-            InProgram.Sql("DELETE FROM am_c200_1483.management_info WHERE MG_CD = 'MT1'");
+            InProgram.Sql(clear);
         }
 
         static void SaveManagementCode(frmMain m, MenuManager menus)
@@ -47,6 +48,13 @@ namespace ScreensTests
             DataRow saved = Rows(f, "gridControl").Select("MG_CD = 'MT1'").FirstOrDefault();
             Assert.NotNull(saved);
             Assert.Equal("Test project", saved["MG_DESC_ENG"]);
+            // A column layout saved under a new name typed over the navigation bar's layout box is listed there.
+            Control bar = Dialogs.Field<Control>(f, "ucGridNavBar1");
+            DevExpress.XtraEditors.LookUpEdit layouts = Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(bar, "lookUpEdit");
+            layouts.SelectAll();
+            foreach (Keys k in new[] { Keys.M, Keys.I, Keys.N, Keys.E, Keys.Enter }) layouts.SendKey(new KeyEventArgs(k));
+            Dialogs.Press(bar, "simpleButton_Save");
+            Assert.Contains("mine", ((DataTable)layouts.Properties.DataSource).Rows.Cast<DataRow>().Select(r => r["NAME"].ToString()));
             Assert.Empty(Messages(seen));
         }
 

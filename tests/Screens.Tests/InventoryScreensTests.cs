@@ -182,6 +182,13 @@ namespace ScreensTests
             Assert.Equal(493333.33, Convert.ToDouble(box["OUTPUT_AMOUNT"]), 0);
             Assert.Equal(650000.0, Convert.ToDouble(ledger.Select("PRODUCT_CD = 'PINV1' AND INPUT_QUANTITY = 5").Single()["INPUT_AMOUNT"]));
             Assert.Single(ledger.Select("PRODUCT_CD = 'PINV1' AND OUTPUT_QUANTITY = 4"));
+            // As the summary's grid shows it: below the basket, its product kind's group footer sums the kind's stock.
+            Form stock = Open(m, menus, "TSInventorySummary");
+            string[] shown = Dialogs.Field<DevExpress.XtraGrid.GridControl>(stock, "gridControl").Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue).Trim()))).ToArray();
+            stock.Close();
+            string[] footer = shown.Skip(Array.FindIndex(shown, l => l.StartsWith("PINV1|"))).First(l => l.StartsWith("|Total ( Product kind code : " + box["PRODUCTKIND_CD"])).Split('|');
+            Assert.Equal(summary.Select("PRODUCTKIND_CD = '" + box["PRODUCTKIND_CD"] + "'").Sum(r => Convert.ToDouble(r["STOCK_QUANTITY"])).ToString("N0"), footer[footer.Length - 2]);
         }
 
         // ------------------------------------------------------------------ fixed assets

@@ -308,6 +308,20 @@ namespace ScreensTests
                         grid.SelectRow(1);
                         list.buttonMultiChange_Click(null, EventArgs.Empty);
                         Assert.Equal(new[] { "RC-1-1-D26011", "RC-ST-PR-6" }, Listed(list).Select(r => r["CHIT_NO"].ToString()).OrderBy(n => n).ToArray());
+                        // The renumbered rows are shown highlighted (RoyalBlue) on the display.
+                        DevExpress.XtraGrid.GridControl shown = Dialogs.Field<DevExpress.XtraGrid.GridControl>(list, "gridControl");
+                        for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(30); }
+                        System.Drawing.Rectangle at = shown.RectangleToScreen(shown.ClientRectangle);
+                        using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(at.Width, at.Height))
+                        {
+                            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot)) g.CopyFromScreen(at.Location, System.Drawing.Point.Empty, at.Size);
+                            Assert.True(Enumerable.Range(0, shot.Height).Count(y => shot.GetPixel(shot.Width / 3, y).ToArgb() == System.Drawing.Color.RoyalBlue.ToArgb()) > 20, "highlighted rows");
+                        }
+                        // The list's find box keeps the vouchers holding the typed text.
+                        DevExpress.XtraEditors.MRUEdit find = shown.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().Single().FindEdit;
+                        find.Text = "ST-PR";
+                        find.SendKey(new KeyEventArgs(Keys.Enter));
+                        Assert.Equal(new object[] { "RC-ST-PR-6" }, Enumerable.Range(0, grid.DataRowCount).Select(h => grid.GetRowCellValue(h, "CHIT_NO")).ToArray());
                         list.Close();
                     });
                     Assert.Equal(2, InProgram.Sql("SELECT * FROM am_c200_1483.chitinfo WHERE CHIT_NO IN ('RC-1-1-D26011', 'RC-ST-PR-6')").Rows.Count);
@@ -579,7 +593,7 @@ namespace ScreensTests
             {
                 InProgram.Run(() =>
                 {
-                    string[] lines = null;
+                    string[] lines = null, shown = null;
                     InDemoCompany((m, menus) =>
                     {
                         Form ledger = Open(m, menus, "TSCustomerDetailLedger");
@@ -587,9 +601,14 @@ namespace ScreensTests
                         ledger.GetType().GetMethod("simpleButton_Search_Click").Invoke(ledger, new object[] { null, EventArgs.Empty });
                         lines = ((DataView)Dialogs.Field<DevExpress.XtraGrid.GridControl>(ledger, "gridControl").DataSource).Cast<DataRowView>()
                             .Where(r => r["CSD_ACC_CD"].ToString() != "").Select(r => r["CSD_ACC_CD"] + " " + Convert.ToDouble(r["DEBIT_AMOUNT"])).ToArray();
+                        // As the grid shows them: a line a row, cells joined by '|'.
+                        shown = Dialogs.Field<DevExpress.XtraGrid.GridControl>(ledger, "gridControl").Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                            .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue).Trim()))).ToArray();
                         ledger.Close();
                     });
                     Assert.Equal(new[] { "511 1000000", "3331 100000" }, lines);     // the counter accounts: all of them
+                    // grouped by customer: the group row names C0002 above its lines
+                    Assert.InRange(Array.FindIndex(shown, l => l.StartsWith("Customer code: THANHCONG-Thanh Cong JSC")), 0, Array.FindIndex(shown, l => l.Contains("|IN-T-CDL|")) - 1);
                 });
             }
             finally { InProgram.Sql(clear); }
@@ -889,6 +908,8 @@ namespace ScreensTests
             InProgram.Run(() =>
             {
                 Forget("USD from Seoul");
+                bool hint = false;
+                double total = 0;
                 dialog = f =>
                 {
                     if (!(f is frmExrate1122)) return false;
@@ -905,7 +926,9 @@ namespace ScreensTests
                     lines.SetRowCellValue(0, "CREDIT", "131");
                     lines.SetRowCellValue(0, "CUSTOMER_CD", "C0003");
                     lines.FocusedColumn = lines.Columns["FC_AMOUNT"];
+                    hint = Application.OpenForms.Cast<Form>().Any(w => w.Visible && w.Text == "Enter the amount in foreign currency");    // the column's hint
                     f.GetType().GetMethod("ShowHelpWindow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);   // F2 on the amount
+                    total = Convert.ToDouble(lines.Columns["AMOUNT"].SummaryItem.SummaryValue);                                            // the footer's total
                     lines.SetRowCellValue(0, "FC_TYPE", "USD");
                     Dialogs.Field<Control>(f, "textBoxDescription").Text = "USD from Seoul";
                     Dialogs.Press(f, "buttonAutoInputChitNo");
@@ -924,6 +947,8 @@ namespace ScreensTests
                     " JOIN am_c200_1483.chitinfo c ON c.CHIT_CD = d.CHIT_CD AND c.ISDEL <> '1'" +
                     " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'USD from Seoul' WHERE d.ISDEL <> '1'");
                 Forget("USD from Seoul");
+                Assert.True(hint);
+                Assert.Equal(25500000d, total);
                 Assert.Equal(1, saved.Rows.Count);
                 Assert.Equal(new object[] { 25500000d, 1000d, "USD", 25500d, 1000d }, saved.Rows[0].ItemArray);
             });

@@ -293,12 +293,13 @@ namespace StartTests
         }
 
         [Fact]
-        public void TabbedMdiShowsChildrenAsTabsUntilTurnedOffAndCascadeTurnsItOff()
+        public void TheWindowMenuListsAndActivatesTheOpenWindowsAndTabbedMdiShowsThemAsTabsUntilTurnedOffOrCascaded()
         {
             InProgram.Run(() =>
             {
                 Form atStart = null, afterToggle = null, afterSecondToggle = null, afterCascade = null;
-                bool downAfterCascade = true;
+                bool downAfterCascade = true, chosen = false;
+                string[] listed = null;
                 Dialogs.Start("1483", "admin", "ENG", f =>
                 {
                     if (f is frmLogin) { Dialogs.Press(f, "btnFreeWare"); return true; }
@@ -309,6 +310,18 @@ namespace StartTests
                     child.Show();
                     DevExpress.XtraTabbedMdi.XtraTabbedMdiManager tabs = Dialogs.Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(m, "xtraTabbedMdiManager");
                     atStart = tabs.MdiParent;
+                    // File > Window lists the open windows (with a screen opened after the child); choosing one brings it to the front.
+                    // The licence stand-in leaves the Window menu disabled: enabled as a valid licence leaves it.
+                    Dialogs.Click(m, "TSCustomer");
+                    Dialogs.Item(m, "BarMdiChildrenListItem").Enabled = Dialogs.Item(m, "barMdiChildrenListItem1").Enabled = true;
+                    Func<ToolStripItemCollection, string, ToolStripMenuItem> open = (items, name) => items.OfType<ToolStripMenuItem>().First(i => i.Tag is BarItemLink && ((BarItemLink)i.Tag).Item == Dialogs.Item(m, name));
+                    ToolStripMenuItem file = open(m.Controls.OfType<BarDockControl>().SelectMany(d => d.Controls.OfType<MenuStrip>()).Single().Items, "TSFile");
+                    file.ShowDropDown();
+                    ToolStripMenuItem window = open(file.DropDownItems, "BarMdiChildrenListItem");
+                    window.ShowDropDown();
+                    listed = window.DropDownItems.OfType<ToolStripMenuItem>().Where(i => !(i.Tag is BarItemLink)).Select(i => i.Text).ToArray();
+                    window.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "child").PerformClick();
+                    chosen = m.ActiveMdiChild == child;
                     Dialogs.Click(m, "biTabbedMDI");
                     afterToggle = tabs.MdiParent;
                     Dialogs.Click(m, "biTabbedMDI");
@@ -320,6 +333,8 @@ namespace StartTests
                     return true;
                 });
                 Assert.IsType<frmMain>(atStart);
+                Assert.Equal(new[] { "child", "Customers" }, listed);
+                Assert.True(chosen);
                 Assert.Null(afterToggle);
                 Assert.IsType<frmMain>(afterSecondToggle);
                 Assert.Null(afterCascade);
