@@ -824,7 +824,7 @@ namespace AccountManager
 
             List<string> menuCode = new List<string>() { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
 
-            foreach (ToolStripMenuItem item in mItems)
+            foreach (ToolStripMenuItem item in mItems.OfType<ToolStripMenuItem>())
             {
                 if (item.GetType() != typeof(ToolStripMenuItem)) continue;
 
@@ -1684,7 +1684,7 @@ namespace AccountManager
         public static bool Numberic_KeyPress(object sender, PreviewKeyDownEventArgs e)
         {
             bool yOrn = false;
-            if (!(Char.IsDigit(char.Parse(e.KeyValue.ToString())) | e.KeyCode == Keys.Back))
+            if (!(Char.IsDigit((char)e.KeyValue) | e.KeyCode == Keys.Back))
             {
                 yOrn = true;
             }
@@ -3289,13 +3289,12 @@ namespace AccountManager
                                     closeMonth = Convert.ToInt32(drDateRow["close_ymd"].ToString().Substring(4, 2));
 
                                     _bCheckBegin = false;
-                                    break;
+
+                                    closePack[0] = closeYMD;
+                                    closePack[1] = Convert.ToString(closeMonth);
+                                    return closePack;
                                 }
                             }
-
-                            closePack[0] = closeYMD;
-                            closePack[1] = Convert.ToString(closeMonth);
-                            return closePack;
                         }
 
                         if (_dtRecentCloseInfo.Rows.Count == 0)
@@ -3613,7 +3612,7 @@ namespace AccountManager
                     if (100 > sCustomCD.Split(',').Length)
                         drBuffer = Common.makeAccCDCondition("CUSTOMER_CD", sCustomCD);
                     else
-                        drBuffer = Common.makeQueryINCondition("CUSTOMER_CD", sCustomCD);
+                        drBuffer = Common.makeQueryINCondition("CUSTOMER_CD", "'" + sCustomCD.Replace(",", "','") + "'");
                 }
                 // 계정과목 필터
                 if (sACC_CD != "ALL")
@@ -4179,6 +4178,7 @@ namespace AccountManager
                         {
                             vals.Add(System.Convert.ToInt64(s));
                         }
+                        if (numArr.Length > 1 && numArr[1].Length == 1) vals[1] *= 10;
                     }
 
                     string getTmp = string.Empty;
@@ -4234,7 +4234,7 @@ namespace AccountManager
                             long cent = long.Parse(ecent.ToString());
 
                             // 소수 한자리인 경우 두자리 cent로 맞춤 (3 -> 30)
-                            cent = cent < 10 ? cent * 10 : cent;
+                            cent = numArrEn[1].Length == 1 ? cent * 10 : cent;
 
                             stEn = NumberToEngWords(cent);
 
@@ -4266,7 +4266,7 @@ namespace AccountManager
 
                     if (strVN.Length == 2)
                     {
-                        long centVal = long.Parse(strVN[1].ToString());
+                        long centVal = long.Parse(strVN[1].Length == 1 ? strVN[1] + "0" : strVN[1]);
                         long dollarVal = long.Parse(strVN[0].ToString());
 
                         string tmpVal = docso(dollarVal).Trim();
