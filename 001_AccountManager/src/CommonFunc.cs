@@ -478,12 +478,13 @@ namespace AccountManager
     /// <returns></returns>
     public static List<double> SumDataFromColumn(DataTable _chitDataTable, List<string> _columnName)
     {
-      // total is not reset between columns, so each entry is the running sum up to that column.
-      // For example, column A summing to 10 and column B to 5 gives [10, 15].
+      // total is reset for each column, so each entry is that column's own sum.
+      // For example, column A summing to 10 and column B to 5 gives [10, 5].
       double total = 0;
       List<double> totalList = new List<double>();
       foreach(string columnname in _columnName)
       {
+        total = 0;
         foreach (DataRow row in _chitDataTable.Rows)
         {
           if (row.RowState == DataRowState.Deleted) continue;
@@ -800,9 +801,9 @@ namespace AccountManager
     /// <returns></returns>
     public static string SearchFormatString(object _searchValue)
     {
-      // The value is inserted as is and matched against both the code and the name. A value
-      // containing a single quote breaks the filter expression.
-      return String.Format("CD = '{0}' or NM = '{0}'", _searchValue);
+      // Single quotes in the value are doubled, and it is matched against both the code and the
+      // name.
+      return String.Format("CD = '{0}' or NM = '{0}'", EscapeSql(_searchValue));
     }
 
     /// <summary>
@@ -899,11 +900,11 @@ namespace AccountManager
 
         Type type;
         // On update, the rows queued for removal are deleted before any row of this batch is
-        // written. The type of the first element decides which pending list is drained. An empty
-        // list skips the deletion, and those queued rows stay pending.
-        if (_inputType == AM_Enums.입력상태.수정 && data.Count > 0)
+        // written. The type of the first element decides which pending list is drained. For an
+        // empty list, the list's element type decides.
+        if (_inputType == AM_Enums.입력상태.수정)
         {
-          type = data[0].GetType();
+          type = data.Count > 0 ? data[0].GetType() : typeof(T);
           if(type.Name == "chitDetail_Insert")
           {
             deleteChitDetail();
@@ -1144,10 +1145,11 @@ namespace AccountManager
         string queryX = string.Empty;
         DataSet ds;
         // Update of a stock transfer removes all existing detail or description rows for
-        // CHANGE_STORE_CD in one call, then reinserts every row of the list.
-        if (_inputType == AM_Enums.입력상태.수정 && data.Count > 0)
+        // CHANGE_STORE_CD in one call, then reinserts every row of the list. For an empty list,
+        // the list's element type decides.
+        if (_inputType == AM_Enums.입력상태.수정)
         {
-          type = data[0].GetType();
+          type = data.Count > 0 ? data[0].GetType() : typeof(T);
           if (type.Name == "ChangeStoreDetail_Insert")
           {
             queryX = string.Format("call ChangeStoreDetail_Delete('{0}')", EscapeSql(CHANGE_STORE_CD));
