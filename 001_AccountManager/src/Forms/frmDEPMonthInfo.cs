@@ -38,7 +38,8 @@ namespace AccountManager.Forms
    
         private void btn_Apply_Click(object sender, EventArgs e)
         {
-            int i = int.Parse(textEdit_Day.Text);
+            int i;
+            if (!int.TryParse(textEdit_Day.Text, out i)) return;
             if (i < 30)
             {
                 eInsertDepMonth(textEdit_Month.Text, textEdit_Day.Text);
