@@ -91,7 +91,7 @@ namespace HideableGroupRowFooters
             // level. For example, a base of 3 with one hidden gives 2.
             int result = base.GetRowFooterCount(rowHandle, rowVisibleIndex, isExpanded);
             int realResult = result;
-            int currentRow = rowHandle;
+            int currentRow = View.IsGroupRow(rowHandle) ? rowHandle : View.GetParentRowHandle(rowHandle);
             for (int i = 0; i < result; i++)
             {
                 // The event receives the level of the row being walked, but always the original
