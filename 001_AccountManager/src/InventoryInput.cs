@@ -199,10 +199,10 @@ namespace AccountManager
             }
             catch (System.Exception ex)
             {
-                // This method returns true even after an exception, so a failed update looks
-                // successful to the caller. The error message box is the only signal.
+                // Any failure is shown to the user, traced, and reported as false.
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
                 BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
+                return false;
             }
             return true;
         }
@@ -261,9 +261,10 @@ namespace AccountManager
             }
             catch (System.Exception ex)
             {
-                // As in Update, a caught exception still ends with a true result.
+                // As in Update, a caught exception ends with a false result.
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
                 BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
+                return false;
             }
             return true;
         }
@@ -337,6 +338,7 @@ namespace AccountManager
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
                 BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
+                return new setInventory_Input();
             }
             return temp;
         }
@@ -374,11 +376,12 @@ namespace AccountManager
                 temp.amountCC = this.invertoryInput_Info.AmountCC;
                 temp.amountFC = amountFC;
                 temp.summary = this.invertoryInput_Info.Summary;
-                // Unlike GetInsertData, import duty and state code are not copied. Both keep their
-                // defaults in update packets.
+                // As in GetInsertData, import duty and state code are copied.
+                temp.importDuty = this.invertoryInput_Info.ImportDuty;
                 temp.importAmount = this.invertoryInput_Info.ImportAmount;
                 temp.etcAmount = this.invertoryInput_Info.EtcAmount;
                 temp.state = this.invertoryInput_Info.State;
+                temp.stateCD = this.invertoryInput_Info.StateCD;
                 temp.inventoryYMD = this.invertoryInput_Info.InventoryYMD;
                 temp.stockcalcType = Common.VarSTOCKCALCNO.ToString();
                 temp.isChit = "1";
