@@ -114,12 +114,15 @@ namespace Language {
         }
 
         /// <summary>
-        /// Clearing type makes initColumn see a changed type. The column list is then rebuilt with
+        /// Clearing type and both column lists makes initColumn rebuild the list. The column list is then rebuilt with
         /// captions in the new language, and the layouts saved for that language are reloaded.
         /// </summary>
         public void changeLanguage(GridView gv, string _type = "") {
             setLanguageforControls();
             type = string.Empty;
+            this.gridColumnVisibleList.Clear();
+            this.checkedListBoxControl.Items.Clear();
+            if (string.Empty == _type) this.getVisibleInfo();
             search(gv, _type);
         }
 
