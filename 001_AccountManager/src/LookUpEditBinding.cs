@@ -174,8 +174,11 @@ namespace AccountManager
                 table.Rows.InsertAt(dr, 0);
             }
             // Selects the show-all row when one was added, otherwise the first fetched row. With
-            // isShowAll false, the table must hold at least one row.
-            lue.EditValue = table.Rows[0][0];
+            // isShowAll false and no rows fetched, nothing is selected.
+            if (table.Rows.Count > 0)
+                lue.EditValue = table.Rows[0][0];
+            else
+                lue.EditValue = null;
         }
 
         /// <summary>
@@ -338,8 +341,11 @@ namespace AccountManager
             }
 
             // Rows[0] reads table order, not the sorted view, so it picks the inserted row
-            // whenever isShowAll is true.
-            lue.EditValue = table.Rows[0][0];
+            // whenever isShowAll is true. With isShowAll false and no rows fetched, nothing is selected.
+            if (table.Rows.Count > 0)
+                lue.EditValue = table.Rows[0][0];
+            else
+                lue.EditValue = null;
         }
 
         /// <summary>
