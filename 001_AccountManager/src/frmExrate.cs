@@ -224,7 +224,9 @@ namespace AccountManager
                         _exrate.FCAmount = StringEx.ToDouble(txtStart.Text.Trim());
                         _exrate.Amount = Math.Round(_exrate.Exrate * _exrate.FCAmount, MidpointRounding.AwayFromZero);
 
+                        txtEnd.TextChanged -= txt_TextChanged;
                         txtEnd.Text = _exrate.Amount.ToString();
+                        txtEnd.TextChanged += txt_TextChanged;
 
                     }
 
@@ -284,7 +286,9 @@ namespace AccountManager
                         _exrate.UnitPriceFC = StringEx.ToDouble(txtStart.Text.Trim());
                         _exrate.UnitPrice = Math.Round(_exrate.Exrate * _exrate.UnitPriceFC, MidpointRounding.AwayFromZero);
 
+                        txtEnd.TextChanged -= txt_TextChanged;
                         txtEnd.Text = _exrate.UnitPrice.ToString();
+                        txtEnd.TextChanged += txt_TextChanged;
                     }
 
                     if (StringUtil.IsNullOrWhiteSpace(txtStart.Text.Trim())) txtEnd.Text = string.Empty;
