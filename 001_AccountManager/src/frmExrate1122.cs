@@ -30,6 +30,7 @@ namespace AccountManager
         private string _FCType = string.Empty;
         private bool _isNew = false;
         private double _quantity = 0;
+        private bool _isSettingFC = false;
 
         // Use to load data for base form
         // @delegate
@@ -457,7 +458,7 @@ namespace AccountManager
                                                                                      global::Utils.MessageBoxExButton.OK);
                         }
                     }
-                    if (!global::Utils.StringUtil.IsNullOrWhiteSpace(txtExrate.Text.Trim()) && !global::Utils.StringUtil.IsNullOrWhiteSpace(txtFC.Text.Trim()))
+                    if (!_isSettingFC && !global::Utils.StringUtil.IsNullOrWhiteSpace(txtExrate.Text.Trim()) && !global::Utils.StringUtil.IsNullOrWhiteSpace(txtFC.Text.Trim()))
                     {
                         _exrate.FCAmount = StringEx.ToDouble(txtFC.Text.Trim());
                         _exrate.Amount = Math.Round(_exrate.Exrate * _exrate.FCAmount, MidpointRounding.AwayFromZero);
@@ -479,9 +480,11 @@ namespace AccountManager
                         // drift: 230605 / 23060.5 = 10.00.
                         _exrate.FCAmount = Math.Round(_exrate.Amount / _exrate.Exrate, 2);
 
-                        // Setting txtFC here raises its TextChanged, which recomputes the local
-                        // amount from the rounded foreign amount and can overwrite what was typed.
+                        // Setting txtFC here raises its TextChanged; while the flag is set that
+                        // handler leaves the typed local amount as it is.
+                        _isSettingFC = true;
                         txtFC.Text = _exrate.FCAmount.ToString();
+                        _isSettingFC = false;
                         // Bank value = bank rate × foreign amount. On a sale a bank value above
                         // the entered amount is profit; on a purchase it is loss, and the reverse
                         // when it is below.
