@@ -233,7 +233,12 @@ namespace AccountManager
 
 		private void SetFromCode(string code)
 		{
-			lblFromCode.Text = getDepartmentName(code);
+			lblFromCode.Text = IsDepartmentMenu() ? getDepartmentName(code) : code;
+		}
+
+		private bool IsDepartmentMenu()
+		{
+			return m_menu == code.DEPARTMENT_POPUP;
 		}
 
 		#endregion
