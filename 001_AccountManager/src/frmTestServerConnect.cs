@@ -146,8 +146,9 @@ namespace AccountManager
         public void btnOK_Click(object sender, EventArgs e)
         {
 
-            // EditValue is null when nothing is selected, so ToString would throw here. The value
+            // EditValue is null when nothing is selected, so the click is ignored then. The value
             // is the "no" column, because ValueMember is set to it.
+            if (null == lookUpEdit1.EditValue) return;
             BaseSingleton<Config>.Instance.configData.testServerConnect = StringEx.ToInt32(lookUpEdit1.EditValue.ToString());
             BaseSingleton<DBConnectManager>.Instance.init();
 
