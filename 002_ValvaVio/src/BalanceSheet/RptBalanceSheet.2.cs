@@ -560,7 +560,6 @@ namespace ValvaVio.BalanceSheet
             else
             {
                 this.DetailReport4.Visible = false;
-                this.xrRichText3.Visible = true;
                 this.xrRichText3.Font = this.font11;
                 this.xrRichText3.Padding = new PaddingInfo(2, 0, 0, 6);
             }
