@@ -26,8 +26,11 @@ namespace ValvaVio.BalanceSheet
         float fSpacingLine = 60;
 
         bool isXrLabel4PrintFirst = true;
+        string xrLabel4BaseText = null;
         bool isXrLabel9PrintFirst = true;
+        string xrLabel9BaseText = null;
         bool isXrLabel2PrintFirst = true;
+        string xrLabel2BaseText = null;
         int countxrRichText2 = 0;
 
         private System.ComponentModel.IContainer components = null;
@@ -129,24 +132,33 @@ namespace ValvaVio.BalanceSheet
             }
 
             // report thuyet minh(tb la page)
-            this.reportAuditInfo.DataSource = (dataReport.Tables["tb_AuditReport"].Select("((IS_TABLE <> '1') OR (IS_TABLE='0' AND IS_HEAD_TB='1'))AND PAGE_NM <>'1'", "AUDIT_ORDER ASC").CopyToDataTable());
+            this.reportAuditInfo.DataSource = selectAuditRows("((IS_TABLE <> '1') OR (IS_TABLE='0' AND IS_HEAD_TB='1'))AND PAGE_NM <>'1'");
             // The bindings in this method use the "tb_AuditReport." prefix, so every notes
             // subreport must keep this member name.
             this.reportAuditInfo.DataMember = "tb_AuditReport";
 
             // Notes are split across subreports by TAB: 0, 1, 2 and 71. A row with any other TAB
             // value appears in none of them.
-            this.reportPage.DataSource = (dataReport.Tables["tb_AuditReport"].Select("TAB = '0'", "AUDIT_ORDER ASC").CopyToDataTable());
+            this.reportPage.DataSource = selectAuditRows("TAB = '0'");
             this.reportPage.DataMember = "tb_AuditReport";
 
-            this.DetailReport.DataSource = (dataReport.Tables["tb_AuditReport"].Select("TAB = 1", "AUDIT_ORDER ASC").CopyToDataTable());
+            this.DetailReport.DataSource = selectAuditRows("TAB = 1");
             this.DetailReport.DataMember = "tb_AuditReport";
 
-            this.DetailReport1.DataSource = (dataReport.Tables["tb_AuditReport"].Select("TAB = 2", "AUDIT_ORDER ASC").CopyToDataTable());
+            this.DetailReport1.DataSource = selectAuditRows("TAB = 2");
             this.DetailReport1.DataMember = "tb_AuditReport";
 
-            this.DetailReport2.DataSource = (dataReport.Tables["tb_AuditReport"].Select("TAB = 71", "AUDIT_ORDER ASC").CopyToDataTable());
+            this.DetailReport2.DataSource = selectAuditRows("TAB = 71");
             this.DetailReport2.DataMember = "tb_AuditReport";
+        }
+
+        private DataTable selectAuditRows(string filter)
+        {
+            if (!this.dataReport.Tables.Contains("tb_AuditReport"))
+                return null;
+            DataTable table = this.dataReport.Tables["tb_AuditReport"];
+            DataRow[] rows = table.Select(filter, "AUDIT_ORDER ASC");
+            return rows.Length > 0 ? rows.CopyToDataTable() : table.Clone();
         }
 
         private void registerEvent()
@@ -183,6 +195,7 @@ namespace ValvaVio.BalanceSheet
             this.xrLabel2.PrintOnPage += new PrintOnPageEventHandler(xrLabel2_PrintOnPage);
             this.xrLabel9.PrintOnPage += new PrintOnPageEventHandler(xrLabel9_PrintOnPage);
             this.xrLabel4.PrintOnPage += new PrintOnPageEventHandler(xrLabel4_PrintOnPage);
+            this.BeforePrint += new PrintEventHandler(RptBalanceSheet_BeforePrint);
 
             this.xCell2Col_Col1.BeforePrint += xrtCellItem_Detail_BeforePrint;
             this.xCell2Col_Col2.BeforePrint += xrtCellItem_Detail_BeforePrint;
@@ -372,30 +385,49 @@ namespace ValvaVio.BalanceSheet
             // PrintOnPage fires for each page the label is printed on. The first printing keeps
             // the plain title, and every later one appends the "btnNext2" text in parentheses to
             // mark a continued section.
+            if (xrLabel4BaseText == null)
+                xrLabel4BaseText = xrLabel4.Text;
             if (!isXrLabel4PrintFirst)
             {
-                xrLabel4.Text = xrLabel4.Text + " (" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btnNext2", true) + ")";
+                xrLabel4.Text = xrLabel4BaseText + " (" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btnNext2", true) + ")";
             }
-            // The flag is cleared after the check, so only the first printing of this report
-            // instance stays plain.
+            else
+                xrLabel4.Text = xrLabel4BaseText;
+            // The flag is cleared after the check, so only the first printing of each generated
+            // document stays plain.
             isXrLabel4PrintFirst = false;
+        }
+
+        private void RptBalanceSheet_BeforePrint(object sender, PrintEventArgs e)
+        {
+            isXrLabel4PrintFirst = true;
+            isXrLabel9PrintFirst = true;
+            isXrLabel2PrintFirst = true;
         }
 
         private void xrLabel9_PrintOnPage(object sender, PrintOnPageEventArgs e)
         {
+            if (xrLabel9BaseText == null)
+                xrLabel9BaseText = xrLabel9.Text;
             if (!isXrLabel9PrintFirst)
             {
-                xrLabel9.Text = xrLabel9.Text + " (" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btnNext2", true) + ")";
+                xrLabel9.Text = xrLabel9BaseText + " (" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btnNext2", true) + ")";
             }
+            else
+                xrLabel9.Text = xrLabel9BaseText;
             isXrLabel9PrintFirst = false;
         }
 
         private void xrLabel2_PrintOnPage(object sender, PrintOnPageEventArgs e)
         {
+            if (xrLabel2BaseText == null)
+                xrLabel2BaseText = xrLabel2.Text;
             if (!isXrLabel2PrintFirst)
             {
-                xrLabel2.Text = xrLabel2.Text + " (" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btnNext2", true)+ ")";
+                xrLabel2.Text = xrLabel2BaseText + " (" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("btnNext2", true)+ ")";
             }
+            else
+                xrLabel2.Text = xrLabel2BaseText;
             isXrLabel2PrintFirst = false;
         }
     }
