@@ -47,26 +47,34 @@ namespace ValvaVio.BillsReport
             xrADDRESS.TextChanged += new EventHandler(xrADDRESS_TextChanged);
             xrPAYMENT_FORM.TextChanged += new EventHandler(xrPAYMENT_FORM_TextChanged);
             SetLocation();
+            addressLocation = this.xrADDRESS.LocationF;
+            addressFont = this.xrADDRESS.Font;
         }
 
         void xrPAYMENT_FORM_TextChanged(object sender, EventArgs e)
         {
-            // The literal payment form "KO" hides the label for the rest of the report. Nothing
-            // here makes it visible again.
+            // The literal payment form "KO" hides the label for that bill. Any other value shows
+            // it again, except for company code "1818", where it stays hidden.
             if (this.xrPAYMENT_FORM.Text == "KO") this.xrPAYMENT_FORM.Visible = false;
+            else if (Utils.BaseSingleton<AccountManager.Config>.Instance.configData.companyCD != "1818") this.xrPAYMENT_FORM.Visible = true;
         }
 
         void xrADDRESS_TextChanged(object sender, EventArgs e)
         {
             // An address longer than 75 characters is moved up 10 units (0.1 inch) and its font
-            // shrinks by half a point, so the longer text stays within its printed area. Each
-            // later change to a long text applies the move and shrink again.
+            // shrinks by half a point, so the longer text stays within its printed area. The move
+            // and shrink are taken from the layout position and font, so they do not add up.
             if (this.xrADDRESS.Text.Length > 75)
             {
-                this.xrADDRESS.LocationF = new PointF(this.xrADDRESS.LeftF, this.xrADDRESS.TopF - 10);
-                this.xrADDRESS.Font = new Font(this.xrADDRESS.Font.FontFamily, this.xrADDRESS.Font.Size - 0.5F, this.xrADDRESS.Font.Style);
+                this.xrADDRESS.LocationF = new PointF(addressLocation.X, addressLocation.Y - 10);
+                this.xrADDRESS.Font = new Font(addressFont.FontFamily, addressFont.Size - 0.5F, addressFont.Style);
                 this.xrPAYMENT_FORM.AnchorVertical = VerticalAnchorStyles.Top;
                 this.tableDetail.AnchorVertical = VerticalAnchorStyles.Top;
+            }
+            else
+            {
+                this.xrADDRESS.LocationF = addressLocation;
+                this.xrADDRESS.Font = addressFont;
             }
             // All four controls are anchored to the top whatever the address length, so they keep
             // their header positions as band heights change.
@@ -107,6 +115,7 @@ namespace ValvaVio.BillsReport
             // Each layout row is matched by Name_CD. The first chain places header and footer
             // labels. The second, separate chain sizes detail columns, so one row can be handled
             // by both.
+            if (dsFields != null)
             foreach (DataRow row in dsFields.Tables[0].Rows)
             {
                 PointF xyPoint = this.ToPointInches(row["X"].ToString(), row["Y"].ToString());
@@ -353,6 +362,8 @@ namespace ValvaVio.BillsReport
         }
         DevExpress.XtraReports.UI.XRLine xrEndLine_H;
         private DataSet _fields;     // Bind Fields Layout Information
+        private PointF addressLocation;
+        private Font addressFont;
 
         public DataSet dsFields
         {
