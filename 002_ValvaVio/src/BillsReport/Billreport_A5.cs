@@ -52,6 +52,8 @@ namespace ValvaVio.BillsReport
         private XRLabel xrNUM_ORDER;
         private XRLabel xrDELIVERY_NOTES;
         private DataSet _fields;
+        private System.Drawing.PointF addressBaseLocation;
+        private System.Drawing.Font addressBaseFont;
         private System.ComponentModel.IContainer components = null;
 
         public Billreport_A5()
@@ -590,12 +592,22 @@ namespace ValvaVio.BillsReport
         {
             // 0x4b is 75 characters. A longer address is moved up 10 units and its font shrunk by
             // half a point so it still fits on its line.
+            if (this.addressBaseFont == null)
+            {
+                this.addressBaseLocation = this.xrADDRESS.LocationF;
+                this.addressBaseFont = this.xrADDRESS.Font;
+            }
             if (this.xrADDRESS.Text.Length > 0x4b)
             {
-                this.xrADDRESS.LocationF = new System.Drawing.PointF(this.xrADDRESS.LeftF, this.xrADDRESS.TopF - 10f);
-                this.xrADDRESS.Font = new System.Drawing.Font(this.xrADDRESS.Font.FontFamily, this.xrADDRESS.Font.Size - 0.5f, this.xrADDRESS.Font.Style);
+                this.xrADDRESS.LocationF = new System.Drawing.PointF(this.addressBaseLocation.X, this.addressBaseLocation.Y - 10f);
+                this.xrADDRESS.Font = new System.Drawing.Font(this.addressBaseFont.FontFamily, this.addressBaseFont.Size - 0.5f, this.addressBaseFont.Style);
                 this.xrPAYMENT_FORM.AnchorVertical = VerticalAnchorStyles.Top;
                 this.tableDetail.AnchorVertical = VerticalAnchorStyles.Top;
+            }
+            else
+            {
+                this.xrADDRESS.LocationF = this.addressBaseLocation;
+                this.xrADDRESS.Font = this.addressBaseFont;
             }
             // These anchors are set on every text change, whatever the length, so the header
             // fields and the table are always anchored to the top.
@@ -607,11 +619,14 @@ namespace ValvaVio.BillsReport
 
         private void xrPAYMENT_FORM_TextChanged(object sender, EventArgs e)
         {
-            // A payment form of exactly "KO" hides the label. Visible is never set back to true,
-            // so it stays hidden once that value has been seen.
+            // A payment form of exactly "KO" hides the label; any other value shows it again.
             if (this.xrPAYMENT_FORM.Text == "KO")
             {
                 this.xrPAYMENT_FORM.Visible = false;
+            }
+            else
+            {
+                this.xrPAYMENT_FORM.Visible = true;
             }
         }
 
