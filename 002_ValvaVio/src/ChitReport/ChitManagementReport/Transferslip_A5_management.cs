@@ -137,6 +137,7 @@ namespace ValvaVio.ChitReport.ChitManagementReport
 			SIGNVisibleEventFunc += new SIGNVisible(SIGNVisibleFunc);
 
 			this.xrTITLE.TextChanged += new EventHandler(xrTITLE_TextChanged);
+			this.xrCHIT_NO.Visible = ReportManager.Instance._rptStruct._isDisplayVoucherNumber;
 			if (Common.New_Transferslip_Form)
 				addCol_NewForm();
 			initByRowCount(); 
