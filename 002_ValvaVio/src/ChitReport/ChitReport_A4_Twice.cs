@@ -245,6 +245,15 @@ namespace ValvaVio.ChitReport
             {
                 this.xrRSIGNNAMESUB.Visible = true;
                 this.xrRSIGNNAMESUB.Text = sRSIGN_SUBn;
+
+                if (sRSIGN == "")
+                {
+                    this.xrRSIGNNAMESUB.Visible = false;
+                    this.xrRSIGNNAMESUB.Text = "";
+
+                    this.xrRSIGNNAME.Visible = true;
+                    this.xrRSIGNNAME.Text = sRSIGN_SUBn;
+                }
             }
 
             // With the centre and right sub slots empty, the left sub box and its name take the
