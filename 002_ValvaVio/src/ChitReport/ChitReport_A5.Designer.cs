@@ -272,7 +272,7 @@ namespace ValvaVio.ChitReport
             this.xrAmountInfo});
             this.GroupHeader1.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
             new DevExpress.XtraReports.UI.GroupField("GROUPCHITNO", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
-            this.GroupHeader1.HeightF = 592.6251F;
+            this.GroupHeader1.HeightF = 549F;
             this.GroupHeader1.Name = "GroupHeader1";
             // 
             // xrEInvoice_Unit
