@@ -151,6 +151,8 @@ namespace ValvaVio.ChitReport
         case HeaderFooterType.RIGHTONLY:
           {
             xrLHeader.Visible = false;
+            xrAdress.Visible = false;
+            xrTax.Visible = false;
             xrRHeader.Visible = true;
             xrRHeader.Text = sRHeader;
           }
