@@ -1950,7 +1950,7 @@ namespace ValvaVio
                 // The "0,0" pattern pads single-digit values with a leading zero. Dropping the
                 // first character turns "05.00" into "5.00". Zero is excluded and keeps its
                 // padding here.
-                if (money < 10 && money != 0)
+                if (money < 10 && money > 0)
                 {
                     moneyTextExfc = moneyTextExfc.Substring(1, moneyTextExfc.Length - 1);
                 }
@@ -1979,7 +1979,7 @@ namespace ValvaVio
                     if (!hasdecimal) moneyText = moneyText.Replace(",00", "");
                 }
                 // 5 goes through "05.00" to "05,00" to "05" and ends as "5".
-                if (money < 10 && money != 0)
+                if (money < 10 && money > 0)
                 {
                     moneyText = moneyText.Substring(1, moneyText.Length - 1);
                 }
