@@ -59,9 +59,9 @@ namespace ValvaVio
         //알파벳 생성
         private void CreateAlphabe()
         {
-            int count = CountOfColumns;
+            int count = CountOfColumns + 1;
             char letter = 'A';
-            // With 3 columns the table is A, B, C. Past 26 columns the letters run on into '[' and
+            // With 3 columns the table is A, B, C, D. Past 26 columns the letters run on into '[' and
             // beyond, which are not column names.
             while (count > 0) {
                 alphabet.Add(letter);
@@ -142,6 +142,8 @@ namespace ValvaVio
             // The file written just above is reopened, so the export has to finish before this
             // line runs.
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
+            try
+            {
             excelManager._xlWorkSheet = (Worksheet)excelManager._xlWorkBook.Sheets[1];
             // The sheet is reassigned after every ExcelManagement call, so each step works on the
             // object the previous step returned.
@@ -259,7 +261,7 @@ namespace ValvaVio
                 // Two leading spaces are added here, and because the field is changed in place
                 // they are added again on every export of the same rptData.
                 rptData._sLSignature = "  "+rptData._sLSignature;
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sLSignature, maxRow + 5, 1, 30, string.Format("A{0}", maxRow + 5), true, columnCountOnDivision1-2, true, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sLSignature, maxRow + 5, 1, 30, string.Format("A{0}", maxRow + 5), true, Math.Max(0, columnCountOnDivision1-2), true, ExcelManagement.TextAlignType.CENTER);
             }
             if (rptData._sCSignature != null)
             {
@@ -329,10 +331,14 @@ namespace ValvaVio
             {
                 Ne_MessageBox.Instance.show(e.Message, "error");
             }
+            }
+            finally
+            {
             excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager._ExcelApp = null;
+            }
         }
         #endregion
 
