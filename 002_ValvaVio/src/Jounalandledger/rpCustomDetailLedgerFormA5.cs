@@ -42,6 +42,7 @@ namespace ValvaVio.Jounalandledger
             dsdataset = new DataSet("tbcustomdetailledger");
             DataTable dt = new System.Data.DataTable("tbcustomdetailledger");
             dt = reportData.Copy();
+            dt.TableName = "tbcustomdetailledger";
             dsdataset.Tables.Add(dt);
             // This replaces the designer data source. The DataSet and its table share the name
             // "tbcustomdetailledger", and both DataMember and every binding path depend on it.
@@ -231,7 +232,7 @@ namespace ValvaVio.Jounalandledger
         private void detailCellAMOUNTFC_TextChanged(object sender, BindingEventArgs e)
         {
             this.OnEvaluateBinding(e);
-            double cellValue = System.Convert.ToDouble(e.Value);
+            double cellValue = e.Value is DBNull ? 0 : System.Convert.ToDouble(e.Value);
 
             e.Value = cellValue == 0 ? string.Empty : cellValue.ToString("N"+AccountManager.Common.NUMBER_DIGIT);
 
