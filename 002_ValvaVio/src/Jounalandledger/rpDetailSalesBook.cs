@@ -233,7 +233,7 @@ namespace ValvaVio.Jounalandledger
                         else if (col.FieldName.Contains("AMOUNT") || col.FieldName.Contains("UNIT") || col.FieldName == "VAT_GTGT1" || col.FieldName == "Other")
                         {
                             //set detail alignment
-                            if (col.FieldName.IndexOf("FC_") > -1)
+                            if (col.FieldName.IndexOf("FC_") > -1 || col.FieldName.EndsWith("_FC"))
                                 detailCell.TextChanged += new EventHandler(this.detailCellFC_AMOUNT_TextChanged);
                             else
                                 detailCell.TextChanged += new EventHandler(this.detailCellAMOUNT_TextChanged);
@@ -498,7 +498,7 @@ namespace ValvaVio.Jounalandledger
                         else if (col.FieldName.Contains("AMOUNT") || col.FieldName.Contains("UNIT") || col.FieldName == "VAT_GTGT1" || col.FieldName == "Other")
                         {
                             //set detail alignment
-                            if (col.FieldName.IndexOf("FC_") > -1)
+                            if (col.FieldName.IndexOf("FC_") > -1 || col.FieldName.EndsWith("_FC"))
                                 detailCell.TextChanged += new EventHandler(this.detailCellFC_AMOUNT_TextChanged);
                             else
                                 detailCell.TextChanged += new EventHandler(this.detailCellAMOUNT_TextChanged);
