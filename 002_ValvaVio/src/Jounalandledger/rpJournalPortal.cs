@@ -609,9 +609,9 @@ namespace ValvaVio.Jounalandledger
             int ColumWidth = (rep.PageWidth - (rep.Margins.Left + rep.Margins.Right))/(columnCount);
             int nheaderCount = 0;
             // The table must contain AMOUNT and FC_AMOUNT columns of type double. On a table with
-            // no rows, SUM yields DBNull and the cast throws.
-            var AMOUNT = (double) tblsource.Tables[0].Compute("SUM(AMOUNT)", "");
-            var FC_AMOUNT = (double) tblsource.Tables[0].Compute("SUM(FC_AMOUNT)", "");
+            // no rows, SUM yields DBNull and the total is taken as 0.
+            var AMOUNT = (tblsource.Tables[0].Compute("SUM(AMOUNT)", "") as double?) ?? 0;
+            var FC_AMOUNT = (tblsource.Tables[0].Compute("SUM(FC_AMOUNT)", "") as double?) ?? 0;
 
             XRTable tableHeader = new XRTable();
             tableHeader.Height = HeighOfHeader;
