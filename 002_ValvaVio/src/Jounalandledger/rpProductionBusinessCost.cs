@@ -18,6 +18,7 @@ namespace ValvaVio.Jounalandledger
         private ReportData rptData;
         private stDisplayCurrency dc = new stDisplayCurrency();
         private float[] fWidth = new float[1];
+        private float[] fBaseHeaderFC = new float[4];
         public string pageInfoText = "";
         private DataTable dtNewData;
         private string formatDate = "{0:dd/MM/yyyy}";
@@ -145,6 +146,7 @@ namespace ValvaVio.Jounalandledger
         public rpProductionBusinessCost(ReportData reportdata)
         {
             InitializeComponent();
+            fBaseHeaderFC = new float[] { xrTable12.HeightF, xrTable10.HeightF, xrTable9.HeightF, xrTable3.LocationF.Y };
             // Snapshot the designer widths of the five fixed detail cells before any columns are
             // added. The BeforePrint handler reapplies them after it adds columns, because adding
             // cells to an XRTableRow shrinks the existing cells to make room.
@@ -400,6 +402,11 @@ namespace ValvaVio.Jounalandledger
                         }
                     }
 
+
+                    xrTable12.HeightF = fBaseHeaderFC[0];
+                    xrTable10.HeightF = fBaseHeaderFC[1];
+                    xrTable9.HeightF = fBaseHeaderFC[2];
+                    xrTable3.LocationF = new PointF(xrTable3.LocationF.X, fBaseHeaderFC[3]);
 
                     // With many columns the header labels wrap, so the side header tables grow by
                     // 7 and the A–E number row moves down by the same amount. The wrap point
