@@ -214,7 +214,7 @@ namespace ValvaVio.Jounalandledger
             this.OnEvaluateBinding(e);
             // Zero is shown blank, and any other value gets three decimals, so 1234.5 prints as
             // "1,234.500" with the current culture's separators.
-            double value = Convert.ToDouble(e.Value);
+            double value = e.Value is DBNull ? 0 : Convert.ToDouble(e.Value);
             e.Value = value == 0 ? string.Empty : value.ToString("N3");
             if (Config.Instance.configData.companyCD == "1920" || Config.Instance.configData.companyCD == "1904")
             {
