@@ -263,8 +263,8 @@ namespace ValvaVio.ReportExportClass
             }
             else
             {
-                // Full-size layout. Rows are fixed here: captions on 6 and 7, data from 8. Custom
-                // info still starts at row 3 and takes one row per entry.
+                // Full-size layout. Captions sit on rows 6 and 7 and data from 8, unless the custom
+                // info needs more rows. Custom info still starts at row 3 and takes one row per entry.
                 excelManager._xlWorkSheet = excelManager.ExcelPageSetup(excelManager._xlWorkSheet, "", "", "", "", false, 0, 0, 20, 0, true, false, false, true, false);
                 iLine = 3;
 
@@ -293,36 +293,37 @@ namespace ValvaVio.ReportExportClass
 
                 #region Excel Line Style Setting
 
-                // Captions are written at the absolute row 6, not at iLine, so the header position
-                // does not depend on how many custom lines there are.
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblPRODUCT_CD"), 6, 1, 30, "A6", true, 1, false, ExcelManagement.TextAlignType.CENTER);
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("PRODUCT_NM"), 6, 2, 30, "B6", true, 1, false, ExcelManagement.TextAlignType.CENTER);
+                // Captions are written at row 6, or lower when the custom info merges reach that
+                // row, so the header never overlaps the custom lines.
+                int iHeaderLine = Math.Max(6, iLine + 1);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblPRODUCT_CD"), iHeaderLine, 1, 30, String.Format("A{0}", iHeaderLine), true, 1, false, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("PRODUCT_NM"), iHeaderLine, 2, 30, String.Format("B{0}", iHeaderLine), true, 1, false, ExcelManagement.TextAlignType.CENTER);
                 // The product name spans B:C over both header rows. The store and later captions
                 // therefore start at column D (4).
-                excelManager._xlWorkSheet.get_Range("B6:C7", System.Reflection.Missing.Value).MergeCells = true;
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblSTORE_FROM"), 6, 4, 30, "D6", true, 1, false, ExcelManagement.TextAlignType.CENTER);
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblSTORE_TO"), 6, 5, 30, "E6", true, 1, false, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet.get_Range(String.Format("B{0}:C{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).MergeCells = true;
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblSTORE_FROM"), iHeaderLine, 4, 30, String.Format("D{0}", iHeaderLine), true, 1, false, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblSTORE_TO"), iHeaderLine, 5, 30, String.Format("E{0}", iHeaderLine), true, 1, false, ExcelManagement.TextAlignType.CENTER);
 
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT"), 6, 6, 30, "F6", true, 1, false, ExcelManagement.TextAlignType.CENTER);
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblQUANTITY"), 6, 7, 30, "G6", true, 1, false, ExcelManagement.TextAlignType.CENTER);
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNITCOST"), 6, 8, 30, "H6", true, 1, false, ExcelManagement.TextAlignType.CENTER);
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txtamount"), 6, 9, 30, "I6", true, 1, false, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT"), iHeaderLine, 6, 30, String.Format("F{0}", iHeaderLine), true, 1, false, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblQUANTITY"), iHeaderLine, 7, 30, String.Format("G{0}", iHeaderLine), true, 1, false, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNITCOST"), iHeaderLine, 8, 30, String.Format("H{0}", iHeaderLine), true, 1, false, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("rpt_txtamount"), iHeaderLine, 9, 30, String.Format("I{0}", iHeaderLine), true, 1, false, ExcelManagement.TextAlignType.CENTER);
 
-                // As in the compact layout, bold and Verdana apply to the entire rows 6 and 7.
-                excelManager._xlWorkSheet.get_Range("A6:I7", System.Reflection.Missing.Value).EntireRow.Font.Bold = true;
-                excelManager._xlWorkSheet.get_Range("A6:I7", System.Reflection.Missing.Value).EntireRow.Font.Name = "Verdana";
+                // As in the compact layout, bold and Verdana apply to the entire two header rows.
+                excelManager._xlWorkSheet.get_Range(String.Format("A{0}:I{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).EntireRow.Font.Bold = true;
+                excelManager._xlWorkSheet.get_Range(String.Format("A{0}:I{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).EntireRow.Font.Name = "Verdana";
 
-                excelManager._xlWorkSheet.get_Range("A6:I7", System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlEdgeTop].LineStyle = Excel.XlLineStyle.xlContinuous;
-                excelManager._xlWorkSheet.get_Range("A6:I7", System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlEdgeLeft].LineStyle = Excel.XlLineStyle.xlContinuous;
-                excelManager._xlWorkSheet.get_Range("A6:I7", System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlEdgeBottom].LineStyle = Excel.XlLineStyle.xlContinuous;
-                excelManager._xlWorkSheet.get_Range("A6:I7", System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlEdgeRight].LineStyle = Excel.XlLineStyle.xlContinuous;
-                excelManager._xlWorkSheet.get_Range("A6:I7", System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlInsideVertical].LineStyle = Excel.XlLineStyle.xlContinuous;
-                excelManager._xlWorkSheet.get_Range("A6:I7", System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlInsideHorizontal].LineStyle = Excel.XlLineStyle.xlContinuous;
+                excelManager._xlWorkSheet.get_Range(String.Format("A{0}:I{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlEdgeTop].LineStyle = Excel.XlLineStyle.xlContinuous;
+                excelManager._xlWorkSheet.get_Range(String.Format("A{0}:I{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlEdgeLeft].LineStyle = Excel.XlLineStyle.xlContinuous;
+                excelManager._xlWorkSheet.get_Range(String.Format("A{0}:I{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlEdgeBottom].LineStyle = Excel.XlLineStyle.xlContinuous;
+                excelManager._xlWorkSheet.get_Range(String.Format("A{0}:I{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlEdgeRight].LineStyle = Excel.XlLineStyle.xlContinuous;
+                excelManager._xlWorkSheet.get_Range(String.Format("A{0}:I{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlInsideVertical].LineStyle = Excel.XlLineStyle.xlContinuous;
+                excelManager._xlWorkSheet.get_Range(String.Format("A{0}:I{1}", iHeaderLine, iHeaderLine + 1), System.Reflection.Missing.Value).Borders[Excel.XlBordersIndex.xlInsideHorizontal].LineStyle = Excel.XlLineStyle.xlContinuous;
 
                 DataTable dtMain = rptData.dsData.Tables["CHANGE_STORE_DETAIL"];
 
-                // Data always starts at row 8, directly below the fixed two-row header.
-                iLine = 8;
+                // Data starts directly below the two-row header.
+                iLine = iHeaderLine + 2;
                 double sumQty = 0.0d;
                 double sumVal = 0.0d;
                 foreach (DataRow drMain in dtMain.Rows)
