@@ -104,8 +104,8 @@ namespace ValvaVio.ReportExportClass
             if (rptData._sRSignature != null)
             {
                 //Set Excel Sign Text
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, iMaxRow + 5, iTemp - 1, 30, String.Format("{1}{0}", iMaxRow + 5, ReportManager.chars[iTemp - 1]), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                // The right signature's text uses chars[iTemp - 1], but the name block uses
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, iMaxRow + 5, iTemp - 1, 30, String.Format("{1}{0}", iMaxRow + 5, ReportManager.chars[iTemp - 2]), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                // The right signature's text and name block both use
                 // chars[iTemp - 2].
                 excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, iMaxRow + 5, iTemp - 1, ReportManager.chars[iTemp - 2], 1, true, true, 5);
             }
