@@ -71,8 +71,9 @@ namespace ValvaVio.ReportExportClass
                 grdView.ExportToXlsx(rptData._sFilePath);
             }
 
-            // The thread culture is switched to en-US before any interop call. The change is not
-            // reverted, so it stays in effect for later code on this thread.
+            // The thread culture is switched to en-US before any interop call. The previous
+            // culture is restored once Excel has been closed.
+            System.Globalization.CultureInfo previousCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             // The workbook is reopened from the path the export just wrote, so the export must
@@ -249,6 +250,7 @@ namespace ValvaVio.ReportExportClass
             //올 엑셀 닫기
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = previousCulture;
         }
 
         /// <summary>
