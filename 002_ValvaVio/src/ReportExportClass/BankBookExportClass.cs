@@ -326,21 +326,21 @@ namespace ValvaVio.ReportExportClass
                     if (sExchange_rateTD != "")
                     {
                         Excel.Range colums = excelManager._xlWorkSheet.get_Range
-                           (string.Format("{0}{1}:{0}{2}", sExchange_rateTD, 8, i), Type.Missing);
+                           (string.Format("{0}{1}:{0}{2}", sExchange_rateTD, 7, i), Type.Missing);
                         colums.NumberFormat = "#,##0.0000";
                     }
 
                     if (sup_invoice_amtTD != "")
                     {
                         Excel.Range colums = excelManager._xlWorkSheet.get_Range
-                           (string.Format("{0}{1}:{0}{2}", sup_invoice_amtTD, 8, i), Type.Missing);
+                           (string.Format("{0}{1}:{0}{2}", sup_invoice_amtTD, 7, i), Type.Missing);
                         colums.NumberFormat = "#,##0.0000";
                     }
 
                     if (sup_equiv_amtTD != "")
                     {
                         Excel.Range colums = excelManager._xlWorkSheet.get_Range
-                           (string.Format("{0}{1}:{0}{2}", sup_equiv_amtTD, 8, i), Type.Missing);
+                           (string.Format("{0}{1}:{0}{2}", sup_equiv_amtTD, 7, i), Type.Missing);
                         colums.NumberFormat = "#,##0.0000";
                     }
                 }
