@@ -255,7 +255,7 @@ namespace ValvaVio.ReportExportClass
                         = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet,
                                                             rptData._sRSignatureRoot,
                                                             maxRow + 5, 12, 30,
-                                                            string.Format("M{0}", maxRow + 5),
+                                                            string.Format("L{0}", maxRow + 5),
                                                             true, 2, true,
                                                             ValvaVio.ExcelClass.ExcelManagement.TextAlignType.CENTER);
 
