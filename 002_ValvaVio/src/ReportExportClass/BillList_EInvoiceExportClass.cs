@@ -57,10 +57,10 @@ namespace ValvaVio.ReportExportClass
             // The first column of the exported sheet is deleted, so everything shifts one column
             // left.
             excelManager._xlWorkSheet.get_Range("A1", Type.Missing).EntireColumn.Delete();
-            excelManager._xlWorkSheet.PageSetup.Zoom = 92;
+            excelManager._xlWorkSheet.PageSetup.Zoom = false;
             excelManager._xlWorkSheet.PageSetup.Orientation = XlPageOrientation.xlLandscape;        // 가로 출력 방향
             excelManager._xlWorkSheet.PageSetup.PaperSize = XlPaperSize.xlPaperA5;
-            // Fitting to one page tall and one page wide overrides the Zoom value set above.
+            // Fitting to one page tall and one page wide applies because Zoom is turned off above.
             excelManager._xlWorkSheet.PageSetup.FitToPagesTall = 1;
             excelManager._xlWorkSheet.PageSetup.FitToPagesWide = 1;
             excelManager._xlWorkSheet.PageSetup.TopMargin = 30;
