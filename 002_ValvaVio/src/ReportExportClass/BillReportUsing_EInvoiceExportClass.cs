@@ -332,6 +332,8 @@ namespace ValvaVio.ReportExportClass
             // Totals sum from the first data row to the row just above the total row. For example,
             // with 3 data rows the data fills rows 13 to 15, the total lands on row 16, and the
             // formula is =SUM(G13:G15).
+            if (iRowUsingComposition > iRowUsingCompositionSum)
+            {
             excelManager._xlWorkSheet.get_Range("G" + iRowUsingComposition, Type.Missing).Formula = "=SUM(G" + iRowUsingCompositionSum + ":G" + (iRowUsingComposition - 1) + ")";
             excelManager._xlWorkSheet.get_Range("N" + iRowUsingComposition, Type.Missing).Formula = "=SUM(N" + iRowUsingCompositionSum + ":N" + (iRowUsingComposition - 1) + ")";
             excelManager._xlWorkSheet.get_Range("P" + iRowUsingComposition, Type.Missing).Formula = "=SUM(P" + iRowUsingCompositionSum + ":P" + (iRowUsingComposition - 1) + ")";
@@ -339,6 +341,14 @@ namespace ValvaVio.ReportExportClass
             excelManager._xlWorkSheet.get_Range("S" + iRowUsingComposition, Type.Missing).Formula = "=SUM(S" + iRowUsingCompositionSum + ":S" + (iRowUsingComposition - 1) + ")";
             excelManager._xlWorkSheet.get_Range("U" + iRowUsingComposition, Type.Missing).Formula = "=SUM(U" + iRowUsingCompositionSum + ":U" + (iRowUsingComposition - 1) + ")";
             excelManager._xlWorkSheet.get_Range("Z" + iRowUsingComposition, Type.Missing).Formula = "=SUM(Z" + iRowUsingCompositionSum + ":Z" + (iRowUsingComposition - 1) + ")";
+            }
+            else
+            {
+                foreach (string sumCol in new string[] { "G", "N", "P", "Q", "S", "U", "Z" })
+                {
+                    excelManager._xlWorkSheet.get_Range(sumCol + iRowUsingComposition, Type.Missing).Value2 = 0;
+                }
+            }
 
             // The total row gets height 15, the same as header rows 9 and 10.
             excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationHeight(excelManager._xlWorkSheet, 15, "O" + iRowUsingComposition);
