@@ -53,8 +53,11 @@ namespace ValvaVio.ReportExportClass
                 view.ExportToXlsx(rptData._sFilePath);
             }
             //cell 폭 보정을 위해 임시
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath,
             0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true,
             false, Type.Missing, false, false, false);
@@ -339,8 +342,12 @@ namespace ValvaVio.ReportExportClass
                 Utils.Ne_MessageBox.Instance.show(ex.Message, "error");
             }
 
+            }
+            finally
+            {
             // Closing without saving discards anything the failed Save did not write.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
 
             excelManager._xlWorkBook = null;
 
@@ -348,6 +355,8 @@ namespace ValvaVio.ReportExportClass
             // the interop calls.
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
