@@ -52,7 +52,7 @@ namespace ValvaVio.ReportExportClass
                         lsQuantityCol.Add(alpha_bet[pColumn.VisibleIndex]);
                     }
                     if (pColumn.FieldName == "ACC_CD" || pColumn.FieldName == "COR_ACC_CD")
-                        lsAccountCol.Add(alpha_bet[pColumn.VisibleIndex + 2]);
+                        lsAccountCol.Add(alpha_bet[pColumn.VisibleIndex]);
                 }
             }
 
