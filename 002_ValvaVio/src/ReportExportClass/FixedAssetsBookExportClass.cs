@@ -53,7 +53,7 @@ namespace ValvaVio.ReportExportClass
                 return arrRow;
            
 
-            for (int i = 0; i < dataTable.Rows.Count; i++)
+            for (int i = 0; i < grdView.DataRowCount; i++)
             {
                 // Rows are read through the view by index, so the order follows the view's sorting
                 // and grouping rather than the table's.
@@ -116,7 +116,7 @@ namespace ValvaVio.ReportExportClass
 
                 // After the last row all three levels close, so the same six offsets as a
                 // department change are marked.
-                if (i == dataTable.Rows.Count - 1)
+                if (i == grdView.DataRowCount - 1)
                 {
                     arrRow.Add(iRow + 1);
                     arrRow.Add(iRow + 3);
@@ -165,6 +165,8 @@ namespace ValvaVio.ReportExportClass
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
+            try
+            {
 
             excelManager._xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
 
@@ -295,6 +297,9 @@ namespace ValvaVio.ReportExportClass
                 Utils.Ne_MessageBox.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             // 룰 바인딩 해제
             excelManager._xlWorkBook = null;
@@ -302,6 +307,7 @@ namespace ValvaVio.ReportExportClass
             excelManager._ExcelApp.Quit();
 
             excelManager.KillExcelApplicationProcess();
+            }
         }
 
     }
