@@ -40,11 +40,11 @@ namespace ValvaVio.ReportExportClass
             string prevDept = string.Empty;
             string prevName = string.Empty;
             int noOfRow = 0;
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            for (int i = 0; i < grdView.DataRowCount; i++)
             {
                 // Rows are read through the view, so the order follows the grid's current sorting
-                // and grouping rather than the table; the count still comes from the table, so a
-                // filtered view can return fewer rows than this loop expects.
+                // and grouping rather than the table; the count also comes from the view, so a
+                // filtered view only yields the rows it shows.
                 DataRowView rowView = (DataRowView)grdView.GetRow(i);
                 string curDept = rowView["CUSTOM_DEPARTMENT_CD"].ToString();
                 string curName = rowView["FA_ACC_NM_" + BaseSingleton<AccountManager.Config>.Instance.configData.languages].ToString();
@@ -97,7 +97,7 @@ namespace ValvaVio.ReportExportClass
                
                 // The final group has no following change to close it, so its subtotal rows are
                 // marked here.
-                if (i == dtData.Rows.Count - 1 && noOfRow > 1) // last
+                if (i == grdView.DataRowCount - 1 && noOfRow > 1) // last
                 {
                     delIndex.Add(currenIdx+1);
                     delIndex.Add(currenIdx+3);
