@@ -144,7 +144,7 @@ namespace ValvaVio.ReportExportClass
 
             if (rptData._sRSignature != null)
             {
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, maxRow + 5, nColumnCols - 1, 30, string.Format("{1}{0}", maxRow + 5, ReportManager.chars[nColumnCols - 1]), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, maxRow + 5, nColumnCols - 1, 30, string.Format("{1}{0}", maxRow + 5, ReportManager.chars[nColumnCols - 2]), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                 excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, maxRow + 5, nColumnCols - 1, ReportManager.chars[nColumnCols - 2], 1, true, true, 5);
             }
 
