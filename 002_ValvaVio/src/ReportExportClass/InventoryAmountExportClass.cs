@@ -62,8 +62,8 @@ namespace ValvaVio.ReportExportClass
             // Tabs become runs of spaces so the separation still shows inside one Excel cell.
             rptData._sRegistDate = rptData._sRegistDate.Replace("\t", "          ");
 
-            // The cell address is fixed at E26 while the row argument is iMaxRow + 2.
-            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRegistDate, iMaxRow + 2, 12, 0, string.Format("E{0}", 26), true, 2, true, ExcelManagement.TextAlignType.LEFTAlign);
+            // The cell address follows the row argument, two rows below the last data row.
+            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRegistDate, iMaxRow + 2, 12, 0, string.Format("E{0}", iMaxRow + 2), true, 2, true, ExcelManagement.TextAlignType.LEFTAlign);
 
 
             if (rptData._sLSignature != null)
