@@ -51,9 +51,9 @@ namespace ValvaVio.ReportExportClass
                     }
                     if (dgColumn.FieldName == "ACC_CD" || dgColumn.FieldName == "COR_ACC_CD")
                     {
-                        // Account-code columns are looked up two letters past their VisibleIndex;
-                        // example: a VisibleIndex of 3 gives arrAlpha[5].
-                        arrAccProcess.Add(arrAlpha[dgColumn.VisibleIndex + 2]);
+                        // Account-code columns are looked up by their VisibleIndex;
+                        // example: a VisibleIndex of 3 gives arrAlpha[3].
+                        arrAccProcess.Add(arrAlpha[dgColumn.VisibleIndex]);
                     }
                 }
             }
