@@ -52,6 +52,8 @@ namespace ValvaVio.ReportExportClass
 
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing,
                 Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
 
@@ -141,10 +143,17 @@ namespace ValvaVio.ReportExportClass
             }
             catch (Exception ex) { Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK); }
 
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
-            excelManager._xlWorkBook = null;
-            excelManager._ExcelApp.Quit();
-            excelManager.KillExcelApplicationProcess();
+            }
+            finally
+            {
+                if (excelManager._xlWorkBook != null)
+                {
+                    excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+                    excelManager._xlWorkBook = null;
+                }
+                excelManager._ExcelApp.Quit();
+                excelManager.KillExcelApplicationProcess();
+            }
         }
         #endregion
 
