@@ -189,9 +189,9 @@ namespace ValvaVio.ReportExportClass
             // This writes an empty value at row nLastRows + 1, column 9, with no merge and no
             // alignment.
             excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, "", nLastRows + 1, 9, 0, "", false, 0, false, ExcelClass.ExcelManagement.TextAlignType.NONE);
-            // Column 46 is AV. The registration date sits two rows under the grid, three rows
+            // Column 46 is AT. The registration date sits two rows under the grid, three rows
             // above the signature line.
-            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRegistDate, nLastRows + 2, 46, 0, string.Format("AV{0}", nLastRows + 2), true, 2, true, ExcelClass.ExcelManagement.TextAlignType.CENTER);
+            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRegistDate, nLastRows + 2, 46, 0, string.Format("AT{0}", nLastRows + 2), true, 2, true, ExcelClass.ExcelManagement.TextAlignType.CENTER);
             
             if (rptData._sLSignature != null)
             {
