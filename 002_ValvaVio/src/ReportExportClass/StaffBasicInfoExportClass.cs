@@ -81,10 +81,10 @@ namespace ValvaVio.ReportExportClass
             //Put signature into the last cell of excel row
             if (rptData._sLSignature != null)
             {
-                // The padded value is not written to the sheet in this method.
+                // The padded value is written to the sheet below.
                 rptData._sLSignature = "  " + rptData._sLSignature;
                 this.excelManager._xlWorkSheet = this.excelManager.ExcelDataInfoInput(this.excelManager._xlWorkSheet,
-                    rptData._sLSignatureRoot, nMaxRow + 5, 1, 30, "A" + (nMaxRow + 5),
+                    rptData._sLSignature, nMaxRow + 5, 1, 30, "A" + (nMaxRow + 5),
                     true, 2, true, ExcelClass.ExcelManagement.TextAlignType.CENTER);
                 this.excelManager._xlWorkSheet = this.excelManager.SetSignature(this.excelManager._xlWorkSheet,
                     rptData._sLSignatureName, nMaxRow + 5, 1, "a", 2, true, true, 5);
@@ -92,7 +92,7 @@ namespace ValvaVio.ReportExportClass
             if (rptData._sCSignature != null)
             {
                 // The centre and right blocks write the _sCSignature and _sRSignature text, while
-                // the left block writes _sLSignatureRoot.
+                // the left block writes _sLSignature.
                 this.excelManager._xlWorkSheet = this.excelManager.ExcelDataInfoInput(this.excelManager._xlWorkSheet,
                     rptData._sCSignature, nMaxRow + 5, 8, 30, "H" + (nMaxRow + 5),
                     true, 1, true, ExcelClass.ExcelManagement.TextAlignType.CENTER);
