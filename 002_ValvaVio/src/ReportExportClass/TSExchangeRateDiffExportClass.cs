@@ -43,10 +43,10 @@ namespace ValvaVio.ReportExportClass
 
             if (dt == null || dt.Rows.Count == 0) return rowDelelist;
 
-            for (int i = 0; i < dt.Rows.Count; i++)
+            for (int i = 0; i < grdView.DataRowCount; i++)
             {
-                // Rows are read in grid view order, while the loop bound comes from the underlying
-                // table.
+                // Rows are read in grid view order, and the loop bound is the number of rows shown
+                // in the view.
                 DataRowView view = (DataRowView)grdView.GetRow(i);
                 
                 //현재row
@@ -108,7 +108,7 @@ namespace ValvaVio.ReportExportClass
 
                 // After the last row, the trailing footer blocks use the same six spacer offsets
                 // as a store-kind change.
-                if(i == dt.Rows.Count -1)
+                if(i == grdView.DataRowCount -1)
                 {
                     rowDelelist.Add(nCount + 1);
                     rowDelelist.Add(nCount + 3);
