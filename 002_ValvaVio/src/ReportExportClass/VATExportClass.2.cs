@@ -675,9 +675,8 @@ namespace ValvaVio.ReportExportClass
                 curRow++;
                 curRow++;
 
-                // Here the summary labels come from _oETCData[0] to [2], while the SELL branch
-                // uses [1] to [3].
-                excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet, rptData._oETCData[0].ToString(),
+                // Here the summary labels come from _oETCData[1] to [3], as in the SELL branch.
+                excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet, rptData._oETCData[1].ToString(),
                  curRow, 2, 0, string.Format("B{0}", curRow), false, 1, true, ExcelManagement.TextAlignType.LEFTAlign);
 
 
@@ -686,7 +685,7 @@ namespace ValvaVio.ReportExportClass
 
                 curRow++;
 
-                excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet, rptData._oETCData[1].ToString(),
+                excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet, rptData._oETCData[2].ToString(),
                     curRow, 2, 0, string.Format("B{0}", curRow), false, 1, true, ExcelManagement.TextAlignType.LEFTAlign);
 
                 excelManagement._xlWorkSheet.get_Range(string.Format("H{0}", curRow), System.Reflection.Missing.Value).NumberFormat = "#,##0";
@@ -694,7 +693,7 @@ namespace ValvaVio.ReportExportClass
 
                 curRow++;
 
-                excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet, rptData._oETCData[2].ToString(), 
+                excelManagement._xlWorkSheet = excelManagement.ExcelDataInfoInput(excelManagement._xlWorkSheet, rptData._oETCData[3].ToString(), 
                     curRow, 2, 0, string.Format("B{0}", curRow), false, 1, true, ExcelManagement.TextAlignType.LEFTAlign);
 
                 excelManagement._xlWorkSheet.get_Range(string.Format("H{0}", curRow), System.Reflection.Missing.Value).NumberFormat = "#,##0";
