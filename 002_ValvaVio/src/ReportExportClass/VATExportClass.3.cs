@@ -321,7 +321,7 @@ namespace ValvaVio.ReportExportClass
 
                 Microsoft.Office.Interop.Excel.Range range = ExmanagementObj._xlWorkSheet.get_Range("C:E", System.Reflection.Missing.Value);
                 range.NumberFormat = "@";
-                range = ExmanagementObj._xlWorkSheet.get_Range("L:L", System.Reflection.Missing.Value);
+                range = ExmanagementObj._xlWorkSheet.get_Range("M:M", System.Reflection.Missing.Value);
                 range.NumberFormat = "@";
                 range = ExmanagementObj._xlWorkSheet.get_Range("F:F", System.Reflection.Missing.Value);
                 range.NumberFormat = "@";
