@@ -395,10 +395,10 @@ namespace ValvaVio.ReportExportClass
                         else icalRowTmp += 1;
                         excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ValvaVio.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
 
-                        ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 9 + ichecktext]).NumberFormat = "#,###";
-                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dAmount1.ToString(), icalRowTmp, 9 + ichecktext, 0, "J" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
-                        ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 10 + ichecktext]).NumberFormat = "#,###";
-                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dTax2.ToString(), icalRowTmp, 10 + ichecktext, 0, "K" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
+                        ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 9 + icount]).NumberFormat = "#,###";
+                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dAmount1.ToString(), icalRowTmp, 9 + icount, 0, lsAlphaBet[9 + icount - 1] + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
+                        ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 10 + icount]).NumberFormat = "#,###";
+                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dTax2.ToString(), icalRowTmp, 10 + icount, 0, lsAlphaBet[10 + icount - 1] + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
 
                         // There is no advance after the last group, so icalRowTmp ends on the
                         // final total row. The borders below stop there.
@@ -676,10 +676,10 @@ namespace ValvaVio.ReportExportClass
 
                         excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, ValvaVio.ReportManager.Instance._rptStruct._totalStr, icalRowTmp, 2, 0, "B" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
 
-                        ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 9 + ichecktext]).NumberFormat = "#,###";
-                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dAmount1.ToString(), icalRowTmp, 9 + ichecktext, 0, "K" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
-                        ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 11 + ichecktext]).NumberFormat = "#,###";
-                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dTax2.ToString(), icalRowTmp, 11 + ichecktext, 0, "M" + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
+                        ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 9 + icount]).NumberFormat = "#,###";
+                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dAmount1.ToString(), icalRowTmp, 9 + icount, 0, lsAlphaBet[9 + icount - 1] + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
+                        ((Microsoft.Office.Interop.Excel.Range)excelMgt._xlWorkSheet.Cells[icalRowTmp, 11 + icount]).NumberFormat = "#,###";
+                        excelMgt._xlWorkSheet = excelMgt.ExcelDataInfoInput(excelMgt._xlWorkSheet, dTax2.ToString(), icalRowTmp, 11 + icount, 0, lsAlphaBet[11 + icount - 1] + icalRowTmp, false, 1, true, ExcelManagement.TextAlignType.NONE);
 
                         // After the first group's total, the next three rows are hidden (height
                         // 0), and group 2 starts four rows down. For example, a total on row 25
