@@ -34,6 +34,8 @@ namespace ValvaVio.ReportExportClass
 
                 //Export to excel sheet
                 excelManager._xlWorkSheet = excelManager.ExcelCreate();
+                try
+                {
                 rowIndex = 13;
 
                 // The page setup must run before the content is written. Passing fit-to-width
@@ -305,10 +307,14 @@ namespace ValvaVio.ReportExportClass
                 // Closing without saving after SaveAs discards nothing that was written. The
                 // process is then killed so that no Excel instance is left running in the
                 // background.
+                }
+                finally
+                {
                 excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                 excelManager._xlWorkBook = null;
                 excelManager._ExcelApp.Quit();
                 excelManager.KillExcelApplicationProcess();
+                }
 
             }
 
