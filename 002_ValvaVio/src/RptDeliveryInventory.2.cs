@@ -341,8 +341,8 @@ namespace ValvaVio
             SetSummary(this.tcAMOUNT_SUM, "AMOUNT_TOTAL");
         }
         /// <summary>
-        /// This summary restarts on each page, while the designer's amount summary restarts per
-        /// group. The format "#,##0.##" shows up to two decimals, so 1234.5 prints as "1,234.5".
+        /// This summary restarts per group, like the designer's amount summary. The format
+        /// "#,##0.##" shows up to two decimals, so 1234.5 prints as "1,234.5".
         /// </summary>
         private void SetSummary(DevExpress.XtraReports.UI.XRTableCell cell, string dataMember)
         {
@@ -351,7 +351,7 @@ namespace ValvaVio
             cell.DataBindings.Add("Text", null, dataMember);
             sum.FormatString = "{0:#,##0.##}";
             sum.IgnoreNullValues = true;
-            sum.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            sum.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
 
             cell.Summary = sum;
         }
