@@ -143,9 +143,9 @@ namespace ValvaVio
             base.OnEvaluateBinding(e);
 
             // The number of optional decimals follows NUMBER_DIGIT_QTY. With 2, the format is
-            // "0,0.##" and 1234.5 prints as "1,234.5". With 0, no decimals are shown.
+            // "#,0.##" and 1234.5 prints as "1,234.5". With 0, no decimals are shown.
             string digits = new string('#', AccountManager.Common.NUMBER_DIGIT_QTY);
-            e.Value = string.Format("{0:0,0." + digits + "}", e.Value);
+            e.Value = string.Format("{0:#,0." + digits + "}", e.Value);
         }
         private void tcAMOUNT_SUM_EvaluateBinding(object sender, BindingEventArgs e)
         {
@@ -423,8 +423,8 @@ namespace ValvaVio
             SetSummary(this.tcAMOUNT_SUM, "AMOUNT_TOTAL");
         }
         /// <summary>
-        /// This replaces any summary the cell already had with a page-running one that skips nulls.
-        /// Called from SetGrid, it overrides the group-running summary set on tcAMOUNT_SUM in
+        /// This replaces any summary the cell already had with a group-running one that skips nulls.
+        /// Called from SetGrid, it replaces the group-running summary set on tcAMOUNT_SUM in
         /// InitializeComponent.
         /// </summary>
         private void SetSummary(XRTableCell cell, string dataMember)
@@ -434,7 +434,7 @@ namespace ValvaVio
 
             summary.FormatString = "{0:#,##0.##}";
             summary.IgnoreNullValues = true;
-            summary.Running = SummaryRunning.Page;
+            summary.Running = SummaryRunning.Group;
 
             cell.Summary = summary;
         }
