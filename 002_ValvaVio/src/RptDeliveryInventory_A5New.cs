@@ -812,7 +812,7 @@ namespace ValvaVio
             QUANTITY.EvaluateBinding += QUANTITY_EvaluateBinding;
 
             // Replaces the designer summary with a per-group running total; SetGrid later calls
-            // SetSummary, which swaps it for a per-page total with another format.
+            // SetSummary, which swaps it for another per-group total with another format.
             DevExpress.XtraReports.UI.XRSummary summary = new DevExpress.XtraReports.UI.XRSummary();
             this.QUANTITY_SUM.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding("Text", null, "InventoryDetail.QUANTITY")});
@@ -927,22 +927,22 @@ namespace ValvaVio
 
         public void ETCVisibleFunc(ETCType eType, string sETCInfo, string sRegistDate)
         {
-            // Expects at least two CRLF-separated lines in sETCInfo; fewer throws
-            // IndexOutOfRangeException before eType is checked, even for ETCType.None.
-            string[] etc = sETCInfo.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-            string sRContents = etc[0];
-
-            // The first line must contain a colon, or splitRContents[1] throws; tR and vR are
-            // computed but not used below.
-            string[] splitRContents = sRContents.Split(new string[] { ":" }, StringSplitOptions.None);
-            string tR = splitRContents[0] + ":";
-            string vR = splitRContents[1];
-
-            string eContents = etc[1];
-
             switch (eType)
             {
                 case ETCType.ALL:
+                    // Expects at least two CRLF-separated lines in sETCInfo; fewer throws
+                    // IndexOutOfRangeException for ETCType.ALL.
+                    string[] etc = sETCInfo.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                    string sRContents = etc[0];
+
+                    // The first line must contain a colon, or splitRContents[1] throws; tR and vR are
+                    // computed but not used below.
+                    string[] splitRContents = sRContents.Split(new string[] { ":" }, StringSplitOptions.None);
+                    string tR = splitRContents[0] + ":";
+                    string vR = splitRContents[1];
+
+                    string eContents = etc[1];
+
                     xrETCInfoTwo.Text = eContents;
 
                     // sRegistDate is tab-separated as day, month, year, so "05\t11\t2023" puts
@@ -952,9 +952,9 @@ namespace ValvaVio
                     lblMonthTitle.Text = splitted[1];
                     lblDayTitle.Text = splitted[0];
                     break;
-                // None only hides the date labels; xrETCInfoTwo keeps its designer text and stays
-                // visible.
+                // None hides the date labels and the ETC text label.
                 case ETCType.None:
+                    xrETCInfoTwo.Visible = false;
                     lblYearTitle.Visible = false;
                     lblMonthTitle.Visible = false;
                     lblDayTitle.Visible = false;
@@ -1083,8 +1083,8 @@ namespace ValvaVio
 
             QUANTITY.DataBindings.AddRange(new XRBinding[1] { new XRBinding("Text", null, searchTable.Columns["QUANTITY"].ToString()) });
 
-            // Turns the quantity total into a per-page running sum, so a group spanning pages
-            // prints one subtotal per page.
+            // Turns the quantity total into a per-group running sum, so a group spanning pages
+            // prints one total for the whole group.
             SetSummary(QUANTITY_SUM, "QUANTITY");
         }
 
@@ -1096,7 +1096,7 @@ namespace ValvaVio
             // the two-decimal row format.
             cellSummary.FormatString = "{0:#,##0.##}";
             cellSummary.IgnoreNullValues = true;
-            cellSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            cellSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             cell.Summary = cellSummary;
         }
 
