@@ -416,10 +416,10 @@ namespace ValvaVio
             // Null quantities or amounts are skipped instead of failing the sum or counting as a
             // value.
             summary.IgnoreNullValues = true;
-            // Page running means the group footer shows the total of the rows on the current page
-            // only, starting again from zero on each page. For example, rows of 3 and 4 on page
-            // one and 5 on page two show 7 and then 5, not 12.
-            summary.Running = SummaryRunning.Page;
+            // Report running means the group footer shows the total of all rows in the report,
+            // across every page. For example, rows of 3 and 4 on page one and 5 on page two
+            // show 12.
+            summary.Running = SummaryRunning.Report;
             cell.Summary = summary;
         }
 
