@@ -110,10 +110,10 @@ namespace ValvaVio
             base.OnEvaluateBinding(e);
 
             // Builds one optional decimal place per configured quantity digit. With 3 digits the
-            // format is "{0:0,0.###}", so 12.5 shows as "12.5" and 1000 as "1,000".
+            // format is "{0:#,0.###}", so 12.5 shows as "12.5" and 1000 as "1,000".
             string zero = new string('#', AccountManager.Common.NUMBER_DIGIT_QTY);
 
-            e.Value = string.Format("{0:0,0." + zero + "}", e.Value);
+            e.Value = string.Format("{0:#,0." + zero + "}", e.Value);
         }
 
         private void tcAMOUNT_SUM_EvaluateBinding(object sender, BindingEventArgs e)
