@@ -259,8 +259,8 @@ namespace ValvaVio
 
             string[] ETCTextLine = ETC_Split.Split(new string[] { ":" }, StringSplitOptions.None);
             string FirsttextMoney = ETCTextLine[0] + ":";
-            string ETCInfoSecond = ETCTextLine[1];
-            string ETCInfoTwo = ETCSplit[1];
+            string ETCInfoSecond = ETCTextLine.Length > 1 ? ETCTextLine[1] : "";
+            string ETCInfoTwo = ETCSplit.Length > 1 ? ETCSplit[1] : "";
 
 
             switch (eType)
