@@ -372,14 +372,14 @@ namespace ValvaVio
             AMOUNT_CC.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                 new DevExpress.XtraReports.UI.XRBinding("Text", null, table.Columns["AMOUNT_TOTAL"].ToString())});
 
-            // This replaces the designer summary on tcAMOUNT_SUM with a page-running one. The
+            // This replaces the designer summary on tcAMOUNT_SUM with a group-running one. The
             // constructor-registered EvaluateBinding handler still reformats the shown value as
             // "{0:0,0}".
             SetSummary(tcAMOUNT_SUM, "AMOUNT_TOTAL");
         }
 
         /// <summary>
-        /// This adds a text binding to dataMember and attaches a summary that sums per page,
+        /// This adds a text binding to dataMember and attaches a summary that sums per group,
         /// skipping nulls. The "#,##0.##" format prints 1234.5 as "1,234.5".
         /// </summary>
         private void SetSummary(XRTableCell cell, string dataMember)
@@ -391,7 +391,7 @@ namespace ValvaVio
 
             summary.FormatString = "{0:#,##0.##}";
             summary.IgnoreNullValues = true;
-            summary.Running = SummaryRunning.Page;
+            summary.Running = SummaryRunning.Group;
             cell.Summary = summary;
         }
 
