@@ -70,7 +70,7 @@ namespace ValvaVio.VatReport {
 
             string[] s1 = rptData._sRHeader.Split('\n');
             this.xrRightTitle.Text = s1.Length != 0 ? s1[0] : string.Empty;
-            this.xrRightTitle2.Text = s1.Length != 0 ? s1[1] + s1[2] : string.Empty;
+            this.xrRightTitle2.Text = s1.Length >= 3 ? s1[1] + s1[2] : string.Empty;
             this.xrRightTitle.Font = new Font(xrRightTitle.Font, FontStyle.Bold);
 
             this.xrDate.Text = rptData._sDateInfo;
