@@ -44,7 +44,12 @@ namespace ValvaVio
             Font font = new Font(fontName, Convert.ToSingle(10));
 
             // Group rows keep their default height. Only data rows are measured.
-            if (view.IsGroupRow(e.RowHandle)) return;
+            if (view.IsGroupRow(e.RowHandle))
+            {
+                font.Dispose();
+                g.Dispose();
+                return;
+            }
 
             foreach (GridColumn column in view.VisibleColumns)
             {
@@ -72,6 +77,8 @@ namespace ValvaVio
             }
             // Adds 10 as vertical padding. With a 42 tallest cell the row becomes 52.
             e.RowHeight = (int)fRowHeight + 10;
+            font.Dispose();
+            g.Dispose();
 
         }
         #endregion
@@ -275,6 +282,9 @@ namespace ValvaVio
                 case ReportCode.R070_FUND_RESULT:
                 case ReportCode.R071_AMT_CASH_EXECUTE:
                 case ReportCode.R072_AMT_NOT_CASH_EXEC:
+                case ReportCode.R083_CARD_STAFF_EXCELLENT_DTL:
+                case ReportCode.R085_PROFESSOR_PAY:
+                case ReportCode.R086_DUTY_PAY:
                     prtContol.PrintingSystem = CPPreviewReport.PrintingSystemBase;
                     // The document is cleared before it is created so that rebuilding the link
                     // does not add pages to the previous document.
@@ -467,6 +477,8 @@ namespace ValvaVio
 
             // The report code decides which object holds the built document. The first group
             // exports the composite link, and the second exports the XtraReport.
+            try
+            {
             switch (_strReportData.menuInfo)
             {
 
@@ -534,6 +546,15 @@ namespace ValvaVio
                 case ReportCode.R076_ASSET_TEMPORARY:
                 case ReportCode.R077_ASSET_ASELECT:
                 case ReportCode.R079_ASSET_REALAMTCHANGE:
+                case ReportCode.R006_CASH_STMT_CHIT:
+                case ReportCode.R017_FIN_BUDGET_EXEC_PLAN_EXEC_DTL:
+                case ReportCode.R018_FIN_BUDGET_ITEM_EXEC_DTL:
+                case ReportCode.R054_PAYROLL_EXCEL:
+                case ReportCode.R059_PRIVATE_CARD_DETAIL:
+                case ReportCode.R072_AMT_NOT_CASH_EXEC:
+                case ReportCode.R083_CARD_STAFF_EXCELLENT_DTL:
+                case ReportCode.R085_PROFESSOR_PAY:
+                case ReportCode.R086_DUTY_PAY:
                     // The export runs through Invoke, on the UI thread that owns the report
                     // objects. This thread waits until the file is written.
                     Invoke(new EventHandler(delegate(object e, EventArgs i) {
@@ -542,18 +563,14 @@ namespace ValvaVio
                     break;
                 case ReportCode.R003_ASSET_MGMT_LIST:
                 case ReportCode.R004_ASSET_TEMPORY_STAY:
-                case ReportCode.R006_CASH_STMT_CHIT:
                 case ReportCode.R010_MULTI_ARCHIEVE:
                 case ReportCode.R011_MULTI_ARCHIEVE_THREE:
                 case ReportCode.R012_MULTI_ARCHIEVE_FOUR:
-                case ReportCode.R017_FIN_BUDGET_EXEC_PLAN_EXEC_DTL:
-                case ReportCode.R018_FIN_BUDGET_ITEM_EXEC_DTL:
 
                 case ReportCode.R021_FIN_REVENUE_ACTIVE_CHECK:
                 case ReportCode.R064_FIN_PERSONAL_CARD_USE:
                 case ReportCode.R065_FIN_PERSONAL_CARD_USE:
                 case ReportCode.R066_FIN_RECV_PAY_INFO:
-                case ReportCode.R072_AMT_NOT_CASH_EXEC:
                 case ReportCode.R080_ASSET_EXCEL_LISTPRINT:
                 case ReportCode.R081_ASSET_EXCEL_TEMPORARYPRINT:
                 case ReportCode.R082_ASSET_MGMT_STATEMENT_LIST:
@@ -563,6 +580,14 @@ namespace ValvaVio
                         DGPreviewReport.ExportToPdf(this._sSavePath);
                     }));
                     break;
+            }
+            }
+            catch (Exception ex)
+            {
+                panel1.BeginInvoke(new Action(() => panel1.Visible = false));
+                Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
+                thr = null;
+                return;
             }
             // The panel is hidden and the saved path is reported only after the switch, that is,
             // once the export call has returned.
