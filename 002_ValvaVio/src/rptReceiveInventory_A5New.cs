@@ -362,8 +362,8 @@ namespace ValvaVio
         /// <param name="eType"> Header 및 Footer 표시 Type</param>
         public void ETCVisibleFunc(ETCType eType, string sETCInfo, string sRegistDate)
         {
-            // The first line must contain a ':' and a second line must follow, otherwise the
-            // indexing below throws. This parsing runs before the switch, so it applies to
+            // A first line without a ':' or a missing second line leaves the matching text
+            // empty. This parsing runs before the switch, so it applies to
             // ETCType.None as well.
             string etcText = sETCInfo;
             string[] lines = etcText.Split(new string[] { "\r\n" },StringSplitOptions.None);
@@ -374,8 +374,8 @@ namespace ValvaVio
             // xrETCInfo and "Note" in xrETCInfoTwo. Text after a second ':' on the first line is
             // dropped.
             string value1 = moneyParts[0] + ":";
-            string value22 = moneyParts[1];
-            string value3 = lines[1];
+            string value22 = moneyParts.Length > 1 ? moneyParts[1] : "";
+            string value3 = lines.Length > 1 ? lines[1] : "";
             switch (eType)
             {
                 case ETCType.ALL:
@@ -465,8 +465,8 @@ namespace ValvaVio
             VAT_ETC.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, dt.Columns["VAT_ETC"].ToString()) });
             AMOUNT_SHARE.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, dt.Columns["AMOUNT_SHARE"].ToString()) });
 
-            // This replaces the designer summary on tcAMOUNT_SUM, which runs over the whole
-            // report. After SetGrid the total restarts on each page.
+            // This replaces the designer summary on tcAMOUNT_SUM. After SetGrid the total
+            // still restarts for each group.
             SetSummary(this.tcAMOUNT_SUM, "AMOUNT_TOTAL");
         }
 
@@ -480,7 +480,7 @@ namespace ValvaVio
             cell.DataBindings.Add("Text", null, dataMember);
             summary.FormatString = "{0:#,##0.##}";
             summary.IgnoreNullValues = true;
-            summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             cell.Summary = summary;
         }
 
@@ -862,7 +862,7 @@ namespace ValvaVio
             this.tcAMOUNT_SUM.StylePriority.UsePadding = false;
             this.tcAMOUNT_SUM.StylePriority.UseTextAlignment = false;
             xrSummary4.FormatString = "{0:0,0}";
-            xrSummary4.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xrSummary4.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.tcAMOUNT_SUM.Summary = xrSummary4;
             this.tcAMOUNT_SUM.Text = "tcAMOUNT_SUM";
             this.tcAMOUNT_SUM.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
