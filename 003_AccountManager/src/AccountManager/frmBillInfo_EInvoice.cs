@@ -331,6 +331,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
             var findControl = gridControlMain.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
             var layoutControl = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
             var mruEdit = (layoutControl.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit;
+            mruEdit.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             mruEdit.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
         }
     }
@@ -1929,10 +1930,12 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
                 {
                     DataRow[] dr_billInfo = ds2.Tables["BillInfo"].Select("BILL_CD = '" + billCD + "'");
                     // CopyToDataTable throws on an empty row array. A bill code missing from the
-                    // reload goes to the catch below, and the bills after it in the list are not
-                    // processed.
-                    DataTable dt_billInfo = ds2.Tables["BillInfo"].Select("BILL_CD = '" + billCD + "'").CopyToDataTable();
-                    DataTable dt_billDetail = ds2.Tables["BillDetailInfo"].Select("BILL_CD = '" + billCD + "'").CopyToDataTable();
+                    // reload is skipped, a bill with no detail lines gets an empty detail table,
+                    // and the bills after it in the list are still processed.
+                    DataRow[] dr_billDetail = ds2.Tables["BillDetailInfo"].Select("BILL_CD = '" + billCD + "'");
+                    if (dr_billInfo.Length == 0) continue;
+                    DataTable dt_billInfo = dr_billInfo.CopyToDataTable();
+                    DataTable dt_billDetail = dr_billDetail.Length > 0 ? dr_billDetail.CopyToDataTable() : ds2.Tables["BillDetailInfo"].Clone();
 
                     if (dr_billInfo != null && dr_billInfo.Count() > 0)
                     {
