@@ -119,30 +119,34 @@ namespace AccountManager
         private void ReloadData()
         {
             Common.ShowWaitForm(this);
-
-            // The bill code is spliced into a SQL string, so backslashes are doubled and single
-            // quotes doubled before concatenation; dropping either lets a code containing them
-            // break the CALL statement.
-            string sBillCD = (globalBillCD ?? "").Replace("\\", "\\\\").Replace("'", "''");
-            // The same date is passed as both range ends, so only bills of that single day
-            // (yyyyMMdd, e.g. 20240305) are returned.
-            string sSQL = "CALL bill_Select_EInvoice('" + dateTimePicker.Value.ToString("yyyyMMdd") + "', '" + dateTimePicker.Value.ToString("yyyyMMdd") + "', '" + sBillCD + "', '');";
-
-            billDS = Net_Procedur.Instance.execute(sSQL);
-            if (billDS != null && billDS.Tables.Count > 1)
+            try
             {
-                billDS.Tables[0].TableName = "BILL";
-                billDS.Tables[1].TableName = "BILLDETAIL";
+                // The bill code is spliced into a SQL string, so backslashes are doubled and single
+                // quotes doubled before concatenation; dropping either lets a code containing them
+                // break the CALL statement.
+                string sBillCD = (globalBillCD ?? "").Replace("\\", "\\\\").Replace("'", "''");
+                // The same date is passed as both range ends, so only bills of that single day
+                // (yyyyMMdd, e.g. 20240305) are returned.
+                string sSQL = "CALL bill_Select_EInvoice('" + dateTimePicker.Value.ToString("yyyyMMdd") + "', '" + dateTimePicker.Value.ToString("yyyyMMdd") + "', '" + sBillCD + "', '');";
+
+                billDS = Net_Procedur.Instance.execute(sSQL);
+                if (billDS != null && billDS.Tables.Count > 1)
+                {
+                    billDS.Tables[0].TableName = "BILL";
+                    billDS.Tables[1].TableName = "BILLDETAIL";
+
+                    // Tables are read by index, so the grids are only set when the procedure
+                    // returned at least two result sets.
+                    setGridMainDataProcess(billDS.Tables[0].DefaultView);
+                    setGridDetailDataProcess(billDS.Tables[1].DefaultView);
+
+                    updateBillData();
+                }
             }
-
-            // Tables are read by index, so this assumes the procedure returned at least two result
-            // sets; with fewer, or a null result, these lines throw.
-            setGridMainDataProcess(billDS.Tables[0].DefaultView);
-            setGridDetailDataProcess(billDS.Tables[1].DefaultView);
-
-            updateBillData();
-
-            Common.CloseWaitForm();
+            finally
+            {
+                Common.CloseWaitForm();
+            }
         }
 
         private void frmImportProduct_WorkFinished(System.Data.DataTable dtChoiced)
