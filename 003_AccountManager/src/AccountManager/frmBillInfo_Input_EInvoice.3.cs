@@ -137,6 +137,7 @@ namespace AccountManager
                                 }
                             }
 
+                            BILL_AMOUNT_INPUT = commonBillAmount + commonVatAmount;
 
                             newRow["VAT_AMOUNT"] = commonVatAmount;
                             newRow["PAYMENT_AMOUNT"] = BILL_AMOUNT_INPUT;
@@ -206,6 +207,7 @@ namespace AccountManager
                                 newRow["QUANTITY"] = QUANTITY_INPUT;
                             }
 
+                            BILL_AMOUNT_FC_INPUT = commonBillAmountFC + commonVatAmountFC;
                             newRow["VAT_AMOUNT_FC"] = commonVatAmountFC;
                             newRow["PAYMENT_AMOUNT_FC"] = BILL_AMOUNT_FC_INPUT;
                         }
@@ -408,16 +410,17 @@ namespace AccountManager
                 {
                     if (Common.CheckPhoneNumber(receiver) == "")
                     {
-                        count++;
                         Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_Check_Phone"), LanguageManager.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
                         txt_ToPhoneNumber.Focus();
                         return;
                     }
+                    count++;
                 }
 
                 if (count > 5)
                 {
                     Ne_MessageBox.Instance.show(string.Format(LanguageManager.Instance.getLanguage("LIMIT_MAX_SMS"), 5), LanguageManager.Instance.getLanguage("AccountManager"), MessageBoxExButton.OK);
+                    return;
                 }
 
                 DataTable billDT = getBillDataTable();
