@@ -238,11 +238,10 @@ namespace AccountManager
                                             link_Relate_eInvoice.Links[0].LinkData = strOriginalInvoiceInfo;
 
                                             _bill_No_Origin = strOriginalInvoiceInfo.Split(';')[3] ?? "";
-                                            // This line parses field 6 with Convert.ToDateTime,
-                                            // while the other cases use field 5 through
-                                            // Common.StringToDateTime, so the two cases accept
-                                            // different date formats.
-                                            _bill_YMD_Origin = Convert.ToDateTime(strOriginalInvoiceInfo.Split(';')[6] ?? "").ToString("dd/MM/yyyy");
+                                            // This line parses field 5 through
+                                            // Common.StringToDateTime, as the other cases do, so
+                                            // the cases accept the same date format.
+                                            _bill_YMD_Origin = Common.StringToDateTime(strOriginalInvoiceInfo.Split(';')[5] ?? "").ToString("dd/MM/yyyy");
 
                                             // A related value of "7" is shown with the text of
                                             // "6".
