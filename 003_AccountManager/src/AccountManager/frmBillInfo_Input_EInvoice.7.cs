@@ -630,7 +630,7 @@ namespace AccountManager
             foreach (DataRow dRow in _dtBillDetail.Rows)
             {
                 //(ex) 18060004-1 or 18060004-1-1
-                string dCD = dRow["BILLDETAIL_CD"].ToString();
+                string dCD = (dRow.RowState == DataRowState.Deleted ? dRow["BILLDETAIL_CD", DataRowVersion.Original] : dRow["BILLDETAIL_CD"]).ToString();
                 string[] billCDAdd = dCD.Split('-');
                 //길이가 3이면 -1로 끝나는 경우므로 
                 if (3 == billCDAdd.Length)
@@ -697,7 +697,7 @@ namespace AccountManager
                                 }
                             }
                             break;
-                        case "BILL_AMOUNT-FC":
+                        case "BILL_AMOUNT_FC":
                             if (cbExportInvoice.Checked)
                             {
                                 if (StringUtil.IsNullOrWhiteSpace(temp))
@@ -787,7 +787,7 @@ namespace AccountManager
                     bool control = false;
                     foreach (DataRow row in dt.Rows)
                     {
-                        string randCD = row["BILLDETAIL_CD"].ToString();
+                        string randCD = row.RowState == DataRowState.Deleted ? "" : row["BILLDETAIL_CD"].ToString();
                         if (randCD == ret)
                         {
                             //발생한 값이 DataTable에 등록되어 있으면
@@ -823,6 +823,9 @@ namespace AccountManager
         {
             foreach (DataRow row in _billDetailDataTable.Rows)
             {
+                if (row.RowState == DataRowState.Deleted)
+                    continue;
+
                 if (StringUtil.IsNullOrWhiteSpace(row["PRODUCT_NM"] as string))
                 {
                     return false;
