@@ -329,8 +329,9 @@ namespace AccountManager
                     {
                         DataRow[] dr = billDS.Tables["BillInfo"].Select("BILL_CD = '" + BILL_CD + "'");
 
-                        DataTable tableBillInfo = billDS.Tables[0].Select("BILL_CD = '" + BILL_CD + "'").CopyToDataTable();
-                        DataTable tableBillInfoDetail = billDS.Tables[1].Select("BILL_CD = '" + BILL_CD + "'").CopyToDataTable();
+                        DataTable tableBillInfo = dr.Length > 0 ? dr.CopyToDataTable() : billDS.Tables[0].Clone();
+                        DataRow[] detailRows = billDS.Tables[1].Select("BILL_CD = '" + BILL_CD + "'");
+                        DataTable tableBillInfoDetail = detailRows.Length > 0 ? detailRows.CopyToDataTable() : billDS.Tables[1].Clone();
 
                         if (dr != null && dr.Count() > 0)
                         {
