@@ -971,7 +971,17 @@ namespace AccountManager
                 "AND (BR.ISDEL IS NULL OR BR.ISDEL != '1') " +
                 "AND ADJUSTMENT_TYPE != '7' " +
                 "AND IFNULL(ERROR_CODE,'') = '' " +
-                "AND BI.BILL_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "';";
+                "AND BI.BILL_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "'";
+
+            if (!string.IsNullOrEmpty(formsymbol))
+            {
+                strSql += " AND BR.FORM_SYMBOL = '" + escapeSqlValue(formsymbol) + "'";
+            }
+            if (!string.IsNullOrEmpty(billsymbol))
+            {
+                strSql += " AND BR.BILL_SYMBOL = '" + escapeSqlValue(billsymbol) + "'";
+            }
+            strSql += ";";
 
             DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
 
@@ -990,7 +1000,17 @@ namespace AccountManager
                 "INNER JOIN BILL_RELEASE_EINVOICE BR ON BL.BILL_RELEASE_CD=BR.BILL_RELEASE_CD " +
                 "WHERE (BL.ISDEL IS NULL OR BL.ISDEL != '1') " +
                 "AND (BR.ISDEL IS NULL OR BR.ISDEL != '1') " +
-                "AND BILL_LOSS_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "';";
+                "AND BILL_LOSS_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "'";
+
+            if (!string.IsNullOrEmpty(formsymbol))
+            {
+                strSql += " AND BR.FORM_SYMBOL = '" + escapeSqlValue(formsymbol) + "'";
+            }
+            if (!string.IsNullOrEmpty(billsymbol))
+            {
+                strSql += " AND BR.BILL_SYMBOL = '" + escapeSqlValue(billsymbol) + "'";
+            }
+            strSql += ";";
 
             DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
 
