@@ -205,6 +205,8 @@ namespace AccountManager
             {
                 billDS.Tables[0].TableName = "BILL";
                 billDS.Tables[1].TableName = "BILLDETAIL";
+                billDS.Tables["BILL"].Rows.Clear();
+                billDS.Tables["BILLDETAIL"].Rows.Clear();
 
                 //BILL
                 DataRow drValue = billDS.Tables["BILL"].NewRow();
@@ -637,6 +639,14 @@ namespace AccountManager
 
                         cbLogo.EditValueChanged += new EventHandler(cbLogo_EditValueChanged);
                     }
+                    else
+                    {
+                        cbLogo.EditValueChanged -= new EventHandler(cbLogo_EditValueChanged);
+                        cbLogo.EditValue = null;
+                        byteLogo = null;
+                        sLogoNM = "";
+                        cbLogo.EditValueChanged += new EventHandler(cbLogo_EditValueChanged);
+                    }
 
                     //Background
                     drLogo = dtBackground.Select("BACKGROUND = '" + dr["BACKGROUND"].ToString() + "'");
@@ -649,6 +659,14 @@ namespace AccountManager
                         byteBackground = Convert.FromBase64String(dr["BACKGROUND"].ToString());
                         sBackgroundNM = cbBackground.Text;
 
+                        cbBackground.EditValueChanged += new EventHandler(cbBackground_EditValueChanged);
+                    }
+                    else
+                    {
+                        cbBackground.EditValueChanged -= new EventHandler(cbBackground_EditValueChanged);
+                        cbBackground.EditValue = null;
+                        byteBackground = null;
+                        sBackgroundNM = "";
                         cbBackground.EditValueChanged += new EventHandler(cbBackground_EditValueChanged);
                     }
                 }
