@@ -34,7 +34,7 @@ namespace AccountManager
         private HideableGroupRowFooters.MyGridControl grdControl_Choice;
         private HideableGroupRowFooters.MyGridView grdView_Choice;
 
-        private DataTable _product_Choiced;
+        private DataTable _product_Choiced = new DataTable();
 
         private static readonly Random _random = new Random();
 
