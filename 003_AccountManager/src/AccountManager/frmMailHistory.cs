@@ -607,7 +607,7 @@ namespace AccountManager
             ucDate_Error.init();
 
             DataTable dt = Common.GetEtcDatas(EtcDataCode.Customer, null, "");
-            DataTable dt_copy = dt.Copy();
+            DataTable dt_copy = dt != null ? dt.Copy() : null;
             // The "select all" row with CD -1 is added only to the sent-tab list. The error-tab
             // list uses the copy taken before the insert.
             if (dt != null)
@@ -1273,12 +1273,13 @@ namespace AccountManager
                         // bill outside the date range of the picker yields no header rows and
                         // counts as a failure.
                         DataRow[] bills = billDS.Tables["BillInfo"].Select("BILL_CD = '" + bill[0] + "'");
-                        // CopyToDataTable throws when the filter matches no rows. The catch below
-                        // then ends the whole batch, and no success or fail count is shown.
-                        DataTable dt = billDS.Tables[0].Select("BILL_CD = '" + bill[0] + "'").CopyToDataTable();
-                        DataTable dtDetail = billDS.Tables[1].Select("BILL_CD = '" + bill[0] + "'").CopyToDataTable();
+                        // The tables are copied only when rows match. A bill without lines gets an
+                        // empty detail table with the same columns.
+                        DataRow[] details = billDS.Tables[1].Select("BILL_CD = '" + bill[0] + "'");
                         if (bills != null && bills.Count() > 0)
                         {
+                            DataTable dt = bills.CopyToDataTable();
+                            DataTable dtDetail = details.Length > 0 ? details.CopyToDataTable() : billDS.Tables[1].Clone();
                             AM_eInvoice.eInvoice_MailServices mailservices = new AM_eInvoice.eInvoice_MailServices();
                             // A send counts as a success only when innit accepts the tables and
                             // Send_Email returns an empty string (no error). Any other outcome
