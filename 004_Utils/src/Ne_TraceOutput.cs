@@ -365,7 +365,7 @@ namespace Utils
                 return;
             }
 
-            string date = DateTime.Now.ToShortDateString();
+            string date = DateTime.Now.ToShortDateString().Replace('/', '-');
 
             //같은 날짜의 폴더가 없으면 만든다
             if (false == ftpMakeFolder(m_traceOption.option.m_ftpData, date))
@@ -384,7 +384,7 @@ namespace Utils
                 string[] dir = m_logFileFullName.Split('.');
                 if (null != dir)
                 {
-                    logFileFullName = dir[0] + "_" + (++idx) + "." + dir[1];
+                    logFileFullName = Path.ChangeExtension(m_logFileFullName, null) + "_" + (++idx) + Path.GetExtension(m_logFileFullName);
                     logFileName = Path.GetFileName(logFileFullName);
                 }
             }
@@ -450,7 +450,7 @@ namespace Utils
         /// </summary>
         public void changeLogFileName(string fileName)
         {
-            FileInfo oldFile = new FileInfo(m_logFileFullName);
+            FileInfo oldFile = string.IsNullOrEmpty(m_logFileFullName) ? null : new FileInfo(m_logFileFullName);
 
             m_logFileFullName = AppDomain.CurrentDomain.BaseDirectory + fileName;
             string date = DateTime.Now.ToString("yy-MM-dd_hh-mm-ss");
@@ -461,9 +461,10 @@ namespace Utils
             }
 
             // If no log exists yet, only the path changes and the next write creates it.
-            if (true == oldFile.Exists)
+            if (null != oldFile && true == oldFile.Exists)
             {
                 FileInfo newFile = new FileInfo(m_logFileFullName);
+                if (string.Equals(newFile.FullName, oldFile.FullName, StringComparison.OrdinalIgnoreCase)) return;
 
                 if(true == newFile.Exists)
                 {
