@@ -279,9 +279,6 @@ namespace Utils
 
 
                 DataRow row = gridData.NewRow();
-                // The handle is read before Rows.Add, so it points at the row about to be
-                // appended. For example, with 3 rows the new row gets handle 3.
-                int rowHandle = gridView.RowCount;
 
                 for (int i = 0; i < 7; i++)
                 {
@@ -295,10 +292,10 @@ namespace Utils
                 gridData.Rows.Add(row);
 
                 // 열 편집 금지
-                DataRowView rowView = gridView.GetRow(rowHandle) as DataRowView;
-                rowView.DataView.AllowDelete = false;
-                rowView.DataView.AllowEdit = false;
-                rowView.DataView.ApplyDefaultSort = false;
+                DataView rowView = gridData.DefaultView;
+                rowView.AllowDelete = false;
+                rowView.AllowEdit = false;
+                rowView.ApplyDefaultSort = false;
             }
         }
 
