@@ -49,18 +49,18 @@ namespace Utils.Network
         public bool Connect(string hostAddress, int port)
         {
             // True only means the attempt started; the result arrives later through Connected or
-            // ErrorOccured. Only the first address from the host lookup is used.
+            // ErrorOccured. The first IPv4 address from the host lookup is used, else the first address.
             try
             {
                 //host 정보를 가져옴.
                 IPAddress[] address = Dns.GetHostAddresses( hostAddress );
 
                 //주어진 IP와 PORT로 EndPoint구성하기.
-                IPEndPoint endPoint = new IPEndPoint(address[0], port);
+                IPEndPoint endPoint = new IPEndPoint(Array.Find(address, a => a.AddressFamily == AddressFamily.InterNetwork) ?? address[0], port);
 
                 //서버에 연결할 소켓을 생성함.
                 //Server에accept되어서 생성된 소켓과 다른 소켓임을 잊지 말자.
-                Socket sock = new Socket( AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp );
+                Socket sock = new Socket( endPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp );
 
                 // 서버에게 연결요청을 하기 위한 BeginConnect
                 // BeginConnect 
@@ -177,7 +177,8 @@ namespace Utils.Network
                     Received(receive);
 
                 // 추가 데이터 요청. (재귀)
-                this.Receive();
+                if (dataSize > 0)
+                    this.Receive();
             }
             catch (Exception e)
             {
