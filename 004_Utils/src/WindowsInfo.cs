@@ -150,7 +150,7 @@ namespace Utils
             processInfo.CreateNoWindow = true;
             commandProcess.StartInfo = processInfo;
             //-------------------------------------------------------------------------------------------------------------------------------------  cmd처리
-            if (StringUtil.IsNullOrWhiteSpace(_workDirectory) == false) processInfo.WorkingDirectory = _workDirectory.Substring(0, _workDirectory.Length - 1);
+            if (StringUtil.IsNullOrWhiteSpace(_workDirectory) == false && Directory.Exists(_workDirectory.Substring(0, _workDirectory.Length - 1))) processInfo.WorkingDirectory = _workDirectory.Substring(0, _workDirectory.Length - 1);
             commandProcess.Start();                                                                                     //  cmd창을 연다
             streamWriter = commandProcess.StandardInput;                                                                //  프로세서 입력 스트림
             streamReader = commandProcess.StandardOutput;                                                               //  프로세서 출력 스트림
@@ -164,6 +164,16 @@ namespace Utils
                 // stream, so ReadLine eventually returns null and the loop stops.
                 streamWriter.Close();
                 //-------------------------------------------------------------------------------------------------------------------------------------  결과Data를 수신 부분
+                // Stderr is read on its own thread so that neither pipe can fill up and stall cmd.
+                string errorText = string.Empty;
+                StreamReader errorReader = errorStreamReader;
+                System.Threading.Thread errorThread = new System.Threading.Thread(() =>
+                {
+                    try { errorText = errorReader.ReadToEnd(); }
+                    catch (Exception) { }
+                });
+                errorThread.IsBackground = true;
+                errorThread.Start();
                 while ((getMsg = streamReader.ReadLine()) != null)
                 {
                     // Lines containing ':' are skipped, so drive paths and prompts never become
@@ -175,10 +185,10 @@ namespace Utils
                     // working directory.
                     _workDirectory = getMsg;
                     Trace.WriteLine(getMsg);                     //  cmd응답 Point2:파일경로 획득
-                    // On the first pass this reads stderr until cmd closes it. Later passes then
-                    // get an empty string.
-                    Trace.WriteLine(errorStreamReader.ReadToEnd());
                 }
+                // Once stdout has ended, wait for the stderr reader and trace what it collected.
+                errorThread.Join();
+                Trace.WriteLine(errorText);
             }
             catch (Exception ex)
             {
