@@ -546,7 +546,7 @@ namespace AMBelbevexTransfer
                 }
                 dt = null;
             }
-            catch { }
+            catch { return false; }
             finally
             {
                 BarItem _item = getMenuItem_FromfrmMain(_frmMain, "TSTransferOnline_SignIn");
@@ -1136,7 +1136,7 @@ namespace AMBelbevexTransfer
                 string err_msg1 = ArrValue[53];
                 string err_msg2 = ArrValue[54];
                 string err_msg3 = ArrValue[55];
-                bool bStatus = scfm_err_c.Trim() != "0000" && scfm_err_c.Trim() != "";
+                bool bStatus = scfm_err_c.Trim() != "0000" && scfm_err_c.Trim() != "00000" && scfm_err_c.Trim() != "";
                 if (bStatus)
                 {
                     iStatus = "3";
@@ -1427,7 +1427,7 @@ namespace AMBelbevexTransfer
                 string err_msg2 = ArrValue[54];
                 string err_msg3 = ArrValue[55];
 
-                bStatus = scfm_err_c.Trim() != "0000" && scfm_err_c.Trim() != "";
+                bStatus = scfm_err_c.Trim() != "0000" && scfm_err_c.Trim() != "00000" && scfm_err_c.Trim() != "";
                 if (bStatus)
                 {
                     iStatus = "3";
