@@ -679,14 +679,14 @@ namespace AccountManager.Forms.TransferOnline
                 if ((ExchangeRate_CD == "0") || (ExchangeRate_CD == ""))
                 {
                     sql = "INSERT INTO ExchangeRate (Exchange_Datetime, tt_buy, tt_sell, cash_buy, cash_sell, Currency, isLastTime) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}'); ";
-                    sql = string.Format(sql, sDate, ExchangeRate_TT_Buy, ExchangeRate_TT_Sel, ExchangeRate_Cash_Buy, ExchangeRate_Cash_Sel, EscapeSqlValue(Currency), isLastTime);
+                    sql = string.Format(CultureInfo.InvariantCulture, sql, sDate, ExchangeRate_TT_Buy, ExchangeRate_TT_Sel, ExchangeRate_Cash_Buy, ExchangeRate_Cash_Sel, EscapeSqlValue(Currency), isLastTime);
                 }
                 else
                 {
                     // The reused row is given the new timestamp and rates, and it is always marked
                     // as the later notice.
                     sql = "UPDATE ExchangeRate SET Exchange_Datetime = '{0}', tt_buy = '{1}', tt_sell = '{2}', cash_buy = '{3}', cash_sell  = '{4}', isLastTime = '1' WHERE ExchangeRate_CD = {5}; ";
-                    sql = string.Format(sql, sDate, ExchangeRate_TT_Buy, ExchangeRate_TT_Sel, ExchangeRate_Cash_Buy, ExchangeRate_Cash_Sel, ExchangeRate_CD);
+                    sql = string.Format(CultureInfo.InvariantCulture, sql, sDate, ExchangeRate_TT_Buy, ExchangeRate_TT_Sel, ExchangeRate_Cash_Buy, ExchangeRate_Cash_Sel, ExchangeRate_CD);
                 }
 
                 return sql;
@@ -891,7 +891,8 @@ namespace AccountManager.Forms.TransferOnline
 
                 // Drawn 5 pixels lower than the cell top, at the image's own size, and the grid's
                 // default drawing is suppressed.
-                e.Graphics.DrawImageUnscaled(i, imageRect);
+                if (i != null)
+                    e.Graphics.DrawImageUnscaled(i, imageRect);
                 e.Handled = true;
             }
         }
