@@ -488,7 +488,8 @@ namespace AccountManager
         public void ucGridNavBar1_NavBarModify()
         {
             // Modify saves at once, using the key in Tag from the focused row. If the save fails,
-            // the state stays at 수정.
+            // the state stays at 수정. Without a loaded key, nothing is saved.
+            if ((txt_BeneficiaryAccount.Tag + "") == "") return;
             inputState = 입력상태.수정;
             if (saveData())
             {
