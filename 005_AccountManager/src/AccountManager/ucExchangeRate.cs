@@ -742,6 +742,7 @@ namespace AccountManager
                                     }
                                     File.Delete(sFileFullName_Local);
                                     File.Delete(FileReadFullName_Local);
+                                    tbbank_branch_info = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable("SELECT CITAD_CODE, Direct_Bank_Code, CFM_Bank_Name, Abbreviated_Name FROM " + tbbank_branch_infoName + " WHERE ISDEL = '0'; ", Net_DB.Net_DB_Manager);
                                     // delete File of BC
                                     if (fi.Name.Length > 17)
                                     {
@@ -1089,12 +1090,12 @@ namespace AccountManager
                     strInsSQL = "INSERT INTO ExchangeRate (Exchange_Datetime, tt_buy, tt_sell, cash_buy, cash_sell, Currency, isLastTime) VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}'); ";
                     // Exchange_Datetime is written as the raw 14-digit yyyyMMddHHmmss string, and
                     // the rates as the doubles computed above.
-                    strInsSQL = string.Format(strInsSQL, sNtfct_dt, tt_buy_rt, tt_sel_rt, cash_buy_rt, cash_sel_rt, EscapeSqlValue(ccy_c), sisLastTime);
+                    strInsSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, strInsSQL, sNtfct_dt, tt_buy_rt, tt_sel_rt, cash_buy_rt, cash_sel_rt, EscapeSqlValue(ccy_c), sisLastTime);
                 }
                 else
                 {
                     strInsSQL = "UPDATE ExchangeRate SET Exchange_Datetime = '{0}', tt_buy = '{1}', tt_sell = '{2}', cash_buy = '{3}', cash_sell  = '{4}', isLastTime = '1' WHERE ExchangeRate_CD = {5}; ";
-                    strInsSQL = string.Format(strInsSQL, sNtfct_dt, tt_buy_rt, tt_sel_rt, cash_buy_rt, cash_sel_rt, sExchange_CD);
+                    strInsSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, strInsSQL, sNtfct_dt, tt_buy_rt, tt_sel_rt, cash_buy_rt, cash_sel_rt, sExchange_CD);
                 }
                 return strInsSQL;
                 #endregion
