@@ -519,15 +519,18 @@ namespace AccountManager
             if (menuCode == AccessMenuCode.CHIT)
             {
                 // Items 3 and 4 exist only for this menu, because init adds them.
-                radioGroup1.Properties.Items[3].Description = LanguageManager.Instance.getLanguage("Chit_report_CheckTwin");
-                radioGroup1.Properties.Items[4].Description = LanguageManager.Instance.getLanguage("Twince_Viet_Korean");
+                if (radioGroup1.Properties.Items.Count > 4)
+                {
+                    radioGroup1.Properties.Items[3].Description = LanguageManager.Instance.getLanguage("Chit_report_CheckTwin");
+                    radioGroup1.Properties.Items[4].Description = LanguageManager.Instance.getLanguage("Twince_Viet_Korean");
 
-                this.simpleButton4.Location = new System.Drawing.Point(0, 120);
+                    this.simpleButton4.Location = new System.Drawing.Point(0, 120);
+                }
             }
 
             if (Common.VarCOMPANY_TYPE == 4)
             {
-                if (this.radioGroup1.Properties.Items.Count == 3)
+                if (menuCode != AccessMenuCode.CHIT && this.radioGroup1.Properties.Items.Count == 3)
                 {
                     this.radioGroup1.Properties.Items.RemoveAt(0);
                     this.radioGroup1.Height = 60;
