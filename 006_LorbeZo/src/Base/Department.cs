@@ -344,7 +344,7 @@ namespace LorbeZo.Base
             // 
             this.lblKor.BorderWidth = 0;
             this.lblKor.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblKor.LocationFloat = new DevExpress.Utils.PointFloat(498F, 0F);
+            this.lblKor.LocationFloat = new DevExpress.Utils.PointFloat(76.00006F, 0F);
             this.lblKor.Name = "lblKor";
             this.lblKor.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.lblKor.SizeF = new System.Drawing.SizeF(209F, 35F);
@@ -402,7 +402,7 @@ namespace LorbeZo.Base
             // 
             this.lblViet.BorderWidth = 0;
             this.lblViet.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblViet.LocationFloat = new DevExpress.Utils.PointFloat(76.00006F, 0F);
+            this.lblViet.LocationFloat = new DevExpress.Utils.PointFloat(498F, 0F);
             this.lblViet.Name = "lblViet";
             this.lblViet.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.lblViet.SizeF = new System.Drawing.SizeF(209F, 35F);
