@@ -908,7 +908,7 @@ namespace LorbeZo.Books
             lblCreditAmount.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("lblCredit_Money", true);
             lblBalance.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("BALANCE", true);
             lblDebitBalance.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("BAL_DEBTOR", true);
-            lblCreditBalance.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("BAL_DEBTOR", true);
+            lblCreditBalance.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("BAL_CREDIT", true);
         }
     }
 }
