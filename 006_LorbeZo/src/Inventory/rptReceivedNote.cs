@@ -37,19 +37,19 @@ namespace LorbeZo.Inventory
         {
             // Load Data From Binding Source into Controls
             DataView data = (DataView)DataSource;
-            // Loops over every row of the underlying table, not just the view, and appends with
-            // +=, so with several rows the header labels hold all rows' values joined together;
-            // printing again appends once more.
-            foreach (DataRow tr in data.Table.Rows)
+            // Fills the header labels from the first row of the view, replacing any earlier text.
+            foreach (DataRowView rowView in data)
             {
+                DataRow tr = rowView.Row;
                 // Columns are read by position (3, 4, 24–27), so reordering or inserting columns
                 // in the source query shifts these labels onto the wrong fields.
-                lblWarehouseData.Text += tr.ItemArray[3].ToString();
-                lblWHAddrData.Text += tr.ItemArray[4].ToString();
-                lblFullnameText.Text += tr.ItemArray[24].ToString();
-                lblInvoiceData.Text += tr.ItemArray[25].ToString();
-                lblVATDateText.Text += tr.ItemArray[26].ToString();
-                lblDate.Text += tr.ItemArray[27].ToString();
+                lblWarehouseData.Text = tr.ItemArray[3].ToString();
+                lblWHAddrData.Text = tr.ItemArray[4].ToString();
+                lblFullnameText.Text = tr.ItemArray[24].ToString();
+                lblInvoiceData.Text = tr.ItemArray[25].ToString();
+                lblVATDateText.Text = tr.ItemArray[26].ToString();
+                lblDate.Text = tr.ItemArray[27].ToString();
+                break;
             }
         }
         /// <summary>
