@@ -61,6 +61,7 @@ namespace LorbeZo
                 {
                     m_report.Dispose();
                     m_report = null;
+                    Dispose();
                 }
 
                 // A copy is taken so the report keeps its rows even if the caller changes or
@@ -484,6 +485,8 @@ namespace LorbeZo
         {
             SearchDetailBand();
 
+            SetHideColumnCulture();
+
             BindingDetailData();
 
             SetFormattingRule();
@@ -491,9 +494,8 @@ namespace LorbeZo
 
         static void m_report_AfterPrint(object sender, EventArgs e)
         {
-            // The detail band and the copied table are released after printing. A later
-            // BeforePrint on the same report would then meet a null m_dt and m_DetailBand.
-            Dispose();
+            // The detail band and the copied table are kept so the same report can be built
+            // again. They are released when the next report replaces this one.
         }
         #endregion
 
@@ -600,21 +602,21 @@ namespace LorbeZo
 
         static DevExpress.XtraReports.UI.XRControl GetColumnName(string colName)
         {
-            // Only the first control in the detail band is ever searched, because both branches
-            // return at once. A label placed after a table or panel in that band is never found,
-            // and no binding is added for it.
+            // Every top-level control in the detail band is searched until a match is found.
             foreach (XRControl c in m_DetailBand.Controls)
             {
+                XRControl found;
                 if (c.GetType().Equals(typeof(XRTable)))
                 {
                     // A table is searched cell by cell through its rows. Other controls go through
                     // the recursive name search.
-                    return _GetColumnNameTable((XRTable)c, colName);
+                    found = _GetColumnNameTable((XRTable)c, colName);
                 }
                 else
                 {
-                    return _GetColumnName(c, colName);
+                    found = _GetColumnName(c, colName);
                 }
+                if (found != null) return found;
             }
 
             return null;
