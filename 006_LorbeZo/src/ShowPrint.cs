@@ -246,12 +246,13 @@ namespace LorbeZo
                     m_report.Dispose();
                     m_report = null;
                 }
+                Dispose();
 
                 // The table passed in is copied once in ConvertDataTableData and again here. The
                 // caller's table never gets the INDEX column.
                 dt = ConvertDataTableData(dt);
                 // m_dt is assigned before the select dialog runs. If the dialog is cancelled, the
-                // copy is kept until a later AfterPrint disposes it.
+                // copy is kept until the next PrintRibbon call disposes it.
                 m_dt = dt.Copy();
                 m_args = args;
                 m_menu = menu;
@@ -374,8 +375,8 @@ namespace LorbeZo
                     // formatting rule. It runs each time the report prints, including each preview
                     // rebuild.
                     m_report.BeforePrint += new PrintEventHandler(BeforePrint);
-                    // AfterPrint disposes the static detail band and table, so the report cannot
-                    // be rebuilt from them afterwards.
+                    // The static detail band and table are kept after printing so the preview can
+                    // be rebuilt; they are released when the next report is built.
                     m_report.AfterPrint += new EventHandler(m_report_AfterPrint);
 
                     // Binding goes to the default view of the copied table, so sort or filter set
@@ -1039,7 +1040,6 @@ namespace LorbeZo
 
         static void m_report_AfterPrint(object sender, EventArgs e)
         {
-            Dispose();
         }
 
         //params에 대한 문장을 읽어 대리자가 되어주는 함수.
@@ -1247,12 +1247,12 @@ namespace LorbeZo
                     if (null != memInfo)
                     {
                         // The target UpdateColumns must be an instance method on the active child
-                        // form, and the lookup flags are instance and NonPublic only. GetMethod
+                        // form, and the lookup flags are instance and Public only. GetMethod
                         // with no flags finds public methods only, so a private UpdateColumns
                         // fails the null check and is never invoked.
                         object ret = t.InvokeMember("UpdateColumns",
                                         System.Reflection.BindingFlags.Instance
-                                        | System.Reflection.BindingFlags.NonPublic
+                                        | System.Reflection.BindingFlags.Public
                                         | System.Reflection.BindingFlags.InvokeMethod
                                         , null
                                         , DataForm
