@@ -293,16 +293,19 @@ namespace Update
                 // 백업 폴더에서 체크하여 보유 한 파일은 리스트에서 제외후 다운로드
                 if (!checkPatchFile(patchFileName, downLoadFileList))
                 {
+                    e.Result = true;
                     return;
                 }
 
                 if (0 == downLoadFileList.Count)
                 {
+                    e.Result = true;
                     return;
                 }
 
                 showNotice(patchFileList.patchVer);
 
+                int prevCount = downLoadFileList.Count;
                 while( true )
                 {
                     if ( !patch(mWorker, e, downLoadFileList))
@@ -312,8 +315,15 @@ namespace Update
 
                     if (!checkPatchFile(patchFileName, downLoadFileList))
                     {
+                        e.Result = true;
                         break;
                     }
+
+                    if (downLoadFileList.Count >= prevCount)
+                    {
+                        break;
+                    }
+                    prevCount = downLoadFileList.Count;
                 }
             }
             else
@@ -355,6 +365,15 @@ namespace Update
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (null != e.Error || e.Cancelled || !(e.Result is bool && (bool)e.Result))
+            {
+                if (null != e.Error)
+                    MessageBox.Show(e.Error.Message, "error");
+                if (!IsDisposed)
+                    lbFiles.Text = "Update Failed";
+                return;
+            }
+
             lblPer.Text = "100%";
             lbFiles.Text = "Download Completed";
 
@@ -400,6 +419,7 @@ namespace Update
                 {
                     using (Stream strm = response.GetResponseStream())
                     {
+                        Directory.CreateDirectory(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory + fileName));
                         using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + fileName, FileMode.Create, FileAccess.Write))
                         {
                             byte[] readByte = new byte[1024];
