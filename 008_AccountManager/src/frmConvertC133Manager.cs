@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -705,22 +706,30 @@ namespace AccountManager
 
                                 // Rewrites a single existing row to the new code (lstVal[0].Value,
                                 // shared by the whole group) with the summed amounts. Other rows
-                                // of the group are removed below.
+                                // of the group for the same month are removed first.
+                                foreach (string accInSet in listAccInSet)
+                                {
+                                    if (accInSet != strAccInSetExist)
+                                    {
+                                        sb.Append(string.Format("DELETE FROM closingmonth_detail WHERE CLOSE_YMD = '{0}' AND ACC_CD = '{1}';", item2["CLOSE_YMD"].ToString(), accInSet));
+                                    }
+                                }
                                 string strUpdateAccCloseMonth = string.Format(@"UPDATE closingmonth_detail 
                                 SET ACC_CD = '{0}', DEBIT = {1}, CREDIT = {2}, DEBIT_USD = {3}, CREDIT_USD = {4} 
                                 WHERE CLOSE_YMD = '{5}' AND ACC_CD ='{6}'; ", lstVal[0].Value,
-                                  item2["DEBIT"].ToString(), item2["CREDIT"].ToString(), item2["DEBIT_USD"].ToString(), item2["CREDIT_USD"].ToString(), item2["CLOSE_YMD"].ToString(), strAccInSetExist);
+                                  toSqlNumber(item2["DEBIT"]), toSqlNumber(item2["CREDIT"]), toSqlNumber(item2["DEBIT_USD"]), toSqlNumber(item2["CREDIT_USD"]), item2["CLOSE_YMD"].ToString(), strAccInSetExist);
 
                                 sb.Append(strUpdateAccCloseMonth);
                             }
                         }
 
-                        // Deletes rows for every key in the group except strAccInSetExist. These
+                        // Deletes rows for every key in the group except strAccInSetExist and
+                        // a key equal to the new code, which now holds the summed rows. These
                         // deletes are added to the batch after the updates, so they run after
                         // them.
                         for (int i = 0; i < lstVal.Count; i++)
                         {
-                            if (lstVal[i].Key != strAccInSetExist)
+                            if (lstVal[i].Key != strAccInSetExist && lstVal[i].Key != lstVal[i].Value)
                             {
                                 sb.Append(string.Format("DELETE FROM closingmonth_detail WHERE ACC_CD = '{0}';", lstVal[i].Key));
                             }
@@ -755,6 +764,15 @@ namespace AccountManager
             {
                 memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("msgMoveCloseBalanceFinish") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
             }));
+        }
+
+        /// <summary>
+        /// Formats an amount for SQL independent of the machine culture. Null becomes NULL.
+        /// </summary>
+        private static string toSqlNumber(object value)
+        {
+            if (value == null || value == DBNull.Value) return "NULL";
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -900,6 +918,7 @@ namespace AccountManager
                                     accCDTo = rowCur["ACC_CD_TO"].ToString();
                                     strInitValueSearch = accCDTo;
 
+                                    amCDList.Add(amCD);
                                     accCDFromList.Add(accCDFrom);
                                     accStack.Push(new KeyValuePair<string, string>(accCDFrom, accCDTo));
 
