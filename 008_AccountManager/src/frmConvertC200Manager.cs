@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Data;
 using System.Text;
 using System.Threading;
@@ -182,7 +183,12 @@ namespace AccountManager
 
             // The steps depend on their order. Account codes and the mapping table have to exist
             // before balances, vouchers and fixed assets are rewritten with the mapping.
-            createNewDatabase();
+            if (!createNewDatabase())
+            {
+                this.BeginInvoke(new Action(() => ProcessFinished = true));
+                this.BeginInvoke(new Action(() => btnCancel.Enabled = true));
+                return;
+            }
             transferBasicData();
             convertAccountCode();
             List<KeyValuePair<string, string>> mappingAccArr = getListAccMapping();
@@ -423,7 +429,7 @@ namespace AccountManager
             this.BeginInvoke(new Action(() => memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("msgMoveCloseBalanceStart", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"));
             progressBarReset(progressBarControl);
 
-            Hashtable mappingCountList = new Hashtable();
+            OrderedDictionary mappingCountList = new OrderedDictionary();
             if (mappingAccArr != null && mappingAccArr.Length > 0)
             {
                 foreach (KeyValuePair<string, string> a in mappingAccArr)
@@ -503,6 +509,8 @@ namespace AccountManager
                                     }
                                 }
 
+                                result.Append(string.Format("DELETE FROM closingmonth_detail WHERE CLOSE_YMD = '{0}' AND ACC_CD IN {1} AND ACC_CD <> '{2}'; ", sqlText(row["CLOSE_YMD"].ToString()), arrAccFrom, sqlText(accCDHaveMostDigit)));
+
                                 // Writes the group totals onto one surviving row and renames it to
                                 // the shared target. For sources 1531 (debit 100) and 153 (debit
                                 // 50), the survivor ends up with debit 150.
@@ -517,7 +525,7 @@ namespace AccountManager
                         //DELETE
                         for (int i = 0; i < arrValueOfAccMapping.Count; i++)
                         {
-                            if (arrValueOfAccMapping[i].Key != accCDHaveMostDigit)
+                            if (arrValueOfAccMapping[i].Key != accCDHaveMostDigit && arrValueOfAccMapping[i].Key != arrValueOfAccMapping[i].Value)
                             { //Giữ lại mã lớn nhất giải quyết trường hợp acc mapping bằng nhau. Ví dụ acc 1531 và 153 đều là account level Decision
                                 result.Append(string.Format("DELETE FROM closingmonth_detail WHERE ACC_CD = '{0}';", sqlText(arrValueOfAccMapping[i].Key)));
                             }
@@ -663,6 +671,7 @@ namespace AccountManager
 
                                     tempAccCDTo = accCDTo;
 
+                                    arrAMCDTemp.Add(amCD);
                                     arrAccCDFromTemp.Add(accCDFrom);
                                     arrTemp.Push(new KeyValuePair<string, string>(accCDFrom, accCDTo));
 
@@ -894,9 +903,9 @@ namespace AccountManager
             // result skips the rebuild.
             if (accMapping != null && accMapping.Rows.Count == 0)
             {
-                // Only the SQL text is built here. The returned statements are not executed in
-                // this method.
+                // The returned statements are executed here to rebuild the mapping.
                 string queryAccC200 = checkConvertAccountCode();
+                Net_Procedur.Instance.execute(queryAccC200, Net_DB.Net_DB_Company);
             }
 
             List<KeyValuePair<string, string>> mappingAccArr = getListAccMapping();
