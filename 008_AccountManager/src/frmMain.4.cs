@@ -135,9 +135,9 @@ namespace AccountManager
                 {
                     childfrm.Close();
                 }
-                // This handler only toggles between "c200_" and no prefix, whatever the current
-                // type is; "c133_" is also replaced by "c200_".
-                string type_DB_ = type_DB.Equals("c200_") == true ? string.Empty : "c200_";
+                // This handler toggles between "c133_" and no prefix in the 48 setup, otherwise
+                // between "c200_" and no prefix.
+                string type_DB_ = this.is48 ? (type_DB.Equals("c133_") == true ? string.Empty : "c133_") : (type_DB.Equals("c200_") == true ? string.Empty : "c200_");
                 DBConnectManager.Instance.type_DB = type_DB_;
                 DBConnectManager.Instance.init();
 
@@ -149,8 +149,9 @@ namespace AccountManager
                 } else
                     setMenuEnable(false);
             }
-            // Runs whether or not the user confirmed, so is200 always follows the current type_DB.
+            // Runs whether or not the user confirmed, so is200 and is133 always follow the current type_DB.
             Common.is200 = DBConnectManager.Instance.type_DB.Equals("c200_");
+            Common.is133 = DBConnectManager.Instance.type_DB.Equals("c133_");
             // 2021-12-23 데이터 보정
             Account_C200_Manager.AccountInfoConvert();
         }
