@@ -612,7 +612,15 @@ namespace AccountManager
                 biTabbedMDI_ItemClick(barManager, new ItemClickEventArgs(null, null)); // TabGroup Click
             }
 
-            LayoutMdi((MdiLayout)Enum.Parse(typeof(MdiLayout), e.Item.Caption.Split(new char[] { ' ' })[1]));           
+            string[] captionWords = e.Item.Caption.Split(new char[] { ' ' });
+            string sLayout = captionWords[captionWords.Length - 1];
+            foreach (string sName in Enum.GetNames(typeof(MdiLayout)))
+            {
+                if (e.Item.Name.IndexOf(sName, StringComparison.OrdinalIgnoreCase) >= 0)
+                    sLayout = sName;
+            }
+            if (Enum.IsDefined(typeof(MdiLayout), sLayout))
+                LayoutMdi((MdiLayout)Enum.Parse(typeof(MdiLayout), sLayout));
         }
             
         /// <summary>
