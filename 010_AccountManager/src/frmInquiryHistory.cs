@@ -608,9 +608,9 @@ namespace AccountManager
                     {
                         VALUES += ", ";
                     }
-                    VALUES += string.Format("('{0}', '{1}', '{2}', '{3}', {4},  '{5}', '{6}', '{7}', '{8}', '{9}',  '{10}', '{11}', NOW(), '{12}', '{13}',  '{14}') ",
+                    VALUES += string.Format("('{0}', '{1}', '{2}', '{3}', '{4}',  '{5}', '{6}', '{7}', '{8}', '{9}',  '{10}', '{11}', NOW(), '{12}', '{13}',  '{14}') ",
                         EscapeSql(strData[4]), EscapeSql(strData[6]), EscapeSql(strData[7] + strData[8]), EscapeSql(strData[9]),
-                        strData[12], EscapeSql(strData[10]), EscapeSql(strData[13]),
+                        EscapeSql(Convert.ToDouble(strData[12]).ToString(System.Globalization.CultureInfo.InvariantCulture)), EscapeSql(Convert.ToDouble(strData[10]).ToString(System.Globalization.CultureInfo.InvariantCulture)), EscapeSql(Convert.ToDouble(strData[13]).ToString(System.Globalization.CultureInfo.InvariantCulture)),
                         EscapeSql(strData[15]), EscapeSql(strData[16].Replace("'","")), EscapeSql(strData[17].Replace("'", "")),
                         EscapeSql(strData[18].Replace("'", "")), EscapeSql(Header[9]), EscapeSql(strData[5]), EscapeSql(strData[14]), EscapeSql(cuurenData));
                 }                
