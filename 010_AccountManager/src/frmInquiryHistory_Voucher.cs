@@ -22,6 +22,7 @@ namespace AccountManager
     public partial class frmInquiryHistory_Voucher : DevExpress.XtraEditors.XtraForm
     {
         public EventHandler saveChitInfo;
+        private HashSet<DataRow> savedRows = new HashSet<DataRow>();
 
         public frmInquiryHistory_Voucher(DataTable _tbHistory)
         {
@@ -213,6 +214,8 @@ namespace AccountManager
                 for (int iR = 0; iR < dtTemp.Rows.Count; iR++)
                 {
                     DataRow dataRow = dtTemp.Rows[iR];
+                    if (savedRows.Contains(dataRow))
+                        continue;
 
                     ImportChitInfo importChitInfo = new ImportChitInfo();
                     importChitInfo.cbChitTypeValue = string.Concat(dataRow["CHIT_KIND"]);
@@ -388,9 +391,10 @@ namespace AccountManager
                         BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, importChitInfo.chit.CHIT_CD + " Chit Detail Description save error!!!");
                         return;
                     }
-                    // The code is written back to the row so a later save of the same grid reuses
-                    // it instead of generating a new one.
+                    // The code is written back to the row, and the row is marked saved so that a
+                    // later save of the same grid skips it.
                     dataRow["CHIT_CD"] = importChitInfo.chit.CHIT_CD;
+                    savedRows.Add(dataRow);
 
                     if (saveChitInfo != null)
                     {
