@@ -400,6 +400,9 @@ namespace AccountManager
 
         private bool Transfer_Amount(DataRow[] ArrdrTransferRequest)
         {
+            ArrdrTransferRequest = Array.FindAll(ArrdrTransferRequest, r => !checkRequest_IsApproved(string.Concat(r["Transfer_Request_CD"])));
+            if (ArrdrTransferRequest.Length == 0)
+                return true;
             String sAmount = Convert.ToString(ArrdrTransferRequest.CopyToDataTable().Compute("SUM(AMOUNT)", ""));
             string sFIRM_BANK_CODE = Convert.ToString(ArrdrTransferRequest[0]["CODE_FIRM_BANKING"]);
 
@@ -701,6 +704,7 @@ namespace AccountManager
                                     InquiryHistory.Instance.UnSave_Upload(f.Name, true);
                                     Ne_MessageBox.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_LOAD_FAIL", true) ?? "", MessageBoxExButton.OK);
                                     objPGPFile = null;
+                                    Common.CloseWaitForm();
                                     return false;
                                 }
                                 objPGPFile = null;
@@ -709,6 +713,7 @@ namespace AccountManager
                             {
                                 InquiryHistory.Instance.UnSave_Upload(f.Name, true);
                                 Ne_MessageBox.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSaveFail", true) + " ..\r\n" + ex.Message, "", MessageBoxExButton.OK);
+                                Common.CloseWaitForm();
                                 return false;
                             }
                         }
@@ -717,6 +722,7 @@ namespace AccountManager
                 else
                 {
                     Ne_MessageBox.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSaveFail", true) + " ...", MessageBoxExButton.OK);
+                    Common.CloseWaitForm();
                     return false;
                 }
             }
