@@ -531,11 +531,15 @@ namespace AccountManager
                 this.resetGridColumnVisibleIndex();
                 if (this.gridView != null)
                 {
+                    int itemIndex = 0;
                     foreach (KeyValuePair<string, int> pair in this.lstBaseColumnVisibleIndex)
                     {
-                        // IndexOf finds the first equal (FieldName, index) pair. Field names are
-                        // unique in a grid, so this is the pair's own position.
-                        CheckedListBoxItem item = this.checkedListBoxControl.Items[this.lstBaseColumnVisibleIndex.IndexOf(pair)];
+                        // The check list leaves out SORT, so its items are counted without it.
+                        if (pair.Key == "SORT")
+                        {
+                            continue;
+                        }
+                        CheckedListBoxItem item = this.checkedListBoxControl.Items[itemIndex++];
                         CheckState checkState = this.gridView.Columns[pair.Key].Visible ? CheckState.Checked : CheckState.Unchecked;
                         item.CheckState = checkState;
                         // Any view not named "MyGridView" is cast to BandedGridView. A plain
@@ -652,17 +656,20 @@ namespace AccountManager
             // for G56 would throw.
             if (this.menuCode == AccessMenuCode.G56)
             {
-                this.radioGroup1.Properties.Items[3].Description = LanguageManager.Instance.getLanguage("Chit_report_CheckTwin", true);
-                this.radioGroup1.Properties.Items[4].Description = LanguageManager.Instance.getLanguage("Twince_Viet_Korean", true);
+                if (this.radioGroup1.Properties.Items.Count == 5)
+                {
+                    this.radioGroup1.Properties.Items[3].Description = LanguageManager.Instance.getLanguage("Chit_report_CheckTwin", true);
+                    this.radioGroup1.Properties.Items[4].Description = LanguageManager.Instance.getLanguage("Twince_Viet_Korean", true);
 
-                this.simpleButton4.Location = new System.Drawing.Point(0, 120);
+                    this.simpleButton4.Location = new System.Drawing.Point(0, 120);
+                }
             }
 
             // Company type 4 drops KOR. The guards on item count make this run only once, so later
             // language changes do not remove more items.
             if (Common.VarCOMPANY_TYPE == 4)
             {
-                if (this.radioGroup1.Properties.Items.Count == 3)
+                if (this.menuCode != AccessMenuCode.G56 && this.radioGroup1.Properties.Items.Count == 3)
                 {
                     // Two items remain: VIET at 0 and ENG at 1.
                     this.radioGroup1.Properties.Items.RemoveAt(0);
