@@ -21,10 +21,10 @@ namespace AccountManager.BillsReport
 
         public static string CreateUpdateQuery(FieldControl obj, string type)
         {
-            // ISHIDDEN is written as "1" whatever the field's state; bold and italic come from the
+            // ISHIDDEN is written as "0" for a visible field and "1" otherwise; bold and italic come from the
             // control's font as "1" or "0".
             string ret = string.Format("UPDATE Billreport_info set X={0},Y={1},Width={2},Height={3},ISBOLD='{4}',ISITALIC='{5}',ISHIDDEN='{6}' where Name_CD='{7}' and Type='{8}';",
-                                    obj.Location.X.ToString(), obj.Location.Y.ToString(), obj.Width.ToString(), obj.Height.ToString(),obj.Font.Bold ? "1" : "0", obj.Font.Italic ? "1" : "0", "1",EscapeSql(obj.Name), EscapeSql(type));
+                                    obj.Location.X.ToString(), obj.Location.Y.ToString(), obj.Width.ToString(), obj.Height.ToString(),obj.Font.Bold ? "1" : "0", obj.Font.Italic ? "1" : "0", obj.IsVisible ? "0" : "1",EscapeSql(obj.Name), EscapeSql(type));
 
             return ret;
         }
@@ -46,7 +46,7 @@ namespace AccountManager.BillsReport
             obj.Location = new Point(obj.Location.X, Y);
 
             string ret = string.Format("UPDATE Billreport_info set X={0},Y={1},Width={2},Height={3},ISBOLD='{4}',ISITALIC='{5}',ISHIDDEN='{6}' where Name_CD='{7}' and Type='{8}';",
-                                        obj.Location.X.ToString(), Y, obj.Width.ToString(), obj.Height.ToString(), obj.Font.Bold ? "1" : "0", obj.Font.Italic ? "1" : "0", "1", EscapeSql(obj.Name), EscapeSql(type));
+                                        obj.Location.X.ToString(), Y, obj.Width.ToString(), obj.Height.ToString(), obj.Font.Bold ? "1" : "0", obj.Font.Italic ? "1" : "0", obj.IsVisible ? "0" : "1", EscapeSql(obj.Name), EscapeSql(type));
 
             return ret;
         }
