@@ -77,7 +77,8 @@ namespace AccountManager.BillsReport
                 System.Drawing.Point temp = this.Location;
                 temp.Offset(e.Location.X - DragStart.X, e.Location.Y - DragStart.Y);
                 this.Location = temp;
-                ChangeLocation(this);
+                if (ChangeLocation != null)
+                    ChangeLocation(this);
             }
         }
 
