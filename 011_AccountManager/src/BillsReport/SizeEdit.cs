@@ -228,8 +228,8 @@ namespace AccountManager.BillsReport
         }
      
         /// <summary>
-        /// TextItalic always follows the box, but the Font is only replaced when checked. new
-        /// Font(font, Italic) sets the whole style, so it drops an existing Bold.
+        /// TextItalic always follows the box, and the Italic style is added to or removed from the
+        /// Font to match, keeping any other style such as Bold.
         /// </summary>
         private void isItalic_CheckedChanged(object sender, EventArgs e)
         {
@@ -238,14 +238,18 @@ namespace AccountManager.BillsReport
             _currentcontrol.TextItalic = isItalic.Checked;
             if (isItalic.Checked)
             {
-                _currentcontrol.Font = new Font(_currentcontrol.Font, FontStyle.Italic);
+                _currentcontrol.Font = new Font(_currentcontrol.Font, _currentcontrol.Font.Style | FontStyle.Italic);
+            }
+            else
+            {
+                _currentcontrol.Font = new Font(_currentcontrol.Font, _currentcontrol.Font.Style & ~FontStyle.Italic);
             }
             _currentcontrol.UpdateControl(_currentcontrol);
         }
 
         /// <summary>
-        /// TextBold always follows the box, but the Font is only replaced when checked. new
-        /// Font(font, Bold) sets the whole style, so it drops an existing Italic.
+        /// TextBold always follows the box, and the Bold style is added to or removed from the
+        /// Font to match, keeping any other style such as Italic.
         /// </summary>
         private void isBold_CheckedChanged(object sender, EventArgs e)
         {
@@ -253,7 +257,11 @@ namespace AccountManager.BillsReport
             _currentcontrol.TextBold = isBold.Checked;
             if (isBold.Checked)
             {
-                _currentcontrol.Font = new Font(_currentcontrol.Font, FontStyle.Bold);
+                _currentcontrol.Font = new Font(_currentcontrol.Font, _currentcontrol.Font.Style | FontStyle.Bold);
+            }
+            else
+            {
+                _currentcontrol.Font = new Font(_currentcontrol.Font, _currentcontrol.Font.Style & ~FontStyle.Bold);
             }
             _currentcontrol.UpdateControl(_currentcontrol);
         }
