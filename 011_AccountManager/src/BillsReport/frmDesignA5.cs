@@ -260,8 +260,8 @@ namespace AccountManager.BillsReport
             grdViewSub.Columns["PRODUCT_NM"].Width = w[1];
             grdViewSub.Columns["UNIT_NM"].Width = w[2];
             grdViewSub.Columns["QUANTITY"].Width = w[3];
-            grdViewSub.Columns["UNIT_PRICE"].Width = w[4];
-            grdViewSub.Columns["BILL_AMOUNT"].Width = w[5];
+            grdViewSub.Columns[isex ? "UNIT_PRICE_FC" : "UNIT_PRICE"].Width = w[4];
+            grdViewSub.Columns[isex ? "BILL_AMOUNT_FC" : "BILL_AMOUNT"].Width = w[5];
 
             // Only for this company code are the VAT, VAT amount and payment columns shown in the
             // grid, with the separate xrVAT field hidden.
@@ -285,8 +285,8 @@ namespace AccountManager.BillsReport
                 }
 
                 grdViewSub.Columns["VAT"].Width = w[6];
-                grdViewSub.Columns["VAT_AMOUNT"].Width = w[7];
-                grdViewSub.Columns["PAYMENT_AMOUNT"].Width = w[8];
+                grdViewSub.Columns[isex ? "VAT_AMOUNT_FC" : "VAT_AMOUNT"].Width = w[7];
+                grdViewSub.Columns[isex ? "PAYMENT_AMOUNT_FC" : "PAYMENT_AMOUNT"].Width = w[8];
             }
 
             foreach (GridColumn col in grdViewSub.Columns)
