@@ -515,12 +515,12 @@ namespace AccountManager
                   , companyCD));
 
             // A movement with STATE = 0 that is also linked to a detail line dated before the
-            // cutoff matches both this insert and the STATE = 0 insert above.
+            // cutoff was already copied by the STATE = 0 insert above, so it is left out here.
             retList.Add(String.Format(
-                  @"INSERT INTO `am_c200_{0}`.`inventory_input` SELECT * FROM `am_{0}`.`inventory_input` WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM am_{0}.chitdetailinfo WHERE CHIT_YMD < '{1}');"
+                  @"INSERT INTO `am_c200_{0}`.`inventory_input` SELECT * FROM `am_{0}`.`inventory_input` WHERE (STATE IS NULL OR STATE <> 0) AND STATE_CD IN (SELECT CHITDETAIL_CD FROM am_{0}.chitdetailinfo WHERE CHIT_YMD < '{1}');"
                   , companyCD, startC200YMD));
             retList.Add(String.Format(
-                  @"INSERT INTO `am_c200_{0}`.`inventory_output` SELECT * FROM `am_{0}`.`inventory_output` WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM am_{0}.chitdetailinfo WHERE CHIT_YMD < '{1}');"
+                  @"INSERT INTO `am_c200_{0}`.`inventory_output` SELECT * FROM `am_{0}`.`inventory_output` WHERE (STATE IS NULL OR STATE <> 0) AND STATE_CD IN (SELECT CHITDETAIL_CD FROM am_{0}.chitdetailinfo WHERE CHIT_YMD < '{1}');"
                   , companyCD, startC200YMD));
             retList.Add(String.Format(
                   @"INSERT INTO `am_c200_{0}`.`inventory_adjust` SELECT * FROM `am_{0}`.`inventory_adjust`  WHERE ADJUST_YMD < '{1}';"
@@ -528,9 +528,9 @@ namespace AccountManager
             retList.Add(String.Format(
                   @"INSERT INTO `am_c200_{0}`.`inventory_stock` SELECT * FROM `am_{0}`.`inventory_stock` WHERE IN_OUT_CD IN
                                     (
-	                                    SELECT INPUT_CD FROM `am_{0}`.`inventory_input` WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM `am_{0}`.`chitdetailinfo` WHERE CHIT_YMD < '{1}')
+	                                    SELECT INPUT_CD FROM `am_{0}`.`inventory_input` WHERE (STATE IS NULL OR STATE <> 0) AND STATE_CD IN (SELECT CHITDETAIL_CD FROM `am_{0}`.`chitdetailinfo` WHERE CHIT_YMD < '{1}')
 	                                    UNION
-	                                    SELECT OUTPUT_CD FROM `am_{0}`.`inventory_output` WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM `am_{0}`.`chitdetailinfo` WHERE CHIT_YMD < '{1}')
+	                                    SELECT OUTPUT_CD FROM `am_{0}`.`inventory_output` WHERE (STATE IS NULL OR STATE <> 0) AND STATE_CD IN (SELECT CHITDETAIL_CD FROM `am_{0}`.`chitdetailinfo` WHERE CHIT_YMD < '{1}')
                                     );"
                   , companyCD, startC200YMD));
             retList.Add(String.Format(
