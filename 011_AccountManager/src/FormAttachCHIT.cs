@@ -53,7 +53,7 @@ namespace AccountManager
 			ftp = new FTP_Manager("ftp://" + aria.DecryptFromString(BaseSingleton<GlobalData>.Instance.connectData.serverAdress).Replace("\0", "").Trim() + "/home/document_upload",
 				aria.DecryptFromString(BaseSingleton<GlobalData>.Instance.connectData.ftpID).Replace("\0", "").Trim(),
 				aria.DecryptFromString(BaseSingleton<GlobalData>.Instance.connectData.ftpPW).Replace("\0", "").Trim());
-			directory = "/1303/201810/10";
+			if (directory == string.Empty) directory = "/1303/201810/10";
 			if (directory != string.Empty)
 			{
 				setCbbFilesName(directory);
