@@ -885,13 +885,12 @@ namespace AccountManager
                     {
                         chitDetailVatRow["CREDIT"] = getFirstSubAcc("33311");
 
-                        // If the VAT row already held 33311 on the opposite side, the net line's
-                        // DEBIT and CREDIT are blanked. As a result the VAT row can carry 33311 on
-                        // both sides.
+                        // If the VAT row already held 33311 on the opposite side, that side is
+                        // cleared, so the VAT row carries 33311 on one side only and the net
+                        // line keeps its accounts.
                         if (chitDetailVatRow["DEBIT"] + "" == getFirstSubAcc("33311"))
                         {
-                            chitDetailRow["DEBIT"] = "";
-                            chitDetailRow["CREDIT"] = "";
+                            chitDetailVatRow["DEBIT"] = "";
                         }
 
                     }
@@ -901,8 +900,7 @@ namespace AccountManager
 
                         if (chitDetailVatRow["CREDIT"] + "" == getFirstSubAcc("33311"))
                         {
-                            chitDetailRow["DEBIT"] = "";
-                            chitDetailRow["CREDIT"] = "";
+                            chitDetailVatRow["CREDIT"] = "";
                         }
                     }
                 }
