@@ -144,10 +144,11 @@ namespace AccountManager
                             var import_header_list = string.Empty;
 
                             // For this company type, KOR is always excluded together with each
-                            // chosen language.
+                            // chosen language; its NOT IN form is never removed when a language is
+                            // freed.
                             if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.TELRITIX)
                             {
-                                import_header_list = "'" + lang + "', 'KOR'";
+                                import_header_list = "'" + lang + "' and VALUE NOT IN ('KOR')";
                             }
                             else
                             {
@@ -157,7 +158,7 @@ namespace AccountManager
                             // Each exclusion is appended with a leading " and", so RowFilter must
                             // already hold a base expression. An empty filter would give an
                             // invalid expression. Exclusions build up on the shared 국가별언어정보 view.
-                            dataView.RowFilter = dataView.RowFilter + " and VALUE NOT IN (" + import_header_list + ")";
+                            dataView.RowFilter = dataView.RowFilter + " and VALUE <> " + import_header_list;
                         }
                         break;
                     }
