@@ -219,6 +219,9 @@ namespace AccountManager
         }
 
 
+        private string ctm_nm_cpy = string.Empty;
+        private string bank_nm_cpy = string.Empty;
+
         /// <summary>
         /// Buffers the focused line for a later PasteOnGrid. A code-and-name pair is kept for the
         /// focused column, and the full set of line fields is kept for a whole-line paste.
@@ -302,8 +305,10 @@ namespace AccountManager
                     this.fc_amount_cpy = row["FC_AMOUNT"].ToString();
                     this.fc_type_cpy = row["FC_TYPE"].ToString();
                     this.ctm_cd_cpy = row["CUSTOMER_CD"].ToString();
+                    this.ctm_nm_cpy = row["CUSTOMER_NM"].ToString();
                     this.ctm_own_cd_cpy = row["CUSTOMER_OWN_CD"].ToString();
                     this.bank_cd_cpy = row["BANK_CD"].ToString();
+                    this.bank_nm_cpy = row["BANK_NM"].ToString();
                     this.bank_own_cd_cpy = row["BANK_OWN_CD"].ToString();
                     this.mg_cd_cpy = row["MG_CD"].ToString();
 
@@ -349,9 +354,9 @@ namespace AccountManager
             DataRow dr = dt.NewRow();
             if ( dt.Rows.Count > 0)
             {
-                // The source is the row one above the focused one. This assumes grid row handles
-                // match DataTable row positions, which fails with sorting or filtering.
-                int index = this.grdView.FocusedRowHandle - 1;
+                // The source is the grid row one above the focused one, located in the table by its
+                // data row.
+                int index = dt.Rows.IndexOf(this.grdView.GetDataRow(this.grdView.FocusedRowHandle - 1));
 
                  department_cd = dt.Rows[index]["DEPARTMENT_CD"].ToString();
                  description_viet = dt.Rows[index]["DESCRIPTION_VIET"].ToString();
@@ -428,18 +433,6 @@ namespace AccountManager
 
                 case "CUSTOMER_OWN_CD":
                     row.Row["CUSTOMER_OWN_CD"] = ctm_own_cd;
-
-                    if(false == string.IsNullOrEmpty( ctm_own_cd)){
-                        DataRow[] results = CommonFunc.getCustomer.Table.Select("CUSTOMER_CD = '" + ctm_own_cd.Replace("'", "''") + "'");
-
-                        if (results.Length > 0)
-                        {
-                            row.Row["CUSTOMER_NM"] = results[0]["CUSTOMER_NM"];
-                        }
-                        // The tax code is looked up from the copied CUSTOMER_CD value, not from
-                        // the own-customer code that was just pasted.
-                        row.Row["TAX_CD"] = getTax_CD(ctm_cd);
-                    }
                     break;
 
                 case "BANK_CD":
@@ -557,8 +550,11 @@ namespace AccountManager
                     if(!fc_amount_cpy.Equals("")) row.Row["FC_AMOUNT"] = this.fc_amount_cpy;
                     row.Row["FC_TYPE"] = this.fc_type_cpy;
                     row.Row["CUSTOMER_CD"] = this.ctm_cd_cpy;
+                    row.Row["CUSTOMER_NM"] = this.ctm_nm_cpy;
+                    row.Row["TAX_CD"] = this.getTax_CD(this.ctm_cd_cpy);
                     row.Row["CUSTOMER_OWN_CD"] = this.ctm_own_cd_cpy;
                     row.Row["BANK_CD"] = this.bank_cd_cpy;
+                    row.Row["BANK_NM"] = this.bank_nm_cpy;
                     row.Row["BANK_OWN_CD"] = this.bank_own_cd_cpy;
                     row.Row["MG_CD"] = this.mg_cd_cpy;
 
