@@ -90,6 +90,7 @@ namespace AccountManager
             // continue at 8. Keys with fewer than 4 dash-separated parts are ignored. The count
             // starts at 1, so the first new row is numbered 2.
             int nCHITDETAIL_CD_MAX = 1;
+            Dictionary<string, string> renamedFCKeys = new Dictionary<string, string>();
             foreach(DataRow dr in _dtChitDetail.Rows)
             {
                 if(dr.RowState == DataRowState.Deleted) continue;
@@ -346,20 +347,24 @@ namespace AccountManager
                 {
                     string prekey = detailKey;
 
-                    // An "_FC" row reuses the current number without increasing it. Its parent row
-                    // has already been renamed further down and given the same number, so the pair
-                    // stays matched as "<n>" and "<n>_FC".
+                    // An "_FC" row whose parent was renamed earlier takes the parent's new number.
+                    // Otherwise it reuses the current number without increasing it. The pair stays
+                    // matched as "<n>" and "<n>_FC".
                     if(detailKey.IndexOf("_FC") > -1)
-                        detailKey = _chitCD + "-" + (nCHITDETAIL_CD_MAX).ToString() + "_FC";
+                        detailKey = renamedFCKeys.ContainsKey(prekey) ? renamedFCKeys[prekey] : _chitCD + "-" + (nCHITDETAIL_CD_MAX).ToString() + "_FC";
                     else
                     {
                         detailKey = _chitCD + "-" + (++nCHITDETAIL_CD_MAX).ToString();
-                        // The parent's FC companion row is renamed in the table right away, so
-                        // that when the loop reaches it, the key already points at the parent's
-                        // new number.
+                        // The parent's FC companion row, where it points at the parent's old key,
+                        // is pointed at the new key right away, and its new key is remembered, so
+                        // that when the loop reaches it, it takes the parent's new number and its
+                        // linked entries move with it.
                         DataRow[] rowsFC = _dtChitDetail.Select("CHITDETAIL_CD = '" + prekey + "_FC'");
                         if(rowsFC.Length > 0)
-                            rowsFC[0]["CHITDETAIL_CD"] = detailKey + "_FC";
+                        {
+                            if(rowsFC[0]["FC_DETAIL_OF"] + "" == prekey) rowsFC[0]["FC_DETAIL_OF"] = detailKey;
+                            renamedFCKeys[prekey + "_FC"] = detailKey + "_FC";
+                        }
                     }
 
                     // Records built earlier that point to the old key through FC_DETAIL_OF are
@@ -535,7 +540,7 @@ namespace AccountManager
 
                 // The carry-over VAT type and UNDEFINE are kept only for debit accounts starting
                 // with 13883. All others are reset.
-                if(!temp.DEBIT.StartsWith("13883"))
+                if(!(temp.DEBIT ?? string.Empty).StartsWith("13883"))
                 {
                     temp.IS_NEXTVAT = string.Empty;
                     temp.UNDEFINE = "0";
@@ -556,7 +561,7 @@ namespace AccountManager
                     // A movement is recorded only for cash accounts with the _s1122 prefix, with a
                     // currency set, and dated on or after VarCURRENCY_YMD. Both dates are compared
                     // as yyyyMMdd integers.
-                    if(temp.DEBIT.StartsWith(Account_C200_Manager._s1122) && !string.IsNullOrEmpty(temp.FC_TYPE)
+                    if((temp.DEBIT ?? string.Empty).StartsWith(Account_C200_Manager._s1122) && !string.IsNullOrEmpty(temp.FC_TYPE)
                         && StringEx.ToInt32(temp.CHIT_YMD) >= StringEx.ToInt32(Common.VarCURRENCY_YMD))
                     {
                         CurrencyData currency = new CurrencyData
@@ -579,7 +584,7 @@ namespace AccountManager
                             // When both sides are cash accounts, the debit movement goes under
                             // "-io" and the credit movement under "-o", so each side has its own
                             // entry.
-                            if(temp.CREDIT.StartsWith(Account_C200_Manager._s1122))
+                            if((temp.CREDIT ?? string.Empty).StartsWith(Account_C200_Manager._s1122))
                             {
                                 currencyDataHashList.Add(temp.CHITDETAIL_CD + "-io", currency);
                             }
@@ -590,7 +595,7 @@ namespace AccountManager
                         }
                     }
 
-                    if(temp.CREDIT.StartsWith(Account_C200_Manager._s1122) && !string.IsNullOrEmpty(temp.FC_TYPE)
+                    if((temp.CREDIT ?? string.Empty).StartsWith(Account_C200_Manager._s1122) && !string.IsNullOrEmpty(temp.FC_TYPE)
                         && StringEx.ToInt32(temp.CHIT_YMD) >= StringEx.ToInt32(Common.VarCURRENCY_YMD))
                     {
                         CurrencyData currency = new CurrencyData
@@ -679,6 +684,7 @@ namespace AccountManager
             // is set, a zero amount. An empty table passes.
             foreach(DataRow row in _chitDetailDataTable.Rows)
             {
+                if(row.RowState == DataRowState.Deleted) continue;
                 if(_chitType == AM_Enums.전표종류.대체전표 || _chitType == AM_Enums.전표종류.환율산정)
                 {
                     if(StringUtil.IsNullOrWhiteSpace(row["DEBIT"] as string) && StringUtil.IsNullOrWhiteSpace(row["CREDIT"] as string))
