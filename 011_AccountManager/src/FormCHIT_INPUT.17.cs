@@ -72,7 +72,7 @@ namespace AccountManager
                 // seed, for example type 3 with prefix "AB" seeds "3-AB".
                 if (cb_chitType.SelectedIndex != 0)
                 {
-                    _chitCD = StringUtil.IsNullOrWhiteSpace(_chitCD) ? Common.GetMAXCode(string.Format("{0}-{1}", ((int)_chitType).ToString(), cb_chitType.SelectedText)) : _chitCD;
+                    _chitCD = StringUtil.IsNullOrWhiteSpace(_chitCD) ? Common.GetMAXCode(string.Format("{0}-{1}", ((int)_chitType).ToString(), cb_chitType.Text)) : _chitCD;
                 }
                 else
                 {
@@ -92,7 +92,7 @@ namespace AccountManager
                         // Only codes[0] and codes[3] are used, so this assumes the generated key
                         // splits into at least four parts; the Length > 0 guard does not ensure
                         // that, and the middle part is replaced by the numeric voucher type.
-                        _chitNo = string.Format("{0}-{1}-{2}-{3}", cb_chitType.SelectedText, codes[0], (int)_chitType, codes[3]);
+                        _chitNo = string.Format("{0}-{1}-{2}-{3}", cb_chitType.Text, codes[0], (int)_chitType, codes[3]);
                     }
                 }
                 else
@@ -110,19 +110,19 @@ namespace AccountManager
                         // A five-part number keeps parts 1, 2 and 4 and writes the selected prefix
                         // text into both parts 0 and 3, so a manual number stays under the
                         // currently selected prefix after an edit.
-                        _chitNo = string.Format("{0}-{1}-{2}-{3}-{4}", cb_chitType.SelectedText, strings[1], strings[2], cb_chitType.SelectedText, strings[4]);
+                        _chitNo = string.Format("{0}-{1}-{2}-{3}-{4}", cb_chitType.Text, strings[1], strings[2], cb_chitType.Text, strings[4]);
                     }
                     else if (strings.Length == 4 && cb_chitType.SelectedIndex != 0)
                     {
                         // A four-part number getting a prefix for the first time takes a fresh key
                         // here only to borrow its parts; this key is not assigned to _chitCD, so
                         // the record keeps the key it already had.
-                        string tempChitCD = Common.GetMAXCode(string.Format("{0}-{1}", ((int)_chitType).ToString(), cb_chitType.SelectedText));
+                        string tempChitCD = Common.GetMAXCode(string.Format("{0}-{1}", ((int)_chitType).ToString(), cb_chitType.Text));
                         string[] codes = tempChitCD.Split('-');
 
                         if (codes.Length > 0)
                         {
-                            _chitNo = string.Format("{0}-{1}-{2}-{3}", cb_chitType.SelectedText, codes[0], (int)_chitType, codes[3]);
+                            _chitNo = string.Format("{0}-{1}-{2}-{3}", cb_chitType.Text, codes[0], (int)_chitType, codes[3]);
                         }
                     }
                 }
