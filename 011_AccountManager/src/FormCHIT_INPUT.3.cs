@@ -30,11 +30,10 @@ namespace AccountManager
                             // inside the add or edit block the state is never UnKnown, so this
                             // check always passes.
                             if (inputState != AM_Enums.입력상태.NONE) {
-                                // The result of this first message box is not used; the decision
-                                // below depends on the second one.
+                                // The answer to this message box decides whether the form closes.
                                 Utils.MessageBoxExResult result = Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgConfirmCAClose", true), "212", MessageBoxExButton.YesNo);
 
-                                if (Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgConfirmCAClose", true), "Question", MessageBoxExButton.YesNo) != MessageBoxExResult.Yes) return;
+                                if (result != MessageBoxExResult.Yes) return;
                             }
                             Close();
                         }
