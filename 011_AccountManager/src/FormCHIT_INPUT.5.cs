@@ -444,9 +444,9 @@ namespace AccountManager
             // inventory records keep an entry time.
             TimeSpan t = new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             chitDate = chitDate.Add(t);
-            // A stored inventory date overrides the built one. That literal string is treated as
+            // A stored inventory date overrides the built one. The minimum date is treated as
             // unset, as is an empty value.
-            if ( !string.IsNullOrEmpty(selectedRow["INVENTORY_YMD"].ToString()) && selectedRow["INVENTORY_YMD"].ToString() != "01/01/0001 12:00:00 AM")
+            if ( !string.IsNullOrEmpty(selectedRow["INVENTORY_YMD"].ToString()) && (DateTime)selectedRow["INVENTORY_YMD"] != DateTime.MinValue)
                 chitDate = (DateTime)selectedRow["INVENTORY_YMD"];
 
             // 거래처 정보 조회
