@@ -409,7 +409,7 @@ namespace AccountManager
                                 BaseSingleton<Net_Procedur>.Instance.execute(delQuery);
                                 BaseSingleton<Net_Procedur>.Instance.execute(delQuery);
                             }
-                            if (InventoryIO == "4")
+                            else if (InventoryIO == "4")
                             {
                                 delQuery = "delete from inventory_output where STATE_CD='" + escapeSqlValue(chitDetailCD) + "'";
                                 BaseSingleton<Net_Procedur>.Instance.execute(delQuery);
