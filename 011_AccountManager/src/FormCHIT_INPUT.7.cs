@@ -70,7 +70,7 @@ namespace AccountManager
                     {
                         double dFcSum = 0;
                         double.TryParse(row["FC_SUM_AMOUNT"].ToString(), out dFcSum);
-                        dFcSum = dFcSum + dFcSumAmount;
+                        dFcSum = dFcSumAmount;
                         row.BeginEdit();
                         row["FC_SUM_AMOUNT"] = dFcSum;
                         row.EndEdit();
