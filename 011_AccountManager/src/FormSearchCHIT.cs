@@ -1247,9 +1247,9 @@ namespace AccountManager
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 chits_cd.Add(ds.Tables[0].Rows[i]["CHIT_CD"].ToString());
-                // Equals compares the whole chit_detail_cd string, so a value holding several
-                // codes joined by ';' matches only a row with that exact text.
-                if (ds.Tables[0].Rows[i]["CHIT_DETAIL_CD"].ToString().Equals(chit_detail_cd))
+                // chit_detail_cd may hold several codes joined by ';'; a row matches when its
+                // CHIT_DETAIL_CD equals any one of them.
+                if (chit_detail_cd.Split(';').Contains(ds.Tables[0].Rows[i]["CHIT_DETAIL_CD"].ToString()))
                     selected_chit_cd.Add(ds.Tables[0].Rows[i]["CHIT_CD"].ToString());
             }
             // Walks backwards so RemoveAt does not shift rows that are still to be visited.
