@@ -40,7 +40,7 @@ namespace AccountManager.Forms.Controls
 
             
             //Get Graphic to draw
-            Graphics g = this.CreateGraphics();
+            Graphics g = e.Graphics;
 
             //Create an object to store the text attribute.
             Font font = new Font("Arial", 8.0f, FontStyle.Regular);
@@ -70,6 +70,7 @@ namespace AccountManager.Forms.Controls
 
                     //Draw horizontal big line
                     g.DrawLine(penBig, 0, i, this.Width, i);
+                    penBig.Dispose();
 
                     //Draw ruler text
                     string text = GetTextDrawRuler(i);
@@ -84,6 +85,7 @@ namespace AccountManager.Forms.Controls
 
                     //Draw horizontal small line
                     g.DrawLine(penSmall, 0, i, this.Width, i);
+                    penSmall.Dispose();
                 }
             }
 
@@ -99,6 +101,7 @@ namespace AccountManager.Forms.Controls
 
                     //Draw vertical big line
                     g.DrawLine(penBig, i, 0, i, this.Height);
+                    penBig.Dispose();
 
                     //Draw ruler text
                     string text = GetTextDrawRuler(i);
@@ -112,8 +115,11 @@ namespace AccountManager.Forms.Controls
 
                     //Draw vertical small line
                     g.DrawLine(penSmall, i, 0, i, this.Height);
+                    penSmall.Dispose();
                 }
             }
+            font.Dispose();
+            brush.Dispose();
         }
 
         /// <summary>
