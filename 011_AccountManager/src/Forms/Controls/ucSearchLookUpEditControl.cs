@@ -166,7 +166,7 @@ namespace AccountManager.Forms.Controls
                 // unchecked; originalCount counts the "-1" row too, so with 5 rows (1 "All" + 4
                 // items) that is 4 checked or 4 unchecked items, and the "All" row follows the
                 // clicked value.
-                if (checkedValue == originalCount - 1 || checkedValue1 == originalCount - 1)
+                if (cdItemAll == "-1" && (checkedValue == originalCount - 1 || checkedValue1 == originalCount - 1))
                 {
                     gridView1.SetRowCellValue(0, "CHECK", (bool)e.Value);
                     menuName = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(text, true);
