@@ -92,7 +92,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
 			// becomes "03/05/2024", i.e. 5 March. Fewer than three parts throws
 			// IndexOutOfRangeException, and a null value throws.
 			string strDateTime = string.Format("{0}/{1}/{2}", strArr[1].PadLeft(2, '0'), strArr[0].PadLeft(2, '0'), strArr[2]);
-			return DateTime.ParseExact(strDateTime, formatDate, null);
+			return DateTime.ParseExact(strDateTime, formatDate, CultureInfo.InvariantCulture);
 		}
 
 		public static bool IsFormatDateTime(object value)
@@ -109,7 +109,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
 			try
 			{
                 string strDateTime = string.Format("{0}/{1}/{2}", strArr[1].PadLeft(2, '0'), strArr[0].PadLeft(2, '0'), strArr[2]);
-                DateTime dTime = DateTime.ParseExact(strDateTime, formatDate, null);
+                DateTime dTime = DateTime.ParseExact(strDateTime, formatDate, CultureInfo.InvariantCulture);
             }
             catch (Exception)
 			{
@@ -125,7 +125,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
             // Month/year input is pinned to day 01; "3/2024" becomes "03/01/2024", i.e. 1 March
             // 2024.
             string strDateTime = string.Format("{0}/01/{1}", strArr[0].PadLeft(2, '0'), strArr[1]);
-            return DateTime.ParseExact(strDateTime, formatDate, null);
+            return DateTime.ParseExact(strDateTime, formatDate, CultureInfo.InvariantCulture);
         }
 
         public static bool IsFormatYearMonth(object value)
@@ -141,7 +141,7 @@ namespace AccountManager.Forms.InformationManagement.CommonUtils
             try
             {
                 string strDateTime = string.Format("{0}/01/{1}", strArr[0].PadLeft(2, '0'), strArr[1]);
-                DateTime dTime = DateTime.ParseExact(strDateTime, formatDate, null);
+                DateTime dTime = DateTime.ParseExact(strDateTime, formatDate, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
