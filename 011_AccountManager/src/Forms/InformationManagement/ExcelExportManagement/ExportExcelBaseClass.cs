@@ -37,6 +37,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             }
             else
             {
+                _sSavePath = string.Empty;
                 Utils.BaseSingleton<Ne_MessageBox>.Instance.show(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_FAIL_FILEEXPORT", true), MessageBoxExButton.OK);
             }
             return _sSavePath;
@@ -180,7 +181,16 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             Microsoft.Office.Interop.Excel.Worksheet xlWorksheet = (Microsoft.Office.Interop.Excel.Worksheet)xlWorkbook.ActiveSheet;
             // The subclass fills and saves the workbook. Close(true) saves it again before Excel
             // quits.
-            saveToExcelBaseFileFromWorkBook(columnNames, xlWorkbook, exportFileDir);
+            try
+            {
+                saveToExcelBaseFileFromWorkBook(columnNames, xlWorkbook, exportFileDir);
+            }
+            catch
+            {
+                xlWorkbook.Close(false, Type.Missing, Type.Missing);
+                xlApp.Quit();
+                throw;
+            }
             xlWorkbook.Close(true, Type.Missing, Type.Missing);
             xlWorkbook = null;
             xlApp.Quit();
