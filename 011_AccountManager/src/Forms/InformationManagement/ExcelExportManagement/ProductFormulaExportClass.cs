@@ -39,10 +39,11 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 }
                 catch (Exception ex)
                 {
-                    // Errors are only written to the trace log, and the user is not shown a
-                    // message. CloseWaitForm is skipped on this path, so the wait form stays open
-                    // after a failure.
+                    // Errors are written to the trace log, the wait form is closed, and the user
+                    // is shown the error message.
                     Utils.Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
+                    AccountManager.Common.CloseWaitForm();
+                    Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
                 }
                 finally
                 {
