@@ -54,6 +54,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             List<ImportProductFormulaClass> list = new List<ImportProductFormulaClass>();
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbook workbook = app.Workbooks.Open(filePath, System.Type.Missing, true, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             app.Visible = false;
 
@@ -96,8 +98,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 }
                 list.Add(info);
             }
-            app.Workbooks.Close();
-            app.Quit();
+            }
+            finally
+            {
+                app.Workbooks.Close();
+                app.Quit();
+            }
 
             return list;
         }
@@ -155,12 +161,16 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                     // Single quotes are doubled so that a code containing a quote does not break
                     // the Select filter.
                     DataRow[] foundRows = ds.Tables[0].Select("PRODUCT_CD = '" + info.PRODUCT_FORMULA_CD.Replace("'", "''") + "'");
-                    // A code missing from the list is not rejected; the row passes with an empty
-                    // name and unit.
+                    // A code missing from the list is rejected as nonexistent.
                     if (foundRows != null && foundRows.Length>0)
                     {
                         info.PRODUCT_FORMULA_NM = string.Concat(foundRows[0]["PRODUCT_NM"]);
                         info.UNIT_NM = string.Concat(foundRows[0]["STOCKUNIT"]);
+                    }
+                    else
+                    {
+                        message.Content = lang + " " + BaseSingleton<LanguageManager>.Instance.getLanguage("msg_NoExist", true);
+                        return false;
                     }
                 }
                 else
