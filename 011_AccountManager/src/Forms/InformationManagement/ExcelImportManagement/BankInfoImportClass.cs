@@ -59,8 +59,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 Common.ShowWaitForm(null);
                 // Runs on the calling thread between the wait form calls, so the form stays busy
                 // until Excel has been read.
-                listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13", true) + @" [" + System.DateTime.Now.ToShortDateString() + @" " + System.DateTime.Now.ToLongTimeString() + "]" + "\r\n";
                 Common.ShowWaitForm(null);
@@ -148,6 +154,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             Excel.Application excelApplication = new Excel.Application();
+            try
+            {
             // The file is opened read-only, and the Open arguments after that are left at their
             // defaults.
             object missing = Type.Missing;
@@ -185,10 +193,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     }
                     switch (j)
                     {
-                        // Text is what the cell displays, formatting included, so an account
-                        // number shown in scientific notation is read as it appears.
+                        // Text is what the cell displays, formatting included; an account
+                        // number stored as a number is read from its value instead.
                         case 0: iinfo.BankNM = (((range.Text).ToString()).Trim()); break;
-                        case 1: iinfo.AccountNum = (((range.Text).ToString()).Trim()); break;
+                        case 1: iinfo.AccountNum = (range.Value2 is double ? ((double)range.Value2).ToString("0") : ((range.Text).ToString()).Trim()); break;
                         case 2: iinfo.PassbookNM = (((range.Text).ToString()).Trim()); break;
                         case 3: iinfo.Remark = (((range.Text).ToString()).Trim()); break;
                     }
@@ -196,10 +204,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 listData.Add(iinfo);
             }
 
-            // Closing and quitting are skipped if reading throws, which leaves the Excel process
-            // running.
-            excelWorkBook.Close();
-            excelApplication.Quit();
+            }
+            finally
+            {
+                // Closing and quitting also run when reading throws, so no Excel process is left
+                // running.
+                excelApplication.Workbooks.Close();
+                excelApplication.Quit();
+            }
 
             return listData;
         }
