@@ -45,8 +45,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 DataTable tbImportExcel;
 
                 Common.ShowWaitForm();
-                tbImportExcel = this.getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    tbImportExcel = this.getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 this.memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
 
@@ -95,7 +101,20 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                         }
 
                         if (strQuery.Trim() != "") 
-                            BaseSingleton<Net_Procedur>.Instance.execute(strQuery);
+                        {
+                            try
+                            {
+                                BaseSingleton<Net_Procedur>.Instance.execute(strQuery);
+                            }
+                            catch (Exception dbEx)
+                            {
+                                this.memoEditWindowStatus.BeginInvoke(new Action(() =>
+                                {
+                                    this.memoEditWindowStatus.Text += dbEx.Message + "\r\n";
+                                }));
+                                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, dbEx.Message);
+                            }
+                        }
                         else
                             this.memoEditWindowStatus.BeginInvoke(new Action(() =>
                             {
@@ -136,6 +155,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbook wb = xlApp.Workbooks.Open(filePath, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             xlApp.Visible = false;
             Microsoft.Office.Interop.Excel.Worksheet ws = (Worksheet)wb.Sheets[1];
@@ -201,8 +222,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 dataTable.Rows.Add(drExcel);
             }
 
-            xlApp.Workbooks.Close();
-            xlApp.Quit();
+            }
+            finally
+            {
+                xlApp.Workbooks.Close();
+                xlApp.Quit();
+            }
 
             return dataTable;
         }
