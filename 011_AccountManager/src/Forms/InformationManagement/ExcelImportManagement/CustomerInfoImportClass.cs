@@ -79,8 +79,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm();
-				listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
                 
                 memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm();
@@ -166,6 +172,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             // 엑셀 오브젝트 생성
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
 
             // 엑셀 파일 오픈
             Workbook excelWB = excelApp.Workbooks.Open(filePath, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing,
@@ -273,10 +281,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
             }
 
-            // 엑셀 파일 닫기
-            excelApp.Workbooks.Close();
-            // 엑셀 프로세스 종료
-            excelApp.Quit();
+            }
+            finally
+            {
+                // 엑셀 파일 닫기
+                excelApp.Workbooks.Close();
+                // 엑셀 프로세스 종료
+                excelApp.Quit();
+            }
 
             return resultList;
         }
