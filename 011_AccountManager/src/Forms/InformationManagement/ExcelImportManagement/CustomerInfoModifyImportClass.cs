@@ -69,6 +69,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     gcProgressBar.BeginInvoke(new System.Action(() => this.gcProgressBar.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_03", true)));
 
                     base.progressBarInit(this.progressBarControl, listImport.Count);
+                    try
+                    {
                     if (listImport != null && listImport.Any())
                         for (Int32 i = 0; i < listImport.Count; i++)
                         {
@@ -86,6 +88,13 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     else
                         memoEditWindowStatus.BeginInvoke(new System.Action(() => this.memoEditWindowStatus.Text = this.memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_17",true)
                                + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"));
+                    }
+                    catch (System.Exception ex)
+                    {
+                        string errorMessage = ex.Message;
+                        memoEditWindowStatus.BeginInvoke(new System.Action(() => this.memoEditWindowStatus.Text = this.memoEditWindowStatus.Text + errorMessage + "\r\n"));
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, errorMessage);
+                    }
                     frmExcelIE.BeginInvoke(new System.Action(() => frmExcelIE.ProcessFinished = true));
                 });
 
@@ -94,6 +103,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (System.Exception ex)
             {
+                Common.CloseWaitForm();
                 memoEditWindowStatus.Text = memoEditWindowStatus.Text + ex.Message + "\r\n";
                 BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
             }
@@ -115,6 +125,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
             Workbook excelWorkbook = excelApp.Workbooks.Open(filePath, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             excelApp.Visible = false;
@@ -166,8 +178,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
                 list.Add(customer);
             }
-            excelWorkbook.Close();
-            excelApp.Quit();
+            }
+            finally
+            {
+                excelApp.Workbooks.Close();
+                excelApp.Quit();
+            }
             return list;
         }
         private List<KeyValuePair<int, string>> checkListImport(List<Customer_Info> list)
