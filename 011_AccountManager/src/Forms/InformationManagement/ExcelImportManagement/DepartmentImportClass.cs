@@ -43,8 +43,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
 
                 Common.ShowWaitForm(null);
-                listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm();
@@ -126,6 +132,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             // machine.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbook workbook = app.Workbooks.Open(filePath, System.Type.Missing, true, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             app.Visible = false;
 
@@ -192,10 +200,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 info.Order = 0;                
                 list.Add(info);
             }
-            // Closes the workbook and quits Excel so that no hidden Excel process stays open after
-            // reading.
-            app.Workbooks.Close();
-            app.Quit();
+            }
+            finally
+            {
+                // Closes the workbook and quits Excel so that no hidden Excel process stays open
+                // after reading, also when reading throws.
+                app.Workbooks.Close();
+                app.Quit();
+            }
 
             return list;
         }
