@@ -50,14 +50,27 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
 
                 Common.ShowWaitForm(null);
-                listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
 
                 Common.ShowWaitForm(null);
-                List<KeyValuePair<int, string>> checkImport = checkListImport(listImport);
-                Common.CloseWaitForm();
+                List<KeyValuePair<int, string>> checkImport;
+                try
+                {
+                    checkImport = checkListImport(listImport);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 if (checkImport.Any())
                 {
@@ -118,6 +131,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             Application excel;
             excel = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             Workbook wb = excel.Workbooks.Open(filePath, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             excel.Visible = false;
             Worksheet ws = (Worksheet)wb.Sheets[1];
@@ -173,8 +188,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
                 list.Add(item);
             }
-            excel.Workbooks.Close();
-            excel.Quit();
+            }
+            finally
+            {
+                excel.Workbooks.Close();
+                excel.Quit();
+            }
 
             return list;
         }
