@@ -43,8 +43,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 this.memoEditWindowStatus.Text += AccountManager.LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_28", true) + ": " + AccountManager.LanguageManager.Instance.getLanguage("FILE_MANAGER_01", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 this.memoEditWindowStatus.Text += AccountManager.LanguageManager.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 AccountManager.Common.ShowWaitForm();
-                listImport = this.getDataFromExcel(fileName);
-                AccountManager.Common.CloseWaitForm();
+                try
+                {
+                    listImport = this.getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    AccountManager.Common.CloseWaitForm();
+                }
                 
                 this.memoEditWindowStatus.Text += AccountManager.LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 AccountManager.Common.ShowWaitForm();
@@ -75,6 +81,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                         this.memoEditWindowStatus.BeginInvoke(new Action(() => this.memoEditWindowStatus.Text += AccountManager.LanguageManager.Instance.getLanguage("FILE_MANAGER_16", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"));
                         this.gcProgressBar.BeginInvoke(new Action(() => this.gcProgressBar.Text = AccountManager.LanguageManager.Instance.getLanguage("FILE_MANAGER_03", true)));
 
+                        try
+                        {
                         progressBarInit(this.progressBarControl, listImport.Count);
                         if (listImport != null && listImport.Any())
                         {
@@ -97,6 +105,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                         else
                         {
                             this.memoEditWindowStatus.BeginInvoke(new Action(() => this.memoEditWindowStatus.Text += AccountManager.LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"));
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            this.memoEditWindowStatus.BeginInvoke(new Action(() => this.memoEditWindowStatus.Text += ex.Message + "\r\n"));
+                            Utils.Ne_TraceOutput.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
                         }
 
                         this.frmExcelIE.BeginInvoke(new Action(() => this.frmExcelIE.ProcessFinished = true));
@@ -148,6 +162,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             // restored afterwards.
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             Microsoft.Office.Interop.Excel.Application excelApplication = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
             // The third argument opens the workbook read-only, so the source file is never
             // changed.
             Microsoft.Office.Interop.Excel.Workbook excelWorkbook = excelApplication.Workbooks.Open(filePath,
@@ -211,10 +227,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 list.Add(importFixedAssetModifyDEPMONTHInfo);
             }
 
-            // Excel is closed only when reading succeeds; if an exception occurs earlier the Excel
-            // process stays open.
-            excelApplication.Workbooks.Close();
-            excelApplication.Quit();
+            }
+            finally
+            {
+                // Excel is closed also when reading throws, so the Excel process does not stay
+                // open.
+                excelApplication.Workbooks.Close();
+                excelApplication.Quit();
+            }
 
             return list;
         }
