@@ -246,7 +246,9 @@ namespace AccountManager
                         // 23456.7 = 10.24999…, which rounds to 10.25.
                         _exrate.FCAmount = Math.Round(_exrate.Amount / _exrate.Exrate, Common.NUMBER_DIGIT);
 
+                        txtStart.TextChanged -= txt_TextChanged;
                         txtStart.Text = _exrate.FCAmount.ToString();
+                        txtStart.TextChanged += txt_TextChanged;
                     }
 
                     break;
@@ -302,7 +304,9 @@ namespace AccountManager
                         _exrate.UnitPrice = StringEx.ToDouble(txtEnd.Text.Trim());
                         _exrate.UnitPriceFC = Math.Round(_exrate.UnitPrice / _exrate.Exrate, Common.NUMBER_DIGIT);
 
+                        txtStart.TextChanged -= txt_TextChanged;
                         txtStart.Text = _exrate.UnitPriceFC.ToString();
+                        txtStart.TextChanged += txt_TextChanged;
 
                     }
 
