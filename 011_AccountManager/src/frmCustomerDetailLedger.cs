@@ -1753,7 +1753,7 @@ namespace AccountManager {
             if (iDefaultCnt > strInCondition.Split(',').Length)
                 mgoption = Common.makeAccCDCondition("CUSTOMER_CD", cusCode);
             else
-                mgoption = Common.makeQueryINCondition("CUSTOMER_CD", cusCode);
+                mgoption = Common.makeQueryINCondition("CUSTOMER_CD", "'" + cusCode.Replace(",", "','") + "'");
 
             double debit = 0;
             double credit = 0;
