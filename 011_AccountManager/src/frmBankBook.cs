@@ -884,7 +884,7 @@ namespace AccountManager
             // Lists of 100 or more bank codes use the IN-style condition builder. Shorter lists
             // use makeBankCDCondition.
             if (100 > sBankCD.Split(',').Length) strBankCDCondition = Common.makeBankCDCondition("BANK_CD", sBankCD);
-            else strBankCDCondition = Common.makeQueryINCondition("BANK_CD", sBankCD);
+            else strBankCDCondition = Common.makeQueryINCondition("BANK_CD", "'" + sBankCD.Replace(",", "','") + "'");
 
             string sYear = BeginDt.Year.ToString().Substring(0, 4);
             string sMonth = BeginDt.Month.ToString();
