@@ -62,8 +62,7 @@ namespace AccountManager
 
     #region Insert
     /// <summary>
-    /// Always returns true once validation passes, even when the procedure throws; the error is
-    /// only shown and traced.
+    /// A failure of the procedure is shown, traced and returned as false.
     /// </summary>
     public bool Insert(object data)
     {
@@ -136,6 +135,7 @@ namespace AccountManager
       {
         Ne_MessageBox.Instance.show(e.Message, "error", MessageBoxExButton.OK);
         Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
+        return false;
       }
 
       return true;
@@ -206,6 +206,7 @@ namespace AccountManager
       {
         Ne_MessageBox.Instance.show(e.Message, "error", MessageBoxExButton.OK);
         Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
+        return false;
       }
 
       return true;
@@ -277,6 +278,7 @@ namespace AccountManager
       {
         Ne_MessageBox.Instance.show(e.Message, "error", MessageBoxExButton.OK);
         Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
+        return false;
       }
 
       return true;
@@ -358,6 +360,7 @@ namespace AccountManager
       {
         Ne_MessageBox.Instance.show(e.Message, "error", MessageBoxExButton.OK);
         Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, e.Message);
+        return new setInventory_Output();
       }
 
       return setInventory_Output;
@@ -404,6 +407,7 @@ namespace AccountManager
         setInventory_Output.amountFC = amountFC;
         setInventory_Output.summary = invertoryOutput_Info.Summary;
         setInventory_Output.state = invertoryOutput_Info.State;
+        setInventory_Output.stateCD = invertoryOutput_Info.StateCD;
         setInventory_Output.inventoryYMD = invertoryOutput_Info.InventoryYMD;
         setInventory_Output.stockcalcType = Common.VarSTOCKCALCNO.ToString();
         setInventory_Output.isChit = "1";
