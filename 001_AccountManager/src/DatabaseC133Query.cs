@@ -280,14 +280,14 @@ namespace AccountManager
                                         UNION
                                         SELECT OUTPUT_CD FROM `am_"+companyCD+@"`.`inventory_output` WHERE STATE = 0
                                     );",
-                "INSERT INTO `am_c133_"+companyCD+"`.`inventory_input` SELECT * FROM `am_"+companyCD+"`.`inventory_input` WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM am_"+companyCD+".chitdetailinfo WHERE CHIT_YMD < '"+startC133YMD+"');",
-                "INSERT INTO `am_c133_"+companyCD+"`.`inventory_output` SELECT * FROM `am_"+companyCD+"`.`inventory_output` WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM am_"+companyCD+".chitdetailinfo WHERE CHIT_YMD < '"+startC133YMD+"');",
+                "INSERT INTO `am_c133_"+companyCD+"`.`inventory_input` SELECT * FROM `am_"+companyCD+"`.`inventory_input` WHERE (STATE IS NULL OR STATE <> 0) AND STATE_CD IN (SELECT CHITDETAIL_CD FROM am_"+companyCD+".chitdetailinfo WHERE CHIT_YMD < '"+startC133YMD+"');",
+                "INSERT INTO `am_c133_"+companyCD+"`.`inventory_output` SELECT * FROM `am_"+companyCD+"`.`inventory_output` WHERE (STATE IS NULL OR STATE <> 0) AND STATE_CD IN (SELECT CHITDETAIL_CD FROM am_"+companyCD+".chitdetailinfo WHERE CHIT_YMD < '"+startC133YMD+"');",
                 "INSERT INTO `am_c133_"+companyCD+"`.`inventory_adjust` SELECT * FROM `am_"+companyCD+"`.`inventory_adjust`  WHERE ADJUST_YMD < '"+startC133YMD+"';",
                 @"INSERT INTO `am_c133_"+companyCD+@"`.`inventory_stock` SELECT * FROM `am_"+companyCD+@"`.`inventory_stock` WHERE IN_OUT_CD IN
                                     (
-	                                    SELECT INPUT_CD FROM `am_"+companyCD+@"`.`inventory_input` WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM `am_"+companyCD+@"`.`chitdetailinfo` WHERE CHIT_YMD < '"+startC133YMD+@"')
+	                                    SELECT INPUT_CD FROM `am_"+companyCD+@"`.`inventory_input` WHERE (STATE IS NULL OR STATE <> 0) AND STATE_CD IN (SELECT CHITDETAIL_CD FROM `am_"+companyCD+@"`.`chitdetailinfo` WHERE CHIT_YMD < '"+startC133YMD+@"')
 	                                    UNION
-	                                    SELECT OUTPUT_CD FROM `am_"+companyCD+@"`.`inventory_output` WHERE STATE_CD IN (SELECT CHITDETAIL_CD FROM `am_"+companyCD+@"`.`chitdetailinfo` WHERE CHIT_YMD < '"+startC133YMD+@"')
+	                                    SELECT OUTPUT_CD FROM `am_"+companyCD+@"`.`inventory_output` WHERE (STATE IS NULL OR STATE <> 0) AND STATE_CD IN (SELECT CHITDETAIL_CD FROM `am_"+companyCD+@"`.`chitdetailinfo` WHERE CHIT_YMD < '"+startC133YMD+@"')
                                     );",
                 "INSERT INTO `am_c133_"+companyCD+"`.`inventory_summary_product` SELECT * FROM `am_"+companyCD+"`.`inventory_summary_product` WHERE SUMMARY_YMD < '"+startC133YMD+"';",
 
