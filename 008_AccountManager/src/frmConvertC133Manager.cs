@@ -294,7 +294,12 @@ namespace AccountManager
             INSERT INTO `am_manager`.`C133_convert_status` (`COMPANY_CD`, `CONVERT_FINISH`) VALUES ('{0}', '0');", Utils.BaseSingleton<Config>.Instance.configData.companyCD);
             Utils.BaseSingleton<Net_Procedur>.Instance.execute(strsql, Net_DB.Net_DB_Manager);
 
-            createNewDatabase();
+            if (!createNewDatabase())
+            {
+                BeginInvoke(new Action(() => ProcessFinished = true));
+                BeginInvoke(new Action(() => btnCancel.Enabled = true));
+                return;
+            }
             transferBasicData();
 
             convertAccountCode();
@@ -324,7 +329,7 @@ namespace AccountManager
         }
         /// <summary>
         /// Returns false without logging a finish message when the stored procedure reports the
-        /// database was not created. convert() ignores the result and carries on.
+        /// database was not created. convert() then stops.
         /// </summary>
         private bool createNewDatabase()
         {
@@ -1162,10 +1167,11 @@ namespace AccountManager
             string strSql = @"SELECT AM_CD, ACC_CD_FROM, ACC_CD_TO FROM account_mapping WHERE (ISDEL is null OR ISDEL <> '1')";
             DataTable mappingAccInfo = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
             // Only when the new database holds no active mapping rows is the mapping SQL built
-            // here. The string that comes back is not executed.
+            // and executed here.
             if (mappingAccInfo != null && mappingAccInfo.Rows.Count == 0)
             {
                 string strQueryUpdateAcc48 = checkConvertAccountCode();
+                Utils.BaseSingleton<Net_Procedur>.Instance.execute(strQueryUpdateAcc48, Net_DB.Net_DB_Company);
             }
 
             List<KeyValuePair<string, string>> mappingAccList = getListAccMapping();
