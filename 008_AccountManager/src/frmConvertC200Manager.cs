@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -517,8 +518,8 @@ namespace AccountManager
                                 string sqlUpdate = string.Format(@"UPDATE closingmonth_detail 
                                 SET ACC_CD = '{0}', DEBIT = {1}, CREDIT = {2}, DEBIT_USD = {3}, CREDIT_USD = {4} 
                                 WHERE CLOSE_YMD = '{5}' AND ACC_CD ='{6}'; ",
-                                sqlText(arrValueOfAccMapping[0].Value), row["DEBIT"].ToString(), row["CREDIT"].ToString(),
-                                row["DEBIT_USD"].ToString(), row["CREDIT_USD"].ToString(), sqlText(row["CLOSE_YMD"].ToString()), sqlText(accCDHaveMostDigit));
+                                sqlText(arrValueOfAccMapping[0].Value), sqlNumber(row["DEBIT"]), sqlNumber(row["CREDIT"]),
+                                sqlNumber(row["DEBIT_USD"]), sqlNumber(row["CREDIT_USD"]), sqlText(row["CLOSE_YMD"].ToString()), sqlText(accCDHaveMostDigit));
                                 result.Append(sqlUpdate);
                             }
                         }
@@ -735,6 +736,12 @@ namespace AccountManager
             // Doubles backticks so a value can sit inside a backtick-quoted identifier, as in
             // `am_c200_{0}`.
             return value == null ? string.Empty : value.Replace("`", "``");
+        }
+
+        private static string sqlNumber(object value)
+        {
+            // Formats an amount for SQL independent of the machine culture. Null becomes NULL.
+            return value == null || value == DBNull.Value ? "NULL" : Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
         private bool insertAccountCode(AccountCode_Info info)
