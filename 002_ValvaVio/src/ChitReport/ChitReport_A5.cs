@@ -120,6 +120,8 @@ namespace ValvaVio.ChitReport
 
                 case HeaderFooterType.RIGHTONLY:
                     this.xrLHeader.Visible = false;
+                    this.xrAdress.Visible = false;
+                    this.xrTax.Visible = false;
                     this.xrRHeader.Visible = true;
                     this.xrRHeader.Text = sRHeader;
                     break;
