@@ -592,8 +592,7 @@ namespace ValvaVio.ChitReport
             this.xrCHIT_NO.Visible =Utils.BaseSingleton<ReportManager>.Instance._rptStruct._isDisplayVoucherNumber;
         }
         /// <summary>
-        /// This constructor does not set xrCHIT_NO visibility, so the voucher number shows as
-        /// designed. The foreign-currency column is added only here, after InitializeComponent has
+        /// The foreign-currency column is added only here, after InitializeComponent has
         /// created the rows it extends.
         /// </summary>
         public Transferslip_Twice(DataTable _dtDetail)
@@ -605,6 +604,7 @@ namespace ValvaVio.ChitReport
             SIGNVisibleEventFunc += new Transferslip_Twice.SIGNVisible(SIGNVisibleFunc);
 
             xrTITLE.TextChanged += new System.EventHandler(xrTITLE_TextChanged);
+            this.xrCHIT_NO.Visible =Utils.BaseSingleton<ReportManager>.Instance._rptStruct._isDisplayVoucherNumber;
             if (AccountManager.Common.New_Transferslip_Form )
             {
                 addCol_NewForm();
