@@ -30,7 +30,7 @@ namespace ValvaVio.ChitReport.ChitManagementReport {
 
             this.xrTITLE.TextChanged += new EventHandler(xrTITLE_TextChanged);
 
-            // Only the parameterless constructor applies the voucher-number visibility setting.
+            // Both constructors apply the voucher-number visibility setting.
             this.xrCHIT_NO.Visible = Utils.BaseSingleton<ReportManager>.Instance._rptStruct._isDisplayVoucherNumber;
         }
 
@@ -45,6 +45,7 @@ namespace ValvaVio.ChitReport.ChitManagementReport {
             HeaderVisibleEventFunc = new HeaderVisible(HeaderVisibleFunc); /* 헤더인쇄 Visible 이벤트 연결 */
             this.SIGNVisibleEventFunc = new SIGNVisible(SIGNVisibleFunc); /* 서명인쇄 Visible 이벤트 연결 */
             this.xrTITLE.TextChanged += new EventHandler(xrTITLE_TextChanged);
+            this.xrCHIT_NO.Visible = Utils.BaseSingleton<ReportManager>.Instance._rptStruct._isDisplayVoucherNumber;
 
 
             #region 전표인쇄 양식변경 적용
