@@ -101,9 +101,8 @@ namespace ValvaVio.ChitReport {
         }
         private DataTable dtDetail;
         /// <summary>
-        /// The foreign-currency column is added only when New_Transferslip_Form is set. Unlike the
-        /// parameterless constructor, this one leaves the voucher number's visibility at its
-        /// designer default.
+        /// The foreign-currency column is added only when New_Transferslip_Form is set. As in the
+        /// parameterless constructor, the voucher number follows the report setting.
         /// </summary>
         public Transferslip_Twince_VietKor(DataTable _dtDetail) {
             dtDetail = _dtDetail;
@@ -111,6 +110,7 @@ namespace ValvaVio.ChitReport {
             this.HeaderVisibleEventFunc += new HeaderVisible(HeaderVisibleFunc);
             this.SIGNVisibleEventFunc += new SIGNVisible(SIGNVisibleFunc);
             this.xrTITLE.TextChanged += new EventHandler(xrTITLE_TextChanged);
+            this.xrCHIT_NO.Visible = BaseSingleton<ReportManager>.Instance._rptStruct._isDisplayVoucherNumber;
 
             if (Common.New_Transferslip_Form) {
                 addCol_NewForm();
