@@ -254,6 +254,13 @@ namespace ValvaVio.ChitReport
             {
                 xrRSIGNNAMESUB.Visible = true;
                 xrRSIGNNAMESUB.Text = sRSIGN_SUBn;
+                if (sRSIGN == "")
+                {
+                    xrRSIGNNAMESUB.Visible = false;
+                    xrRSIGNNAMESUB.Text = "";
+                    xrRSIGNNAME.Visible = true;
+                    xrRSIGNNAME.Text = sRSIGN_SUBn;
+                }
             }
         }
     }
