@@ -252,6 +252,13 @@ namespace ValvaVio.ChitReport
             {
                 this.xrRSign_SubName.Visible = true;
                 this.xrRSign_SubName.Text = sRSIGN_SUBn;
+                if (sRSIGN == "")
+                {
+                    this.xrRSign_SubName.Visible = false;
+                    this.xrRSign_SubName.Text = "";
+                    this.xrRSignName.Visible = true;
+                    this.xrRSignName.Text = sRSIGN_SUBn;
+                }
             }
             // This mirrors the box move at 193 for the name row. It is only applied when both
             // titles and both names are empty.
