@@ -298,6 +298,13 @@ namespace ValvaVio.ChitReport
       {
         xrRSign_SubName.Visible = true;
         xrRSign_SubName.Text = sRSIGN_SUBn;
+        if (sRSIGN == "")
+        {
+          xrRSign_SubName.Visible = false;
+          xrRSign_SubName.Text = "";
+          xrRSignName.Visible = true;
+          xrRSignName.Text = sRSIGN_SUBn;
+        }
       }
 
       // The right sub name follows its title into the centre slot under the same condition as
