@@ -292,12 +292,24 @@ namespace ValvaVio.ChitReport {
             }
             
             // A right-sub name is shown only together with a non-blank right-sub caption. If the
-            // sub caption moved into the right slot above, this label stays hidden.
+            // sub caption moved into the right slot above, the name moves into the right name.
             if (sRSIGN_SUBn != "" && sRSIGN_SUB != null && sRSIGN_SUB.Trim() != "") {
                 xrRSIGNNAMESUB.Visible = true;
                 xrRSIGNNAMESUB.Text = sRSIGN_SUBn;
                 xrRSIGNNAMESUB_Kor.Visible = true;
                 xrRSIGNNAMESUB_Kor.Text = sRSIGN_SUBn_Kor;
+
+                if (sRSIGN == "") {
+                    xrRSIGNNAMESUB.Visible = false;
+                    xrRSIGNNAMESUB.Text = "";
+                    xrRSIGNNAMESUB_Kor.Visible = false;
+                    xrRSIGNNAMESUB_Kor.Text = "";
+
+                    xrRSIGNNAME.Visible = true;
+                    xrRSIGNNAME.Text = sRSIGN_SUBn;
+                    xrRSIGNNAME_Kor.Visible = true;
+                    xrRSIGNNAME_Kor.Text = sRSIGN_SUBn_Kor;
+                }
             }
         }
         #endregion
