@@ -869,6 +869,13 @@ namespace ValvaVio.ChitReport
             {
                 this.xrRSIGNNAMESUB.Visible = true;
                 this.xrRSIGNNAMESUB.Text = sRSIGN_SUBn;
+                if (sRSIGN == "")
+                {
+                    this.xrRSIGNNAMESUB.Visible = false;
+                    this.xrRSIGNNAMESUB.Text = "";
+                    this.xrRSIGNNAME.Visible = true;
+                    this.xrRSIGNNAME.Text = sRSIGN_SUBn;
+                }
             }
         }
 
