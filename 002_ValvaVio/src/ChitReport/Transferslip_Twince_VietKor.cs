@@ -325,10 +325,16 @@ namespace ValvaVio.ChitReport {
                 this.xrRSIGNNAME.Text = sRSIGNn;
             }
             // The right sub name shows only when the right sub title is non-blank. When that title
-            // was promoted, this name still goes to the sub label, not the right one.
+            // was promoted, this name goes with it to the right label.
             if (sRSIGN_SUBn != "" && (sRSIGN_SUB ?? "").Trim() != "") {
                 this.xrRSIGNNAMESUB.Visible = true;
                 this.xrRSIGNNAMESUB.Text = sRSIGN_SUBn;
+                if (sRSIGN == "") {
+                    this.xrRSIGNNAMESUB.Visible = false;
+                    this.xrRSIGNNAMESUB.Text = "";
+                    this.xrRSIGNNAME.Visible = true;
+                    this.xrRSIGNNAME.Text = sRSIGN_SUBn;
+                }
             }
         }
 
