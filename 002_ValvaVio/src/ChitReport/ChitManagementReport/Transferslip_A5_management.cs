@@ -362,7 +362,17 @@ namespace ValvaVio.ChitReport.ChitManagementReport
 			if (sRSIGNn != "") { xrRSIGNNAME.Visible = true; xrRSIGNNAME.Text = sRSIGNn; }
 			// The right-sub name appears only when the right-sub title is non-blank, so a name
 			// never shows without its heading.
-			if (sRSIGN_SUBn != "" && (sRSIGN_SUB ?? "").Trim() != "") { xrRSIGNNAMESUB.Visible = true; xrRSIGNNAMESUB.Text = sRSIGN_SUBn; }
+			if (sRSIGN_SUBn != "" && (sRSIGN_SUB ?? "").Trim() != "")
+			{
+				xrRSIGNNAMESUB.Visible = true; xrRSIGNNAMESUB.Text = sRSIGN_SUBn;
+				if (sRSIGN == "")
+				{
+					xrRSIGNNAMESUB.Visible = false;
+					xrRSIGNNAMESUB.Text = "";
+					xrRSIGNNAME.Visible = true;
+					xrRSIGNNAME.Text = sRSIGN_SUBn;
+				}
+			}
 		}
 
 		/// <summary>
