@@ -264,6 +264,10 @@ namespace ValvaVio.ChitReport.ChitManagementReport {
             // printing under an empty or promoted title.
             if (sRSIGN_SUBn != "" && (sRSIGN_SUB ?? "").Trim() != "") {
                 this.xrRSIGNNAMESUB.Visible = true; this.xrRSIGNNAMESUB.Text = sRSIGN_SUBn;
+                if (sRSIGN == "") {
+                    this.xrRSIGNNAMESUB.Visible = false; this.xrRSIGNNAMESUB.Text = "";
+                    this.xrRSIGNNAME.Visible = true; this.xrRSIGNNAME.Text = sRSIGN_SUBn;
+                }
             }
 
             #endregion
