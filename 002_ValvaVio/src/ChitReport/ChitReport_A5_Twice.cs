@@ -630,7 +630,7 @@ namespace ValvaVio.ChitReport
             this.xrAmountInfo});
       this.GroupHeader1.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
             new DevExpress.XtraReports.UI.GroupField("GROUPCHITNO", DevExpress.XtraReports.UI.XRColumnSortOrder.Descending)});
-      this.GroupHeader1.HeightF = 592.625F;
+      this.GroupHeader1.HeightF = 549F;
       this.GroupHeader1.Name = "GroupHeader1";
       // 
       // xrEInvoice_Unit
