@@ -45,9 +45,10 @@ namespace ValvaVio.Jounalandledger
             DataTable dt = ((DataView)grdView.DataSource).Table;
             dsdataset = new DataSet("tbcustomdetailledger");
             DataTable customdetailledger = new DataTable("tbcustomdetailledger");
-            // The copy replaces the freshly created table, so the table name comes from the
-            // source; the report binds to "tbcustomdetailledger" and needs that name to match.
+            // The copy replaces the freshly created table, so it is renamed to
+            // "tbcustomdetailledger", the name the report binds to.
             customdetailledger = dt.Copy();
+            customdetailledger.TableName = "tbcustomdetailledger";
             dsdataset.Tables.Add(customdetailledger);
             this.DataSource = dsdataset;
             this.DataMember = "tbcustomdetailledger";
