@@ -43,9 +43,10 @@ namespace ValvaVio.Jounalandledger
 			// table sees it too.
 			sourceTable.DefaultView.Sort = "GROUPTEXT ASC";
 			dsdataset = new DataSet("dscustomdetailledger");
-			// ToTable copies the rows in GROUPTEXT order and keeps the source table's name. The
-			// DataMember set below binds only if that name is "tbcustomdetailledger".
+			// ToTable copies the rows in GROUPTEXT order and keeps the source table's name, so the
+			// copy is renamed to "tbcustomdetailledger", the DataMember set below.
 			DataTable reportTable = sourceTable.DefaultView.ToTable();
+			reportTable.TableName = "tbcustomdetailledger";
 			dsdataset.Tables.Add(reportTable);
 			this.DataSource = dsdataset;
 			this.DataMember = "tbcustomdetailledger";
