@@ -46,6 +46,7 @@ namespace ValvaVio.Jounalandledger
             // The report reads this copy, so later changes to the grid's table do not reach rows
             // already bound here.
             newTable = rptDataTable.DefaultView.ToTable();
+            newTable.TableName = "tbcustomdetailledger";
             dsdataset.Tables.Add(newTable);
             DataSource = dsdataset;
             DataMember = "tbcustomdetailledger";
