@@ -378,10 +378,9 @@ namespace ValvaVio
             base.OnEvaluateBinding(e);
 
             // The number of decimals comes from NUMBER_DIGIT_QTY. With 2 digits, 1234.5 prints as
-            // "1,234.5" and 0 prints as "00", because the format is "0,0" with two forced integer
-            // digits.
+            // "1,234.5" and 0 prints as "0".
             string numberStr = new string('#', AccountManager.Common.NUMBER_DIGIT_QTY);
-            e.Value = string.Format("{0:0,0." + numberStr + "}", e.Value);
+            e.Value = string.Format("{0:#,0." + numberStr + "}", e.Value);
         }
 
         private void tcAMOUNT_SUM_EvaluateBinding(object sender, DevExpress.XtraReports.UI.BindingEventArgs e)
