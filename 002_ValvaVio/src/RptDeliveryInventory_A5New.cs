@@ -829,7 +829,7 @@ namespace ValvaVio
         {
             base.OnEvaluateBinding(e);
             // A null value formats to an empty string rather than throwing.
-            e.Value = string.Format("{0:0,0.00}", e.Value);
+            e.Value = string.Format("{0:#,0.00}", e.Value);
         }
 
         public void HeaderVisibleFunc(HeaderFooterType eType, string sLHeader, string sRHeader)
