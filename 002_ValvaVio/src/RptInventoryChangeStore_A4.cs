@@ -90,9 +90,9 @@ namespace ValvaVio
         void QUANTITY_IM_EvaluateBinding(object sender, BindingEventArgs e)
         {
             base.OnEvaluateBinding(e);
-            // "{0:0,0}" always prints at least two digits and rounds away decimals: 5 prints "05",
-            // 1234.6 prints "1,235". A value that is not numeric passes through as its plain text.
-            e.Value = string.Format("{0:0,0}", e.Value);
+            // "{0:#,0}" rounds away decimals: 5 prints "5", 1234.6 prints "1,235". A value that is
+            // not numeric passes through as its plain text.
+            e.Value = string.Format("{0:#,0}", e.Value);
         }
 
         void tcAMOUNT_SUM_EvaluateBinding(object sender, BindingEventArgs e)
