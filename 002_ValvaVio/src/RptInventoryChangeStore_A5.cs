@@ -134,10 +134,9 @@ namespace ValvaVio
         void QUANTITY_EX_EvaluateBinding(object sender, BindingEventArgs e)
         {
             base.OnEvaluateBinding(e);
-            // "0,0" has two digit placeholders, so a zero quantity prints as "00" and a value
-            // under ten gets a leading zero, as in 7 printing as "07". Fractional quantities are
-            // rounded to whole numbers.
-            e.Value = string.Format("{0:0,0}", e.Value);
+            // A zero quantity prints as "0" and 7 as "7". Fractional quantities are rounded to
+            // whole numbers.
+            e.Value = string.Format("{0:#,0}", e.Value);
         }
         void tcAMOUNT_SUM_EvaluateBinding(object sender, BindingEventArgs e)
         {
