@@ -111,7 +111,7 @@ namespace ValvaVio
         {
             base.OnEvaluateBinding(e);
             string ss = new string('#', AccountManager.Common.NUMBER_DIGIT_QTY);
-            e.Value = string.Format("{0:0,0." + ss + "}", e.Value);
+            e.Value = string.Format("{0:#,0." + ss + "}", e.Value);
         }
 
         private void tcAMOUNT_SUM_EvaluateBinding(object sender, DevExpress.XtraReports.UI.BindingEventArgs e)
