@@ -108,10 +108,9 @@ namespace ValvaVio
         {
             base.OnEvaluateBinding(e);
             // NUMBER_DIGIT_QTY sets how many optional decimals a quantity shows. With 2 the format
-            // is "{0:0,0.##}", so 1234.5 prints "1,234.5" and 5 prints "05", because "0,0" always
-            // gives at least two integer digits.
+            // is "{0:#,0.##}", so 1234.5 prints "1,234.5" and 5 prints "5".
             string fmt = new string('#', AccountManager.Common.NUMBER_DIGIT_QTY);
-            e.Value = string.Format("{0:0,0." + fmt + "}", e.Value);
+            e.Value = string.Format("{0:#,0." + fmt + "}", e.Value);
         }
         private void tcAMOUNT_SUM_EvaluateBinding(object sender, BindingEventArgs e)
         {
