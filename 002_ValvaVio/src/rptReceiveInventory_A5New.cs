@@ -184,15 +184,15 @@ namespace ValvaVio
 
         /// <summary>
         /// Each '#' is an optional decimal place, so NUMBER_DIGIT_QTY caps the decimals without
-        /// padding them: with 2 the pattern is "{0:0,0.##}", and 1234.5 prints as "1,234.5". The
-        /// "0,0" integer part always shows at least two digits, so 5 prints as "05".
+        /// padding them: with 2 the pattern is "{0:#,0.##}", and 1234.5 prints as "1,234.5" and 5
+        /// as "5".
         /// </summary>
         void QUANTITY_EvaluateBinding(object sender, BindingEventArgs e)
         {
             base.OnEvaluateBinding(e);
 
             string zero = new string('#', Common.NUMBER_DIGIT_QTY);
-            e.Value = string.Format("{0:0,0." + zero + "}", e.Value);
+            e.Value = string.Format("{0:#,0." + zero + "}", e.Value);
         }
 
         void tcAMOUNT_SUM_EvaluateBinding(object sender, DevExpress.XtraReports.UI.BindingEventArgs e)
