@@ -371,13 +371,13 @@ namespace ValvaVio
             this.UNIT_PRICE_CC.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, dt.Columns["UNIT_PRICE_MAIN"].ToString()) });
             this.AMOUNT_CC.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, dt.Columns["AMOUNT_TOTAL"].ToString()) });
 
-            // Gives the amount total a new summary that sums per page and skips nulls, in place of
+            // Gives the amount total a new summary that sums per group and skips nulls, in place of
             // the designer's per-group running sum.
             SetSummary(this.tcAMOUNT_SUM, "AMOUNT_TOTAL");
         }
 
         /// <summary>
-        /// Binds cell text to dataMember and attaches a page-level sum. With "{0:#,##0.##}", 1234.5
+        /// Binds cell text to dataMember and attaches a group-level sum. With "{0:#,##0.##}", 1234.5
         /// shows as "1,234.5" and 1000 as "1,000".
         /// </summary>
         private void SetSummary(XRTableCell cell, string dataMember)
@@ -387,7 +387,7 @@ namespace ValvaVio
             cell.DataBindings.Add("Text", null, dataMember);
             summary.FormatString = "{0:#,##0.##}";
             summary.IgnoreNullValues = true;
-            summary.Running = SummaryRunning.Page;
+            summary.Running = SummaryRunning.Group;
             cell.Summary = summary;
         }
 
