@@ -413,7 +413,7 @@ namespace ValvaVio
 
             xrSummary1.FormatString = "{0:#,##0.##}";
             xrSummary1.IgnoreNullValues = true;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             cell.Summary = xrSummary1;
         }
 
