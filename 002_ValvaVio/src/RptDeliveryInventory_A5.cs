@@ -269,17 +269,17 @@ namespace ValvaVio
         // 기타
         public void ETCVisibleFunc(ETCType eType, string sETCInfo, string sRegistDate)
         {
-            // sETCInfo must hold at least two CRLF-separated lines, and the first must contain a
-            // colon, or the indexing below throws. This parsing runs before the switch, so it
-            // applies even for ETCType.None. For example, "Total:1,500\r\nNote" gives label
+            // A first line without a colon or a missing second line leaves the matching text
+            // empty. This parsing runs before the switch, so it applies even for ETCType.None.
+            // For example, "Total:1,500\r\nNote" gives label
             // "Total:", amount "1,500" and next line "Note". Only the text between the first and
             // second colon becomes the amount.
             string[] sArr = sETCInfo.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
             string[] token = sArr[0].Split(new string[] { ":" }, StringSplitOptions.None);
             string OT_TOTAL = token[0] + ":";
-            string AMOUNT_OT_TOTAL = token[1];
-            string sNextLine = sArr[1];
+            string AMOUNT_OT_TOTAL = token.Length > 1 ? token[1] : "";
+            string sNextLine = sArr.Length > 1 ? sArr[1] : "";
 
             switch (eType)
             {
