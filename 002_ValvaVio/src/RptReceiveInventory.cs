@@ -243,8 +243,8 @@ namespace ValvaVio
             // Only the first colon counts. For "Amount: ten", the caption becomes "Amount:" and
             // the words become " ten". Any text after a second colon is dropped.
             string sInfo01 = sInfo0[0] + ":";
-            string sInfo02 = sInfo0[1];
-            string sInfo2 = sParentInfo[1];
+            string sInfo02 = sInfo0.Length > 1 ? sInfo0[1] : "";
+            string sInfo2 = sParentInfo.Length > 1 ? sParentInfo[1] : "";
             #endregion
 
             switch (eType)
