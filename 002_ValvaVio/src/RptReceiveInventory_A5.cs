@@ -226,17 +226,17 @@ namespace ValvaVio
         }
         public void ETCVisibleFunc(ETCType eType, string sETCInfo, string sRegistDate)
         {
-            // sETCInfo is parsed before the switch, so even ETCType.None needs this format. It
-            // must contain "\r\n", and its first line must contain ":". Otherwise the index reads
-            // throw IndexOutOfRangeException, and a null sETCInfo throws before that. For "Total:
+            // sETCInfo is parsed before the switch, so it applies even for ETCType.None. Without
+            // "\r\n", or without ":" in its first line, the matching text is left empty; a null
+            // sETCInfo throws. For "Total:
             // ten\r\nNote", ONE is "Total:", TWO is " ten" and THREE is "Note". Any text after a
             // second ":" on the first line is dropped.
             string basic_sRegistDate = sETCInfo;
             string[] ETCINFO_POINT_INDEX = basic_sRegistDate.Split(new string[] { "\r\n" }, StringSplitOptions.None);
             string[] POINTINFO = ETCINFO_POINT_INDEX[0].Split(new string[] { ":" }, StringSplitOptions.None);
             string POINTINFO_ONE = POINTINFO[0] + ":";
-            string POINTINFO_TWO = POINTINFO[1];
-            string POINTINFO_THREE = ETCINFO_POINT_INDEX[1];
+            string POINTINFO_TWO = POINTINFO.Length > 1 ? POINTINFO[1] : "";
+            string POINTINFO_THREE = ETCINFO_POINT_INDEX.Length > 1 ? ETCINFO_POINT_INDEX[1] : "";
             switch (eType)
             {
                 case ETCType.ALL:
