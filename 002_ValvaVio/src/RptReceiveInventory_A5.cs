@@ -259,6 +259,8 @@ namespace ValvaVio
                     lblYearTitle.Visible = false;
                     lblMonthTitle.Visible = false;
                     lblDayTitle.Visible = false;
+                    xrFirsTextMoney.Visible = false;
+                    xrETCInfoTwo.Visible = false;
                     break;
             }
         }
