@@ -395,6 +395,8 @@ namespace ValvaVio
                     this.lblYearTitle.Visible = false;
                     this.lblMonthTitle.Visible = false;
                     this.lblDayTitle.Visible = false;
+                    this.xrFirsTextMoney.Visible = false;
+                    this.xrETCInfoTwo.Visible = false;
                     break;
                 default:
                     break;
