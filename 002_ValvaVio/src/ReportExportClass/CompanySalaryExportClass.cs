@@ -88,14 +88,14 @@ namespace ValvaVio.ReportExportClass
             //SIGNATURE C
             if (rptData._sCSignature != null)
             {
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCSignatureRoot, MaxRow + 5, 8, 30, string.Format("I{0}", MaxRow + 5), true, 2, true, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCSignatureRoot, MaxRow + 5, 8, 30, string.Format("H{0}", MaxRow + 5), true, 2, true, ExcelManagement.TextAlignType.CENTER);
                 excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sCSignatureName, MaxRow + 5, 8, "H", 2, true, true, 5);
             }
 
             //SIGNATURE R
             if (rptData._sRSignature != null)
             {
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, MaxRow + 5, 15, 30, string.Format("P{0}", MaxRow + 5), true, 2, true, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, MaxRow + 5, 15, 30, string.Format("O{0}", MaxRow + 5), true, 2, true, ExcelManagement.TextAlignType.CENTER);
                 excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, MaxRow + 5, 15, "O", 2, true, true, 5);
             }
 
