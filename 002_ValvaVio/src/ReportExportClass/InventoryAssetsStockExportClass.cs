@@ -55,7 +55,7 @@ namespace ValvaVio.ReportExportClass
                 return list;
 
             //Lấy các dòng bị ẩn
-            for (int i = 0; i < dtb.Rows.Count; i++)
+            for (int i = 0; i < grdView.DataRowCount; i++)
             {
                 // GetRow takes a row handle, and handles are assumed to run 0..Count-1 in display
                 // order. With groups expanded, handles can point at group rows, so this needs the
@@ -123,7 +123,7 @@ namespace ValvaVio.ReportExportClass
 
 
                 //Nếu là row cuối cùng thêm vào các header group
-                if (i == dtb.Rows.Count - 1)
+                if (i == grdView.DataRowCount - 1)
                 {
                     // The footer rows after the last data row get the same six marks as a full
                     // store kind break.
