@@ -54,7 +54,7 @@ namespace ValvaVio.ReportExportClass
             string sLastFaAccCd = string.Empty;
             int iDepCount = 0;
 
-            for (int i = 0; i < dtGrid.Count; i++)
+            for (int i = 0; i < grdView.DataRowCount; i++)
             {
                 string sLanguage = Config.Instance.configData.languages;
                 DataRowView drView = (DataRowView)grdView.GetRow(i);
@@ -123,7 +123,7 @@ namespace ValvaVio.ReportExportClass
                 iDepCount += 1;
 
                 // dtGrid.Count -1 마지막 로우인데 iDepCount가 1보다 크면 HR 라인 추가해준다.
-                if (i == dtGrid.Count - 1 && iDepCount > 1)
+                if (i == grdView.DataRowCount - 1 && iDepCount > 1)
                 {
                     lstResult.Add(iStartRowIndex + 1);  //HR Row 삭제
                     lstResult.Add(iStartRowIndex + 3); // HR Row 배경색 지우기
