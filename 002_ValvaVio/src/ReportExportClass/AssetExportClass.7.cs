@@ -137,7 +137,7 @@ namespace ValvaVio.ReportExportClass
             Thread.Sleep(10);
             progressBar1.Value = 40;
 
-            excelManager._xlWorkSheet.PageSetup.Zoom = 100;
+            excelManager._xlWorkSheet.PageSetup.Zoom = false;
             excelManager._xlWorkSheet.PageSetup.Orientation = XlPageOrientation.xlLandscape;
             excelManager._xlWorkSheet.PageSetup.PaperSize = XlPaperSize.xlPaperA4;
             // Both fit settings are 1, so the whole sheet shrinks onto one landscape A4 page.
@@ -239,7 +239,7 @@ namespace ValvaVio.ReportExportClass
             // one letter left.
             excelManager._xlWorkSheet.get_Range(string.Format("A{0}", 1), Missing.Value).EntireColumn.Delete(Missing.Value);
 
-            excelManager._xlWorkSheet.PageSetup.Zoom = 92; //기본 설정 100%
+            excelManager._xlWorkSheet.PageSetup.Zoom = false; //기본 설정 100%
             excelManager._xlWorkSheet.PageSetup.Orientation = XlPageOrientation.xlLandscape; //기본 설정 세로
             excelManager._xlWorkSheet.PageSetup.PaperSize = XlPaperSize.xlPaperA5; //용지 크기 A5
             excelManager._xlWorkSheet.PageSetup.FitToPagesTall = 1;  //페이지에 세로로 축소하여 맞춤 
@@ -373,7 +373,7 @@ namespace ValvaVio.ReportExportClass
             Thread.Sleep(10);
             progressBar1.Value = 50;
 
-            excelManager._xlWorkSheet.PageSetup.Zoom = 100;
+            excelManager._xlWorkSheet.PageSetup.Zoom = false;
             excelManager._xlWorkSheet.PageSetup.Orientation = XlPageOrientation.xlLandscape;
             excelManager._xlWorkSheet.PageSetup.PaperSize = XlPaperSize.xlPaperA4;
             // The whole sheet is fitted to one landscape A4 page.
