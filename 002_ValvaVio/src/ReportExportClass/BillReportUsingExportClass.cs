@@ -302,6 +302,8 @@ namespace ValvaVio.ReportExportClass
             // Totals cover the data rows only, from sR (13) to the last written row. For example,
             // with 3 bills the data is in rows 13 to 15, the totals go in row 16, and the formula
             // is SUM(G13:G15).
+            if (row > sR)
+            {
             excelManager._xlWorkSheet.get_Range(String.Format("G{0}", row), System.Reflection.Missing.Value).Formula = String.Format("=SUM(G{0}:G{1})", sR, row - 1);
             // N receives USED_ALL_TOTAL in the detail rows, while its header caption comes from
             // USED_TOTAL. The sum is over the values actually written.
@@ -311,6 +313,14 @@ namespace ValvaVio.ReportExportClass
             excelManager._xlWorkSheet.get_Range(String.Format("S{0}", row), System.Reflection.Missing.Value).Formula = String.Format("=SUM(S{0}:S{1})", sR, row - 1);
             excelManager._xlWorkSheet.get_Range(String.Format("U{0}", row), System.Reflection.Missing.Value).Formula = String.Format("=SUM(U{0}:U{1})", sR, row - 1);
             excelManager._xlWorkSheet.get_Range(String.Format("Z{0}", row), System.Reflection.Missing.Value).Formula = String.Format("=SUM(Z{0}:Z{1})", sR, row - 1);
+            }
+            else
+            {
+                foreach (string sumCol in new string[] { "G", "N", "P", "Q", "S", "U", "Z" })
+                {
+                    excelManager._xlWorkSheet.get_Range(String.Format("{0}{1}", sumCol, row), System.Reflection.Missing.Value).Value2 = 0;
+                }
+            }
             // The hidden spacer column O also gets the height setting on the totals row, as on
             // header rows 9 and 10.
             excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationHeight(excelManager._xlWorkSheet, 15, String.Format("O{0}", row));
