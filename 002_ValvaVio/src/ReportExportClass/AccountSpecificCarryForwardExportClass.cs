@@ -41,9 +41,12 @@ namespace ValvaVio.ReportExportClass
             else gridView.ExportToXlsx(rptData._sFilePath);
 
             // Excel interop calls can fail or misread numbers under some non-English cultures, so
-            // the thread culture is switched before the workbook is opened and is left switched
-            // afterwards.
+            // the thread culture is switched before the workbook is opened and put back once
+            // Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, System.Reflection.Missing.Value,
                                                                                 System.Reflection.Missing.Value, false, System.Reflection.Missing.Value, System.Reflection.Missing.Value,
@@ -121,14 +124,20 @@ namespace ValvaVio.ReportExportClass
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Closes without saving again, since any save already happened or failed above.
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
 
             // Quit alone can leave the Excel process running, so it is ended explicitly after
             // releasing the workbook.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
             
         }
     }
