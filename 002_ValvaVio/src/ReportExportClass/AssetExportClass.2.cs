@@ -56,9 +56,12 @@ namespace ValvaVio.ReportExportClass
 
             // This fixes the thread culture so the "N2"/"N0" progress strings and the number
             // formats written into cells use '.' as the decimal point. Convert.ToInt16 below
-            // parses the "N0" text in this same culture. It stays in effect for the rest of the
-            // thread.
+            // parses the "N0" text in this same culture. The previous culture is put back once
+            // Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkSheet = excelManager.ExcelCreate();
             // This switches to the print language while the slips are built. Each branch switches
             // back to cLanguage before saving, so the sheet text and the captions come from the
@@ -751,13 +754,19 @@ namespace ValvaVio.ReportExportClass
 
 
             }
+            }
+            finally
+            {
             //엑셀 종료
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // After Quit, the Excel process is also ended explicitly, so no Excel instance is left
             // running once the export is done.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
     }
