@@ -48,7 +48,10 @@ namespace ValvaVio.ReportExportClass
             double percentageCount = (double)dt2.Rows.Count + (chitCount * 7) + 1;
 
             //数値連結
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             // Percentages are formatted and parsed back under the en-US culture set just above.
             // "N2" and "N0" therefore always use a dot as the decimal point, and Convert.ToInt16
             // can read the "N0" text back.
@@ -625,13 +628,19 @@ namespace ValvaVio.ReportExportClass
                     BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
                 }
             }
+            }
+            finally
+            {
             // The workbook is closed without saving again, because SaveAs above has already
             // written the file. This happens on both success and failure. Excel is then quit and
             // its process is ended, so no Excel instance stays behind after each export.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
