@@ -34,9 +34,12 @@ namespace ValvaVio.ReportExportClass
             // final tick shows 19/20 = 95%.
             double dtAllRowCnt = dtDetail.Rows.Count + (dtHeaderRowCnt * 7) + 1;
             // The export thread runs under en-US from here on, so "N2"/"N0" and the quantity
-            // format produce dot decimals when they are written into cells. The culture is not
+            // format produce dot decimals when they are written into cells. The culture is
             // restored at the end of this method.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkSheet = excelManager.ExcelCreate();
             /**
 			 * 작성하는 전표가 기안인 경우의 엑셀
@@ -581,14 +584,20 @@ namespace ValvaVio.ReportExportClass
                 }
             }
 
+            }
+            finally
+            {
             // The workbook is closed with false, so Excel never prompts. Anything not saved above
             // is discarded.
-            excelManager._xlWorkBook.Close(false);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false);
             excelManager._xlWorkBook = null;
             // Quit is followed by killing the process, so no Excel instance is left running in the
             // background after the export, including when the save failed.
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
 
