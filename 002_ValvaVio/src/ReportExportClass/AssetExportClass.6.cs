@@ -38,8 +38,11 @@ namespace ValvaVio.ReportExportClass
             string orgLang = Utils.BaseSingleton<Config>.Instance.configData.languages;
             // Number strings built below with ToString(format) follow the thread's current
             // culture. Pinning it to en-US gives a fixed decimal and group separator whatever the
-            // machine's regional settings are. The culture is not put back in this method.
+            // machine's regional settings are. The culture is put back at the end of this method.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkSheet = excelManager.ExcelCreate();
 
             // The print language has to be active before any getLanguage call below, or the
@@ -460,15 +463,21 @@ namespace ValvaVio.ReportExportClass
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Close(false) discards the workbook without a further prompt, whether or not the save
             // succeeded. The reference is then cleared so it cannot be used on a closed book.
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
 
             // Quit asks Excel to exit. The process is then ended explicitly so that no background
             // Excel instance is left running after an export.
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
         #endregion
