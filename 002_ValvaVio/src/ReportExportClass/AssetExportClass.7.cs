@@ -82,9 +82,12 @@ namespace ValvaVio.ReportExportClass
             Thread.Sleep(10);
             progressBar1.Value = 10;
 
-            // Interop calls from here on run under en-US culture. The thread keeps this culture
-            // after the method returns.
+            // Interop calls from here on run under en-US culture. The previous culture is put
+            // back once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
             excelManager._xlWorkSheet = (Worksheet)excelManager._xlWorkBook.Sheets[1];
 
@@ -189,11 +192,17 @@ namespace ValvaVio.ReportExportClass
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // The Excel process is ended explicitly after Quit.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
 
         }
 
@@ -227,8 +236,11 @@ namespace ValvaVio.ReportExportClass
                 xlsoption.TextExportMode = TextExportMode.Text;
                 DGPreviewReport.ExportToXlsx(rptData._sFilePath);
             }
-            // Excel interop below runs under en-US. The thread culture is not put back here.
+            // Excel interop below runs under en-US. The thread culture is put back at the end.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             #region
 
             // File validation is skipped when opening the freshly exported report file.
@@ -266,10 +278,16 @@ namespace ValvaVio.ReportExportClass
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
         /// <summary>
@@ -322,9 +340,12 @@ namespace ValvaVio.ReportExportClass
             }
             progressBar1.Value = 20;
 
-            // Interop calls from here on run under en-US culture, which stays set on the thread
-            // after return.
+            // Interop calls from here on run under en-US culture, which is put back once Excel has
+            // been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
             excelManager._xlWorkSheet = (Worksheet)excelManager._xlWorkBook.Sheets[1];
 
@@ -414,10 +435,16 @@ namespace ValvaVio.ReportExportClass
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
