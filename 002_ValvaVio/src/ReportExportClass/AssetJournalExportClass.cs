@@ -48,9 +48,12 @@ namespace ValvaVio.ReportExportClass
             else
                 gridView.ExportToXlsx(rptData._sFilePath);
 
-            // The culture is switched to en-US before opening the workbook and stays switched on
-            // this thread after the method returns.
+            // The culture is switched to en-US before opening the workbook and put back once
+            // Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5,
                                 System.Reflection.Missing.Value, System.Reflection.Missing.Value, false, System.Reflection.Missing.Value, System.Reflection.Missing.Value, true, false, System.Reflection.Missing.Value, false, false, false);
@@ -175,7 +178,11 @@ namespace ValvaVio.ReportExportClass
             {
                 Utils.Ne_MessageBox.Instance.show(err.Message, "error");
             }
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
 
             excelManager._ExcelApp.Quit();
@@ -183,6 +190,8 @@ namespace ValvaVio.ReportExportClass
             // The process is killed after Quit so no Excel instance is left running once the
             // method returns.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 	}
 }
