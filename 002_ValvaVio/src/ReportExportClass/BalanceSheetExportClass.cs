@@ -75,6 +75,8 @@ namespace ValvaVio.ReportExportClass
             // culture is restored once Excel has been closed.
             System.Globalization.CultureInfo previousCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             // The workbook is reopened from the path the export just wrote, so the export must
             // finish before this line.
@@ -241,16 +243,21 @@ namespace ValvaVio.ReportExportClass
                 Utils.Ne_MessageBox.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // The workbook is closed without saving, so changes made after a failed Save are
             // discarded. Quitting and killing the process releases the Excel instance the interop
             // started.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             // 룰 바인딩 해제
             excelManager._xlWorkBook = null;
             //올 엑셀 닫기
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
             System.Threading.Thread.CurrentThread.CurrentCulture = previousCulture;
+            }
         }
 
         /// <summary>
