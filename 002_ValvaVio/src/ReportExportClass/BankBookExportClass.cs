@@ -62,9 +62,12 @@ namespace ValvaVio.ReportExportClass
                 gvReportData.ExportToXlsx(rptData._sFilePath);
 
             // Switches the current thread to en-US before any interop call, so Excel receives the
-            // number formats and range strings below in en-US form. The thread keeps this culture
-            // after the method returns.
+            // number formats and range strings below in en-US form. The previous culture is put
+            // back once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
             excelManager._xlWorkSheet = (Worksheet)excelManager._xlWorkBook.Sheets[1];
             if (rptData.Orientation == true)// 가로일경우.
@@ -378,14 +381,20 @@ namespace ValvaVio.ReportExportClass
                 BaseSingleton<Ne_MessageBox>.Instance.show(e.Message, "error");
             }
 
+            }
+            finally
+            {
             // Close(false) does not prompt and does not save again, so the file holds whatever the
             // Save call above wrote.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // Quit is followed by killing the Excel process, so no Excel instance from this export
             // is left running.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
