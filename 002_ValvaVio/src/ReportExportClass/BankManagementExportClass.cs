@@ -53,7 +53,10 @@ namespace ValvaVio.ReportExportClass
                 gridView.ExportToXlsx(rptData._sFilePath);
 
             //날짜관련 영어타입으로 바꿔줌. 그렇지 않으면 excel에서 en-US로 파일을 save할때 값이 바뀜
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             // Excel opens the file only after the grid export and the en-US culture switch.
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
@@ -164,13 +167,19 @@ namespace ValvaVio.ReportExportClass
                 Ne_MessageBox.Instance.show(exc.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Save was already tried, so close without saving to avoid any prompt.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
 
             // Runs after Quit so that no Excel process remains.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
     }
