@@ -85,10 +85,13 @@ namespace ValvaVio.ReportExportClass
             }
             
             // The thread culture is switched to en-US before any Excel Interop call, so the
-            // workbook is opened and edited under that culture. The change is not reverted, so the
-            // rest of this thread keeps en-US after the method returns.
+            // workbook is opened and edited under that culture. The previous culture is put back
+            // once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture =
                                 System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath,
                                     0, false, 5, Type.Missing, Type.Missing, false,
@@ -367,15 +370,21 @@ namespace ValvaVio.ReportExportClass
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(e.Message,"error", Utils.MessageBoxExButton.OK);
             }
             
+            }
+            finally
+            {
             // Close is called with false, so anything not already saved is discarded rather than
             // prompted for.
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
 
             // Quit is followed by a process kill so that no Excel process is left running after
             // the interop session ends.
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
        
         #endregion
