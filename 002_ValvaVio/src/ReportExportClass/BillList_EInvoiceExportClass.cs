@@ -46,7 +46,10 @@ namespace ValvaVio.ReportExportClass
                 DGPreviewReport.ExportToXlsx(rptData._sFilePath);
             }
 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             //엑셀오픈
             excelManager._ExcelApp.FileValidation = Microsoft.Office.Core.MsoFileValidationMode.msoFileValidationSkip;
@@ -91,13 +94,16 @@ namespace ValvaVio.ReportExportClass
             {
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(e.Message, "error", Utils.MessageBoxExButton.OK);
             }
+            }
             finally
             {
 
-                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+                if (excelManager._xlWorkBook != null)
+                    excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
                 excelManager._xlWorkBook = null;
                 excelManager._ExcelApp.Quit();
                 excelManager.KillExcelApplicationProcess();
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
     }
