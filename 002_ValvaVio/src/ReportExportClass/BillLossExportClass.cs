@@ -57,7 +57,10 @@ namespace ValvaVio.ReportExportClass
                 gridView.ExportToXlsx(rptData._sFilePath);
 
             //날짜관련 영어타입으로 바꿔줌. 그렇지 않으면 excel에서 en-US로 파일을 save할때 값이 바뀜
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             // Opening must come after the grid export and the culture switch, since Excel reads
             // the file just written by the grid.
@@ -181,15 +184,21 @@ namespace ValvaVio.ReportExportClass
                 Ne_MessageBox.Instance.show(exc.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Closes with SaveChanges false because saving was already attempted, so no Excel
             // prompt can block an unattended close.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
 
             // Runs after Quit so that no Excel process is left running when Quit alone does not
             // end it.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
     }
