@@ -59,7 +59,10 @@ namespace ValvaVio.ReportExportClass
             // Excel interop calls such as Workbooks.Open can fail when the thread culture differs
             // from the Excel install language, so the culture is pinned to en-US before Excel is
             // touched.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing,
             Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
             excelManager._xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
@@ -144,8 +147,12 @@ namespace ValvaVio.ReportExportClass
                 Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Closes without saving again, so only what Save() wrote stays on disk.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             // Clearing the workbook reference before Quit lets the Excel process end. Any process
             // left over is then killed.
             excelManager._xlWorkBook = null;
@@ -154,6 +161,8 @@ namespace ValvaVio.ReportExportClass
 
             //엑셀 프로세서 남아 있을 경우 강제 종료
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
        
