@@ -41,7 +41,10 @@ namespace ValvaVio.ReportExportClass
             int rcnt = gridView.RowCount;
 
             // System Invalid Cast error prevent.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkSheet = excelManager.ExcelCreate();
             row = 13;
@@ -378,14 +381,20 @@ namespace ValvaVio.ReportExportClass
                 Utils.Ne_MessageBox.Instance.show(e.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // The workbook is closed without saving again, because it was already written by
             // SaveAs. Any unsaved state after a failed save is discarded.
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // After Quit, the Excel process is also ended explicitly, so no background Excel
             // instance remains after the export.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
         /// <summary>
