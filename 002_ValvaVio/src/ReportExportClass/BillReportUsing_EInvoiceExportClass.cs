@@ -53,9 +53,12 @@ namespace ValvaVio.ReportExportClass
             int totalCount = dataGridView1.RowCount; // progressbar
 
             // The thread culture is switched to en-US before any number is formatted or parsed.
-            // The "N2" and "N0" progress strings and Convert.ToInt16 depend on it. The change
-            // stays in effect on this thread after the method returns.
+            // The "N2" and "N0" progress strings and Convert.ToInt16 depend on it. The previous
+            // culture is put back once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkSheet = excelManager.ExcelCreate();
 
             // A4 Horizontal
@@ -411,15 +414,21 @@ namespace ValvaVio.ReportExportClass
                 Ne_MessageBox.Instance.show(e.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // The workbook is closed without saving again, so Excel does not prompt about unsaved
             // changes.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
 
             // The Excel process is ended after Quit, so no Excel instance stays running after the
             // export.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
         /// <summary>
