@@ -82,9 +82,12 @@ namespace ValvaVio.ReportExportClass
                 grdView.ExportToXlsx(rptData._sFilePath);
             }
 
-            // The thread culture is forced to en-US before the workbook is opened, and it is not
+            // The thread culture is forced to en-US before the workbook is opened, and it is
             // restored afterwards.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0,
                 false, 5, System.Reflection.Missing.Value,
@@ -218,12 +221,18 @@ namespace ValvaVio.ReportExportClass
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(EX.Message, "error", Utils.MessageBoxExButton.OK);
             }
 
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // Quit alone may leave the Excel process running, so the process is also killed
             // explicitly.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
 
         }
 
