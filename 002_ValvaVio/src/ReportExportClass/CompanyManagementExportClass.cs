@@ -76,8 +76,11 @@ namespace ValvaVio.ReportExportClass
 
             // The thread culture is switched to en-US before Excel is driven, so Interop calls and
             // number formats run under one fixed culture whatever the user's regional settings;
-            // the change stays on this thread after the export.
+            // the previous culture is put back after the export.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             // The grid has already written the file, so Excel opens it from disk for the layout
             // work; the export has to finish first.
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
@@ -161,14 +164,20 @@ namespace ValvaVio.ReportExportClass
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, "error");
 
             }
+            }
+            finally
+            {
             // The workbook is closed without saving again, so only the explicit Save above keeps
             // the layout changes.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null; ;
             excelManager._ExcelApp.Quit();
             // KillExcelApplicationProcess runs after Quit so that no Excel process is left running
             // after the export.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
         #endregion
 
