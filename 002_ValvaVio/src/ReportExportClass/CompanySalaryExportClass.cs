@@ -51,9 +51,12 @@ namespace ValvaVio.ReportExportClass
                 grdReport.ExportToXlsx(rptData._sFilePath);
             }
 
-            // The thread culture is set to en-US for the Interop calls and is not restored
+            // The thread culture is set to en-US for the Interop calls and is restored
             // afterwards.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             // The exported file is reopened from the same path for editing.
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
             excelManager._xlWorkSheet = (Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
@@ -135,11 +138,17 @@ namespace ValvaVio.ReportExportClass
                 // A save failure is reported, but the workbook is still closed without saving.
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // The Excel process is killed after Quit so none is left running.
             excelManager.KillExcelApplicationProcess();                          
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
