@@ -65,9 +65,12 @@ namespace ValvaVio.ReportExportClass
             {
                 pView.ExportToXlsx(rptData._sFilePath);
             }
-            // Switches the current thread to en-US for the Interop calls that follow; the thread
-            // keeps this culture after the method returns.
+            // Switches the current thread to en-US for the Interop calls that follow; the previous
+            // culture is put back once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
            
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
             excelManager._xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
@@ -169,13 +172,19 @@ namespace ValvaVio.ReportExportClass
             {
                 Utils.BaseSingleton<Ne_MessageBox>.Instance.show(e.Message, "error", MessageBoxExButton.OK);
             }
+            }
+            finally
+            {
             // Runs even after a failed Save; false discards any unsaved changes, so a failed save
             // loses the formatting.
-            excelManager._xlWorkBook.Close(false);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // Called after Quit so that no Excel process is left behind.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
