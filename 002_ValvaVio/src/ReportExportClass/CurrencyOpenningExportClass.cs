@@ -55,7 +55,10 @@ namespace ValvaVio.ReportExportClass
             }
 
             //Excel파일을 불러오기위해 카르추어 설정
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, System.Reflection.Missing.Value,
                                                     System.Reflection.Missing.Value, false, System.Reflection.Missing.Value, System.Reflection.Missing.Value, true, false, System.Reflection.Missing.Value, false,
                                                     false, false);
@@ -141,12 +144,18 @@ namespace ValvaVio.ReportExportClass
                 (BaseSingleton<Ne_MessageBox>.Instance).show(e.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Closing without saving keeps the file as written by the Save above, or as exported
             // if that save failed.
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }//End Of Method
     }
 
