@@ -162,6 +162,7 @@ namespace ValvaVio.ReportExportClass
                 grdView.ExportToXlsx(rptData._sFilePath);
             }
 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
@@ -307,6 +308,7 @@ namespace ValvaVio.ReportExportClass
             excelManager._ExcelApp.Quit();
 
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
