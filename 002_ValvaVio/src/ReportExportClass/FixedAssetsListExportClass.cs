@@ -140,9 +140,12 @@ namespace ValvaVio.ReportExportClass
                 gridView.ExportToXlsx(rptData._sFilePath);
             }
             // Switches the thread culture to en-US before the interop calls, so that numbers and
-            // formats given to Excel are read in that culture. The thread keeps this culture after
-            // the method returns.
+            // formats given to Excel are read in that culture. The previous culture is put back
+            // once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0,false,5,Missing.Value, Missing.Value,false,Missing.Value,Missing.Value,true,false,Missing.Value,false,false,false);
             excelManager._xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
@@ -266,12 +269,18 @@ namespace ValvaVio.ReportExportClass
                 // Excel shut down below.
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
+            }
+            finally
+            {
             // Closes without saving again, then quits Excel and ends its process, so that no Excel
             // instance is left running after the export.
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
             
         }
     }
