@@ -169,9 +169,12 @@ namespace ValvaVio.ReportExportClass
             }
 
             // The culture is switched before Excel Interop calls, presumably because those calls
-            // can misbehave under a non-English thread culture. This stays in effect on the thread
-            // after the method returns.
+            // can misbehave under a non-English thread culture. The previous culture is put back
+            // once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             //기본설정된 Sheet1을 개발자가 원하는 WorkSheet으로 다시 설정하기
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath,
@@ -320,11 +323,17 @@ namespace ValvaVio.ReportExportClass
             {
                 Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);    // 현재 엑셀 파일 닫기
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);    // 현재 엑셀 파일 닫기
             excelManager._xlWorkBook = null;                                      // 사용했던 엑셀파일 인스턴스 초기화
             // Quit is followed by killing the process so no hidden Excel instance stays behind.
             excelManager._ExcelApp.Quit();                                        // 엑셀 프로그램 닫기
             excelManager.KillExcelApplicationProcess();                           // 프로세스에 숨겨져있는 엑셀 실행파일 Kill
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
         #endregion 고정자산 임가공 상세보고서 출력
     }
