@@ -91,9 +91,12 @@ namespace ValvaVio.ReportExportClass
                 view.ExportToXlsx(rptData._sFilePath);
             }
 
-            // Workbook values are formatted with en-US from here on, and the change persists on
-            // this thread after the method returns.
+            // Workbook values are formatted with en-US from here on, and the change is undone once
+            // Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value,
               Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
@@ -179,13 +182,19 @@ namespace ValvaVio.ReportExportClass
             {
                 Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
+            }
+            finally
+            {
             // Closes without saving again, so only changes saved above remain in the file.
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
 
             // Runs after Quit so no Excel process stays behind.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
