@@ -81,9 +81,11 @@ namespace ValvaVio.ReportExportClass
             }
 
             // The culture is switched before Excel is driven, so number formats and values are
-            // read with en-US separators; it stays switched on this thread after the method
-            // returns.
+            // read with en-US separators; it is put back once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing,
                 Type.Missing, false, Type.Missing, Type.Missing, true,
@@ -163,12 +165,18 @@ namespace ValvaVio.ReportExportClass
                 Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Close is called with false so Excel does not prompt again after the save, then the
             // Excel process is killed so no instance is left running.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
         #endregion
     }
