@@ -41,7 +41,10 @@ namespace ValvaVio.ReportExportClass
             if (bType) view.ExportToXls(rptData._sFilePath);
             else view.ExportToXlsx(rptData._sFilePath);
 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
             excelManager._xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
             // This overload also sets the left and right footers from the report data.
@@ -137,11 +140,17 @@ namespace ValvaVio.ReportExportClass
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.YesNo);
             }
 
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // The process is killed after Quit so that no Excel instance is left running.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
