@@ -202,9 +202,12 @@ namespace ValvaVio.ReportExportClass
             rptData.gcReportData.DataSource = dtPreData.DefaultView;
             grdReport.ExpandAllGroups();
 
-            // The thread culture is changed to en-US before Interop calls and is never restored.
-            // Number and date formats later in the app on this thread follow en-US.
+            // The thread culture is changed to en-US before Interop calls and restored once Excel
+            // has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             // The file just written by the grid export is opened read-write. The path has to match
             // the one exported to.
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
@@ -337,11 +340,17 @@ namespace ValvaVio.ReportExportClass
                 // saving and Excel is ended.
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // The Excel process is killed after Quit, so that no Interop instance keeps running.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
