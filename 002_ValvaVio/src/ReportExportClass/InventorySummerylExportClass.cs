@@ -60,9 +60,12 @@ namespace ValvaVio.ReportExportClass
                 mainview.ExportToXlsx(rptData._sFilePath);
             }
 
-            // Switches the thread culture to en-US before the interop calls, and it stays switched
-            // after this method returns.
+            // Switches the thread culture to en-US before the interop calls, and it is put back
+            // once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             this.excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, System.Type.Missing, System.Type.Missing, false, System.Type.Missing, System.Type.Missing, true, false, System.Type.Missing, false, false, false);
             this.excelManager._xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)this.excelManager._xlWorkBook.Sheets[1];
 
@@ -141,13 +144,19 @@ namespace ValvaVio.ReportExportClass
                 Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(excelex.Message, "error", Utils.MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Closes without saving again; any change not written by Save above is discarded.
-            this.excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (this.excelManager._xlWorkBook != null)
+                this.excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             this.excelManager._xlWorkBook = null;
 
             this.excelManager._ExcelApp.Quit();
 
             this.excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
 
         }
 
