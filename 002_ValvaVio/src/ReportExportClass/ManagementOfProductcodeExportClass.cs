@@ -52,8 +52,11 @@ namespace ValvaVio.ReportExportClass
             }
 
             // The thread culture is switched to en-US before Excel is driven through Interop and
-            // is not restored afterwards, so later code on this thread also runs as en-US.
+            // is restored afterwards.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             this.excelManager._xlWorkBook = this.excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath,
                0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value,
                true, false, Missing.Value, false, false, false);
@@ -146,12 +149,18 @@ namespace ValvaVio.ReportExportClass
                 Utils.Ne_MessageBox.Instance.show(ex.Message, "error");
             }
 
+            }
+            finally
+            {
             // Closing, quitting and killing the process must all run even after a failed save, or
             // an Excel process stays open.
-            this.excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (this.excelManager._xlWorkBook != null)
+                this.excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             this.excelManager._xlWorkBook = null;
             this.excelManager._ExcelApp.Quit();
             this.excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
