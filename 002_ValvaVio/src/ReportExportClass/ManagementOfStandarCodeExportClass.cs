@@ -56,9 +56,12 @@ namespace ValvaVio.ReportExportClass
             }
 
             //Excel파일을 불러오기위해 카르추어 설정
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             // Culture is set to en-US just before this call to open the exported file through
-            // Interop; the setting persists on the calling thread after the method returns.
+            // Interop; the setting is put back once Excel has been closed.
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, System.Reflection.Missing.Value,
                                                     System.Reflection.Missing.Value, false, System.Reflection.Missing.Value, System.Reflection.Missing.Value, true, false, System.Reflection.Missing.Value, false,
                                                     false, false);
@@ -136,12 +139,18 @@ namespace ValvaVio.ReportExportClass
                 (BaseSingleton<Ne_MessageBox>.Instance).show(e.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Closes without saving again, so any change after the Save above is discarded.
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // Forcibly ends the Excel process after Quit so no instance stays in memory.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }//End Of Method
     }
 }
