@@ -48,7 +48,10 @@ namespace ValvaVio.ReportExportClass
                 gridView.ExportToXlsx(rptData._sFilePath);
             }
             //달력 정보 미국으로 변환 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             //엑셀저장      
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
             // Sheets is 1-based in Excel interop, so index 1 is the sheet the grid export just
@@ -105,12 +108,18 @@ namespace ValvaVio.ReportExportClass
             {
                  Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
+            }
+            finally
+            {
             // Close(false) discards any edits not saved, including after a failed Save; the Excel
             // process is then killed so no instance stays running.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }      
 
     }
