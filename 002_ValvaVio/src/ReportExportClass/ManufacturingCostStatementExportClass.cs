@@ -45,9 +45,12 @@ namespace ValvaVio.ReportExportClass
                 gv.ExportToXlsx(rptData._sFilePath);
             }
             // The culture is set after the grid export and before Excel is driven, so this
-            // thread's later formatting runs as en-US. It is never restored, so it stays changed
-            // for the rest of the thread.
+            // thread's later formatting runs as en-US. It is restored once Excel has been
+            // closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
 
             // The workbook opens read-write (ReadOnly false), because the layout below is saved
@@ -354,15 +357,18 @@ namespace ValvaVio.ReportExportClass
             {
                 BaseSingleton<Utils.Ne_MessageBox>.Instance.show(e.Message, "error", MessageBoxExButton.OK);
             }
+            }
             finally
             {
                 // Close(false) discards anything not yet saved. The workbook reference is cleared
                 // before Quit, and the process is then killed to remove any Excel instance left
                 // behind.
-                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+                if (excelManager._xlWorkBook != null)
+                    excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
                 excelManager._xlWorkBook = null;
                 excelManager._ExcelApp.Quit();
                 excelManager.KillExcelApplicationProcess();
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
