@@ -98,7 +98,10 @@ namespace ValvaVio.ReportExportClass
                 grView.ExportToXlsx(rptData._sFilePath);
             }
 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing,
                 Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
 
@@ -191,10 +194,16 @@ namespace ValvaVio.ReportExportClass
             }
             catch (Exception ex) { Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK); }
 
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
         #endregion
     }
