@@ -50,6 +50,7 @@ namespace ValvaVio.ReportExportClass
                 grView.ExportToXlsx(rptData._sFilePath, xlsxExpOption);
             }
 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             try
@@ -153,6 +154,7 @@ namespace ValvaVio.ReportExportClass
                 }
                 excelManager._ExcelApp.Quit();
                 excelManager.KillExcelApplicationProcess();
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
         #endregion
