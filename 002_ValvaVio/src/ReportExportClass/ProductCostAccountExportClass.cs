@@ -45,8 +45,11 @@
               if (bType) gv.ExportToXls(rptData._sFilePath);
               else gv.ExportToXlsx(rptData._sFilePath);
 
-              // The thread culture stays en-US after this method returns.
+              // The thread culture is put back once Excel has been closed.
+              System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
               Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+              try
+              {
 
               //저장된 엑셀 파일 다시 읽어 드리기 
               excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5,
@@ -212,12 +215,18 @@
                   Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
               }
 
+              }
+              finally
+              {
               //엑셀 objects를 해제 
-              excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+              if (excelManager._xlWorkBook != null)
+                  excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
               excelManager._xlWorkBook = null;
               excelManager._ExcelApp.Quit();
               // Quit alone is followed by killing the process, so no Excel instance stays running.
               excelManager.KillExcelApplicationProcess();
+              System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+              }
           }
 
           /// <summary>
