@@ -47,7 +47,10 @@ namespace ValvaVio.ReportExportClass
                 gridView.ExportToXlsx(rptData._sFilePath);
             }
             //달력 정보 미국으로 변환 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             //엑셀저장            
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0,false, 5,Type.Missing,Type.Missing,false,Type.Missing,Type.Missing,true,false,Type.Missing,false,false,false);
             excelManager._xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
@@ -155,10 +158,16 @@ namespace ValvaVio.ReportExportClass
             {
                  Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
         /// <summary>
         /// iIndex is 1-based, so 1 gives "A" and 26 gives "Z"; 0 or anything past 26 goes outside
