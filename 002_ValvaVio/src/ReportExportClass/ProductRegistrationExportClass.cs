@@ -69,9 +69,12 @@
               if (bType) gv.ExportToXls(rptData._sFilePath);
               else gv.ExportToXlsx(rptData._sFilePath);
 
-              // The thread culture stays en-US after this method returns, which affects later
-              // number and date formatting on the calling thread.
+              // The thread culture is put back once Excel has been closed, so later number and
+              // date formatting on the calling thread is not affected.
+              System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
               Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+              try
+              {
 
               //저장된 엑셀 파일 다시 읽어 드리기 
               excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5,
@@ -208,13 +211,19 @@
                   Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
               }
 
+              }
+              finally
+              {
               //엑셀 objects를 해제 
-              excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+              if (excelManager._xlWorkBook != null)
+                  excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
               excelManager._xlWorkBook = null;
               // Quit is followed by killing the Excel process, so that no Excel instance is left
               // running after the COM calls.
               excelManager._ExcelApp.Quit();
               excelManager.KillExcelApplicationProcess();
+              System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+              }
           }
       }
   }
