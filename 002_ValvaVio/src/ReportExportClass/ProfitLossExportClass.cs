@@ -74,9 +74,12 @@ namespace ValvaVio.ReportExportClass
                 view.ExportToXlsx(rptData._sFilePath, options);
             }
 
-            // The culture is set to en-US for this thread before Excel calls. It stays set after
-            // this method returns.
+            // The culture is set to en-US for this thread before Excel calls. It is put back once
+            // Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             // The positional arguments follow Workbooks.Open's order: UpdateLinks 0, ReadOnly
             // false, Format 5, IgnoreReadOnlyRecommended false, Editable true, Notify false,
@@ -237,12 +240,18 @@ namespace ValvaVio.ReportExportClass
                (BaseSingleton<Ne_MessageBox>.Instance).show("" + e.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Close(false) drops unsaved changes. The sequence continues with Quit and a process
             // kill, so no Excel instance is left running even if saving failed.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
         /// <summary>
