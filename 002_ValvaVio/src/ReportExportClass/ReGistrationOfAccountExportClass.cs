@@ -44,9 +44,12 @@ namespace ValvaVio.ReportExportClass
                 xtraGrid.ExportToXls(rptData._sFilePath);
             else
                 xtraGrid.ExportToXlsx(rptData._sFilePath);
-            // Switches the thread culture to en-US before the interop calls, and the setting stays
-            // on this thread after the method returns.
+            // Switches the thread culture to en-US before the interop calls, and the setting is
+            // put back once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
             excelManager._xlWorkSheet = (Worksheet)excelManager._xlWorkBook.Sheets.get_Item(1);
             excelManager._xlWorkSheet = excelManager.ExcelPageSetup(excelManager._xlWorkSheet, true, 20, 20, 0, 0, true, false, true, true);
@@ -139,12 +142,18 @@ namespace ValvaVio.ReportExportClass
             {
                 Utils.BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             // Quit is followed by a forced process kill so that no Excel instance is left running
             // after the export.
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
