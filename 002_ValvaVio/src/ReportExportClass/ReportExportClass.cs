@@ -40,9 +40,11 @@ namespace ValvaVio.ReportExportClass
                 view.ExportToXlsx(rptData._sFilePath);
 
             // Workbooks.Open below and the widths and zoom set later are read under this thread
-            // culture. The change is never undone, so it stays in force for the rest of the
-            // thread.
+            // culture. The change is undone once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             //엑셀 전체 제어
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
@@ -117,13 +119,19 @@ namespace ValvaVio.ReportExportClass
             {
                 Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
+            }
+            finally
+            {
             // Close(false) drops any changes made after a failed Save. Clearing the reference and
             // then calling Quit comes before the kill, so the process is only killed once Excel
             // has been asked to exit.
-            excelManager._xlWorkBook.Close(false);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 
@@ -166,7 +174,10 @@ namespace ValvaVio.ReportExportClass
             else
                 view.ExportToXlsx(rptData._sFilePath);
 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             //엑셀 전체 제어
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
@@ -250,10 +261,16 @@ namespace ValvaVio.ReportExportClass
             {
                 Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
