@@ -49,8 +49,11 @@ namespace ValvaVio.ReportExportClass
             }
 
             // Sets en-US on the current thread before opening the workbook through Interop, and
-            // does not restore it.
+            // restores it once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             this.excelManager._xlWorkBook = this.excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath,
                0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value,
                true, false, Missing.Value, false, false, false);
@@ -135,12 +138,18 @@ namespace ValvaVio.ReportExportClass
                 Utils.Ne_MessageBox.Instance.show(ex.Message, "error");
             }
 
+            }
+            finally
+            {
             // Close without saving, then quit and kill Excel so that no process stays open, even
             // when Save failed.
-            this.excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (this.excelManager._xlWorkBook != null)
+                this.excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             this.excelManager._xlWorkBook = null;
             this.excelManager._ExcelApp.Quit();
             this.excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
