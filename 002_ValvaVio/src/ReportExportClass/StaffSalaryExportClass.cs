@@ -70,8 +70,11 @@ namespace ValvaVio.ReportExportClass
                 gvReport.ExportToXlsx(rptData._sFilePath);
             }
 
-            // The thread culture is set to en-US before the Interop calls and is left that way.
+            // The thread culture is set to en-US before the Interop calls and put back afterwards.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             this.excelManager._xlWorkBook = this.excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath,
                0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value,
                true, false, Missing.Value, false, false, false);
@@ -177,10 +180,16 @@ namespace ValvaVio.ReportExportClass
                 Utils.Ne_MessageBox.Instance.show(ex.Message, "error");
             }
 
-            this.excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            }
+            finally
+            {
+            if (this.excelManager._xlWorkBook != null)
+                this.excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             this.excelManager._xlWorkBook = null;
             this.excelManager._ExcelApp.Quit();
             this.excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
         /// <summary>
