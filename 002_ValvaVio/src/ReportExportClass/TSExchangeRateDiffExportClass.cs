@@ -152,7 +152,10 @@ namespace ValvaVio.ReportExportClass
                 grdView.ExportToXlsx(rptData._sFilePath);
 
             //excel File 처리
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             // The culture is switched to en-US just before this call because Excel interop calls
             // made under other cultures can fail with old-format errors.
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
@@ -272,13 +275,19 @@ namespace ValvaVio.ReportExportClass
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // The false argument closes the workbook without a save prompt, even if the save
             // failed.
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // The Excel process is killed after Quit so that no interop instance is left running.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
