@@ -86,7 +86,10 @@ namespace ValvaVio.ReportExportClass
             {
                 gridView.ExportToXlsx(rptData._sFilePath);
             }
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0,false,5,Missing.Value, Missing.Value,false,Missing.Value,Missing.Value,true,false,Missing.Value,false,false,false);
             excelManager._xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
@@ -217,10 +220,16 @@ namespace ValvaVio.ReportExportClass
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message,"error", MessageBoxExButton.OK);
             }
 
-            excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Missing.Value, Missing.Value);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
 
