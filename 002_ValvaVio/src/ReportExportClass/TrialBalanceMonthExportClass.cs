@@ -62,7 +62,10 @@ namespace ValvaVio.ReportExportClass
                 view.ExportToXlsx(rptData._sFilePath);
             }
 
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing,
                                             Type.Missing, true, false, Type.Missing, false, false, false);
 
@@ -142,10 +145,16 @@ namespace ValvaVio.ReportExportClass
             {
                 (BaseSingleton<Ne_MessageBox>.Instance).show("" + e.Message, "error", MessageBoxExButton.OK);
             }
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
