@@ -49,9 +49,12 @@ namespace ValvaVio.ReportExportClass
 
 
           
-            // The culture is switched before the Interop calls and is never restored, so later
-            // code on this thread also runs under en-US.
+            // The culture is switched before the Interop calls and restored once Excel has been
+            // closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, true, false, Type.Missing, false, false, false);
             excelManager._xlWorkSheet = (Excel.Worksheet)excelManager._xlWorkBook.Sheets[1];
 
@@ -138,12 +141,18 @@ namespace ValvaVio.ReportExportClass
                 Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
 
+            }
+            finally
+            {
             // Closing with false discards unsaved changes, and the workbook reference is cleared
             // before Quit so the Excel process can end.
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
