@@ -46,7 +46,10 @@ namespace ValvaVio.ReportExportClass
             object missing = System.Reflection.Missing.Value;
             // Sets en-US on the calling thread before any Excel interop call, so workbook building
             // and saving run under that culture.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
             GridView view = (GridView)rptData.gcReportData.MainView;
 
@@ -101,12 +104,18 @@ namespace ValvaVio.ReportExportClass
 
             progressBar1.Value = 100;
 
+            }
+            finally
+            {
             //엑셀파일을 종료
-            excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // Ends the Excel process after Quit.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
 
