@@ -21,6 +21,7 @@ namespace ValvaVio.ReportExportClass
             System.Reflection.Missing miss = System.Reflection.Missing.Value;
 
             //Set cultures
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             // A non-empty reportcode builds the laid-out declaration cell by cell. An empty one
             // exports the grid as it is and decorates it afterwards.
@@ -314,6 +315,7 @@ namespace ValvaVio.ReportExportClass
                 excelManager._xlWorkBook = null;
                 excelManager._ExcelApp.Quit();
                 excelManager.KillExcelApplicationProcess();
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
                 }
 
             }
@@ -350,6 +352,8 @@ namespace ValvaVio.ReportExportClass
 
                 // Thay doi dau phan cach thap phan cua excel - ngon ngu tieng anh
                 System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+                try
+                {
 
                 // The file is opened editable. Its first sheet holds the exported grid.
                 excelManager._xlWorkBook = excelManager._ExcelApp.Workbooks.Open(rptData._sFilePath, 0, false, 5, Missing.Value, Missing.Value, false, Missing.Value, Missing.Value, true, false, Missing.Value, false, false, false);
@@ -446,10 +450,16 @@ namespace ValvaVio.ReportExportClass
                     Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
                 }
 
-                excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
+                }
+                finally
+                {
+                if (excelManager._xlWorkBook != null)
+                    excelManager._xlWorkBook.Close(false, Type.Missing, Type.Missing);
                 excelManager._xlWorkBook = null;
                 excelManager._ExcelApp.Quit();
                 excelManager.KillExcelApplicationProcess();
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+                }
             }
 
 
