@@ -42,7 +42,10 @@ namespace ValvaVio.ReportExportClass
             object misValue = System.Reflection.Missing.Value;
             // The thread culture is forced to en-US before any Interop call, so number and date
             // text sent to Excel is parsed the same way on every machine.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             excelManager._xlWorkSheet = excelManager.ExcelCreate();
 
             // The two report types use different margins, orientation and fit settings. Everything
@@ -1149,13 +1152,19 @@ namespace ValvaVio.ReportExportClass
                 Ne_MessageBox.Instance.show(e.Message, "error");
                 
             }
+            }
+            finally
+            {
             // The workbook is closed without saving again, so no prompt appears after SaveAs. This
             // also runs when the save failed.
-            excelManager._xlWorkBook.Close(false, misValue, misValue);
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, misValue, misValue);
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             // Quit alone may leave the Excel process running, so it is then ended directly.
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
 
             #endregion
         }
