@@ -82,8 +82,11 @@ namespace ValvaVio.ReportExportClass
 
 
             // The culture is switched before any interop call, so number and date formats passed
-            // to Excel follow en-US. It stays switched for the rest of this thread.
+            // to Excel follow en-US. It is put back once Excel has been closed.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
 
 
             // 새로운 파일에 쓰기
@@ -199,12 +202,18 @@ namespace ValvaVio.ReportExportClass
 
             // Close properly
 
-            excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            }
+            finally
+            {
+            if (excelManager._xlWorkBook != null)
+                excelManager._xlWorkBook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             excelManager._xlWorkBook = null;
             // Quit runs first, then KillExcelApplicationProcess ends the Excel process.
             excelManager._ExcelApp.Quit();
 
             excelManager.KillExcelApplicationProcess();
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
 
 
         }
