@@ -127,9 +127,8 @@ namespace ValvaVio.ReportExportClass
             if (rptData._sRSignature != null)
             {
                 excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, RowsCount + 5, iColumnVisibleCount - 1,
-                    30, "" + ReportManager.chars[iColumnVisibleCount - 1] + (RowsCount + 5) + "", true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                // The right signature is written at chars[count - 1] but its name at chars[count -
-                // 2], one column to the left.
+                    30, "" + ReportManager.chars[iColumnVisibleCount - 2] + (RowsCount + 5) + "", true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                // The right signature and its name are both written at chars[count - 2].
                 excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, RowsCount + 5, iColumnVisibleCount - 1, ReportManager.chars[iColumnVisibleCount - 2], 1, true, true, 5);
             }
 
