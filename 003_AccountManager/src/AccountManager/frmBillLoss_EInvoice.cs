@@ -574,7 +574,9 @@ namespace AccountManager
 
                 LayoutControlItem lci = lc.Items[2] as LayoutControlItem;
                 MRUEdit mru = lci.Control as MRUEdit;
-                // This runs on each layout pass, so the handler can be attached more than once.
+                // This runs on each layout pass, so the handler is detached before it is attached
+                // again.
+                mru.PreviewKeyDown -= mru_PreviewKeyDown;
                 mru.PreviewKeyDown += mru_PreviewKeyDown;
             }
         }
