@@ -632,8 +632,8 @@ namespace AccountManager
         }
 
         /// <summary>
-        /// Each layout pass that shows the find panel adds another PreviewKeyDown handler to its
-        /// text box.
+        /// Each layout pass that shows the find panel attaches the PreviewKeyDown handler to its
+        /// text box, after removing the one attached before.
         /// </summary>
         public void grdView_Layout(object sender, EventArgs e)
         {
@@ -642,6 +642,7 @@ namespace AccountManager
                 var findcontrol = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 var layoutcontrol = findcontrol.Controls[0] as LayoutControl;
                 var mru = (layoutcontrol.Items[2] as LayoutControlItem).Control as MRUEdit;
+                mru.PreviewKeyDown -= mru_PreviewKeyDown;
                 mru.PreviewKeyDown += mru_PreviewKeyDown;
             }
         }
