@@ -1284,10 +1284,11 @@ namespace AccountManager
             if (this.grdView.IsFindPanelVisible)
             {
                 // The find panel's layout is assumed to hold the search MRUEdit at item index 2.
-                // The handler is attached on every layout pass while the panel is visible.
+                // The handler is detached before it is attached again on every layout pass.
                 LayoutControl layoutControl = this.gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault().Controls[0] as LayoutControl;
 
                 MRUEdit mru = (layoutControl.Items[2] as LayoutControlItem).Control as MRUEdit;
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
