@@ -869,6 +869,7 @@ namespace AccountManager
                 LayoutControl layoutControl = findControl.Controls[0] as LayoutControl;
                 LayoutControlItem item = layoutControl.Items[2] as LayoutControlItem;
                 MRUEdit mru = item.Control as MRUEdit;
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
