@@ -793,8 +793,8 @@ namespace AccountManager
         }
 
         /// <summary>
-        /// Layout can fire more than once, and each time it adds another handler, so one Tab press
-        /// may be handled repeatedly. The code assumes the find panel has this exact layout, with
+        /// Layout can fire more than once, so the handler is removed before it is added again.
+        /// The code assumes the find panel has this exact layout, with
         /// its text box at item 2.
         /// </summary>
         public void grdView_Layout(object sender, EventArgs e)
@@ -804,6 +804,7 @@ namespace AccountManager
                 var findControl = gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                 var layout = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 var find = (layout.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit;
+                find.PreviewKeyDown -= mru_PreviewKeyDown;
                 find.PreviewKeyDown += mru_PreviewKeyDown;
             }
         }
