@@ -1071,11 +1071,13 @@ namespace AccountManager
             {
 
                 // Takes the find panel's MRU editor by its layout position, item 2, so that Tab
-                // can be turned into Down. The handler is attached again on every Layout event.
+                // can be turned into Down. The handler is detached before it is attached again on
+                // every Layout event.
                 FindControl findControl = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 LayoutControl lyc = findControl.Controls[0] as LayoutControl;
                 LayoutControlItem LyctoEdit = lyc.Items[2] as LayoutControlItem;
                 DevExpress.XtraEditors.MRUEdit mru = LyctoEdit.Control as DevExpress.XtraEditors.MRUEdit;
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);             
             }
         }
