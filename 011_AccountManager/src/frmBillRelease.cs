@@ -1279,8 +1279,9 @@ namespace AccountManager
 
 				LayoutControl lc = fc.Controls[0] as LayoutControl;
 				MRUEdit mru = (lc.Items[2] as LayoutControlItem).Control as MRUEdit;
-				// The find box is looked up by its position in the find panel's layout. A handler
-				// is added on every Layout event.
+				// The find box is looked up by its position in the find panel's layout. The handler
+				// is removed before it is added on every Layout event.
+				mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
 				mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
 			}
 		}
