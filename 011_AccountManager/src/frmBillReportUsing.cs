@@ -1429,7 +1429,9 @@ namespace AccountManager
                 DevExpress.XtraLayout.LayoutControl layout = searchControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
 
                 DevExpress.XtraEditors.MRUEdit mru = (layout.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit;
-                // Each Layout event while the find panel is visible attaches the handler again.
+                // The handler is detached first, so each Layout event while the find panel is
+                // visible leaves it attached once.
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
