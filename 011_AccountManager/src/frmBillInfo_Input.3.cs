@@ -454,7 +454,7 @@ namespace AccountManager
             // starts at 1, so the first new code is never below -2.
             foreach (DataRow row in _dtBillDetail.Rows)
             {
-                string cd = row["BILLDETAIL_CD"].ToString();
+                string cd = (row.RowState == DataRowState.Deleted ? row["BILLDETAIL_CD", DataRowVersion.Original] : row["BILLDETAIL_CD"]).ToString();
                 string[] splitcd = cd.Split('-');
                 if (splitcd.Length == 3)
                 {
@@ -589,7 +589,7 @@ namespace AccountManager
 
                     foreach (DataRow row in billDetailDataTable.Rows)
                     {
-                        string straBILLDTAIL_CD = row["BILLDETAIL_CD"].ToString();
+                        string straBILLDTAIL_CD = row.RowState == DataRowState.Deleted ? "" : row["BILLDETAIL_CD"].ToString();
 
                         if (straBILLDTAIL_CD == randCD)
                         {
@@ -629,6 +629,8 @@ namespace AccountManager
             //거래단가는 0일때 저장 안되게 하기 위해서
             foreach (DataRow item in _billDetailDataTable.Rows)
             {
+                if (item.RowState == DataRowState.Deleted) continue;
+
                 //상품이 공백일때
                 if (StringUtil.IsNullOrWhiteSpace(item["PRODUCT_NM"] as string)) return false;
 
