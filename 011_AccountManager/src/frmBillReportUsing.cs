@@ -1077,10 +1077,15 @@ namespace AccountManager
         /// <returns></returns>
         private DataTable getBillInfoTable(string formsymbol, string billsymbol, DateTime startDate, DateTime endDate)
         {
-            // The symbol parameters are not used, so every invoice dated within the range is
-            // returned. Soft-deleted invoices and issues are excluded.
+            // Invoices dated within the range, of the given form and serial when these are not
+            // empty. Soft-deleted invoices and issues are excluded.
             string sql =
-                " SELECT BI.BILL_NO, BR.FORM_SYMBOL, BR.BILL_SYMBOL, BI.BILL_YMD, BI.ISNOTUSE FROM bill_info BI INNER JOIN BILL_RELEASE BR ON BI.BILL_RELEASE_CD=BR.BILL_RELEASE_CD WHERE (BI.ISDEL IS NULL OR BI.ISDEL != '1') AND (BR.ISDEL IS NULL OR BR.ISDEL != '1') AND BI.BILL_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "';";
+                " SELECT BI.BILL_NO, BR.FORM_SYMBOL, BR.BILL_SYMBOL, BI.BILL_YMD, BI.ISNOTUSE FROM bill_info BI INNER JOIN BILL_RELEASE BR ON BI.BILL_RELEASE_CD=BR.BILL_RELEASE_CD WHERE (BI.ISDEL IS NULL OR BI.ISDEL != '1') AND (BR.ISDEL IS NULL OR BR.ISDEL != '1') AND BI.BILL_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "'";
+            if (!string.IsNullOrEmpty(formsymbol))
+                sql += " AND BR.FORM_SYMBOL = '" + escapeSqlValue(formsymbol) + "'";
+            if (!string.IsNullOrEmpty(billsymbol))
+                sql += " AND BR.BILL_SYMBOL = '" + escapeSqlValue(billsymbol) + "'";
+            sql += ";";
             DataTable data = BaseSingleton<Net_Procedur>.Instance.executeTable(sql);
             return data;
         }
@@ -1093,9 +1098,15 @@ namespace AccountManager
         /// <returns></returns>
         private DataTable getBillLossTable(string formsymbol, string billsymbol, DateTime startDate, DateTime endDate)
         {
-            // Lost and cancelled numbers in the range, excluding soft-deleted rows.
+            // Lost and cancelled numbers in the range, of the given form and serial when these are
+            // not empty, excluding soft-deleted rows.
             string sql =
-                " SELECT BL.BILL_NUM, BR.FORM_SYMBOL, BR.BILL_SYMBOL, BL.BILL_LOSS_YMD, BL.BILL_LOSS_TYPE FROM bill_loss BL INNER JOIN BILL_RELEASE BR ON BL.BILL_RELEASE_CD=BR.BILL_RELEASE_CD WHERE (BL.ISDEL IS NULL OR BL.ISDEL != '1') AND (BR.ISDEL IS NULL OR BR.ISDEL != '1') AND BILL_LOSS_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "';";
+                " SELECT BL.BILL_NUM, BR.FORM_SYMBOL, BR.BILL_SYMBOL, BL.BILL_LOSS_YMD, BL.BILL_LOSS_TYPE FROM bill_loss BL INNER JOIN BILL_RELEASE BR ON BL.BILL_RELEASE_CD=BR.BILL_RELEASE_CD WHERE (BL.ISDEL IS NULL OR BL.ISDEL != '1') AND (BR.ISDEL IS NULL OR BR.ISDEL != '1') AND BILL_LOSS_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "'";
+            if (!string.IsNullOrEmpty(formsymbol))
+                sql += " AND BR.FORM_SYMBOL = '" + escapeSqlValue(formsymbol) + "'";
+            if (!string.IsNullOrEmpty(billsymbol))
+                sql += " AND BR.BILL_SYMBOL = '" + escapeSqlValue(billsymbol) + "'";
+            sql += ";";
             DataTable data = BaseSingleton<Net_Procedur>.Instance.executeTable(sql);
             return data;
         }
