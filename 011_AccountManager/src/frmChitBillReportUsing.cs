@@ -842,13 +842,23 @@ namespace AccountManager
         private DataTable getBillInfoTable(string formsymbol, string billsymbol, DateTime startDate, DateTime endDate)
         {
             //발행
-            string sql = @"SELECT DISTINCT  CD.VAT_CHIT_NO AS BILL_NO, BR.FORM_SYMBOL, BR.BILL_SYMBOL, CD.VAT_YMD AS BILL_YMD, '0' ISNOTUSE FROM ChitDetailInfo CD    INNER JOIN CHIT_BILL_RELEASE BR ON CD.VAT_SERIAL_NO = BR.BILL_SYMBOL WHERE IFNULL(CD.ISDEL,'0') != '1'    AND (BR.ISDEL IS NULL OR BR.ISDEL != '1')    AND CD.VAT_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "';";
+            string sql = @"SELECT DISTINCT  CD.VAT_CHIT_NO AS BILL_NO, BR.FORM_SYMBOL, BR.BILL_SYMBOL, CD.VAT_YMD AS BILL_YMD, '0' ISNOTUSE FROM ChitDetailInfo CD    INNER JOIN CHIT_BILL_RELEASE BR ON CD.VAT_SERIAL_NO = BR.BILL_SYMBOL WHERE IFNULL(CD.ISDEL,'0') != '1'    AND (BR.ISDEL IS NULL OR BR.ISDEL != '1')    AND CD.VAT_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + "' AND '" + endDate.ToString("yyyyMMdd") + "'";
+            if (!string.IsNullOrEmpty(formsymbol))
+                sql += " AND BR.FORM_SYMBOL = '" + escapeSql(formsymbol) + "'";
+            if (!string.IsNullOrEmpty(billsymbol))
+                sql += " AND BR.BILL_SYMBOL = '" + escapeSql(billsymbol) + "'";
+            sql += ";";
             return Net_Procedur.Instance.executeTable(sql);
         }
 
         private DataTable getBillLossTable(string formsymbol, string billsymbol, DateTime startDate, DateTime endDate)
         {
-            string sql = @"SELECT DISTINCT  BL.BILL_NUM, BR.FORM_SYMBOL, BR.BILL_SYMBOL, BL.BILL_LOSS_YMD, BL.BILL_LOSS_TYPE  FROM CHIT_BILL_LOSS BL     INNER JOIN CHIT_BILL_RELEASE BR ON BL.BILL_RELEASE_CD=BR.BILL_RELEASE_CD  WHERE (BL.ISDEL IS NULL OR BL.ISDEL != '1')     AND (BR.ISDEL IS NULL OR BR.ISDEL != '1')     AND BILL_LOSS_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + @"'     AND '" + endDate.ToString("yyyyMMdd") + "';";
+            string sql = @"SELECT DISTINCT  BL.BILL_NUM, BR.FORM_SYMBOL, BR.BILL_SYMBOL, BL.BILL_LOSS_YMD, BL.BILL_LOSS_TYPE  FROM CHIT_BILL_LOSS BL     INNER JOIN CHIT_BILL_RELEASE BR ON BL.BILL_RELEASE_CD=BR.BILL_RELEASE_CD  WHERE (BL.ISDEL IS NULL OR BL.ISDEL != '1')     AND (BR.ISDEL IS NULL OR BR.ISDEL != '1')     AND BILL_LOSS_YMD BETWEEN '" + startDate.ToString("yyyyMMdd") + @"'     AND '" + endDate.ToString("yyyyMMdd") + "'";
+            if (!string.IsNullOrEmpty(formsymbol))
+                sql += " AND BR.FORM_SYMBOL = '" + escapeSql(formsymbol) + "'";
+            if (!string.IsNullOrEmpty(billsymbol))
+                sql += " AND BR.BILL_SYMBOL = '" + escapeSql(billsymbol) + "'";
+            sql += ";";
             DataTable dt_loss= Net_Procedur.Instance.executeTable(sql);
             return dt_loss;
         }
