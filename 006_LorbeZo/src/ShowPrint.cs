@@ -1033,6 +1033,8 @@ namespace LorbeZo
         {
             SearchDetailBand();
 
+            SetHideColumnCulture();
+
             BindingDetailData();
 
             SetFormattingRule();
@@ -1332,9 +1334,9 @@ namespace LorbeZo
             //hideColumns 에 대해 문화권을 붙여줌.
             if (null != hideColumns && 0 < hideColumns.Length)
             {
-                // The suffix is appended in place on the static array. A second BeforePrint on the
-                // same report appends it again, e.g. "ITEM_NM_KOR_KOR", and those columns then
-                // stop matching.
+                // The suffix is appended in place on the static array, which BeforePrint rebuilds
+                // through SetHideColumnCulture first, so a second BeforePrint on the same report
+                // does not append it twice (e.g. "ITEM_NM_KOR_KOR").
                 for (int j = 0; j < hideColumns.Length; j++)
                 {
                     hideColumns[j] = hideColumns[j] + "_" + BaseSingleton<Config>.Instance.configData.languages;
@@ -1376,20 +1378,22 @@ namespace LorbeZo
         }
 
         /// <summary>
-        /// Only the first control of the detail band is searched, because both branches return on
-        /// the first item. Designs must put the bound cells in that first control, usually a single
-        /// table.
+        /// Every top-level control of the detail band is searched until a match is found.
         /// </summary>
         static XRControl GetColumnName(string colName)
         {
             foreach (XRControl item in m_DetailBand.Controls)
             {
+                XRControl found;
                 if (item.GetType().Equals(typeof(XRTable)))
                 {
-                    return _GetColumnNameTable((XRTable) item, colName);
+                    found = _GetColumnNameTable((XRTable) item, colName);
                 }
-
-                return _GetColumnName(item, colName);
+                else
+                {
+                    found = _GetColumnName(item, colName);
+                }
+                if (null != found) return found;
             }
             return null;
         }
