@@ -110,8 +110,11 @@ namespace LorbeZo.Inventory
 
             bool blnCheck = false;
             string strWareHouse = "";
-            // With an empty table nothing is appended, and the header labels keep whatever text
-            // they already had.
+            // The appended labels are emptied first, so printing the same instance again does not
+            // add the names a second time.
+            this.lblWarehouseData.Text = "";
+            this.lblWHAddrData.Text = "";
+            this.lblDeliveryAddrData.Text = "";
             foreach (DataRow drw in dtv.Table.Rows)
             {
                 // The first row supplies the dates and the print date. Later rows only add
@@ -119,8 +122,6 @@ namespace LorbeZo.Inventory
                 if (!blnCheck)
                 {
                     strWareHouse = drw["STORE_NM"].ToString();
-                    // The labels are appended to with +=, not assigned, so printing the same
-                    // instance again adds the names a second time.
                     this.lblWarehouseData.Text += drw["STORE_NM"].ToString();
                     this.lblWHAddrData.Text += drw["ADDRESS"].ToString();
                     this.lblFullnameData.Text = "";
