@@ -588,8 +588,9 @@ namespace AccountManager
 
                 var findholderLc = pnl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 var mru = ((findholderLc.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control) as DevExpress.XtraEditors.MRUEdit;
-                // Layout can fire many times, and each time another handler is attached to the
-                // same editor.
+                // Layout can fire many times, so the handler is detached before it is attached to
+                // the same editor again.
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
