@@ -1107,6 +1107,7 @@ namespace AccountManager
                 var findControl = gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                 var layoutControl = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 var mru = (layoutControl.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as MRUEdit;
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
