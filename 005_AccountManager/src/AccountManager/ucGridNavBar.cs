@@ -410,9 +410,11 @@ namespace AccountManager
 
             if (null != gridView)
             {
+                int itemIndex = 0;
                 foreach (KeyValuePair<string, int> kvp in this.lstBaseColumnVisibleIndex)
                 {
-                    DevExpress.XtraEditors.Controls.CheckedListBoxItem item = checkedListBoxControl.Items[this.lstBaseColumnVisibleIndex.IndexOf(kvp)];
+                    if (kvp.Key == "SORT") continue;  // the check list leaves out SORT
+                    DevExpress.XtraEditors.Controls.CheckedListBoxItem item = checkedListBoxControl.Items[itemIndex++];
                     System.Windows.Forms.CheckState checkState = gridView.Columns[kvp.Key].Visible ? CheckState.Checked : CheckState.Unchecked;
                     item.CheckState = checkState;
 
