@@ -16,6 +16,7 @@ namespace AccountManager
     public partial class frmInquiryHistory_Voucher : DevExpress.XtraEditors.XtraForm
     {
         public EventHandler saveChitInfo = null;
+        private HashSet<DataRow> savedRows = new HashSet<DataRow>();
 
         /// <summary>
         /// 생성자.
@@ -242,6 +243,7 @@ namespace AccountManager
                 for (int i = 0; i < dataSource.Rows.Count; i++)
                 {
                     DataRow dr = dataSource.Rows[i];
+                    if (savedRows.Contains(dr)) continue;
 
                     AccountManager.Forms.InformationManagement.ExcelImportManagement.ImportChitInfo import = new AccountManager.Forms.InformationManagement.ExcelImportManagement.ImportChitInfo();
                     import.cbChitTypeValue = "" + dr["CHIT_KIND"];
@@ -414,6 +416,7 @@ namespace AccountManager
                     // The voucher code is written back to the row before the callback, so the
                     // handler gets the saved code.
                     dr["CHIT_CD"] = import.chit.CHIT_CD;
+                    savedRows.Add(dr);
                     if (null != saveChitInfo) saveChitInfo(dr, null);
                 }
 
