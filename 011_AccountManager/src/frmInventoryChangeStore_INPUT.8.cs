@@ -45,7 +45,7 @@ namespace AccountManager
             {
                 if (this.cb_chitType.SelectedIndex != 0)
                 {
-                    _chitCD = StringUtil.IsNullOrWhiteSpace(_chitCD) ? Common.GetMAXCode(string.Format("{0}-{1}", ((int)_changeType).ToString(), this.cb_chitType.SelectedText)) : _chitCD;
+                    _chitCD = StringUtil.IsNullOrWhiteSpace(_chitCD) ? Common.GetMAXCode(string.Format("{0}-{1}", ((int)_changeType).ToString(), this.cb_chitType.Text)) : _chitCD;
                 }
                 else
                 {
@@ -64,7 +64,7 @@ namespace AccountManager
                         // dash-separated part of the code, the change type and the fourth part of
                         // the code. For example, code "A-B-C-D" with change type 2 and type text
                         // "X" gives "X-A-2-D".
-                        string chitNo = string.Format("{0}-{1}-{2}-{3}", this.cb_chitType.SelectedText, values[0], (int)_changeType, values[3]);
+                        string chitNo = string.Format("{0}-{1}-{2}-{3}", this.cb_chitType.Text, values[0], (int)_changeType, values[3]);
                         _chitNo = chitNo;
                     }
                 }
@@ -84,18 +84,18 @@ namespace AccountManager
                         // and fourth parts are replaced with the currently selected voucher type
                         // text, so changing the type while editing re-labels the existing number
                         // without drawing a new code.
-                        string receipt_no_new = string.Format("{0}-{1}-{2}-{3}-{4}", this.cb_chitType.SelectedText, values[1], values[2], this.cb_chitType.SelectedText, values[4]);
+                        string receipt_no_new = string.Format("{0}-{1}-{2}-{3}-{4}", this.cb_chitType.Text, values[1], values[2], this.cb_chitType.Text, values[4]);
                         _chitNo = receipt_no_new;
                     }
                     else if (values.Length == 4 && this.cb_chitType.SelectedIndex != 0)
                     {
                         // A four-part number draws a fresh code for the selected type and rebuilds
                         // the number the same way as automatic numbering.
-                        string code = Common.GetMAXCode(string.Format("{0}-{1}", ((int)_changeType).ToString(), this.cb_chitType.SelectedText));
+                        string code = Common.GetMAXCode(string.Format("{0}-{1}", ((int)_changeType).ToString(), this.cb_chitType.Text));
                         string[] codes = code.Split('-');
                         if (codes.Length > 0)
                         {
-                            string receipt_no_new = string.Format("{0}-{1}-{2}-{3}", this.cb_chitType.SelectedText, codes[0], (int)_changeType, codes[3]);
+                            string receipt_no_new = string.Format("{0}-{1}-{2}-{3}", this.cb_chitType.Text, codes[0], (int)_changeType, codes[3]);
                             _chitNo = receipt_no_new;
                         }
                     }
