@@ -52,8 +52,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return;
                 }
 
-                listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text = memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n"; //데이터를 체크하고있습니다.
                 Common.ShowWaitForm();
@@ -77,6 +83,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     gcProgressBar.BeginInvoke(new Action(() => gcProgressBar.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_03", true))); //데이터 업로드 중
                     progressBarInit(progressBarControl, listImport.Count);
 
+                    try
+                    {
                     if (listImport != null && listImport.Any())
                     {
                         for (int i = 0; i < listImport.Count; i++)
@@ -94,6 +102,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     }
                     else
                         memoEditWindowStatus.BeginInvoke(new Action(() => memoEditWindowStatus.Text = memoEditWindowStatus.Text + BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n"));
+                    }
+                    catch (Exception ee)
+                    {
+                        memoEditWindowStatus.BeginInvoke(new Action(() => memoEditWindowStatus.Text = memoEditWindowStatus.Text + ee.Message + "\r\n"));
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ee.Message);
+                    }
                     frmExcelIE.BeginInvoke(new Action(() => frmExcelIE.ProcessFinished = true));
                 });
 
@@ -141,6 +155,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
             Excel.Application excelApplication = new Excel.ApplicationClass();
+            try
+            {
             Excel.Workbook wb = excelApplication.Workbooks.Open(filePath, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             excelApplication.Visible = false;
             Excel.Worksheet worksheet = (Excel.Worksheet)wb.Sheets[1];
@@ -169,8 +185,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
             }
 
-            excelApplication.Workbooks.Close();
-            excelApplication.Quit();
+            }
+            finally
+            {
+                excelApplication.Workbooks.Close();
+                excelApplication.Quit();
+            }
             return resultLists;
         }
 
