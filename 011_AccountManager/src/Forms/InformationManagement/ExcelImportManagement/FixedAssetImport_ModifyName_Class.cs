@@ -54,9 +54,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 Common.ShowWaitForm(null);
 
-                listImport = getDataFromExcel(fileName);
-
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
                 memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
 
                 Common.ShowWaitForm(null);
@@ -95,6 +100,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                         progressBarInit(progressBarControl, listImport.Count);
 
 
+                        try
+                        {
                         if (listImport != null && listImport.Any())
                         {
 
@@ -126,6 +133,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                                 memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                             }));
 
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            memoEditWindowStatus.BeginInvoke(new System.Action(() => memoEditWindowStatus.Text += ex.Message + "\r\n"));
+                            Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
                         }
 
                         frmExcelIE.BeginInvoke(new System.Action(() =>
@@ -180,6 +193,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             Application appExcel = new ApplicationClass();
+            try
+            {
             // The third argument opens the workbook read-only, so the source file is never
             // changed.
             Workbook wb = appExcel.Workbooks.Open(filePath, Type.Missing, true, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
@@ -234,8 +249,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             // Close ExcelApp 
-            appExcel.Workbooks.Close();
-            appExcel.Quit();
+            }
+            finally
+            {
+                appExcel.Workbooks.Close();
+                appExcel.Quit();
+            }
 
             return listFixedAsset;
         }
