@@ -41,8 +41,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                 Common.CloseWaitForm();
                 memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm(null);
-                listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
                 memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm(null);
                 List<KeyValuePair<int, string>> listError = checkListImport(listImport);
@@ -64,6 +70,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                     }));
                     gcProgressBar.BeginInvoke(new Action(() => gcProgressBar.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_03", true)));
 
+                    try {
                     List<Employee_info> listInsert = convertListInsertValue(listImport);
                     if (listInsert != null && listInsert.Any()) {
                         progressBarInit(this.progressBarControl, listInsert.Count);
@@ -88,6 +95,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                                                                      + DateTime.Now.ToShortDateString() + " "
                                                                      + DateTime.Now.ToLongTimeString() + "]\r\n";
                         }));
+                    }
+                    } catch (Exception ex) {
+                        memoEditWindowStatus.BeginInvoke(new Action(() => memoEditWindowStatus.Text += ex.Message + "\r\n"));
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, ex.Message);
                     }
                     frmExcelIE.BeginInvoke(new Action(() => frmExcelIE.ProcessFinished = true));
                 });
@@ -116,6 +127,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
             List<Employee_info> list = new List<Employee_info>();
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             Excel.Application xApp = new Excel.Application();
+            try
+            {
             Excel.Workbook xWorkbook = xApp.Workbooks.Open(filePath,
               Type.Missing, true, Type.Missing, Type.Missing, Type.Missing,
               Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
@@ -194,8 +207,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                 }
                 list.Add(info);
             }
-            xApp.Workbooks.Close();
-            xApp.Quit();
+            }
+            finally
+            {
+                xApp.Workbooks.Close();
+                xApp.Quit();
+            }
             return list;
         }
 
