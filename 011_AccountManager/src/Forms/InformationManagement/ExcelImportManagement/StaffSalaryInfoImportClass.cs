@@ -96,8 +96,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 //Excelデータ読込
                 Global.ShowWaitForm(null);
-                listImport = getDataFromExcel(fileName);
-                Global.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Global.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage(@"FILE_MANAGER_13") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
 
@@ -130,6 +136,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                      new Action(
                          () => gcProgressBar.Text = BaseSingleton<LanguageManager>.Instance.getLanguage(@"FILE_MANAGER_03")));
 
+                    try
+                    {
                     //リスト[Employee_Salary_Import]⇒[Employee_Salary]変換
                     List<Employee_Salary> listEmployeeSalary = convertListInsertValue(listImport);
                     progressBarInit(progressBarControl, listEmployeeSalary.Count);
@@ -172,6 +180,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                               memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage(@"FILE_MANAGER_17") +
                                                             " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"));
                     }
+                    }
+                    catch (Exception ex)
+                    {
+                        memoEditWindowStatus.BeginInvoke(new Action(() => memoEditWindowStatus.Text += ex.Message + "\r\n"));
+                        BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
+                    }
 
                     // Marks the run as finished only once every row has been saved.
                     frmExcelIE.BeginInvoke(new Action(() => frmExcelIE.ProcessFinished = true));
@@ -208,6 +222,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             //Creation of excel application
             Excel.Application ExcelApp = new Excel.Application();
+            try
+            {
 
             //Creation of workbook in excel application
             Excel.Workbook ExcelWB = ExcelApp.Workbooks.Open(filePath, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing,
@@ -318,10 +334,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
             }
 
-            // Excel is closed only when the read succeeds. If an exception is thrown earlier, the
-            // Excel process stays open.
-            ExcelApp.Workbooks.Close();
-            ExcelApp.Quit();
+            }
+            finally
+            {
+                // Excel is closed also when an exception is thrown earlier, so the Excel process
+                // does not stay open.
+                ExcelApp.Workbooks.Close();
+                ExcelApp.Quit();
+            }
          
             return list;
         }
