@@ -50,8 +50,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 //--"檢查EXCEL檔中資料是否有誤:開始"
                 memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm();
-                list = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    list = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
                 //--"將資料自EXCEL檔中讀取:完成"
                 memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm();
@@ -200,6 +206,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             //宣告物件
             Microsoft.Office.Interop.Excel.Application a_app = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
 
             //開啟舊檔
             Workbook a_book = a_app.Workbooks.Open(filePath, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
@@ -335,11 +343,15 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 list.Add(info);
             }
 
-            //關閉EXCEL檔
-            a_app.Workbooks.Close();
-            // Workbooks are closed only on success; if reading throws, the Excel process is left
-            // running.
-            a_app.Quit();
+            }
+            finally
+            {
+                //關閉EXCEL檔
+                a_app.Workbooks.Close();
+                // Workbooks are closed also when reading throws, so no Excel process is left
+                // running.
+                a_app.Quit();
+            }
 
             return list;
         }
