@@ -86,9 +86,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 Common.ShowWaitForm(null);
 
-                list = getDataFromExcel(fileName);
-
-                Common.CloseWaitForm();
+                try
+                {
+                    list = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToLongTimeString() + "]\r\n";
 
@@ -195,6 +200,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
 
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
 
             Workbook xlWorkbook = excelApp.Workbooks.Open(filePath,
                             Type.Missing, true, Missing.Value,
@@ -276,8 +283,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 returnList.Add(info);
             }
 
-            xlWorkbook.Close();
-            excelApp.Quit();
+            }
+            finally
+            {
+                excelApp.Workbooks.Close();
+                excelApp.Quit();
+            }
 
             return returnList;
         }
