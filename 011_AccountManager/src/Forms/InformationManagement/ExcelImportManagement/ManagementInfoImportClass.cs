@@ -64,8 +64,15 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                         + "]" + "\r\n";
 
                 Common.ShowWaitForm();
-                List<Management_Info> listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                List<Management_Info> listImport;
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 this.memoEditWindowStatus.Text = this.memoEditWindowStatus.Text
                         + LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " ["
@@ -161,6 +168,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             // written to the log, uses that culture.
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             // The third argument opens the workbook read-only, so the source file is never
             // changed.
             Workbook wbook = app.Workbooks.Open(filePath, Missing.Value, true, Missing.Value,
@@ -224,10 +233,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 listManagements.Add(info);
             }
 
-            // These calls are skipped if an exception is thrown above, which leaves the Excel
-            // process running.
-            app.Workbooks.Close();
-            app.Quit();
+            }
+            finally
+            {
+                // These calls also run if an exception is thrown above, so the Excel process is
+                // not left running.
+                app.Workbooks.Close();
+                app.Quit();
+            }
 
             return listManagements;
         }
