@@ -67,8 +67,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     return;
                 }
 
-                listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
 
                 memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
@@ -295,6 +301,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
 
             Excel.Application app = new Excel.Application();
+            try
+            {
             // The third argument opens the workbook read-only.
             Excel.Workbook wb = app.Workbooks.Open(filePath, Type.Missing, true,
                                                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
@@ -339,8 +347,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     listImport.Add(product);
                 }
             }
-            app.Workbooks.Close();
-            app.Quit();
+            }
+            finally
+            {
+                app.Workbooks.Close();
+                app.Quit();
+            }
             return listImport;
         }
 
