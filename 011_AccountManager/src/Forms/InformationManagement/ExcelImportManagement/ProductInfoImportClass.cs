@@ -54,8 +54,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 Common.CloseWaitForm();
                 this.memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
                 Common.ShowWaitForm();
-                listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
                 this.memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
                 Common.ShowWaitForm();
                 List<KeyValuePair<int, string>> resultCheckList = checkListImport(listImport);
@@ -130,6 +136,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             // done later on this thread, including the numeric checks in checkData, follows en-US.
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             // The third argument opens the workbook read-only.
             Workbook xlWorkBook = xlApp.Workbooks.Open(filePath, System.Type.Missing, true);
             xlApp.Visible = false;
@@ -238,10 +246,13 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
                 resultList.Add(info);
             }
-            // The workbook is closed and Excel quit only on the normal path. An exception while
-            // reading leaves this method before these lines.
-            xlWorkBook.Close();
-            xlApp.Quit();
+            }
+            finally
+            {
+                // The workbook is closed and Excel quit also when reading throws.
+                xlApp.Workbooks.Close();
+                xlApp.Quit();
+            }
             return resultList;
         }
 
