@@ -68,8 +68,15 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // The wait form covers the Excel read, which is synchronous and can take a while
                 // for large sheets.
                 Common.ShowWaitForm(null);
-                List<ProductKind_Info> listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                List<ProductKind_Info> listImport;
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_13", true) + " [" +
                                              DateTime.Now.ToShortDateString() + " " +
@@ -189,6 +196,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             // Get an Excel Application
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
             // Open a workbook
             Workbook wb = excelApp.Workbooks.Open(filePath,
                System.Type.Missing, true, System.Reflection.Missing.Value, System.Reflection.Missing.Value,
@@ -235,10 +244,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 list.Add(item);
             }
-            // The workbook is opened read-only and closed without saving. The COM objects are not
-            // released here.
-            wb.Close();
-            excelApp.Quit();
+            }
+            finally
+            {
+                // The workbook is opened read-only and closed without saving, also when reading
+                // throws. The COM objects are not released here.
+                excelApp.Workbooks.Close();
+                excelApp.Quit();
+            }
             #endregion
 
             return list;
