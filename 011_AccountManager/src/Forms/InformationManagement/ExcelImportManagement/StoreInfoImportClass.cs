@@ -97,8 +97,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 // 엑셀파일 Data로드
                 Common.ShowWaitForm();
-                listImport = this.getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = this.getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text += BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";
                 // 입력Validation체크
@@ -198,6 +204,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             // 엑셀오브젝트
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
 
             // 엑셀 Workbook
             Workbook workBook = excelApp.Workbooks.Open(filePath, 0, true, 5, "", "", true, XlPlatform.xlWindows, "", false, false, 0, false, false, false);
@@ -300,10 +308,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 resultList.Add(part);
             }
 
-            // Excel is closed and quit only on the normal path; an exception while reading leaves
-            // the Excel process running.
-            excelApp.Workbooks.Close();
-            excelApp.Quit();
+            }
+            finally
+            {
+                // Excel is closed and quit also when reading throws, so the Excel process is not
+                // left running.
+                excelApp.Workbooks.Close();
+                excelApp.Quit();
+            }
 
             return resultList;
         }
