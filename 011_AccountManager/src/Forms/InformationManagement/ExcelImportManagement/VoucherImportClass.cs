@@ -43,8 +43,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_11", true) + ": " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_01", true) + " [" + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToLongTimeString() + "]\r\n";
                 memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_11", true) + " [" + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm(null);
-                listImport = getDataFromExcel(fileName);
-                Common.CloseWaitForm();
+                try
+                {
+                    listImport = getDataFromExcel(fileName);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_13", true) + " [" + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToLongTimeString() + "]\r\n";
                 Common.ShowWaitForm(null);
@@ -148,6 +154,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             System.Threading.Thread.CurrentThread.CurrentCulture =
             System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             Application _excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            try
+            {
             Workbook _wBook = _excelApp.Workbooks.Open(filePath,
                 Type.Missing, true,
                 Missing.Value, Missing.Value, Missing.Value,
@@ -448,8 +456,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 throw new Exception(ex.Message + " Line: " + intRow);
             }
-            _excelApp.Workbooks.Close();
-            _excelApp.Quit();
+            }
+            finally
+            {
+                _excelApp.Workbooks.Close();
+                _excelApp.Quit();
+            }
 
             return listReturn;
         }
