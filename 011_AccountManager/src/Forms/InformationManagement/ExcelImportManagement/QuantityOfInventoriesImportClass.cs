@@ -38,8 +38,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 List<ImportInventoryClass> retMyList = new List<ImportInventoryClass>();
 
-                // The wait form is closed only on the normal path. An exception thrown while
-                // reading or checking skips the close call.
+                // The wait form is closed on the normal path, and by the catch below when reading
+                // or checking throws.
                 Common.ShowWaitForm(null);
                 retMyList = getDataFromExcel(fileName);
                 // Checking runs before the list is returned because, under the average method, it
@@ -55,6 +55,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ex)
             {
+                Common.CloseWaitForm();
                 Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
             return null;
@@ -74,6 +75,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             //Create COM Objects. Create a COM object for everything that is referenced
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             // The third argument opens the workbook read-only, so the import never writes back to
             // the source file.
             Microsoft.Office.Interop.Excel.Workbook xlWorkbook = xlApp.Workbooks.Open(filePath, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
@@ -162,8 +165,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 rList.Add(importObject);
             }
             //cleanup
-            xlApp.Workbooks.Close();
-            xlApp.Quit();
+            }
+            finally
+            {
+                xlApp.Workbooks.Close();
+                xlApp.Quit();
+            }
             return rList;
         }
 
