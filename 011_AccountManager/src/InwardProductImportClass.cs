@@ -55,6 +55,8 @@ namespace AccountManager
             // on this thread also uses a dot decimal separator.
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             // The third argument opens the workbook read-only, so the source file is never
             // modified.
             Workbook workbook = application.Workbooks.Open(filePath, Type.Missing, true, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
@@ -110,10 +112,14 @@ namespace AccountManager
                 }
                 list.Add(item);
             }
-            // If an exception is thrown before this point, the workbook is not closed and the
-            // Excel process is left running.
-            application.Workbooks.Close();
-            application.Quit();
+            }
+            finally
+            {
+                // The workbook is closed and Excel quit also when an exception is thrown above, so
+                // the Excel process is not left running.
+                application.Workbooks.Close();
+                application.Quit();
+            }
             return list;
         }
 
