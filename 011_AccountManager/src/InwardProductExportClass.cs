@@ -43,8 +43,9 @@ namespace AccountManager
                 }
                 catch (Exception ex)
                 {
-                    // Failures are only traced; no message is shown to the user.
+                    // Failures are traced and shown to the user.
                     Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
+                    BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
                 }
                 finally
                 {
