@@ -142,6 +142,63 @@ namespace StartTests
         }
 
         [Fact]
+        public void SynchronizingFromD15CopiesTheReceiptOfAnOldVoucherOnceAndMergesTheBalancesOfTwoOldAccountsInEachMonth()
+        {
+            InProgram.Run(() =>
+            {
+                // 1485's old DB: a 2014 purchase line with its stock receipt, and closing balances of 311 (November) and
+                // 3111 (November and December), which the first conversion mapped both onto 3411.
+                string reset = string.Concat(new[] { "am_1485", "am_c200_1485" }.Select(d => string.Format(
+                    "DELETE FROM {0}.chitdetailinfo WHERE CHIT_CD = 'CV20141210001'; DELETE FROM {0}.chitinfo WHERE CHIT_CD = 'CV20141210001'; " +
+                    "DELETE FROM {0}.inventory_input WHERE INPUT_CD = 'IN20141210001'; DELETE FROM {0}.inventory_stock WHERE IN_OUT_CD = 'IN20141210001'; " +
+                    "DELETE FROM {0}.closingmonth_detail WHERE CLOSE_YMD IN ('201411', '201412'); ", d))) +
+                    "DELETE FROM am_c200_1485.account_mapping WHERE ACC_CD_TO = '3411'";
+                InProgram.Sql(reset);
+                InProgram.Sql(@"
+                    INSERT INTO am_1485.chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, AMOUNT, USERID) VALUES ('CV20141210001', 'PN-2014-12-001', '2014-12-10', 3, 1500000, 'admin');
+                    INSERT INTO am_1485.chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEBIT, CREDIT, AMOUNT, HASINVENTORY) VALUES ('CV20141210001-1', 'CV20141210001', '2014-12-10', '156', '331', 1500000, '1');
+                    INSERT INTO am_1485.inventory_input (INPUT_CD, PRODUCT_CD, STORE_CD, QUANTITY, AMOUNT_CC, STATE_CD, INVENTORY_YMD) VALUES ('IN20141210001', 'P0001', 'S01', 100, 1500000, 'CV20141210001-1', '2014-12-10');
+                    INSERT INTO am_1485.inventory_stock (IN_OUT_CD) VALUES ('IN20141210001');
+                    INSERT INTO am_1485.closingmonth_detail (CLOSE_YMD, ACC_CD, CREDIT) VALUES ('201411', '311', 10000000), ('201411', '3111', 5500000), ('201412', '3111', 7250000);
+                    INSERT INTO am_c200_1485.account_mapping (ACC_CD_FROM, ACC_CD_TO) VALUES ('311', '3411'), ('3111', '3411');");
+                try
+                {
+                    string steps = null;
+                    Dialogs.Start("1485", "admin", "ENG", f =>
+                    {
+                        if (f is frmLogin) { Dialogs.Login(f, "1485", "admin", "123456"); return true; }
+                        if (f is frmSelectC200) { Dialogs.MouseClick(f, "pn_C200"); return true; }
+                        if (f is frmConvertC200Manager)
+                        {
+                            Dialogs.Press(f, "btnStart");
+                            Control start = f.Controls.Find("btnStart", true)[0];
+                            for (int i = 0; i < 1200 && start.Visible; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                            steps = Dialogs.Text(f, "memoEditWindowStatus");
+                            Dialogs.Press(f, "btnCancel");
+                            return true;
+                        }
+                        frmMain m = f as frmMain;
+                        if (m == null) return false;
+                        Dialogs.Click(m, "TSConvertC200Again");
+                        m.Close();
+                        return true;
+                    });
+                    Assert.Contains("Closing balances moved", steps);
+                    // The receipt is copied once, with its stock row, and no copy fails.
+                    Assert.DoesNotContain(Dialogs.Log, l => l.StartsWith("Ne_MessageBox") && !l.StartsWith("Ne_MessageBox: No valid licence"));
+                    Assert.Equal("1 1", InProgram.Sql("SELECT CONCAT((SELECT COUNT(*) FROM am_c200_1485.inventory_input WHERE STATE_CD = 'CV20141210001-1'), ' ', (SELECT COUNT(*) FROM am_c200_1485.inventory_stock WHERE IN_OUT_CD = 'IN20141210001'))").Rows[0][0].ToString());
+                    // Each month holds the sum of the old accounts on 3411 alone.
+                    Assert.Equal("201411 3411 15500000 | 201412 3411 7250000", string.Join(" | ", InProgram.Sql(
+                        "SELECT CONCAT(CLOSE_YMD, ' ', ACC_CD, ' ', CREDIT) FROM am_c200_1485.closingmonth_detail WHERE CLOSE_YMD IN ('201411', '201412') ORDER BY 1").Rows.Cast<DataRow>().Select(r => r[0])));
+                }
+                finally
+                {
+                    InProgram.Sql(reset);
+                }
+            });
+        }
+
+        [Fact]
         public void AboutShowsTheProgramItsVersionAndTheCompanyAndUserOfTheSession()
         {
             InProgram.Run(() =>
