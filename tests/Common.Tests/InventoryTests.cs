@@ -66,6 +66,7 @@ namespace CommonTests
             Assert.Equal(6, list[0].amountFC);
             Assert.Equal(7.5, list[1].amountFC);
             Assert.Equal("CD-9", upd.StateCD);
+            Assert.Equal("CD-9", list[0].stateCD);
             Assert.Equal("OUT-3", list[2].ouputCD);
             Assert.Equal("tester", list[2].userID);
             Assert.Equal("setInventory_Output", list[2].spName);
