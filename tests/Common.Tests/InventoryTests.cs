@@ -103,11 +103,16 @@ namespace CommonTests
             t.Columns.Add("PCS_TYPE", typeof(string));
             t.Columns.Add("INFO", typeof(object));
             t.Rows.Add("3", new InventoryInput_Info { InputCD = "IN-7" });
+            t.Rows.Add("2", new InventoryInput_Info { InputCD = "IN-1", ImportDuty = 5 });
             var data = new InventoryData { adjustType = AM_Enums.AdjustType.입고, inputList = t };
 
             List<setInventory_Input> list = InventoryInput.InputDataProcess_Inventory_Input(data, "CD-2", DateTime.Today);
             Assert.Equal("3", list[0].pcsType);
             Assert.Equal("IN-7", list[0].inputCD);
+            // An update keeps the voucher link and the import duty (the save procedure replaces the whole row).
+            Assert.Equal("2", list[1].pcsType);
+            Assert.Equal("CD-2", list[1].stateCD);
+            Assert.Equal(5, list[1].importDuty);
 
             data.adjustType = AM_Enums.AdjustType.출고;
             Assert.Null(InventoryInput.InputDataProcess_Inventory_Input(data, "CD-2", DateTime.Today));
