@@ -73,6 +73,14 @@ namespace CommonTests
         }
 
         [Fact]
+        public void Amount_in_words_reads_one_and_two_decimal_cents()
+        {
+            Assert.EndsWith("and five cents", Common.ConvertToCurrencyRate(10.05, "ENG"));
+            Assert.Contains("오십 센트", Common.ConvertToCurrencyRate(10.5, "KOR"));
+            Assert.Contains("năm mươi cents", Common.ConvertToCurrencyRate(10.5, "VIET"));
+        }
+
+        [Fact]
         public void Account_code_list_becomes_a_prefix_condition()
         {
             Assert.Equal(" (ACC_CD LIKE '111%' OR ACC_CD LIKE '112%')", Common.makeAccCDCondition("ACC_CD", "111,112"));
