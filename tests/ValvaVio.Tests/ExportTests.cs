@@ -68,7 +68,10 @@ namespace ValvaVio.Tests
             {
                 ReportManager rm = BaseSingleton<ReportManager>.Instance;
                 rm.Preview.gridControl = CashGrid();
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
                 rm.SetReportDataExcel("01/01/2024", "31/01/2024", ReportCode.CashBookExcel_frmCashBook, path, false);
+                // The export reads Excel in en-US, then gives the screen's culture back.
+                Assert.Equal("vi-VN", Thread.CurrentThread.CurrentCulture.Name);
             });
 
             using (XLWorkbook wb = new XLWorkbook(path))
