@@ -48,7 +48,11 @@ namespace ValvaVio.Tests
             dt.Rows.Add("02/01/2024", "C0001", "Sales cash", "ACME", 500000d, 0d, 500000d);
             dt.Rows.Add("05/01/2024", "C0002", "Office rent", "LANDLORD", 0d, 200000d, 300000d);
             dt.Rows.Add("", "", "Total", "", 500000d, 200000d, 300000d);
+            return Grid(dt);
+        }
 
+        internal static GridControl Grid(DataTable dt)
+        {
             GridControl grid = new GridControl();
             GridView view = new GridView();
             ((ISupportInitialize)grid).BeginInit();
@@ -88,6 +92,36 @@ namespace ValvaVio.Tests
                 Assert.True(ws.Cell(9, 5).Style.Font.Bold);
                 Assert.Equal(300000d, ws.Cell(9, 7).GetDouble());
                 Assert.Equal(XLPageOrientation.Portrait, ws.PageSetup.PageOrientation);
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void Fixed_asset_list_export_writes_only_the_rows_the_filtered_grid_shows()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "assets-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            OnSta(() =>
+            {
+                DataTable dt = new DataTable("FIXEDASSETS");
+                dt.Columns.Add("CUSTOM_DEPARTMENT_CD");
+                dt.Columns.Add("FA_ACC_NM_" + BaseSingleton<Config>.Instance.configData.languages);
+                dt.Columns.Add("AMOUNT", typeof(double));
+                dt.Rows.Add("D1", "Office building", 900000000d);
+                dt.Rows.Add("D2", "Delivery truck", 450000000d);
+                dt.Rows.Add("D3", "Lathe", 120000000d);
+                GridControl grid = Grid(dt);
+                ((GridView)grid.MainView).ActiveFilterString = "[CUSTOM_DEPARTMENT_CD] = 'D1'";
+
+                ReportManager rm = BaseSingleton<ReportManager>.Instance;
+                rm.Preview.gridControl = grid;
+                rm.SetReportDataExcel("01/01/2026", "31/12/2026", ReportCode.FixedAssetsListExcel_frmFixedAssetsList, path, false);
+            });
+
+            using (XLWorkbook wb = new XLWorkbook(path))
+            {
+                string[] written = wb.Worksheet(1).CellsUsed().Select(c => c.GetString()).ToArray();
+                Assert.Contains("Office building", written);
+                Assert.DoesNotContain("Delivery truck", written);
             }
             File.Delete(path);
         }
