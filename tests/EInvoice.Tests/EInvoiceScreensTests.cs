@@ -496,6 +496,51 @@ namespace EInvoiceTests
         }
 
         [Fact]
+        public void ExcelLinesWithAnAmountButNoQuantityAreImportedWithTheirPaymentAmount()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "einvoice-import-lines.xlsx");
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("Sheet1");
+                string[] header = { "Product", "Unit", "Quantity", "Unit price", "Amount", "VAT" }, line = { "Service", "Lần", "", "", "1000000", "10" };
+                for (int c = 0; c < 6; c++)
+                {
+                    ws.Cell(1, c + 1).Value = header[c];
+                    if (line[c] != "") ws.Cell(2, c + 1).Value = line[c];
+                }
+                wb.SaveAs(file);
+            }
+            InProgram.Run(() => In("1483", (m, menus) =>
+            {
+                var manage = Open<frmBillInfo_EInvoice>(m, "TSInvoiceManagement_EInvoice");
+                int seen = Dialogs.Log.Count;
+                var amounts = new System.Collections.Generic.List<object>();
+                modal = f =>
+                {
+                    if (f.GetType().FullName.Contains("CommonDialog"))
+                    {
+                        f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "einvoice-import-lines.xlsx");
+                        f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();     // the open dialog
+                        return true;
+                    }
+                    if (!(f is frmBillInfo_Input_EInvoice)) return false;
+                    DataTable lines = Rows(f, "gridControl").Table;
+                    Dialogs.Press(f, "btnImportExcel");
+                    amounts.AddRange(new[] { "QUANTITY", "VAT_AMOUNT", "PAYMENT_AMOUNT" }.Select(c => lines.Rows[lines.Rows.Count - 1][c]));
+                    Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "cbExportInvoice").Checked = true;    // in foreign currency
+                    Dialogs.Press(f, "btnImportExcel");
+                    amounts.AddRange(new[] { "VAT_AMOUNT_FC", "PAYMENT_AMOUNT_FC" }.Select(c => lines.Rows[lines.Rows.Count - 1][c]));
+                    f.Close();
+                    return true;
+                };
+                manage.ucGridNavBar1_NavBarInsert();
+                Assert.Equal(new[] { 0d, 100000d, 1100000d, 100000d, 1100000d }, amounts.Select(a => Convert.ToDouble(a)).ToArray());
+                Assert.Equal(new[] { Text("FILE_MANAGER_18"), Text("FILE_MANAGER_18") }, Messages(seen));
+            }));
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
         public void TheAdjustmentRecordOfACertifiedInvoiceIsWrittenAsAWordDocument()
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "einvoice-adjustment-record.docx");
