@@ -485,8 +485,8 @@ namespace AccountManager
         }
 
         /// <summary>
-        /// Layout can fire many times, and each call adds another PreviewKeyDown handler to the
-        /// same MRU editor.
+        /// Layout can fire many times, so the PreviewKeyDown handler is removed before it is added
+        /// to the same MRU editor again.
         /// </summary>
         public void grdView_Layout(object sender, EventArgs e)
         {
@@ -500,6 +500,7 @@ namespace AccountManager
 
                 System.Windows.Forms.PreviewKeyDownEventHandler mruPreviewKeyDown = new System.Windows.Forms.PreviewKeyDownEventHandler(mru_PreviewKeyDown);
 
+                mru.PreviewKeyDown -= mruPreviewKeyDown;
                 mru.PreviewKeyDown += mruPreviewKeyDown;
             }
         }
