@@ -616,14 +616,15 @@ namespace AccountManager
         public void grdView_Layout(Object sender, EventArgs e)
         {
             GridView view = sender as GridView;
-            // This runs on every layout pass while the find panel is shown, so the handler may be
-            // attached more than once. It relies on the find panel's third layout item being the
-            // MRUEdit.
+            // This runs on every layout pass while the find panel is shown, so the handler is
+            // removed before it is attached again. It relies on the find panel's third layout item
+            // being the MRUEdit.
             if(view.IsFindPanelVisible)
             {
                 FindControl findControl = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 LayoutControl layoutControl = findControl.Controls[0] as LayoutControl;
                 DevExpress.XtraEditors.MRUEdit mru = (layoutControl.Items[2] as LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit;
+                mru.PreviewKeyDown -= mru_PreviewKeyDown;
                 mru.PreviewKeyDown += mru_PreviewKeyDown;
             }
         }
