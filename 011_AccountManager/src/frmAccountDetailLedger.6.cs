@@ -451,6 +451,7 @@ namespace AccountManager
 				DevExpress.XtraGrid.Controls.FindControl find = gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
 				DevExpress.XtraLayout.LayoutControl layout = find.Controls[0] as DevExpress.XtraLayout.LayoutControl;
 				DevExpress.XtraEditors.MRUEdit control = ((layout.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit);
+				control.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
 				control.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
 			}
 		}
