@@ -2115,6 +2115,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                 var findForm = ((GridControl)gridControl).Controls.OfType<FindControl>().FirstOrDefault();
                 var mainLayout = findForm.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 MRUEdit findMRUEdit = ((mainLayout.Items[2]) as DevExpress.XtraLayout.LayoutControlItem).Control as MRUEdit;
+                findMRUEdit.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 findMRUEdit.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
