@@ -765,11 +765,12 @@ namespace AccountManager
 			{
 				// Digs into the find panel's layout and takes item 2 as the MRU search box. This
 				// relies on the DevExpress 12.1 internal layout of FindControl. Because Layout
-				// fires repeatedly, the handler is attached again on every call.
+				// fires repeatedly, the handler is removed before it is attached again.
 				FindControl fc = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
 				LayoutControl lc = fc.Controls[0] as LayoutControl;
 				LayoutControlItem lci = lc.Items[2] as LayoutControlItem;
 				MRUEdit mru = lci.Control as MRUEdit;
+				mru.PreviewKeyDown -= mru_PreviewKeyDown;
 				mru.PreviewKeyDown += mru_PreviewKeyDown;
 			}
 		}
