@@ -208,6 +208,7 @@ namespace AccountManager
         FindControl findControl = this.gridControl.Controls.OfType<FindControl>().FirstOrDefault();
         LayoutControl lab = findControl.Controls[0] as LayoutControl;
         MRUEdit mru = (((lab.Items[2] as LayoutControlItem).Control) as MRUEdit);
+        mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
         mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
       }
     }
@@ -270,6 +271,7 @@ namespace AccountManager
         FindControl findControl = this.gridControl1.Controls.OfType<FindControl>().FirstOrDefault();
         LayoutControl lab = findControl.Controls[0] as LayoutControl;
         MRUEdit mru = (((lab.Items[2] as LayoutControlItem).Control) as MRUEdit);
+        mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
         mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
       }
     }
