@@ -419,11 +419,12 @@ namespace AccountManager
             if (grdView.IsFindPanelVisible)
             {
                 // Reaches into the find panel's layout and takes its third item as the MRU editor.
-                // This depends on the DevExpress find-panel structure. The handler is attached on
-                // every Layout event while the panel is visible.
+                // This depends on the DevExpress find-panel structure. The handler is removed before
+                // it is attached again on every Layout event while the panel is visible.
                 FindControl fc = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 var control = fc.Controls[0] as LayoutControl;
                 var last = ((control.Items[2] as LayoutControlItem).Control as MRUEdit);
+                last.PreviewKeyDown -= mru_PreviewKeyDown;
                 last.PreviewKeyDown += mru_PreviewKeyDown;
             }
         }
