@@ -1473,11 +1473,12 @@ namespace AccountManager {
         public void grdView_Layout(object sender, EventArgs e) {
             // FindPanel을 보이고 있으면 서브에디트에 엔터키 이벤트를 연결한다.
             if (grdView.IsFindPanelVisible) {
-                // A handler is added on every Layout event, so repeated layouts attach
-                // mru_PreviewKeyDown more than once.
+                // Layout fires repeatedly, so mru_PreviewKeyDown is removed before it is added
+                // again.
                 FindControl findPanel = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 LayoutControl findPanelLayout = findPanel.Controls[0] as LayoutControl;
                 MRUEdit findPanelEdit = ((findPanelLayout.Items[2] as LayoutControlItem).Control) as MRUEdit;
+                findPanelEdit.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 findPanelEdit.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
