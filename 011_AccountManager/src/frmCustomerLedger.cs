@@ -1125,6 +1125,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Controls.FindControl control = this.gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                 DevExpress.XtraLayout.LayoutControl layoutControl = control.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 DevExpress.XtraEditors.MRUEdit edit = ((DevExpress.XtraLayout.LayoutControlItem)layoutControl.Items[2]).Control as DevExpress.XtraEditors.MRUEdit;
+                edit.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 edit.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
