@@ -656,8 +656,9 @@ namespace AccountManager
                 LayoutControl lcTemp = (findPanel.Controls[0] as LayoutControl);
 
                 var mru = ((lcTemp.Items[2] as LayoutControlItem).Control as MRUEdit);
-                // The Layout event can fire many times, and every pass adds another PreviewKeyDown
-                // handler to the same editor.
+                // The Layout event can fire many times, so the PreviewKeyDown handler is removed
+                // before it is added to the same editor again.
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
