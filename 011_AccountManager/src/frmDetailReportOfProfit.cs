@@ -1067,11 +1067,12 @@ namespace AccountManager
             if (grdView.IsFindPanelVisible)
             {
                 // This depends on the find panel's internal layout: the third layout item is taken
-                // to be the MRU search box. Since Layout fires repeatedly, each firing adds
-                // another PreviewKeyDown handler.
+                // to be the MRU search box. Since Layout fires repeatedly, the PreviewKeyDown
+                // handler is removed before it is added again.
                 FindControl fc = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 LayoutControl panel = fc.Controls[0] as LayoutControl;
                 MRUEdit mru = (panel.Items[2] as LayoutControlItem).Control as MRUEdit;
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
