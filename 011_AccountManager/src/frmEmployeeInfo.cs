@@ -377,6 +377,7 @@ namespace AccountManager
                 var findControl = this.gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 var layoutControl = findControl.Controls[0] as LayoutControl;
                 var mru = (layoutControl.Items[2] as LayoutControlItem).Control as MRUEdit;
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
 
