@@ -506,6 +506,7 @@ namespace AccountManager
                  DevExpress.XtraGrid.Controls.FindControl findControl = gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                  DevExpress.XtraLayout.LayoutControl lc = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                  DevExpress.XtraEditors.MRUEdit mru = ((lc.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit);
+                 mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                  mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
