@@ -1382,6 +1382,7 @@ namespace AccountManager
                 // This relies on the find panel's layout, with the MRU editor as the third layout
                 // item.
                 MRUEdit findMRU = ((lc.Items[2] as LayoutControlItem).Control as MRUEdit);
+                findMRU.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 findMRU.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
