@@ -1732,6 +1732,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Controls.FindControl fc = gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                 DevExpress.XtraLayout.LayoutControl layout = fc.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 DevExpress.XtraEditors.MRUEdit mru = ((layout.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit);
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }   //end of grdView_Layout
