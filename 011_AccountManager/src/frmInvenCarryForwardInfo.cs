@@ -689,6 +689,7 @@ namespace AccountManager
                 FindControl fc = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 LayoutControl layout = fc.Controls[0] as LayoutControl;
                 MRUEdit mru = (((layout.Items[2] as LayoutControlItem).Control as MRUEdit));
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
