@@ -1068,8 +1068,8 @@ namespace AccountManager
         }
 
         /// <summary>
-        /// Layout fires repeatedly, and each call adds another PreviewKeyDown handler to the find
-        /// box. The code expects the find box editor at layout item index 2.
+        /// Layout fires repeatedly, so the PreviewKeyDown handler is removed before it is added to
+        /// the find box again. The code expects the find box editor at layout item index 2.
         /// </summary>
         public void grdView_Layout(object sender, EventArgs e)
         {
@@ -1078,6 +1078,7 @@ namespace AccountManager
                 FindControl findControl = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 LayoutControl layoutControl = findControl.Controls[0] as LayoutControl;
                 MRUEdit mru = ((layoutControl.Items[2] as LayoutControlItem).Control as MRUEdit);
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
