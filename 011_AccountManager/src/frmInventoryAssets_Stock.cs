@@ -1296,6 +1296,7 @@ namespace AccountManager
                 var findLayoutControl = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 // This takes the find panel's text box as layout item 2 of the find control.
                 var mruEdit = (((findLayoutControl.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit));
+                mruEdit.PreviewKeyDown -= new System.Windows.Forms.PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mruEdit.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
