@@ -714,8 +714,8 @@ namespace AccountManager
                 FindControl Control = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 LayoutControl layoutControl1 = Control.Controls[0] as LayoutControl;
                 MRUEdit searchFindEditor = (layoutControl1.Items[2] as LayoutControlItem).Control as MRUEdit;                
-                // Layout fires repeatedly and each time adds another handler, so one Tab press can
-                // send Down several times.
+                // Layout fires repeatedly, so the handler is removed before it is added again.
+                searchFindEditor.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 searchFindEditor.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
