@@ -590,6 +590,7 @@ namespace AccountManager
                 var findControl = this.gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 var layout = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 var mru = (layout.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as MRUEdit;
+                mru.PreviewKeyDown -= mru_PreviewKeyDown;
                 mru.PreviewKeyDown += mru_PreviewKeyDown;
             }
         }
