@@ -1063,6 +1063,7 @@ namespace AccountManager
                 FindControl find = this.gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 LayoutControl layout = find.Controls[0] as LayoutControl;
                 MRUEdit mru = (layout.Items[2] as LayoutControlItem).Control as MRUEdit;
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
