@@ -632,6 +632,7 @@ namespace AccountManager
 				DevExpress.XtraGrid.Controls.FindControl fc = this.gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
 				DevExpress.XtraLayout.LayoutControl lc = fc.Controls[0] as DevExpress.XtraLayout.LayoutControl;
 				DevExpress.XtraEditors.MRUEdit mru = (lc.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit;
+				mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
 				mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
 			}
 		}
