@@ -1183,6 +1183,7 @@ namespace AccountManager
 
                 DevExpress.XtraEditors.MRUEdit mru = (layoutControl.Items[2] as LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit;
 
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
