@@ -383,7 +383,7 @@ namespace AccountManager
 
         /// <summary>
         /// The find panel's search box is found by its position, item 2 in the layout. The handler
-        /// is attached on each layout pass while the panel is visible.
+        /// is removed and attached again on each layout pass while the panel is visible.
         /// </summary>
         public void grdView_Layout(object sender, EventArgs e)
         {
@@ -393,6 +393,7 @@ namespace AccountManager
                 DevExpress.XtraLayout.LayoutControl groupRoot = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 DevExpress.XtraEditors.MRUEdit searchedit = (((groupRoot.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control) as DevExpress.XtraEditors.MRUEdit);
 
+                searchedit.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 searchedit.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
