@@ -807,6 +807,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Controls.FindControl findControl = this.gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                 DevExpress.XtraLayout.LayoutControl layout = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 DevExpress.XtraEditors.MRUEdit mru = ((layout.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit);
+                mru.PreviewKeyDown -= mru_PreviewKeyDown;
                 mru.PreviewKeyDown += mru_PreviewKeyDown;
             }
         }
