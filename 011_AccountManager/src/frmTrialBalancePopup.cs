@@ -306,6 +306,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Controls.FindControl findControl = gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                 DevExpress.XtraLayout.LayoutControl layoutControl = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 DevExpress.XtraEditors.MRUEdit textBox = (((DevExpress.XtraLayout.LayoutControlItem)layoutControl.Items[2]).Control as DevExpress.XtraEditors.MRUEdit);
+                textBox.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 textBox.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
@@ -967,6 +968,7 @@ namespace AccountManager
                 DevExpress.XtraGrid.Controls.FindControl findControl = gridControl2.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                 DevExpress.XtraLayout.LayoutControl layoutControl = findControl.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 DevExpress.XtraEditors.MRUEdit textBox = (((DevExpress.XtraLayout.LayoutControlItem)layoutControl.Items[2]).Control as DevExpress.XtraEditors.MRUEdit);
+                textBox.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 textBox.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
