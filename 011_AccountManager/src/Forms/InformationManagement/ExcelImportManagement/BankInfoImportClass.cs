@@ -41,6 +41,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         /// <param name="fileName"></param>
         public void processImportData(string fileName)
         {
+            System.Globalization.CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 // The bar is reset before any reading, so a rejected file leaves it at its start
@@ -136,6 +137,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // Runs as soon as the thread is started, not when it ends, so the flag is true
                 // until the thread's first queued update sets it false.
                 this.frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
         
@@ -149,8 +151,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             int iCountRow = 0;
             List<Bank_Info> listData = new List<Bank_Info>();
             
-            // Changes the culture of the calling thread, which keeps that setting after this
-            // method returns.
+            // Changes the culture of the calling thread, which keeps that setting until
+            // processImportData ends and puts the previous culture back.
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             Excel.Application excelApplication = new Excel.Application();
