@@ -32,6 +32,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
         public void processImportData(String fileName)
         {
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(progressBarControl);
@@ -122,6 +123,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             finally
             {
                 frmExcelIE.ProcessFinished = true;
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
