@@ -64,6 +64,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         /// </summary>
         public void processImportData(string fileName)
         {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(progressBarControl);
@@ -154,6 +155,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // This runs as soon as the worker thread has been started or an error was caught,
                 // not when the inserts end.
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
 		}
 
@@ -167,7 +169,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<Customer_Info> resultList = new List<Customer_Info>();
 
             // This changes the culture of the calling thread, which is the UI thread when called
-            // from processImportData. The change stays in effect after this method returns.
+            // from processImportData. The change stays in effect until processImportData ends.
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
 
             // 엑셀 오브젝트 생성
