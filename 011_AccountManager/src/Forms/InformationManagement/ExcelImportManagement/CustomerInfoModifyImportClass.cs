@@ -30,6 +30,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         }
         public void processImportData(string fileName)
         {
+            System.Globalization.CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 this.progressBarReset(progressBarControl);
@@ -110,6 +111,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             finally
             {
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
         private void updateData(Customer_Info customer)
