@@ -32,6 +32,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
         public void processImportData(string fileName)
         {
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(progressBarControl);
@@ -121,6 +122,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // rows are still being saved; the thread then sets it false and back to true when
                 // it ends.
                 frmExcelIE.ProcessFinished = true;
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
