@@ -41,6 +41,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
         public void processImportData(string fileName)
         {
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(progressBarControl);
@@ -121,6 +122,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             finally
             {
                 frmExcelIE.ProcessFinished = true;
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
