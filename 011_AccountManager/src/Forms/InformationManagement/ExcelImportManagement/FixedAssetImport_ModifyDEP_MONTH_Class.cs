@@ -34,6 +34,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
         public void processImportData(String fileName)
         {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(this.progressBarControl);
@@ -132,6 +133,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // This runs on the calling thread as soon as the worker is started or validation
                 // fails, not when the updates finish.
                 this.frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
@@ -158,8 +160,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         {
             List<ImportFixedAssetModifyDEPMONTHInfo> list = new List<ImportFixedAssetModifyDEPMONTHInfo>();
 
-            // The import thread is switched to en-US culture before Excel is opened; it is not
-            // restored afterwards.
+            // The import thread is switched to en-US culture before Excel is opened; it is
+            // restored when processImportData ends.
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             Microsoft.Office.Interop.Excel.Application excelApplication = new Microsoft.Office.Interop.Excel.ApplicationClass();
             try
