@@ -45,6 +45,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         /// </summary>
         public void processImportData(String fileName)
         {
+            System.Globalization.CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(progressBarControl);
@@ -164,6 +165,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // This runs as soon as the worker is started, so ProcessFinished is true while
                 // updates may still be running; the worker later sets false, then true again.
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
@@ -188,8 +190,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         {
             List<ImportFixedAssetModifyNameInfo> listFixedAsset = new List<ImportFixedAssetModifyNameInfo>();
 
-            // The culture is set to en-US for the whole calling thread and is not restored
-            // afterwards.
+            // The culture is set to en-US for the whole calling thread and is restored when
+            // processImportData ends.
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             Application appExcel = new ApplicationClass();
