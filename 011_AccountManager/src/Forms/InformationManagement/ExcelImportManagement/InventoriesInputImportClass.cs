@@ -37,6 +37,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         //處理import資料
         public void processImportData(string fileName)
         {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(progressBarControl);//Progress bar歸零
@@ -187,6 +188,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // Runs on every exit path, including the early return after validation errors and
                 // after an exception, so the form is never left waiting.
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
 
         }
