@@ -40,6 +40,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
         public void processImportData(String fileName)
         {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(this.progressBarControl);
@@ -156,6 +157,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // This runs as soon as the worker thread has started, not when it finishes, so
                 // ProcessFinished is true until the thread's own BeginInvoke sets it to false.
                 this.frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
@@ -163,9 +165,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         {
             List<Management_Info> listManagements = new List<Management_Info>();
 
-            // Sets the culture of the calling thread to en-US before opening Excel, and does not
-            // restore it. Any later formatting on this same thread, including the timestamps
-            // written to the log, uses that culture.
+            // Sets the culture of the calling thread to en-US before opening Excel, until
+            // processImportData ends and restores it. Later formatting on this same thread until
+            // then, including the timestamps written to the log, uses that culture.
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
             try
