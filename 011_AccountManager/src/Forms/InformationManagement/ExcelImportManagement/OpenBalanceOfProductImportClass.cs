@@ -38,6 +38,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         #region 公用方法
         public void processImportData(string fileName)
         {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 // The progress bar is cleared before a new run, so the count does not carry over
@@ -141,6 +142,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             finally
             {
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
         #endregion 
@@ -297,7 +299,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         {
             List<ProductForward> listImport = new List<ProductForward>();
             // Setting en-US makes decimal points and separators in cell text follow one fixed
-            // format. The change stays on the calling thread after this method returns.
+            // format. The change stays on the calling thread until processImportData ends.
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
 
             Excel.Application app = new Excel.Application();
