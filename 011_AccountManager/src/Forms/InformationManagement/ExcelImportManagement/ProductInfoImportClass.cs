@@ -37,6 +37,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         
         public void processImportData(string fileName)
         {
+            System.Globalization.CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 this.progressBarReset(this.progressBarControl);
@@ -122,6 +123,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             finally {
                 this.frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
         
