@@ -52,6 +52,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         /// </summary>
         public void processImportData(string fileName)
         {
+            System.Globalization.CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(progressBarControl);
@@ -170,6 +171,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // This runs as soon as the thread is launched, so ProcessFinished is true here
                 // until the thread's own first BeginInvoke sets it to false.
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
@@ -191,8 +193,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<ProductKind_Info> list = new List<ProductKind_Info>();
 
             #region "읽기모드"    
-            // This changes the culture of the calling thread for the rest of its life, not just
-            // for this read.
+            // This changes the culture of the calling thread until processImportData ends, not
+            // just for this read.
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             // Get an Excel Application
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
