@@ -30,6 +30,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
         }
 
         public void processImportData(string fileName) {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try {
                 progressBarReset(progressBarControl);
                 List<Employee_info> datas = new List<Employee_info>();
@@ -110,6 +111,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                 BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, ex.Message);
             } finally {
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
