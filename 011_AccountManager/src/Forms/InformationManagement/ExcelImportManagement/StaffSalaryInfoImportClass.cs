@@ -74,6 +74,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         /// </summary>
         public void processImportData(String fileName)
         {
+            System.Globalization.CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 DateTime dateTimeNow;
@@ -207,6 +208,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // ProcessFinished is briefly true while rows are still being saved, until the
                 // thread sets it to false.
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
 
         }
@@ -217,7 +219,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<Employee_Salary_Import> list = new List<Employee_Salary_Import>();
 
             // Setting en-US makes the cell Text, dates and numbers format the same way on every
-            // machine. This change stays on the calling thread, which is the UI thread.
+            // machine. This change stays on the calling thread, which is the UI thread, until
+            // processImportData ends.
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             //Creation of excel application
