@@ -74,6 +74,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         /// <param name="fileName"></param>
         public void processImportData(string fileName)
         {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 //상태표시
@@ -185,6 +186,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 // ends, so ProcessFinished is briefly true until the worker's first BeginInvoke
                 // sets it back to false.
                 frmExcelIE.ProcessFinished = true;
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
