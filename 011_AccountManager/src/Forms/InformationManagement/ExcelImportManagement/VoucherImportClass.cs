@@ -35,6 +35,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         }
         public void processImportData(string fileName)
         {
+            CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 progressBarReset(progressBarControl);
@@ -106,6 +107,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             finally
             {
                 frmExcelIE.ProcessFinished = true;
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
 
