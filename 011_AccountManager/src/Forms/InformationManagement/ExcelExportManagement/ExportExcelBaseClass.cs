@@ -172,7 +172,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
         /// <param name="exportFileDir"></param>
         public virtual void SaveToExcelBaseFile(List<string> columnNames, string exportFileDir)
         {
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            try
+            {
             //Create COM Objects. Create a COM object for everything that is referenced
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
 
@@ -195,6 +198,11 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             xlWorkbook = null;
             xlApp.Quit();
             xlApp = null;
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
         /// <summary>
