@@ -136,8 +136,9 @@ namespace ValvaVio
                 grid.ExportToXlsx(rptData._sFilePath);
 
             // The culture is switched before Interop calls because Excel's COM methods can fail or
-            // misparse values under some non-English cultures. This change stays on the calling
-            // thread afterwards.
+            // misparse values under some non-English cultures. The previous culture is put back
+            // once Excel has quit.
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             // The file written just above is reopened, so the export has to finish before this
             // line runs.
@@ -338,6 +339,7 @@ namespace ValvaVio
             excelManager._xlWorkBook = null;
             excelManager._ExcelApp.Quit();
             excelManager._ExcelApp = null;
+            Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
         #endregion
