@@ -315,6 +315,10 @@ namespace AccountManager
             else
                 return;
 
+            // processImportData switches this thread to en-US; it is put back once the rows are added.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
             ProductFormulaImportClass import = new ProductFormulaImportClass();
             List<ProductFormulaImportClass.ImportProductFormulaClass> importProductData = import.processImportData(fileName);
 
@@ -375,7 +379,11 @@ namespace AccountManager
            
 
             Common.CloseWaitForm();
-
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
 
         private void btnExportExcel_Click(object sender, EventArgs e)
