@@ -105,6 +105,10 @@ namespace AccountManager
         /// </summary>
         public int importPrices(string fileName)
         {
+            // processImportData switches this thread to en-US; it is put back once the prices are written.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
             InwardProductImportClass import = new InwardProductImportClass();
             List<InwardProductImportClass.ImportInwardProductClass> list = import.processImportData(fileName);
             if (null == list) return 0;
@@ -135,6 +139,11 @@ namespace AccountManager
             }
             if (IsHandleCreated) getData();
             return count;
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
     }
 }
