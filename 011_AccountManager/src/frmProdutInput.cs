@@ -266,6 +266,10 @@ namespace AccountManager
             // through the chosen date.
             importStartDate = importStartDate.AddDays(-importStartDate.Day + 1);
             DateTime importEndDate = dtp_InvenDate.Value;
+            // processImportData switches this thread to en-US; it is put back once the rows are filled.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
             QuantityOfInventoriesImportClass qoiClass = new QuantityOfInventoriesImportClass();
             List<QuantityOfInventoriesImportClass.ImportInventoryClass> errList = qoiClass.processImportData(excelFileName, importStartDate, importEndDate, m_AdjustType);
             List<KeyValuePair<int, string>> listCheckResult = qoiClass.checkListImport(errList, importStartDate, importEndDate, m_AdjustType);
@@ -387,6 +391,11 @@ namespace AccountManager
             sttBar.Visible = false;
             BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_18", true), "Note", MessageBoxExButton.OK);
             Common.CloseWaitForm();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
         }
         #endregion
 
