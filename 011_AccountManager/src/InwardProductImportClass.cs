@@ -51,8 +51,8 @@ namespace AccountManager
         {
             int i;
             List<ImportInwardProductClass> list = new List<ImportInwardProductClass>();
-            // The en-US culture is set for the whole thread and is not restored, so later parsing
-            // on this thread also uses a dot decimal separator.
+            // The en-US culture is set for the whole thread until importPrices puts it back, so
+            // the later parsing there also uses a dot decimal separator.
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
             try
