@@ -71,7 +71,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<ImportInventoryClass> rList = new List<ImportInventoryClass>();
 
             // Forces the en-US culture on the calling thread so cell text is formatted
-            // consistently. The change stays in effect after this method returns.
+            // consistently. The change stays in effect until the caller's import ends.
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             //Create COM Objects. Create a COM object for everything that is referenced
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
