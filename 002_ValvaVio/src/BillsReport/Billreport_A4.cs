@@ -148,10 +148,10 @@ namespace ValvaVio.BillsReport
                 if (row["Name_CD"] != null && row["Name_CD"].ToString().Equals(this.xrDAY.Name))
                 {
                     this.xrDAY.LocationF = xyPoint;
-                    // new Font(font, style) sets the style to exactly the one given. When both
-                    // flags are "1", the italic font is built last and is the one that stays.
+                    // Italic is added to the style already set, so with both flags "1" the font
+                    // is bold and italic.
                     if (isBold) this.xrDAY.Font = new Font(this.xrDAY.Font, FontStyle.Bold);
-                    if (isItalic) this.xrDAY.Font = new Font(this.xrDAY.Font, FontStyle.Italic);
+                    if (isItalic) this.xrDAY.Font = new Font(this.xrDAY.Font, this.xrDAY.Font.Style | FontStyle.Italic);
                     this.xrDAY.WidthF = sizeF.Width;
                 }
 
@@ -159,7 +159,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrMONTH.LocationF = xyPoint;
                     if (isBold) this.xrMONTH.Font = new Font(this.xrMONTH.Font, FontStyle.Bold);
-                    if (isItalic) this.xrMONTH.Font = new Font(this.xrMONTH.Font, FontStyle.Italic);
+                    if (isItalic) this.xrMONTH.Font = new Font(this.xrMONTH.Font, this.xrMONTH.Font.Style | FontStyle.Italic);
                     this.xrMONTH.WidthF = sizeF.Width;
                 }
 
@@ -167,7 +167,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrYEAR.LocationF = xyPoint;
                     if (isBold) this.xrYEAR.Font = new Font(this.xrYEAR.Font, FontStyle.Bold);
-                    if (isItalic) this.xrYEAR.Font = new Font(this.xrYEAR.Font, FontStyle.Italic);
+                    if (isItalic) this.xrYEAR.Font = new Font(this.xrYEAR.Font, this.xrYEAR.Font.Style | FontStyle.Italic);
                     this.xrYEAR.WidthF = sizeF.Width;
                 }
 
@@ -175,7 +175,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrTOTAL.LocationF = xyPoint;
                     if (isBold) this.xrTOTAL.Font = new Font(this.xrTOTAL.Font, FontStyle.Bold);
-                    if (isItalic) this.xrTOTAL.Font = new Font(this.xrTOTAL.Font, FontStyle.Italic);
+                    if (isItalic) this.xrTOTAL.Font = new Font(this.xrTOTAL.Font, this.xrTOTAL.Font.Style | FontStyle.Italic);
                     this.xrTOTAL.WidthF = sizeF.Width;
                 }
 
@@ -183,7 +183,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrVAT.LocationF = xyPoint;
                     if (isBold) this.xrVAT.Font = new Font(this.xrVAT.Font, FontStyle.Bold);
-                    if (isItalic) this.xrVAT.Font = new Font(this.xrVAT.Font, FontStyle.Italic);
+                    if (isItalic) this.xrVAT.Font = new Font(this.xrVAT.Font, this.xrVAT.Font.Style | FontStyle.Italic);
                     this.xrVAT.WidthF = sizeF.Width;
                 }
 
@@ -191,7 +191,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrVAT_TAX.LocationF = xyPoint;
                     if (isBold) this.xrVAT_TAX.Font = new Font(this.xrVAT_TAX.Font, FontStyle.Bold);
-                    if (isItalic) this.xrVAT_TAX.Font = new Font(this.xrVAT_TAX.Font, FontStyle.Italic);
+                    if (isItalic) this.xrVAT_TAX.Font = new Font(this.xrVAT_TAX.Font, this.xrVAT_TAX.Font.Style | FontStyle.Italic);
                     this.xrVAT_TAX.WidthF = sizeF.Width;
                 }
 
@@ -199,7 +199,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrAMOUNT.LocationF = xyPoint;
                     if (isBold) this.xrAMOUNT.Font = new Font(this.xrAMOUNT.Font, FontStyle.Bold);
-                    if (isItalic) this.xrAMOUNT.Font = new Font(this.xrAMOUNT.Font, FontStyle.Italic);
+                    if (isItalic) this.xrAMOUNT.Font = new Font(this.xrAMOUNT.Font, this.xrAMOUNT.Font.Style | FontStyle.Italic);
                     this.xrAMOUNT.WidthF = sizeF.Width;
                 }
 
@@ -207,7 +207,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrTEXT_MONEY.LocationF = xyPoint;
                     if (isBold) this.xrTEXT_MONEY.Font = new Font(this.xrTEXT_MONEY.Font, FontStyle.Bold);
-                    if (isItalic) this.xrTEXT_MONEY.Font = new Font(this.xrTEXT_MONEY.Font, FontStyle.Italic);
+                    if (isItalic) this.xrTEXT_MONEY.Font = new Font(this.xrTEXT_MONEY.Font, this.xrTEXT_MONEY.Font.Style | FontStyle.Italic);
                     this.xrTEXT_MONEY.WidthF = sizeF.Width;
                 }
 
@@ -215,7 +215,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrCUSTOMER_NM.LocationF = xyPoint;
                     if (isBold) this.xrCUSTOMER_NM.Font = new Font(this.xrCUSTOMER_NM.Font, FontStyle.Bold);
-                    if (isItalic) this.xrCUSTOMER_NM.Font = new Font(this.xrCUSTOMER_NM.Font, FontStyle.Italic);
+                    if (isItalic) this.xrCUSTOMER_NM.Font = new Font(this.xrCUSTOMER_NM.Font, this.xrCUSTOMER_NM.Font.Style | FontStyle.Italic);
                     this.xrCUSTOMER_NM.WidthF = sizeF.Width;
                 }
 
@@ -223,7 +223,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrBUYER_NM.LocationF = xyPoint;
                     if (isBold) this.xrBUYER_NM.Font = new Font(this.xrBUYER_NM.Font, FontStyle.Bold);
-                    if (isItalic) this.xrBUYER_NM.Font = new Font(this.xrBUYER_NM.Font, FontStyle.Italic);
+                    if (isItalic) this.xrBUYER_NM.Font = new Font(this.xrBUYER_NM.Font, this.xrBUYER_NM.Font.Style | FontStyle.Italic);
                     this.xrBUYER_NM.WidthF = sizeF.Width;
                 }
 
@@ -231,7 +231,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrTAX.LocationF = xyPoint;
                     if (isBold) this.xrTAX.Font = new Font(this.xrTAX.Font, FontStyle.Bold);
-                    if (isItalic) this.xrTAX.Font = new Font(this.xrTAX.Font, FontStyle.Italic);
+                    if (isItalic) this.xrTAX.Font = new Font(this.xrTAX.Font, this.xrTAX.Font.Style | FontStyle.Italic);
                     this.xrTAX.WidthF = sizeF.Width;
                 }
 
@@ -239,7 +239,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrADDRESS.LocationF = xyPoint;
                     if (isBold) this.xrADDRESS.Font = new Font(this.xrADDRESS.Font, FontStyle.Bold);
-                    if (isItalic) this.xrADDRESS.Font = new Font(this.xrADDRESS.Font, FontStyle.Italic);
+                    if (isItalic) this.xrADDRESS.Font = new Font(this.xrADDRESS.Font, this.xrADDRESS.Font.Style | FontStyle.Italic);
                     this.xrADDRESS.WidthF = sizeF.Width;
                 }
 
@@ -247,7 +247,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrPAYMENT_FORM.LocationF = xyPoint;
                     if (isBold) this.xrPAYMENT_FORM.Font = new Font(this.xrPAYMENT_FORM.Font, FontStyle.Bold);
-                    if (isItalic) this.xrPAYMENT_FORM.Font = new Font(this.xrPAYMENT_FORM.Font, FontStyle.Italic);
+                    if (isItalic) this.xrPAYMENT_FORM.Font = new Font(this.xrPAYMENT_FORM.Font, this.xrPAYMENT_FORM.Font.Style | FontStyle.Italic);
                     this.xrPAYMENT_FORM.WidthF = sizeF.Width;
                 }
 
@@ -255,7 +255,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrNUM_ORDER.LocationF = xyPoint;
                     if (isBold) this.xrNUM_ORDER.Font = new Font(this.xrNUM_ORDER.Font, FontStyle.Bold);
-                    if (isItalic) this.xrNUM_ORDER.Font = new Font(this.xrNUM_ORDER.Font, FontStyle.Italic);
+                    if (isItalic) this.xrNUM_ORDER.Font = new Font(this.xrNUM_ORDER.Font, this.xrNUM_ORDER.Font.Style | FontStyle.Italic);
                     this.xrNUM_ORDER.WidthF = sizeF.Width;
                 }
 
@@ -263,7 +263,7 @@ namespace ValvaVio.BillsReport
                 {
                     this.xrDELIVERY_NOTES.LocationF = xyPoint;
                     if (isBold) this.xrDELIVERY_NOTES.Font = new Font(this.xrDELIVERY_NOTES.Font, FontStyle.Bold);
-                    if (isItalic) this.xrDELIVERY_NOTES.Font = new Font(this.xrDELIVERY_NOTES.Font, FontStyle.Italic);
+                    if (isItalic) this.xrDELIVERY_NOTES.Font = new Font(this.xrDELIVERY_NOTES.Font, this.xrDELIVERY_NOTES.Font.Style | FontStyle.Italic);
                     this.xrDELIVERY_NOTES.WidthF = sizeF.Width;
                 }
 
