@@ -693,16 +693,15 @@ namespace ValvaVio.BillsReport
                 if ((row["Name_CD"] != null) && row["Name_CD"].ToString().Equals(this.xrDAY.Name))
                 {
                     this.xrDAY.LocationF = location;
-                    // Bold and italic are applied one after the other, and each new Font takes
-                    // only the given style. When both flags are set, italic replaces bold instead
-                    // of adding to it.
+                    // Bold and italic are applied one after the other. Italic is added to the
+                    // style already set, so when both flags are set the font is bold and italic.
                     if (isBold)
                     {
                         this.xrDAY.Font = new System.Drawing.Font(this.xrDAY.Font, System.Drawing.FontStyle.Bold);
                     }
                     if (isItalic)
                     {
-                        this.xrDAY.Font = new System.Drawing.Font(this.xrDAY.Font, System.Drawing.FontStyle.Italic);
+                        this.xrDAY.Font = new System.Drawing.Font(this.xrDAY.Font, this.xrDAY.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrDAY.WidthF = size.Width;
                     continue;
@@ -716,7 +715,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrMONTH.Font = new System.Drawing.Font(this.xrMONTH.Font, System.Drawing.FontStyle.Italic);
+                        this.xrMONTH.Font = new System.Drawing.Font(this.xrMONTH.Font, this.xrMONTH.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrMONTH.WidthF = size.Width;
                     continue;
@@ -730,7 +729,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrYEAR.Font = new System.Drawing.Font(this.xrYEAR.Font, System.Drawing.FontStyle.Italic);
+                        this.xrYEAR.Font = new System.Drawing.Font(this.xrYEAR.Font, this.xrYEAR.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrYEAR.WidthF = size.Width;
                     continue;
@@ -744,7 +743,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrTOTAL.Font = new System.Drawing.Font(this.xrTOTAL.Font, System.Drawing.FontStyle.Italic);
+                        this.xrTOTAL.Font = new System.Drawing.Font(this.xrTOTAL.Font, this.xrTOTAL.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrTOTAL.WidthF = size.Width;
                     continue;
@@ -760,7 +759,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrVAT.Font = new System.Drawing.Font(this.xrVAT.Font, System.Drawing.FontStyle.Italic);
+                        this.xrVAT.Font = new System.Drawing.Font(this.xrVAT.Font, this.xrVAT.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     continue;
                 }
@@ -773,7 +772,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrVAT_TAX.Font = new System.Drawing.Font(this.xrVAT_TAX.Font, System.Drawing.FontStyle.Italic);
+                        this.xrVAT_TAX.Font = new System.Drawing.Font(this.xrVAT_TAX.Font, this.xrVAT_TAX.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrVAT_TAX.WidthF = size.Width;
                     continue;
@@ -787,7 +786,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrAMOUNT.Font = new System.Drawing.Font(this.xrAMOUNT.Font, System.Drawing.FontStyle.Italic);
+                        this.xrAMOUNT.Font = new System.Drawing.Font(this.xrAMOUNT.Font, this.xrAMOUNT.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrAMOUNT.WidthF = size.Width;
                     continue;
@@ -801,7 +800,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrTEXT_MONEY.Font = new System.Drawing.Font(this.xrTEXT_MONEY.Font, System.Drawing.FontStyle.Italic);
+                        this.xrTEXT_MONEY.Font = new System.Drawing.Font(this.xrTEXT_MONEY.Font, this.xrTEXT_MONEY.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrTEXT_MONEY.WidthF = size.Width;
                     continue;
@@ -815,7 +814,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrCUSTOMER_NM.Font = new System.Drawing.Font(this.xrCUSTOMER_NM.Font, System.Drawing.FontStyle.Italic);
+                        this.xrCUSTOMER_NM.Font = new System.Drawing.Font(this.xrCUSTOMER_NM.Font, this.xrCUSTOMER_NM.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrCUSTOMER_NM.WidthF = size.Width;
                     continue;
@@ -829,7 +828,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrTAX.Font = new System.Drawing.Font(this.xrTAX.Font, System.Drawing.FontStyle.Italic);
+                        this.xrTAX.Font = new System.Drawing.Font(this.xrTAX.Font, this.xrTAX.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrTAX.WidthF = size.Width;
                     continue;
@@ -843,7 +842,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrADDRESS.Font = new System.Drawing.Font(this.xrADDRESS.Font, System.Drawing.FontStyle.Italic);
+                        this.xrADDRESS.Font = new System.Drawing.Font(this.xrADDRESS.Font, this.xrADDRESS.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrADDRESS.WidthF = size.Width;
                     continue;
@@ -857,7 +856,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrPAYMENT_FORM.Font = new System.Drawing.Font(this.xrPAYMENT_FORM.Font, System.Drawing.FontStyle.Italic);
+                        this.xrPAYMENT_FORM.Font = new System.Drawing.Font(this.xrPAYMENT_FORM.Font, this.xrPAYMENT_FORM.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrPAYMENT_FORM.WidthF = size.Width;
                     continue;
@@ -871,7 +870,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrNUM_ORDER.Font = new System.Drawing.Font(this.xrNUM_ORDER.Font, System.Drawing.FontStyle.Italic);
+                        this.xrNUM_ORDER.Font = new System.Drawing.Font(this.xrNUM_ORDER.Font, this.xrNUM_ORDER.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrNUM_ORDER.WidthF = size.Width;
                     continue;
@@ -885,7 +884,7 @@ namespace ValvaVio.BillsReport
                     }
                     if (isItalic)
                     {
-                        this.xrDELIVERY_NOTES.Font = new System.Drawing.Font(this.xrDELIVERY_NOTES.Font, System.Drawing.FontStyle.Italic);
+                        this.xrDELIVERY_NOTES.Font = new System.Drawing.Font(this.xrDELIVERY_NOTES.Font, this.xrDELIVERY_NOTES.Font.Style | System.Drawing.FontStyle.Italic);
                     }
                     this.xrDELIVERY_NOTES.WidthF = size.Width;
                     continue;
