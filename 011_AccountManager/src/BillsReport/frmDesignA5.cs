@@ -429,7 +429,7 @@ namespace AccountManager.BillsReport
                     }
                     if (italic)
                     {
-                        (control as FieldControl).Font = new Font((control as FieldControl).Font, FontStyle.Italic);
+                        (control as FieldControl).Font = new Font((control as FieldControl).Font, (control as FieldControl).Font.Style | FontStyle.Italic);
                     }
                 }
             }
