@@ -841,7 +841,7 @@ namespace AccountManager
                 // turned into an IN condition on TAX_CD.
                 if (fromCompanyCd != "ALL")
                 {
-                    query_where += " AND " + Common.makeQueryINCondition("TAX_CD", fromCompanyCd);
+                    query_where += " AND " + Common.makeQueryINCondition("TAX_CD", "'" + escapeSqlString(fromCompanyCd).Replace(",", "','") + "'");
                 }
                 if (billkind != "ALL")
                 {
@@ -1028,7 +1028,7 @@ namespace AccountManager
 
                 if (fromCompanyCd != "ALL")
                 {
-                    query_where += " AND " + Common.makeQueryINCondition("TAX_CD", fromCompanyCd);
+                    query_where += " AND " + Common.makeQueryINCondition("TAX_CD", "'" + escapeSqlString(fromCompanyCd).Replace(",", "','") + "'");
                 }
                 if (billkind != "ALL")
                 {
