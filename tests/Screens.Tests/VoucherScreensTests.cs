@@ -282,6 +282,43 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AnAutomaticallyNumberedVoucherUnderAPrefixIsKeyedAndNumberedUnderIt()
+        {
+            // The prefix PT, picked in a new receipt whose number is left to the program.
+            const string clear = "DELETE FROM am_c200_1483.chitnomanager WHERE CHIT_NO = 'PT'";
+            Forget("Under its prefix");
+            InProgram.Sql(clear + "; INSERT INTO am_c200_1483.chitnomanager (CHIT_NO) VALUES ('PT')");
+            try
+            {
+                InProgram.Run(() =>
+                {
+                    entry = f =>
+                    {
+                        Dialogs.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cb_chitType").SelectedItem = "PT";
+                        EnterLine(f, "1111", "131", 700000, "Under its prefix");
+                    };
+                    InDemoCompany((m, menus) =>
+                    {
+                        FormCHIT list = List(m, menus, new DateTime(2026, 11, 24));
+                        list.ucGridNavBar1_NavBarInsert();
+                        list.Close();
+                    });
+                });
+                // The key <user>-1-PT-<counter>, the number PT-<user>-1-<counter>.
+                DataRow saved = InProgram.Sql("SELECT c.CHIT_CD, c.CHIT_NO FROM am_c200_1483.chitinfo c JOIN am_c200_1483.chitdescriptioninfo s" +
+                    " ON s.CHIT_CD = c.CHIT_CD AND s.DESCRIPTION = 'Under its prefix' WHERE c.ISDEL <> '1'").Rows.Cast<DataRow>().Single();
+                string[] key = saved["CHIT_CD"].ToString().Split('-');
+                Assert.Equal(new[] { "1", "PT" }, key.Skip(1).Take(2).ToArray());
+                Assert.Equal(string.Format("PT-{0}-1-{1}", key[0], key[3]), saved["CHIT_NO"].ToString());
+            }
+            finally
+            {
+                Forget("Under its prefix");
+                InProgram.Sql(clear);
+            }
+        }
+
+        [Fact]
         public void SelectedVouchersAreRenumberedUnderAnotherPrefix()
         {
             InProgram.Run(() =>
