@@ -123,7 +123,7 @@ namespace ScreensTests
                 .Where(b => !string.IsNullOrEmpty(b.Text)).Select(b => b.Text).ToArray();
         }
 
-        /// <summary>Prints a book searched over the demo year; what its preview shows.</summary>
+        /// <summary>Prints a book searched over the demo year (then readied by <paramref name="prepare"/>); what its preview shows.</summary>
         static string[] PrintBook(frmMain m, MenuManager menus, string menu, Action<Form> prepare)
         {
             string[] printed = null;
@@ -136,8 +136,8 @@ namespace ScreensTests
                 return true;
             };
             Form book = Open(m, menus, menu);
-            if (prepare != null) prepare(book);
             Search(book, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+            if (prepare != null) prepare(book);
             book.GetType().GetMethod("ucGridNavBar1_NavBarPrint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(book, new object[] { "ENG" });
             book.Close();
@@ -160,6 +160,30 @@ namespace ScreensTests
                 foreach (string[] printed in new[] { grid, banded })
                     foreach (string text in new[] { "TF-1-3-D26011", "1311", "511", "20,000,000" }) Assert.Contains(text, printed);
                 foreach (string text in new[] { "Account detail ledger", "20,000,000", "IN-1-1-D26011", "12,000,000" }) Assert.Contains(text, ledger);
+            });
+        }
+
+        [Fact]
+        public void TheJournalOfAYearWithoutVouchersOpensItsPreviewOnTheBandedForm()
+        {
+            InProgram.Run(() =>
+            {
+                string[] printed = null, shown = null;
+                InDemoCompany((m, menus) =>
+                {
+                    int seen = Dialogs.Log.Count;
+                    // The banded form reads the journal again for the period on screen, here 2025 (the demo vouchers are all of 2026).
+                    printed = PrintBook(m, menus, "TSslipmng_journal", b =>
+                    {
+                        Dialogs.Field<DevExpress.XtraEditors.CheckEdit[]>(Dialogs.Field<object>(b, "ucGridNavBar1"), "chk")[0].Checked = true;
+                        object dates = Dialogs.Field<object>(b, "ucDate11");
+                        Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2025, 1, 1);
+                        Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2025, 12, 31);
+                    });
+                    shown = Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).ToArray();
+                });
+                Assert.Empty(shown);
+                Assert.NotNull(printed);                                                   // the preview opened
             });
         }
 
