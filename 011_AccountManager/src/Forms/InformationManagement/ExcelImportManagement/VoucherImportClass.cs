@@ -79,7 +79,11 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                         for (int i = 0; i < listImport.Count; i++)
                         {
                             ImportChitInfo importList = listImport[i];
-                            insertData(importList);
+                            if (!insertData(importList))
+                            {
+                                string failedChitNo = importList.chit.CHIT_NO;
+                                memoEditWindowStatus.BeginInvoke(new Action(() => this.memoEditWindowStatus.Text += Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSaveFail", true) + ": " + failedChitNo + " [" + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToLongTimeString() + "]\r\n"));
+                            }
                             this.progressBarPerform(progressBarControl);
 
                             if (i == listImport.Count - 1)
@@ -273,6 +277,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                                         {
                                             if (sCredit.IndexOf(Account_C200_Manager._s1331) == 0 || sCredit.IndexOf(Account_C200_Manager._s13883) == 0)
                                             {
+                                                // 'row' is the sheet row above: the amount of the line above (the goods) is this
+                                                // VAT line's taxable amount, kept in VAT_AMOUNT (see checkValidWithChitDetailData).
                                                 colChar = 'O';
                                                 var vatAmountRange = _wSheet.get_Range(colChar.ToString() + row, Missing.Value);
                                                 if (vatAmountRange != null)
