@@ -981,13 +981,14 @@ namespace AccountManager
                                     dArray_5511[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
                                 }
 
+                                dArray_5512 = new double[4];
                                 if (isDecision)
                                 {
                                     dataRowArray = dtItem.Select("ITEM_NM_NO = '26'");
                                     dArray_5512[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                     dArray_5512[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 }
-                                if (flag7)
+                                if (isDecision && flag7)
                                 {
                                     dArray_5512[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_5512[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1031,6 +1032,7 @@ namespace AccountManager
                                 dArray_5511[2] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_5511[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
 
+                                dArray_5512 = new double[4];
                                 if (isDecision)
                                 {
                                     dataRowArray = dtItem.Select("ITEM_NM_NO = '26'");
@@ -1384,7 +1386,7 @@ namespace AccountManager
                                     dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                     dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 }
-                                if (flag7)
+                                if (isDecision && flag7)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1442,7 +1444,7 @@ namespace AccountManager
                             }
                             else
                             {
-                                dr_Item[THISYEARMONEY] = dArray[1];						//당기누적
+                                dr_Item[THISYEARMONEY] = this._bMoneyType ? dArray[2] : dArray[1];						//당기누적
                                 dr_Item[LASTYEARMONEY] = dArray[0];						//전기누적
                             }
                         }
@@ -1469,11 +1471,13 @@ namespace AccountManager
             {
 
                 // This branch runs when decision is not "48" and Common.is200 is false. Rows with
-                // a blank item number are not skipped here.
+                // a blank item number are skipped here.
                 foreach (DataRow dr_Item in dtItem.Rows)
                 {
                     empty = true;
                     itemNoLine = dr_Item["ITEM_NM_NO"].ToString();
+
+                    if (itemNoLine == "") { continue; }
 
                     // As in the other branches, '70' ends the pass and later rows stay unchanged.
                     if (itemNoLine.Equals("70")) break;
@@ -1967,13 +1971,14 @@ namespace AccountManager
                                     dArray_51[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
                                 }
 
+                                dArray_52 = new double[4];
                                 if (isDecision)
                                 {
                                     dataRowArray = dtItem.Select("ITEM_NM_NO = 25");
                                     dArray_52[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                     dArray_52[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 }
-                                if (flag7)
+                                if (isDecision && flag7)
                                 {
                                     dArray_52[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_52[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2016,6 +2021,7 @@ namespace AccountManager
                                 dArray_51[2] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_51[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
 
+                                dArray_52 = new double[4];
                                 if (isDecision)
                                 {
                                     dataRowArray = dtItem.Select("ITEM_NM_NO = 25");
@@ -2347,7 +2353,7 @@ namespace AccountManager
                                     dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                     dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 }
-                                if (flag7)
+                                if (isDecision && flag7)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2959,6 +2965,7 @@ namespace AccountManager
                                 dArray_133_51[2] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_133_51[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
 
+                                dArray_133_52 = new double[4];
                                 if (isDecision)
                                 {
                                     dataRowArray = dtItem.Select("ITEM_NM_NO = '25'");
@@ -3349,11 +3356,13 @@ namespace AccountManager
             {
 
                 // The last branch runs when decision is "48" and Common.is133 is false. Blank item
-                // numbers are not skipped.
+                // numbers are skipped.
                 foreach (DataRow dr_Item in dtItem.Rows)
                 {
                     empty = true;
                     itemNoLine = dr_Item["ITEM_NM_NO"].ToString();
+
+                    if (itemNoLine == "") { continue; }
 
                     if (itemNoLine.Equals("70")) break;
 
@@ -3835,6 +3844,7 @@ namespace AccountManager
                                 dArray_51[2] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_51[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
 
+                                dArray_52 = new double[4];
                                 if (isDecision)
                                 {
                                     dataRowArray = dtItem.Select("ITEM_NM_NO = '25'");
