@@ -38,10 +38,11 @@ namespace AccountManager
             // dtTitle stays null when the call returns nothing. Every title lookup then fails
             // inside its try and falls back to the code-only label.
             if (ds_temp != null && ds_temp.Tables.Count > 0) dtTitle = ds_temp.Tables[0];
-            // Items are handled one after another, and dtThis is rebuilt from dtTemp for each item
-            // that has a this-year table.
+            if (dtTemp == null && dtLast == null) return;
+            // Items are handled one after another, and dtThis is built afresh for each item.
             foreach (string ITEM_NM_NO in liITEM_TEM)
             {
+                dtThis = null;
                 switch (ITEM_NM_NO)
                 {
                     #region ITEM_NM_NO = "25":
