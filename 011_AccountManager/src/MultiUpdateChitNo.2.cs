@@ -156,10 +156,9 @@ namespace AccountManager
                 }
                 else
                 {
-                    // Both boxes are checked here. The calls below and the CheckedChanged handlers
-                    // then leave the 4-digit box cleared, so a "4" style can end up as 2-digit.
-                    chk_Year2number.Checked = true;
-                    ck_replace2Number.Checked = true;
+                    // Only the 4-digit boxes are checked here.
+                    chk_Year2number.Checked = false;
+                    ck_replace2Number.Checked = false;
                     chk_Year4number.Checked = true;
                     ck_replace4Number.Checked = true;
                 }
@@ -346,9 +345,18 @@ namespace AccountManager
                 }
                 else
                 {
-                    // Clearing any single row clears the header. In this branch listStrSelect
-                    // stays empty until the next change.
+                    // Clearing any single row clears the header. The list is then rebuilt from
+                    // the rows that stay checked.
+                    grdView.SetRowCellValue(e.RowHandle, "CHECK", false);
                     grdView.SetRowCellValue(0, "CHECK", false);
+                    for (int i = 0; i < grdView.RowCount; i++)
+                    {
+                        if ((bool)grdView.GetRowCellValue(i, "CHECK"))
+                        {
+                            KeyValuePair<string, string> pair = new KeyValuePair<string, string>(grdView.GetRowCellValue(i, "CHIT_CD").ToString(), grdView.GetRowCellValue(i, "CHIT_NO").ToString());
+                            listStrSelect.Add(pair);
+                        }
+                    }
                     check = 0;
                 }
             }
@@ -414,12 +422,12 @@ namespace AccountManager
         }
 
         /// <summary>
-        /// Doubles single quotes so values can be placed inside '...' SQL literals. For example,
-        /// O'B becomes O''B. Null gives an empty literal.
+        /// Doubles backslashes and single quotes so values can be placed inside '...' SQL literals.
+        /// For example, O'B becomes O''B. Null gives an empty literal.
         /// </summary>
         private static string escapeSql(string value)
         {
-            return value == null ? string.Empty : value.Replace("'", "''");
+            return value == null ? string.Empty : value.Replace("\\", "\\\\").Replace("'", "''");
         }
         #endregion
 
