@@ -195,7 +195,7 @@ namespace AccountManager
                 {
                     // The stmt_dt.Select below relies on _isNotProcess being false, because that
                     // is the only case in which stmt_dt was queried.
-                    if (!_value.Equals("ALL") && !_isNotProcess)
+                    if (!_value.Equals("ALL") && !_isNotProcess && stmt_dt != null)
                     {
                         string[] accs = _value.Split(',');
                         foreach (string acc in accs)
@@ -466,9 +466,9 @@ namespace AccountManager
                                 if (preDebt != 0 || preCred != 0 || FC_preDebt != 0 || FC_preCred != 0)
                                 {
                                     // This calls the overload with split balances, so the FC
-                                    // columns get the raw debit and credit rather than the netted
-                                    // ones, and all balance columns are 0.
-                                    dv.Table.Rows.InsertAt(getOpeningRow(dv.Table, preDebt, preCred, 0, 0, FC_preDeb, FC_preCdt, 0, 0, "" + tmpRow["ACC_CD"], "" + tmpRow["DEPARTMENT_CD"]), 0);
+                                    // columns get the netted debit and credit, and all balance
+                                    // columns are 0.
+                                    dv.Table.Rows.InsertAt(getOpeningRow(dv.Table, preDebt, preCred, 0, 0, FC_preDebt, FC_preCred, 0, 0, "" + tmpRow["ACC_CD"], "" + tmpRow["DEPARTMENT_CD"]), 0);
                                 }
 
                                 #endregion
@@ -771,9 +771,12 @@ namespace AccountManager
                 else if (column.ColumnName.IndexOf("DESCRIPTION2") > -1 || column.ColumnName.IndexOf("DESCRIPTION") > -1)
                 {
                     // For this company, each language column gets text in its own language, with
-                    // the "*** x ***" spacing that the display pass checks for.
+                    // the " *** x *** " spacing that the display pass checks for.
                     if (Config.Instance.configData.companyCD == "2122")
+                    {
                         setDescriptionLanguage(result, column.ColumnName, "lbllastyearmoney_BS");
+                        result[index] = " " + result[index] + " ";
+                    }
                     else
                         result[index] = " *** " + LanguageManager.Instance.getLanguage("lbllastyearmoney_BS", true) + " *** ";
                 }
