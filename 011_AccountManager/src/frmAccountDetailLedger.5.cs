@@ -307,8 +307,8 @@ namespace AccountManager
                 col.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
                 // Amount columns are matched by substring, so this branch catches DEBIT_AMOUNT,
                 // CREDIT_AMOUNT, BAL_DEBTOR, BAL_CREDIT and their FC variants before the later
-                // visibility branches can see them. As a result, these columns keep their default
-                // visibility and are never hidden by the currency display option below.
+                // visibility branches can see them, so their visibility for the currency display
+                // option is set here as well.
                 if (col.FieldName.IndexOf("DEBIT_AMOUNT") > -1
                     || col.FieldName.IndexOf("CREDIT_AMOUNT") > -1
                     || col.FieldName.IndexOf("BAL_DEBTOR") > -1
@@ -330,6 +330,7 @@ namespace AccountManager
 
                     col.DisplayFormat.FormatType = FormatType.Numeric;
                     col.DisplayFormat.FormatString = u;
+                    col.Visible = col.FieldName.IndexOf("FC_") > -1 ? stDC.DCWayCode != DisplayCurrencyWay.VND : stDC.DCWayCode != DisplayCurrencyWay.FC;
                 }
                 else if (col.FieldName.IndexOf("DEP_NAME_") == 0)
                 {
