@@ -105,7 +105,7 @@ namespace AccountManager
                         }
 
                     }
-                    if (column.FieldName.IndexOf("BAL_CREDIT") > -1)
+                    if (column.FieldName.IndexOf("BAL_CREDIT") > -1 && column.FieldName.IndexOf("FC_BAL_CREDIT") < 0)
                     {
                         if (_isOtherForm_Call_CRE)
                         {
@@ -134,7 +134,7 @@ namespace AccountManager
                         if (_isOtherForm_Call_CRE)
                         {
                             column.Summary.Clear();
-                            GridColumnSummaryItem item1 = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, column.FieldName, Common.ToCurrency(dArr[4], false));
+                            GridColumnSummaryItem item1 = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, column.FieldName, Common.ToCurrency(dArr[3], false));
                             column.Summary.Add(item1);
                             GridColumnSummaryItem item2 = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, column.FieldName, Common.ToCurrency(dArr[7], false));
                             column.Summary.Add(item2);
