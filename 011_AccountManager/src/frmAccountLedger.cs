@@ -800,10 +800,13 @@ namespace AccountManager
                     Utils.Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("msgNoSelectAccountCode", true), LanguageManager.Instance.getLanguage("AccountManager", true), Utils.MessageBoxExButton.OK);
                 }
                 isReturn = true;
-                // This clones the schema of the DataView already bound to the target grid, so it
-                // assumes a query has bound this grid at least once.
-                DataTable temp = ((DataView)grid.DataSource).Table.Clone();
-                gridControl.DataSource = temp.DefaultView;
+                // This clones the schema of the DataView already bound to the target grid. A grid
+                // that was never bound is left as it is.
+                if (grid.DataSource is DataView)
+                {
+                    DataTable temp = ((DataView)grid.DataSource).Table.Clone();
+                    grid.DataSource = temp.DefaultView;
+                }
             }
 
             try
@@ -1267,6 +1270,8 @@ namespace AccountManager
                         dAmount_info[9] = 0;
                         dAmount_info[10] = 0;
                         dAmount_info[11] = 0;
+                        dAmount_info[12] = 0;
+                        dAmount_info[13] = 0;
                     }
 
                     #region - VN 계정이 생성되지 않을 경우 -
@@ -1684,10 +1689,9 @@ namespace AccountManager
                             // rows do not fill the ledger.
                             if (Amt_1 != 0 || Amt_2 != 0 || Amt_3 != 0 || Amt_4 != 0)
                             {
-                                // This uses the ten-argument overload. The base debit and credit
-                                // are netted, while the FC debit and credit columns receive the
-                                // un-netted totals.
-                                dv.Table.Rows.InsertAt(getOpeningRow(dv.Table, Amt_1, Amt_2, 0, 0, dTmp_Debit2, dTmp_Credit2, 0, 0, row["ACC_CD"].ToString()), 0);
+                                // This uses the ten-argument overload. The base and FC debit and
+                                // credit are both netted.
+                                dv.Table.Rows.InsertAt(getOpeningRow(dv.Table, Amt_1, Amt_2, 0, 0, Amt_3, Amt_4, 0, 0, row["ACC_CD"].ToString()), 0);
                             }
 
                             #endregion
@@ -1996,6 +2000,7 @@ namespace AccountManager
                 if (col.FieldName.IndexOf("AMOUNT") > -1)
                 {
                     col.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+                    col.Visible = col.FieldName.IndexOf("FC_") > -1 ? dc.DCWayCode != DisplayCurrencyWay.VND : dc.DCWayCode != DisplayCurrencyWay.FC;
                     if (col.FieldName.IndexOf("FC_") > -1)
                         strDigit = "N" + Common.NUMBER_DIGIT;
                     else
