@@ -693,7 +693,7 @@ namespace AccountManager
             grid.DataSource = dv;
             // Columns are regenerated from the DataView each load, so the hiding and alignment in
             // setGridControlAttribute must run after this.
-            grdView.PopulateColumns();
+            view.PopulateColumns();
             view.BestFitColumns();
             view.OptionsView.ColumnAutoWidth = false;
 
