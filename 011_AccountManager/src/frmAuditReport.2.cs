@@ -53,12 +53,10 @@ namespace AccountManager
                 object[] arrData = new object[]{  getLanguage(string.Concat(rows[i]["CUSTOMER_NM_KOR"]),string.Concat( rows[i]["CUSTOMER_NM_EN"]),string.Concat(rows[i]["CUSTOMER_NM"]),"KOR"),
                                                   getLanguage(string.Concat(rows[i]["CUSTOMER_NM_KOR"]),string.Concat( rows[i]["CUSTOMER_NM_EN"]),string.Concat(rows[i]["CUSTOMER_NM"]),"ENG"),
                                                   getLanguage(string.Concat(rows[i]["CUSTOMER_NM_KOR"]),string.Concat( rows[i]["CUSTOMER_NM_EN"]),string.Concat(rows[i]["CUSTOMER_NM"]),"VIET"),
-                                                      0 ,rows[i][sPreCol]     };
+                                                      rows[i][sEndCol] ,rows[i][sPreCol]     };
                 if (arr.ContainsKey(sKey))
                 {
-                    // Keeps the current amount from the first pass, since this row only carries a
-                    // prior amount. Without this, a customer in both top fives would lose its
-                    // current balance.
+                    // Keeps the current amount already taken for this customer, so it is not counted twice.
                     arrData[3] = Common.AsDouble(arr[sKey].GetValue(3));
                     arrData[4] = Common.AsDouble(arrData[4]) + Common.AsDouble(arr[sKey].GetValue(4));
                     arr[sKey] = arrData;
