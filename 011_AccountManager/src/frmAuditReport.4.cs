@@ -336,9 +336,9 @@ namespace AccountManager
                 }
                 Common.CloseWaitForm();
                 // tbAuditReportGrid is null if an exception happens before the cash-flow data is
-                // loaded, and Dispose would then throw here.
+                // loaded, so it is disposed only when set.
                 dsPrintAuditReport.Dispose();
-                tbAuditReportGrid.Dispose();
+                if (tbAuditReportGrid != null) tbAuditReportGrid.Dispose();
             }
         }
 
