@@ -135,6 +135,7 @@ namespace AccountManager
             int index = grdView.FocusedRowHandle;
             DataTable dt = (gridControl.DataSource as DataView).Table;
             DataRow currentRow = grdView.GetDataRow(index);
+            if (currentRow == null) return;
 
             if (currentRow["AUDIT_ORDER"] + "" != "")
             {
@@ -180,7 +181,7 @@ namespace AccountManager
             }
             else
             {
-                DataRow[] rowDelete = dt.Select("AUDIT_ORDER LIKE '" + currentRow["AUDIT_ORDER"] + "%'");
+                DataRow[] rowDelete = dt.Select("AUDIT_ORDER = '" + currentRow["AUDIT_ORDER"] + "' OR AUDIT_ORDER LIKE '" + currentRow["AUDIT_ORDER"] + ".%'");
 
                 try
                 {
