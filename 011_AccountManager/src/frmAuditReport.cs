@@ -216,7 +216,7 @@ namespace AccountManager
                 dsAuditReport.Tables.Add("tbFixedAssetsSpecLast");
                 // Fixed-asset figures are taken at 31 December of the year before the start year
                 // and of the start year itself. This holds whatever endDay is.
-                DateTime _toDate = DateTime.ParseExact("31/12/" + (startDay.Year - 1), "dd/MM/yyyy", null);
+                DateTime _toDate = DateTime.ParseExact("31/12/" + (startDay.Year - 1), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 frmFixedAssetsSpec _frDSDC = new frmFixedAssetsSpec(_toDate);
                 dtClone = _frDSDC.getDataGridControl();
                 // AcceptChanges before Merge makes the merged rows arrive as Unchanged, so they
@@ -226,7 +226,7 @@ namespace AccountManager
                 _frDSDC.Dispose();
 
                 dsAuditReport.Tables.Add("tbFixedAssetsSpecThis");
-                _toDate = DateTime.ParseExact("31/12/" + startDay.Year, "dd/MM/yyyy", null);
+                _toDate = DateTime.ParseExact("31/12/" + startDay.Year, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 frmFixedAssetsSpec frDSDCThis = new frmFixedAssetsSpec(_toDate);
                 dtClone = frDSDCThis.getDataGridControl();
                 dtClone.AcceptChanges();
@@ -450,7 +450,7 @@ namespace AccountManager
                                  // match sums to null, which is shown as 0 after AsDouble.
                                  if(sItemCol[i].Contains("-"))
                                 {
-                                    drNew["ITEM_COL_" + (i + 1) + "_KOR"] = drNew["ITEM_COL_" + (i + 1) + "_ENG"] = drNew["ITEM_COL_" + (i + 1) + "_VIET"] = (Common.AsDouble(_table.Compute("SUM(" + sItemCol[i] + ")", sWhere[i - 1])) * -1).ToString("N0");// It should be noted There is no -số lượng;
+                                    drNew["ITEM_COL_" + (i + 1) + "_KOR"] = drNew["ITEM_COL_" + (i + 1) + "_ENG"] = drNew["ITEM_COL_" + (i + 1) + "_VIET"] = (Common.AsDouble(_table.Compute("SUM(" + sItemCol[i].Replace("-", "") + ")", sWhere[i - 1])) * -1).ToString("N0");// It should be noted There is no -số lượng;
                                 }
                                 else
                                 {
