@@ -955,7 +955,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                     else
                         filter = string.Format("ACC_CD = '{0}'", sAccCD);
 
-                    DataRow[] filteredRow = ds1.Tables[0].Select(strBankCDCondition);
+                    DataRow[] filteredRow = ds1.Tables[0].Select(string.Format("{0} AND ({1})", filter, strBankCDCondition));
 
                     // Journal rows are read from the first day of the carry-forward month up to
                     // the day before the search begins. For example, carry-forward 20240315 and
@@ -966,12 +966,12 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                     BeginDay = BeginDay.AddDays(-1);
                     string EndDay = string.Format("{0}", Common.DateTimeToString(BeginDay));
 
-                    string queryGL = "SELECT ACC_CD, BANK_CD, DEBIT_AMOUNT, CREDIT_AMOUNT, DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT FROM chitdetailinfo_oneline WHERE CHIT_YMD BETWEEN '{0}' AND '{1}'";
+                    string queryGL = "SELECT ACC_CD, BANK_CD, DEPARTMENT_CD, DEBIT_AMOUNT, CREDIT_AMOUNT, DEBIT_FC_AMOUNT, CREDIT_FC_AMOUNT FROM chitdetailinfo_oneline WHERE CHIT_YMD BETWEEN '{0}' AND '{1}'";
 
                     filter = string.Format("{0} AND ({1})", filter, strBankCDCondition);
 
-                    // Department branch: the journal rows are filtered by bank only. The filter
-                    // that includes DEPARTMENT_CD is built but not used for this Select.
+                    // Department branch: the journal rows are filtered by account, bank and
+                    // DEPARTMENT_CD.
                     if ("A001" != sDepartmentCD)
                     {
                         sDep = string.Format("AND DEPARTMENT_CD = '{0}'", sDepartmentCD);
@@ -980,7 +980,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
 
                         filter = string.Format("{0} {1}", filter, sDep);
 
-                        DataRow[] filteredRow2 = dsData2.Tables[0].Select(strBankCDCondition);
+                        DataRow[] filteredRow2 = dsData2.Tables[0].Select(filter);
 
 
                         // In this branch the before_states amounts are added only when there are
