@@ -432,7 +432,10 @@ namespace AccountManager
                         deleteFocusedRow();
                         break;
                     case (Keys.Control | Keys.S):
-                        buttonSave_Click(null, null);
+                        if ("41" != GlobalData.Instance.data.userLV)
+                        {
+                            buttonSave_Click(null, null);
+                        }
                         break;
                     case (Keys.Control | Keys.I):
                         addRow();
@@ -457,7 +460,10 @@ namespace AccountManager
                 switch (e.KeyData)
                 {
                     case (Keys.Control | Keys.M):
-                        buttonModify_Click(null, null);
+                        if ("41" != GlobalData.Instance.data.userLV)
+                        {
+                            buttonModify_Click(null, null);
+                        }
                         break;
                     case (Keys.Control | Keys.P):
                         break;
