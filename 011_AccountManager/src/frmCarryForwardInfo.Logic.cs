@@ -27,8 +27,6 @@ namespace AccountManager
         /// </summary>
         private Boolean insertData(int index)
         {
-            Common.ShowWaitForm(this);
-
             // Rows whose ISABLEINPUT is "0" cannot be edited, so the method stops before asking
             // the user anything.
             var isable = "0" != grdView.GetRowCellValue(index, "ISABLEINPUT").ToString();
@@ -46,6 +44,8 @@ namespace AccountManager
             {
                 return false;
             }
+
+            Common.ShowWaitForm(this);
 
             try
             {
@@ -135,9 +135,9 @@ namespace AccountManager
 
                                 // Only rows with at least one non-zero amount are stored, so empty
                                 // customer lines never produce a record. DEBIT_SGD and CREDIT_SGD
-                                // are not part of this filter, so a row with only an SGD amount is
-                                // left out.
-                                DataRow[] allGridViewData = (gridControl1.DataSource as DataTable).Select("DEBIT_USD_VND <> 0 OR CREDIT_USD_VND <> 0 OR DEBIT_EUR_VND <> 0 OR CREDIT_EUR_VND <> 0 OR DEBIT <> 0 OR CREDIT <> 0 OR DEBIT_USD <> 0 OR DEBIT_KRW <> 0 OR DEBIT_EUR <> 0 OR DEBIT_HKD <> 0 OR DEBIT_JPY <> 0 OR CREDIT_USD <> 0 OR CREDIT_KRW <> 0 OR CREDIT_EUR <> 0 OR CREDIT_HKD <> 0 OR CREDIT_JPY <> 0");
+                                // are part of this filter too, so a row with only an SGD amount is
+                                // kept.
+                                DataRow[] allGridViewData = (gridControl1.DataSource as DataTable).Select("DEBIT_USD_VND <> 0 OR CREDIT_USD_VND <> 0 OR DEBIT_EUR_VND <> 0 OR CREDIT_EUR_VND <> 0 OR DEBIT <> 0 OR CREDIT <> 0 OR DEBIT_USD <> 0 OR DEBIT_KRW <> 0 OR DEBIT_EUR <> 0 OR DEBIT_HKD <> 0 OR DEBIT_JPY <> 0 OR DEBIT_SGD <> 0 OR CREDIT_USD <> 0 OR CREDIT_KRW <> 0 OR CREDIT_EUR <> 0 OR CREDIT_HKD <> 0 OR CREDIT_JPY <> 0 OR CREDIT_SGD <> 0");
 
                                 // The old client balances for this account are deleted before the
                                 // rows are inserted again. Saving twice therefore replaces the
@@ -207,8 +207,8 @@ namespace AccountManager
                         case OpeningInputType.DEPARTMENT_CLOSE:
                             {
                                 // This uses the same non-zero filter as the client case. Rows with
-                                // only SGD amounts are not selected.
-                                DataRow[] allGridViewData = (gridControl1.DataSource as DataTable).Select("DEBIT_USD_VND <> 0 OR CREDIT_USD_VND <> 0 OR DEBIT_EUR_VND <> 0 OR CREDIT_EUR_VND <> 0 OR DEBIT <> 0 OR CREDIT <> 0 OR DEBIT_USD <> 0 OR DEBIT_KRW <> 0 OR DEBIT_EUR <> 0 OR DEBIT_HKD <> 0 OR DEBIT_JPY <> 0 OR CREDIT_USD <> 0 OR CREDIT_KRW <> 0 OR CREDIT_EUR <> 0 OR CREDIT_HKD <> 0 OR CREDIT_JPY <> 0");
+                                // only SGD amounts are selected too.
+                                DataRow[] allGridViewData = (gridControl1.DataSource as DataTable).Select("DEBIT_USD_VND <> 0 OR CREDIT_USD_VND <> 0 OR DEBIT_EUR_VND <> 0 OR CREDIT_EUR_VND <> 0 OR DEBIT <> 0 OR CREDIT <> 0 OR DEBIT_USD <> 0 OR DEBIT_KRW <> 0 OR DEBIT_EUR <> 0 OR DEBIT_HKD <> 0 OR DEBIT_JPY <> 0 OR DEBIT_SGD <> 0 OR CREDIT_USD <> 0 OR CREDIT_KRW <> 0 OR CREDIT_EUR <> 0 OR CREDIT_HKD <> 0 OR CREDIT_JPY <> 0 OR CREDIT_SGD <> 0");
 
                                 // Existing department balances for the account are cleared first,
                                 // so the inserts replace them.
@@ -269,8 +269,8 @@ namespace AccountManager
                         case OpeningInputType.BANK_CLOSE:
                             {
                                 // This uses the same non-zero filter as the client case. Rows with
-                                // only SGD amounts are not selected.
-                                DataRow[] allGridViewData = (gridControl1.DataSource as DataTable).Select("DEBIT_USD_VND <> 0 OR CREDIT_USD_VND <> 0 OR DEBIT_EUR_VND <> 0 OR CREDIT_EUR_VND <> 0 OR DEBIT <> 0 OR CREDIT <> 0 OR DEBIT_USD <> 0 OR DEBIT_KRW <> 0 OR DEBIT_EUR <> 0 OR DEBIT_HKD <> 0 OR DEBIT_JPY <> 0 OR CREDIT_USD <> 0 OR CREDIT_KRW <> 0 OR CREDIT_EUR <> 0 OR CREDIT_HKD <> 0 OR CREDIT_JPY <> 0");
+                                // only SGD amounts are selected too.
+                                DataRow[] allGridViewData = (gridControl1.DataSource as DataTable).Select("DEBIT_USD_VND <> 0 OR CREDIT_USD_VND <> 0 OR DEBIT_EUR_VND <> 0 OR CREDIT_EUR_VND <> 0 OR DEBIT <> 0 OR CREDIT <> 0 OR DEBIT_USD <> 0 OR DEBIT_KRW <> 0 OR DEBIT_EUR <> 0 OR DEBIT_HKD <> 0 OR DEBIT_JPY <> 0 OR DEBIT_SGD <> 0 OR CREDIT_USD <> 0 OR CREDIT_KRW <> 0 OR CREDIT_EUR <> 0 OR CREDIT_HKD <> 0 OR CREDIT_JPY <> 0 OR CREDIT_SGD <> 0");
 
                                 // Existing bank balances for the account are cleared first, so the
                                 // inserts replace them.
