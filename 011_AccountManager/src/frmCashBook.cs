@@ -1026,6 +1026,8 @@ namespace AccountManager
         public List<double> getBasicMoney(DataRow[] drUseSelectData, List<double> ltCloseInfo, string strAccCD)
         {
             stDisplayCurrency displayCurrency = ucFCType1.getResult();
+            int nIndex = Common.getStartIndexforFC(displayCurrency);
+            if (nIndex == 0) nIndex = 2;
 
             foreach (DataRow dr in drUseSelectData)
             {
@@ -1038,7 +1040,7 @@ namespace AccountManager
                     if (dr["FC_TYPE"].ToString().Contains(displayCurrency.FC_TYPE.ToString()))
                     {
                         // BAL_FC_DEBTOR
-                        ltCloseInfo[2] += Math.Round(dr["FC_AMOUNT"].ToString().ToDouble(), Common.NUMBER_DIGIT);
+                        ltCloseInfo[nIndex] += Math.Round(dr["FC_AMOUNT"].ToString().ToDouble(), Common.NUMBER_DIGIT);
                     }
                 }
                 else if (dr["CREDIT"].ToString().IndexOf(strAccCD) == 0)
@@ -1047,7 +1049,7 @@ namespace AccountManager
                     if (dr["FC_TYPE"].ToString().Contains(displayCurrency.FC_TYPE.ToString()))
                     {
                         //BAL_FC_CREDIT
-                        ltCloseInfo[3] += Math.Round(dr["FC_AMOUNT"].ToString().ToDouble(), Common.NUMBER_DIGIT);
+                        ltCloseInfo[nIndex + 1] += Math.Round(dr["FC_AMOUNT"].ToString().ToDouble(), Common.NUMBER_DIGIT);
                     }
                 }
             }
