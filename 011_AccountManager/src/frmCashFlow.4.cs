@@ -420,6 +420,11 @@ namespace AccountManager
                         // of the start year.
                         iPrevMonth = fromdate.Month - ((dateTo.Month - fromdate.Month) + 12);
                         iPrevYear = fromdate.Year;
+                        while (iPrevMonth <= 0)
+                        {
+                            iPrevMonth += 12;
+                            iPrevYear--;
+                        }
                     }
                 }
                 else
@@ -445,36 +450,49 @@ namespace AccountManager
                             iThisYear = fromdate.Year;
                             iPrevMonth = fromdate.Month - 1;
                             iPrevYear = fromdate.Year - 1;
+                            if (iThisMonth <= 0)
+                            {
+                                iThisMonth += 12;
+                                iThisYear--;
+                                iPrevMonth += 12;
+                                iPrevYear--;
+                            }
                         }
                         else
                         {
 
                             // A shorter span, for example Oct 2023 to Mar 2024 (iDiff=5). This
-                            // gives this = 10 - 6 = 4, prev = 9, and last = 10. Results below 1
-                            // are clamped to 1, not wrapped into the prior year.
-                            iThisMonth = fromdate.Month - (iDiff + 1);
+                            // gives this = 10 - 1 = 9, prev = 10 - 7 = 3, and last = 4. Results
+                            // below 1 are wrapped into the prior year.
+                            iThisMonth = fromdate.Month - 1;
+                            iThisYear = fromdate.Year;
 
                             if (iThisMonth <= 0)
                             {
-                                iThisMonth = 1;
+                                iThisMonth += 12;
+                                iThisYear = fromdate.Year - 1;
                             }
-                            iThisYear = fromdate.Year;
 
-                            iPrevMonth = fromdate.Month - 1;
+                            iPrevMonth = fromdate.Month - (iDiff + 2);
+                            iPrevYear = fromdate.Year;
 
                             if (iPrevMonth <= 0)
                             {
-                                iPrevMonth = 1;
+                                iPrevMonth += 12;
+                                iPrevYear = fromdate.Year - 1;
                             }
-
-                            iPrevYear = fromdate.Year;
                         }
                     }
 
                     // For these ranges the window start is the month after prev, in prev's year. A
-                    // prev of 12 would give month 13.
+                    // prev of 12 moves to January of the next year.
                     iLastMonth = iPrevMonth + 1;
                     iLastYear = iPrevYear;
+                    if (iLastMonth > 12)
+                    {
+                        iLastMonth = 1;
+                        iLastYear++;
+                    }
                 }
 
 
@@ -966,31 +984,44 @@ namespace AccountManager
                             iThisYear = fromdate.Year;
                             iPrevMonth = fromdate.Month - 1;
                             iPrevYear = fromdate.Year - 1;
+                            if (iThisMonth <= 0)
+                            {
+                                iThisMonth += 12;
+                                iThisYear--;
+                                iPrevMonth += 12;
+                                iPrevYear--;
+                            }
                         }
                         else
                         {
 
-                            iThisMonth = fromdate.Month - (iDiff + 1);
+                            iThisMonth = fromdate.Month - 1;
+                            iThisYear = fromdate.Year;
 
                             if (iThisMonth <= 0)
                             {
-                                iThisMonth = 1;
+                                iThisMonth += 12;
+                                iThisYear = fromdate.Year - 1;
                             }
-                            iThisYear = fromdate.Year;
 
-                            iPrevMonth = fromdate.Month - 1;
+                            iPrevMonth = fromdate.Month - (iDiff + 2);
+                            iPrevYear = fromdate.Year;
 
                             if (iPrevMonth <= 0)
                             {
-                                iPrevMonth = 1;
+                                iPrevMonth += 12;
+                                iPrevYear = fromdate.Year - 1;
                             }
-
-                            iPrevYear = fromdate.Year;
                         }
                     }
 
                     iLastMonth = iPrevMonth + 1;
                     iLastYear = iPrevYear;
+                    if (iLastMonth > 12)
+                    {
+                        iLastMonth = 1;
+                        iLastYear++;
+                    }
                 }
 
 
