@@ -204,8 +204,11 @@ namespace AccountManager
             {
                 TMPROW["THISPERIOD"] = dtThisYear.Rows[COUNT]["THISPERIOD"];
                 TMPROW["THISPERIOD_FC"] = dtThisYear.Rows[COUNT]["THISPERIOD_FC"];
-                TMPROW["PREPERIOD"] = dtPrevious.Rows[COUNT]["PREPERIOD"];
-                TMPROW["PREPERIOD_FC"] = dtPrevious.Rows[COUNT]["PREPERIOD_FC"];
+                if (dtPrevious != null)
+                {
+                    TMPROW["PREPERIOD"] = dtPrevious.Rows[COUNT]["PREPERIOD"];
+                    TMPROW["PREPERIOD_FC"] = dtPrevious.Rows[COUNT]["PREPERIOD_FC"];
+                }
                 COUNT = COUNT + 1;
             }
 
@@ -286,11 +289,21 @@ namespace AccountManager
                     sPreBalance = Common.AsDouble(dataRow1[0]["PREPERIOD"]);
                     sPreBalanceFC = Common.AsDouble(dataRow1[0]["PREPERIOD_FC"]);
                 }
+                else
+                {
+                    sPreBalance = 0;
+                    sPreBalanceFC = 0;
+                }
 
                 if (dataRow2 != null && dataRow2.Count() > 0)
                 {
                     sThisBalance = Common.AsDouble(dataRow2[0]["THISPERIOD"]);
                     sThisBalanceFC = Common.AsDouble(dataRow2[0]["THISPERIOD_FC"]);
+                }
+                else
+                {
+                    sThisBalance = 0;
+                    sThisBalanceFC = 0;
                 }
 
                 switch (strCode)
