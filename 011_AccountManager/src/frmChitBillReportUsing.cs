@@ -297,7 +297,7 @@ namespace AccountManager
             DataTable dt = null;
             if (null != gridControl.DataSource)
             {
-                dt = ((DataView)gridControl.DataSource).Table;
+                dt = ((DataView)gridControl.DataSource).ToTable();
             }
 
             return dt;
