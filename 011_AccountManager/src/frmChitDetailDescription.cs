@@ -582,13 +582,13 @@ namespace AccountManager
                             {
                                 // For LNKA the KOR, JAPAN and CHINA exclusions are reapplied along
                                 // with the duplicate.
-                                filterString = "'" + selectedValue2 + "', 'KOR', 'JAPAN', 'CHINA'";    // controls 값이 중복 발생시 해당 언어와 한국어, 일어, 중국어는 제거함.
+                                filterString = " and VALUE NOT IN ('KOR', 'JAPAN', 'CHINA')";    // controls 값이 중복 발생시 해당 언어와 한국어, 일어, 중국어는 제거함.
                             }
                             else 
                             {
-                                filterString = "'" + selectedValue2 + "'";   // controls 값이 중복 발생시 언어에 대해 VALUE에 등록된 내역만 표시
+                                filterString = string.Empty;   // controls 값이 중복 발생시 언어에 대해 VALUE에 등록된 내역만 표시
                             }
-                            langCodeDataView.RowFilter += " and VALUE NOT IN (" + filterString + ")";
+                            langCodeDataView.RowFilter += " and VALUE <> '" + selectedValue2 + "'" + filterString;
                         }
                         break;
                     }
