@@ -355,9 +355,8 @@ namespace AccountManager
                 Common.VarReparedName = txtRepared.Text.Trim();
                 Common.VarisDisplaySignatureAllReport = ckIsDisplayReport.Checked;
 				Common.VarisUserSignatureUserLogin = ckIsdisplayUserLog.Checked;
-                // This stores the raw index + 1 and ignores the is200 shift, so it can differ from
-                // the saved stockcalcType. For example, index 2 gives 3 here but "4" is saved.
-                Common.VarSTOCKCALCNO = radioGroup1.SelectedIndex + 1;
+                // This stores the saved stockcalcType, including the is200 shift.
+                Common.VarSTOCKCALCNO = StringEx.ToInt32(info.stockcalcType);
                 Common.VarCOMPANY_EMAIL = txt_Email.Text.Trim();
                 Common.VarCOMPANY_TEL = txt_Tel.Text.Trim();
                 Common.VarFAX = txt_Fax.Text.Trim();
