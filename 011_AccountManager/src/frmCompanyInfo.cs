@@ -35,6 +35,7 @@ namespace AccountManager
         private DataSet dsUser = null;
 
         private const int MaxUser = 6;
+        private System.Drawing.Point[] btnOrgLocations = null;
         private AM_Enums.입력상태 inputState = AM_Enums.입력상태.NONE;
                 
 
@@ -228,6 +229,12 @@ namespace AccountManager
             btnEInvoiceConnect.Visible = vIseInvoiceBanking;
             buttonOTPMobileNumber.Visible = vIsSMS_Confirm;
             btnSecurityQuestions.Visible = vIs_Question_Confirm;
+            if (btnOrgLocations == null)
+                btnOrgLocations = new System.Drawing.Point[] { buttonBankAccount.Location, btnEInvoiceConnect.Location, buttonOTPMobileNumber.Location, btnSecurityQuestions.Location };
+            buttonBankAccount.Location = btnOrgLocations[0];
+            btnEInvoiceConnect.Location = btnOrgLocations[1];
+            buttonOTPMobileNumber.Location = btnOrgLocations[2];
+            btnSecurityQuestions.Location = btnOrgLocations[3];
             // These three blocks shift the visible buttons up into the slot of each hidden one, in
             // order, so the shown buttons stay packed with no gap; they must run in this order
             // because each later block reads positions already moved by the one before.
