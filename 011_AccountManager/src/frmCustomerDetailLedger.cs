@@ -260,12 +260,12 @@ namespace AccountManager {
         /// 일일상세원장 인쇄 메서드로 원본데이터를 가져온다.
         /// </summary>
         public void ucGridNavBar1_NavBarPrint(string cultureName) {
-            isPrinting = true;
             DataTable dtTemp = this.getDataTable();
             if (null == dtTemp) return;
             if (dtTemp.Rows.Count == 0) {
                 Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData", true), "info", MessageBoxExButton.OK);
             } else {
+                isPrinting = true;
                 // A report in the same language reuses the live grid as it is.
                 bool isSameLanguages = Config.Instance.configData.languages == cultureName ? true : false;
                 string originalLanguage = Config.Instance.configData.languages;
@@ -736,16 +736,18 @@ namespace AccountManager {
             }
 
             // An empty customer selection clears the grid but keeps its columns by cloning the
-            // table schema. The message is skipped during a language refresh. This assumes
-            // DataSource is already a DataView.
+            // table schema. The message is skipped during a language refresh. The grid is left
+            // as it is when DataSource is not a DataView.
             if (string.IsNullOrEmpty(sCustomerCDs)) {
                 if (!this.isProcessLangChange) {
                     Ne_MessageBox.Instance.show("No customer has chosen , please chose specific customer", LanguageManager.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
                 }
                 iRetval = true;
 
-                DataTable dt = (this.gridControl.DataSource as DataView).Table.Clone();
-                this.gridControl.DataSource = dt.DefaultView;
+                if (this.gridControl.DataSource is DataView) {
+                    DataTable dt = (this.gridControl.DataSource as DataView).Table.Clone();
+                    this.gridControl.DataSource = dt.DefaultView;
+                }
             }
             try {
                 if (iRetval) {
