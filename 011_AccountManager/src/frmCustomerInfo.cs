@@ -951,10 +951,9 @@ namespace AccountManager
                                             ", br.VIETNAM_CITAD_BANK_NAME as Branch" +
                                             " FROM Customer_BankAccount cb" +
                                             "      INNER JOIN bank_info b ON cb.Bank_CD = b.BANK_CD" +
-                                            "      LEFT JOIN am_manager.bank_branch_info br ON br.CITAD_CODE = b.CITAD_CODE" +
+                                            "      LEFT JOIN am_manager.bank_branch_info br ON br.CITAD_CODE = b.CITAD_CODE AND IFNULL(br.ISDEL, '0') <> '1'" +
                                             " WHERE cb.Customer_CD = '{0}'" +
                                             " and IFNULL(cb.ISDEL, '0') <> '1'" +
-                                            "   AND br.ISDEL <> '1'" +
                                             "  ", escapeSQL(sCUSTOMER_CD));
                 myGridControl2.DataSource = Net_Procedur.Instance.executeTable(sSQL, Net_DB.Net_DB_Company);
 
