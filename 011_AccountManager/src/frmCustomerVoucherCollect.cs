@@ -190,8 +190,9 @@ namespace AccountManager
                 this.gridControl.DataSource = ListChit;
                 setLanguageforGridControl(gridControl);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
