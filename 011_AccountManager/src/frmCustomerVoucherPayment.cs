@@ -212,7 +212,7 @@ namespace AccountManager
             }
             catch (Exception e)
             {
-
+                MessageBox.Show(e.Message);
             }
             finally
             {
