@@ -370,7 +370,8 @@ namespace AccountManager
                     }
                     break;
                 case Keys.Down:
-                    addEmployeeSalaryRow();
+                    if (!isWindowsMode)
+                        addEmployeeSalaryRow();
                     break;
                 case Keys.Control | Keys.Q:
                     Close();
@@ -383,11 +384,13 @@ namespace AccountManager
                     break;
                 case Keys.Insert:
                 case Keys.Control | Keys.S:
-                    ucGridNavBar1_NavBarInsert();
+                    if (!isWindowsMode)
+                        ucGridNavBar1_NavBarInsert();
                     break;
                 case Keys.Delete:
                 case Keys.Control | Keys.D:
-                    ucGridNavBar1_NavBarDelete();
+                    if (!isWindowsMode)
+                        ucGridNavBar1_NavBarDelete();
                     break;
                 case Keys.F3:
                     ucGridNavBar1.changeNavPaneState();
@@ -1489,6 +1492,10 @@ namespace AccountManager
 
                         getData(gridControl);
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 rowView.Delete();
             }
@@ -1850,7 +1857,9 @@ namespace AccountManager
 
                 // Cleared first so that setting ItemIndex always counts as a change, even when the
                 // same index is chosen again.
+                lookUpEdit_Salary_YearMonth.EditValueChanged -= lookUpEdit_Salary_YearMonth_EditValueChanged;
                 lookUpEdit_Salary_YearMonth.EditValue = null;
+                lookUpEdit_Salary_YearMonth.EditValueChanged += lookUpEdit_Salary_YearMonth_EditValueChanged;
 
                 if (dv.Table.Rows.Count > 0)
                 {
@@ -2007,7 +2016,7 @@ namespace AccountManager
             {
                 try 
 	                {	        
-		                Decimal result = Math.Round(edit.Value * (decimal)exchangeRate1, 2); 
+		                Decimal result = Math.Round(edit.Value * (exchangeRate1 == 0 ? 1 : (decimal)exchangeRate1), 2); 
 
                         grdView.SetFocusedValue(result);
 	                }
