@@ -211,7 +211,7 @@ namespace AccountManager
             // focused one.
             if (grdView.FocusedColumn != null && grdView.FocusedRowHandle >= 0)
             {
-                int[] selectedRowHandles = grdView.GetSelectedRows();
+                int[] selectedRowHandles = grdView.GetSelectedRows().Where(h => h >= 0).ToArray();
 
                 // The prompt shows how many rows will be deleted.
                 if (Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("msgDelQuestionAsset") + "\nCount : " + selectedRowHandles.Length, "Question", MessageBoxExButton.YesNo) == MessageBoxExResult.YES)
