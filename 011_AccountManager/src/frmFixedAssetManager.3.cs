@@ -173,7 +173,7 @@ namespace AccountManager
             if (m_chitInfoOUT != null) // 외주매입
                 chitCDOUT = m_chitInfoOUT.CHIT_INFO.CHIT_INFO.CHIT_CD;
 
-            string _VAT_CHIT_NO = (string)vGridControl_Main.Rows[0].ChildRows[11].ChildRows[3].Properties.Value;
+            string _VAT_CHIT_NO = (string)vGridControl_Main.Rows[0].ChildRows[11].ChildRows[2].Properties.Value;
             string _VAT_YMD;
 
             if (datetimeVAT_YMD_BUY.ToString("yyyyMMdd") == "00010101")
