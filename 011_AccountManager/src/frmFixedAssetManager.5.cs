@@ -95,10 +95,13 @@ namespace AccountManager
                             tempTable = dt.Select(dt_qry).CopyToDataTable();
                         }
 
-                        // With a status date set but a state other than sale, nothing in this
-                        // block assigns the depreciation grid; it is left to the pause branch
-                        // below.
                         this.gridControl_DepMonth.DataSource = tempTable;
+                    }
+                    else
+                    {
+                        // With a status date set but a state other than sale, this block binds
+                        // the whole schedule; the pause branch below may trim it.
+                        this.gridControl_DepMonth.DataSource = dt;
                     }
                 }
                 else
@@ -132,13 +135,12 @@ namespace AccountManager
                 qry_prepaid = "DepMonthYMD < '" + DateTimeEx.ToYMD(depInfo.startDay.AddMonths(StringEx.ToInt32(vGridControl_Main.Rows[0].ChildRows[7].Properties.Value.ToString())), "-") + "'";
             }
 
-            // The filter only changes DefaultView; the loop below reads tempView.Rows, which is
-            // the full underlying table, so every schedule row is still copied into the prepaid
-            // table.
+            // The filter changes DefaultView, and tempView is copied from that view, so the loop
+            // below reads only the schedule rows before the prepaid cutoff.
             depInfo.DepMonthlyMoney.DefaultView.RowFilter = qry_prepaid;
 
 
-            tempView = depInfo.DepMonthlyMoney;
+            tempView = depInfo.DepMonthlyMoney.DefaultView.ToTable();
 
             if (tempView != null)
             {
@@ -182,6 +184,10 @@ namespace AccountManager
                         // If no month falls before the pause date, tempTable is null here unless
                         // set earlier, so the depreciation grid is emptied.
                         this.gridControl_DepMonth.DataSource = tempTable;
+                        this.GridControl_Prepaid.DataSource = dt;
+                    }
+                    else
+                    {
                         this.GridControl_Prepaid.DataSource = dt;
                     }
                 }
