@@ -235,7 +235,7 @@ namespace AccountManager
                 if (!sMoney.Contains("."))
                 {
                     nIdx = sMoney.IndexOf(",");
-                    sMoney = sMoney.Remove(nIdx, sMoney.Length - nIdx);
+                    sMoney = sMoney.Replace(",", "");
 
                     amount = Convert.ToDouble(sMoney);
                 }
