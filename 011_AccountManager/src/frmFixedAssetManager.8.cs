@@ -373,8 +373,8 @@ namespace AccountManager
             }
 
             string quantity = "";
-            if (vGridControl_ETC.Rows[0].ChildRows[1].Properties.Value == (object)"")
-                quantity = "2";
+            if ((vGridControl_ETC.Rows[0].ChildRows[1].Properties.Value as string) == "")
+                quantity = null;
             else
                 quantity = (string)vGridControl_ETC.Rows[0].ChildRows[1].Properties.Value;
 
