@@ -18,6 +18,8 @@ namespace AccountManager
         /// </summary>
         public delegate void FixedAssetManager(List<FixedAssetManagement> ltResult, string chitDetailCD);
 
+        private bool editFailed;
+
         /// <summary>
         /// Copies the editor cells into tableAsset[currentIndex] and leaves the row typed INSERT.
         /// Use it for a row that is not yet stored. Cells are addressed by position in
@@ -224,7 +226,7 @@ namespace AccountManager
                 tableAsset[currentIndex].ACQ_MONEY = (HANG_MONEY + ACQ_MONEY);
                 tableAsset[currentIndex].ACQ_YMD = ACQ_YMD;
                 tableAsset[currentIndex].USE_YMD = USE_YMD;
-                tableAsset[currentIndex].DEP_MONTH = vGridControl_Main.Rows[0].ChildRows[7].Properties.Value.ToString();
+                tableAsset[currentIndex].DEP_MONTH = DEP_MONTH;
                 tableAsset[currentIndex].PE_MONTH = PE_QTY.ToString();
                 // Round-tripping through int normalises the text, so "007" becomes "7".
                 // Non-numeric text throws FormatException, which the catch below reports.
@@ -253,6 +255,7 @@ namespace AccountManager
             }
             catch (Exception ex)
             {
+                editFailed = true;
                 BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
             }
         }
@@ -403,8 +406,8 @@ namespace AccountManager
         }
 
         /// <summary>
-        /// Works like Save, then returns the list and closes the form. When validation fails, the
-        /// form stays open.
+        /// Works like Save, then returns the list and closes the form. When validation or the edit
+        /// fails, the form stays open.
         /// </summary>
         private void bnt_saveAll_Click(object sender, EventArgs e)
         {
@@ -432,6 +435,7 @@ namespace AccountManager
                 
                 if (ValidData())
                 {
+                    editFailed = false;
                     if (m_isAsset)
                     {
                         if (currentIndex + 1 > PreCountList)
@@ -441,6 +445,8 @@ namespace AccountManager
                     }
                     else
                         EditTempMemoryWithChangeUpdateType();
+                    // An edit that failed has shown its error; the form stays open with the row.
+                    if (editFailed) return;
                     GetData(gridControl);
                     UpdateList();
                     if (WorkFinished != null) WorkFinished(tableAsset,strChitDetailCD);
