@@ -402,7 +402,7 @@ namespace AccountManager
             {
                 setGridData(grid, ProcessingList());
             }
-            catch (Exception) { }
+            catch (Exception ex) { BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", MessageBoxExButton.OK); }
             finally 
             {
                 // Captions are set after binding because PopulateColumns resets them to field

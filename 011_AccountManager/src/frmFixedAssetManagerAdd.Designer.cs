@@ -133,7 +133,7 @@ private void setFixedAssetInfoIndexWithDataTable()
     vGridControl_ETC.Rows[0].ChildRows[0].ChildRows[0].Properties.Value = this.tableAsset[this.currentIndex].STORE_CD.ToString();  //사업장
     vGridControl_ETC.Rows[0].ChildRows[4].Properties.Value = this.tableAsset[this.currentIndex].TOT_DEP_MONTH.ToString();          //내용연수
     vGridControl_ETC.Rows[0].ChildRows[5].Properties.Value = this.tableAsset[this.currentIndex].UNIT_NM.ToString();          //단위
-    vGridControl_ETC.Rows[0].ChildRows[6].Properties.Value = this.tableAsset[this.currentIndex].MANAGEMENT_CD.ToString();       //관리번호
+    vGridControl_ETC.Rows[0].ChildRows[6].Properties.Value = this.tableAsset[this.currentIndex].MANAGEMENT_CD ?? "";       //관리번호
     vGridControl_Main.Rows[0].ChildRows[12].ChildRows[3].Properties.Value = this.tableAsset[this.currentIndex].VAT_CHIT_NO.ToString();    //VAT전표번호
     if (tableAsset[this.currentIndex].VAT_CHIT_NO.ToString() != "")
     {
