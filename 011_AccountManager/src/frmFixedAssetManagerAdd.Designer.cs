@@ -96,6 +96,7 @@ private void setFixedAssetInfoIndexWithDataTable()
     }
 
     // 처분일자, 처분사유
+    ClearDisposalRows();
     if (this.tableAsset[this.currentIndex].STATE.ToString() != "1")
     {
         vGridControl_Main.Rows[0].ChildRows[11].ChildRows[0].Visible = true;
@@ -167,6 +168,15 @@ private void sourceBinding_PositionChanged(object sender, EventArgs e)
 
 }
 
+private void ClearDisposalRows()
+{
+    for (int i = 0; i < 4; i++)
+    {
+        vGridControl_Main.Rows[0].ChildRows[11].ChildRows[i].Visible = false;
+        vGridControl_Main.Rows[0].ChildRows[11].ChildRows[i].Properties.Value = null;
+    }
+}
+
 public void Clear()
 {
     vGridControl_Main.Rows[0].ChildRows[2].Properties.Value = ""; //계정과목코드
@@ -210,6 +220,10 @@ public void Clear()
     vGridControl_Main.Rows[0].ChildRows[9].Properties.Value = ""; //당기상각비
     // 2011.10.18 No.4 . (BILL 82~86)
     vGridControl_Main.Rows[0].ChildRows[10].Properties.Value = 0D;  //잔존가액
+
+    vGridControl_Main.Rows[0].ChildRows[11].Properties.Value = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("State_Use", true); //상태
+    vGridControl_Main.Rows[0].ChildRows[11].Tag = 1;
+    ClearDisposalRows();
 
     vGridControl_ETC.Rows[0].ChildRows[1].Properties.Value = ""; //수량
     vGridControl_ETC.Rows[0].ChildRows[2].Properties.Value = ""; //문화구분
