@@ -1788,11 +1788,12 @@ namespace AccountManager
                 string caption = info.Column.Caption;
                 // The group text is taken from the group's first child data row. It is left
                 // unchanged when the product code is empty.
-                int childRowHandle = grdView.GetChildRowHandle(e.RowHandle, 0);
+                GridView view = (GridView)sender;
+                int childRowHandle = view.GetChildRowHandle(e.RowHandle, 0);
                 if (childRowHandle >= 0)
                 {
-                    string productCode = grdView.GetRowCellValue(childRowHandle, "FA_PRODUCT_CD").ToString();
-                    string productName = grdView.GetRowCellValue(childRowHandle, "FA_NM").ToString();
+                    string productCode = view.GetRowCellValue(childRowHandle, "FA_PRODUCT_CD").ToString();
+                    string productName = view.GetRowCellValue(childRowHandle, "FA_NM").ToString();
                     string codeCaption = LanguageManager.Instance.getLanguage("FA_CD", true);
                     if (string.Empty != productCode)
                     {
@@ -1889,6 +1890,7 @@ namespace AccountManager
         {
             if (null == grid || null == grid.DefaultView) return;
             BandedGridView view = (BandedGridView)grid.DefaultView;
+            view.GroupSummary.Clear();
 
             string strNumber = string.Empty;
             //해당 컬럼만 합계 출력 함
