@@ -904,6 +904,7 @@ namespace AccountManager
                         {
                             int STOP_DAYS = Int32.Parse(row["STOP_YMD"].ToString().Substring(6, 2));
                             STOP_DAYS--;
+                            TEMP2 = 1;
                             if (STOP_DAYS != 0)
                             {
 
@@ -956,10 +957,10 @@ namespace AccountManager
                                         TEMP100 = Convert.ToDouble(row1[2].ToString());
                                     }
 
-                                    // This branch adds to depMoney only for months before January
-                                    // of the search year. The branch for active assets adds only
-                                    // for months from January onward.
-                                    if (stRowYmd < applyYmd1)
+                                    // This branch, like the branch for active assets, adds to
+                                    // depMoney only for months from January of the search year
+                                    // onward.
+                                    if (stRowYmd >= applyYmd1)
                                         depMoney += Math.Round(Convert.ToDouble(row1[2].ToString()), 0);
                                 }
                             }
@@ -1077,6 +1078,7 @@ namespace AccountManager
                             // minus one gives the days charged in the stop month.
                             TEMP22 = Int32.Parse(row["STOP_YMD"].ToString().Substring(6, 2));
                             TEMP22--; //#S12해결
+                            TEMP2222 = 1;
 
                             if (TEMP22 != 0)
                             {
@@ -1789,6 +1791,7 @@ namespace AccountManager
             string formatString = string.Empty;
 
             //무조건 소계 표시
+            grdView.GroupSummary.Clear();
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in grdView.Columns)
             {
                 // Each amount column gets a grand total and a group subtotal. The column summary
