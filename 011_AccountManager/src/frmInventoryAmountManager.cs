@@ -137,6 +137,7 @@ namespace AccountManager
         {
             if (grdView.FocusedColumn != null && grdView.FocusedRowHandle >= 0)
             {
+                sProductKINDCD = grdView.GetRowCellValue(grdView.FocusedRowHandle, "PRODUCTKIND_CD").ToString();
                 txtProductKindNM.Text = grdView.GetRowCellValue(grdView.FocusedRowHandle, "PRODUCT_NM").ToString();
                 txtProductKindPercent.Text = grdView.GetRowCellValue(grdView.FocusedRowHandle, "PRODUCT_PERCENT").ToString();
                 // The percent becomes editable only after a row or product is chosen; Modify locks
@@ -185,9 +186,9 @@ namespace AccountManager
         {
             if (grdView.FocusedColumn != null && grdView.FocusedRowHandle >= 0)
             {
-                // The name is taken from the focused row, not from the text box, so the percent
-                // typed earlier is applied to whichever row now has focus.
-                txtProductKindNM.Text = grdView.GetRowCellValue(grdView.FocusedRowHandle, "PRODUCT_NM").ToString();
+                // The name chosen by a double click or a product pick is kept, so the percent
+                // typed earlier stays with that product; the focused row fills an empty name box.
+                if (txtProductKindNM.Text == "") txtProductKindNM.Text = grdView.GetRowCellValue(grdView.FocusedRowHandle, "PRODUCT_NM").ToString();
 
                 string sPercent;
                 if (tryFormatSqlNumber(txtProductKindPercent.Text, out sPercent))
