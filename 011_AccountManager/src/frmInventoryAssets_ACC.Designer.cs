@@ -802,7 +802,7 @@ namespace AccountManager
                 {
                     DataRow inrow = dv.Table.Rows[i];
 
-                    if (inrow["FC_TYPE"] + "" == "")
+                    if (inrow["FC_TYPE"] + "" == "" && dc != DisplayCurrencyWay.FC)
                     {
                         dv.Table.Rows.Remove(inrow);
                         i--;
