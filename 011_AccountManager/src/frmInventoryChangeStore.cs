@@ -512,7 +512,7 @@ namespace AccountManager
             }
             else if (key == (Keys.Control | Keys.H))
             {
-                grdView_DoubleClick(sender as GridView, null);
+                grdView_DoubleClick(grdView, null);
             }
             else if (key == (Keys.Control | Keys.E))
             {
