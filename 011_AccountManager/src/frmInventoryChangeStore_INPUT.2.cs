@@ -152,13 +152,15 @@ namespace AccountManager
                                                       );
             chitDS = Net_Procedur.Instance.execute(sp);
 
-            // Nothing shown checks chitDS for null before these table renames, so a null result
-            // from execute fails here before the null check below is reached. The renames must run
+            // The table renames run only when execute returned a data set. The renames must run
             // before Init, because the getters look tables up by these names.
-            chitDS.Tables[0].TableName = CHANGE_STORE;
-            chitDS.Tables[1].TableName = CHANGE_STORE_DETAIL;
-            chitDS.Tables[2].TableName = CHANGE_STORE_DESCRIPTION;
-            chitDS.Tables[3].TableName = CHANGE_STORE_DETAIL_DESCRIPTION;
+            if (null != chitDS)
+            {
+                chitDS.Tables[0].TableName = CHANGE_STORE;
+                chitDS.Tables[1].TableName = CHANGE_STORE_DETAIL;
+                chitDS.Tables[2].TableName = CHANGE_STORE_DESCRIPTION;
+                chitDS.Tables[3].TableName = CHANGE_STORE_DETAIL_DESCRIPTION;
+            }
 
             if (null == chitDS)
             {
@@ -490,10 +492,10 @@ namespace AccountManager
                     if (null != gc)
                     {
                         gc.Visible = true;
-                        // The DataTable column order is changed to match the grid layout. dt is
-                        // assumed non-null here, so chitDS must be loaded, and each listed field
-                        // must exist in the table.
-                        dt.Columns[gc.FieldName].SetOrdinal(i);
+                        // When a data set is loaded, the DataTable column order is changed to
+                        // match the grid layout, and each listed field must exist in the table.
+                        if (null != dt)
+                            dt.Columns[gc.FieldName].SetOrdinal(i);
                         // VisibleIndex starts at 1, not 0, which leaves position 0 free ahead of
                         // the configured columns.
                         gc.VisibleIndex = i+1;
@@ -515,7 +517,8 @@ namespace AccountManager
                     if (null != gc)
                     {
                         gc.Visible = true;
-                        dt.Columns[gc.FieldName].SetOrdinal(i);
+                        if (null != dt)
+                            dt.Columns[gc.FieldName].SetOrdinal(i);
                         gc.VisibleIndex = i + 1;
                         gc.Caption = titleListStoreChangeGo[i];
                         gc.OptionsColumn.AllowEdit = (visibledListStoreChangeGo[i] == "1") ? true : false;
@@ -532,7 +535,8 @@ namespace AccountManager
                     if (null != gc)
                     {
                         gc.Visible = true;
-                        dt.Columns[gc.FieldName].SetOrdinal(i);
+                        if (null != dt)
+                            dt.Columns[gc.FieldName].SetOrdinal(i);
                         gc.VisibleIndex = i + 1;
                         gc.Caption = titleListProductType[i];
                         gc.OptionsColumn.AllowEdit = (visibledListProductType[i] == "1") ? true : false;
