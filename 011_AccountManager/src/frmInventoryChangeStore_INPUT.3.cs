@@ -340,13 +340,13 @@ namespace AccountManager
             else
             {
                 // Quotes are doubled before being placed in the SQL string. Rows belonging to this
-                // chit's own code are excluded, so re-saving the same chit does not match itself.
-                string sql = "select * from change_store_info where change_store_info.change_store_no = '" + textBoxChitNo.Text.Trim().Replace("'", "''") + "' AND change_store_cd <> '" + globalChitCD + "'";
+                // chit's own code are excluded, so re-saving the same chit does not match itself,
+                // and so are deleted chits, whose numbers the numbering hands out again.
+                string sql = "select * from change_store_info where change_store_info.change_store_no = '" + textBoxChitNo.Text.Trim().Replace("'", "''") + "' AND change_store_cd <> '" + globalChitCD + "' and (ISDEL IS NULL OR ISDEL != '1')";
                 DataSet ds = Net_Procedur.Instance.execute(sql);
                 DataTable dt = ds.Tables[0];
-                // A duplicate is reported only when more than one other chit already uses the
-                // number; a single match is allowed through.
-                if (dt.Rows.Count > 1)
+                // A duplicate is reported when any other chit already uses the number.
+                if (dt.Rows.Count > 0)
                 {
                     Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_Same_data"));
                     return true;
