@@ -477,7 +477,7 @@ namespace AccountManager
             // the next line gives UNIT_PRICE_AFTER 10000, so the same total amount is spread over
             // fewer units.
             double QUANTITY_AFTER = System.Math.Round(QUANTITY - System.Math.Abs(QUANTITY_ADJUST), 2);
-            double UNIT_PRICE_AFTER = System.Math.Round(AMOUNT_TOTAL / QUANTITY_AFTER, 2);
+            double UNIT_PRICE_AFTER = QUANTITY_AFTER == 0 ? 0 : System.Math.Round(AMOUNT_TOTAL / QUANTITY_AFTER, 2);
             // The derived values are written straight into the bound DataRowView of the focused
             // row, not through the editor.
             DataRowView drv = (DataRowView)grdView.GetRow(grdView.FocusedRowHandle);
