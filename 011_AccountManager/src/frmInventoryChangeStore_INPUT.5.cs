@@ -421,7 +421,7 @@ namespace AccountManager
                 string fcChitDetailCD_next = string.Empty;
 
                 int cnt = detailDatas.Rows.Count;
-                if (fcInfo_next != null)
+                if (fcInfo_next != null && fcInfo_next["CHANGE_STORE_CD"].ToString().IndexOf("_FC") > -1)
                 {
                     fcChitDetailCD_next = fcInfo_next["CHANGE_STORE_CD"].ToString();
                     // A following row whose code contains "_FC" is the existing difference line.
