@@ -120,6 +120,8 @@ namespace AccountManager
         private void fcType_EditValueChanged(object sender, EventArgs e)
         {
             DataRowView currentRowView = (DataRowView)grdView.GetRow(grdView.FocusedRowHandle);
+            if (currentRowView == null)
+                return;
 
             // Quantity and both prices are zeroed first so values from the previous currency never
             // remain next to the new one.
