@@ -439,8 +439,8 @@ namespace AccountManager
         /// <summary>
         /// Order matters: header, then details, then voucher descriptions, then per-detail
         /// descriptions, each under chit.CHANGE_STORE_CD. Any of these failing returns false before
-        /// stock is posted. Stock posting happens afterwards, and exceptions from it are swallowed,
-        /// so true can come back even when stock posting threw.
+        /// stock is posted. Stock posting happens afterwards, and an exception from it is traced
+        /// and returns false.
         /// </summary>
         private bool saveChitData(ChangeStore_Insert chit, List<ChangeStoreDetail_Insert> chitDetail, 
                                    List<ChangeStoreDescription_Insert> chitDescription, AM_Enums.입력상태 _inputState)
@@ -759,8 +759,10 @@ namespace AccountManager
 
                 } // putList Loop
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, chit.CHANGE_STORE_CD + " Inventory Save Error!!! " + ex.Message);
+                return false;
             }
             // --------------- 재고입력 END -------------------
 
@@ -874,11 +876,8 @@ namespace AccountManager
                 }
               
 
-                // The inner save's result is ignored, so this method returns true even when that
-                // save returns false.
-                saveChitData(chit, chitDetail, chitDescription, inputState);
-
-                return true;
+                // The inner save's result is returned, so a failed save reports false.
+                return saveChitData(chit, chitDetail, chitDescription, inputState);
             }
             catch (Exception cd)
             {
