@@ -61,10 +61,10 @@ namespace AccountManager
                     if (values.Length > 0)
                     {
                         // Builds a four-part number from the voucher type text, the first
-                        // dash-separated part of the code, the change type and the fourth part of
+                        // dash-separated part of the code, the change type and the last part of
                         // the code. For example, code "A-B-C-D" with change type 2 and type text
-                        // "X" gives "X-A-2-D".
-                        string chitNo = string.Format("{0}-{1}-{2}-{3}", this.cb_chitType.Text, values[0], (int)_changeType, values[3]);
+                        // "X" gives "X-A-2-D", and the code "7-12" made above gives "X-7-2-12".
+                        string chitNo = string.Format("{0}-{1}-{2}-{3}", this.cb_chitType.Text, values[0], (int)_changeType, values[values.Length - 1]);
                         _chitNo = chitNo;
                     }
                 }
