@@ -48,6 +48,8 @@ namespace AccountManager
 
             foreach (DataRow dr in _dtChitDetail.Rows)
             {
+                if (dr.RowState == DataRowState.Deleted)
+                    continue;
                 string chitDetailCD = dr["CHANGE_STORE_DETAIL_CD"].ToString();
                 string[] codeArr = chitDetailCD.Split('-');
                 if (codeArr.Length == 3)
@@ -221,6 +223,8 @@ namespace AccountManager
         {
             foreach (DataRow dr in _chitDetailDataTable.Rows)
             {
+                if (dr.RowState == DataRowState.Deleted)
+                    continue;
                 // Changing the product, or the product's place, needs only the product and the
                 // source store. Every other type also needs a target store. A value that is not a
                 // string, such as DBNull, counts as missing.
