@@ -65,8 +65,8 @@ namespace AccountManager
 
         private void initControl()
         {
-            // User level "41" has OK disabled here. The call made after Init sets OK's enabled
-            // state again.
+            // User level "41" has OK disabled here. The call made after Init keeps it disabled
+            // for that level.
             if (GlobalData.Instance.data.userLV == "41")
             {
                 btn_OK.Enabled = false;
@@ -75,7 +75,7 @@ namespace AccountManager
 
         private void setEnabledInputcontrols(bool isEnable)
         {
-            btn_OK.Enabled = isEnable;
+            btn_OK.Enabled = isEnable && GlobalData.Instance.data.userLV != "41";
         }
 
         protected override FormPainter CreateFormBorderPainter()
@@ -283,8 +283,9 @@ namespace AccountManager
             result.finishNM = string.Format("{0}", dr["FINISHED_NM"]);
             result.produce_productCD = string.Format("{0}", dr["PRODUCE_PRODUCT_CD"]);
             // Blank quantities are already rejected by the check in btn_OK_Click before this runs
-            // for grid rows. Rows in the deletion table are not checked.
-            result.quantity = double.Parse(string.Format("{0}", dr["QUANTITY"]));
+            // for grid rows. Rows in the deletion table are not checked, so a blank quantity
+            // there is read as 0.
+            result.quantity = double.Parse(string.Format("{0}", dr["QUANTITY"]) == "" ? "0" : string.Format("{0}", dr["QUANTITY"]));
             result.stateCD = string.Format("{0}", dr["STATE_CD"]);
             result.unitCD = string.Format("{0}", dr["UNIT_CD"]);
             result.unitNM = string.Format("{0}", dr["UNIT_NM"]);
@@ -973,6 +974,8 @@ namespace AccountManager
                     findRow["QUANTITY_FORMULA"] = produceMaterial.quantity_formula;
                     findRow["UNIT_CD"] = produceMaterial.unitCD;
                     findRow["UNIT_NM"] = produceMaterial.unitNM;
+                    findRow["STORE_CD"] = produceMaterial.storeCD;
+                    findRow["PRODUCE_MATERIAL_CD"] = produceMaterial.procduce_materialCD;
 
                     if (isNewRow)
                     {
