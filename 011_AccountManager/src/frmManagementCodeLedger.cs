@@ -1142,6 +1142,7 @@ namespace AccountManager
             GridView gridView = (GridView)grid.DefaultView;
 
             //계산
+            gridView.GroupSummary.Clear();
             string numberDigit = string.Empty;//숫자 자리수 처리
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView.Columns)
             {
@@ -1166,8 +1167,8 @@ namespace AccountManager
                     else
                         numberDigit = "N0";
 
-                    // Group summaries are added to the view's collection rather than replacing it,
-                    // and only the column summaries are cleared first.
+                    // Group summaries are added to the view's collection, which is cleared once
+                    // before the loop, and the column summaries are cleared first.
                     DevExpress.XtraGrid.GridGroupSummaryItem gs = new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, column.FieldName, column, "{0:" + numberDigit + "}");
                     gridView.GroupSummary.Add(gs);
 
