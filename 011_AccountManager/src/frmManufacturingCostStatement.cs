@@ -28,6 +28,7 @@ namespace AccountManager
         private AccountManager.Function_Statements _function = new AccountManager.Function_Statements();
         public float _fWidthOriginal = 0f;
         public bool _bSelectPeriod = false;
+        private DevExpress.XtraGrid.Views.Grid.GridView _printView = null;
 
         public frmManufacturingCostStatement()
         {
@@ -135,9 +136,11 @@ namespace AccountManager
                     Common.SetCountry(cultureName);
 
                     DevExpress.XtraGrid.Views.Grid.GridView grid2 = ((GridControl)ReportManager.getInstance().Preview.gridControl).DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
-                    // The handler is added on every print, and the preview grid is shared through
-                    // ReportManager. Repeated prints stack more handlers on the same grid.
+                    // The handler is attached on every print, and the preview grid is shared through
+                    // ReportManager. Any earlier attachment is removed first so handlers do not stack.
+                    grid2.RowStyle -= grdViewPrint_RowStyle;
                     grid2.RowStyle += grdViewPrint_RowStyle;
+                    _printView = grid2;
 
                     grid2.ClearSelection();
                     grid2.OptionsPrint.UsePrintStyles = false;
@@ -151,7 +154,9 @@ namespace AccountManager
                 else
                 {
                     DevExpress.XtraGrid.Views.Grid.GridView grid2 = ((GridControl)ReportManager.getInstance().Preview.gridControl).DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
+                    grid2.RowStyle -= grdViewPrint_RowStyle;
                     grid2.RowStyle += grdViewPrint_RowStyle;
+                    _printView = grid2;
 
                     grid2.ClearSelection();
                     grid2.OptionsPrint.UsePrintStyles = false;
@@ -346,6 +351,11 @@ namespace AccountManager
         public void frmProductCost_Acc_FormClosed(object sender, FormClosedEventArgs e)
         {
             Ne_ToolTip.getInstance().closeCurToolTip();
+            if (_printView != null)
+            {
+                _printView.RowStyle -= grdViewPrint_RowStyle;
+                _printView = null;
+            }
         }
 
         private void frmProductCost_Acc_KeyDown(object sender, KeyEventArgs e)
@@ -620,13 +630,15 @@ namespace AccountManager
         public void getDataToExportExcel(DevExpress.XtraGrid.GridControl grid)
         {
             getData(grid);
-            // grdView is reassigned to the export grid's view. From here on, handlers that use
-            // grdView read from that grid instead of the screen grid.
+            // grdView points at the export grid's view while the export is set up, and is set
+            // back to the screen grid's view afterwards.
+            HideableGroupRowFooters.MyGridView screenView = grdView;
             grdView = (HideableGroupRowFooters.MyGridView)grid.DefaultView;
 
             setGridControlAttribute(grid);
             setLanguageforControls();
             ucGridNavBar1.getVisibleInfo();
+            grdView = screenView;
         }
 
         private void VisibleColumnInPrint(DevExpress.XtraGrid.Views.Grid.GridView gvGrid, DevExpress.XtraGrid.Views.Grid.GridView gvPrint)
@@ -1065,9 +1077,9 @@ namespace AccountManager
             }
             if (e.RowHandle >= 0)
             {
-                // Total rows are detected from the screen grid's ISBOLD text by row handle. This
-                // relies on the preview grid having the same row order as grdView.
-                string sIsBold = grdView.GetRowCellDisplayText(e.RowHandle, "ISBOLD");
+                // Total rows are detected from the ISBOLD text of the preview view being drawn.
+                DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
+                string sIsBold = view.GetRowCellDisplayText(e.RowHandle, "ISBOLD");
                 if (sIsBold.Equals("1"))
                 {
                     e.Appearance.Font = new Font(gridControl.Font, FontStyle.Bold);
