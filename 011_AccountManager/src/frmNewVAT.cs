@@ -703,7 +703,7 @@ namespace AccountManager
                 // VAT_AMOUNT receives the taxable amount and VAT_TAXABLE_AMOUNT receives the VAT
                 // amount, the reverse of what the names suggest; init reads them back in the same
                 // crossed way. An empty VAT box keeps the previous VAT_TAXABLE_AMOUNT.
-                chitDetailInsert.VAT_INFO_TYPE = this.lookUpEditVATType.EditValue.ToString();
+                chitDetailInsert.VAT_INFO_TYPE = this.lookUpEditVATType.EditValue + "";
                 chitDetailInsert.VAT_AMOUNT = StringEx.ToDouble(textBoxTaxable.Text);
   
                 if (!string.IsNullOrEmpty(TxtBoxVATAmount.Text))
@@ -713,7 +713,7 @@ namespace AccountManager
 
                 chitDetailInsert.VAT_CHIT_NO = textBoxChitNo.Text;
                 chitDetailInsert.VAT_YMD = dateTimePickerVAT.Value.ToString("yyyyMMdd");
-                chitDetailInsert.VAT_ISFREE = string.Empty;
+                chitDetailInsert.VAT_ISFREE = this.checkBox1.Checked ? "1" : string.Empty;
                 chitDetailInsert.VAT_TAXCD_COMP = this.txt_TAXCode.Text;
                 chitDetailInsert.VAT_COMPANY_ISSUE = this.textEdit_CustomerNM.Text;
                 chitDetailInsert.VAT_INVOICE_CD = string.Empty;
@@ -819,11 +819,12 @@ namespace AccountManager
 
         public DataView getINVOICE_SYMBOL()
         {
-            // Only digits, '-' and '/' are kept, and the result is concatenated into the SQL
-            // unquoted. The query returns the two most recent ranges released on or before the VAT
-            // date.
+            // Only digits, '-' and '/' are kept, a dashed date is rewritten as yyyyMMdd, and the
+            // result is concatenated into the SQL unquoted. The query returns the two most recent
+            // ranges released on or before the VAT date, or overall when the VAT date is empty.
             string vatYmd = new string((this.chitDetailInsert.VAT_YMD ?? "").Where(ch => char.IsDigit(ch) || ch == '-' || ch == '/').ToArray());
-            string query = "SELECT FORM_SYMBOL,BILL_SYMBOL AS NAME, BILL_SYMBOL AS VALUE FROM chit_bill_release WHERE ifnull(ISDEL,'0') <> '1'    AND RELEASE_YMD <= " + vatYmd + " ORDER BY RELEASE_YMD DESC LIMIT 2 ";
+            if (vatYmd.IndexOf('-') != -1) vatYmd = Convert.ToDateTime(vatYmd).ToString("yyyyMMdd");
+            string query = "SELECT FORM_SYMBOL,BILL_SYMBOL AS NAME, BILL_SYMBOL AS VALUE FROM chit_bill_release WHERE ifnull(ISDEL,'0') <> '1'  " + (vatYmd == "" ? "" : "  AND RELEASE_YMD <= " + vatYmd) + " ORDER BY RELEASE_YMD DESC LIMIT 2 ";
             DataTable dt = Net_Procedur.Instance.executeTable(query);
 
             // A saved line whose serial is not among those two ranges gets it added as an extra
