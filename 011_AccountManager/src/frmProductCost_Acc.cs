@@ -110,8 +110,11 @@ namespace AccountManager
             this.gridView1.OptionsBehavior.Editable = false;
             this.gridView1.OptionsView.ShowAutoFilterRow = true; // column의 Filter 표시 유무
             // The list starts empty, and the right grid stays unbound until the first load.
-            this.rightGridDataSource = initRightGridDataSource();
-            this.gridControl1.DataSource = null;
+            if (null == this.rightGridDataSource)
+            {
+                this.rightGridDataSource = initRightGridDataSource();
+                this.gridControl1.DataSource = null;
+            }
 
             this.grdView.OptionsView.ShowFooter = false;
         }
