@@ -367,7 +367,8 @@ namespace AccountManager
                     break;
                 
                 case Keys.Delete:
-                    ucGridNavBar1_NavBarDelete();
+                    if (gridControl.Focused)
+                        ucGridNavBar1_NavBarDelete();
                     break;
 
                 case Keys.Control | Keys.Q:
@@ -895,12 +896,13 @@ namespace AccountManager
 
             //중복체크.
             int index = 0;
+            string filter = "UNIT_NM='" + escapeQuote(info.productUnitNM) + "'";
             if (입력상태.수정 == inputState)
             {
-                index = 1;
+                filter += " AND UNIT_CD<>'" + escapeQuote(info.ProductUnitCD) + "'";
             }
 
-            DataRow[] dr = dt.Select("UNIT_NM='" + escapeQuote(info.productUnitNM) + "'");
+            DataRow[] dr = dt.Select(filter);
             if (dr != null && dr.Length > index)
             {
                 textEdit_ProductUnitNM.Focus();
