@@ -32,8 +32,8 @@ namespace AccountManager
         public frmProductUnit_Converter()
         {
             InitializeComponent();
-            Init();
             setEnabledInputcontrols(true);
+            Init();
         }
 
         public frmProductUnit_Converter(string product_CD, string product_NM, string unit_Main_NM, DataTable tbUnitConvert, DataTable tbUnitConvert_Delete)
@@ -48,8 +48,8 @@ namespace AccountManager
             if (tbUnitConvert != null) _tbUnitConvert = tbUnitConvert.Copy();
             if (tbUnitConvert_Delete != null) _tbUnitConvert_Delete = tbUnitConvert_Delete.Copy();
 
-            Init();
             setEnabledInputcontrols(true);
+            Init();
         }
 
         private void Init()
@@ -61,8 +61,8 @@ namespace AccountManager
 
         private void initControl()
         {
-            // User level "41" starts with OK disabled. The constructors then call
-            // setEnabledInputcontrols(true), which enables it again.
+            // User level "41" starts with OK disabled. The constructors call
+            // setEnabledInputcontrols(true) before this, so the restriction holds.
             if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
             {
                 btn_OK.Enabled = false;
@@ -161,9 +161,8 @@ namespace AccountManager
 
         private void productUnitInfo_SelectProductUnit(ProductUnit_Info info)
         {
-            // Rebuilds the lookup so that a unit just created in the help form can be shown. Here
-            // the display and value members come from language keys, whereas setDataGridView uses
-            // the fixed names UNIT_NM and UNIT_CD.
+            // Rebuilds the lookup so that a unit just created in the help form can be shown. Like
+            // setDataGridView, it uses the fixed names UNIT_NM and UNIT_CD.
             fillProductLookUpEdit();
             try
             {
@@ -216,14 +215,14 @@ namespace AccountManager
                 cbx.AutoSearchColumnIndex = 1;
 
                 cbx.DataSource = CommonFunc.getProductUnit;
-                cbx.DisplayMember = BaseSingleton<LanguageManager>.Instance.getLanguage("UnitNM", true);
-                cbx.ValueMember = BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNITCD", true);
+                cbx.DisplayMember = "UNIT_NM";
+                cbx.ValueMember = "UNIT_CD";
                 cbx.PopulateColumns();
                 for (int i = 0; i < cbx.Columns.Count; i++)
                 {
                     LookUpColumnInfo column = cbx.Columns[i];
                     string columnName = column.FieldName;
-                    if (BaseSingleton<LanguageManager>.Instance.getLanguage("UnitNM", true) != columnName)
+                    if ("UNIT_NM" != columnName)
                     {
                         column.Visible = false;
                     }
