@@ -825,6 +825,7 @@ namespace AccountManager
             }
             catch
             {
+                throw;
             }
 
         }
@@ -876,10 +877,12 @@ namespace AccountManager
                     if (Common._dtRecentCloseInfo != null && Common._dtRecentCloseInfo.Rows.Count > 0)
                     {
                         sFilter = string.Format("ACC_CD LIKE '{0}%'", s);
-                        dblamount[0] = Common.AsDouble(Common._dtRecentCloseInfo.Compute("SUM(DEBIT)", sFilter));
-                        dblamount[1] = Math.Round(Common.AsDouble(Common._dtRecentCloseInfo.Compute("SUM(DEBIT_USD)", sFilter)), Common.NUMBER_DIGIT);
-                        dblamount[2] += dblamount[0];
-                        dblamount[3] += dblamount[1];
+                        double dCloseAmount = Common.AsDouble(Common._dtRecentCloseInfo.Compute("SUM(DEBIT)", sFilter));
+                        double dCloseFcAmount = Math.Round(Common.AsDouble(Common._dtRecentCloseInfo.Compute("SUM(DEBIT_USD)", sFilter)), Common.NUMBER_DIGIT);
+                        dblamount[0] += dCloseAmount;
+                        dblamount[1] += dCloseFcAmount;
+                        dblamount[2] += dCloseAmount;
+                        dblamount[3] += dCloseFcAmount;
                     }
                     rowOpening["TK_" + s] = dblamount[0];
                     rowOpening["TK_" + s + "_FC"] = dblamount[1];
