@@ -519,9 +519,9 @@ namespace AccountManager
 
                                 findRow["EXCHANGE_RATES"] = value.ExchangeRates;
                                 findRow["UNIT_PRICE_FC"] = value.UnitPriceFC;
-                                // This branch tests AmountCC to decide whether to derive
+                                // This branch tests AmountFC to decide whether to derive
                                 // AMOUNT_FC.
-                                if (value.AmountCC == 0)
+                                if (value.AmountFC == 0)
                                     findRow["AMOUNT_FC"] = Math.Round(value.UnitPriceFC * value.Quantity, 0);
                                 else
                                     findRow["AMOUNT_FC"] = value.AmountFC;
@@ -549,9 +549,10 @@ namespace AccountManager
                         double additional = 1;
                         string convertType = row["UNIT_CONVERT_TYPE"] + "";
 
-                        // If UNIT_CONVERT_RATE cannot be parsed, TryParse sets additional to 0,
-                        // not the initial 1.
-                        double.TryParse(row["UNIT_CONVERT_RATE"] + "", out additional);
+                        // If UNIT_CONVERT_RATE cannot be parsed, additional falls back to the
+                        // initial 1.
+                        if (!double.TryParse(row["UNIT_CONVERT_RATE"] + "", out additional))
+                            additional = 1;
 
                         // Company "2097" skips filling the monthly average price.
                         if (Config.Instance.configData.companyCD != "2097")
