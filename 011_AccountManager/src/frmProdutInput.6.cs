@@ -292,14 +292,14 @@ namespace AccountManager
             {
                 SaveData_Output();
             }
-            // The work is handed off before the zero-quantity prompt, so answering No only keeps
-            // the form open; the data has already been passed on.
-            OnWorkFinished();
+            // The zero-quantity prompt comes before the work is handed off, so answering No keeps
+            // the form open without passing the data on.
             if (bEmptyQty)
             {
                 if (Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_ERR_ASSETCOUNT"), "Question", MessageBoxExButton.YesNo) != MessageBoxExResult.Yes) return;
             }
             bEmptyQty = false;
+            OnWorkFinished();
             Close();
         }//SaveData
 
@@ -591,9 +591,9 @@ namespace AccountManager
 
             // Under stock method 2 with editable prices, the average is recomputed from
             // first-in-first-out cost. info.Quantity is already in base units here and is
-            // converted by the rate again.
+            // passed as is.
             if ( ( Common.VarSTOCKCALCNO == 2 ) && ( this.isChangeUnitPrice ) )
-                info.AveAmount = ( ( info.UnitConvertType == "*" ) ? calculateFIFO_Price( info.Quantity * info.UnitConvertRate, info.ProductCD, info.StoreCD, string.Empty ) : calculateFIFO_Price( info.Quantity / info.UnitConvertRate, info.ProductCD, info.StoreCD, string.Empty ) );
+                info.AveAmount = calculateFIFO_Price( info.Quantity, info.ProductCD, info.StoreCD, string.Empty );
             return info;
         }
 
