@@ -272,8 +272,8 @@ namespace AccountManager
 		string eta = string.Empty;
 		string unit_Rate = string.Empty;
 		string stock_Unit = string.Empty;
-		// The copy is read by list index, which assumes the grid's row handles match the table's
-		// row order, with no sorting or filtering.
+		// Values are read through the grid's own row handles, so sorting or filtering in the grid
+		// does not change which row is copied.
 		DataTable dt = ((DataView) this.grdViewProduct.DataSource).Table.Copy();
 		DataRow dr = dt.NewRow();
 		if (dt.Rows.Count > 0)
@@ -281,18 +281,19 @@ namespace AccountManager
 		    // The value comes from the row directly above the focused one; row 0 and rows being
 		    // registered are skipped above, so this index is never negative.
 		    int row_Edit = this.grdViewProduct.FocusedRowHandle - 1;
-		    store_CD = dt.Rows[row_Edit]["STORE_CD"].ToString();
-		    store_NM = dt.Rows[row_Edit]["STORE_NM"].ToString();
-		    product_CD = dt.Rows[row_Edit]["PRODUCT_CD"].ToString();
-		    product_NM = dt.Rows[row_Edit]["PRODUCT_NM"].ToString();
-		    quantity = dt.Rows[row_Edit]["QUANTITY"].ToString();
-		    unitPrice = dt.Rows[row_Edit]["UNIT_PRICE_CC"].ToString();
-		    amount = dt.Rows[row_Edit]["AMOUNT_CC"].ToString();
-		    aveUnitPrice = dt.Rows[row_Edit]["AVE_UNIT_PRICE_MONTH"].ToString();
-		    remark = dt.Rows[row_Edit]["SUMMARY"].ToString();
-		    eta = dt.Rows[row_Edit]["AMOUNT_SHARE"].ToString();
-		    unit_Rate = dt.Rows[row_Edit]["UNIT_PRICE_MAIN"].ToString();
-		    stock_Unit = dt.Rows[row_Edit]["AMOUNT_TOTAL"].ToString();
+		    DataRow src_Row = this.grdViewProduct.GetDataRow(row_Edit);
+		    store_CD = src_Row["STORE_CD"].ToString();
+		    store_NM = src_Row["STORE_NM"].ToString();
+		    product_CD = src_Row["PRODUCT_CD"].ToString();
+		    product_NM = src_Row["PRODUCT_NM"].ToString();
+		    quantity = src_Row["QUANTITY"].ToString();
+		    unitPrice = src_Row["UNIT_PRICE_CC"].ToString();
+		    amount = src_Row["AMOUNT_CC"].ToString();
+		    aveUnitPrice = src_Row["AVE_UNIT_PRICE_MONTH"].ToString();
+		    remark = src_Row["SUMMARY"].ToString();
+		    eta = src_Row["AMOUNT_SHARE"].ToString();
+		    unit_Rate = src_Row["UNIT_PRICE_MAIN"].ToString();
+		    stock_Unit = src_Row["AMOUNT_TOTAL"].ToString();
 		}
 		DataRowView dr_Edit =
 		    (DataRowView) this.grdViewProduct.GetRow(this.grdViewProduct.FocusedRowHandle);
@@ -526,8 +527,9 @@ namespace AccountManager
 	    double unitShareAmount = 0.0;
 	    if (this.ShareType == "1")
 	    {
-		// Type 1 spreads the expense in proportion to AMOUNT_CC; if every amount is zero, this
-		// divides by zero, because only sumQty is checked above.
+		// Type 1 spreads the expense in proportion to AMOUNT_CC; if every amount is zero, rows
+		// are left untouched.
+		if (sumAmount == 0) return;
 		unitShareAmount = sumShare / sumAmount;
 	    }
 	    else if (this.ShareType == "2")
@@ -649,6 +651,7 @@ namespace AccountManager
 	    double unitShareAmount = 0.0;
 	    if (this.ShareType == "1")
 	    {
+		if (sumAmount == 0) return;
 		unitShareAmount = sumShare / sumAmount;
 	    }
 	    else if (this.ShareType == "2")
