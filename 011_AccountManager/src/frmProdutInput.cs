@@ -137,7 +137,7 @@ namespace AccountManager
                         dr = drs[0];
                         // The focus must be on the matched row before editing. The recalculation
                         // further down works on the focused row.
-                        grdViewProduct.FocusedRowHandle = dsWarehouse.Rows.IndexOf(dr);
+                        grdViewProduct.FocusedRowHandle = grdViewProduct.GetRowHandle(dsWarehouse.Rows.IndexOf(dr));
                         dr.BeginEdit();
                         dr["QUANTITY"] = material.quantity;
                         dr.EndEdit();
@@ -147,7 +147,7 @@ namespace AccountManager
                         dr = makeNewRowProduct();
                         // The new row gets focus before the store and product helpers run. Those
                         // helpers fill the focused row rather than dr.
-                        grdViewProduct.FocusedRowHandle = dsWarehouse.Rows.IndexOf(dr);
+                        grdViewProduct.FocusedRowHandle = grdViewProduct.GetRowHandle(dsWarehouse.Rows.IndexOf(dr));
 
                         dr.BeginEdit();
                         dr["CHITDETAIL_CD"] = m_chitDetailCD;
@@ -174,7 +174,7 @@ namespace AccountManager
                     }
                     // Focus is set again here because the product helper may have moved it.
                     // UpdateCurrentRow and the calculations must act on this material's row.
-                    grdViewProduct.FocusedRowHandle = dsWarehouse.Rows.IndexOf(dr);
+                    grdViewProduct.FocusedRowHandle = grdViewProduct.GetRowHandle(dsWarehouse.Rows.IndexOf(dr));
                     grdViewProduct.UpdateCurrentRow();
                     checkQuantityFail();
 
@@ -352,7 +352,7 @@ namespace AccountManager
                             {
                                 dr["EXCHANGE_RATES"] = data.GG_EXCHANGE_RATES;
                                 dr["AMOUNT_FC"] = data.GG_AMOUNT_FC;
-                                if (data.GG_AMOUNT_FC != "" && data.GG_QUANTITY != "")
+                                if (data.GG_AMOUNT_FC != "" && data.GG_QUANTITY.ToDouble() != 0)
                                     dr["UNIT_PRICE_FC"] = data.GG_AMOUNT_FC.ToDouble() / data.GG_QUANTITY.ToDouble();
                                 dr["AMOUNT_CC"] = 0;
                                 dr["UNIT_PRICE_CC"] = 0;
@@ -364,7 +364,8 @@ namespace AccountManager
                                 dr["EXCHANGE_RATES"] = 0;
                                 dr["AMOUNT_FC"] = 0;
                                 dr["AMOUNT_CC"] = data.GG_AMOUNT_CC;
-                                dr["UNIT_PRICE_CC"] = Math.Round(data.GG_AMOUNT_CC.ToDouble() / data.GG_QUANTITY.ToDouble(), iNumberDegit2100);
+                                if (data.GG_QUANTITY.ToDouble() != 0)
+                                    dr["UNIT_PRICE_CC"] = Math.Round(data.GG_AMOUNT_CC.ToDouble() / data.GG_QUANTITY.ToDouble(), iNumberDegit2100);
 
                                 grdViewProduct.FocusedColumn = grdViewProduct.Columns["AMOUNT_CC"];
                             }

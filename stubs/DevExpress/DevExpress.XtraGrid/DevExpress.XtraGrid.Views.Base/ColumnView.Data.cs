@@ -523,7 +523,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>The index of a row in the data source (the DataView), or -1.</summary>
         internal int GetDataSourceRowIndex(int rowHandle) { EnsureData(); return rowHandle >= 0 && rowHandle < dataRows.Count ? dataRows[rowHandle] : -1; }
-        internal int GetRowHandle(int dataSourceIndex) { EnsureData(); return sourceToHandleSafe(dataSourceIndex); }
+        public int GetRowHandle(int dataSourceIndex) { EnsureData(); return sourceToHandleSafe(dataSourceIndex); }
 
         // ---- values ----------------------------------------------------------------------------
 
