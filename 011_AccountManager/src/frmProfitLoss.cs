@@ -1587,7 +1587,7 @@ namespace AccountManager
         {
             if (e.RowHandle > 0)
             {
-                string str = grdView.GetRowCellDisplayText(e.RowHandle, "ISBOLD");
+                string str = ((GridView)sender).GetRowCellDisplayText(e.RowHandle, "ISBOLD");
                 if (str.Equals("1"))
                 {
                     e.Appearance.Font = new System.Drawing.Font(gridControl.Font, System.Drawing.FontStyle.Bold);
