@@ -731,7 +731,7 @@ namespace AccountManager
                                                 Account_C200_Manager._s338);
                 DataTable levelList = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(levelSql);
 
-                DataTable maxLevelList = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format(" select max(level) as LEVEL,left(acc_cd,4) as ACC_CD from acclist_info where decision={0} and (acc_cd like '{1}%' or acc_cd like '{2}%' or acc_cd like '{3}%') and (isdel is null or isdel<>'1') group by left(acc_cd,3)",
+                DataTable maxLevelList = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(string.Format(" select max(level) as LEVEL,min(acc_cd) as ACC_CD from acclist_info where decision={0} and (acc_cd like '{1}%' or acc_cd like '{2}%' or acc_cd like '{3}%') and (isdel is null or isdel<>'1') group by left(acc_cd,3)",
                                                                                                                 Utils.BaseSingleton<GlobalData>.Instance.data.decision,
                                                                                                                 Account_C200_Manager._s131,
                                                                                                                 Account_C200_Manager._s331,
