@@ -306,7 +306,7 @@ namespace AccountManager
                     DataRow[] dr = ClosingTable.Select(strWhr);
                     foreach (DataRow drD in dr)
                     {
-                        if (drD["DEBIT"].ToString().Contains(sCode))
+                        if (drD["DEBIT"].ToString().StartsWith(sCode))
                         {
                             listTempRow[0] = listTempRow[0] + StringEx.ToDouble(drD["AMOUNT"].ToString());
 
@@ -319,7 +319,7 @@ namespace AccountManager
                             }
                         }
 
-                        if (drD["CREDIT"].ToString().Contains(sCode))
+                        if (drD["CREDIT"].ToString().StartsWith(sCode))
                         {
                             listTempRow[1] = listTempRow[1] + StringEx.ToDouble(drD["AMOUNT"].ToString());
 
