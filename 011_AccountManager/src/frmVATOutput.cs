@@ -157,6 +157,7 @@ namespace AccountManager
             grdView.ColumnWidthChanged += new ColumnEventHandler(grdView_ColumnWidthChanged);
             grdView.ShowGroupFooter += new HideableGroupRowFooters.ShowGroupFooterEventHandler(grdView_ShowGroupFooter);
             grdView.RowStyle += new RowStyleEventHandler(grdView_RowStyle);
+            grdView.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(grdView_CustomSummaryCalculate);
 
             grdView.MouseDown += new MouseEventHandler(grdView_MouseDown);
             grdView.MouseMove += new MouseEventHandler(grdView_MouseMove);
@@ -975,7 +976,7 @@ namespace AccountManager
 
                     gc.Summary.Clear();
 
-                    GridColumnSummaryItem gcs = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, gc.FieldName, "{0:" + formatString + "}");
+                    GridColumnSummaryItem gcs = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, gc.FieldName, "{0:" + formatString + "}");
 
                     gc.Summary.Add(gcs);
                 }
@@ -995,6 +996,19 @@ namespace AccountManager
             }
         }
         #endregion
+
+        private void grdView_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e)
+        {
+            GridSummaryItem item = e.Item as GridSummaryItem;
+            if (!e.IsTotalSummary || item == null || item.FieldName.IndexOf("DESCRIPTION") > -1)
+                return;
+
+            if (e.SummaryProcess == DevExpress.Data.CustomSummaryProcess.Start)
+                e.TotalValue = 0d;
+            else if (e.SummaryProcess == DevExpress.Data.CustomSummaryProcess.Calculate
+                && (((GridView)sender).GetRowCellValue(e.RowHandle, "CHIT_CD") + "") != string.Empty)
+                e.TotalValue = Common.AsDouble(e.TotalValue) + Common.AsDouble(e.FieldValue);
+        }
 
         #region Mouse Events
         private void selectRows(GridView view, int startRow, int endRow)
