@@ -457,6 +457,8 @@ namespace AccountManager
                     }
                 }
 
+                if (sumOrder.Count == 0) return;
+
                 int maximum = sumOrder.Max();
                 int minimum = sumOrder.Min();
 
