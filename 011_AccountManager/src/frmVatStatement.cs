@@ -224,6 +224,7 @@ namespace AccountManager
             string code42 = "0";
 
             DataTable dataTable = getDataTable();
+            if (null == dataTable) return;
             // Each of the five saved codes defaults to "0" when its line is missing from the grid
             // or its amount cell is empty, so the INSERT always receives five numeric values.
             if (dataTable.Select("NO2 = '[22]'").Length > 0) code22 = string.Format("{0}", dataTable.Select("NO2 = '[22]'")[0]["VAT_GTGT"]);
@@ -380,7 +381,7 @@ namespace AccountManager
                 case Keys.Enter:
                     bool isNavFocused = false;
                     // The focused-row cast assumes the grid is bound and a row is focused.
-                    if (((DataRowView)this.grdView.GetFocusedRow()).Row.RowState == DataRowState.Modified) grdEdit = true;
+                    if (this.grdView.GetFocusedRow() is DataRowView && ((DataRowView)this.grdView.GetFocusedRow()).Row.RowState == DataRowState.Modified) grdEdit = true;
                     if (null != this.ucGridNavBar1.ActiveControl)
                     {
                         isNavFocused = this.ucGridNavBar1.ActiveControl.Focused;
@@ -393,7 +394,7 @@ namespace AccountManager
                         DataRow row = this.grdView.GetFocusedDataRow();
                         // Pressing Enter on one of the editable codes recalculates in place; on
                         // any other line the whole statement reloads.
-                        if (row[4] + "" == "[25]" || row[4] + "" == "[37]" || row[4] + "" == "[38]" || row[4] + "" == "[42]")
+                        if (null != row && (row[4] + "" == "[25]" || row[4] + "" == "[37]" || row[4] + "" == "[38]" || row[4] + "" == "[42]"))
                         {
                             DataView dv = this.grdView.DataSource as DataView;
                             DateTime startYear = (DateTime)ucDate11.getResult()[0];
@@ -1055,11 +1056,11 @@ namespace AccountManager
                                                                    dv.Table.Rows[24].ItemArray[5]));
                     }
 
-                    i++;
                     // EndEdit commits the row so that the grid and later positional reads see the
                     // new values.
                     row.EndEdit(); // 명시적으로 호출해줌..
                 }
+                i++;
             }
         }
 
