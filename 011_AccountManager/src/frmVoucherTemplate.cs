@@ -118,6 +118,8 @@ namespace AccountManager
                     {
                         // With no templates there is nothing to act on, so the buttons are
                         // disabled and the detail labels are cleared.
+                        grid.DataSource = null;
+                        gridControlDetail.DataSource = null;
                         btnSelect.Enabled = false;
                         btnSave.Enabled = false;
                         btnDel.Enabled = false;
