@@ -567,7 +567,7 @@ namespace AccountManager
                     
                     if (strYearMonth != Common.VarCARRYFORWARD_YMD.Substring(0, 6))
                     {
-                        setValues(TB_Acc_CD, TB_Acc_CD2, costofsale, 0, strYearMonth, queryList, string.Empty, "CLOSE_INFO",
+                        setValues(TB_Acc_CD, TB_Acc_CD2, Math.Abs(costofsale), 0, strYearMonth, queryList, string.Empty, "CLOSE_INFO",
                             Account_C200_Manager.STRING_EMPTY,
                             Account_C200_Manager.STRING_EMPTY,
                             Account_C200_Manager.STRING_EMPTY,
