@@ -89,7 +89,7 @@ namespace AccountManager
             else
             {
                 int iDay = Math.Min(DateTime.DaysInMonth(StringEx.ToInt32(strSelectYear), StringEx.ToInt32(strSelectMonth)), StringEx.ToInt32(Common.sClosingDay));
-                strChitYmd = strYearMonth + iDay;
+                strChitYmd = strYearMonth + iDay.ToString("00");
             }
 
             string Query = string.Empty;
