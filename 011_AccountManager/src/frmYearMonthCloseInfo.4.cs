@@ -103,11 +103,19 @@ namespace AccountManager
                 queryList.Add(strQuery);
 
                 // Everything queued so far, including the depreciation and prepaid journals and
-                // the closing-info statement, runs here one by one with no transaction, so a later
-                // failure leaves these rows in place.
+                // the closing-info statement, runs here one by one with no transaction; a lost
+                // connection cancels the month through the cancel path, as below.
                 foreach (string data in queryList)
                 {
                     BaseSingleton<Net_Procedur>.Instance.execute(data);
+
+                    if (BaseSingleton<Net_Procedur>.Instance.isErrorDBConnect())
+                    {
+                        List<string> cancelList = new List<string>();
+                        cancelList.Add(strYearMonth);
+                        cloingYearMonth_Fixed(cancelList, false);
+                        return false;
+                    }
                 }
 
                 // The list is emptied and reused for the detail statements, so the caller's list
@@ -295,6 +303,14 @@ namespace AccountManager
                 foreach (string data in queryList)
                 {
                     BaseSingleton<Net_Procedur>.Instance.execute(data);
+
+                    if (BaseSingleton<Net_Procedur>.Instance.isErrorDBConnect())
+                    {
+                        List<string> cancelList = new List<string>();
+                        cancelList.Add(strYearMonth);
+                        cloingYearMonth_Cost(cancelList, false);
+                        return false;
+                    }
                 }
 
                 queryList.Clear();
