@@ -27,7 +27,7 @@ namespace AccountManager
             else
             {
                 day = Math.Min(DateTime.DaysInMonth(year.ToInt32(), month.ToInt32()), Common.sClosingDay.ToInt32()); // 해당월에 마감일자가 있는 경우
-                mEndYmd = strYearMonth + day; //구분일자
+                mEndYmd = strYearMonth + day.ToString("00"); //구분일자
             }
 
             string SQL = string.Format("call getfixedassetsSpec_info('{0}', '{1}', '{2}', '{3}', '{4}');", mStartymd, mEndYmd.Replace("'", "''"), mDepartmentCd, strJob_flag, "");
