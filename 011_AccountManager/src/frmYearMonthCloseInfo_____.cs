@@ -53,7 +53,7 @@ namespace AccountManager
                 // Any other closing day is capped at the month's length. A closing day of 29 in
                 // February 2023 becomes 28, so the date parses.
                 int iDay = Math.Min(DateTime.DaysInMonth(_searchYear.ToInt32(), _searchMonth.ToInt32()), Common.sClosingDay.ToInt32());
-                _strEndDay = strYearMonth + iDay;
+                _strEndDay = strYearMonth + iDay.ToString("00");
             }
 
             string queryTemp = "call getfixedassetsSpec_info('"
@@ -173,6 +173,7 @@ namespace AccountManager
                                     warningTable.Rows.Add(dr.ItemArray);
                                 }
 
+                                accCD = dr["FADEP_ACC_CD"].ToString();
                                 setValues(dr["FAEX_ACC_CD"],
                                                 dr["FADEP_ACC_CD"].ToString(), _pcsCalc, 0,
                                                  strYearMonth, queryList, dr["DEPARTMENT_CD"].ToString(),
@@ -327,6 +328,7 @@ namespace AccountManager
                             if (dr["FADEP_ACC_CD"].ToString().Substring(0, len) == Account_C200_Manager._s142 ||
                                 dr["FADEP_ACC_CD"].ToString().Substring(0, len) == Account_C200_Manager._s242)
                             {
+                                accCD = dr["FADEP_ACC_CD"].ToString();
                                 setValues(dr["FAEX_ACC_CD"],
                                                 dr["FADEP_ACC_CD"].ToString(), _pcsCalc, 0,
                                                      strYearMonth, queryList, dr["DEPARTMENT_CD"].ToString(),
@@ -463,6 +465,7 @@ namespace AccountManager
                             if (dr["FADEP_ACC_CD"].ToString().Substring(0, len) == Account_C200_Manager._s142 ||
                                 dr["FADEP_ACC_CD"].ToString().Substring(0, len) == Account_C200_Manager._s242)
                             {
+                                accCD = dr["FADEP_ACC_CD"].ToString();
                                 setValues(dr["FAEX_ACC_CD"],
                                                 dr["FADEP_ACC_CD"].ToString(), _pcsCalc, 0,
                                                      strYearMonth, queryList, dr["DEPARTMENT_CD"].ToString(),
@@ -577,6 +580,7 @@ namespace AccountManager
                             if (dr["FADEP_ACC_CD"].ToString().Substring(0, len) == Account_C200_Manager._s142 ||
                                 dr["FADEP_ACC_CD"].ToString().Substring(0, len) == Account_C200_Manager._s242)
                             {
+                                accCD = dr["FADEP_ACC_CD"].ToString();
                                 setValues(dr["FAEX_ACC_CD"],
                                                 dr["FADEP_ACC_CD"].ToString(), _pcsCalc, 0,
                                                      strYearMonth, queryList, dr["DEPARTMENT_CD"].ToString(),
