@@ -265,7 +265,7 @@ namespace AccountManager
             {
                 if (comboBox1.Text == "")
                 {
-                    comboBox1.SelectedIndex = 0;
+                    if (comboBox1.Items.Count > 0) comboBox1.SelectedIndex = 0;
                 }
                 else
                 {
