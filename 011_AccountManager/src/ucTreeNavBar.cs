@@ -516,7 +516,7 @@ namespace AccountManager
         {
             setLanguageforControls();
 
-            this.type = string.Empty;
+            this.type = null;
             search(_treeList, _type);
         }
         public void ucTreeNavBar_SizeChanged(object sender, EventArgs e)
