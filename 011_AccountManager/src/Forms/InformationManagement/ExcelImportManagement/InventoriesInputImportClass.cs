@@ -65,8 +65,15 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 // Validation runs over the whole list before anything is written; one bad row
                 // stops the import of all rows.
-                List<KeyValuePair<int, string>> list2 = checkListImport(list);
-                Common.CloseWaitForm();
+                List<KeyValuePair<int, string>> list2;
+                try
+                {
+                    list2 = checkListImport(list);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 //若有一個欄位以上含有不正確的資料
                 if (list2.Any())
@@ -116,10 +123,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                                 chit_NO_SQL = chit_NO_SQL + ", '" + escapeSql(info.CHIT_NO) + "'";
 
                             // Only codes "1" to "6" map to a currency; any other value, including
-                            // a literal "USD", leaves FC_TYPE unchanged, and FC_TYPE is not reset
-                            // per row, so a row with an unmapped code reuses the previous row's
-                            // currency.
-                            if (info.FC_TYPE == "1") FC_TYPE = "USD"; else if (info.FC_TYPE == "2") FC_TYPE = "KRW"; else if (info.FC_TYPE == "3") FC_TYPE = "EUR"; else if (info.FC_TYPE == "4") FC_TYPE = "HKD"; else if (info.FC_TYPE == "5") FC_TYPE = "JPY"; else if (info.FC_TYPE == "6") FC_TYPE = "SGD";
+                            // a literal "USD", leaves FC_TYPE empty for this row.
+                            FC_TYPE = ""; if (info.FC_TYPE == "1") FC_TYPE = "USD"; else if (info.FC_TYPE == "2") FC_TYPE = "KRW"; else if (info.FC_TYPE == "3") FC_TYPE = "EUR"; else if (info.FC_TYPE == "4") FC_TYPE = "HKD"; else if (info.FC_TYPE == "5") FC_TYPE = "JPY"; else if (info.FC_TYPE == "6") FC_TYPE = "SGD";
 
                             // DATE is split on '/' as day/month/year, so "5/3/2024" becomes
                             // chit_YMD "2024-03-05"; a date without two slashes throws here and
@@ -286,8 +291,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                             info.FC_TYPE = (Convert.ToString(range.Text)).Trim();
                             break;
                         case 8:
-                            // Empty optional numeric cells become "0"; the amount rules below
-                            // compare against the literal "0".
+                            // Empty optional numeric cells become "0".
                             info.EXCHANGE_RATES = (Convert.ToString(range.Text)).Trim() == "" ? "0" : (Convert.ToString(range.Text)).Trim();
                             break;
                         case 9:
@@ -331,9 +335,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
                 else
                 {
-                    // String comparison: a cell showing "0.00" is not "0", so it still multiplies,
-                    // giving 0 unless the other factor is missing.
-                    if (info.AMOUNT_FC != "0" && info.EXCHANGE_RATES != "0")
+                    // Numeric comparison, so a cell showing "0.00" counts as zero.
+                    if (Common.AsDouble(info.AMOUNT_FC) != 0 && Common.AsDouble(info.EXCHANGE_RATES) != 0)
                     {
                         // AMOUNT_CC is replaced with amount FC times rate, unrounded, e.g. 10 ×
                         // 23000 = "230000".
@@ -417,13 +420,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
 
                 // Unlike processImportData, this accepts both the numeric code and the currency
-                // name, and maps only "1" to "5"; "6"/SGD is stored as an empty type here.
+                // name, and maps "1" to "6".
                 string FC_TYPE = "";
                 if (info.FC_TYPE == "1" || info.FC_TYPE.ToUpper() == "USD") FC_TYPE = "USD";
                 else if (info.FC_TYPE == "2" || info.FC_TYPE.ToUpper() == "KRW") FC_TYPE = "KRW";
                 else if (info.FC_TYPE == "3" || info.FC_TYPE.ToUpper() == "EUR") FC_TYPE = "EUR";
                 else if (info.FC_TYPE == "4" || info.FC_TYPE.ToUpper() == "HKD") FC_TYPE = "HKD";
                 else if (info.FC_TYPE == "5" || info.FC_TYPE.ToUpper() == "JPY") FC_TYPE = "JPY";
+                else if (info.FC_TYPE == "6" || info.FC_TYPE.ToUpper() == "SGD") FC_TYPE = "SGD";
                 //Insert
                 if ((info.VAT_ETC ?? "").Trim() == "") info.VAT_ETC = "0";
                 // A new stock-income code is taken per row; the linked voucher line goes in as
@@ -581,7 +585,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             if (dt.Rows.Count > 0)
             {
                 string fc_type = "";
-                if (info.FC_TYPE == "1") fc_type = "USD"; else if (info.FC_TYPE == "2") fc_type = "KRW"; else if (info.FC_TYPE == "3") fc_type = "EUR"; else if (info.FC_TYPE == "4") fc_type = "HKD"; else if (info.FC_TYPE == "5") fc_type = "JPY";
+                if (info.FC_TYPE == "1" || info.FC_TYPE.ToUpper() == "USD") fc_type = "USD"; else if (info.FC_TYPE == "2" || info.FC_TYPE.ToUpper() == "KRW") fc_type = "KRW"; else if (info.FC_TYPE == "3" || info.FC_TYPE.ToUpper() == "EUR") fc_type = "EUR"; else if (info.FC_TYPE == "4" || info.FC_TYPE.ToUpper() == "HKD") fc_type = "HKD"; else if (info.FC_TYPE == "5" || info.FC_TYPE.ToUpper() == "JPY") fc_type = "JPY"; else if (info.FC_TYPE == "6" || info.FC_TYPE.ToUpper() == "SGD") fc_type = "SGD";
                 if (fc_type != dt.Rows[0]["FC_TYPE"] + "")
                 {
                     // An empty or unmapped code is shown as VND in the message only; the compared
