@@ -100,9 +100,16 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 Common.ShowWaitForm(null);
 
-                List<KeyValuePair<int, string>> listImportException = checkListImport(list);
+                List<KeyValuePair<int, string>> listImportException;
 
-                Common.CloseWaitForm();
+                try
+                {
+                    listImportException = checkListImport(list);
+                }
+                finally
+                {
+                    Common.CloseWaitForm();
+                }
 
                 if (listImportException.Any())
                 {
@@ -142,6 +149,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                                 if (chitNO == "") chitNO = "'" + item.CHIT_NO + "'";
                                 else chitNO = chitNO + ", '" + item.CHIT_NO + "'";
+
+                                fcType = "";
 
                                 if (item.FC_TYPE == "1") fcType = "USD";
                                 else if (item.FC_TYPE == "2") fcType = "KRW";
@@ -342,6 +351,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 else if (info.FC_TYPE == "3" || info.FC_TYPE.ToUpper() == "EUR") fc_type = "EUR";
                 else if (info.FC_TYPE == "4" || info.FC_TYPE.ToUpper() == "HKD") fc_type = "HKD";
                 else if (info.FC_TYPE == "5" || info.FC_TYPE.ToUpper() == "JPY") fc_type = "JPY";
+                else if (info.FC_TYPE == "6" || info.FC_TYPE.ToUpper() == "SGD") fc_type = "SGD";
 
                 string sSqlQuery = Net_Procedur.Instance.getSQLQuery(
                     Net_Define.Net_SetInventory_Output,
@@ -534,11 +544,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 string fcType = "";
 
-                if (info.FC_TYPE == "1") fcType = "USD";
-                else if (info.FC_TYPE == "2") fcType = "KRW";
-                else if (info.FC_TYPE == "3") fcType = "EUR";
-                else if (info.FC_TYPE == "4") fcType = "HKD";
-                else if (info.FC_TYPE == "5") fcType = "JPY";
+                if (info.FC_TYPE == "1" || info.FC_TYPE.ToUpper() == "USD") fcType = "USD";
+                else if (info.FC_TYPE == "2" || info.FC_TYPE.ToUpper() == "KRW") fcType = "KRW";
+                else if (info.FC_TYPE == "3" || info.FC_TYPE.ToUpper() == "EUR") fcType = "EUR";
+                else if (info.FC_TYPE == "4" || info.FC_TYPE.ToUpper() == "HKD") fcType = "HKD";
+                else if (info.FC_TYPE == "5" || info.FC_TYPE.ToUpper() == "JPY") fcType = "JPY";
+                else if (info.FC_TYPE == "6" || info.FC_TYPE.ToUpper() == "SGD") fcType = "SGD";
 
                 if (fcType != dt_funcType.Rows[0]["FC_TYPE"].ToString())
                 {
