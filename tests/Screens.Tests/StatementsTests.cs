@@ -410,5 +410,41 @@ namespace ScreensTests
                     " DELETE FROM " + db + ".before_states WHERE USERID = 'test'");
             }
         }
+
+        [Fact]
+        public void TheC133StatementByPeriodTakesAMonthsFinancialExpensesOnceFromItsOperatingProfit()
+        {
+            const string db = "am_c133_1487";
+            // March's interest closed to the result (911 / 635).
+            InProgram.Sql("REPLACE INTO " + db + ".chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, ISDEL, USERID, AMOUNT) VALUES ('ST48-2', 'TF-ST48-2', '2026-03-31', 3, '0', 'test', 1000000);" +
+                " REPLACE INTO " + db + ".chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, FC_TYPE) VALUES" +
+                " ('ST48-2-1', 'ST48-2', '2026-03-31', 'A001', '911', '635', 1000000, 'VND')");
+            try
+            {
+                InProgram.Run(() => Dialogs.Start("1487", "admin", "ENG", f =>
+                {
+                    if (f is frmLogin) { Dialogs.Login(f, "1487", "admin", "123456"); return true; }
+                    if (f is frmSelectC133) { Dialogs.MouseClick(f, "pn_C133"); return true; }
+                    if (!(f is frmMain)) return false;
+                    frmMain m = (frmMain)f;
+                    Dialogs.Click(m, "TSperiod_PL");
+                    Application.DoEvents();
+                    Form statement = m.MdiChildren.Single();
+                    Dialogs.Field<ucDate3>(statement, "ucDate31").setEditValueDateTime(new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+                    Dialogs.Press(statement, "btnSer");
+                    DataTable t = ((DataView)Dialogs.Field<GridControl>(statement, "gridControl").DataSource).Table;
+                    m.Close();
+                    DataColumn march = t.Columns.Cast<DataColumn>().Where(c => c.Ordinal >= 8 && !c.ColumnName.StartsWith("FC")).ElementAt(2);
+                    Func<string, double> item = no => Convert.ToDouble(t.Select("ITEM_NM_NO = '" + no + "'").Single()[march]);
+                    Assert.Equal(1000000d, item("22"));
+                    Assert.Equal(item("20") + item("21") - item("22") - item("24"), item("30"));
+                    return true;
+                }));
+            }
+            finally
+            {
+                InProgram.Sql("DELETE FROM " + db + ".chitdetailinfo WHERE CHIT_CD = 'ST48-2'; DELETE FROM " + db + ".chitinfo WHERE CHIT_CD = 'ST48-2'");
+            }
+        }
     }
 }
