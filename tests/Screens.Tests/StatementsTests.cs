@@ -145,13 +145,24 @@ namespace ScreensTests
             Form f = Search(m, menus, "TSCashFlow", new DateTime(2026, 1, 1), new DateTime(2026, 9, 30));
             DataTable t = Rows(f);
             Func<string, double> line = code => Convert.ToDouble(t.Select("CODE = '" + code + "'")[0]["THISPERIOD"]);
-            Func<string, double> cash = day => Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT SUM(DEBIT_AMOUNT - CREDIT_AMOUNT) FROM" +
-                " (SELECT ACC_CD, CHIT_YMD, DEBIT_AMOUNT, CREDIT_AMOUNT FROM chitline_vw UNION ALL SELECT ACC_CD, OPEN_YMD - INTERVAL 1 DAY, DEBIT_ACCMONEY," +
-                " CREDIT_ACCMONEY FROM before_states) l WHERE ACC_CD REGEXP '^11[123]' AND CHIT_YMD <= '" + day + "'").Rows[0][0]);
-            Assert.Equal(cash("2025-12-31"), line("60"));                        // the opening balances
+            Assert.Equal(Cash("2025-12-31"), line("60"));                        // the opening balances
             Assert.Equal(line("20") + line("30") + line("40"), line("50"));
             Assert.Equal(line("50") + line("60") + line("61"), line("70"));
-            Assert.Equal(cash("2026-09-30"), line("70"));
+            Assert.Equal(Cash("2026-09-30"), line("70"));
+        }
+
+        [Fact]
+        public void TheCashFlowOfAPeriodAcrossTheNewYearOpensWithTheCashAtTheEndOfTheMonthBefore()
+        {
+            program.Run(nameof(CashFlowAcrossTheNewYear), typeof(StatementsTests));
+        }
+
+        static void CashFlowAcrossTheNewYear(frmMain m, MenuManager menus)
+        {
+            DataTable t = Rows(Search(m, menus, "TSCashFlow", new DateTime(2026, 11, 1), new DateTime(2027, 2, 28)));
+            Func<string, double> line = code => Convert.ToDouble(t.Select("CODE = '" + code + "'")[0]["THISPERIOD"]);
+            Assert.Equal(Cash("2026-10-31"), line("60"));
+            Assert.Equal(Cash("2027-02-28"), line("70"));
         }
 
         [Fact]
@@ -334,6 +345,14 @@ namespace ScreensTests
         {
             return Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT IFNULL(SUM(CREDIT_AMOUNT - DEBIT_AMOUNT), 0) FROM chitline_vw" +
                 " WHERE ACC_CD REGEXP '^[5-8]' AND ACC_CD NOT LIKE '62%' AND CHIT_CD NOT LIKE 'ST-CL-%' AND CHIT_YMD BETWEEN '" + from + "' AND '" + to + "'").Rows[0][0]);
+        }
+
+        /// <summary>The cash and cash equivalents (111, 112, 113) at the end of a day (yyyy-MM-dd), the openings included.</summary>
+        static double Cash(string day)
+        {
+            return Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT SUM(DEBIT_AMOUNT - CREDIT_AMOUNT) FROM" +
+                " (SELECT ACC_CD, CHIT_YMD, DEBIT_AMOUNT, CREDIT_AMOUNT FROM chitline_vw UNION ALL SELECT ACC_CD, OPEN_YMD - INTERVAL 1 DAY, DEBIT_ACCMONEY," +
+                " CREDIT_ACCMONEY FROM before_states) l WHERE ACC_CD REGEXP '^11[123]' AND CHIT_YMD <= '" + day + "'").Rows[0][0]);
         }
 
         /// <summary>Opens a statement as its menu item does (without a message) and searches a period as its search button does.</summary>
