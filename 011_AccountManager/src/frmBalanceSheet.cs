@@ -2037,10 +2037,8 @@ namespace AccountManager
         {
             if (e.RowHandle >= 0)
             {
-                // The print grid's row handle is looked up in the screen view, so the print rows
-                // must come in the same order as the screen rows. Both are filled by getData from
-                // the same query.
-                string sTmp = grdView.GetRowCellDisplayText(e.RowHandle, "ISBOLD");
+                // The print grid's row handle is looked up in the print view itself.
+                string sTmp = ((GridView)sender).GetRowCellDisplayText(e.RowHandle, "ISBOLD");
                 if(sTmp.Equals("1"))
                 {
                     e.Appearance.Font = new Font(this.gridControl.Font, FontStyle.Bold);
