@@ -115,8 +115,7 @@ namespace AccountManager
                 {
                     Common.SetCountry(cultureName);
                     GridView GridView = (GridView)ValvaVio.ReportManager.GetInstance().Preview.gridControl.DefaultView;
-                    // The print grid reads ISBOLD through grdView by row handle, so bold rows
-                    // match only while both grids hold rows in the same order.
+                    // The print grid reads ISBOLD from its own rows.
                     GridView.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(grdViewPrint_RowStyle);
                     GridView.ClearSelection();
                     GridView.OptionsPrint.UsePrintStyles = false;
@@ -769,7 +768,7 @@ namespace AccountManager
             if (e.RowHandle > 0)
             {
                 string cell_value = string.Empty;
-                cell_value = grdView.GetRowCellDisplayText(e.RowHandle, "ISBOLD");
+                cell_value = ((GridView)sender).GetRowCellDisplayText(e.RowHandle, "ISBOLD");
 
                 if (cell_value.Equals("1"))
                 {
