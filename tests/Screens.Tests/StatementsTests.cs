@@ -317,25 +317,40 @@ namespace ScreensTests
         static void Notes(frmMain m, MenuManager menus)
         {
             // A period without notes starts from the template; a line edited and saved reads back.
-            Func<Form> open = () =>
-            {
-                Form[] before = m.MdiChildren;
-                Dialogs.Click(m, "TSFinancialStatements");
-                Application.DoEvents();
-                Form f = m.MdiChildren.Single(c => !before.Contains(c));
-                object dates = Dialogs.Field<object>(f, "ucDate11");
-                Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 1, 1);
-                Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 12, 31);
-                Dialogs.Press(f, "btnSer");
-                return f;
-            };
-            Form notes = open();
+            Form notes = OpenNotes(m);
             DataRow row = Rows(notes).Select("AUDIT_ORDER = 'I.01'").Single();
             Assert.Equal("1. Form of ownership: limited liability company", row["ITEM_NM_ENG"]);
             row["ITEM_NM_ENG"] = "1. Form of ownership: joint stock company";
             typeof(frmAuditReport).GetMethod("ucGridNavBar1_NavBarDelete", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notes, null);   // its save button
             notes.Close();
-            Assert.Equal("1. Form of ownership: joint stock company", Rows(open()).Select("AUDIT_ORDER = 'I.01'").Single()["ITEM_NM_ENG"]);
+            Assert.Equal("1. Form of ownership: joint stock company", Rows(OpenNotes(m)).Select("AUDIT_ORDER = 'I.01'").Single()["ITEM_NM_ENG"]);
+        }
+
+        [Fact]
+        public void DeletingAPageOfTheNotesKeepsThePagesWhoseNumberStartsLikeIt()
+        {
+            InProgram.Sql("DELETE FROM am_c200_1483.audit_report WHERE FROM_DATE = '20260101'");
+            try
+            {
+                program.Run(nameof(DeleteNotesPage), typeof(StatementsTests));
+                Func<string, int> kept = order => Convert.ToInt32(InProgram.Sql("SELECT COUNT(*) FROM am_c200_1483.audit_report" +
+                    " WHERE FROM_DATE = '20260101' AND AUDIT_ORDER LIKE '" + order + "' AND IS_DEL <> '1'").Rows[0][0]);
+                Assert.Equal(new[] { 0, 0, 5 }, new[] { kept("I"), kept("I.%"), kept("II%") });   // II, II.01, II.02, III, III.01
+            }
+            finally { InProgram.Sql("DELETE FROM am_c200_1483.audit_report WHERE FROM_DATE = '20260101'"); }
+        }
+
+        static void DeleteNotesPage(frmMain m, MenuManager menus)
+        {
+            // The period's notes saved from the template, then page I (its heading line) deleted.
+            Form notes = OpenNotes(m);
+            typeof(frmAuditReport).GetMethod("ucGridNavBar1_NavBarDelete", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notes, null);   // its save button
+            notes.Close();
+            notes = OpenNotes(m);
+            DevExpress.XtraGrid.Views.Grid.GridView view = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(notes, "grdView");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => view.GetDataRow(h)["AUDIT_ORDER"].ToString() == "I");
+            typeof(frmAuditReport).GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notes, new object[] { null, EventArgs.Empty });
+            notes.Close();
         }
 
         // ------------------------------------------------------------------ helpers of the jobs
@@ -353,6 +368,20 @@ namespace ScreensTests
             return Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT SUM(DEBIT_AMOUNT - CREDIT_AMOUNT) FROM" +
                 " (SELECT ACC_CD, CHIT_YMD, DEBIT_AMOUNT, CREDIT_AMOUNT FROM chitline_vw UNION ALL SELECT ACC_CD, OPEN_YMD - INTERVAL 1 DAY, DEBIT_ACCMONEY," +
                 " CREDIT_ACCMONEY FROM before_states) l WHERE ACC_CD REGEXP '^11[123]' AND CHIT_YMD <= '" + day + "'").Rows[0][0]);
+        }
+
+        /// <summary>Opens the notes to the statements as their menu item does and searches the year 2026.</summary>
+        static Form OpenNotes(frmMain m)
+        {
+            Form[] before = m.MdiChildren;
+            Dialogs.Click(m, "TSFinancialStatements");
+            Application.DoEvents();
+            Form f = m.MdiChildren.Single(c => !before.Contains(c));
+            object dates = Dialogs.Field<object>(f, "ucDate11");
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 1, 1);
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 12, 31);
+            Dialogs.Press(f, "btnSer");
+            return f;
         }
 
         /// <summary>Opens a statement as its menu item does (without a message) and searches a period as its search button does.</summary>
