@@ -44,8 +44,8 @@ namespace AccountManager
             else
                 DEP_MONTH = (string)vGridControl_Main.Rows[0].ChildRows[7].Properties.Value;
             string QTY = "";
-            if (vGridControl_ETC.Rows[0].ChildRows[1].Properties.Value == "")
-                QTY = "2";
+            if ((vGridControl_ETC.Rows[0].ChildRows[1].Properties.Value as string) == "")
+                QTY = null;
             else
                 QTY = (string)vGridControl_ETC.Rows[0].ChildRows[1].Properties.Value;
 
