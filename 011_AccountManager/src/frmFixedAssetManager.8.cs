@@ -325,6 +325,7 @@ namespace AccountManager
             }
             catch (Exception errr)
             {
+                editFailed = true;
                 BaseSingleton<Ne_MessageBox>.Instance.show(errr.Message, "error", MessageBoxExButton.Close);
             }
 
@@ -620,6 +621,7 @@ namespace AccountManager
             }
             catch (Exception errr)
             {
+                editFailed = true;
                 BaseSingleton<Ne_MessageBox>.Instance.show(errr.Message, "error", MessageBoxExButton.Close);
             }
         }
