@@ -1402,6 +1402,7 @@ namespace AccountManager
                 return;
 
             GridView view = grid.DefaultView as GridView;
+            view.GroupSummary.Clear();
 
             string columnFormatString = string.Empty;
             foreach (GridColumn column in view.Columns)
