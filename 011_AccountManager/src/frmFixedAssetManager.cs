@@ -248,7 +248,7 @@ namespace AccountManager
             DevExpress.XtraGrid.Views.Grid.GridView dv = (DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView;
 
             string format = string.Empty;
-            
+            dv.GroupSummary.Clear();
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in dv.Columns)
             {
                 // Only fields starting with ACQ_MONEY or HANG_MONEY get totals; those also
@@ -258,7 +258,7 @@ namespace AccountManager
                 {
                     if (col.FieldName.IndexOf("FC_") > -1) format = "N" + Common.NUMBER_DIGIT; else format = "N0";
                     // Existing summaries are cleared first so repeated reloads do not stack
-                    // duplicate totals; group summaries are still added each call.
+                    // duplicate totals.
                     col.Summary.Clear();
                     DevExpress.XtraGrid.GridColumnSummaryItem item1 = new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, col.FieldName, "{0:" + format + "}");
                     col.Summary.Add(item1);
