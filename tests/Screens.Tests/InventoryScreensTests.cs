@@ -433,6 +433,34 @@ namespace ScreensTests
             Assert.Equal("4 20261101 20261201 Scrapped", string.Join(" ", exception["STATE"], exception["USE_YMD"], exception["DISUSE_YMD"], exception["REMARK"]));
         }
 
+        [Fact]
+        public void AnAssetRegisteredAsSoldWithTheDateOfItsSaleInvoiceIsSaved()
+        {
+            Run(nameof(RegisterSoldAsset), ClearAssets);
+        }
+
+        static void RegisterSoldAsset(frmMain m, MenuManager menus)
+        {
+            Form list = Open(m, menus, "TSFixedAssets");
+            Answer = f =>
+            {
+                if (AssetDialogs(f, "24")) return true;
+                if (!(f is frmFixedAssetManager)) return false;
+                FillAsset(f);
+                Type(f, "vGridControl_Main", "row_TITLE_4", "INVT Sold printer");
+                Edit(f, "vGridControl_Main", "row_TITLE_14", e => ((ComboBoxEdit)e).SelectedIndex = 2);   // sold
+                Type(f, "vGridControl_Main", "row_TITLE_15", new DateTime(2026, 12, 1));
+                Type(f, "vGridControl_Main", "row_TITLE_22", "HD-0042");                               // its sale invoice
+                Type(f, "vGridControl_Main", "row_TITLE_16", new DateTime(2026, 12, 1));
+                Dialogs.Press(f, "btnSave");
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarInsert");
+            list.Close();
+            DataRow saved = Net_Procedur.Instance.executeTable("SELECT * FROM fixedassets_info WHERE FA_NM = 'INVT Sold printer'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("3 20261201", saved["STATE"] + " " + saved["STOP_YMD"]);
+        }
+
         // ------------------------------------------------------------------ WIP price, production cost, slips, opening stock
 
         /// <summary>This month, the cake line (DINV1) used 10,000,000 of main raw materials (1541 / 1521).</summary>
