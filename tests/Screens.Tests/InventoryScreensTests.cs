@@ -461,6 +461,26 @@ namespace ScreensTests
             Assert.Equal("3 20261201", saved["STATE"] + " " + saved["STOP_YMD"]);
         }
 
+        [Fact]
+        public void TheDepreciationPageOfAnAssetBeingDisposedShowsItsSchedule()
+        {
+            Run(nameof(ShowDisposedSchedule), ClearAssets + ";" + Scanner);
+            InProgram.Sql(ClearAssets);
+        }
+
+        static void ShowDisposedSchedule(frmMain m, MenuManager menus)
+        {
+            int months = 0;
+            EditScanner(m, menus, f =>
+            {
+                Edit(f, "vGridControl_Main", "row_TITLE_14", e => ((ComboBoxEdit)e).SelectedIndex = 3);   // disposed
+                Type(f, "vGridControl_Main", "row_TITLE_15", new DateTime(2026, 12, 10));
+                Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPageIndex = 1;   // its depreciation
+                months = ((DataTable)Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl_DepMonth").DataSource).Rows.Count;
+            });
+            Assert.Equal(12, months);
+        }
+
         // ------------------------------------------------------------------ WIP price, production cost, slips, opening stock
 
         /// <summary>This month, the cake line (DINV1) used 10,000,000 of main raw materials (1541 / 1521).</summary>
