@@ -481,6 +481,27 @@ namespace ScreensTests
             Assert.Equal(12, months);
         }
 
+        /// <summary>A press bought in July 2025 for 24,000,000 over 24 months, sold on 1 October 2026.</summary>
+        const string SoldPress = "INSERT INTO am_c200_1483.fixedassets_info (FA_CD, FA_ACC_CD, FADEP_ACC_CD, FAEX_ACC_CD, DEPARTMENT_CD, FA_NM, ACQ_MONEY," +
+            " ACQ_YMD, USE_YMD, DEP_MONTH, QUANTITY, CC_TYPE, STORE_CD, STATE, STOP_YMD, USERID) VALUES ('FA-INVT-2', '211', '214', '6424', 'D01', 'INVT Press'," +
+            " 24000000, '2025-07-01', '2025-07-01', 24, 1, 'VND', 'S01', '3', '20261001', 'admin')";
+
+        [Fact]
+        public void TheScheduleStopsTheDepreciationOfAnAssetSoldOnTheFirstOfAMonth()
+        {
+            Run(nameof(ScheduleSoldAsset), ClearAssets + ";" + SoldPress);
+            InProgram.Sql(ClearAssets);
+        }
+
+        static void ScheduleSoldAsset(frmMain m, MenuManager menus)
+        {
+            DataRow press = Rows(m, menus, "TSFixedAssetsSpec", f => Dialogs.Field<ucDate4>(f, "ucDate41").setEditValue(new DateTime(2026, 12, 31)))
+                .Select("FA_CD = 'FA-INVT-2'").Single();
+            // July 2025 to September 2026 at 1,000,000 a month, nine of them in 2026
+            Assert.Equal(15000000.0, Convert.ToDouble(press["ACCUMONEY"]));
+            Assert.Equal(9000000.0, Convert.ToDouble(press["PERIOD_ACCUMONEY"]));
+        }
+
         // ------------------------------------------------------------------ WIP price, production cost, slips, opening stock
 
         /// <summary>This month, the cake line (DINV1) used 10,000,000 of main raw materials (1541 / 1521).</summary>
