@@ -1016,19 +1016,19 @@ namespace AccountManager
                     (Config.Instance.configData.companyCD == "1830" || Config.Instance.configData.companyCD == "1450"))
                 gbProd.Columns.Add(bView.Columns["ACC_CD"]);
             else
-				this.grdView.Columns["DIVISION_CD"].Visible		        = false;
+				bView.Columns["DIVISION_CD"].Visible		        = false;
             //품목
-            this.grdView.Columns["DEPARTMENT_CD"].Visible		             = false;
-            this.grdView.Columns["STORE_CD"].Visible				         = false;
-            this.grdView.Columns["STORE_NM"].Visible		                 = false;
-            this.grdView.Columns["STORE_KIND_CD"].Visible = false;
-            this.grdView.Columns["STORE_KIND_NM"].Visible = false;
-            this.grdView.Columns["PRODUCTKIND_CD"].Visible = false;
-            this.grdView.Columns["PRODUCTKIND_NM"].Visible = false;
-            this.grdView.Columns["PRODUCT_NM_VIET"].Visible          = false;
-            this.grdView.Columns["PRODUCT_NM_KOR"].Visible          = false;
-            this.grdView.Columns["OUTPUT_QUANTITY_CHANGE"].Visible  = false;
-            this.grdView.Columns["OUTPUT_AMOUNT_CHANGE"].Visible    = false;
+            bView.Columns["DEPARTMENT_CD"].Visible		             = false;
+            bView.Columns["STORE_CD"].Visible				         = false;
+            bView.Columns["STORE_NM"].Visible		                 = false;
+            bView.Columns["STORE_KIND_CD"].Visible = false;
+            bView.Columns["STORE_KIND_NM"].Visible = false;
+            bView.Columns["PRODUCTKIND_CD"].Visible = false;
+            bView.Columns["PRODUCTKIND_NM"].Visible = false;
+            bView.Columns["PRODUCT_NM_VIET"].Visible          = false;
+            bView.Columns["PRODUCT_NM_KOR"].Visible          = false;
+            bView.Columns["OUTPUT_QUANTITY_CHANGE"].Visible  = false;
+            bView.Columns["OUTPUT_AMOUNT_CHANGE"].Visible    = false;
           
             // setGroupColumn skips PRODUCTKIND_CD, so only the other three names in this list are
             // grouped.
