@@ -108,9 +108,9 @@ namespace AccountManager
                     this.ucGridNavBar1_NavBarDelete();
                     break;
                 case Keys.Control | Keys.H:
-                    // The sender here is the form, so the cast gives null. grdView_DoubleClick
-                    // then passes that null view on to selectData.
-                    this.grdView_DoubleClick(sender as DevExpress.XtraGrid.Views.Grid.GridView, null);
+                    // The sender here is the form, so the grid's own view is passed on to
+                    // selectData.
+                    this.grdView_DoubleClick(this.grdView, null);
                     break;
                 case Keys.Control | Keys.E:
                     break;
