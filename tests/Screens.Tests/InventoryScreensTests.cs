@@ -598,6 +598,31 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AShareChangedForTheProductKindChosenIsSavedOnThatKindWhenAnotherRowHasTheFocus()
+        {
+            Run(nameof(ChangeChosenShare), "DELETE FROM am_c200_1483.product_basic_rate WHERE PRODUCTKIND_CD = 'PK01';" +
+                "UPDATE am_c200_1483.product_basic_rate SET PRODUCT_PERCENT = 100 WHERE PRODUCTKIND_CD = 'PK02'");
+        }
+
+        /// <summary>Raw materials (60) is chosen by a double click and set to 75; finished goods (100) has the focus when it is saved.</summary>
+        static void ChangeChosenShare(frmMain m, MenuManager menus)
+        {
+            Net_Procedur.Instance.executeTable("INSERT INTO product_basic_rate (PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCENT, PRODUCT_GROUP) VALUES ('PK01', 'Nguyên liệu', 60, 1)");
+            Form f = Open(m, menus, "TSProductionCost");
+            DataTable shares = Rows(f);
+            GridView view = Dialogs.Field<GridView>(f, "grdView");
+            view.FocusedColumn = view.Columns["PRODUCT_PERCENT"];
+            view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK01'").Single());
+            Call(f, "grdView_DoubleClick", view, EventArgs.Empty);
+            Dialogs.Field<TextEdit>(f, "txtProductKindPercent").Text = "75";
+            view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK02'").Single());
+            Call(f, "ucGridNavBar1_NavBarModify");
+            shares = Rows(f);
+            Assert.Equal("PK01 75, PK02 100", string.Join(", ", shares.Select("PRODUCTKIND_CD IN ('PK01', 'PK02')", "PRODUCTKIND_CD")
+                .Select(r => r["PRODUCTKIND_CD"] + " " + Convert.ToDouble(r["PRODUCT_PERCENT"]))));
+        }
+
+        [Fact]
         public void AReceiptSlipIsPrintedFromTheSlipListThroughThePreviewToThePrinter()
         {
             string printer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "am-printer-inventory");
