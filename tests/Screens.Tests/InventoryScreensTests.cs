@@ -882,6 +882,44 @@ namespace ScreensTests
             foreach (DataRow move in moves) Assert.Equal(8 * Convert.ToDouble(move["UNIT_PRICE_CC"]), Convert.ToDouble(move["AMOUNT"]), 0);
         }
 
+        /// <summary>Opens a new store-to-store transfer of the main store's gift boxes to the shop's store; <paramref name="number"/> numbers and saves it.</summary>
+        static void EnterTransfer(frmMain m, MenuManager menus, Action<frmInventoryChangeStore_INPUT> number)
+        {
+            Form list = Open(m, menus, "TSInventoryChangeStore");
+            Dialogs.Field<LookUpEdit>(list, "lookUpEditChitType").EditValue = "1";
+            Answer = d =>
+            {
+                frmInventoryChangeStore_INPUT entry = d as frmInventoryChangeStore_INPUT;
+                if (entry == null) return false;
+                Dialogs.Field<GridView>(d, "grdView").FocusedRowHandle = 0;
+                entry.storefromInfo_SelectStore(frmStoreInfo.getDataSimple("S01", "2"));
+                entry.storetoInfo_SelectStore(frmStoreInfo.getDataSimple("SINV1", "2"));
+                entry.productInfo_SelectProduct(frmProductInfo.getDataSimple("P0003", "3"));
+                number(entry);
+                entry.buttonSave_Click(d, EventArgs.Empty);
+                if (d.DialogResult != DialogResult.OK) d.Close();
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarInsert");
+            list.Close();
+        }
+
+        [Fact]
+        public void AStoreTransferTypedWithTheNumberOfAnotherTransferIsRefusedAndNotSaved()
+        {
+            Run(nameof(TransferWithUsedNumber), ClearTransfers);
+        }
+
+        static void TransferWithUsedNumber(frmMain m, MenuManager menus)
+        {
+            Net_Procedur.Instance.executeTable("INSERT INTO change_store_info (CHANGE_STORE_CD, CHANGE_STORE_NO, CHANGE_TYPE, CHANGE_STORE_YMD, USERID)" +
+                " VALUES ('CS-INVT-0', 'CS-INVT-1', 1, CURDATE(), 'admin')");                                // an earlier transfer
+            int seen = Dialogs.Log.Count;
+            EnterTransfer(m, menus, entry => Dialogs.Field<TextEdit>(entry, "textBoxChitNo").Text = "CS-INVT-1");
+            Assert.Equal(new[] { "Ne_MessageBox: The same data already exists" }, Messages(seen));
+            Assert.Equal(1, Net_Procedur.Instance.executeTable("SELECT * FROM change_store_info WHERE CHANGE_STORE_NO = 'CS-INVT-1'").Rows.Count);
+        }
+
         [Fact]
         public void AProductsOpeningStockEnteredInItsScreenIsReadBackAndIsTheOpeningOfItsYearInTheStockSummary()
         {
