@@ -921,6 +921,28 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AStoreTransferNumberedAutomaticallyUnderANumberPrefixIsSavedWithThatPrefix()
+        {
+            Run(nameof(TransferNumberedUnderPrefix), ClearTransfers.Replace("= 'CS-INVT-1'", "LIKE 'CSI-%'") + ";DELETE FROM am_c200_1483.chitnomanager WHERE CHIT_NO = 'CSI'");
+        }
+
+        /// <summary>The prefix CSI is chosen from the number list, then automatic numbering.</summary>
+        static void TransferNumberedUnderPrefix(frmMain m, MenuManager menus)
+        {
+            Net_Procedur.Instance.executeTable("INSERT INTO chitnomanager (CHIT_NO) VALUES ('CSI')");
+            int seen = Dialogs.Log.Count;
+            EnterTransfer(m, menus, entry =>
+            {
+                ComboBoxEdit prefixes = Dialogs.Field<ComboBoxEdit>(entry, "cb_chitType");
+                prefixes.SelectedIndex = prefixes.Properties.Items.IndexOf("CSI");
+                entry.buttonAutoInputChitNo_Click(entry, EventArgs.Empty);
+            });
+            Assert.Empty(Messages(seen));
+            DataRow saved = Net_Procedur.Instance.executeTable("SELECT * FROM change_store_info WHERE CHANGE_STORE_NO LIKE 'CSI-%'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(1.0, Convert.ToDouble(saved["CHANGE_TYPE"]));
+        }
+
+        [Fact]
         public void AProductsOpeningStockEnteredInItsScreenIsReadBackAndIsTheOpeningOfItsYearInTheStockSummary()
         {
             InProgram.Sql(ImportExportTests.CancelDecembersClosing);
