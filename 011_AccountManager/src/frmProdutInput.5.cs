@@ -171,13 +171,14 @@ namespace AccountManager
                 string sUNIT_CONVERT_TYPE = currentRow["UNIT_CONVERT_TYPE"] + "";
 
                 double dUNIT_CONVERT_RATE = 1;
-                double.TryParse(currentRow["UNIT_CONVERT_RATE"] + "", out dUNIT_CONVERT_RATE);
+                if (!double.TryParse(currentRow["UNIT_CONVERT_RATE"] + "", out dUNIT_CONVERT_RATE))
+                    dUNIT_CONVERT_RATE = 1;
                 if (inputState == AM_Enums.입력상태.입력 || inputState == AM_Enums.입력상태.수정)
                 {
 					if (Common.VarSTOCKCALCNO!=2){
 						 // The monthly average is converted to the entry unit: multiplied by the
 						 // rate when the convert type is "*", otherwise divided. A rate that fails
-						 // to parse becomes 0, so the division then gives infinity.
+						 // to parse counts as 1.
 						 currentRow["AVE_UNIT_PRICE_MONTH"] = (sUNIT_CONVERT_TYPE == "*" ? getMonthAmount(currentRow["FC_TYPE"] + "") * dUNIT_CONVERT_RATE : getMonthAmount(currentRow["FC_TYPE"] + "") / dUNIT_CONVERT_RATE);
 					}
                         currentRow["UNIT_PRICE_CC"] = 0;
