@@ -371,7 +371,8 @@ namespace AccountManager
                     ucGridNavBar1_NavBarInsert();
                     break;
                 case Keys.Delete:
-                    ucGridNavBar1_NavBarDelete();
+                    if (gridControl.Focused)
+                        ucGridNavBar1_NavBarDelete();
                     break;
                 case Keys.F3:
                     ucGridNavBar1.changeNavPaneState();
