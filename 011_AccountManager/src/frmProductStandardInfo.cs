@@ -459,7 +459,8 @@ namespace AccountManager
 					break;
 				case Keys.Delete:
 					{
-						this.ucGridNavBar1_NavBarDelete();
+						if (this.gridControl.Focused)
+							this.ucGridNavBar1_NavBarDelete();
 					}
 					break;
 				case Keys.F3:
