@@ -82,6 +82,48 @@ namespace ScreensTests
             finally { Common.VarSTOCKCALCNO = method; }
         }
 
+        [Fact]
+        public void UnderFifoASaleEnteredByTheBoxIsCostedAtTheOldestLotsOfItsUnits()
+        {
+            InProgram.Sql(Clean + ";INSERT INTO am_c200_1483.inventory_input (INPUT_CD, PRODUCT_CD, STORE_CD, QUANTITY, UNIT_PRICE_CC, AMOUNT_CC," +
+                " STATE_CD, INVENTORY_YMD) VALUES ('COST-IN-1', 'PINV1', 'S01', 10, 100, 1000, 'COST-1', '2026-10-05')," +
+                " ('COST-IN-2', 'PINV1', 'S01', 30, 140, 4200, 'COST-2', '2026-10-10')");
+            program.Run(nameof(SellBoxesUnderFifo), typeof(CostEngineTests));
+            DataRow issue = InProgram.Sql("SELECT QUANTITY, AVE_AMOUNT FROM am_c200_1483.inventory_output WHERE STATE_CD = 'COST-5'").Rows[0];
+            InProgram.Sql(Clean);
+            Assert.Equal(10.0, issue.Field<double>("QUANTITY"));
+            Assert.Equal(100.0, issue.Field<double>("AVE_AMOUNT"));             // the 10 baskets of the first lot
+        }
+
+        /// <summary>A cash sale of 5 boxes of 2 gift baskets, its prices editable (credit 511), stored as the voucher's save does.</summary>
+        static void SellBoxesUnderFifo(frmMain m, MenuManager menus)
+        {
+            int method = Common.VarSTOCKCALCNO;
+            Common.VarSTOCKCALCNO = 2;
+            try
+            {
+                DateTime day = new DateTime(2026, 10, 25, 10, 0, 0);
+                InventoryData saved = null;
+                frmProdutInput f = new frmProdutInput(AM_Enums.입력상태.입력, AM_Enums.전표종류.입금전표, null, "COST-5", "1111", "5111", 0,
+                    "INV-T", day, new System.Collections.Hashtable(), "D02", "Demo customer", "1 Demo Street", AM_Enums.전표종류.대체전표, "", "VND");
+                f.WorkFinished += (cd, data) => saved = data;
+                f.Show();
+                Application.DoEvents();
+                DevExpress.XtraGrid.Views.Grid.GridView view = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewProduct");
+                view.FocusedRowHandle = 0;
+                view.SetRowCellValue(0, "STORE_CD", "S01");
+                view.SetRowCellValue(0, "PRODUCT_CD", "PINV1");
+                view.SetRowCellValue(0, "UNIT_CONVERT_RATE", 2d);                  // a box of 2
+                view.SetRowCellValue(0, "UNIT_CONVERT_TYPE", "*");
+                view.FocusedColumn = view.Columns["QUANTITY"];
+                view.SetRowCellValue(0, "QUANTITY", 5d);
+                f.buttonSave_Click(f, EventArgs.Empty);
+                Assert.NotNull(saved);
+                Assert.True(CommonFunc.InputDataProcess<setInventory_Output>(AM_Enums.입력상태.입력, InventoryOutput.InputDataProcess_Inventory_Output(saved, "COST-5", day.Date)));
+            }
+            finally { Common.VarSTOCKCALCNO = method; }
+        }
+
         static DataSet Set(string prefix, params object[][] rows)
         {
             DataTable t = new DataTable();
