@@ -124,6 +124,34 @@ namespace ScreensTests
             finally { Common.VarSTOCKCALCNO = method; }
         }
 
+        [Fact]
+        public void ClickingTheAccountFilterRowOfTheProductionCostsByAccountKeepsTheChosenAccounts()
+        {
+            program.Run(nameof(FilterAccountsOfProductCost), typeof(CostEngineTests));
+        }
+
+        static void FilterAccountsOfProductCost(frmMain m, MenuManager menus)
+        {
+            Form f = menus.CreateChildForm("TSProductCost_Acc");
+            f.MdiParent = m;
+            f.Show();
+            Application.DoEvents();
+            object dates = Dialogs.Field<object>(f, "ucDate11");
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker1").Value = new DateTime(2026, 10, 1);
+            Dialogs.Field<DateTimePicker>(dates, "dateTimePicker2").Value = new DateTime(2026, 10, 20);
+            Dialogs.Press(f, "btnSearch");
+            DevExpress.XtraGrid.Views.Grid.GridView accounts = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            accounts.FocusedRowHandle = Enumerable.Range(0, accounts.RowCount).First(h => accounts.GetRowCellValue(h, "ACC_CD").ToString() == "621");
+            accounts.ClearSelection();
+            accounts.SelectRow(accounts.FocusedRowHandle);
+            Dialogs.Press(f, "btnInsert");
+            accounts.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;     // to type a filter
+            DataView chosen = Dialogs.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource as DataView;
+            f.Close();
+            Assert.NotNull(chosen);
+            Assert.Single(chosen.Table.Select("ACC_CD = '621'"));
+        }
+
         static DataSet Set(string prefix, params object[][] rows)
         {
             DataTable t = new DataTable();
