@@ -844,13 +844,14 @@ namespace AccountManager
 
         /// <summary>
         /// Each amount column gets a total and a group sum that use its own number format. The
-        /// column summaries are cleared first, but view.GroupSummary is not, so every reload
-        /// appends another set of group items.
+        /// column summaries and view.GroupSummary are cleared first, so a reload does not append
+        /// another set of group items.
         /// </summary>
         private void setGridColumnSummaryItem(DevExpress.XtraGrid.GridControl grid)
         {
            if (grid == null || null == grid.DefaultView) return;
             DevExpress.XtraGrid.Views.Grid.GridView view = grid.DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
+            view.GroupSummary.Clear();
 
             string columnFormatString = string.Empty;
 
