@@ -76,7 +76,7 @@ namespace AccountManager
 
             // Opened with a code, the form acts as a picker: the grid is pre-filtered by that
             // text, Enter or double-click returns the row to the subscriber, and Escape closes.
-            grdView.ActiveFilterString = BillReleaseCD;
+            grdView.ApplyFindFilter(BillReleaseCD);
 
             // Set after the data-free setup; the first data load happens in Shown, where the flag
             // already applies to column sizing.
@@ -869,8 +869,8 @@ namespace AccountManager
             // The number boxes hold at most seven digits, so padding to seven gives every stored
             // number the same width, for example "123" becomes "0000123". That keeps text
             // comparison and sorting of the stored values consistent with their numeric order.
-            info.fromNumber = txtFromNumber.Text.PadLeft(7, '0');
-            info.toNumber = txtToNumber.Text.PadLeft(7, '0');
+            info.fromNumber = string.IsNullOrEmpty(txtFromNumber.Text) ? string.Empty : txtFromNumber.Text.PadLeft(7, '0');
+            info.toNumber = string.IsNullOrEmpty(txtToNumber.Text) ? string.Empty : txtToNumber.Text.PadLeft(7, '0');
             // Quantity counts both ends of the range: 0000100 to 0000199 gives 199 - 100 + 1 = 100
             // forms. It is computed after padding, which does not change the numeric value.
             info.billReleaseCount = (StringEx.ToInt32(info.toNumber) - StringEx.ToInt32(info.fromNumber) + 1).ToString();
