@@ -736,9 +736,9 @@ namespace AccountManager
 			ucGridNavBar.init(AccessMenuCode.BILL_RELEASE);
 			ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
 
-			// The constructor's string argument is applied as the grid filter expression, and the
+			// The constructor's string argument is searched for as the grid's find text, and the
 			// form opens in window mode at a fixed size.
-			this.grdView.ActiveFilterString = BillReleaseCD;
+			this.grdView.ApplyFindFilter(BillReleaseCD);
 
 			this.isWindowsMode = true;
 			this.Size = new System.Drawing.Size(1024, 500);
@@ -1567,9 +1567,10 @@ namespace AccountManager
 			info.releaseDate = Common.DateTimeToString(this.dtpReleaseDate.Value);
 			info.useDate = Common.DateTimeToString(this.dtpUseDate.Value);
 			// Range numbers are stored as seven-digit, zero-padded text, which matches the
-			// seven-character limit on the input boxes. For example, "42" becomes "0000042".
-			info.fromNumber = this.txtFromNumber.Text.PadLeft(7, '0');
-			info.toNumber = this.txtToNumber.Text.PadLeft(7, '0');
+			// seven-character limit on the input boxes. For example, "42" becomes "0000042". An
+			// empty box stays empty, so checkData asks for it.
+			info.fromNumber = string.IsNullOrEmpty(this.txtFromNumber.Text) ? string.Empty : this.txtFromNumber.Text.PadLeft(7, '0');
+			info.toNumber = string.IsNullOrEmpty(this.txtToNumber.Text) ? string.Empty : this.txtToNumber.Text.PadLeft(7, '0');
 
 			// Radio index 0, 1 and 2 are stored as format year "2", "4" and "1". selectRow maps
 			// these back the same way and treats 0 as index 0.
