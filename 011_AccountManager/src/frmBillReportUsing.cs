@@ -1501,6 +1501,7 @@ namespace AccountManager
         {
             if (null == grid || null == grid.DefaultView) return;
             GridView view = (GridView)grid.DefaultView;
+            view.GroupSummary.Clear();
             string digits = string.Empty;
 
             foreach (GridColumn col in view.Columns)
@@ -1512,8 +1513,7 @@ namespace AccountManager
                     if (col.FieldName.IndexOf("FC_") > -1) digits = "N" + Common.NUMBER_DIGIT;
                     else digits = "N0";
 
-                    // The column summary is cleared first, but group summaries are added again on
-                    // every call.
+                    // The column summary is cleared first, as the group summaries are above.
                     col.Summary.Clear();
                     GridColumnSummaryItem item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, col.FieldName, "{0:" + digits + "}");
                     col.Summary.Add(item);
