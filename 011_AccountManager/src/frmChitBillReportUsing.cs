@@ -1148,6 +1148,7 @@ namespace AccountManager
         {
             if (null == grid || null == grid.DefaultView) return;
             GridView grdView = (GridView)grid.DefaultView;
+            grdView.GroupSummary.Clear();
 
             string format = string.Empty;
             foreach (DevExpress.XtraGrid.Columns.GridColumn grdCol in grdView.Columns)
