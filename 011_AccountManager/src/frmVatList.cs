@@ -2100,6 +2100,7 @@ namespace AccountManager
         {
             if (null == grid || null == grid.DefaultView) return;
             GridView grdView = (GridView)grid.DefaultView;
+            grdView.GroupSummary.Clear();
             string strFormat = string.Empty;
             GridGroupSummaryItem summaryItem;
             GridColumnSummaryItem summaryItem1;
@@ -2151,6 +2152,7 @@ namespace AccountManager
         {
             if (null == grid || null == grid.DefaultView) return;
             GridView grdView = (GridView)grid.DefaultView;
+            grdView.GroupSummary.Clear();
             string strFormat = string.Empty;
             GridGroupSummaryItem summaryItem;
             GridColumnSummaryItem summaryItem1;
