@@ -1349,6 +1349,7 @@ namespace AccountManager
         {
             if (null == grid || null == grid.DefaultView) return;
             DevExpress.XtraGrid.Views.Grid.GridView gridView = (DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView;
+            gridView.GroupSummary.Clear();
             string cellformat = string.Empty;
             
             if (Common.sVATMethodType == "2")
