@@ -950,6 +950,7 @@ namespace AccountManager
                 return;
 
             GridView view = (GridView)grid.DefaultView;
+            view.GroupSummary.Clear();
             string formatString = string.Empty;
 
             foreach (GridColumn gc in view.Columns)
