@@ -950,6 +950,7 @@ namespace AccountManager
                 return;
 
             GridView gridView = (GridView)grid.DefaultView;
+            gridView.GroupSummary.Clear();
             string format = string.Empty;
 
             foreach (GridColumn column in gridView.Columns)
