@@ -496,6 +496,7 @@ namespace AccountManager
         private void setGridColumnSummaryItem()
         {
             string formatString = string.Empty;
+            grdView.GroupSummary.Clear();
             foreach (DevExpress.XtraGrid.Columns.GridColumn item in grdView.Columns)
             {
                 // This is a substring match, so every column whose name contains AMOUNT gets a
@@ -520,8 +521,8 @@ namespace AccountManager
                 {
                     DevExpress.XtraGrid.GridGroupSummaryItem gridItem = new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, item.FieldName, item, "{0:" + formatString + "}");
                     grdView.GroupSummary.Add(gridItem);
-                    // Existing footer summaries are cleared first, so a second call does not stack
-                    // duplicate totals. GroupSummary is not cleared here.
+                    // Existing footer summaries are cleared first, as GroupSummary is above, so a
+                    // second call does not stack duplicate totals.
                     item.Summary.Clear();
                     DevExpress.XtraGrid.GridColumnSummaryItem gridItemFooter = new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, item.FieldName, "{0:" + formatString + "}");
                     item.Summary.Add(gridItemFooter);
