@@ -162,6 +162,7 @@ namespace AccountManager
 
             
             grdView.RowStyle += grdView_RowStyle;
+            grdView.CustomSummaryCalculate += grdView_CustomSummaryCalculate;
             grdView.MouseDown += grdView_MouseDown;
             grdView.MouseMove += grdView_MouseMove;
             grdView.MouseUp += grdView_MouseUp;
@@ -979,7 +980,7 @@ namespace AccountManager
                     column.Summary.Clear();
 
                     GridColumnSummaryItem columnSum = new GridColumnSummaryItem();
-                    columnSum.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+                    columnSum.SummaryType = DevExpress.Data.SummaryItemType.Custom;
                     columnSum.FieldName = column.FieldName; //요약표시 할 컬럼명
                     columnSum.DisplayFormat = "{0:" + format + "}";//포멧
 
@@ -1004,6 +1005,24 @@ namespace AccountManager
                 }
             }
         }
+
+        /// <summary>
+        /// The footer totals add the voucher rows only, not the opening, movement and closing
+        /// rows, which have no CHIT_CD.
+        /// </summary>
+        private void grdView_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e)
+        {
+            GridSummaryItem item = e.Item as GridSummaryItem;
+            if (!e.IsTotalSummary || item == null || item.FieldName.IndexOf("DESCRIPTION") > -1)
+                return;
+
+            if (e.SummaryProcess == DevExpress.Data.CustomSummaryProcess.Start)
+                e.TotalValue = 0d;
+            else if (e.SummaryProcess == DevExpress.Data.CustomSummaryProcess.Calculate
+                && (((GridView)sender).GetRowCellValue(e.RowHandle, "CHIT_CD") + "") != string.Empty)
+                e.TotalValue = Common.AsDouble(e.TotalValue) + Common.AsDouble(e.FieldValue);
+        }
+
  private void selectRows(GridView view, int startRow, int endRow)
  {
      if (startRow > -1 && endRow > -1)
