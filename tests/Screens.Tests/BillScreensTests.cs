@@ -417,6 +417,32 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AChitInvoiceReleaseWithoutItsStartNumberIsAskedForItAndNotSaved()
+        {
+            InProgram.Sql(Company("DELETE FROM {db}.chit_bill_release WHERE BILL_SYMBOL = 'RT/27E'"));
+            InProgram.Run(() =>
+            {
+                string messages = null;
+                InDemoCompany((m, menus) =>
+                {
+                    Form f = Open(m, menus, "TSChitBillRelease");
+                    Call(f, "ucGridNavBar1_NavBarInsert");            // new entry
+                    Dialogs.Field<DevExpress.XtraEditors.BaseEdit>(f, "cbxBillKind").EditValue = "01";
+                    Dialogs.Field<Control>(f, "txtBillFormSymbol").Text = "01GTKT0/009";
+                    Dialogs.Field<Control>(f, "txtBillSymbol").Text = "RT/27E";
+                    Dialogs.Field<Control>(f, "txtToNumber").Text = "200";     // the start number left empty
+                    Dialogs.Field<DateTimePicker>(f, "dtpReleaseDate").Value = new DateTime(2026, 3, 1);
+                    Dialogs.Field<DateTimePicker>(f, "dtpUseDate").Value = new DateTime(2026, 3, 5);
+                    int seen = Dialogs.Log.Count;
+                    Call(f, "ucGridNavBar1_NavBarInsert");            // save
+                    messages = string.Join(" | ", Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")));
+                });
+                Assert.Equal(0, InProgram.Sql(Company("SELECT * FROM {db}.chit_bill_release WHERE BILL_SYMBOL = 'RT/27E'")).Rows.Count);
+                Assert.Equal("Ne_MessageBox: " + LanguageManager.Instance.getLanguage("IMENU_MSG16", true) + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_21", true), messages);
+            });
+        }
+
+        [Fact]
         public void AChitInvoiceReleaseSavedInUseGivesANewSalesVatLineItsNextNumber()
         {
             InProgram.Sql(Company("UPDATE {db}.chit_bill_release SET STATE = '0' WHERE BILL_SYMBOL = 'CB/26E'"));
