@@ -160,6 +160,44 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AVatLineFreeOfVatStaysFreeOfVatWhenItsVatDialogIsSaved()
+        {
+            InProgram.Run(() =>
+            {
+                string free = null;
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = (FormCHIT)Open(m, menus, "lblChit");
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "3";
+                    Dialogs.Field<DateTimePicker>(list, "dateTimePickerBegin").Value = new DateTime(2026, 11, 25);
+                    Dialogs.Field<DateTimePicker>(list, "dateTimePickerEnd").Value = new DateTime(2026, 11, 25);
+                    list.buttonSearch_Click(null, EventArgs.Empty);
+                    DevExpress.XtraGrid.Views.Grid.GridView grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdView");
+                    int row = Enumerable.Range(0, grid.RowCount).First(h => grid.GetRowCellValue(h, "CHIT_NO").ToString() == "VAT-000005");
+                    grid.FocusedColumn = grid.Columns["CHIT_NO"];
+                    grid.FocusedRowHandle = row;
+                    grid.ClearSelection();
+                    grid.SelectRow(row);
+                    list.GetType().GetMethod("grdView_DoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { grid, EventArgs.Empty });
+                    list.Close();
+                }, f =>
+                {
+                    if (f is frmNewVAT) { Dialogs.Press(f, "buttonSave"); if (f.Visible) f.Close(); return true; }
+                    FormCHIT_INPUT entry = f as FormCHIT_INPUT;
+                    if (entry == null) return false;
+                    Dialogs.Press(entry, "buttonModify");
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(entry, "grdView");
+                    lines.FocusedRowHandle = Enumerable.Range(0, lines.RowCount).First(h => lines.GetRowCellValue(h, "CHITDETAIL_CD").ToString() == "VAT-S3-2");
+                    entry.buttonVAT_ButtonClick(new DevExpress.XtraEditors.ButtonEdit(), null);   // the textbooks' VAT line, saved unchanged
+                    free = lines.GetFocusedRowCellValue("VAT_ISFREE") + "";
+                    entry.Close();
+                    return true;
+                });
+                Assert.Equal("1", free);
+            });
+        }
+
+        [Fact]
         public void PrintingTheVatStatementsWritesTheReturnAsAnExcelFileInTheChosenFolder()
         {
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vat-statements-" + Guid.NewGuid().ToString("N"));
