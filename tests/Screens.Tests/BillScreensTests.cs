@@ -132,6 +132,29 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void SavingTheVatReturnAfterItsPeriodWasRefusedSavesNothingAndKeepsTheScreenOpen()
+        {
+            InProgram.Sql(Company("DELETE FROM {db}.Vat_Statement_Save"));
+            InProgram.Run(() =>
+            {
+                string messages = null;
+                bool open = false;
+                InDemoCompany((m, menus) =>
+                {
+                    Form f = Open(m, menus, "TSvat_statement", new DateTime(2025, 12, 1), new DateTime(2026, 1, 31));
+                    int seen = Dialogs.Log.Count;
+                    Call(f, "simpleButton_Search_Click");             // across the year end: refused
+                    messages = string.Join(" | ", Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")));
+                    Dialogs.Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton_Save").PerformClick();   // the screen's Save (its nav bar hides one of that name)
+                    open = !f.IsDisposed;
+                });
+                Assert.Equal("Ne_MessageBox: " + LanguageManager.Instance.getLanguage("CheckSearchMonth"), messages);
+                Assert.True(open);
+                Assert.Equal(0, InProgram.Sql(Company("SELECT * FROM {db}.Vat_Statement_Save")).Rows.Count);
+            });
+        }
+
+        [Fact]
         public void TheVatListOfTheMonthListsItsOutputAndInputVatInvoices()
         {
             InProgram.Run(() =>
