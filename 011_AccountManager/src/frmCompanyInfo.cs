@@ -542,7 +542,7 @@ namespace AccountManager
                 }
                 else
                 {
-                    radioGroup1.SelectedIndex = Common.VarSTOCKCALCNO - 1;
+                    radioGroup1.SelectedIndex = (Common.is200 && Common.VarSTOCKCALCNO > 3) ? Common.VarSTOCKCALCNO - 2 : Common.VarSTOCKCALCNO - 1;
                 }
             }
         }
