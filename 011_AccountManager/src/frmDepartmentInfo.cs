@@ -1022,7 +1022,7 @@ namespace AccountManager
                 // the DataTable.Select literal.
                 DataRow[] rowFind = dtTemp.Select("DEPARTMENT_CD = '" + (info.DepartmentCD ?? string.Empty).Replace("'", "''") + "'");
                 if (rowFind.Length > 0)
-                    iRowHandle = dtTemp.Rows.IndexOf(rowFind[0]);
+                    iRowHandle = grdView.GetRowHandle(dtTemp.Rows.IndexOf(rowFind[0]));
 
                 // 선택 Row 이동 
                 if (grdView.FocusedRowHandle == iRowHandle)
