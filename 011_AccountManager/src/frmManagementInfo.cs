@@ -694,7 +694,9 @@ namespace AccountManager
             for (int i = 0; i < colFilter.Length; i++)
             {
                 ViewColumnFilterInfo filter = colFilter[i];
-                gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+                GridColumn filterCol = gridView.Columns[filter.Column.FieldName];
+                if (filterCol != null)
+                    gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, filterCol, filter.Filter.Value);
             }
         }
 
@@ -884,7 +886,7 @@ namespace AccountManager
                 // so a code O'K becomes the literal 'O''K'. If no row matches, the index set
                 // before the save is kept.
                 DataRow[] rows = dt.Select("MG_CD = '" + info.ManagementCD.Replace("'", "''") + "'");
-                if (rows.Length > 0) iIndex = dt.Rows.IndexOf(rows[0]);
+                if (rows.Length > 0) iIndex = grdView.GetRowHandle(dt.Rows.IndexOf(rows[0]));
 
                 // Same reasoning: assigning an unchanged handle raises no FocusedRowChanged event,
                 // so selectRow is called explicitly.
