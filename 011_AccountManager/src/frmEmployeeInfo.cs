@@ -53,13 +53,15 @@ namespace AccountManager
 
             // Opened for one employee: the find panel is pre-filled with the name, and focus moves
             // to the first row whose NAME matches exactly (or -1 if none). isWindowsMode then
-            // makes the grid read-only and lets Escape close the form.
+            // makes the grid read-only and lets Escape close the form. The data is loaded here,
+            // since the Shown handler loads none in this mode.
+            this.isWindowsMode = true;
             this.grdView.FindFilterText = employeeName;
+            this.getData(this.gridControl);
             int selRowIndex = this.getGridRowIndex(employeeName);
 
             this.grdView.Focus();
             this.grdView.FocusedRowHandle = selRowIndex;
-            this.isWindowsMode = true;
 
             // Lookup mode opens as a smaller window than the designer size.
             this.Size = new Size(1024, 500);
@@ -1162,16 +1164,16 @@ namespace AccountManager
 
         private bool checkDuplicateEmployeeCode()
         {
-            // Compares every pair of visible rows by trimmed code, so "E01" and "E01 " count as
+            // Compares every pair of table rows by trimmed code, so "E01" and "E01 " count as
             // duplicates. The later row of the first pair found is reported, one-based.
-            for (int i = 0; i < this.grdView.RowCount - 1; i++)
+            DataTable dt = this.getDataTable();
+            if (null == dt) return false;
+            for (int i = 0; i < dt.Rows.Count - 1; i++)
             {               
-                DataRowView currentRowView = (DataRowView)grdView.GetRow(i);
-                string empCode = currentRowView["EMPLOYEE_CODE"].ToString().Trim();
-                for (int j = i + 1; j < this.grdView.RowCount; j++)
+                string empCode = dt.Rows[i]["EMPLOYEE_CODE"].ToString().Trim();
+                for (int j = i + 1; j < dt.Rows.Count; j++)
                 {
-                    DataRowView nextRowView = (DataRowView)grdView.GetRow(j);
-                    string nextCode = nextRowView["EMPLOYEE_CODE"].ToString().Trim();
+                    string nextCode = dt.Rows[j]["EMPLOYEE_CODE"].ToString().Trim();
                     if (nextCode == empCode)
                     {
                         string message = LanguageManager.Instance.getLanguage("MSG_DUP_EMPCODE", true)  + "\r\n[" + LanguageManager.Instance.getLanguage("Rows", true) + " : " + (j + 1).ToString() + "]";
