@@ -883,7 +883,8 @@ namespace AccountManager
 				ViewColumnFilterInfo vcfi = _infos[i];
 				// Each backed-up column filter is written back into the auto-filter row, which
 				// re-applies it to the new data.
-				gv.SetRowCellValue(GridControl.AutoFilterRowHandle, vcfi.Column, vcfi.Filter.Value);
+				GridColumn col = gv.Columns[vcfi.Column.FieldName];
+				if (col != null) gv.SetRowCellValue(GridControl.AutoFilterRowHandle, col, vcfi.Filter.Value);
 			}
 		}
 
