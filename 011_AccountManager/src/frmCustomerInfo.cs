@@ -793,7 +793,8 @@ namespace AccountManager
                     DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo info = arrFilterInfo[i];
                     // Writing the filter values back into the auto-filter row reapplies the column
                     // filters on the freshly created columns.
-                    view.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                    GridColumn col = view.Columns[info.Column.FieldName];
+                    if (col != null) view.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, info.Filter.Value);
                 }
             };
         }
