@@ -552,7 +552,8 @@ namespace AccountManager
                 // source is bound, so the filters from before the reload are applied again.
                 // Without this step, PopulateColumns and the reset of RowFilter would leave the
                 // refreshed grid unfiltered.
-                gv.SetRowCellValue(-999997, vcfi.Column, vcfi.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = gv.Columns[vcfi.Column.FieldName];
+                if (col != null) gv.SetRowCellValue(-999997, col, vcfi.Filter.Value);
             }
         }
 
