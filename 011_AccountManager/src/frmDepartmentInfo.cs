@@ -773,7 +773,8 @@ namespace AccountManager
                 // -999997 is the grid's auto-filter row handle; writing each saved column filter
                 // value back into that row restores what the user had typed there, since
                 // PopulateColumns after the rebind rebuilds the columns.
-                grdViewTemp.SetRowCellValue(-999997, vTemp2.Column, vTemp2.Filter.Value);
+                GridColumn col = grdViewTemp.Columns[vTemp2.Column.FieldName];
+                if (col != null) grdViewTemp.SetRowCellValue(-999997, col, vTemp2.Filter.Value);
             }
 
 
