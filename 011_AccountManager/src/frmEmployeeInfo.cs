@@ -491,7 +491,8 @@ namespace AccountManager
                 var active = view[column];
                 // The filters are restored last, after columns are repopulated. PopulateColumns
                 // recreates the columns that the saved filters refer to by field.
-                gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, active.Column, active.Filter.Value);
+                GridColumn col = gridView.Columns[active.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, active.Filter.Value);
             }
         }
 
