@@ -752,7 +752,8 @@ namespace AccountManager
             for (int i = 0; i < filters.Length; i++)
             {
                 ViewColumnFilterInfo filter = filters[i];
-                gridControlView.SetRowCellValue(GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+                GridColumn col = gridControlView.Columns[filter.Column.FieldName];
+                if (col != null) gridControlView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filter.Filter.Value);
             }
         }
 
