@@ -378,7 +378,7 @@ namespace AccountManager
                 getData(gridControl);
                 DataTable saved = getDataTable();
                 DataRow[] found = saved.Select("USERID = '" + info.userID.Replace("'", "''") + "'");
-                int iRowHandle = found.Length > 0 ? saved.Rows.IndexOf(found[0]) : -1;
+                int iRowHandle = found.Length > 0 ? grdView.GetRowHandle(saved.Rows.IndexOf(found[0])) : -1;
                 if (grdView.FocusedRowHandle == iRowHandle)
                     selectRow(iRowHandle);
                 else
