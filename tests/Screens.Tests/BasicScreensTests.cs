@@ -58,6 +58,28 @@ namespace ScreensTests
             Assert.Empty(Messages(seen));
         }
 
+        [Fact]
+        public void AManagementCodeSavedWhileTheSearchShowsOnlySomeCodesIsTheOneShownAfterTheSave()
+        {
+            const string clear = "DELETE FROM am_c200_1483.management_info WHERE MG_CD = 'M015'";
+            InProgram.Sql(clear);
+            program.Run(nameof(SaveManagementCodeFound));
+            InProgram.Sql(clear);
+        }
+
+        static void SaveManagementCodeFound(frmMain m, MenuManager menus)
+        {
+            frmManagementInfo f = (frmManagementInfo)Open(m, menus, "TSManagement");
+            var grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            grid.ApplyFindFilter("Project B");              // M02 alone, then M015 before it
+            f.ucGridNavBar1_NavBarInsert();                 // new entry
+            Dialogs.Field<Control>(f, "txt_MgCD").Text = "M015";
+            Dialogs.Field<Control>(f, "txt_Eng").Text = "Project B2";
+            f.ucGridNavBar1_NavBarInsert();                 // save
+            Assert.Equal("M015", grid.GetFocusedRowCellValue("MG_CD"));
+            Assert.Equal("M015", Dialogs.Field<Control>(f, "txt_MgCD").Text);
+        }
+
         // ------------------------------------------------------------------ users
 
         [Fact]
