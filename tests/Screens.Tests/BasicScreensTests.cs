@@ -502,6 +502,28 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
             Assert.Equal(vouchers, Convert.ToInt32(company["MONTHLY_VOUCHER"]));
         }
 
+        // ------------------------------------------------------------------ employees and salaries
+
+        [Fact]
+        public void AnEmployeeCodeTakenByAnEmployeeTheSearchHidesGetsTheDuplicateMessageAndIsNotSaved()
+        {
+            try { program.Run(nameof(SaveHiddenDuplicateCode)); }
+            finally { InProgram.Sql("UPDATE am_c200_1483.employee_info SET EMPLOYEE_CODE = 'E602' WHERE EMPLOYEE_NO = 602"); }
+        }
+
+        static void SaveHiddenDuplicateCode(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "barButtonItem_Employee_Info");
+            var grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            grid.ApplyFindFilter("John");                   // E602 alone
+            grid.FocusedRowHandle = 0;
+            grid.SetRowCellValue(0, "EMPLOYEE_CODE", "E601");   // Bình's code
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // save
+            Assert.Single(Messages(seen));
+            Assert.Equal(1, Convert.ToInt32(Net_Procedur.Instance.executeTable("SELECT COUNT(*) FROM employee_info WHERE EMPLOYEE_CODE = 'E601' AND IS_DEL <> '1'").Rows[0][0]));
+        }
+
         // ------------------------------------------------------------------ helpers of the jobs
 
         /// <summary>Opens a screen as its menu item does; it must open without a message.</summary>
