@@ -524,6 +524,32 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
             Assert.Equal(1, Convert.ToInt32(Net_Procedur.Instance.executeTable("SELECT COUNT(*) FROM employee_info WHERE EMPLOYEE_CODE = 'E601' AND IS_DEL <> '1'").Rows[0][0]));
         }
 
+        [Fact]
+        public void AnEmployeesSalaryKeptByAnsweringNoToItsDeletionStaysListedAndTheMonthIsSaved()
+        {
+            try { program.Run(nameof(KeepSalaryOnNo)); }
+            finally
+            {
+                InProgram.Sql("DELETE FROM am_c200_1483.employee_salary_info WHERE (COMPANY_SALARY_NO = 611 AND EMPLOYEE_NO NOT IN (601, 602)) " +
+                              "OR (COMPANY_SALARY_NO <> 611 AND EMPLOYEE_NO IN (601, 602))");
+            }
+        }
+
+        static void KeepSalaryOnNo(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "barButtonItem_Employee_Salary");
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit_Salary_YearMonth").EditValue = 611;   // November 2026
+            var grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(h => grid.GetRowCellValue(h, "EMPLOYEE_CODE").ToString() == "E601");
+            DemoProgram.Answer = d => d.Name == "Ne_MessageBox" && d.Controls.Find("btnNo", true).Length > 0 && Dialogs.Answer(d, "btnNo");
+            try { Call(f, "ucGridNavBar1_NavBarDelete"); }  // its question answered No
+            finally { DemoProgram.Answer = null; }
+            int seen = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarInsert");          // save
+            Assert.Empty(Messages(seen));
+            Assert.Single(Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E601'"));
+        }
+
         // ------------------------------------------------------------------ helpers of the jobs
 
         /// <summary>Opens a screen as its menu item does; it must open without a message.</summary>
