@@ -778,7 +778,8 @@ namespace AccountManager
             for (int i = 0; i < filterInfo.Length; i++)
             {
                 ViewColumnFilterInfo info = filterInfo[i];
-                grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = grdView.Columns[info.Column.FieldName];
+                if (col != null) grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
