@@ -927,7 +927,8 @@ namespace AccountManager
                 ViewColumnFilterInfo info = filter[i];
                 // The saved filters are put back into the auto-filter row by column. A filter
                 // whose column is not in the new column set cannot be matched.
-                gv.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = gv.Columns[info.Column.FieldName];
+                if (col != null) gv.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
             // A new check-mark selection is built after every load, so earlier ticks are lost. The
             // check column is placed second, at visible index 1.
@@ -1094,7 +1095,8 @@ namespace AccountManager
             for (int i = 0; i < filter.Length; i++)
             {
                 ViewColumnFilterInfo info = filter[i];
-                gv.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = gv.Columns[info.Column.FieldName];
+                if (col != null) gv.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
             selection_error = new GridCheckMarksSelection(gv);
             selection_error.CheckMarkColumn.VisibleIndex = 1;
