@@ -766,7 +766,8 @@ namespace AccountManager
                 var info = filterInfos[i];
                 // Restores each saved filter through the auto-filter row, which matches how the
                 // user entered it.
-                gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = gridView.Columns[info.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
             // The check-mark selection is rebuilt after every bind because the columns were
             // recreated. Its column is put first, and any previous check marks are lost on reload.
