@@ -754,7 +754,8 @@ namespace AccountManager
             for (int i = 0; i < cols.Length; i++)
             {
                 ViewColumnFilterInfo col = cols[i];
-                gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, col.Column, col.Filter.Value);
+                GridColumn filterCol = gridView.Columns[col.Column.FieldName];
+                if (filterCol != null) gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, filterCol, col.Filter.Value);
             }
         }
 
