@@ -550,7 +550,8 @@ namespace AccountManager
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo fInfo = filterInfo[i];
                 // The filters are reapplied through the auto-filter row cells, so the filter row
                 // shows them again.
-                gv.SetRowCellValue(GridControl.AutoFilterRowHandle, fInfo.Column, fInfo.Filter.Value);
+                GridColumn col = gv.Columns[fInfo.Column.FieldName];
+                if (col != null) gv.SetRowCellValue(GridControl.AutoFilterRowHandle, col, fInfo.Filter.Value);
             }
         }
 
@@ -1156,7 +1157,8 @@ namespace AccountManager
             for (int i = 0; i < filterInfo.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo fInfo = filterInfo[i];
-                gv.SetRowCellValue(GridControl.AutoFilterRowHandle, fInfo.Column, fInfo.Filter.Value);
+                GridColumn col = gv.Columns[fInfo.Column.FieldName];
+                if (col != null) gv.SetRowCellValue(GridControl.AutoFilterRowHandle, col, fInfo.Filter.Value);
             }
 
             // The caller's finally block also applies captions and closes the wait form, so both
