@@ -627,7 +627,8 @@ namespace AccountManager
                 ViewColumnFilterInfo filter = filters[i];
                 // Filter values are written back through the auto filter row, which makes the grid
                 // filter by them again.
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+                GridColumn col = view.Columns[filter.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filter.Filter.Value);
             }
         }
 
