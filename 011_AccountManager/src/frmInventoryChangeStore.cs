@@ -828,7 +828,8 @@ namespace AccountManager
                 for (int i = 0; i < tempFilter.Length; i++)
                 {
                     var info = tempFilter[i];
-                    grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                    GridColumn col = grdView.Columns[info.Column.FieldName];
+                    if (col != null) grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
                 }
             }
             catch (Exception exception)
