@@ -884,9 +884,10 @@ namespace AccountManager
             for (int i = 0; i < colFilter.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo vi = colFilter[i];
-                // Each saved filter is written by column object. If a column was recreated under
-                // the same field name, the old object may no longer belong to the view.
-                grdView2.SetRowCellValue(GridControl.AutoFilterRowHandle, vi.Column, vi.Filter.Value);
+                // Each saved filter is written to the rebuilt column of its field; the saved column
+                // object belongs to the columns PopulateColumns discarded.
+                GridColumn col = grdView2.Columns[vi.Column.FieldName];
+                if (col != null) grdView2.SetRowCellValue(GridControl.AutoFilterRowHandle, col, vi.Filter.Value);
             }
 
 
