@@ -1196,7 +1196,8 @@ namespace AccountManager
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo filter = Columnfilters[i];
                 // Old filter values are put back through the auto-filter row, which is shown
                 // because initControl turns it on.
-                view.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+                GridColumn col = view.Columns[filter.Column.FieldName];
+                if (col != null) view.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, filter.Filter.Value);
             }
             #endregion
         }
