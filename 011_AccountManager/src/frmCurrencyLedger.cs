@@ -578,7 +578,8 @@ namespace AccountManager
                 ViewColumnFilterInfo filterinfo = viewFilter[i];
                 // Each saved filter value is written back into the auto-filter row. This filters
                 // the new data by the same values.
-                gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, filterinfo.Column, filterinfo.Filter.Value);
+                GridColumn col = gridView.Columns[filterinfo.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filterinfo.Filter.Value);
             }
         }
 
