@@ -387,7 +387,8 @@ namespace AccountManager
             for (i = 0; i < cfi.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo info = cfi[i];
-                gv.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = gv.Columns[info.Column.FieldName];
+                if (col != null) gv.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
