@@ -705,7 +705,8 @@ namespace AccountManager
             for (int i = 0; i < filters.Length; i++)
             {
                 var info = filters[i];
-                gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = gridView.Columns[info.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
