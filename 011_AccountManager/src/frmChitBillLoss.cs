@@ -798,7 +798,8 @@ namespace AccountManager
             for (int i = 0; i < filterInfo.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo info = filterInfo[i];
-                grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = grdView.Columns[info.Column.FieldName];
+                if (col != null) grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
