@@ -606,7 +606,8 @@ namespace AccountManager
                 ViewColumnFilterInfo info = filter[i];
                 // Filters are written back through the auto-filter row cells, not set on the view,
                 // so they stay visible and editable in that row.
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = view.Columns[info.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
