@@ -644,7 +644,8 @@ namespace AccountManager
             for (int i = 0; i < info.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo inn = info[i];
-                gridView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, inn.Column, inn.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = gridView.Columns[inn.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, inn.Filter.Value);
             }
         }
 
