@@ -1245,9 +1245,10 @@ namespace AccountManager
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo vinfo = info[i];
                 // Filters are restored by writing the old values into the auto-filter row. Columns
-                // are matched by the saved column objects, which appear to be from before
+                // are matched by field name, because the saved column objects are from before
                 // PopulateColumns.
-                grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, vinfo.Column, vinfo.Filter.Value);
+                GridColumn col = grdView.Columns[vinfo.Column.FieldName];
+                if (col != null) grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, vinfo.Filter.Value);
             }
         }
 
