@@ -351,7 +351,8 @@ namespace AccountManager
                 for (int i = 0; i < filters.Length; i++)
                 {
                     ViewColumnFilterInfo info = filters[i];
-                    grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, info.Column,
+                    GridColumn col = grdView.Columns[info.Column.FieldName];
+                    if (col != null) grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col,
                         info.Filter.Value);
                 }
             }
