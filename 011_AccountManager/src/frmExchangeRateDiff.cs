@@ -631,7 +631,8 @@ namespace AccountManager
             for (int i = 0; i < orgFilterInfo.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo filterInfo = orgFilterInfo[i];
-                grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, filterInfo.Column, filterInfo.Filter.Value);
+                GridColumn col = grdView.Columns[filterInfo.Column.FieldName];
+                if (col != null) grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, filterInfo.Filter.Value);
             }
         }
 
