@@ -1588,7 +1588,8 @@ namespace AccountManager {
                 ViewColumnFilterInfo filter = oldFilter[i];
                 // Re-applies the previous auto-filter values through the auto-filter row after
                 // PopulateColumns has recreated the columns.
-                gvForProcess.SetRowCellValue(GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+                GridColumn col = gvForProcess.Columns[filter.Column.FieldName];
+                if (col != null) gvForProcess.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filter.Filter.Value);
             }
             ((GridView)grid.DefaultView).Columns["Sort_Number"].Visible = false;
         }
