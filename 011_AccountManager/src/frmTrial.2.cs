@@ -782,7 +782,8 @@ namespace AccountManager
                 ViewColumnFilterInfo filterInfo = filters[i];
                 // Filters are replayed through the auto filter row cell values, so only each
                 // filter's value is restored, not its condition type.
-                grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, filterInfo.Column, filterInfo.Filter.Value);
+                GridColumn col = grdView.Columns[filterInfo.Column.FieldName];
+                if (col != null) grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filterInfo.Filter.Value);
             }
         }
 
