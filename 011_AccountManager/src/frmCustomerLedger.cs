@@ -704,7 +704,8 @@ namespace AccountManager
                 ViewColumnFilterInfo filterInfo = oldColumnFilter[i];
                 // Each old filter is written back through the auto-filter row, which restores it
                 // as the user's own entry.
-                grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, filterInfo.Column, filterInfo.Filter.Value);
+                GridColumn col = grdView.Columns[filterInfo.Column.FieldName];
+                if (col != null) grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filterInfo.Filter.Value);
             }
         } // private void setGridData
         #endregion
