@@ -628,7 +628,8 @@ namespace AccountManager
             for (int i = 0; i < infos.Length; i++)
             {
                 ViewColumnFilterInfo info = infos[i];
-                _grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = _grdView.Columns[info.Column.FieldName];
+                if (col != null) _grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
