@@ -1386,7 +1386,8 @@ namespace AccountManager
 			for(int i = 0; i < filters.Length; i++)
 			{
 				ViewColumnFilterInfo filter = filters[i];
-				gv.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+				GridColumn col = gv.Columns[filter.Column.FieldName];
+				if(col != null) gv.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, filter.Filter.Value);
 			}
 		}
 
