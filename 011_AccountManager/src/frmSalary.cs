@@ -728,9 +728,10 @@ namespace AccountManager
             for (int i = 0; i < currentFilter.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo f = currentFilter[i];
-                // Filters are reapplied by writing each saved value into the auto-filter row,
-                // which matches the cell by the saved column object.
-                gView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, f.Column, f.Filter.Value);
+                // Filters are reapplied by writing each saved value into the auto-filter row
+                // cell of the rebuilt column with the same field name.
+                GridColumn col = gView.Columns[f.Column.FieldName];
+                if (col != null) gView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, f.Filter.Value);
             }
         }
 
