@@ -574,7 +574,8 @@ namespace AccountManager
             for (int i = 0; i < filterInfoArr.Length; i++)
             {
                 ViewColumnFilterInfo filterInfo = filterInfoArr[i];
-                _view.SetRowCellValue(GridControl.AutoFilterRowHandle, filterInfo.Column, filterInfo.Filter.Value);
+                GridColumn col = _view.Columns[filterInfo.Column.FieldName];
+                if (col != null) _view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filterInfo.Filter.Value);
             }
         }
 
