@@ -1073,7 +1073,8 @@ namespace AccountManager
             for (int i = 0; i < infos.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo info = infos[i];
-                gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = gridView.Columns[info.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
@@ -1283,7 +1284,8 @@ namespace AccountManager
                         for (int i = 0; i < infos.Length; i++)
                         {
                             DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo info = infos[i];
-                            gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                            DevExpress.XtraGrid.Columns.GridColumn col = gridView.Columns[info.Column.FieldName];
+                            if (col != null) gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
                         }
 
                         setProductColumns();
