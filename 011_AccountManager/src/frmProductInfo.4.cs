@@ -183,13 +183,14 @@ namespace AccountManager
 					view.FocusedRowHandle = focus;
             }
 
-			// Filters are written back into the auto-filter row by column after the columns are
-			// rebuilt; restoring them earlier would target columns that no longer exist.
+			// Filters are written back into the auto-filter row after the columns are rebuilt, each
+			// to the rebuilt column of its field; the saved column objects no longer exist.
 			for (int i = 0; i < columnFilterInfo.Length; i++)
 			{
 				DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo filter = columnFilterInfo[i];
 
-				view.SetRowCellValue(GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+				DevExpress.XtraGrid.Columns.GridColumn col = view.Columns[filter.Column.FieldName];
+				if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filter.Filter.Value);
 			}
         }
 
