@@ -1022,7 +1022,8 @@ namespace AccountManager
                 for (int i = 0; i < columnFilters.Length; i++)
                 {
                     DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo filterInfo = columnFilters[i];
-                    view.SetRowCellValue(GridControl.AutoFilterRowHandle, filterInfo.Column, filterInfo.Filter.Value);
+                    DevExpress.XtraGrid.Columns.GridColumn col = view.Columns[filterInfo.Column.FieldName];
+                    if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filterInfo.Filter.Value);
                 }
             }
             catch (Exception exp)
