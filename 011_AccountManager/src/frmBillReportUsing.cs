@@ -626,7 +626,8 @@ namespace AccountManager
             {
                 ViewColumnFilterInfo info = columnFilterInfoList[no];
                 // Filters are replayed through the auto filter row, one value per column.
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = view.Columns[info.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
@@ -1257,7 +1258,8 @@ namespace AccountManager
             for (int no = 0; no < columnFilterInfoList.Length; no++)
             {
                 ViewColumnFilterInfo info = columnFilterInfoList[no];
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = view.Columns[info.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
             this.setLanguageforGridControlDetail(grid);
             // This closes the wait form opened by the caller; getDataTop closes it again in its
