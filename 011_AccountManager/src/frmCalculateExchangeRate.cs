@@ -265,7 +265,8 @@ namespace AccountManager
             for (int i = 0; i < columns.Length; i++)
             {
                 ViewColumnFilterInfo temp = columns[i];
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, temp.Column, temp.Filter.Value);
+                GridColumn col = view.Columns[temp.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, temp.Filter.Value);
             }
         }
         private void setDataProcess(DataView dv)
