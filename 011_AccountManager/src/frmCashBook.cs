@@ -789,7 +789,8 @@ namespace AccountManager
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo tempCustomColumnFilterInfo = tempCustomColumnFilterInfos[i];
                 // Restores each saved filter through the auto-filter row, so the user's typed
                 // filter cells reappear with the same values.
-                view.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, tempCustomColumnFilterInfo.Column, tempCustomColumnFilterInfo.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = view.Columns[tempCustomColumnFilterInfo.Column.FieldName];
+                if (col != null) view.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, tempCustomColumnFilterInfo.Filter.Value);
             }
         }
 
