@@ -358,7 +358,8 @@ namespace AccountManager
                 ViewColumnFilterInfo temp = array[i];
                 // Saved filters are written back into the auto-filter row cells to reapply them to
                 // the rebuilt columns.
-                gv.SetRowCellValue(GridControl.AutoFilterRowHandle, temp.Column, temp.Filter.Value);
+                GridColumn col = gv.Columns[temp.Column.FieldName];
+                if (col != null) gv.SetRowCellValue(GridControl.AutoFilterRowHandle, col, temp.Filter.Value);
             }
         }
     }
