@@ -580,7 +580,8 @@ namespace AccountManager
             for (int i = 0; i < filter.Length; i++)
             {
                 ViewColumnFilterInfo finfo = filter[i];
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, finfo.Column, finfo.Filter.Value);
+                GridColumn col = view.Columns[finfo.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, finfo.Filter.Value);
             }
         }
         private void setDataProcess(DataView dv)
