@@ -689,7 +689,8 @@ namespace AccountManager
             for (int i = 0; i < grdViewFilter.Length; i++)
             {
                 var info = grdViewFilter[i];
-                _grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = _grdView.Columns[info.Column.FieldName];
+                if (col != null) _grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
