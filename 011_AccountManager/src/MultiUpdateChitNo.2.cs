@@ -984,7 +984,8 @@ namespace AccountManager
             for (int i = 0; i < activeFilter.Length; i++)
             {
                 ViewColumnFilterInfo filter = activeFilter[i];
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = view.Columns[filter.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filter.Filter.Value);
             }
         }
         /// <summary>
