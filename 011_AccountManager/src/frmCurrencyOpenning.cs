@@ -730,7 +730,8 @@ namespace AccountManager
             for (int i = 0; i < filterArray.Length; i++)
             {
                 ViewColumnFilterInfo filter = filterArray[i];
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
+                GridColumn col = view.Columns[filter.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, filter.Filter.Value);
             }
         }
 
