@@ -436,9 +436,10 @@ namespace AccountManager {
 
             for (int i = 0; i < filterInfos.Length; i++) {                // Restore previous filtering
                 ViewColumnFilterInfo info = filterInfos[i];
-                // Filters are restored through the auto-filter row after the new columns exist;
-                // restoring them earlier would target columns that have just been replaced.
-                gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                // Filters are restored through the auto-filter row after the new columns exist, each
+                // on the new column of its field; the saved column objects have just been replaced.
+                GridColumn col = gridView.Columns[info.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
