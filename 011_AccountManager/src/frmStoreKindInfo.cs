@@ -901,7 +901,8 @@ namespace AccountManager
             for (int i = 0; i < filter.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo info = filter[i];
-                gridView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = gridView.Columns[info.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }            
         }
         /// <summary>
