@@ -779,7 +779,8 @@ namespace AccountManager
             for (int i = 0; i < tempViewActiveFilter.Length; i++)
             {
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo viewColumnFilterInfo = tempViewActiveFilter[i];
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, viewColumnFilterInfo.Column, viewColumnFilterInfo.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = view.Columns[viewColumnFilterInfo.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, viewColumnFilterInfo.Filter.Value);
                 //svc238but
             }
         }
