@@ -761,7 +761,8 @@ namespace AccountManager
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo iter = vcfi[i];
                 // Saved filters are written back through the auto-filter row, with the filter
                 // value as the cell value.
-                gridView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, iter.Column, iter.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = gridView.Columns[iter.Column.FieldName];
+                if (col != null) gridView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, iter.Filter.Value);
             }
             //------------------------------------------------
         }
