@@ -954,7 +954,8 @@ namespace AccountManager
             for (var i = 0; i < FilterInfo.Length; i++)
             {
                 ViewColumnFilterInfo Item = FilterInfo[i];
-                gv.SetRowCellValue(GridControl.AutoFilterRowHandle, Item.Column, Item.Filter.Value);
+                GridColumn col = gv.Columns[Item.Column.FieldName];
+                if (col != null) gv.SetRowCellValue(GridControl.AutoFilterRowHandle, col, Item.Filter.Value);
             }
         }
 
