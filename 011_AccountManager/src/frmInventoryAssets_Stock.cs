@@ -677,7 +677,8 @@ namespace AccountManager
             for (int i = 0; i < filterResult.Length; i++)
             {
                 ViewColumnFilterInfo info = filterResult[i];
-                bgv.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, info.Column, info.Filter.Value);
+                GridColumn col = bgv.Columns[info.Column.FieldName];
+                if (col != null) bgv.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
