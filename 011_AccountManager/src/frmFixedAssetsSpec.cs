@@ -675,7 +675,8 @@ namespace AccountManager
                 ViewColumnFilterInfo vcf = vcfs[i];
                 // Each saved filter is written back into the auto-filter row cell of its column,
                 // which re-applies it.
-                grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, vcf.Column, vcf.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = grdView.Columns[vcf.Column.FieldName];
+                if (col != null) grdView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, vcf.Filter.Value);
             }
 
         }   // end of setGridData
