@@ -463,7 +463,8 @@ namespace AccountManager
             for (int i = 0; i < infos.Length; i++)
             {
                 ViewColumnFilterInfo info = infos[i];
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, (info.Filter.Value as object));
+                GridColumn col = view.Columns[info.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, (info.Filter.Value as object));
             }
         }
 
@@ -719,7 +720,8 @@ namespace AccountManager
             for (int i = 0; i < infos.Length; i++)
             {
                 ViewColumnFilterInfo info = infos[i];
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, info.Column, (info.Filter.Value as object));
+                GridColumn col = view.Columns[info.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, (info.Filter.Value as object));
             }
         }
 
