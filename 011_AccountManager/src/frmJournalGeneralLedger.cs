@@ -806,7 +806,8 @@ namespace AccountManager
                 ViewColumnFilterInfo vcf = viewColumnFilterInfos[i];
                 // Writing into the auto-filter row reapplies each saved column filter to the new
                 // data.
-                view.SetRowCellValue(GridControl.AutoFilterRowHandle, vcf.Column, vcf.Filter.Value);
+                GridColumn col = view.Columns[vcf.Column.FieldName];
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, vcf.Filter.Value);
             }
         }
 
