@@ -757,7 +757,8 @@ namespace AccountManager
 			for (int i = 0; i < ar.Length; i++)
 			{
 				DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo filtercolumn = ar[i];
-				gridView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, filtercolumn.Column, filtercolumn.Filter.Value);
+				DevExpress.XtraGrid.Columns.GridColumn col = gridView.Columns[filtercolumn.Column.FieldName];
+				if (col != null) gridView.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, filtercolumn.Filter.Value);
 			}
 		}
 
