@@ -518,7 +518,8 @@ namespace AccountManager
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo vcInfo = vcfi[i];
                 // Each saved filter is written back through the auto filter row so it applies to
                 // the new columns.
-                grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, vcInfo.Column, vcInfo.Filter.Value);
+                DevExpress.XtraGrid.Columns.GridColumn col = grdView.Columns[vcInfo.Column.FieldName];
+                if (col != null) grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, col, vcInfo.Filter.Value);
             }
         }
 
