@@ -218,11 +218,11 @@ namespace AccountManager
 
         /// <summary>
         /// Only AMOUNT (no decimals) and FOREIGN-currency FC_AMOUNT (NUMBER_DIGIT decimals) get
-        /// sums. Each call appends another group summary item, while the column footer is cleared
-        /// before it is added.
+        /// sums. The group summaries and the column footer are cleared before they are added.
         /// </summary>
         private void setGridColumnSummaryItem()
         {
+            grdView.GroupSummary.Clear();
             string formatString = string.Empty;
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in grdView.Columns)
             {
