@@ -952,6 +952,7 @@ namespace AccountManager
             if (null == grid || null == grid.DefaultView) return;
 
             GridView gridView = (GridView)grid.DefaultView;
+            gridView.GroupSummary.Clear();
             string sFormat = string.Empty;
 
             foreach (GridColumn column in gridView.Columns)
