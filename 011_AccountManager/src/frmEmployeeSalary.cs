@@ -1081,6 +1081,7 @@ namespace AccountManager
         {
             if (grid == null || null == grid.DefaultView) return;
             GridView gridControlView = (GridView)grid.DefaultView;
+            gridControlView.GroupSummary.Clear();
 
             string displayFormatString = String.Empty;
 
