@@ -1103,6 +1103,7 @@ namespace AccountManager
         {
             if (grid == null || null == grid.DefaultView) return;
             GridView gv = grid.DefaultView as GridView;
+            gv.GroupSummary.Clear();
 
             string strFormat = string.Empty;
 
@@ -1130,8 +1131,8 @@ namespace AccountManager
                         strFormat = "N0";
 
                     // Amount-type columns get a sum in both the group rows and the grand footer.
-                    // The column footer is cleared first, so a reload does not stack a second
-                    // total.
+                    // The column footer and the group sums are cleared first, so a reload does not
+                    // stack a second total.
                     GridGroupSummaryItem item = new GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, column.FieldName, column, "{0:" + strFormat + "}");
                     gv.GroupSummary.Add(item);
                     column.Summary.Clear();
