@@ -1419,6 +1419,7 @@ namespace AccountManager
         {
             if (null == grid || null == grid.DefaultView) return;
             BandedGridView bv = (BandedGridView)grid.DefaultView;
+            bv.GroupSummary.Clear();
 
             string fmt = string.Empty;
             foreach (GridColumn col in bv.Columns)
