@@ -370,6 +370,7 @@ namespace AccountManager
         #region setGridColumnSummaryItem()
         private void setGridColumnSummaryItem()
         {
+            grdView.GroupSummary.Clear();
             string strFormat = string.Empty;
             foreach (GridColumn col in grdView.Columns)
             {
@@ -400,7 +401,7 @@ namespace AccountManager
                         grdView.GroupSummary.Add(GroupSummaryItem);
 
                         // The footer summary is cleared before its sum is added so each column
-                        // shows one total; group summaries are added without clearing.
+                        // shows one total, as the group summaries are above.
                         col.Summary.Clear();
 
                         GridColumnSummaryItem sum = new GridColumnSummaryItem();
