@@ -1789,6 +1789,7 @@ namespace AccountManager
         {
             if (grid == null || grid.DefaultView == null) return;
             DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)(grid.DefaultView);
+            view.GroupSummary.Clear();
 
             string strDisplayFormat = String.Empty;
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in view.Columns)
