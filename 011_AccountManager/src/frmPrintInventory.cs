@@ -1218,6 +1218,7 @@ namespace AccountManager
             if (grid == null || null == grid.DefaultView) return;
 
             GridView _view = grid.DefaultView as GridView;
+            _view.GroupSummary.Clear();
 
             string formatString = string.Empty;
 
