@@ -1670,6 +1670,7 @@ namespace AccountManager
             if (null == grid || null == grid.DefaultView) return;
 
             GridView gridView = grid.DefaultView as GridView;
+            gridView.GroupSummary.Clear();
 
 
             string strFormat = string.Empty;
