@@ -1210,6 +1210,7 @@ namespace AccountManager
             if (grid == null || grid.DefaultView == null) return;
 
             GridView grdView = (GridView)grid.DefaultView;
+            grdView.GroupSummary.Clear();
             string format = string.Empty;
 
             foreach (GridColumn col in grdView.Columns)
