@@ -1065,6 +1065,7 @@ namespace AccountManager
                 return;
 
             DevExpress.XtraGrid.Views.Grid.GridView gridView = (DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView;
+            gridView.GroupSummary.Clear();
 
             string formatString = string.Empty;
 
