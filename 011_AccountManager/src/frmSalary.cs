@@ -1636,6 +1636,7 @@ namespace AccountManager
                 return;
 
             GridView gView = (GridView)grid.DefaultView;
+            gView.GroupSummary.Clear();
 
             string floatstring = string.Empty;
             foreach (GridColumn col in gView.Columns)
@@ -1661,9 +1662,8 @@ namespace AccountManager
                         gItem1.Format = cul.NumberFormat;
                         gView.GroupSummary.Add(gItem1);
 
-                        // The footer summaries are cleared before being added, so repeated loads
-                        // do not stack them. Group summaries are added without clearing, so each
-                        // reload adds another set.
+                        // The footer summaries are cleared before being added, as the group
+                        // summaries are above, so repeated loads do not stack them.
                         col.Summary.Clear();
                         GridColumnSummaryItem gItem = new GridColumnSummaryItem(SummaryItemType.Sum, col.FieldName, "{0:" + floatstring + "}");
                         gItem.Format = cul.NumberFormat;
