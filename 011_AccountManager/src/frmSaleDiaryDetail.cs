@@ -1514,6 +1514,7 @@ namespace AccountManager
             {
                 return;
             }
+            view.GroupSummary.Clear();
             foreach (GridColumn col in view.Columns)
             {
                 if (col.FieldName.IndexOf("QUANTITY") > -1
@@ -1539,9 +1540,8 @@ namespace AccountManager
 
 
                     GridColumnSummaryItem gcsi;
-                    // The column summary is cleared before adding, but GroupSummary is a
-                    // view-level list that is only ever added to, so each rebind appends another
-                    // set of group totals.
+                    // The column summary is cleared before adding, as GroupSummary, a view-level
+                    // list, is above, so a rebind does not append another set of group totals.
                     col.Summary.Clear();
                     gcsi = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, col.FieldName, "{0:" + sDisplayFormat + "}");
                     col.Summary.Add(gcsi);
