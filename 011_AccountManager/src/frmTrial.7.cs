@@ -135,6 +135,7 @@ namespace AccountManager
 
             DataTable dt = getDataTable(grid);
             if (null == dt) return;
+            if (view.IsShowFilterPanel == false) view.GroupSummary.Clear();
 
             foreach (GridColumn item in view.Columns)
             {
