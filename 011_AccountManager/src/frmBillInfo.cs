@@ -343,7 +343,8 @@ namespace AccountManager
                     break;
 
                 case Keys.Delete:
-                    ucGridNavBar1_NavBarDelete();
+                    if (gridControlMain.Focused)
+                        ucGridNavBar1_NavBarDelete();
                     break;
 
                 case Keys.F3:
