@@ -503,7 +503,8 @@ namespace AccountManager
                     break;
 
                 case Keys.Delete:
-                    ucGridNavBar1_NavBarDelete();
+                    if (gridControl.Focused)
+                        ucGridNavBar1_NavBarDelete();
                     break;
 
                 //nav 열고 닫기
