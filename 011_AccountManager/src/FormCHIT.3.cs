@@ -85,7 +85,8 @@ namespace AccountManager
                     this.ucGridNavBar1_NavBarInsert();
                     break;
                 case Keys.Delete:
-                    this.ucGridNavBar1_NavBarDelete();
+                    if (this.gridControl.Focused)
+                        this.ucGridNavBar1_NavBarDelete();
                     break;
 
                 case Keys.F3:
