@@ -564,7 +564,8 @@ namespace AccountManager
                     ucGridNavBar1_NavBarInsert();
                     break;
                 case Keys.Delete:
-                    ucGridNavBar1_NavBarDelete();
+                    if (gridControl.Focused)
+                        ucGridNavBar1_NavBarDelete();
                     break;
             }
 
