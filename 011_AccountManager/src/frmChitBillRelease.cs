@@ -431,7 +431,8 @@ namespace AccountManager
                     break;
 
                 case Keys.Delete:
-                    ucGridNavBar1_NavBarDelete();
+                    if (gridControl.Focused)
+                        ucGridNavBar1_NavBarDelete();
                     break;
 
                 case Keys.Control | Keys.F:
