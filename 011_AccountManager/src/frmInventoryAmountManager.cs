@@ -422,7 +422,8 @@ namespace AccountManager
                     ucGridNavBar1_NavBarInsert();
                     break;
                 case Keys.Delete:
-                    ucGridNavBar1_NavBarDelete();
+                    if (gridControl.Focused)
+                        ucGridNavBar1_NavBarDelete();
                     break;
                 case Keys.Control | Keys.Q: this.Close(); break;
                 case Keys.Control | Keys.F: grdView.ShowFindPanel(); break;
