@@ -512,7 +512,8 @@ namespace AccountManager
                     break;
                 case Keys.Delete:
                     {
-                        ucGridNavBar1_NavBarDelete();
+                        if (gridControl.Focused)
+                            ucGridNavBar1_NavBarDelete();
                     }
                     break;
                 case Keys.Control | Keys.Q:
