@@ -389,7 +389,7 @@ namespace AccountManager
                     break;
                 case Keys.Delete:
                 case Keys.Control | Keys.D:
-                    if (!isWindowsMode)
+                    if (!isWindowsMode && (Keys.Delete != key || gridControl.Focused))
                         ucGridNavBar1_NavBarDelete();
                     break;
                 case Keys.F3:
