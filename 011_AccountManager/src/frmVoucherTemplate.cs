@@ -699,7 +699,8 @@ namespace AccountManager
                     }
                 case Keys.Delete:
                     {
-                        btnDel_Click(null, null);
+                        if (gridControl.Focused)
+                            btnDel_Click(null, null);
                         break;
                     }
             }
