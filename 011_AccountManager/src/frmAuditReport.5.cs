@@ -464,7 +464,8 @@ namespace AccountManager
                 case Keys.Escape:
                     break;
                 case Keys.Delete:
-                    ucGridNavBar1_NavBarModify();
+                    if (gridControl.Focused)
+                        ucGridNavBar1_NavBarModify();
                     break;
                 case Keys.F3:
                     ucGridNavBar1.changeNavPaneState();
