@@ -219,7 +219,8 @@ namespace AccountManager
 		this.SaveData();
 		break;
 	    case Keys.Delete:
-		this.deleteFocusData();
+		if (this.dataGridViewProduct.Focused)
+		    this.deleteFocusData();
 		break;
 	    case Keys.Escape:
 	    case Keys.Q | Keys.Control:
