@@ -154,8 +154,11 @@ namespace AccountManager
                         deleteFocusedRow();
                         break;
                     case Keys.S | Keys.Control:
-                        buttonSave.Focus();
-                        buttonSave_Click(null, null);
+                        if ("41" != GlobalData.Instance.data.userLV)
+                        {
+                            buttonSave.Focus();
+                            buttonSave_Click(null, null);
+                        }
                         break;
                     case Keys.Right: // 우측 더하기
                         // Right arrow adds a row only from the last visible column, which lets the
@@ -190,7 +193,10 @@ namespace AccountManager
                         break;
 
                     case Keys.M | Keys.Control: //수정
-                        buttonModify_Click(null, null);
+                        if ("41" != GlobalData.Instance.data.userLV)
+                        {
+                            buttonModify_Click(null, null);
+                        }
                         break;
                 }
             }
