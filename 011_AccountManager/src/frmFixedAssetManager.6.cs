@@ -91,15 +91,15 @@ namespace AccountManager
                         case Keys.R | Keys.Control:
                             break;
                         // Ctrl+S saves everything when isCACall is set and otherwise saves just
-                        // this form. Focus moves first so a pending grid edit is committed before
-                        // saving.
+                        // this form, unless user level "41" has its save button disabled. Focus
+                        // moves first so a pending grid edit is committed before saving.
                         case Keys.S | Keys.Control:
                             if (isCACall)
                             {
                                 bnt_saveAll.Focus();
                                 bnt_saveAll_Click(null, null);
                             }
-                            else
+                            else if ("41" != GlobalData.Instance.data.userLV)
                             {
                                 btnSave.Focus();
                                 btnSave_Click(null, null);
