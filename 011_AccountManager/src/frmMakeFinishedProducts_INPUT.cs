@@ -461,8 +461,11 @@ namespace AccountManager
                 // KeyPreview is set on the form, so these shortcuts fire even while a grid cell
                 // has focus.
                 case Keys.S | Keys.Control:
-                    btn_OK.Focus();
-                    btn_OK_Click(null, null);
+                    if ("41" != GlobalData.Instance.data.userLV)
+                    {
+                        btn_OK.Focus();
+                        btn_OK_Click(null, null);
+                    }
                     break;
                 case Keys.I | Keys.Control:
                 // The Down key only appends a row when the last row is focused, because
