@@ -246,8 +246,11 @@ namespace AccountManager
                 // Ctrl+S focuses OK first so that the grid ends any open edit and commits it
                 // before the tables are copied.
                 case Keys.Control | Keys.S:
-                    btn_OK.Focus();
-                    btn_OK_Click(null, null);
+                    if ("41" != BaseSingleton<GlobalData>.Instance.data.userLV)
+                    {
+                        btn_OK.Focus();
+                        btn_OK_Click(null, null);
+                    }
                     break;
                 case Keys.Control | Keys.I:
                     addRow_Convert();
