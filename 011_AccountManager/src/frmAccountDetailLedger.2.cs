@@ -291,8 +291,6 @@ namespace AccountManager
             if (chk_By_Departerment.Checked && departermentTable == null)
                 simpleButton_Search_Click(null, null);
             ReportManager.Instance._rptStruct._groupByDeparterment = chk_By_Departerment.Checked;
-            // PRINT
-            isPrinting = true;
             // The print data is read from the on-screen grid's DataView. It is null when no search
             // has bound a source yet, and in that case printing stops without a message.
             DataTable dt = getDataTable();
@@ -306,6 +304,8 @@ namespace AccountManager
                 Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MsgNoPrintData"), "info", MessageBoxExButton.OK);
                 return;
             }
+            // PRINT
+            isPrinting = true;
 
             Common.languages_print = cultureName;
 
