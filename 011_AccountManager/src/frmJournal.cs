@@ -1802,12 +1802,13 @@ namespace AccountManager
         /// <summary>
         /// Sum footers and group sums are added for amount columns only, in the same number format
         /// as the cells. Description columns get a custom summary whose caption is a fixed label.
-        /// Group sums are added, never cleared, so each reload adds another set.
+        /// Group sums are cleared once, then added, so each reload sets them anew.
         /// </summary>
         void setGridColumnSummaryItem(DevExpress.XtraGrid.GridControl grid)
         {
             if (grid == null || null == grid.DefaultView) return;
             DevExpress.XtraGrid.Views.Grid.GridView grdView2 = (DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView;
+            grdView2.GroupSummary.Clear();
             string displayformat = string.Empty;
             foreach (GridColumn col in grdView2.Columns)
             {
