@@ -510,12 +510,13 @@ namespace AccountManager
         public void grdView_Layout(object sender, EventArgs e)
         {
             // The MRU editor is assumed to be layout item 2 inside the find panel. The handler is
-            // added on every layout pass while the panel is visible.
+            // removed before it is added, so it is attached once however often the layout runs.
             if (grdView.IsFindPanelVisible)
             {
                 DevExpress.XtraGrid.Controls.FindControl c = gridControl.Controls.OfType<DevExpress.XtraGrid.Controls.FindControl>().FirstOrDefault();
                 DevExpress.XtraLayout.LayoutControl lc = c.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 DevExpress.XtraEditors.MRUEdit mru = (lc.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit;
+                mru.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
                 mru.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
