@@ -1014,5 +1014,33 @@ namespace ScreensTests
                 Assert.Equal(new object[] { 25500000d, 1000d, "USD", 25500d, 1000d }, saved.Rows[0].ItemArray);
             });
         }
+
+        [Fact]
+        public void TheBankBookOfADepartmentAtOneBankRunsOnFromThatDepartmentsEarlierBalance()
+        {
+            // A November receipt of D02 into 1121 at bank 1; before October D02 took 33,000,000 there (the September sale).
+            const string clear = "DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_CD = 'T-BBD'; DELETE FROM am_c200_1483.chitinfo WHERE CHIT_CD = 'T-BBD'";
+            InProgram.Sql(clear + "; INSERT INTO am_c200_1483.chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, ISDEL, USERID, AMOUNT) VALUES ('T-BBD', 'TF-T-BBD', '2026-11-10', 3, '0', 'admin', 1000000);" +
+                " INSERT INTO am_c200_1483.chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, BANK_CD, FC_TYPE) VALUES" +
+                " ('T-BBD-1', 'T-BBD', '2026-11-10', 'D02', '1121', '511', 1000000, '1', 'VND')");
+            try
+            {
+                InProgram.Run(() =>
+                {
+                    DataRow[] book = null;
+                    InDemoCompany((m, menus) =>
+                    {
+                        Form bank = Open(m, menus, "rptBANKBOOK");
+                        Dialogs.Field<ucType1>(bank, "ucType11").setSelectValue("1121");
+                        Dialogs.Field<AccountManager.Forms.Controls.ucSearchLookUpEditControl>(bank, "ucSearchLookUpEditControl1").setSelectValue("1");
+                        Dialogs.Field<ucDepartment>(bank, "ucDepartment1").setSelectValue("D02");
+                        book = Search(bank, new DateTime(2026, 10, 1), new DateTime(2026, 12, 31));
+                        bank.Close();
+                    });
+                    Assert.Equal(new[] { "TF-T-BBD 34000000" }, book.Select(r => r["CHIT_NO"] + " " + Convert.ToDouble(r["BALANCE"])).ToArray());
+                });
+            }
+            finally { InProgram.Sql(clear); }
+        }
     }
 }
