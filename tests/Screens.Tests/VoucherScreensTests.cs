@@ -1042,5 +1042,37 @@ namespace ScreensTests
             }
             finally { InProgram.Sql(clear); }
         }
+
+        [Fact]
+        public void AnAccountWithoutLinesInThePeriodOpensTheLedgerWithItsNetForeignBalance()
+        {
+            // An advance of USD 1,000 paid from 1122 in February, USD 400 of it returned in March; 141 moves no more.
+            const string clear = "DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_CD IN ('T-ADV-1', 'T-ADV-2'); DELETE FROM am_c200_1483.chitinfo WHERE CHIT_CD IN ('T-ADV-1', 'T-ADV-2')";
+            InProgram.Sql(clear + "; INSERT INTO am_c200_1483.chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, ISDEL, USERID, AMOUNT) VALUES" +
+                " ('T-ADV-1', 'TF-T-ADV-1', '2026-02-10', 3, '0', 'admin', 25000000), ('T-ADV-2', 'TF-T-ADV-2', '2026-03-10', 3, '0', 'admin', 10000000);" +
+                " INSERT INTO am_c200_1483.chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, BANK_CD, FC_TYPE, FC_AMOUNT, FC_RATE) VALUES" +
+                " ('T-ADV-1-1', 'T-ADV-1', '2026-02-10', 'A001', '141', '1122', 25000000, '2', 'USD', 1000, 25000)," +
+                " ('T-ADV-2-1', 'T-ADV-2', '2026-03-10', 'A001', '1122', '141', 10000000, '2', 'USD', 400, 25000)");
+            try
+            {
+                InProgram.Run(() =>
+                {
+                    DataRow opening = null;
+                    InDemoCompany((m, menus) =>
+                    {
+                        // 141 and 111 in VND and USD from April.
+                        Form ledger = Open(m, menus, "TSslipmng_acc");
+                        Dialogs.Field<ucCheckedCombobox>(ledger, "ucCheckedCombobox1").setSelectValue("141,111");
+                        Dialogs.Field<DevExpress.XtraEditors.RadioGroup>(Dialogs.Field<object>(ledger, "ucFCType1"), "radioGroup_DCWay").SelectedIndex = 2;
+                        opening = Search(ledger, new DateTime(2026, 4, 1), new DateTime(2026, 12, 31)).Single(r => r["ACC_CD"].ToString() == "141");
+                        ledger.Close();
+                    });
+                    // Its opening balance is netted onto the debit side, in USD as in VND.
+                    Assert.Equal(new[] { 0d, 0d }, new[] { "CREDIT_AMOUNT", "CREDIT_FC_AMOUNT" }.Select(c => Convert.ToDouble(opening[c])).ToArray());
+                    Assert.True(Convert.ToDouble(opening["DEBIT_FC_AMOUNT"]) > 0);
+                });
+            }
+            finally { InProgram.Sql(clear); }
+        }
     }
 }
