@@ -1074,5 +1074,46 @@ namespace ScreensTests
             }
             finally { InProgram.Sql(clear); }
         }
+
+        [Fact]
+        public void AVoucherUntickedInTheRenumberingDialogKeepsItsNumberWhileTheOthersAreRenumbered()
+        {
+            InProgram.Run(() =>
+            {
+                string[] receipts = { "IN-1-1-D26011", "IN-ST-PR-6", "IN-000001" };
+                dialog = f =>
+                {
+                    if (!(f is MultiUpdateChitNo)) return false;
+                    // The user unticks IN-000001 in the dialog's grid, then replaces IN- by RC- in the ticked ones.
+                    DevExpress.XtraGrid.Views.Grid.GridView rows = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    int handle = Enumerable.Range(0, rows.RowCount).Single(h => rows.GetRowCellValue(h, "CHIT_NO").ToString() == "IN-000001");
+                    rows.FocusedRowHandle = handle;
+                    // As the grid does on a click in the tick box: CellValueChanging with the new value, then the value is set.
+                    typeof(DevExpress.XtraGrid.Views.Base.ColumnView).GetMethod("RaiseCellValueChanging", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(rows, new object[] { new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(handle, rows.Columns["CHECK"], false) });
+                    rows.SetRowCellValue(handle, "CHECK", false);
+                    Dialogs.Field<Control>(f, "txtFindText").Text = "IN-";
+                    Dialogs.Field<Control>(f, "txtReplaceText").Text = "RC-";
+                    Dialogs.Press(f, "buttonMultiChangeNo");                               // its question answered OK
+                    return true;
+                };
+                try
+                {
+                    InDemoCompany((m, menus) =>
+                    {
+                        FormCHIT list = List(m, menus, new DateTime(2026, 1, 1));
+                        Dialogs.Field<DateTimePicker>(list, "dateTimePickerEnd").Value = new DateTime(2026, 12, 31);
+                        list.buttonSearch_Click(null, EventArgs.Empty);
+                        DevExpress.XtraGrid.Views.Grid.GridView grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdView");
+                        foreach (int h in Enumerable.Range(0, grid.RowCount).Where(h => receipts.Contains(grid.GetRowCellValue(h, "CHIT_NO").ToString()))) grid.SelectRow(h);
+                        list.buttonMultiChange_Click(null, EventArgs.Empty);
+                        list.Close();
+                    });
+                    Assert.Equal(new[] { "IN-000001", "RC-1-1-D26011", "RC-ST-PR-6" }, InProgram.Sql("SELECT CHIT_NO FROM am_c200_1483.chitinfo WHERE CHIT_CD IN " +
+                        "(SELECT CHIT_CD FROM am_c200_1483.chitinfo WHERE SUBSTRING(CHIT_NO, 4) IN ('1-1-D26011', 'ST-PR-6', '000001')) ORDER BY CHIT_NO").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+                }
+                finally { InProgram.Sql("UPDATE am_c200_1483.chitinfo SET CHIT_NO = CONCAT('IN-', SUBSTRING(CHIT_NO, 4)) WHERE CHIT_NO IN ('RC-1-1-D26011', 'RC-ST-PR-6', 'RC-000001')"); }
+            });
+        }
     }
 }
