@@ -128,11 +128,11 @@ namespace AccountManager
                         {
                             string delLangType = string.Empty;
                             // For company type 4, 'KOR' is excluded together with each taken
-                            // language. Example: taken "ENG" gives the filter "... and VALUE NOT
-                            // IN ('ENG', 'KOR')".
+                            // language. Example: taken "ENG" gives the filter "... and VALUE <>
+                            // 'ENG' and VALUE NOT IN ('KOR')".
                             if(Common.VarCOMPANY_TYPE == 4)
                             {
-                                delLangType = "'" + _langtype + "', 'KOR'";
+                                delLangType = "'" + _langtype + "' and VALUE NOT IN ('KOR')";
                             }
                             else
                             {
@@ -142,7 +142,7 @@ namespace AccountManager
                             // The filter is appended with a leading " and ", so the view's
                             // existing RowFilter must be non-empty before this point. Otherwise
                             // the expression starts with "and" and is invalid.
-                            dv.RowFilter = dv.RowFilter + " and VALUE NOT IN (" + delLangType + ")";
+                            dv.RowFilter = dv.RowFilter + " and VALUE <> " + delLangType;
                         }
 
                         break;
