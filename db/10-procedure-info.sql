@@ -1,4 +1,4 @@
--- The manager DB (its name is managerDB in 009_AMNetManager/Server.xml) and the two tables
+-- The manager DB (its name is managerDB in AM_Net_Manager/Server.xml) and the two tables
 -- Net_Procedur.init reads: Procedure_info maps Net_Define values (ProcedureNo = the member's
 -- number) to procedure names; procedure_Parameter_info lists the parameters of the procedures
 -- run through executeProcess (ParameterType = MySqlDbType number, ParameterDirection =

@@ -1,4 +1,4 @@
--- The manager DB as the program's start reads it (008 frmMain/frmLogin, 001 Common/CompanySerial/
+-- The manager DB as the program's start reads it (Acc_Manager frmMain/frmLogin, AccountManager.Common Common/CompanySerial/
 -- LanguageManager): companies, users, the login procedure, the licence check, the start-up
 -- settings tables and the procedures the start calls. Plainest form: only the columns the code
 -- reads or writes. Loadable again on a loaded DB (tables are re-created and re-seeded).

@@ -1,4 +1,4 @@
--- Part 001 (AccountManager.Common): the captions its tests read (t_message_info of 20-manager.sql;
+-- AccountManager.Common: the captions its tests read (t_message_info of 20-manager.sql;
 -- a key already loaded keeps its text) and test company 9001. Loadable again on a loaded DB.
 USE am_manager;
 

@@ -1,5 +1,5 @@
 -- The conversion of a company's old DB (am_<cd>, Decision 15 or 48) to its C200 or C133 DB (am_c200_<cd>,
--- am_c133_<cd>) by the wizards of part 008 (frmConvertC200Manager, frmConvertC133Manager): the account code
+-- am_c133_<cd>) by the wizards of Acc_Manager (frmConvertC200Manager, frmConvertC133Manager): the account code
 -- changes, the C133 wizard's log and scripts, and the procedures the wizards call on the manager DB. The
 -- company DB side is db/company/80-convert.sql. Loadable again.
 USE am_manager;

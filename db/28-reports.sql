@@ -1,4 +1,4 @@
--- Part 002 (ValvaVio, print and preview): the forms the voucher print fills with each voucher
+-- ValvaVio (print and preview): the forms the voucher print fills with each voucher
 -- (ReportManager.FillReportData -> CustomReportData.ChitInfoSummary). {0}..{2} of the dates are day,
 -- month, year; the customer lines take {0} payer/receiver caption, {1} payer, {2} customer, {3} address,
 -- {4} reason, {5} amount, {6} amount in words; the accounts take {0} debit and {1} credit accounts.

@@ -1,4 +1,4 @@
--- E-invoices (part 003), manager and website side. The company DB side is db/company/50-einvoice.sql.
+-- E-invoices (AM_eInvoice), manager and website side. The company DB side is db/company/50-einvoice.sql.
 -- Two demo companies use e-invoices:
 --   1483  IS_VAT_TYPE 1 (21-manager-data.sql): signs its invoices itself; both the paper Invoice and
 --         the E-Invoice menus show (company_einvoice_info: is_use 1, have_invoice 1)

@@ -1,4 +1,4 @@
--- Firm banking (parts 005, 010), manager side. The company DB side is db/company/96-banking-data.sql.
+-- Firm banking (AMBelbevexTransfer, AMBelbevexHistory), manager side. The company DB side is db/company/96-banking-data.sql.
 -- 2089  the firm-banking demo company (login: company 2089, admin / 123456; e-banking password 123456):
 --       admin approves transfers (is_firm_banking 1); maker / 123456 (e-banking password 123456, same security
 --       answer) asks for them (is_firm_banking 2: the voucher list's transfer button makes a request, which admin

@@ -11,7 +11,7 @@ set -eu
 cd "$(dirname "$0")/.."
 : "${AM_BUILD:=$PWD/build}"
 root="$AM_BUILD/ftp"; bin="$AM_BUILD/bin"
-settings=${AM_SERVER_XML:-$PWD/009_AMNetManager/Server.xml}
+settings=${AM_SERVER_XML:-$PWD/AM_Net_Manager/Server.xml}
 setting() { sed -n "s:.*<$1>\(.*\)</$1>.*:\1:p" "$settings" | head -n1; }
 port="${AM_FTP_PORT:-21}"; user=$(setting ftpID); pass=$(setting ftpPW)
 ver() { ikdasm -assembly "$1" 2>/dev/null | sed -n 's/^Version: *//p'; }

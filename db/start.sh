@@ -1,16 +1,16 @@
 #!/usr/bin/env bash
 # Starts MariaDB bound to 127.0.0.1 with a data folder of its own and loads db/*.sql in name order,
 # then db/company/*.sql into every company DB.
-# Port, DB user and password come from the program's server settings (009_AMNetManager/Server.xml).
+# Port, DB user and password come from the program's server settings (AM_Net_Manager/Server.xml).
 # Does nothing when a server already answers on that port ("db/start.sh reload" then loads
 # db/*.sql again into it). Works as root (CI) and as a user.
 #   AM_DB_DIR     data folder (default: <repo>/build/mariadb)
-#   AM_SERVER_XML settings file (default: <repo>/009_AMNetManager/Server.xml)
+#   AM_SERVER_XML settings file (default: <repo>/AM_Net_Manager/Server.xml)
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
 dir=${AM_DB_DIR:-$root/build/mariadb}
-settings=${AM_SERVER_XML:-$root/009_AMNetManager/Server.xml}
+settings=${AM_SERVER_XML:-$root/AM_Net_Manager/Server.xml}
 
 setting() { sed -n "s:.*<$1>\(.*\)</$1>.*:\1:p" "$settings" | head -n1; }
 port=$(setting dBConnectPort)

@@ -2,7 +2,7 @@
 -- per-user settings, common codes, chart of accounts, departments, customers, banks, management
 -- codes, stores and store kinds, products with their kinds, units and standards; the procedures
 -- the Net_Define members Get*/Set* name (rows in db/23-basic.sql), getEtcData_info (the lists and
--- names of Common, numbered as 001_AccountManager/src/EtcDataCode.cs) and getAddress.
+-- names of Common, numbered as AccountManager.Common/src/EtcDataCode.cs) and getAddress.
 -- Plainest form: the columns the code reads or writes. Loaded into every company DB by db/start.sh;
 -- loadable again (tables are kept, procedures replaced).
 -- Get procedures take (type, [language,] [decision,] filter): type '9' (and '2' for departments,

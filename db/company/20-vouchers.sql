@@ -5,7 +5,7 @@
 -- Plainest form: the columns the code reads or writes. Loaded into every company DB; loadable again.
 -- Parameter lists follow the callers: Net_Procedur sends `call <name>('a', 1, ...)` with dates as
 -- 'yyyyMMdd' (detail lines: 'yyyy-MM-dd HH:mm:ss') and null as ''; the reflection-built calls
--- (CommonFunc.InputDataProcess) pass the public fields of 001/StructData_NewManager.cs in order.
+-- (CommonFunc.InputDataProcess) pass the public fields of AccountManager.Common/src/StructData_NewManager.cs in order.
 
 CREATE TABLE IF NOT EXISTS chitinfo (
   CHIT_CD                 VARCHAR(60)  NOT NULL PRIMARY KEY,
@@ -577,7 +577,7 @@ BEGIN
   CALL amBookTable(pACC, pFROM, pTO, pDEPT, pMG, pCUSTOMER, pBANK);
   SELECT * FROM tmp_book ORDER BY ACC_CD, CHIT_YMD, CHIT_NO, CHITDETAIL_CD;
 END $$
--- The cash and bank books: the columns frmCashBook / frmBankBook, their print and export (002 CashBookExportClass /
+-- The cash and bank books: the columns frmCashBook / frmBankBook, their print and export (ValvaVio CashBookExportClass /
 -- BankBookExportClass lay out about ten shown columns) and the report library's books read; the screens hide the rest.
 CREATE OR REPLACE PROCEDURE amCashBankBook(IN pACC TEXT, IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pDEPT VARCHAR(20), IN pBANK TEXT)
 BEGIN
@@ -999,7 +999,7 @@ CREATE OR REPLACE PROCEDURE getInventory_Sale(IN pFROM VARCHAR(30), IN pTO VARCH
 -- the revenue lines (credit 511) of the period, per product of the goods they sold (inventory_output
 -- of the line, else none), with the other side's account, quantity, unit price, amount and the output VAT
 -- of the same voucher and customer (VAT_GTGT1); Other (returns, discounts) has no source here (0). Its print
--- (002 rpDetailSalesBook) totals AMOUNT_CC / AMOUNT_FC.
+-- (ValvaVio rpDetailSalesBook) totals AMOUNT_CC / AMOUNT_FC.
 CREATE OR REPLACE PROCEDURE getDetailSalesBook(IN pFROM VARCHAR(30), IN pTO VARCHAR(30), IN pPRODUCT VARCHAR(30), IN pFC_TYPE VARCHAR(10),
     IN pLANG VARCHAR(10))
   SELECT IFNULL(o.PRODUCT_CD, '') AS PRODUCT_CD, IFNULL(IF(pLANG = 'VIET', p.VIET, p.PRODUCT_NM_ENG), '') AS PRODUCT_NM,

@@ -1,6 +1,6 @@
 -- Company DB: stock inputs/outputs and the stock procedures, warehouse transfers, fixed assets and
--- their depreciation, employees and salaries (011 frmInventory*, frmPrintInventory,
--- frmFixedAsset*, frmEmployee*, frmSalary; 001 InventoryInput/InventoryOutput, frmIventoryDate).
+-- their depreciation, employees and salaries (AccountManager frmInventory*, frmPrintInventory,
+-- frmFixedAsset*, frmEmployee*, frmSalary; AccountManager.Common InventoryInput/InventoryOutput, frmIventoryDate).
 -- Plainest form: the columns the code reads or writes. Loaded into every company DB by db/start.sh;
 -- loadable again (no drops of tables). Names of products, stores, departments and accounts come
 -- from the shared tables of 10-basic.sql (product_info, store_info, department_info, acclist_info).
@@ -316,7 +316,7 @@ DELIMITER //
 
 -- ---------------------------------------------------------------------------------------------
 -- Stock writers. pcsType '1' inserts, '2' updates, '3' deletes (marks ISDEL). Parameter order =
--- the public fields of setInventory_Input / setInventory_Output (001 StructData_ExportingAndImporting).
+-- the public fields of setInventory_Input / setInventory_Output (AccountManager.Common StructData_ExportingAndImporting).
 CREATE OR REPLACE PROCEDURE setInventory_Input(IN pcsType VARCHAR(2), IN pUSERID VARCHAR(20), IN pINPUT_CD VARCHAR(30),
     IN pPRODUCT_CD VARCHAR(20), IN pCUSTOMER_CD VARCHAR(20), IN pSTORE_CD VARCHAR(20), IN pDEPARTMENT_CD VARCHAR(20),
     IN pQUANTITY DOUBLE, IN pUNIT_PRICE_CC DOUBLE, IN pUNIT_PRICE_FC DOUBLE, IN pEXCHANGE_RATES DOUBLE,
@@ -385,7 +385,7 @@ BEGIN
     ' WHERE m.ISDEL <> ''1''', IF(IFNULL(pWHERE, '') = '', '', CONCAT(' AND m.', pWHERE)), ' ORDER BY CD'));
 END //
 
--- Receipts (001 InventoryInput.SelectDataSet; frmCalculatingPriceInward): (type, state code, input,
+-- Receipts (AccountManager.Common InventoryInput.SelectDataSet; frmCalculatingPriceInward): (type, state code, input,
 -- customer, store, language, product, product name, name initial); empty = any.
 CREATE OR REPLACE PROCEDURE getInventory_Input(IN pTYPE VARCHAR(2), IN pSTATE_CD VARCHAR(40), IN pINPUT_CD VARCHAR(30),
     IN pCUSTOMER_CD VARCHAR(20), IN pSTORE_CD VARCHAR(20), IN pLANG VARCHAR(10), IN pPRODUCT_CD VARCHAR(20),
@@ -400,7 +400,7 @@ BEGIN
    ORDER BY i.INVENTORY_YMD, i.INPUT_CD;
 END //
 
--- Issues (001 InventoryOutput.SelectDataSet; frmCalculatingPriceOutward): (type, output, product,
+-- Issues (AccountManager.Common InventoryOutput.SelectDataSet; frmCalculatingPriceOutward): (type, output, product,
 -- store, state code, language, customer, order no, date prefix yyyyMMdd); empty = any.
 CREATE OR REPLACE PROCEDURE getInventory_Output(IN pTYPE VARCHAR(2), IN pOUTPUT_CD VARCHAR(30), IN pPRODUCT_CD VARCHAR(20),
     IN pSTORE_CD VARCHAR(20), IN pSTATE_CD VARCHAR(40), IN pLANG VARCHAR(10), IN pCUSTOMER_CD VARCHAR(20),

@@ -1,9 +1,9 @@
 -- Paper invoices (bill_*), chit invoices for VAT (chit_bill_*), the VAT return, allocation table and
 -- list, and the e-banking history tables of a company DB, in their plainest working form (db-bills).
--- Columns and procedure parameters are read from the screens: 011 frmBillRelease, frmBillInfo(_Input),
+-- Columns and procedure parameters are read from the screens: AccountManager frmBillRelease, frmBillInfo(_Input),
 -- frmBillLoss, frmBillList, frmBillReportUsing, frmChitBill*, frmVatList, frmVatStatement,
--- frmVatAllocationTable, BillsReport (print layout); 010 frmTransferHistory,
--- frmInquiryHistory, frmTransferRequest; 005 frmBeneficiaryAccountManagement.
+-- frmVatAllocationTable, BillsReport (print layout); AMBelbevexHistory frmTransferHistory,
+-- frmInquiryHistory, frmTransferRequest; AMBelbevexTransfer frmBeneficiaryAccountManagement.
 -- Dates are yyyyMMdd text, as the screens' own SQL reads and compares them; the procedures hand
 -- them to the screens as dates (STR_TO_DATE), which the screens convert; codes are text.
 
@@ -266,7 +266,7 @@ CREATE TABLE IF NOT EXISTS balance_history (
   ISDEL          VARCHAR(1)   DEFAULT '0'
 );
 
--- Beneficiary accounts kept for online transfers (005 frmBeneficiaryAccountManagement).
+-- Beneficiary accounts kept for online transfers (AMBelbevexTransfer frmBeneficiaryAccountManagement).
 CREATE TABLE IF NOT EXISTS beneficiary_account_management (
   Beneficiary_Account_CD   INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
   TrxType                  INT          NOT NULL DEFAULT 1,

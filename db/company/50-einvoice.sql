@@ -1,4 +1,4 @@
--- E-invoices (part 003, AM_eInvoice.dll) in a company DB: invoice kinds, releases (series of numbers
+-- E-invoices (AM_eInvoice.dll) in a company DB: invoice kinds, releases (series of numbers
 -- registered with the tax office), invoices and their lines, lost/cancelled numbers, templates and
 -- their print layouts (XSL), the SMS history, and the procedures the e-invoice screens call
 -- (frmBillRelease/BillInfo/BillInfo_Input/BillList/BillLoss/BillReportUsing_EInvoice,

@@ -1,5 +1,5 @@
 -- Currency screens (menu [I]: frmCurrencyOpenning, frmCurrencyLedger, frmExchangeRateDiff,
--- frmCalculateExchangeRate; 001 frmExrate1122) in the company DB. The foreign currency held on an
+-- frmCalculateExchangeRate; AccountManager.Common frmExrate1122) in the company DB. The foreign currency held on an
 -- account (1122...) is in currency_input / currency_output (db/company/20-vouchers.sql): the opening
 -- balances (STATE '0', as at the currency opening date company_info.CURRENCY_YMD) and the voucher lines
 -- (STATE '1', STATE_CD = the line, written by voucher entry). Loadable again.

@@ -1,4 +1,4 @@
--- The conversion of an old company DB (am_<cd>) to its C200 or C133 DB by the wizards of part 008
+-- The conversion of an old company DB (am_<cd>) to its C200 or C133 DB by the wizards of Acc_Manager
 -- (frmConvertC200Manager, frmConvertC133Manager; manager side in db/28-convert.sql). Loaded into every
 -- company DB; loadable again.
 

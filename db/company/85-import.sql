@@ -1,4 +1,4 @@
--- Company DB: what only the Excel import/export screen reads (011 frmFileIOManagement and the classes of
+-- Company DB: what only the Excel import/export screen reads (AccountManager frmFileIOManagement and the classes of
 -- Forms/InformationManagement); the tables it writes are the areas' own (10-basic.sql, 20-vouchers.sql,
 -- 30-inventory.sql). Loaded into every company DB by db/start.sh; loadable again.
 

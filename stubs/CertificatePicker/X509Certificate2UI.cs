@@ -1,5 +1,5 @@
 // Stand-in for the Windows certificate picker (System.Security.Cryptography.X509Certificates.X509Certificate2UI),
-// which Mono does not implement. It stands in namespace AccountManager so that eInvoice_Xml (part 003) finds it
+// which Mono does not implement. It stands in namespace AccountManager so that eInvoice_Xml (AM_eInvoice) finds it
 // before the framework's type.
 using System;
 using System.Security.Cryptography.X509Certificates;

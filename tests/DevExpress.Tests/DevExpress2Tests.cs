@@ -19,7 +19,7 @@ namespace StandIn.Tests
             List<string> printed = new List<string>();
             Ui.Run(() =>
             {
-                // A done transfer as the transfer history (010 frmTransferHistory) hands it to the slip's print.
+                // A done transfer as the transfer history (AMBelbevexHistory frmTransferHistory) hands it to the slip's print.
                 DataSet ds = new DataSet();
                 DataTable dt = ds.Tables.Add("transfer_history");
                 dt.Columns.Add("AMOUNT", typeof(double));

@@ -5,7 +5,7 @@ namespace AccountManager
     public partial class ucGridNavBar
     {
         /// <summary>
-        /// The column-order reset of resetGridColumnVisibleIndex() applied to another grid: part 011's
+        /// The column-order reset of resetGridColumnVisibleIndex() applied to another grid: AccountManager's
         /// screens call it on the print-preview copy of their grid before printing.
         /// </summary>
         public void resetGridColumnVisibleIndex(DevExpress.XtraGrid.GridControl grid)
