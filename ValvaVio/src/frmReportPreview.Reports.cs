@@ -346,8 +346,7 @@ namespace ValvaVio
             MemoryStream ms = new MemoryStream(byteArrayIn);
             // Throws ArgumentException when the bytes are not a recognised image format, and
             // ArgumentNullException from the MemoryStream constructor when the array is null.
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
         private DevExpress.XtraReports.UI.XtraReport BillReport()
         {
@@ -375,13 +374,11 @@ namespace ValvaVio
         {
             if (menuinfo == ReportCode.VAT_LIST)
             {
-                rpVATOutput VATLIST = new rpVATOutput(strReportData);
-                return VATLIST;
+                return new rpVATOutput(strReportData);
             }
             else
             {
-                rpVATDeduction VATDECLARE = new rpVATDeduction(strReportData);
-                return VATDECLARE;
+                return new rpVATDeduction(strReportData);
             }
 
         }
