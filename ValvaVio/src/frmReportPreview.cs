@@ -651,28 +651,28 @@ namespace ValvaVio
 
         public void SetColumnsWidth(int indexColumns, int MaxCapTion)
         {
-            int num = this.FindingMaxLength(indexColumns);
-            int num2 = this.FindingMinLength(indexColumns);
-            if (MaxCapTion > num2)
+            int maxLength = this.FindingMaxLength(indexColumns);
+            int minLength = this.FindingMinLength(indexColumns);
+            if (MaxCapTion > minLength)
             {
-                num2 = MaxCapTion;
+                minLength = MaxCapTion;
             }
             // The estimate is the longest value plus the larger of the shortest value and the
             // caption length. For example, max 12, min 3 and caption 5 give 12 + 5 = 17.
-            double item = (num * 1.0) + (num2 * 1.0);
+            double item = (maxLength * 1.0) + (minLength * 1.0);
             this.ListColumnsLenght.Add(item);
         }
 
         public void SetColumnsWidthHorizional(int indexColumns, int MaxCaption)
         {
-            int num = this.FindingMaxLength(indexColumns);
+            int maxLength = this.FindingMaxLength(indexColumns);
             // The width is the longest value, but never less than the caption length. For example,
             // values up to 8 with a caption of 11 give 11.
-            if (MaxCaption > num)
+            if (MaxCaption > maxLength)
             {
-                num = MaxCaption;
+                maxLength = MaxCaption;
             }
-            this.ListColumnsLenght.Add((double)num);
+            this.ListColumnsLenght.Add((double)maxLength);
         }
 
         public void SetColumnsWidthOnly(double Lenght)
@@ -703,7 +703,7 @@ namespace ValvaVio
 
         public float CalculateHeaderPanelHeight(GridView gridView, Graphics graphic, Font font)
         {
-            float num = 0f;
+            float height = 0f;
             int num2 = 0;
             foreach (GridColumn column in gridView.VisibleColumns)
             {
@@ -712,43 +712,43 @@ namespace ValvaVio
                 // 750-wide page, gets 150. nTotalWidth must already hold the sum from the loop in
                 // setStypeGridControl, and pageWidth must be read, before this method runs.
                 float width = (column.Width * this.pageWidth) / ((float)this.nTotalWidth);
-                float num5 = 0f;
+                float captionHeight = 0f;
                 SizeF ef = graphic.MeasureString(column.GetCaption(), font);
                 // The caption always takes at least one line, plus one more for each full column
                 // width it overflows. A caption measuring 230 in a 150-wide column gives 1 + 1 = 2
                 // lines. The header height is that line count times the font's line height, and
                 // the tallest caption decides it.
-                int num4 = 1 + ((int)(ef.Width / width));
-                num5 = ef.Height * num4;
-                if (num5 > num)
+                int lineCount = 1 + ((int)(ef.Width / width));
+                captionHeight = ef.Height * lineCount;
+                if (captionHeight > height)
                 {
-                    num = num5;
+                    height = captionHeight;
                 }
             }
             // num2 is always zero, so the result is just the tallest caption height.
-            return (num + num2);
+            return (height + num2);
         }
 
         public float CalculateBandPanelHeight(BandedGridView gridView, Graphics graphic, Font font)
         {
-            float num = 0f;
+            float height = 0f;
             int num2 = 0;
             foreach (GridBand band in gridView.Bands)
             {
                 // Bands are scaled with the same column-width total and page width as the header
                 // captions, so both panels agree on how much printed room each caption has.
                 float width = (band.Width * this.pageWidth) / ((float)this.nTotalWidth);
-                float num5 = 0f;
+                float captionHeight = 0f;
                 SizeF ef = graphic.MeasureString(band.Caption.ToString(), font);
-                int num4 = 1 + ((int)(ef.Width / width));
-                num5 = ef.Height * num4;
-                if (num5 > num)
+                int lineCount = 1 + ((int)(ef.Width / width));
+                captionHeight = ef.Height * lineCount;
+                if (captionHeight > height)
                 {
-                    num = num5;
+                    height = captionHeight;
                 }
             }
             // num2 is always zero, so the result is just the tallest band caption height.
-            return (num + num2);
+            return (height + num2);
         }
     }
 }
