@@ -414,7 +414,7 @@ namespace AccountManager
             // treated as off, so no voucher warning is shown.
             if (dt == null || dt.Rows.Count <= 0)
             {
-                _billcd = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.grdView).GetRowCellValue(0, "BILL_CD").ToString();
+                _billcd = this.grdView.GetRowCellValue(0, "BILL_CD").ToString();
             }
             else
             {
@@ -613,8 +613,8 @@ namespace AccountManager
                     // right across the widths of columns up to and including the focused one, then
                     // down 35 for the group panel and 21 per row. For row 0 with no group panel, Y
                     // grows by 21.
-                    Point p = new Point(((DevExpress.XtraGrid.Views.Base.ColumnView)e.FocusedColumn.View).GridControl.Left, ((DevExpress.XtraGrid.Views.Base.ColumnView)e.FocusedColumn.View).GridControl.Top);
-                    p = ((DevExpress.XtraGrid.Views.Base.ColumnView)e.FocusedColumn.View).GridControl.PointToScreen(p);
+                    Point p = new Point(e.FocusedColumn.View.GridControl.Left, e.FocusedColumn.View.GridControl.Top);
+                    p = e.FocusedColumn.View.GridControl.PointToScreen(p);
 
                     // Because the focused column is included, the tooltip lands at the right edge
                     // of that column.
@@ -653,7 +653,7 @@ namespace AccountManager
                 case "PRODUCT_NM":
                     // GetRowCellValue returns the cell's raw value; a DBNull cell gives an empty
                     // string through ToString, but a null value throws here.
-                    string productCD = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.grdView).GetRowCellValue(e.RowHandle, columnData).ToString();
+                    string productCD = this.grdView.GetRowCellValue(e.RowHandle, columnData).ToString();
 
                     // The PRODUCT_NM cell is first typed as a product code; on a match the same
                     // cell is overwritten with the product name, which raises this event again

@@ -175,7 +175,7 @@ namespace AccountManager
                     dRow["BILL_CD"] = globalBillCD2; //5.4.009
                 }
                 dRow["BILLDETAIL_CD"]   = getRandBillDetailCD();
-                dRow["VAT"]             = (double)cbVAT.EditValue.ToString().ToDouble();
+                dRow["VAT"]             = cbVAT.EditValue.ToString().ToDouble();
                 dtBillDetail.Rows.Add(dRow);
             }
             setNoColumnForGrid(gridControl);
