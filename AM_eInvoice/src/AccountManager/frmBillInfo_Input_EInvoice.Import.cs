@@ -536,7 +536,7 @@ namespace AccountManager
 
             // User level 41 overrides the state rules above and below: import, chit and every
             // action button stay disabled.
-            if(GlobalData.Instance.data.userLV == "41")
+            if(GlobalData.Instance.data.userLV == Common.USER_LV[4])
             {
                 btnImportExcel.Enabled = false;
                 btn_AddChit.Enabled = false;
@@ -563,27 +563,27 @@ namespace AccountManager
                     // E-invoice and Modify need an existing bill (UPDATE); Save is for non-UPDATE
                     // states; Delete and Print are for any state except INSERT.
                     ctl.Enabled = this.inputState == AM_Enums.입력상태.수정;
-                    if (GlobalData.Instance.data.userLV == "41")
+                    if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
                         ctl.Enabled = false;
                     break;
                 case "buttonModify":
                     ctl.Enabled = this.inputState == AM_Enums.입력상태.수정;
-                    if (GlobalData.Instance.data.userLV == "41")
+                    if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
                         ctl.Enabled = false;
                     break;
                 case "buttonSave":
                     ctl.Enabled = this.inputState != AM_Enums.입력상태.수정;
-                    if (GlobalData.Instance.data.userLV == "41")
+                    if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
                         ctl.Enabled = false;
                     break;
                 case "buttonDelete":
                     ctl.Enabled = this.inputState != AM_Enums.입력상태.입력;
-                    if (GlobalData.Instance.data.userLV == "41")
+                    if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
                         ctl.Enabled = false;
                     break;
                 case "buttonPrint":
                     ctl.Enabled = this.inputState != AM_Enums.입력상태.입력;
-                    if (GlobalData.Instance.data.userLV == "41")
+                    if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
                         ctl.Enabled = false;
                     break;
                 }
