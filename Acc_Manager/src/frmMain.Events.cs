@@ -189,27 +189,27 @@ namespace AccountManager
                 // When Common.VarCOMPANY_TYPE is 3 the captions are plain words. Any other value
                 // adds a bracketed prefix such as "[&T]", where the ampersand marks the next
                 // letter as the menu access key.
-                BarMdiChildrenListItem.Caption = ((Common.VarCOMPANY_TYPE == 3)?"Window" : "[D] Window");
+                BarMdiChildrenListItem.Caption = ((Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)?"Window" : "[D] Window");
 
                 biTabbedMDI.ItemAppearance.SetFont(new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style));
                 biTabbedMDI.Appearance.Font = new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style);
                 biTabbedMDI.ItemInMenuAppearance.SetFont(new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style));
-                biTabbedMDI.Caption =  ((Common.VarCOMPANY_TYPE == 3) ? "TabbedMDI" : "[&T] TabbedMDI");
+                biTabbedMDI.Caption =  ((Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER) ? "TabbedMDI" : "[&T] TabbedMDI");
 
                 iCascade.ItemAppearance.SetFont(new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style));
                 iCascade.Appearance.Font = new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style);
                 iCascade.ItemInMenuAppearance.SetFont(new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style));
-                iCascade.Caption = ((Common.VarCOMPANY_TYPE == 3) ? "Cascade" : "[&C] Cascade");
+                iCascade.Caption = ((Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER) ? "Cascade" : "[&C] Cascade");
 
                 iTileVertical.ItemAppearance.SetFont(new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style));
                 iTileVertical.Appearance.Font = new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style);
                 iTileVertical.ItemInMenuAppearance.SetFont(new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style));
-                iTileVertical.Caption = ((Common.VarCOMPANY_TYPE == 3) ? "TileVertical" : "[&V] TileVertical");
+                iTileVertical.Caption = ((Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER) ? "TileVertical" : "[&V] TileVertical");
 
                 iTileHorizontal.ItemAppearance.SetFont(new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style));
                 iTileHorizontal.Appearance.Font = new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style);
                 iTileHorizontal.ItemInMenuAppearance.SetFont(new System.Drawing.Font(Common.currentFont, TSInfo.Font.Size, TSInfo.Font.Style));
-                iTileHorizontal.Caption = ((Common.VarCOMPANY_TYPE == 3) ? "TileHorizontal" : "[&H] TileHorizontal"); 
+                iTileHorizontal.Caption = ((Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER) ? "TileHorizontal" : "[&H] TileHorizontal"); 
                 // Only the Vietnamese, Korean and English language entries get the fixed "nanumGB"
                 // family. The Japanese, Chinese and Thai entries are left with whatever font they
                 // already have.

@@ -446,7 +446,7 @@ namespace AccountManager
 
 
             // 48버전 체크 (Common.VarCOMPANY_TYPE = 3 is Biller Company type)
-            if (checkC48() || Common.VarCOMPANY_TYPE == 3)
+            if (checkC48() || Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 TSAMNote_C200.Visibility = BarItemVisibility.Never;
                 TSAMNote_Decision15.Visibility = BarItemVisibility.Never;
@@ -686,7 +686,7 @@ namespace AccountManager
         {
             setMenuEnable(false);
             // Company type 3 skips the C48 check and is handled by the block after it.
-            if (Common.VarCOMPANY_TYPE != 3)//바이어의 경우는 예외 처리
+            if (Common.VarCOMPANY_TYPE != (int)COMPANY_TYPE.BILLER)//바이어의 경우는 예외 처리
                 if (check_DataBase("C48"))//디비에 C48 데이타가 있는 경우 
                 {
                     Common.isHaveOldDB = true;
@@ -750,7 +750,7 @@ namespace AccountManager
                     Utils.BaseSingleton<DBConnectManager>.Instance.type_DB = "c133_";
                 }
             //바이어의 경우는  db의 디폴트값은 C133이어야 한다.
-            if (Common.VarCOMPANY_TYPE == 3 && check_DataBase("C133"))
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER && check_DataBase("C133"))
             {
                 Common.isHaveOldDB = false;
                 Common.isHave133 = true;

@@ -53,7 +53,7 @@ namespace AccountManager
                 if (item.Item.Visibility == BarItemVisibility.Always)
                 {
                     string sCaption = string.Empty;
-                    if (Common.VarCOMPANY_TYPE == 3)
+                    if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
                      sCaption =   BaseSingleton<LanguageManager>.Instance.getLanguage(item.Item.Name);
                     else
                         sCaption    =  "[&" + (char)symbol + "] " + BaseSingleton<LanguageManager>.Instance.getLanguage(item.Item.Name);
@@ -83,7 +83,7 @@ namespace AccountManager
                    //관련업체
                    else if (item.OwnerItem != null && item.OwnerItem.Name == "barSubItemResponsibleCompanys")
                    {
-                       if (Common.VarCOMPANY_TYPE == 3)
+                       if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
                            sCaption =  "" +  item.Item.Tag.ToString();
                        else
                         sCaption = "[&" + (char)symbol + "] " + item.Item.Tag;
