@@ -395,13 +395,13 @@ namespace AccountManager
                         this.barSubItem_EInvoice.Visibility = BarItemVisibility.Never;
                     }
 
-                    if (BaseSingleton<GlobalData>.Instance.data.companyLV != "1")
+                    if (BaseSingleton<GlobalData>.Instance.data.companyLV != Common.COMPANY_LV[0])
                     {
                         this.Menu_AuditCompanyWorkStatus.Visibility = BarItemVisibility.Never;
                     }
                     else
                     {
-                        if(BaseSingleton<GlobalData>.Instance.data.userLV != "1")
+                        if(BaseSingleton<GlobalData>.Instance.data.userLV != Common.USER_LV[0])
                             this.Menu_AuditCompanyWorkStatus.Visibility = BarItemVisibility.Never;
                     }
 
