@@ -78,7 +78,7 @@ namespace AccountManager
             TS_DB.Caption += currentDB;
             btn_ChangeDB.Caption += LanguageManager.Instance.getLanguage("nf_changeDBInfo") + " " + changeDB;
             // 2016-12-15
-            this.Text = this.text;
+            this.Text = this.baseTitle;
             this.Text += " - " + currentDB;
         }
         #endregion

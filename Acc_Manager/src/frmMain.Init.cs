@@ -57,7 +57,7 @@ namespace AccountManager
         private string currentDB = string.Empty;
         private string changeDB = string.Empty;
         private bool is48 = false;
-        private string text = "";
+        private string baseTitle = "";
 
         /// <summary>
         /// This constructor runs as the parent company and leaves the company fields empty, so the
@@ -585,15 +585,15 @@ namespace AccountManager
                 }
             }
             
-            text = Application.ProductName + " Ver." + Application.ProductVersion + " [" + Utils.BaseSingleton<Config>.Instance.configData.companyCD + " - " + Common.VarCOMPANY_NAME + " (" + Common.VarUSERSN + ")]";
+            baseTitle = Application.ProductName + " Ver." + Application.ProductVersion + " [" + Utils.BaseSingleton<Config>.Instance.configData.companyCD + " - " + Common.VarCOMPANY_NAME + " (" + Common.VarUSERSN + ")]";
             
             // The extra user ID appears only in instances launched for another company, since only
             // that constructor fills deCompanyUserID.
             if (string.Empty != deCompanyUserID)
             {
-                text = text + "[" + deCompanyUserID + "]";
+                baseTitle = baseTitle + "[" + deCompanyUserID + "]";
             }
-            this.Text = text;
+            this.Text = baseTitle;
 
             if (false == Common.VarisValid)
             {
