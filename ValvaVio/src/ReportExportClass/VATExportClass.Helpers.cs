@@ -22,9 +22,9 @@ namespace ValvaVio.ReportExportClass
         /// </summary>
         bool checkRowEmpty( DataRow row, string type )
         {
-            bool a, b;
+            bool invoiceEmpty, partyEmpty;
 
-            a = b = false;
+            invoiceEmpty = partyEmpty = false;
 
 
             // A DBNull value gives an empty string from ToString, so null and blank cells both
@@ -34,14 +34,14 @@ namespace ValvaVio.ReportExportClass
                 string.IsNullOrEmpty(row["DESCRIPTION"].ToString()) && string.IsNullOrEmpty(row["AMOUNT_VAT_EXCLUDED"].ToString()) &&
                 string.IsNullOrEmpty(row["VAT_NUM"].ToString()) && string.IsNullOrEmpty(row["ETC"].ToString()))
             {
-                a = true;
+                invoiceEmpty = true;
             }
 
             if (type == "SELL")
             {
                 if (string.IsNullOrEmpty(row["BUYER_NM"].ToString()) && string.IsNullOrEmpty(row["BUY_DUTYNO"].ToString()))
                 {
-                    b = true;
+                    partyEmpty = true;
                 }
             }
             else
@@ -49,11 +49,11 @@ namespace ValvaVio.ReportExportClass
                 if (string.IsNullOrEmpty(row["SALE_NM"].ToString()) && string.IsNullOrEmpty(row["SALE_DUTYNO"].ToString()) &&
                     string.IsNullOrEmpty(row["DUTY_RATE"].ToString()))
                 {
-                    b = true;
+                    partyEmpty = true;
                 }
             }
 
-            if (a && b)
+            if (invoiceEmpty && partyEmpty)
             {
                 return true;
             }
@@ -67,23 +67,23 @@ namespace ValvaVio.ReportExportClass
         /// </summary>
         bool checkRowEmptyNO119(System.Data.DataRow row, string type)
         {
-            bool a, b;
+            bool invoiceEmpty, partyEmpty;
 
-            a = b = false;
+            invoiceEmpty = partyEmpty = false;
 
 
             if (string.IsNullOrEmpty(row["VAT_NO"].ToString()) && string.IsNullOrEmpty(row["VAT_YMD"].ToString()) &&
                  string.IsNullOrEmpty(row["AMOUNT_VAT_EXCLUDED"].ToString()) &&
                 string.IsNullOrEmpty(row["VAT_NUM"].ToString()) && string.IsNullOrEmpty(row["ETC"].ToString()))
             {
-                a = true;
+                invoiceEmpty = true;
             }
 
             if (type == "SELL")
             {
                 if (string.IsNullOrEmpty(row["BUYER_NM"].ToString()) && string.IsNullOrEmpty(row["BUY_DUTYNO"].ToString()))
                 {
-                    b = true;
+                    partyEmpty = true;
                 }
             }
             else
@@ -91,11 +91,11 @@ namespace ValvaVio.ReportExportClass
                 if (string.IsNullOrEmpty(row["SALE_NM"].ToString()) && string.IsNullOrEmpty(row["SALE_DUTYNO"].ToString()) &&
                     string.IsNullOrEmpty(row["DUTY_RATE"].ToString()))
                 {
-                    b = true;
+                    partyEmpty = true;
                 }
             }
 
-            if (a && b)
+            if (invoiceEmpty && partyEmpty)
             {
                 return true;
             }
