@@ -116,19 +116,19 @@ namespace ValvaVio.BalanceSheet
             // blank, no width is set and the cells keep the widths left by the previous row.
             if (current.Row["ITEM_COL_2_" + Utils.BaseSingleton<AccountManager.Config>.Instance.configData.languages].ToString().Trim() != "")
             {
-                ((XRControl)xTableRowCurr.Cells[0]).WidthF = 236.59F;
-                ((XRControl)xTableRowCurr.Cells[1]).WidthF = 299.13F;
-                ((XRControl)xTableRowCurr.Cells[2]).WidthF = 169.29F;
+                xTableRowCurr.Cells[0].WidthF = 236.59F;
+                xTableRowCurr.Cells[1].WidthF = 299.13F;
+                xTableRowCurr.Cells[2].WidthF = 169.29F;
 
             }
             else if (current.Row["ITEM_COL_1_" + Utils.BaseSingleton<AccountManager.Config>.Instance.configData.languages].ToString().Trim() != "")
             {
-                ((XRControl)xTableRowCurr.Cells[0]).WidthF = 236.59F;
-                ((XRControl)xTableRowCurr.Cells[1]).WidthF = 468.42F;
+                xTableRowCurr.Cells[0].WidthF = 236.59F;
+                xTableRowCurr.Cells[1].WidthF = 468.42F;
             }
             else if (current.Row["ITEM_NM_" + Utils.BaseSingleton<AccountManager.Config>.Instance.configData.languages].ToString().Trim() != "")
             {
-                ((XRControl)xTableRowCurr.Cells[0]).WidthF = 705.01F;
+                xTableRowCurr.Cells[0].WidthF = 705.01F;
             }
             
         }
