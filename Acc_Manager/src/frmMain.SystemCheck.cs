@@ -57,7 +57,7 @@ namespace AccountManager
             DataTable dt = null;
             DataSet ds = null;
             DataSet ds1 = null;
-            string[] sString = null;
+            string[] sMacAndIp = null;
 
             ds = BaseSingleton<Net_Procedur>.Instance.execute("call get_Interval()", Net_DB.Net_DB_Manager);
 
@@ -98,18 +98,18 @@ namespace AccountManager
                         _bTroubleActive = true;
                     }
                     _bSessionInsert = true;
-                    // sString stays null when the network is down, but the insert below only runs
+                    // sMacAndIp stays null when the network is down, but the insert below only runs
                     // when no trouble was flagged, so both parts are present then.
                     if (sNetWorkInfo != "")
                     {
-                        sString = sNetWorkInfo.Split(',');
+                        sMacAndIp = sNetWorkInfo.Split(',');
                     }
                     if (!_bTroubleActive)
                     {
                         if (!_bLogOffCheck)
                         {
                             dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_SetSessionInfo, Net_DB.Net_DB_Manager, BaseSingleton<Config>.Instance.configData.companyCD,
-                            Common.VarUSERSN, BaseSingleton<Config>.Instance.configData.userID, sString[0], sString[1]);
+                            Common.VarUSERSN, BaseSingleton<Config>.Instance.configData.userID, sMacAndIp[0], sMacAndIp[1]);
                             DataRow _row = dt.Rows[0];
                             _sRetSessionKey = _row[0].ToString();
                         }
