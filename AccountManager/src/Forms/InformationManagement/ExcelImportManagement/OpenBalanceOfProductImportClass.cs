@@ -389,32 +389,32 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             string fieldMessage = string.Empty;
             fieldPrefix = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblstore_cd", true);
             // The store list is fetched again for every row checked.
-            List<KeyValuePair<string, string>> list1 = ExplainInfoUtils.getStores();
+            List<KeyValuePair<string, string>> stores = ExplainInfoUtils.getStores();
 
-            bool bool_1 = false;
-            for (int i = 0; i < list1.Count; i++)
+            bool storeFound = false;
+            for (int i = 0; i < stores.Count; i++)
             {
                 // Matching is exact and case-sensitive against the lookup keys. Surrounding spaces
                 // in the cell cause a mismatch.
-                if (list1[i].Key.ToString().Equals(info.StoreCD))
-                    bool_1 = true;
+                if (stores[i].Key.ToString().Equals(info.StoreCD))
+                    storeFound = true;
             }
-            if (!bool_1)
+            if (!storeFound)
             {
                 message.Content = fieldPrefix + " " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_26", true);
                 return false;
             }
 
             fieldPrefix = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblPRODUCT_CD", true);
-            List<KeyValuePair<string, string>> list2 = ExplainInfoUtils.getProduc_CD("");
+            List<KeyValuePair<string, string>> products = ExplainInfoUtils.getProduc_CD("");
 
-            bool bool_2 = false;
-            for (int i = 0; i < list2.Count; i++)
+            bool productFound = false;
+            for (int i = 0; i < products.Count; i++)
             {
-                if (list2[i].Key.ToString().Equals(info.ProductCD))
-                    bool_2 = true;
+                if (products[i].Key.ToString().Equals(info.ProductCD))
+                    productFound = true;
             }
-            if (!bool_2)
+            if (!productFound)
             {
                 message.Content = fieldPrefix + " " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_26", true);
                 return false;
