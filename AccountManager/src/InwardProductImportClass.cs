@@ -64,7 +64,7 @@ namespace AccountManager
             Worksheet worksheet = (Worksheet) workbook.Sheets[1];
             Range usedRange = worksheet.UsedRange;
             int rows = usedRange.Rows.Count;
-            int num3 = 0;
+            int rowIndex = 0;
             // Row 1 is treated as a header; data starts at row 2 and stops at the first row that
             // checkEmptyRowInSheet reports empty over the first two columns, even if rows follow
             // it.
@@ -80,18 +80,18 @@ namespace AccountManager
                     Range range;
                     if (i == 0)
                     {
-                        // num3 advances once per data row, so num3 + 1 equals j; the first row
+                        // rowIndex advances once per data row, so rowIndex + 1 equals j; the first row
                         // read is sheet row 2, giving cells A2 and B2.
-                        num3++;
+                        rowIndex++;
                         // Cells are addressed relative to UsedRange, so if the used range does not
                         // start at A1 the letters shift away from the sheet's own columns.
-                        range = usedRange.get_Range("A" + (num3 + 1), System.Reflection.Missing.Value);
+                        range = usedRange.get_Range("A" + (rowIndex + 1), System.Reflection.Missing.Value);
                     }
                     else
                     {
                         // 0x41 is 'A', so for i = 1 this yields column B, the unit price.
                         char c = (char) (0x41 + i);
-                        range = usedRange.get_Range(c.ToString() + (num3 + 1), System.Reflection.Missing.Value);
+                        range = usedRange.get_Range(c.ToString() + (rowIndex + 1), System.Reflection.Missing.Value);
                     }
                     switch (i)
                     {
@@ -129,7 +129,7 @@ namespace AccountManager
         /// </summary>
         public List<KeyValuePair<int, string>> checkListImport(List<ImportInwardProductClass> list)
         {
-            List<KeyValuePair<int, string>> list2 = new List<KeyValuePair<int, string>>();
+            List<KeyValuePair<int, string>> errorList = new List<KeyValuePair<int, string>>();
             if ((list != null) && list.Any<ImportInwardProductClass>())
             {
                 for (int i = 0; i < list.Count; i++)
@@ -138,24 +138,24 @@ namespace AccountManager
                     Message message = new Message();
                     if (!this.checkData(info, message, list))
                     {
-                        list2.Add(new KeyValuePair<int, string>(i, message.Content));
+                        errorList.Add(new KeyValuePair<int, string>(i, message.Content));
                     }
                 }
             }
-            return list2;
+            return errorList;
         }
 
         private bool checkData(ImportInwardProductClass info, Message message, List<ImportInwardProductClass> list)
         {
             string language = "";
-            string str2 = "";
+            string lengthMessage = "";
             language = BaseSingleton<LanguageManager>.Instance.getLanguage("PRODUCT_NM", true);
             // The length limit of 50 is checked before emptiness; the first failing check decides
             // the message.
-            str2 = this.checkValueColumnLength(language, info.PRODUCT_CD, 50);
-            if (str2 != string.Empty)
+            lengthMessage = this.checkValueColumnLength(language, info.PRODUCT_CD, 50);
+            if (lengthMessage != string.Empty)
             {
-                message.Content = str2;
+                message.Content = lengthMessage;
                 return false;
             }
             if (info.PRODUCT_CD == "")
