@@ -1263,16 +1263,16 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                 {
                     // Customer names are replaced by the English name only where one exists. Rows
                     // with an empty or null English name keep CUSTOMER_NM.
-                    List<DataRow> emaillog14 = System.Linq.Enumerable.ToList<DataRow>(dv.Table.AsEnumerable().Where<DataRow>(u => (u.Field<string>("CUSTOMER_NM_EN") == null ? "" : u.Field<string>("CUSTOMER_NM_EN")) != ""));
-                    emaillog14.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_EN")));
+                    List<DataRow> langRows = System.Linq.Enumerable.ToList<DataRow>(dv.Table.AsEnumerable().Where<DataRow>(u => (u.Field<string>("CUSTOMER_NM_EN") == null ? "" : u.Field<string>("CUSTOMER_NM_EN")) != ""));
+                    langRows.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_EN")));
                 }
             }
             if (lcCountry == 0)
             {
                 if (dv.Table.Columns.Contains("CUSTOMER_NM_KOR"))
                 {
-                    List<DataRow> emaillog14 = System.Linq.Enumerable.ToList<DataRow>(dv.Table.AsEnumerable().Where<DataRow>(u => (u.Field<string>("CUSTOMER_NM_KOR") == null ? "" : u.Field<string>("CUSTOMER_NM_KOR")) != ""));
-                    emaillog14.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_KOR")));
+                    List<DataRow> langRows = System.Linq.Enumerable.ToList<DataRow>(dv.Table.AsEnumerable().Where<DataRow>(u => (u.Field<string>("CUSTOMER_NM_KOR") == null ? "" : u.Field<string>("CUSTOMER_NM_KOR")) != ""));
+                    langRows.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_KOR")));
 
                 }
             }
