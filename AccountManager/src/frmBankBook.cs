@@ -1256,7 +1256,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
             // the English ones.
             int lcCountry = Common.getCountry() - 1;
 
-            if (lcCountry == 1)
+            if (lcCountry == (int)AM_Enums.Language.ENG)
             {
 
                 if (dv.Table.Columns.Contains("CUSTOMER_NM_EN"))
@@ -1267,7 +1267,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                     langRows.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_EN")));
                 }
             }
-            if (lcCountry == 0)
+            if (lcCountry == (int)AM_Enums.Language.KOR)
             {
                 if (dv.Table.Columns.Contains("CUSTOMER_NM_KOR"))
                 {

@@ -839,7 +839,7 @@ namespace AccountManager {
                     // After subtracting 1, the value 1 selects English names and 0 selects Korean
                     // names. Only non-empty localized names replace CUSTOMER_NM.
                     int country = Common.getCountry() - 1;
-                    if (country == 1) {
+                    if (country == (int)AM_Enums.Language.ENG) {
                         if (dsGridControl.Tables[0].Columns.Contains("CUSTOMER_NM_EN")) {
                             var drlist = dsGridControl.Tables[0].AsEnumerable().Where(u => (u.Field<string>("CUSTOMER_NM_EN") == null ? "" : u.Field<string>("CUSTOMER_NM_EN")) != "").ToList();
                             drlist.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_EN")));
@@ -849,7 +849,7 @@ namespace AccountManager {
                             drlist.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_EN")));
                         }
                     }
-                    if (country == 0) {
+                    if (country == (int)AM_Enums.Language.KOR) {
                         if (dsGridControl.Tables[0].Columns.Contains("CUSTOMER_NM_KOR")) {
                             var drlist = dsGridControl.Tables[0].AsEnumerable().Where(u => (u.Field<string>("CUSTOMER_NM_KOR") == null ? "" : u.Field<string>("CUSTOMER_NM_KOR")) != "").ToList();
                             drlist.ForEach(x => x.SetField<string>("CUSTOMER_NM", x.Field<string>("CUSTOMER_NM_KOR")));

@@ -604,7 +604,7 @@ namespace AccountManager
                 {
                     //이름(한글,영어 구분)
                     var languageNum = Common.getCountry() - 1;
-                    if (languageNum == 1) //영어
+                    if (languageNum == (int)AM_Enums.Language.ENG) //영어
                     {
                         if (dataSet.Tables[0].Columns.Contains("CUSTOMER_NM_EN"))
                         {
@@ -615,7 +615,7 @@ namespace AccountManager
                         }
                     }
 
-                    if (languageNum == 0) //한국어
+                    if (languageNum == (int)AM_Enums.Language.KOR) //한국어
                     {
                         if (dataSet.Tables[0].Columns.Contains("CUSTOMER_NM_KOR"))
                         {
