@@ -113,7 +113,7 @@ namespace AccountManager
             // For company type 3 the menu caption carries a bracketed prefix. Everything up to the
             // ']' and the single character after it is dropped. For example, "[X] Bills" has ']'
             // at index 2, so the title starts at index 4: "Bills".
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string lang = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_59", true);
                 int indexStart = lang.IndexOf(']');

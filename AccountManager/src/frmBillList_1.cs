@@ -169,7 +169,7 @@ namespace AccountManager
             // For this company type the menu caption starts with a bracketed prefix; everything
             // from the ']' up to and including the character after it is dropped. With no ']'
             // present, IndexOf returns -1 and the first character is cut instead.
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string strFormText = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_62", true);
                 int iIndex = strFormText.IndexOf(']');

@@ -840,7 +840,7 @@ namespace AccountManager
         /// </summary>
         private void setLanguageforControls()
         {
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string sTitle = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_61");
                 int iPos = sTitle.IndexOf(']');

@@ -938,7 +938,7 @@ namespace AccountManager
 		/// </summary>
 		private void setLanguageforControls()
 		{
-			if(Common.VarCOMPANY_TYPE == 3)
+			if(Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
 			{
 				string temp = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_58", true);
 				int index = temp.IndexOf(']');

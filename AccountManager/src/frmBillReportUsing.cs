@@ -267,7 +267,7 @@ namespace AccountManager
         private void setLanguageforControls()
         {
 			//라벨, 버튼
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 // For company type 3 the menu name is expected to contain a "]" prefix. The title
                 // becomes the text two characters past it. For example "[X] Report" has "]" at

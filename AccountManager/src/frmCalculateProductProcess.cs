@@ -482,7 +482,7 @@ namespace AccountManager
             String departmentCont = string.Empty;
             String productCont = string.Empty;
 
-            if (Common.VarCOMPANY_TYPE == 4)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG)
             {
                 creditCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 1);
                 departmentCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
@@ -508,7 +508,7 @@ namespace AccountManager
                 chitInsert = Net_Procedur.Instance.getSQLQuery(Net_Define.Net_ChitDescription_Insert, 2, chitCd, "VIET", departmentCont);
                 queryList.Add(chitInsert);
             }
-            else if (Common.VarCOMPANY_TYPE == 5)
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
             {
                 departmentCont = LanguageManager.Instance.getLanguage("Auto_Trasnfer_Journal", 2);
 

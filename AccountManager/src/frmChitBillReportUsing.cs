@@ -210,7 +210,7 @@ namespace AccountManager
 
         private void setLanguageforControls()
         {
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string caption = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_104");
                 int startIndex = caption.IndexOf(']');

@@ -303,7 +303,7 @@ namespace AccountManager
         {
             // For this company type the menu caption includes a bracketed prefix. The text after
             // "] " is kept, for example "[A] Customers" becomes "Customers".
-            if(Common.VarCOMPANY_TYPE == 3)
+            if(Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string text = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_" + (int)AccessMenuCode.CUSTOMER_INFO);
                 int findIDX = text.IndexOf(']');
