@@ -60,7 +60,7 @@ namespace AccountManager
             this.initGridView();
 
             //일반사용자계정은 계산하기를 누를수 없도록함
-            if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+            if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
             {
                 this.btnCalculate.Enabled = false;
             }
