@@ -301,7 +301,7 @@ namespace AccountManager
                 {
                     string from = ((DateTime)obj[1]).ToString("yyyy-MM-dd");
                     string to = ((DateTime)obj[2]).ToString("yyyy-MM-dd");
-                    string dept = (string)ucDepartment1.getResult();
+                    string dept = ucDepartment1.getResult();
 
                     bool bC200 = GlobalData.GetInstance().data.decision.Equals("15");
                     // Both rows and columns are cleared so that the merge takes its schema from

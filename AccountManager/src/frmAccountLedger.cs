@@ -1026,7 +1026,7 @@ namespace AccountManager
         {
             DateTime begin = (DateTime)ucDate11.getResult()[0];
             DateTime end = (DateTime)ucDate11.getResult()[1];
-            string dept = (string)ucDepartment1.getResult();
+            string dept = ucDepartment1.getResult();
             stDisplayCurrency dc = ucFCType1.getResult();
             // The currency view is captured here so printing later labels the unit as it was at
             // query time, not as the selector reads now.

@@ -658,7 +658,7 @@ namespace AccountManager
 
                     string sDtBegin = ((DateTime)date[1]).ToString("yyyy-MM-dd");
                     string sDtEnd = ((DateTime)date[2]).ToString("yyyy-MM-dd");
-                    string sDepartmentCD = (string)ucDepartment1.getResult();
+                    string sDepartmentCD = ucDepartment1.getResult();
                     // The decision rows are included only when decision is exactly "15".
                     bool bIncludeDecision = Utils.BaseSingleton<GlobalData>.Instance.data.decision.Equals("15");
                     string code = (string)ucType41.getResult();

@@ -261,7 +261,7 @@ namespace AccountManager
                 DateTime BeginDt = Convert.ToDateTime(ucDate11.getResult()[0]);
                 DateTime EndDt = Convert.ToDateTime(ucDate11.getResult()[1]);
                 string BankCD = (string)ucSearchLookUpEditControl1.getResult();
-                string AccCD = (string)ucType11.getResult();
+                string AccCD = ucType11.getResult();
                 stDisplayCurrency dc = this.displayCurrencyInGrid;
 
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[2];
@@ -876,8 +876,8 @@ namespace AccountManager
         private void setDataProcess(DataView dv)
         {
             DateTime BeginDt = Convert.ToDateTime(ucDate11.getResult()[0]);
-            string sDepartmentCD = (string)ucDepartment1.getResult();
-            string sAccCD = (string)ucType11.getResult();
+            string sDepartmentCD = ucDepartment1.getResult();
+            string sAccCD = ucType11.getResult();
             string sBankCD = (string)ucSearchLookUpEditControl1.getResult();
             string strBankCDCondition = string.Empty;
 

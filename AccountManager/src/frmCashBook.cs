@@ -267,7 +267,7 @@ namespace AccountManager
                     DateTime begin = (DateTime)(ucDate11.getResult()[0]);
                     DateTime end = (DateTime)(ucDate11.getResult()[1]);
                     // The account code must be numeric for ToInt32 in the footer text.
-                    string account = (string)ucType11.getResult();
+                    string account = ucType11.getResult();
                     stDisplayCurrency displayCurrency = displayCurrencyInGrid;
 
                     //Report_2_CashBook Footer에 들어가는 계정과목 입금은행 등등
@@ -801,8 +801,8 @@ namespace AccountManager
         private void setDataProcess(DataView dv)
         {
             DateTime beginDate = (DateTime)(ucDate11.getResult()[0]);
-            string mgCode = (string)ucDepartment1.getResult();
-            string accountCd = (string)ucType11.getResult();
+            string mgCode = ucDepartment1.getResult();
+            string accountCd = ucType11.getResult();
 
             DataTable dtUseMonthFinder = null;
 

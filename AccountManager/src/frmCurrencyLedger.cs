@@ -452,7 +452,7 @@ namespace AccountManager
 
 			// The escaped value is compared with "ALL" next. Escaping leaves "ALL" unchanged, so
 			// the order of these two steps does not matter for it.
-			searchTypeInfo = escapeSql((string)ucType12.getResult());
+			searchTypeInfo = escapeSql(ucType12.getResult());
 
 			// Searches that start before the currency carry-forward date are refused with a
 			// message that shows that date. No query is run.
@@ -598,7 +598,7 @@ namespace AccountManager
 
             string reportGroup = string.Empty;
             string searchTypeInfo = string.Empty;
-            searchTypeInfo = escapeSql((string)ucType12.getResult());
+            searchTypeInfo = escapeSql(ucType12.getResult());
             if (searchTypeInfo == "ALL")
             {
                 searchTypeInfo = "";

@@ -715,7 +715,7 @@ namespace AccountManager {
             DateTime beginDate = (DateTime)ucDate11.getResult()[0];
             DateTime endDate = (DateTime)ucDate11.getResult()[1];
             string sCustomerCDs = (string)this.ucSearchLookUpEditControl1.getResult();
-            string sCapacity = (string)this.ucType1CorAccCondition.getResult();
+            string sCapacity = this.ucType1CorAccCondition.getResult();
             // Compares dates by yyyyMM. A start month earlier than the carry-forward month is
             // refused. Otherwise the query is blocked when the closing check flag is set.
             if ((StringEx.ToInt32(Common.DateTimeToString(restrictStartDate).Substring(0, 6))) <= (StringEx.ToInt32(Common.DateTimeToString(beginDate).Substring(0, 6)))) {
@@ -755,11 +755,11 @@ namespace AccountManager {
                 }
                 // 년계정 기간을 벗어났는지 체크
                 // 조회 계정이 년계정에 없는지 체크
-                if ((string)ucType11.getResult() != "ALL") {
+                if (ucType11.getResult() != "ALL") {
                     if ((string)this.ucType21.getResult() != "ALL") {
                         string query = "SELECT ACC_CD FROM acclist_info WHERE DECISION = '{0}' AND ISABLETYPE = '2'";
                         DataTable dtAccCds = Net_Procedur.Instance.executeTable(string.Format(query, GlobalData.Instance.data.decision), Net_DB.Net_DB_Company);
-                        DataRow[] findrow = dtAccCds.Select(string.Format("ACC_CD = '{0}'", ((string)ucType11.getResult())));
+                        DataRow[] findrow = dtAccCds.Select(string.Format("ACC_CD = '{0}'", ucType11.getResult()));
                         if (findrow.Length == 0) {
                             Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("MSG_SEARCH_FAIL_2", true), LanguageManager.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
                             return;
@@ -1743,12 +1743,12 @@ namespace AccountManager {
         private void setDataProcess(DataView dv) {
             stDisplayCurrency displayCurreny = this.ucFCType1.getResult();
             this.displayCurrencyInGrid = displayCurreny;
-            this.displayAccCDInGrid = (string)this.ucType11.getResult();
+            this.displayAccCDInGrid = this.ucType11.getResult();
 
             //거래처이월잔 
             DateTime beginDate = (DateTime)ucDate11.getResult()[0];
             DateTime endDate = (DateTime)ucDate11.getResult()[1];
-            string accCD = (string)this.ucType11.getResult();
+            string accCD = this.ucType11.getResult();
             string cusCode = (string)ucSearchLookUpEditControl1.getResult();
 
             string mgoption = string.Empty;

@@ -148,7 +148,7 @@ namespace AccountManager
                     DateTime start = (DateTime)this.ucDate11.getResult()[0];
                     DateTime end = (DateTime)this.ucDate11.getResult()[1];
                     //ACC코드
-                    string acc = (string)this.ucType11.getResult();
+                    string acc = this.ucType11.getResult();
                     //방식
                     stDisplayCurrency displayCurrency = this.displayCurrencyInGrid;
 
@@ -1020,7 +1020,7 @@ namespace AccountManager
         {
             if (null != this.grdView.FocusedColumn && this.grdView.FocusedRowHandle >= 0)
             {
-                string dep_cd = (string)this.ucDepartment1.getResult();
+                string dep_cd = this.ucDepartment1.getResult();
                 string acc = this.grdView.GetRowCellValue(this.grdView.FocusedRowHandle, "ACC").ToString();
                 string customerCD = this.grdView.GetRowCellValue(this.grdView.FocusedRowHandle, "CUSTOMER_CD").ToString();
                 string customerNM = this.grdView.GetRowCellValue(this.grdView.FocusedRowHandle, "CUSTOMER_NM").ToString();
