@@ -1165,7 +1165,7 @@ namespace AccountManager
                 {
                     if (columnWidths != null && columnWidths.Length > col.AbsoluteIndex && 0 <= col.AbsoluteIndex)
                     {
-                        int width = (int)columnWidths[col.AbsoluteIndex];
+                        int width = columnWidths[col.AbsoluteIndex];
                         col.Width = width;
                     }
 
@@ -1410,7 +1410,7 @@ namespace AccountManager
                 // column order applies widths to the wrong columns.
                 if (columnWidths != null && columnWidths.Length > col.AbsoluteIndex && 0 <= col.AbsoluteIndex)
                 {
-                    int width = (int)columnWidths[col.AbsoluteIndex];
+                    int width = columnWidths[col.AbsoluteIndex];
                     col.Width = width;
                 }
 
@@ -1983,7 +1983,7 @@ namespace AccountManager
                 {
                     if (columnWidths != null && columnWidths.Length > col.AbsoluteIndex && 0 <= col.AbsoluteIndex)
                     {
-                        int width = (int)columnWidths[col.AbsoluteIndex];
+                        int width = columnWidths[col.AbsoluteIndex];
                         col.Width = width;
                     }
 
@@ -2216,9 +2216,9 @@ namespace AccountManager
                 Common.Twince_Viet_Korean = false;
                 Common.New_Transferslip_Form = false;
                 Common.bPrintVoucher_USD = false;
-                string chitype = ((object)gridView.GetRowCellValue(gridView.FocusedRowHandle, "CHIT_TYPE")).ToString();
-                string chit_cd = ((object)gridView.GetRowCellValue(gridView.FocusedRowHandle, "CHIT_CD")).ToString();
-                DateTime chit_ymd = Common.StringToDateTime(((object)gridView.GetRowCellValue(gridView.FocusedRowHandle, "CHIT_YMD")).ToString());
+                string chitype = gridView.GetRowCellValue(gridView.FocusedRowHandle, "CHIT_TYPE").ToString();
+                string chit_cd = gridView.GetRowCellValue(gridView.FocusedRowHandle, "CHIT_CD").ToString();
+                DateTime chit_ymd = Common.StringToDateTime(gridView.GetRowCellValue(gridView.FocusedRowHandle, "CHIT_YMD").ToString());
 
 
                 #region
@@ -2257,7 +2257,7 @@ namespace AccountManager
 
                         // The total is computed again here after the allocation dialog closes,
                         // using the detail table as it stands at that moment.
-                        SelectedChit((List<string>)ListChitChosed, ShareType, GetTotalChitDetail(ListChitChosed));
+                        SelectedChit(ListChitChosed, ShareType, GetTotalChitDetail(ListChitChosed));
                         this.Close();
                     }
                     else if (frmshare.DialogResult == DialogResult.No)
@@ -2338,7 +2338,7 @@ namespace AccountManager
                                     if (frmshare.DialogResult == DialogResult.OK)
                                     {
                                         this.DialogResult = DialogResult.OK;
-                                        SelectedChit((List<string>)ListChitChosed, ShareType, GetTotalChitDetail(ListChitChosed));
+                                        SelectedChit(ListChitChosed, ShareType, GetTotalChitDetail(ListChitChosed));
 
                                         this.Close();
                                     }
