@@ -258,35 +258,35 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     switch (columnCount)
                     {
                         case 0:
-                            info.DATE = ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim();
+                            info.DATE = range_KohNo.Text.ToString().Trim();
                             break;
 
                         case 1:
-                            info.CHIT_NO = ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim();
+                            info.CHIT_NO = range_KohNo.Text.ToString().Trim();
                             break;
 
                         case 2:
-                            info.ACC_CD = ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim();
+                            info.ACC_CD = range_KohNo.Text.ToString().Trim();
                             break;
 
                         case 3:
-                            info.PRODUCT_CD = ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim();
+                            info.PRODUCT_CD = range_KohNo.Text.ToString().Trim();
                             break;
 
                         case 4:
-                            info.STORE_CD = ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim();
+                            info.STORE_CD = range_KohNo.Text.ToString().Trim();
                             break;
 
                         case 5:
-                            info.QUANTITY = ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim();
+                            info.QUANTITY = range_KohNo.Text.ToString().Trim();
                             break;
 
                         case 6:
-                            info.FC_TYPE = ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim();
+                            info.FC_TYPE = range_KohNo.Text.ToString().Trim();
                             break;
 
                         case 7:
-                            info.UNIT_PRICE = ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim() == "" ? "0" : ((Microsoft.Office.Interop.Excel.Range)range_KohNo).Text.ToString().Trim();
+                            info.UNIT_PRICE = range_KohNo.Text.ToString().Trim() == "" ? "0" : range_KohNo.Text.ToString().Trim();
                             break;
                     }
                 }

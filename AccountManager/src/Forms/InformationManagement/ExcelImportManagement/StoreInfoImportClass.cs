@@ -335,7 +335,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 for (int i = 0; i < list.Count; i++)
                 {
-                    Store_Info info = (Store_Info)list[i];
+                    Store_Info info = list[i];
                     Message message = new Message();
 
                     if (!this.checkData(info, message, list))
