@@ -541,8 +541,8 @@ namespace AccountManager
         {
             object[] date = ucDate31.getResult();
 
-            DateTime pdfrom = (DateTime)((DateTime)date[1]);
-            DateTime pdto = (DateTime)((DateTime)date[2]);
+            DateTime pdfrom = (DateTime)date[1];
+            DateTime pdto = (DateTime)date[2];
 
             displayCurrencyInGrid = ucFCType1.getResult();
 

@@ -770,7 +770,7 @@ namespace AccountManager
 
             // Only a BandedGridView (the print grid) gets the band layout; every other view gets
             // the normal column setup.
-            if (!((object)grid.DefaultView).GetType().Equals(typeof(DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)))
+            if (!grid.DefaultView.GetType().Equals(typeof(DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)))
             {
                 setGridControlAttribute(grid);
             }

@@ -544,8 +544,8 @@ namespace AccountManager
 
             if (Common.IsNumberic(e.Value1) && Common.IsNumberic(e.Value2))
             {
-                double dValue1 = ((object)e.Value1).ToString().ToDouble();
-                double dValue2 = ((object)e.Value2).ToString().ToDouble();
+                double dValue1 = e.Value1.ToString().ToDouble();
+                double dValue2 = e.Value2.ToString().ToDouble();
                 // Each equality assignment is overwritten by the Compare on the next line, which
                 // also returns 0 for equal values.
                 if (dValue1 == dValue2) result = 0;
@@ -561,8 +561,8 @@ namespace AccountManager
             }
             else
             {
-                string szValue1 = ((object)e.Value1).ToString();
-                string szValue2 = ((object)e.Value2).ToString();
+                string szValue1 = e.Value1.ToString();
+                string szValue2 = e.Value2.ToString();
                 if (szValue1 == szValue2) result = 0;
                 result = System.Collections.Comparer.Default.Compare(szValue1, szValue2);
             }
