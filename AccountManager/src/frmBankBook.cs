@@ -989,10 +989,8 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                         {
                             if (filteredRow.Length != 0)
                             {
-                                foreach (DataRow dr1 in filteredRow)
+                                foreach (DataRow row in filteredRow)
                                 {
-                                    DataRow row = dr1;
-
                                     beforeC_tot_Amt += row["CREDIT"].ToString().ToDouble();
                                     beforeD_tot_Amt += row["DEBIT"].ToString().ToDouble();
 
@@ -1001,10 +999,8 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                                 }
                             }
 
-                            foreach (DataRow dr1 in filteredRow2)
+                            foreach (DataRow row in filteredRow2)
                             {
-                                DataRow row = dr1;
-
                                 beforeC_tot_Amt += row["CREDIT_AMOUNT"].ToString().ToDouble();
                                 beforeD_tot_Amt += row["DEBIT_AMOUNT"].ToString().ToDouble();
 
@@ -1028,10 +1024,8 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                         {
                             if (filteredRow.Length != 0)
                             {
-                                foreach (DataRow dr1 in filteredRow)
+                                foreach (DataRow row in filteredRow)
                                 {
-                                    DataRow row = dr1;
-
                                     beforeC_tot_Amt += row["CREDIT"].ToString().ToDouble();
                                     beforeD_tot_Amt += row["DEBIT"].ToString().ToDouble();
 
@@ -1040,10 +1034,8 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                                 }
                             }
 
-                            foreach (DataRow dr1 in filteredRow2)
+                            foreach (DataRow row in filteredRow2)
                             {
-                                DataRow row = dr1;
-
                                 beforeC_tot_Amt += row["CREDIT_AMOUNT"].ToString().ToDouble();
                                 beforeD_tot_Amt += row["DEBIT_AMOUNT"].ToString().ToDouble();
 
@@ -1055,10 +1047,8 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                         {
                             if (filteredRow.Length != 0)
                             {
-                                foreach (DataRow dr1 in filteredRow)
+                                foreach (DataRow row in filteredRow)
                                 {
-                                    DataRow row = dr1;
-
                                     beforeC_tot_Amt += row["CREDIT"].ToString().ToDouble();
                                     beforeD_tot_Amt += row["DEBIT"].ToString().ToDouble();
 
@@ -1182,9 +1172,8 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
                 }
                 #endregion
 
-                foreach (DataRow entity in dv.Table.Rows)
+                foreach (DataRow dr in dv.Table.Rows)
                 {
-                    DataRow dr = (DataRow)entity;
                     // Edits are grouped per row so that BALANCE, FC_BALANCE and the text columns
                     // change together.
                     dr.BeginEdit();

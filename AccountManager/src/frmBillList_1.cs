@@ -570,9 +570,8 @@ namespace AccountManager
                         double payment_amount = 0;
                         foreach (DataRow billRow in billRows)
                         {
-                            DataRow r = billRow;
-                            vat_amount += StringEx.ToDouble(r["VAT_AMOUNT"].ToString());
-                            payment_amount += StringEx.ToDouble(r["PAYMENT_AMOUNT"].ToString());
+                            vat_amount += StringEx.ToDouble(billRow["VAT_AMOUNT"].ToString());
+                            payment_amount += StringEx.ToDouble(billRow["PAYMENT_AMOUNT"].ToString());
                         }
                         row["VAT_AMOUNT"] = vat_amount;
                         row["PAYMENT_AMOUNT"] = payment_amount;
@@ -587,9 +586,8 @@ namespace AccountManager
                         double payment_amount = 0;
                         foreach (DataRow billRow in billRows)
                         {
-                            DataRow r = billRow;
-                            vat_amount += StringEx.ToDouble(r["VAT_AMOUNT_FC"].ToString());
-                            payment_amount += StringEx.ToDouble(r["PAYMENT_AMOUNT_FC"].ToString());
+                            vat_amount += StringEx.ToDouble(billRow["VAT_AMOUNT_FC"].ToString());
+                            payment_amount += StringEx.ToDouble(billRow["PAYMENT_AMOUNT_FC"].ToString());
                         }
                         // Foreign currency sums are rounded to the configured number of digits so
                         // that floating point leftovers do not show up in the N format; VND sums

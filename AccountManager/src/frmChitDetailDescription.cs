@@ -635,9 +635,7 @@ namespace AccountManager
 
                 foreach (LookUpEdit lookUpEdit in this.lookUpEditDetailDescriptionList)
                 {
-                    LookUpEdit comparision2EditValueLookUp = lookUpEdit;
-
-                    if (comparision2EditValueLookUp.EditValue != null && tempValue == comparision2EditValueLookUp.EditValue.ToString())
+                    if (lookUpEdit.EditValue != null && tempValue == lookUpEdit.EditValue.ToString())
                     {
                         addFilterString = false;
                         dataView = (DataView)editLookUp.Properties.DataSource;
@@ -658,9 +656,8 @@ namespace AccountManager
                     }
                     foreach (LookUpEdit lookUpEdit in this.lookUpEditDetailDescriptionList)
                     {
-                        LookUpEdit deleteOldEditValueLookUpEdit = lookUpEdit;
-                        dataView = (DataView)deleteOldEditValueLookUpEdit.Properties.DataSource;
-                        if (editLookUp != deleteOldEditValueLookUpEdit)
+                        dataView = (DataView)lookUpEdit.Properties.DataSource;
+                        if (editLookUp != lookUpEdit)
                         {
                             dataView.RowFilter = dataView.RowFilter.Replace(" and VALUE <> '" + tempValue + "'", "");
                         }
@@ -691,16 +688,15 @@ namespace AccountManager
 
             foreach (LookUpEdit lookUpEdit in this.lookUpEditDetailDescriptionList)
             {
-                LookUpEdit deleteOldEditValueLookUpEdit = lookUpEdit;
-                dataView = (DataView)deleteOldEditValueLookUpEdit.Properties.DataSource;
-                if (dataView != null && editLookUp != deleteOldEditValueLookUpEdit)
+                dataView = (DataView)lookUpEdit.Properties.DataSource;
+                if (dataView != null && editLookUp != lookUpEdit)
                 {
                     // 조회 상태에서 화면에 보여지는 항목값과 현재 수행하는 항목명 (editLookUp.EditValue)이 같을 경우 dataView 항목을 처리를 막아준다.
-                    if (this.inputState == AM_Enums.입력상태.조회 && deleteOldEditValueLookUpEdit.EditValue.ToString() == tempValue) { }
+                    if (this.inputState == AM_Enums.입력상태.조회 && lookUpEdit.EditValue.ToString() == tempValue) { }
                     else
                     {
                         dataView.RowFilter += " and VALUE <> '" + tempValue + "'";
-                        if (tempValue == deleteOldEditValueLookUpEdit.EditValue.ToString())
+                        if (tempValue == lookUpEdit.EditValue.ToString())
                         {
                             if (dataView.Count > 0) this.lookUpEditDescription.ItemIndex = 0;
                         }

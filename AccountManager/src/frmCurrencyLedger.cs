@@ -643,9 +643,8 @@ namespace AccountManager
 
                     dTotQty = Convert.ToDouble(dr["QUANTITY"].ToString());
                     dTotAmount = Convert.ToDouble(dr["AMOUNT"].ToString());
-                    foreach (DataRow dataRow in rows)
+                    foreach (DataRow row in rows)
                     {
-                        DataRow row = dataRow;
                         row.BeginEdit();
                         // Only the amount is rounded to whole units before it is written as the
                         // base, and then after each row. The quantity keeps its fractions.
@@ -733,13 +732,11 @@ namespace AccountManager
                 dTotAmount = 0;
                 foreach (Currency_Ledger currencyLedger in SearchedCurrencyLedgerList)
                 {
-                    Currency_Ledger curCurrencyLedger = currencyLedger;
-                    DataRow[] orgRow = dv.Table.Select(string.Format(whereQuery, curCurrencyLedger.currencyCD, curCurrencyLedger.accCD));
+                    DataRow[] orgRow = dv.Table.Select(string.Format(whereQuery, currencyLedger.currencyCD, currencyLedger.accCD));
                     if (null != orgRow && 0 < orgRow.Length)
                     {
-                        foreach (DataRow dataRow in orgRow)
+                        foreach (DataRow row in orgRow)
                         {
-                            DataRow row = dataRow;
                             row.BeginEdit();
                             dTotAmount = Math.Round(dTotAmount, 0);
                             row["BASE_QTY"] = dTotQty;
@@ -819,13 +816,11 @@ namespace AccountManager
                 }
                 foreach (Currency_Ledger currencyLedger in SearchedCurrencyLedgerList)
                 {
-                    Currency_Ledger curCurrencyLedger = currencyLedger;
-                    DataRow[] orgRow = dv.Table.Select(string.Format(whereQuery, curCurrencyLedger.currencyCD, curCurrencyLedger.accCD));
+                    DataRow[] orgRow = dv.Table.Select(string.Format(whereQuery, currencyLedger.currencyCD, currencyLedger.accCD));
                     if (null != orgRow)
                     {
-                        foreach (DataRow dataRow in orgRow)
+                        foreach (DataRow row in orgRow)
                         {
-                            DataRow row = dataRow;
                             row.BeginEdit();
                             if (!bFirst)
                             {
@@ -861,9 +856,8 @@ namespace AccountManager
             // Final pass over every row, including the inserted ones. Each language description
             // column gets the text chosen by getLanguage, so a row written in one language shows
             // in all of them.
-            foreach (DataRow dataRow in dv.Table.Rows)
+            foreach (DataRow row in dv.Table.Rows)
             {
-                DataRow row = dataRow;
                 row.BeginEdit();
 
 				// DESC
