@@ -91,8 +91,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement {
             // not turned into numbers by Excel.
             Range range = worksheet.get_Range("A:D"); range.NumberFormat = "@";
             int i = 0;
-            foreach (string name in columnNames) {
-                string columnName = name;
+            foreach (string columnName in columnNames) {
                 worksheet.Cells[1, i + 1] = columnName;
                 i++;
             }
@@ -102,8 +101,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement {
             // Progress advances once per column, so the bar has four steps no matter how many
             // customers there are.
             progressBarInit(progressBarControl, columnNames.Count);
-            foreach (string name in columnNames) {
-                string columnName = name;
+            foreach (string columnName in columnNames) {
                 // Column 1 and column 3 read the same list, Key for the code and Value for the
                 // Korean name, so their rows line up.
                 if (i == 1) { // 고객코드

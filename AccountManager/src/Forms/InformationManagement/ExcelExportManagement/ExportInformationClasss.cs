@@ -115,9 +115,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             int columnCount = 0;
             foreach (string columnName in columnNames)
             {
-                string _columnValueName = columnName;
-
-                worksheet.Cells[1, columnCount + 1] = _columnValueName;
+                worksheet.Cells[1, columnCount + 1] = columnName;
                 columnCount++;
             }
 

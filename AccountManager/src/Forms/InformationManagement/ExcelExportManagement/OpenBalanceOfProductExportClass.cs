@@ -97,10 +97,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement {
             //엑셀 헤더 정보 입력
             int columnPos = 0;
             foreach (string columnTitle in columnNames) {
-                string GridColCaption_Insert = columnTitle;
-
                 //cell 데이타 입력
-                ws.Cells[1, columnPos + 1] = GridColCaption_Insert;
+                ws.Cells[1, columnPos + 1] = columnTitle;
                 columnPos++;
             }
 
@@ -110,8 +108,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement {
             // pass, so it ends full when the last column is written.
             progressBarInit(this.progressBarControl, columnNames.Count);
             foreach (string columnTitle in columnNames) {
-                string GridColCaption_Insert = columnTitle;
-                ws.Cells[3, columnPos] = GridColCaption_Insert + ": " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_30");
+                ws.Cells[3, columnPos] = columnTitle + ": " + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_30");
 
                 // Help lists begin at row 4, under the row 3 captions, and run down one row per
                 // entry with no upper bound; a long product list stays in the same column and

@@ -893,9 +893,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             string vat_ymd = "";
             int k = -1;
-            foreach (chitDetail_Insert item in info.chitDetail)
+            foreach (chitDetail_Insert row in info.chitDetail)
             {
-                chitDetail_Insert row = item;
                 k++;
 
                 subItemIndex = k;
@@ -935,10 +934,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             int colMax = 1;
-            foreach (chitDetail_Insert item in info.chitDetail)
+            foreach (chitDetail_Insert row in info.chitDetail)
             {
-                chitDetail_Insert row = item;
-
                 string[] arrTmp = row.CHITDETAIL_CD.Split('-');
 
                 if (arrTmp.Length == 4)
@@ -958,9 +955,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             DataTable dtBankMst = Common.GetBankGroup();
 
             k = -1;
-            foreach (chitDetail_Insert item in info.chitDetail)
+            foreach (chitDetail_Insert row in info.chitDetail)
             {
-                chitDetail_Insert row = item;
                 k++;
 
                 subItemIndex = k;
