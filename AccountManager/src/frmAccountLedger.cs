@@ -1086,9 +1086,7 @@ namespace AccountManager
                         string accCd = row["ACC_CD"].ToString().Substring(0, 3);
                         if (!checkAccCodeList.ContainsKey(accCd))
                         {
-                            object obj = new object();
-                            obj = (DateTime)begin;
-                            checkAccCodeList.Add(accCd, obj);
+                            checkAccCodeList.Add(accCd, begin);
                         }
                     }
 
