@@ -250,13 +250,9 @@ namespace AccountManager
 
         private DataTable createDataSource(DataTable temp)
         {
-            DataTable rTable = new DataTable("Bang");
-
             // The grid is bound to a copy, so the next clear and merge on _dsSet does not touch
             // the rows still shown.
-            rTable = temp.Copy();
-
-            return rTable;
+            return temp.Copy();
         }
 
         private void getData(GridControl grid)

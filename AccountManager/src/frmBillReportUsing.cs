@@ -1087,8 +1087,7 @@ namespace AccountManager
             if (!string.IsNullOrEmpty(billsymbol))
                 sql += " AND BR.BILL_SYMBOL = '" + escapeSqlValue(billsymbol) + "'";
             sql += ";";
-            DataTable data = BaseSingleton<Net_Procedur>.Instance.executeTable(sql);
-            return data;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(sql);
         }
 
         /// <summary>
@@ -1108,8 +1107,7 @@ namespace AccountManager
             if (!string.IsNullOrEmpty(billsymbol))
                 sql += " AND BR.BILL_SYMBOL = '" + escapeSqlValue(billsymbol) + "'";
             sql += ";";
-            DataTable data = BaseSingleton<Net_Procedur>.Instance.executeTable(sql);
-            return data;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(sql);
         }
 
         /// <summary>

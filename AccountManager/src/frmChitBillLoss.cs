@@ -443,8 +443,7 @@ namespace AccountManager
                 dt.Rows.Add(new object[] { BaseSingleton<LanguageManager>.Instance.getLanguage(key, true), i.ToString() });
             }
 
-            DataView dv = new DataView(dt);
-            return dv;
+            return new DataView(dt);
         }
         #endregion
 

@@ -859,8 +859,7 @@ namespace AccountManager
             if (!string.IsNullOrEmpty(billsymbol))
                 sql += " AND BR.BILL_SYMBOL = '" + escapeSql(billsymbol) + "'";
             sql += ";";
-            DataTable dt_loss= Net_Procedur.Instance.executeTable(sql);
-            return dt_loss;
+            return Net_Procedur.Instance.executeTable(sql);
         }
 
         private DataTable createDataSource(DataTable billInfoTable, DataTable billLossTable)

@@ -94,8 +94,7 @@ namespace AccountManager.BillsReport
         public  static DataSet LoadControls(string type)
         {
             string sql = string.Format("Select id,NAME_CD,X,Y,WIDTH,HEIGHT,ISINDETAIL,TYPE,ISBOLD,ISITALIC,ISHIDDEN from billreport_info where Type='{0}' order by Name_cd ",EscapeSql(type));
-            DataSet db = BaseSingleton<Net_Procedur>.Instance.execute(sql);
-            return db;
+            return BaseSingleton<Net_Procedur>.Instance.execute(sql);
         }
     }
 

@@ -130,8 +130,7 @@ namespace AccountManager.Forms.Controls
         {
             // Convert.ToString uses the current culture, so the decimal separator can differ from
             // one machine to another.
-            string str = Convert.ToString((value*1.000)/(80.000));
-            return str;
+            return Convert.ToString((value*1.000)/(80.000));
         }
 
         #region Component Designer generated code
