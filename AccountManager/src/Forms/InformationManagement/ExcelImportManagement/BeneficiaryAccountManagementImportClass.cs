@@ -180,9 +180,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 for (int nColIndex = 0; nColIndex < FINAL_USED_COLUMN; nColIndex++)
                 {
                     if (nColIndex == 0)
-                        colRange = (Microsoft.Office.Interop.Excel.Range)range.get_Range("A" + (iExcelRow + 1), Type.Missing);
+                        colRange = range.get_Range("A" + (iExcelRow + 1), Type.Missing);
                     else
-                        colRange = (Microsoft.Office.Interop.Excel.Range)range.get_Range(((char)(((int)'A') + nColIndex)).ToString() + (iExcelRow + 1), Type.Missing);
+                        colRange = range.get_Range(((char)('A' + nColIndex)).ToString() + (iExcelRow + 1), Type.Missing);
                     
                     switch (nColIndex)
                     {
