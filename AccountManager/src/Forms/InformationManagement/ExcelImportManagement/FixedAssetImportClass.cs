@@ -475,17 +475,17 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             List<KeyValuePair<string, string>> lstStoreCombo = ExplainInfoUtils.getStores();
-            bool checkIsCheck = false;
+            bool codeFound = false;
             for (int i = 0; i < lstStoreCombo.Count; i++)
             {
                 KeyValuePair<string, string> item = lstStoreCombo[i];
                 if (item.Key.ToString().Equals(info.STORE_CD))
-                    checkIsCheck = true;
+                    codeFound = true;
             }
 
             if (info.STORE_CD != "")
             {
-                if (!checkIsCheck)
+                if (!codeFound)
                 {
                     message.Content = lbl + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_26", true);
                     return false;
@@ -505,15 +505,15 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             List<KeyValuePair<string, string>> lstDepartmentCombo = ExplainInfoUtils.getDepartmentSelect();
-            checkIsCheck = false;
+            codeFound = false;
             for (int i = 0; i < lstDepartmentCombo.Count; i++)
             {
                 KeyValuePair<string, string> item = lstDepartmentCombo[i];
                 if (item.Key.ToString().Equals(info.DEPARTMENT_CD))
-                    checkIsCheck = true;
+                    codeFound = true;
             }
 
-            if (!checkIsCheck)
+            if (!codeFound)
             {
                 message.Content = lbl + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_26", true);
                 return false;
@@ -592,17 +592,17 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             List<KeyValuePair<string, string>> lstCountries = ExplainInfoUtils.getCountryCombo();
-            checkIsCheck = false;
+            codeFound = false;
             for (int i = 0; i < lstCountries.Count; i++)
             {
                 KeyValuePair<string, string> item = lstCountries[i];
                 if (item.Key.ToString().Equals(info.CULTURE_CD))
-                    checkIsCheck = true;
+                    codeFound = true;
             }
             if (info.CULTURE_CD.Equals("0"))
-                checkIsCheck = true;
+                codeFound = true;
 
-            if (!checkIsCheck)
+            if (!codeFound)
             {
                 message.Content = lbl + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_26", true);
                 return false;
