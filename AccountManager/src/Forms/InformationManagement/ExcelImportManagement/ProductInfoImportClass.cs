@@ -447,18 +447,18 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 columnName = LanguageManager.Instance.getLanguage("StockUnit", true);
                 //check stockunit
                 List<KeyValuePair<string, string>> list_units = ExplainInfoUtils.getProductUnits();
-                bool flag = false;
+                bool unitFound = false;
                 // The match is exact and case-sensitive against the unit keys. The loop keeps
                 // scanning after a hit, but the result is the same.
                 for (int i = 0; i < list_units.Count; i++)
                 {
                     KeyValuePair<string, string> unit = list_units[i];
                     if (unit.Key.ToString().Equals(info.StockUnitCD))
-                        flag = true;
+                        unitFound = true;
                 }
                 if (info.StockUnitCD != "")
                 {
-                    if (!flag)
+                    if (!unitFound)
                     {
                         message.Content = columnName + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_26", true);
                         return false;
