@@ -445,9 +445,9 @@ namespace AccountManager
         }
         private void selectData()
         {
-            // A product is returned only when a caller has attached the nr callback. Without it, a
+            // A product is returned only when a caller has subscribed to SelectProduct. Without it, a
             // double-click does nothing.
-            if (null != nr)
+            if (null != selectProductHandler)
             {
                 if (this.grdView.FocusedRowHandle < 0) return;
 
@@ -465,7 +465,7 @@ namespace AccountManager
 
                 // The caller is notified before the form closes, so it receives the values while
                 // the grid still holds them.
-                nr(info);
+                selectProductHandler(info);
 
                 this.Close();
             }

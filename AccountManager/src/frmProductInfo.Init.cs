@@ -224,11 +224,11 @@ namespace AccountManager
 
             // Printing in another language switches the application culture, fills the separate
             // print grid, and switches back in finally even if report setup fails.
-            bool isCultureEnglish = (BaseSingleton<Config>.Instance.configData.languages == cultureName);
+            bool isDefaultCulture = (BaseSingleton<Config>.Instance.configData.languages == cultureName);
             try
             {
 
-                if (isCultureEnglish == false)
+                if (isDefaultCulture == false)
                 {
                     //출력 언어로 설정을 바꾸고 grid를 다시 조회한다.
                     Common.SetCountry(cultureName); 
@@ -248,7 +248,7 @@ namespace AccountManager
             }
             finally
             {
-                if (isCultureEnglish == false)
+                if (isDefaultCulture == false)
                 {
                     Common.SetCountry(defaultCulture);
                 }
@@ -656,7 +656,7 @@ namespace AccountManager
         }
 
 
-        private ProductInfoEventHandler nr;
+        private ProductInfoEventHandler selectProductHandler;
 
         public event AccountManager.frmProductInfo.ProductInfoEventHandler SelectProduct
         {
@@ -665,13 +665,13 @@ namespace AccountManager
                 // Lock-free event accessor: read the current delegate, build the combined one, and
                 // publish it only if no other thread replaced the field meanwhile; the loop
                 // retries until the swap sees the delegate it started from.
-                ProductInfoEventHandler SelDel = nr;
+                ProductInfoEventHandler SelDel = selectProductHandler;
                 ProductInfoEventHandler curDel;
                 do
                 {
                     curDel = SelDel;
                     ProductInfoEventHandler tmpDel = (ProductInfoEventHandler)Delegate.Combine(curDel, value);
-                    SelDel = System.Threading.Interlocked.CompareExchange(ref nr, tmpDel, curDel);
+                    SelDel = System.Threading.Interlocked.CompareExchange(ref selectProductHandler, tmpDel, curDel);
                 }
                 while ((object)SelDel != (object)curDel);
             }
@@ -679,13 +679,13 @@ namespace AccountManager
             {
                 // Same compare-and-swap retry as add, using Delegate.Remove; removing a handler
                 // that is not subscribed leaves the list unchanged.
-                ProductInfoEventHandler SelDel = nr;
+                ProductInfoEventHandler SelDel = selectProductHandler;
                 ProductInfoEventHandler curDel;
                 do
                 {
                     curDel = SelDel;
                     ProductInfoEventHandler tmpDel = (ProductInfoEventHandler)Delegate.Remove(curDel, value);
-                    SelDel = System.Threading.Interlocked.CompareExchange(ref nr, tmpDel, curDel);
+                    SelDel = System.Threading.Interlocked.CompareExchange(ref selectProductHandler, tmpDel, curDel);
                 }
                 while ((object)SelDel != (object)curDel);
             }
