@@ -238,13 +238,11 @@ namespace AccountManager
 			if (string.Empty == cd)
 				sWhere = string.Empty;
 
-			DataSet data = Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company,
+			return Net_Procedur.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company,
 				new object[] { type, 
                                Config.Instance.configData.languages
 							   , GlobalData.Instance.data.decision
                                , sWhere});
-
-			return data;
 		}
 
 		/// <summary>

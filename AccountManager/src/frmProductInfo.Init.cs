@@ -426,7 +426,6 @@ namespace AccountManager
 
         void cbxDivision_EditValueChanged(object sender, EventArgs e)
         {
-            object _sender = sender;
             // Concatenating with "" turns a null EditValue into an empty string, so StartsWith
             // never meets null.
             string _DivVal = cbxDivision.EditValue + "";
