@@ -432,7 +432,7 @@ namespace AccountManager
 
             // The component list only applies to divisions starting with 155; other divisions hide
             // the group box.
-            if (_DivVal.StartsWith("155"))
+            if (_DivVal.StartsWith(Account_C200._s155))
                 gbox_Product_formula.Visible = true;
             else
                 gbox_Product_formula.Visible = false;
