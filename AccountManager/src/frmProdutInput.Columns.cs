@@ -333,18 +333,18 @@ namespace AccountManager
                                 // count. The opening columns are read as double and the input
                                 // columns as decimal, and Field<T> throws if the column type
                                 // differs.
-                                double ERM = dtTemp.AsEnumerable().Where(r => r.Field<double>("OPEN_AMOUNT_FC") > 0).Sum(r => r.Field<double>("OPEN_AMOUNT")); //마이너스 반영 안됨.
-                                double VND = dtTemp.AsEnumerable().Where(r => r.Field<double>("OPEN_AMOUNT_FC") > 0).Sum(r => r.Field<double>("OPEN_AMOUNT_FC"));
-                                decimal ERM2 = dtTemp.AsEnumerable().Where(r => r.Field<decimal>("INPUT_AMOUNT_FC") > 0).Sum(r => r.Field<decimal>("INPUT_AMOUNT"));
-                                decimal VND2 = dtTemp.AsEnumerable().Where(r => r.Field<decimal>("INPUT_AMOUNT_FC") > 0).Sum(r => r.Field<decimal>("INPUT_AMOUNT_FC"));
+                                double openAmount = dtTemp.AsEnumerable().Where(r => r.Field<double>("OPEN_AMOUNT_FC") > 0).Sum(r => r.Field<double>("OPEN_AMOUNT")); //마이너스 반영 안됨.
+                                double openAmountFC = dtTemp.AsEnumerable().Where(r => r.Field<double>("OPEN_AMOUNT_FC") > 0).Sum(r => r.Field<double>("OPEN_AMOUNT_FC"));
+                                decimal inputAmount = dtTemp.AsEnumerable().Where(r => r.Field<decimal>("INPUT_AMOUNT_FC") > 0).Sum(r => r.Field<decimal>("INPUT_AMOUNT"));
+                                decimal inputAmountFC = dtTemp.AsEnumerable().Where(r => r.Field<decimal>("INPUT_AMOUNT_FC") > 0).Sum(r => r.Field<decimal>("INPUT_AMOUNT_FC"));
 
-                                // VND2 can only be positive when at least one input row passed the
+                                // inputAmountFC can only be positive when at least one input row passed the
                                 // filter. Without such a row, the rate comes from the opening
                                 // balance alone.
-                                if(VND2 >0)
+                                if(inputAmountFC >0)
                                 {
-                                    ERM += (double)ERM2;
-                                    VND += (double)VND2;
+                                    openAmount += (double)inputAmount;
+                                    openAmountFC += (double)inputAmountFC;
                                 }
 
 
@@ -352,7 +352,7 @@ namespace AccountManager
                                 // worth 13,000 gives 38,000 / 1,500 = 25.33. When no foreign
                                 // amount is positive, the row keeps its previous EXCHANGE_RATES
                                 // and the recalculation below still runs.
-                                if(VND>0) drv.Row["EXCHANGE_RATES"] = (ERM / VND).ToString(); 
+                                if(openAmountFC>0) drv.Row["EXCHANGE_RATES"] = (openAmount / openAmountFC).ToString(); 
 
                                 // The rate is written to the row first and focus moves to the rate
                                 // column before the totals are recalculated from it.

@@ -370,11 +370,11 @@ namespace AccountManager
 	    double sumQty = 0.0;
 	    for (int i = 0; i < this.grdViewProduct.RowCount; i++)
 	    {
-		double num2 =
+		double rowQty =
 		    !string.IsNullOrEmpty(this.grdViewProduct.GetRowCellValue(i, "QUANTITY").ToString())
 			? Convert.ToDouble(this.grdViewProduct.GetRowCellValue(i, "QUANTITY").ToString())
 			: 0.0;
-		sumQty += num2;
+		sumQty += rowQty;
 	    }
 	    if (sumQty != 0.0)
 	    {
@@ -412,11 +412,11 @@ namespace AccountManager
 	    double sumQty = 0.0;
 	    for (int i = 0; i < this.grdViewProduct.RowCount; i++)
 	    {
-		double num2 =
+		double rowQty =
 		    !string.IsNullOrEmpty(this.grdViewProduct.GetRowCellValue(i, "QUANTITY").ToString())
 			? Convert.ToDouble(this.grdViewProduct.GetRowCellValue(i, "QUANTITY").ToString())
 			: 0.0;
-		sumQty += num2;
+		sumQty += rowQty;
 	    }
 	    if (sumQty != 0.0)
 	    {
@@ -491,8 +491,8 @@ namespace AccountManager
 
 	private void CalProductShare()
 	{
-	    double num2 = 0.0;
-	    double num3 = 0.0;
+	    double productsAmount = 0.0;
+	    double totalAmount = 0.0;
 	    DataTable productDt =
 		((DataView) this.grdViewProduct.DataSource).Table;
 	    double sumShare = 0.0;
@@ -557,7 +557,7 @@ namespace AccountManager
 
 		    if (qty != 0) dr["UNIT_PRICE_MAIN"] = Math.Round((((dr["AMOUNT_TOTAL"].ToString()).ToDouble()) / qty), AccountManager.Common.NUMBER_DIGIT);
 
-		    num2 += ((dr["AMOUNT_CC"].ToString()).ToDouble());
+		    productsAmount += ((dr["AMOUNT_CC"].ToString()).ToDouble());
 		    i++;
 		}
 		else if (this.ShareType == "2")
@@ -590,7 +590,7 @@ namespace AccountManager
 		    }
 		    if (qty != 0) dr["UNIT_PRICE_MAIN"] = Math.Round((((dr["AMOUNT_TOTAL"].ToString()).ToDouble()) / qty), AccountManager.Common.NUMBER_DIGIT);
 
-		    num2 += ((dr["AMOUNT_CC"].ToString()).ToDouble());
+		    productsAmount += ((dr["AMOUNT_CC"].ToString()).ToDouble());
 		    // amount_Tax collects what earlier rows received, so the last row can take sumShare
 		    // minus that sum.
 		    amount_Tax += double.Parse(dr["AMOUNT_SHARE"].ToString());
@@ -606,20 +606,20 @@ namespace AccountManager
 					 ((dr["VAT_ETC"].ToString()).ToDouble());
 		    if (qty != 0) dr["UNIT_PRICE_MAIN"] = Math.Round((((dr["AMOUNT_TOTAL"].ToString()).ToDouble()) / qty), AccountManager.Common.NUMBER_DIGIT);
 
-		    num2 += ((dr["AMOUNT_CC"].ToString()).ToDouble());
+		    productsAmount += ((dr["AMOUNT_CC"].ToString()).ToDouble());
 		}
 		dr.EndEdit();
-		num3 += ((dr["AMOUNT_TOTAL"].ToString()).ToDouble());
+		totalAmount += ((dr["AMOUNT_TOTAL"].ToString()).ToDouble());
 	    }
-	    // The products total is the sum of AMOUNT_CC shown rounded to whole units; num3 is
+	    // The products total is the sum of AMOUNT_CC shown rounded to whole units; totalAmount is
 	    // collected but not shown.
-	    this.textEditProductsAmount.Text = Math.Round(num2, 0).ToString();
+	    this.textEditProductsAmount.Text = Math.Round(productsAmount, 0).ToString();
 	}
 
 	private void CalProductShare2100()
 	{
-	    double num2 = 0.0;
-	    double num3 = 0.0;
+	    double productsAmount = 0.0;
+	    double totalAmount = 0.0;
 	    DataTable productDt =
 		((DataView) this.grdViewProduct.DataSource).Table;
 	    double sumShare = 0.0;
@@ -694,7 +694,7 @@ namespace AccountManager
 		    // NUMBER_DIGIT places.
 		    if (qty != 0) dr["UNIT_PRICE_MAIN"] = Math.Round((((dr["AMOUNT_TOTAL"].ToString()).ToDouble()) / qty), 0);
 
-		    num2 += ((dr["AMOUNT_CC"].ToString()).ToDouble());
+		    productsAmount += ((dr["AMOUNT_CC"].ToString()).ToDouble());
 		    amount_Tax += double.Parse(dr["AMOUNT_SHARE"].ToString());
 		    i++;
 		}
@@ -716,7 +716,7 @@ namespace AccountManager
 					 ((dr["VAT_ETC"].ToString()).ToDouble());
 		    if (qty != 0) dr["UNIT_PRICE_MAIN"] = Math.Round((((dr["AMOUNT_TOTAL"].ToString()).ToDouble()) / qty), 0);
 
-		    num2 += ((dr["AMOUNT_CC"].ToString()).ToDouble());
+		    productsAmount += ((dr["AMOUNT_CC"].ToString()).ToDouble());
 		    amount_Tax += double.Parse(dr["AMOUNT_SHARE"].ToString());
 		    i++;
 		}
@@ -727,12 +727,12 @@ namespace AccountManager
 					 ((dr["IMPORT_AMOUNT"].ToString()).ToDouble()) +
 					 ((dr["VAT_ETC"].ToString()).ToDouble());
 		    if (qty != 0) dr["UNIT_PRICE_MAIN"] = Math.Round((((dr["AMOUNT_TOTAL"].ToString()).ToDouble()) / qty), 0);
-		    num2 += ((dr["AMOUNT_CC"].ToString()).ToDouble());
+		    productsAmount += ((dr["AMOUNT_CC"].ToString()).ToDouble());
 		}
 		dr.EndEdit();
-		num3 += ((dr["AMOUNT_TOTAL"].ToString()).ToDouble());
+		totalAmount += ((dr["AMOUNT_TOTAL"].ToString()).ToDouble());
 	    }
-	    this.textEditProductsAmount.Text = Math.Round(num2, 0).ToString();
+	    this.textEditProductsAmount.Text = Math.Round(productsAmount, 0).ToString();
 	}
     }
 }
