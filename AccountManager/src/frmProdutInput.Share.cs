@@ -25,7 +25,7 @@ namespace AccountManager
 	{
 	    // Nothing is summed until the chit grid has a data source; after summing, product costs
 	    // are recalculated with whichever method VarSTOCKCALCNO selects.
-	    if ((object) this.grdViewChit.DataSource == null) return;
+	    if (this.grdViewChit.DataSource == null) return;
 	    DataTable temp = ((DataView) this.grdViewChit.DataSource).Table;
 	    this.textEditETCAmount.Text = temp.Compute("SUM(AMOUNT)", "") + "";
 	    if (AccountManager.Common.VarSTOCKCALCNO == 2) calculationProduct_FIFO();
