@@ -148,8 +148,8 @@ namespace AccountManager
                         // filled.
                         if (localdisplayCurrencyInGrid.DCWayCode != DisplayCurrencyWay.VND_FC)
                         {
-                            ((BandedGridView)bandedGridView1).CustomSummaryCalculate += grdView_CustomSummaryCalculate;
-                            ((BandedGridView)bandedGridView1).CustomRowCellEdit += new CustomRowCellEditEventHandler(grdView_CustomRowCellEdit);
+                            bandedGridView1.CustomSummaryCalculate += grdView_CustomSummaryCalculate;
+                            bandedGridView1.CustomRowCellEdit += new CustomRowCellEditEventHandler(grdView_CustomRowCellEdit);
                             bandedGridView1.CustomColumnDisplayText += bandedGridView1_CustomColumnDisplayText;
 
                             // Data is reloaded under the switched culture so captions come out in
@@ -170,17 +170,17 @@ namespace AccountManager
                 {
                     if (localdisplayCurrencyInGrid.DCWayCode != DisplayCurrencyWay.VND_FC)
                     {
-                        ((BandedGridView)bandedGridView1).DoubleClick += grdView_DoubleClick;
+                        bandedGridView1.DoubleClick += grdView_DoubleClick;
                         bandedGridView1.ColumnFilterChanged += grdView_ColumnFilterChanged;
-                        ((BandedGridView)bandedGridView1).ColumnWidthChanged += new ColumnEventHandler(grdView_ColumnWidthChanged);
-                        ((BandedGridView)bandedGridView1).CustomSummaryCalculate += grdView_CustomSummaryCalculate;
-                        ((BandedGridView)bandedGridView1).RowStyle += grdView_RowStyle;
+                        bandedGridView1.ColumnWidthChanged += new ColumnEventHandler(grdView_ColumnWidthChanged);
+                        bandedGridView1.CustomSummaryCalculate += grdView_CustomSummaryCalculate;
+                        bandedGridView1.RowStyle += grdView_RowStyle;
                         bandedGridView1.MouseDown += grdView_MouseDown;
                         bandedGridView1.MouseMove += grdView_MouseMove;
                         bandedGridView1.MouseUp += grdView_MouseUp;
                         bandedGridView1.Layout += grdView_Layout;
-                        ((BandedGridView)bandedGridView1).CustomSummaryCalculate += grdView_CustomSummaryCalculate;
-                        ((BandedGridView)bandedGridView1).CustomRowCellEdit += new CustomRowCellEditEventHandler(grdView_CustomRowCellEdit);
+                        bandedGridView1.CustomSummaryCalculate += grdView_CustomSummaryCalculate;
+                        bandedGridView1.CustomRowCellEdit += new CustomRowCellEditEventHandler(grdView_CustomRowCellEdit);
                         bandedGridView1.CustomColumnDisplayText += bandedGridView1_CustomColumnDisplayText;
 
                         getData(myGridControl1);
