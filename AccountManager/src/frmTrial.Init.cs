@@ -587,7 +587,7 @@ namespace AccountManager
                     return false;
                 }
 
-                DataSet dsResult = Net_Procedur.Instance.execute(Net_Define.Net_GetTrial_info, 0,
+                DataSet dsResult = Net_Procedur.Instance.execute(Net_Define.Net_GetTrial_info, Net_DB.Net_DB_Company,
                     new object[]{
                         Common.VarCARRYFORWARD_YMD.Substring(0, 6)
                         ,ucFCType1.getResult().FC_TYPE
@@ -686,7 +686,7 @@ namespace AccountManager
                     return dsResult;
                 }
 
-                dsResult = Net_Procedur.Instance.execute(Net_Define.Net_GetTrial_info, 0,
+                dsResult = Net_Procedur.Instance.execute(Net_Define.Net_GetTrial_info, Net_DB.Net_DB_Company,
                     new object[]{
                         Common.VarCARRYFORWARD_YMD.Substring(0, 6)
                         ,fcType
