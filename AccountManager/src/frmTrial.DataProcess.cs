@@ -40,8 +40,8 @@ namespace AccountManager
             // end differs from the carry-forward date.
             if ((Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2026" && Common.VarCARRYFORWARD_YMD != end)) setCurrentOpenningBalace(dv, begin, end);
 
-            double t;
-            double m;
+            double totalDeb;
+            double totalCdt;
             double pDeb;
             double pCdt;
             double pDeb_1;
@@ -73,12 +73,12 @@ namespace AccountManager
                     type = row["ACC_CD"].ToString().Substring(0, 1);
                 }
 
-                // t and m are local-currency debit and credit totals, each the opening amount plus
-                // the period amount. For example, preDeb 100, Deb 50, preCdt 30 and Cdt 40 give t
-                // = 150 and m = 70. That yields endDeb 80 and endCdt 0. Foreign-currency totals
+                // totalDeb and totalCdt are local-currency debit and credit totals, each the opening amount plus
+                // the period amount. For example, preDeb 100, Deb 50, preCdt 30 and Cdt 40 give totalDeb
+                // = 150 and totalCdt = 70. That yields endDeb 80 and endCdt 0. Foreign-currency totals
                 // are rounded to Common.NUMBER_DIGIT places before netting.
-                t = StringEx.ToDouble(row["preDeb"].ToString()) + StringEx.ToDouble(row["Deb"].ToString());
-                m = StringEx.ToDouble(row["preCdt"].ToString()) + StringEx.ToDouble(row["Cdt"].ToString());
+                totalDeb = StringEx.ToDouble(row["preDeb"].ToString()) + StringEx.ToDouble(row["Deb"].ToString());
+                totalCdt = StringEx.ToDouble(row["preCdt"].ToString()) + StringEx.ToDouble(row["Cdt"].ToString());
                 pDeb = Math.Round(StringEx.ToDouble(row["FC_preDeb"].ToString()) + StringEx.ToDouble(row["FC_Deb"].ToString()), Common.NUMBER_DIGIT);
                 pCdt = Math.Round(StringEx.ToDouble(row["FC_preCdt"].ToString()) + StringEx.ToDouble(row["FC_Cdt"].ToString()), Common.NUMBER_DIGIT);
 
@@ -108,11 +108,11 @@ namespace AccountManager
                         }
                         else
                         {
-                            // The closing balance is placed on one side only. When t equals m, the
-                            // debit side is 0 and the credit side gets m - t = 0.
-                            if (t - m > 0.0)
+                            // The closing balance is placed on one side only. When totalDeb equals totalCdt, the
+                            // debit side is 0 and the credit side gets totalCdt - totalDeb = 0.
+                            if (totalDeb - totalCdt > 0.0)
                             {
-                                row["endDeb"] = t - m;
+                                row["endDeb"] = totalDeb - totalCdt;
                                 row["endCdt"] = 0.0;
                                 row["FC_endDeb"] = pDeb - pCdt;
                                 row["FC_endCdt"] = 0.0;
@@ -120,7 +120,7 @@ namespace AccountManager
                             else
                             {
                                 row["endDeb"] = 0.0;
-                                row["endCdt"] = m - t;
+                                row["endCdt"] = totalCdt - totalDeb;
                                 row["FC_endDeb"] = 0.0;
                                 row["FC_endCdt"] = pCdt - pDeb;
                             }
@@ -130,9 +130,9 @@ namespace AccountManager
                     case "2":
                         if (row["ACC_CD"].ToString().IndexOf(Account_C200_Manager._s214) == 0)
                         {
-                            if (t - m > 0.0)
+                            if (totalDeb - totalCdt > 0.0)
                             {
-                                row["endDeb"] = t - m;
+                                row["endDeb"] = totalDeb - totalCdt;
                                 row["endCdt"] = 0;
                                 row["FC_endDeb"] = pDeb - pCdt;
                                 row["FC_endCdt"] = 0;
@@ -140,16 +140,16 @@ namespace AccountManager
                             else
                             {
                                 row["endDeb"] = 0;
-                                row["endCdt"] = m - t;
+                                row["endCdt"] = totalCdt - totalDeb;
                                 row["FC_endDeb"] = 0;
                                 row["FC_endCdt"] = pCdt - pDeb;
                             }
                         }
                         else if ((row["ACC_CD"].ToString().IndexOf(Account_C200_Manager._s131) != 0 || row["ACC_CD"].ToString().Length != 3))
                         {
-                            if (t - m > 0.0)
+                            if (totalDeb - totalCdt > 0.0)
                             {
-                                row["endDeb"] = t - m;
+                                row["endDeb"] = totalDeb - totalCdt;
                                 row["endCdt"] = 0;
                                 row["FC_endDeb"] = pDeb - pCdt;
                                 row["FC_endCdt"] = 0;
@@ -157,7 +157,7 @@ namespace AccountManager
                             else
                             {
                                 row["endDeb"] = 0;
-                                row["endCdt"] = m - t;
+                                row["endCdt"] = totalCdt - totalDeb;
                                 row["FC_endDeb"] = 0;
                                 row["FC_endCdt"] = pCdt - pDeb;
                             }
@@ -170,9 +170,9 @@ namespace AccountManager
                         // Only the _s331 exclusion differs.
                         if (row["ACC_CD"].ToString().IndexOf(Account_C200_Manager._s333) == 0 || row["ACC_CD"].ToString().IndexOf(Account_C200_Manager._s413) == 0 || row["ACC_CD"].ToString().IndexOf(Account_C200_Manager._s421) == 0)
                         {
-                            if (t - m > 0.0)
+                            if (totalDeb - totalCdt > 0.0)
                             {
-                                row["endDeb"] = t - m;
+                                row["endDeb"] = totalDeb - totalCdt;
                                 row["endCdt"] = 0;
                                 row["FC_endDeb"] = pDeb - pCdt;
                                 row["FC_endCdt"] = 0;
@@ -180,7 +180,7 @@ namespace AccountManager
                             else
                             {
                                 row["endDeb"] = 0;
-                                row["endCdt"] = m - t;
+                                row["endCdt"] = totalCdt - totalDeb;
                                 row["FC_endDeb"] = 0;
                                 row["FC_endCdt"] = pCdt - pDeb;
                             }
@@ -191,9 +191,9 @@ namespace AccountManager
                             // Every other code in classes 3 and 4 is netted.
                             if ((row["ACC_CD"].ToString().IndexOf(Account_C200_Manager._s331) != 0 || row["ACC_CD"].ToString().Length != 3))
                             {
-                                if (t - m > 0.0)
+                                if (totalDeb - totalCdt > 0.0)
                                 {
-                                    row["endDeb"] = t - m;
+                                    row["endDeb"] = totalDeb - totalCdt;
                                     row["endCdt"] = 0;
                                     row["FC_endDeb"] = pDeb - pCdt;
                                     row["FC_endCdt"] = 0;
@@ -201,7 +201,7 @@ namespace AccountManager
                                 else
                                 {
                                     row["endDeb"] = 0;
-                                    row["endCdt"] = m - t;
+                                    row["endCdt"] = totalCdt - totalDeb;
                                     row["FC_endDeb"] = 0;
                                     row["FC_endCdt"] = pCdt - pDeb;
                                 }
@@ -209,9 +209,9 @@ namespace AccountManager
                         }
                         break;
                     default:
-                        if (t - m > 0.0)
+                        if (totalDeb - totalCdt > 0.0)
                         {
-                            row["endDeb"] = t - m;
+                            row["endDeb"] = totalDeb - totalCdt;
                             row["endCdt"] = 0;
                             row["FC_endDeb"] = pDeb - pCdt;
                             row["FC_endCdt"] = 0;
@@ -219,7 +219,7 @@ namespace AccountManager
                         else
                         {
                             row["endDeb"] = 0;
-                            row["endCdt"] = m - t;
+                            row["endCdt"] = totalCdt - totalDeb;
                             row["FC_endDeb"] = 0;
                             row["FC_endCdt"] = pCdt - pDeb;
                         }
@@ -604,8 +604,8 @@ namespace AccountManager
                 string type;
                 type = row["ACC_CD"].ToString();
 
-                t = StringEx.ToDouble(row["preDeb"].ToString()) + StringEx.ToDouble(row["Deb"].ToString());
-                m = StringEx.ToDouble(row["preCdt"].ToString()) + StringEx.ToDouble(row["Cdt"].ToString());
+                totalDeb = StringEx.ToDouble(row["preDeb"].ToString()) + StringEx.ToDouble(row["Deb"].ToString());
+                totalCdt = StringEx.ToDouble(row["preCdt"].ToString()) + StringEx.ToDouble(row["Cdt"].ToString());
                 pDeb = Math.Round(StringEx.ToDouble(row["FC_preDeb"].ToString()) + StringEx.ToDouble(row["FC_Deb"].ToString()), Common.NUMBER_DIGIT);
                 pCdt = Math.Round(StringEx.ToDouble(row["FC_preCdt"].ToString()) + StringEx.ToDouble(row["FC_Cdt"].ToString()), Common.NUMBER_DIGIT);
 
@@ -616,9 +616,9 @@ namespace AccountManager
                 {
                     if ("0" == value)
                     {
-                        if (t - m > 0.0)
+                        if (totalDeb - totalCdt > 0.0)
                         {
-                            row["endDeb"] = t - m;
+                            row["endDeb"] = totalDeb - totalCdt;
                             row["endCdt"] = 0.0;
                             row["FC_endDeb"] = pDeb - pCdt;
                             row["FC_endCdt"] = 0.0;
@@ -626,7 +626,7 @@ namespace AccountManager
                         else
                         {
                             row["endDeb"] = 0.0;
-                            row["endCdt"] = m - t;
+                            row["endCdt"] = totalCdt - totalDeb;
                             row["FC_endDeb"] = 0.0;
                             row["FC_endCdt"] = pCdt - pDeb;
                         }
