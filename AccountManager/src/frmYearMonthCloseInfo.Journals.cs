@@ -258,8 +258,7 @@ namespace AccountManager
             {
                 foreach (DataRow row in slctAccCD)
                 {
-                    DataRow dr = row;
-                    string deptCD = dr["DEPARTMENT_CD"].ToString();
+                    string deptCD = row["DEPARTMENT_CD"].ToString();
 
                     // For this company code, 52121 is netted into 51131 instead of 5111.
                     if (BaseSingleton<Config>.Instance.configData.companyCD == "2140")
@@ -295,8 +294,7 @@ namespace AccountManager
             {
                 foreach (DataRow row in slctAccCD1)
                 {
-                    DataRow dr = row;
-                    string deptCD = dr["DEPARTMENT_CD"].ToString();
+                    string deptCD = row["DEPARTMENT_CD"].ToString();
 
                     DataRow[] tmpRow = dttAccount.Select(string.Format(@"ACC_CD = '{0}' AND DEPARTMENT_CD = '{1}'", Account_C200_Manager._s5111, deptCD));
                     if (tmpRow.Length == 0)
@@ -315,8 +313,7 @@ namespace AccountManager
             {
                 foreach (DataRow row in slctAccCD2)
                 {
-                    DataRow dr = row;
-                    string deptCD = dr["DEPARTMENT_CD"].ToString();
+                    string deptCD = row["DEPARTMENT_CD"].ToString();
 
                     DataRow[] tmpRow = dttAccount.Select(string.Format(@"ACC_CD = '{0}' AND DEPARTMENT_CD = '{1}'", Account_C200_Manager._s5112, deptCD));
                     if (tmpRow.Length == 0)
@@ -335,8 +332,7 @@ namespace AccountManager
             {
                 foreach (DataRow row in slctAccCD3)
                 {
-                    DataRow dr = row;
-                    string deptCD = dr["DEPARTMENT_CD"].ToString();
+                    string deptCD = row["DEPARTMENT_CD"].ToString();
 
                     DataRow[] tmpRow = dttAccount.Select(string.Format(@"ACC_CD = '{0}' AND DEPARTMENT_CD = '{1}'", Account_C200_Manager._s5111, deptCD));
                     if (tmpRow.Length == 0)

@@ -604,9 +604,8 @@ namespace AccountManager
                 // Fixed-asset closing is checked only for months after 201512. Earlier months are
                 // skipped and leave the flag true. The loop stops at the first month that fails,
                 // so the flag stays false.
-                foreach (string item in ymList)
+                foreach (string yearmonth in ymList)
                 {
-                    string yearmonth = item;
                     int yearmonth_num = Convert.ToInt32(yearmonth);
                     if (yearmonth_num > 201512)
                         bCheckFixed = Common.ISClosedMomthFixed(yearmonth);
@@ -617,9 +616,8 @@ namespace AccountManager
                         break;
                 }
                 // Cost closing is checked the same way, and also only for months after 201512.
-                foreach (string item in ymList)
+                foreach (string yearmonth in ymList)
                 {
-                    string yearmonth = item;
                     int yearmonth_num = Convert.ToInt32(yearmonth);
                     if (yearmonth_num > 201512)
                         bCheckCost = Common.ISClosedMomthCost(yearmonth);
