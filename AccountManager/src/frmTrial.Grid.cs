@@ -241,8 +241,7 @@ namespace AccountManager
                 // leaves the extra columns at their default width.
                 if (null != getWidth && getWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int w = getWidth[col.AbsoluteIndex];
-                    col.Width = w;
+                    col.Width = getWidth[col.AbsoluteIndex];
                 }
                 col.OptionsColumn.AllowEdit = false;
                 string strDisplayFormat = string.Empty;

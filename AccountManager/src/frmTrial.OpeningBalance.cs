@@ -94,8 +94,7 @@ namespace AccountManager
 			    }
                 if(null != intColWidths && intColWidths.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int n = intColWidths[col.AbsoluteIndex];
-                    col.Width = n;
+                    col.Width = intColWidths[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = false;
