@@ -328,8 +328,7 @@ namespace AccountManager
                 // returns columns in the same order.
                 if (null != columnIndex && columnIndex.Length > item.AbsoluteIndex && item.AbsoluteIndex >= 0)
                 {
-                    int w = columnIndex[item.AbsoluteIndex];
-                    item.Width = w;
+                    item.Width = columnIndex[item.AbsoluteIndex];
                 }
 
                 item.OptionsColumn.AllowEdit = false;
