@@ -670,7 +670,7 @@ namespace AccountManager
                 foreach (string sQery in queryList)
                 {
                     query = sQery;
-                    DataSet ds = Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
+                    Net_Procedur.Instance.execute(query, Net_DB.Net_DB_Company);
                 }
 
                 queryList.Clear();
