@@ -172,7 +172,7 @@ namespace AccountManager
                 rpCustomer.View.Columns["CUSTOMER_USER_CD"].Caption = LanguageManager.Instance.getLanguage("CUSTOMER_USER_CD");
                 rpCustomer.DisplayMember = "CUSTOMER_NM";
                 rpCustomer.ValueMember = "CUSTOMER_CD";
-                col.ColumnEdit = (RepositoryItem)rpCustomer;
+                col.ColumnEdit = rpCustomer;
             }
         }
 
@@ -467,7 +467,7 @@ namespace AccountManager
                     rpCustomer.View.Columns["CUSTOMER_USER_CD"].Caption = LanguageManager.Instance.getLanguage("CUSTOMER_USER_CD");
                     rpCustomer.DisplayMember = "CUSTOMER_NM";
                     rpCustomer.ValueMember = "CUSTOMER_CD";
-                    col.ColumnEdit = (RepositoryItem)rpCustomer;
+                    col.ColumnEdit = rpCustomer;
                     col.Caption = LanguageManager.Instance.getLanguage("CUSTOMER");
                     col.OptionsColumn.AllowEdit = true;
                     col.BestFit();
@@ -524,7 +524,7 @@ namespace AccountManager
                     rpDebitLookUpEdit.DisplayMember = LanguageManager.Instance.getLanguage("ACC_CD");
                     rpDebitLookUpEdit.ValueMember = LanguageManager.Instance.getLanguage("ACC_CD");
                     rpDebitLookUpEdit.EditValueChanged += new System.EventHandler(debitCD_EditValueChanged);
-                    col.ColumnEdit = (RepositoryItem)rpDebitLookUpEdit;
+                    col.ColumnEdit = rpDebitLookUpEdit;
                     col.Width = 30;
                 }
                 else if (col.FieldName.ToUpper() == "CREDIT")//대변
@@ -559,7 +559,7 @@ namespace AccountManager
                     rpCreditLookUpEdit.ValueMember = LanguageManager.Instance.getLanguage("ACC_CD");
                     // Both account editors share one handler, which commits the edit right away.
                     rpCreditLookUpEdit.EditValueChanged += new System.EventHandler(debitCD_EditValueChanged);
-                    col.ColumnEdit = (RepositoryItem)rpCreditLookUpEdit;
+                    col.ColumnEdit = rpCreditLookUpEdit;
                     col.Width = 30;
                 }
                 else if (col.FieldName.ToUpper() == "REMARK" || col.FieldName.ToUpper().IndexOf("DESCRIPTION1") >= 0)
@@ -613,7 +613,7 @@ namespace AccountManager
                     // The kind lookup stores VALUE but shows only NAME. SaveData parses the stored
                     // VALUE as an int.
                     rpChitTypeLookUpEdit.Columns["VALUE"].Visible = false;
-                    col.ColumnEdit = (RepositoryItem)rpChitTypeLookUpEdit;
+                    col.ColumnEdit = rpChitTypeLookUpEdit;
                     col.Caption = LanguageManager.Instance.getLanguage("CHIT_TYPE");
                     col.BestFit();
                 }
@@ -649,7 +649,7 @@ namespace AccountManager
                     rpChitLookUpEdit.DisplayMember = "CHIT_TYPE";
                     rpChitLookUpEdit.ValueMember = "CHIT_TYPE";
                     rpChitLookUpEdit.EditValueChanged += new System.EventHandler(cboChitType_EditValueChanged);
-                    col.ColumnEdit = (RepositoryItem)rpChitLookUpEdit;
+                    col.ColumnEdit = rpChitLookUpEdit;
                     col.Width = 40;
                     col.Caption = LanguageManager.Instance.getLanguage("lblkind_nm");
                 }

@@ -634,7 +634,7 @@ namespace AccountManager
                 DateTime dateTo = (DateTime)ucDate11.getResult()[1];
 
                 object objBankInfo = cboxBankInfo.EditValue;
-                string statusData = (string)ucType12.getResult();
+                string statusData = ucType12.getResult();
 
                 // Dates are sent as yyyyMMdd, e.g. 2024-03-01 becomes "20240301". The other three
                 // arguments are escaped because they sit inside quotes.

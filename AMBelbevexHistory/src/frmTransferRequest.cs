@@ -890,7 +890,7 @@ namespace AccountManager
         #region getData and setGridView
         private void getData(DevExpress.XtraGrid.GridControl grid)
         {
-            string sStatus = (string)ucType12.getResult();
+            string sStatus = ucType12.getResult();
 
             ButtonApprove.Enabled = sStatus == "0" && IS_FIRM_BANKING1 == "1";
             ButtonNotApprove.Enabled = sStatus == "0" && (IS_FIRM_BANKING1 == "1" || IS_FIRM_BANKING1 == "2");
