@@ -74,7 +74,7 @@ namespace AccountManager
                     // Parent.Parent is expected to be the MDI parent form; if this window is not
                     // hosted two levels below it, the cast yields null and the loop throws.
                     DevExpress.XtraEditors.XtraForm oFormTemp = this.Parent.Parent as XtraForm;
-                    foreach (Form mdiformname in ((Form)oFormTemp).MdiChildren)
+                    foreach (Form mdiformname in oFormTemp.MdiChildren)
                     {
                         if (mdiformname.Name == "frmTransferRequest" ||
                             mdiformname.Name == "frmTransferMoney" ||

@@ -495,7 +495,7 @@ namespace AccountManager
 
         protected override DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter()
         {
-            return (DevExpress.Skins.XtraForm.FormPainter)new MyFormPainter((Control)this, (DevExpress.Skins.ISkinProvider)this.LookAndFeel);
+            return new MyFormPainter(this, this.LookAndFeel);
         }
 
         //Load product information list
