@@ -40,8 +40,7 @@ namespace AccountManager
         title5 = title5 == string.Empty ? "Reciprocal Slip" : title5;        
         chitTypeTable.Rows.Add(title5, ((int)AM_Enums.전표종류.Clearing_debt).ToString());
 
-        DataView dataView = new DataView(chitTypeTable);
-        return dataView;
+        return new DataView(chitTypeTable);
       }
     }
 
@@ -60,8 +59,7 @@ namespace AccountManager
         changeStockTypeTable.Rows.Add(LanguageManager.Instance.getLanguage("rpt_txttitle_06"), ((int)AM_Enums.재고이관종류.입고).ToString());
         changeStockTypeTable.Rows.Add(LanguageManager.Instance.getLanguage("rpt_txttitle_07"), ((int)AM_Enums.재고이관종류.출고).ToString());
         changeStockTypeTable.Rows.Add(LanguageManager.Instance.getLanguage("rpt_txttitle_08"), ((int)AM_Enums.재고이관종류.입출고).ToString());
-        DataView dataView = new DataView(changeStockTypeTable);
-        return dataView;
+        return new DataView(changeStockTypeTable);
       }
     }
     #endregion
@@ -80,8 +78,7 @@ namespace AccountManager
         vatTable.Rows.Add("Yes", "1");
         // Blank VALUE also maps to "No", so rows whose flag was never set still display a caption.
         vatTable.Rows.Add("No", String.Empty);        
-        DataView dataView = new DataView(vatTable);
-        return dataView;
+        return new DataView(vatTable);
       }
     }
 
@@ -99,8 +96,7 @@ namespace AccountManager
         inventoryTable.Rows.Add("Yes", "1");
         // Same as the VAT list: an empty stored value displays as "No".
         inventoryTable.Rows.Add("No", String.Empty);
-        DataView dataView = new DataView(inventoryTable);
-        return dataView;
+        return new DataView(inventoryTable);
       }
     }
     
@@ -393,8 +389,7 @@ namespace AccountManager
         table.Rows.Add(LanguageManager.Instance.getLanguage("AMOUNT"), "AMOUNT");
         table.Rows.Add(LanguageManager.Instance.getLanguage("DESCRIPTION"), "DESCRIPTION");
         table.Rows.Add(LanguageManager.Instance.getLanguage("USERNM"), "USERNM");
-        DataView view = new DataView(table);
-        return view;
+        return new DataView(table);
       }
     }
 

@@ -12,8 +12,7 @@ namespace AccountManager
         /// </summary>
         public static GridControlSetting SettingProperties(this GridControl gridControl, code menu, GridType gridType = GridType.검색)
         {
-            GridControlSetting setting = new GridControlSetting(menu, gridControl, gridType);
-            return setting;
+            return new GridControlSetting(menu, gridControl, gridType);
         }
     }
 }

@@ -27,9 +27,7 @@ namespace AccountManager
             // empty string. The procedure therefore gets year type '1' with no state, input,
             // customer, store or product filter.
             string query = "CALL getInventory_Input('1', '', '', '', '', '" + EscapeSql(BaseSingleton<Config>.Instance.configData.languages)  + "', '', '', '');";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
-
-            return ds;
+            return BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
         }
 
         /// <summary>

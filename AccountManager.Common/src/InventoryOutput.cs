@@ -24,9 +24,7 @@ namespace AccountManager
     {
       // Type '1' with only the language filled lists all issue records.
       string query = string.Format("CALL getInventory_Output('1', '', '', '', '', '{0}', '', '', '');", EscapeSql(Utils.BaseSingleton<Config>.Instance.configData.languages));
-      DataSet inoutput_DataSet = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
-
-      return inoutput_DataSet;
+      return Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
     }
 
     //조건별 출고 리스트 반환

@@ -60,8 +60,7 @@ namespace AccountManager
         public bool load(string filePath)
         {
             BaseSingleton<Config>.Instance.getConfig(filePath);
-            bool _ret = reLoad();
-            return _ret;
+            return reLoad();
         }
         public bool reLoad()
         {

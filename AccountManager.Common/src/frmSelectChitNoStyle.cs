@@ -39,8 +39,7 @@ namespace AccountManager
         #region Form Event
         protected override DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter()
         {
-            MyFormPainter obj = new MyFormPainter(this, this.LookAndFeel);
-            return obj;
+            return new MyFormPainter(this, this.LookAndFeel);
         }
         #endregion
 

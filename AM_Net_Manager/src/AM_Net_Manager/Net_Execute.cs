@@ -22,9 +22,7 @@ namespace AM_Net_Manager
             if (BaseSingleton<AccountManager.GlobalData>.Instance.data.Unicode != null)
                 query = CompoundToUnicode(query);
 
-            DataSet ds = sqlExeDataSet(query, conn);
-
-            return ds;
+            return sqlExeDataSet(query, conn);
         }
 
         public DataSet execute(string query, MySqlConnection conn)
@@ -33,9 +31,7 @@ namespace AM_Net_Manager
             if (BaseSingleton<AccountManager.GlobalData>.Instance.data.Unicode != null)
                 query = CompoundToUnicode(query);
 
-            DataSet ds = sqlExeDataSet(query, conn);
-
-            return ds;
+            return sqlExeDataSet(query, conn);
         }
 
         private DataSet sqlExeDataSet(string query, MySqlConnection conn)
@@ -119,9 +115,7 @@ namespace AM_Net_Manager
         {
             string strSqlQuery = this.getSQLQuery(param);
 
-            string sqlQuery = "call " + procedureName + "(" + strSqlQuery + ");";
-
-            return sqlQuery;
+            return "call " + procedureName + "(" + strSqlQuery + ");";
         }
         
         public string getSQLQuery(Object[] param, string formatDate = "yyyyMMdd")

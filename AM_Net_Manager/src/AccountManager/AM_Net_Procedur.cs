@@ -698,9 +698,7 @@ namespace AccountManager
                 query = netExecute.getSQLQuery(param, "yyyyMMdd");
             }
 
-            string q = "call " + procedureName + "(" + query + ");";
-
-            return q;
+            return "call " + procedureName + "(" + query + ");";
         }
 
         /// <summary>
