@@ -984,9 +984,7 @@ namespace AccountManager
             }
             strSql += ";";
 
-            DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
-
-            return result;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
         }
 
         private DataTable getBillLossTable(string formsymbol, string billsymbol, DateTime startDate, DateTime endDate)
@@ -1013,9 +1011,7 @@ namespace AccountManager
             }
             strSql += ";";
 
-            DataTable result = BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
-
-            return result;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(strSql, Net_DB.Net_DB_Company);
         }
 
         private DataTable createDataSource(DataTable billInfoTable, DataTable billLossTable)

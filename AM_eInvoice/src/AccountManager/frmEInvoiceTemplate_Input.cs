@@ -1268,8 +1268,7 @@ namespace AccountManager
         public Image byteArrayToImage(byte[] byteArrayIn)
         {
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
 
         /// <summary>
@@ -1313,9 +1312,7 @@ namespace AccountManager
                             "AND A.TEMPLATE_CD != '" + escapeSqlValue(_sTemplateCD) + "' " +
                             "group by A.LOGO_NM;";
 
-            DataTable dt = Net_Procedur.Instance.executeTable(sQuery);
-
-            return dt;
+            return Net_Procedur.Instance.executeTable(sQuery);
         }
 
         private DataTable getDatatableBACKGROUND(string _sTemplateCD = "")
@@ -1327,9 +1324,7 @@ namespace AccountManager
                             "AND A.TEMPLATE_CD != '" + escapeSqlValue(_sTemplateCD) + "' " +
                             "group by A.BACKGROUND_NM;";
 
-            DataTable dt = Net_Procedur.Instance.executeTable(sQuery);
-
-            return dt;
+            return Net_Procedur.Instance.executeTable(sQuery);
         }
 
         private DataTable getDatatableReportTemplate()
@@ -1339,9 +1334,7 @@ namespace AccountManager
                             "where ifnull(A.ISDEL,'0') <> '1';";
 
             // Layouts are read from the default connection, not the one used for templates.
-            DataTable dt = Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
-
-            return dt;
+            return Net_Procedur.Instance.executeTable(sQuery, Net_DB.Net_DB_Company);
         }
 
         #endregion

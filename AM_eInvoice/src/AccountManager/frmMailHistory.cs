@@ -631,8 +631,7 @@ namespace AccountManager
             // The name column is chosen by the configured language suffix. Kinds with ISDEL = 1
             // are left out, and a null ISDEL counts as active.
             string sqlString = "SELECT BILLKIND_CD AS CD, BILLKIND_NM_" + Utils.BaseSingleton<Config>.Instance.configData.languages + " AS NM, BILLKIND_SYMBOL FROM bill_kind_einvoice WHERE (ISDEL IS NULL OR ISDEL != '1') ORDER BY BILLKIND_CD";
-            DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlString, Net_DB.Net_DB_Company);
-            return dt;
+            return Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(sqlString, Net_DB.Net_DB_Company);
         }
 
         /// <summary>
