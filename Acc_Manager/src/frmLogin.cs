@@ -194,7 +194,7 @@ namespace AccountManager
 		private void cboLang_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string sCountry = Config.Instance.configData.languages;
-            if (Common.VarCOMPANY_TYPE == 4)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG)
             {
                 int i = this.cboLang.SelectedIndex;
                 if (i == 0)
@@ -202,7 +202,7 @@ namespace AccountManager
                 else
                     sCountry = "ENG";
             }
-            else if (Common.VarCOMPANY_TYPE == 5)
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
             {
                 sCountry = "VIET";
             }
@@ -299,17 +299,17 @@ namespace AccountManager
 					DataRow dr = dtVietInfo.Rows[0];
 					int nCOMPANY_TYPE = StringEx.ToInt32(dr["COMPANY_TYPE"].ToString());
 					Common.VarCOMPANY_TYPE = nCOMPANY_TYPE;
-					if (nCOMPANY_TYPE == 4)
+					if (nCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG)
 					{
 						this.cboLang.Items.Clear();
 						this.cboLang.Items.AddRange(new object[] {
                     "Việt Nam (Việt)",
                     "United States (English)"});
-						if (currLangCountry == 5)
+						if (currLangCountry == (int)COMPANY_TYPE.VIET)
 						{
 							this.cboLang.SelectedIndex = 0; //베트남 무조건 0
 						}
-						else if (currLangCountry == 4)
+						else if (currLangCountry == (int)COMPANY_TYPE.VIET_ENG)
 						{
 							this.cboLang.SelectedIndex = i;
 						}
@@ -321,7 +321,7 @@ namespace AccountManager
 								this.cboLang.SelectedIndex = i - 1;
 						}
 					}
-					else if (nCOMPANY_TYPE == 5)
+					else if (nCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
 					{
 						this.cboLang.Items.Clear();
 						this.cboLang.Items.AddRange(new object[] {
@@ -335,11 +335,11 @@ namespace AccountManager
                     "Việt Nam (Việt)",
                     "대한민국 (한국어)",
                     "United States (English)"});
-						if (currLangCountry == 5)
+						if (currLangCountry == (int)COMPANY_TYPE.VIET)
 						{
 							this.cboLang.SelectedIndex = 0; //베트남 무조건 0
 						}
-						else if (currLangCountry == 4)
+						else if (currLangCountry == (int)COMPANY_TYPE.VIET_ENG)
 						{
 							if (0 == i)
 								this.cboLang.SelectedIndex = 0; //베트남 무조건 0

@@ -530,7 +530,7 @@ namespace AccountManager
                 }
             }
 
-            if (Common.VarCOMPANY_TYPE == 4)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG)
             {
                 if (menuCode != AccessMenuCode.CHIT && this.radioGroup1.Properties.Items.Count == 3)
                 {
@@ -552,7 +552,7 @@ namespace AccountManager
                 radioGroup1.Properties.Items[0].Description = LanguageManager.Instance.getLanguage("lblVIET");
                 radioGroup1.Properties.Items[1].Description = LanguageManager.Instance.getLanguage("lblENG");
             }
-            else if (Common.VarCOMPANY_TYPE == 5)
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
             {
                 if (this.radioGroup1.Properties.Items.Count == 3)
                 {

@@ -1221,7 +1221,7 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
     private void setLanguageforControls()
     {
         string str;
-        if (Common.VarCOMPANY_TYPE == 3)
+        if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
         {
             str = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_120");
             // The title keeps the text after the first "]" and the character after it. For

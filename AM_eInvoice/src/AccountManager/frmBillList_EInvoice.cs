@@ -364,7 +364,7 @@ namespace AccountManager
         {
             // For company type 3 the title is the menu text after "]" and one more character.
             // Example: "[B] Bills" gives "Bills".
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string metaFrmName = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_122");
                 int idx = metaFrmName.IndexOf("]");

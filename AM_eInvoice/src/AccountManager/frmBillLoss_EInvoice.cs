@@ -293,7 +293,7 @@ namespace AccountManager
             // For company type 3 the title is the text after ']' plus one character in a language
             // entry; otherwise the localised title replaces what follows "] " in the current
             // title.
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string s11 = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_121");
                 int idx1 = s11.IndexOf(']');

@@ -290,7 +290,7 @@ namespace AccountManager
         #region --- | Language Management | ---
         private void setLanguageforControls()
         {
-            if (AccountManager.Common.VarCOMPANY_TYPE == 3)
+            if (AccountManager.Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string billreleaseSelect = LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_119", true);
                 int i = billreleaseSelect.IndexOf(']');

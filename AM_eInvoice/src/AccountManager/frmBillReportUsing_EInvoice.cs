@@ -192,7 +192,7 @@ namespace AccountManager
         {
             // For this company type the title comes from a menu caption. The part before ']' and
             // the one character after it are dropped. For example, "[X] Name" becomes "Name".
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 string sLanguage = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_123", true);
                 int idx = sLanguage.IndexOf(']');

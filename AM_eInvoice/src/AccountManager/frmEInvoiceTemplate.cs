@@ -156,7 +156,7 @@ namespace AccountManager {
 
 
         private void setLanguageforControls() {
-            if (Common.VarCOMPANY_TYPE == 3) {
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER) {
                 string меnuTittle = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_125", true);
                 // The menu title is taken from just after the first ']' plus one more character,
                 // e.g. "[AB] Template" gives "Template"; a title with no ']' gives IndexOf -1 and
