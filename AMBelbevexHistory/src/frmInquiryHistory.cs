@@ -259,7 +259,7 @@ namespace AccountManager
                             {
                                 dr["ReceiverPayer"] = string.Concat(dr["Remark"]);
                             }
-                            dr["CHIT_KIND"] = 3;
+                            dr["CHIT_KIND"] = (int)AM_Enums.전표종류.대체전표;
                             dr["CHIT_NO"] = LanguageManager.Instance.getLanguage("AUTO_INSERT", true);//"자동부여";
                             dr["CHIT_TYPE"] = LanguageManager.Instance.getLanguage("CHIT_NO_MANAGER", true);//"전표번호수동부여";
                             dr["CHIT_YM"] = ((DateTime)dr["CHIT_YMD"]).ToString("yyMM");
