@@ -56,7 +56,7 @@ namespace AccountManager
 
 		private void Initialization()
 		{
-			UpdtaeUI();
+			UpdateUI();
 		}
 
 		private void RegistEvents()
@@ -65,7 +65,7 @@ namespace AccountManager
 			cbxTarget.SelectedValueChanged += new EventHandler(cbxTarget_SelectedValueChanged);
 		}
 
-		private void UpdtaeUI()
+		private void UpdateUI()
 		{
 			btnOK.Text = LanguageManager.Instance.getLanguage("btnOK");
 
