@@ -170,9 +170,9 @@ namespace Language {
             if (null != this.gridView) {
                 // Guards against check events for items that have no matching field name.
                 if (this.gridColumnVisibleList.Count > e.Index) {
-                    bool bool_State     = (CheckState.Checked == e.State) ? true : false;
+                    bool isChecked      = (CheckState.Checked == e.State) ? true : false;
                     string gridFieldName = this.gridColumnVisibleList[e.Index].ToString();
-                    this.gridView.Columns[gridFieldName].Visible = bool_State;
+                    this.gridView.Columns[gridFieldName].Visible = isChecked;
                 }
             }
         }
@@ -247,9 +247,9 @@ namespace Language {
                     CheckState checkState   = CheckState.Checked;
                     checkedListBoxItem.CheckState   = checkState;
                     if (null != this.gridView) {
-                        bool bool_State = (CheckState.Checked == checkState) ? true : false;
+                        bool isChecked = (CheckState.Checked == checkState) ? true : false;
                         string gridFieldName = this.gridColumnVisibleList[i].ToString();
-                        this.gridView.Columns[gridFieldName].Visible = bool_State;
+                        this.gridView.Columns[gridFieldName].Visible = isChecked;
                     }
                 }
             }
@@ -326,8 +326,8 @@ namespace Language {
                         } else if (value.Length > i) {
                             CheckState checkState   = (CheckState)(("1" == value[i].ToString()) ? 1 : 0);
                             checkedListBoxItem.CheckState   = checkState;
-                            bool bool_State   = (CheckState.Checked == checkState) ? true : false;
-                            this.gridView.Columns[gridFieldName].Visible = bool_State;
+                            bool isChecked    = (CheckState.Checked == checkState) ? true : false;
+                            this.gridView.Columns[gridFieldName].Visible = isChecked;
                         }
 
                     }
@@ -393,9 +393,9 @@ namespace Language {
                     else if (0 == col.FieldName.IndexOf("MG_DESC_"))            text = LanguageManager.Instance.getLanguage("lblManagement_Name");
                     else if (0 == col.FieldName.IndexOf("ACCOUNT_NUM"))         text = LanguageManager.Instance.getLanguage("lblAccountNumber");
                     else                                                        text = LanguageManager.Instance.getLanguage(col.FieldName);
-                    bool bool_State             = true;
+                    bool isChecked              = true;
                     this.gridColumnVisibleList.Add(col.FieldName);
-                    this.checkedListBoxControl.Items.Add(text, bool_State);
+                    this.checkedListBoxControl.Items.Add(text, isChecked);
                 }
             }
         }
