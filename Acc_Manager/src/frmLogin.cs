@@ -294,7 +294,7 @@ namespace AccountManager
 
 				if (null != dtVietInfo && dtVietInfo.Rows.Count > 0)
 				{
-					int currLangCountry = Common.VarCOMPANY_TYPE;
+					int prevCompanyType = Common.VarCOMPANY_TYPE;
 					int i = this.cboLang.SelectedIndex;
 					DataRow dr = dtVietInfo.Rows[0];
 					int nCOMPANY_TYPE = StringEx.ToInt32(dr["COMPANY_TYPE"].ToString());
@@ -305,11 +305,11 @@ namespace AccountManager
 						this.cboLang.Items.AddRange(new object[] {
                     "Việt Nam (Việt)",
                     "United States (English)"});
-						if (currLangCountry == (int)COMPANY_TYPE.VIET)
+						if (prevCompanyType == (int)COMPANY_TYPE.VIET)
 						{
 							this.cboLang.SelectedIndex = 0; //베트남 무조건 0
 						}
-						else if (currLangCountry == (int)COMPANY_TYPE.VIET_ENG)
+						else if (prevCompanyType == (int)COMPANY_TYPE.VIET_ENG)
 						{
 							this.cboLang.SelectedIndex = i;
 						}
@@ -335,11 +335,11 @@ namespace AccountManager
                     "Việt Nam (Việt)",
                     "대한민국 (한국어)",
                     "United States (English)"});
-						if (currLangCountry == (int)COMPANY_TYPE.VIET)
+						if (prevCompanyType == (int)COMPANY_TYPE.VIET)
 						{
 							this.cboLang.SelectedIndex = 0; //베트남 무조건 0
 						}
-						else if (currLangCountry == (int)COMPANY_TYPE.VIET_ENG)
+						else if (prevCompanyType == (int)COMPANY_TYPE.VIET_ENG)
 						{
 							if (0 == i)
 								this.cboLang.SelectedIndex = 0; //베트남 무조건 0
