@@ -29,7 +29,7 @@ namespace AccountManager
         List<System.Data.DataRow> listNewInsertRow = new List<System.Data.DataRow>();
         private void init()
         {
-            ucType12.init(GetDTStatus(), (code)54, "MSG_STATUS");
+            ucType12.init(GetDTStatus(), code.NORMAL_TYPE, "MSG_STATUS");
 
             sPathLocalSend = Application.StartupPath + @"\fb\snd\";
             sPathLocalSend_Plain = Application.StartupPath + @"\fb\snd\plain\";
@@ -1142,7 +1142,7 @@ namespace AccountManager
         private void setLanguageforControls()
         {
             ucDate11.changeLanguage();
-            ucType12.changeLanguage(GetDTStatus(), (code)54);
+            ucType12.changeLanguage(GetDTStatus(), code.NORMAL_TYPE);
 
             buttonSearch.Text = BaseSingleton<LanguageManager>.Instance.getLanguage("btnSer", true);
             String sText = BaseSingleton<LanguageManager>.Instance.getLanguage(Convert.ToString(this.Tag), true);

@@ -3,8 +3,8 @@ namespace AccountManager
     /// <summary>
     /// 화면/목록 구분 코드: what a shared helper is working for (Common.SetCombo's first row,
     /// Common.CASH_BANK_FilterSetting, GridControlSetting's layout per report, frmMoveToOtherCode's
-    /// code kind, the list kinds of the pickers). Screens also pass two of them as numbers:
-    /// (code)29 for a list with an "all" row and (code)54 for the plain type lists. The others
+    /// code kind, the list kinds of the pickers). Two of them stand apart: Show_All (29) for a
+    /// list with an "all" row and NORMAL_TYPE (54) for the plain type lists. The others
     /// start at 100, so that (int)code used as a numbering key (cdgen_info.TYPE_CD through
     /// Common.GetMAXCode) does not meet the voucher kinds 1..6 of AM_Enums.전표종류.
     /// </summary>
