@@ -50,7 +50,7 @@ namespace Language {
         /// Fixed length of a saved layout value. Columns beyond 100 are never stored.
         /// </summary>
         private readonly int iValueLength           = 100;
-        private AccessMenuCode menuCode             = (AccessMenuCode)0;
+        private AccessMenuCode menuCode             = AccessMenuCode.NONE;
         private string type                         = string.Empty;
         private GridView gridView                   = null;
         private string saveName                     = string.Empty;
