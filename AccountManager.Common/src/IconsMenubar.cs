@@ -332,7 +332,7 @@ namespace AccountManager
         /// The default 128 is only the peClose bit, so a bar built with the parameterless
         /// constructor shows just the close icon.
         /// </summary>
-        private int iconMenuFlag = 128;                //(default)
+        private int iconMenuFlag = (int)IconsMenu.IconsMenu_Close; //(default)
         #endregion
 
         #region Constructor
