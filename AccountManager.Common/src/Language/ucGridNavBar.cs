@@ -324,7 +324,7 @@ namespace Language {
                             checkedListBoxItem.CheckState   = CheckState.Checked;
                             this.gridView.Columns[gridFieldName].Visible = true;
                         } else if (value.Length > i) {
-                            CheckState checkState   = (CheckState)(("1" == value[i].ToString()) ? 1 : 0);
+                            CheckState checkState   = ("1" == value[i].ToString()) ? CheckState.Checked : CheckState.Unchecked;
                             checkedListBoxItem.CheckState   = checkState;
                             bool isChecked    = (CheckState.Checked == checkState) ? true : false;
                             this.gridView.Columns[gridFieldName].Visible = isChecked;
