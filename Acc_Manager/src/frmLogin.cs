@@ -657,9 +657,9 @@ namespace AccountManager
 
 			//dataset amnote control           
 			String qEnx = "select * from amnote_control";
-			DataTable dt5 = Net_Procedur.Instance.executeTable(qEnx, Net_DB.Net_DB_Manager);
-			Common.dicAmNoteControl = dt5.AsEnumerable().ToDictionary<DataRow, string, string>(row => row.Field<string>("KEY"), row => row.Field<string>("VALUE"));
-			dt5 = null;
+			DataTable dtAmNoteControl = Net_Procedur.Instance.executeTable(qEnx, Net_DB.Net_DB_Manager);
+			Common.dicAmNoteControl = dtAmNoteControl.AsEnumerable().ToDictionary<DataRow, string, string>(row => row.Field<string>("KEY"), row => row.Field<string>("VALUE"));
+			dtAmNoteControl = null;
 
 			//dataset antivirus
 			String qAnti = "select * from antivirus_info where ifnull(is_del,'') != '1'";
