@@ -493,7 +493,7 @@ namespace AccountManager
 
             string queryType1;
 
-            sCURRENCY_CD = (string)ucType12.getResult();
+            sCURRENCY_CD = ucType12.getResult();
 
             // Periods starting before the currency start date are refused with a message. This
             // early return happens before the try block.
@@ -653,7 +653,7 @@ namespace AccountManager
             String sCURRENCY_CD = string.Empty;
             string sCURRENCY_NM = string.Empty;
 
-            sCURRENCY_CD = (string)ucType12.getResult();
+            sCURRENCY_CD = ucType12.getResult();
             if (sCURRENCY_CD == "ALL")
             {
                 sCURRENCY_CD = "";

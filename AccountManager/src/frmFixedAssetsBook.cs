@@ -147,7 +147,7 @@ namespace AccountManager
                 DateTime fromDate = (DateTime)ucDate11.getResult()[0];
                 DateTime toDate = (DateTime)ucDate11.getResult()[1];
                 // This holds the selected state value, not a culture code.
-                string cultureCD = (string)ucType12.getResult(); //this is actually the state value
+                string cultureCD = ucType12.getResult(); //this is actually the state value
 
                 // dictID의 번역열과 기간 정보 제공
                 ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate))

@@ -145,7 +145,7 @@ namespace AccountManager
                 }
 
                 DateTime applyDate = (DateTime)ucDate41.getResult();
-                string cds = (string)ucType12.getResult();
+                string cds = ucType12.getResult();
 
                 // The report receives one extra object, the title string at index 0.
                 BaseSingleton<ReportManager>.Instance._rptStruct._oETCData = new object[1];
@@ -1459,7 +1459,7 @@ namespace AccountManager
             grdView.Columns["FA_ACC_CD"].Visible = false;
             grdView.Columns["CUSTOM_ACC_CD"].Visible = false;
 
-            string CDS = (string)ucType12.getResult();
+            string CDS = ucType12.getResult();
 
             grdView.Columns["SALE_MONEY"].Visible = false;           
             grdView.Columns["FA_NM_EN"].Visible = false;

@@ -477,7 +477,7 @@ namespace AccountManager
 
                 string start = ((DateTime)val[1]).ToString("yyyy-MM-dd");
                 string end = ((DateTime)val[2]).ToString("yyyy-MM-dd");
-                string deptCode = (string)ucDepartment1.getResult();
+                string deptCode = ucDepartment1.getResult();
                 bool decision = BaseSingleton<GlobalData>.Instance.data.decision.Equals("15");
 
                 // 날짜, Decision가 바뀔 수 있으므로 쿼리를 새로 호출하도록...

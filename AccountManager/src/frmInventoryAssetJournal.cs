@@ -542,8 +542,8 @@ namespace AccountManager
         {
             // Only the start date of the range is used to pick the currency values.
             DateTime date = (DateTime)ucDate11.getResult()[0];
-            string depcd = (string)ucDepartment1.getResult();
-            string ifrs = (string)ucType11.getResult();
+            string depcd = ucDepartment1.getResult();
+            string ifrs = ucType11.getResult();
 
             //취소X
             string query = @"SELECT CHIT_CD,VAT_AMOUNT,VAT_TAXABLE_AMOUNT,VAT_YMD,VAT_CHIT_NO FROM CHITDETAILINFO WHERE CHIT_CD = '{0}' AND  (ISDEL IS NULL OR ISDEL != '1');";

@@ -151,8 +151,8 @@ namespace AccountManager
 
                 //미리보기용 데이타
 
-                string cd_store = (string)this.ucType51.getResult();
-                string cd_acc = (string)this.ucType12.getResult();
+                string cd_store = this.ucType51.getResult();
+                string cd_acc = this.ucType12.getResult();
 
                 // 리포트 데이타
                 ReportManager.Instance.SetReportData(
@@ -541,7 +541,7 @@ namespace AccountManager
                 string cd_acc = string.Empty;
                 string cd_store = string.Empty;
 
-                cd_acc = (string)this.ucType12.getResult();
+                cd_acc = this.ucType12.getResult();
                 // "ALL" from a combo is turned into an empty string, which means no filter for
                 // that field.
                 if (cd_acc == "ALL")
@@ -549,12 +549,12 @@ namespace AccountManager
                     cd_acc = "";
                 }
                 
-                cd_store = (string)this.ucType51.getResult();
+                cd_store = this.ucType51.getResult();
                 if (cd_store == "ALL")
                 {
                     cd_store = "";
                 }
-                cd_product = (string)this.ucType52.getResult();
+                cd_product = this.ucType52.getResult();
                 if (cd_product == "ALL")
                 {
                     cd_product = "";
@@ -707,17 +707,17 @@ namespace AccountManager
             string cd_acc = string.Empty;
             string filterString = string.Empty;
 
-            cd_acc = (string)this.ucType12.getResult();
+            cd_acc = this.ucType12.getResult();
             if (cd_acc == "ALL")
             {
                 cd_acc = "";
             }
-            cd_store = (string)this.ucType51.getResult();
+            cd_store = this.ucType51.getResult();
             if (cd_store == "ALL")
             {
                 cd_store = "";
             }
-            cd_product = (string)this.ucType52.getResult();
+            cd_product = this.ucType52.getResult();
             if (cd_product == "ALL")
             {
                 cd_product = "";

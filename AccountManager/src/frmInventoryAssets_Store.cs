@@ -147,7 +147,7 @@ namespace AccountManager
                 DateTime dtmFromDate = (DateTime)result[1];
                 DateTime dtmToDate = (DateTime)result[2];
 
-                string type = (string)ucType51.getResult();
+                string type = ucType51.getResult();
 
                 //-- 출력 정보 setting
                 ReportManager.Instance.SetReportData(
@@ -525,7 +525,7 @@ namespace AccountManager
                 string strFDEP = "";
                 string strpdt_cd = "";
                 string strstore_cd = "";
-                strstore_cd = (string)ucType51.getResult();
+                strstore_cd = ucType51.getResult();
                 // "ALL" from the selector is sent to the procedure as an empty store code, which
                 // setDataProcess also treats as "no store filter".
                 if (strstore_cd == "ALL") strstore_cd = "";
@@ -660,7 +660,7 @@ namespace AccountManager
             string strFDEP = "";
             string strpdt_cd = "";
             string strstore_cd = "";
-            strstore_cd = (string)ucType51.getResult();
+            strstore_cd = ucType51.getResult();
             if (strstore_cd == "ALL") strstore_cd = "";
 
             string base_query =

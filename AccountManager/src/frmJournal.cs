@@ -898,9 +898,9 @@ namespace AccountManager
             displayCurrencyInGrid = dc;
 
             DateTime begin = (DateTime)ucDate11.getResult()[0];
-            string department = (string)ucDepartment1.getResult();
+            string department = ucDepartment1.getResult();
 
-            string Type = (string)ucType11.getResult();
+            string Type = ucType11.getResult();
 
             System.Collections.Hashtable vatlist = new System.Collections.Hashtable();
             System.Collections.Hashtable totalvatlist = new System.Collections.Hashtable();

@@ -825,10 +825,10 @@ namespace AccountManager
             DateTime begin = (DateTime)ucDate11.getResult()[0];
 
             // PARM1
-            string department = (string)ucDepartment1.getResult();
+            string department = ucDepartment1.getResult();
 
             // 유형
-            string gubun = (string)ucType11.getResult();
+            string gubun = ucType11.getResult();
 
             /** 경정, 직전결산의 금액을 구한다. **/
             Hashtable bslist = new Hashtable(); // COMP

@@ -143,7 +143,7 @@ namespace AccountManager
 
                     DateTime fdate = (DateTime)ucDate11.getResult()[0];
                     DateTime tdate = (DateTime)ucDate11.getResult()[1];
-                    string key = (string)ucType61.getResult();
+                    string key = ucType61.getResult();
 
                     stDisplayCurrency fc = displayCurrencyInGrid; //표시화폐
 

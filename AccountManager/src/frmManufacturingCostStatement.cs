@@ -554,7 +554,7 @@ namespace AccountManager
                 object[] res = ucDate31.getResult();
                 string sFromDate = ((DateTime)res[1]).ToString("yyyy-MM-dd");
                 string sToDate = ((DateTime)res[2]).ToString("yyyy-MM-dd");
-                string sDeptCd = (string)ucDepartment1.getResult();
+                string sDeptCd = ucDepartment1.getResult();
                 bool includeWorkInProcess = GlobalData.Instance.data.decision.Equals("15");
 
                 string sB01Type = (string)ucType41.getResult();

@@ -641,8 +641,8 @@ namespace AccountManager
                 this.displayCurrencyInGrid = dc;
 
                 DateTime dch_ymd = (DateTime)this.ucDate11.getResult()[0];
-                string dept_cd = (string)this.ucDepartment1.getResult();
-                string order = (string)this.ucType11.getResult();
+                string dept_cd = this.ucDepartment1.getResult();
+                string order = this.ucType11.getResult();
 
                 Hashtable closedTable = new Hashtable();
                 Hashtable account = new Hashtable();

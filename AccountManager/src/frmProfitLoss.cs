@@ -795,7 +795,7 @@ namespace AccountManager
                 object[] param = ucDate31.getResult();
                 string sDeStart = ((DateTime)param[1]).ToString("yyyy-MM-dd");
                 string sDeEnd = ((DateTime)param[2]).ToString("yyyy-MM-dd");
-                string sDepartment = (string)ucDepartment1.getResult();
+                string sDepartment = ucDepartment1.getResult();
                 bool isThisYear = BaseSingleton<GlobalData>.Instance.data.decision.Equals("15");
 
                 string sStart = ((DateTime)param[1]).ToString("yyyyMMdd");

@@ -507,7 +507,7 @@ namespace AccountManager
         private void setDataProcess(DataView dv)
         {
             DateTime sDate = (DateTime)ucDate11.getResult()[0];
-            string sType = (string)ucType11.getResult();
+            string sType = ucType11.getResult();
             Hashtable debitTable = new Hashtable();
             Hashtable creditTable = new Hashtable();
             double[] columnMultiSum = new double[4];

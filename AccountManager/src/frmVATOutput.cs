@@ -515,7 +515,7 @@ namespace AccountManager
         private void setDataProcess(DataView dv)
         {
             DateTime begin = (DateTime)ucDate11.getResult()[0];
-            string filterType = (string)ucType11.getResult();
+            string filterType = ucType11.getResult();
 
             Hashtable htDescription = new Hashtable();
             Hashtable htAccountPrefix = new Hashtable();
