@@ -368,7 +368,7 @@ namespace AccountManager
 
             try
             {
-                string COMCD = ((object)grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_CD")).ToString();
+                string COMCD = grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_CD").ToString();
 
                 string islock = (e.Value as object).ToString();
 
@@ -1657,9 +1657,9 @@ namespace AccountManager
             {
                 CDNeedBackColor = string.Empty;
 
-                string chitDetailCD = ((object)grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHITDETAIL_CD")).ToString();
+                string chitDetailCD = grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHITDETAIL_CD").ToString();
                 string chit_cd = (grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_CD") as string);
-                string chit_type = ((object)grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_TYPE")).ToString();
+                string chit_type = grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_TYPE").ToString();
 
                 // A line without a slip code or slip type cannot be opened. CHITDETAIL_CD and
                 // CHIT_TYPE must not be null here, or the ToString calls above throw.

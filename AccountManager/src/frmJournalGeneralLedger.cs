@@ -1662,16 +1662,16 @@ namespace AccountManager
         {
             // Widths are stored by column index. setGridControlAttribute reads them back by
             // AbsoluteIndex, so the column order must stay stable between saves.
-            int[] widthOfGrid = new int[((DevExpress.XtraGrid.Views.Grid.GridView)this.grdView).Columns.Count];
+            int[] widthOfGrid = new int[this.grdView.Columns.Count];
             
-            for (int i = 0; i < ((DevExpress.XtraGrid.Views.Grid.GridView)this.grdView).Columns.Count; i++)
+            for (int i = 0; i < this.grdView.Columns.Count; i++)
             {
-                GridColumn col = ((DevExpress.XtraGrid.Views.Grid.GridView)this.grdView).Columns[i];
+                GridColumn col = this.grdView.Columns[i];
                 widthOfGrid[i] = col.Width;
             }
 
             Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.JOURNAL,
-                ((DevExpress.XtraGrid.Views.Grid.GridView)this.grdView).Name, widthOfGrid);
+                this.grdView.Name, widthOfGrid);
         }
 
         /// <summary>

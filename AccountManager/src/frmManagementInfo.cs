@@ -475,8 +475,8 @@ namespace AccountManager
                 }
                 else
                 {
-                    string data1 = ((object)e.Value1).ToString();
-                    string data2 = ((object)e.Value2).ToString();
+                    string data1 = e.Value1.ToString();
+                    string data2 = e.Value2.ToString();
                     cmpRes = Comparer.Default.Compare(data1, data2);
                 }
             }

@@ -898,7 +898,7 @@ namespace AccountManager
                 // column count leaves the extra columns at their fitted width.
                 if (widthList != null && widthList.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int iWidth = (int)widthList[col.AbsoluteIndex];
+                    int iWidth = widthList[col.AbsoluteIndex];
                     col.Width = iWidth;
                 }
 

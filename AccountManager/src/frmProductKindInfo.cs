@@ -427,7 +427,7 @@ namespace AccountManager
                     string s1 = e.Value1.ToString();
                     string s2 = e.Value2.ToString();
                     if (s1 == s2) iResult = 0;
-                    iResult = Comparer.Default.Compare((object) s1, (object) s2);
+                    iResult = Comparer.Default.Compare(s1, s2);
                 }
             }
             e.Result = iResult;

@@ -69,7 +69,7 @@ namespace AccountManager
             if (!grdView.IsFindPanelVisible)
             {
                 grdView.ShowFindPanel();
-                ((GridView)grdView).OptionsFind.ShowCloseButton = false;
+                grdView.OptionsFind.ShowCloseButton = false;
             }
 
             grdView.OptionsView.ShowAutoFilterRow = true;

@@ -221,7 +221,7 @@ namespace AccountManager {
             // columns clears them.
             ViewColumnFilterInfo[] fltats = new ViewColumnFilterInfo[view.ActiveFilter.Count];
             for (int i = 0; i < view.ActiveFilter.Count; i++) {
-                ViewColumnFilterInfo fltat = view.ActiveFilter[(int)i];
+                ViewColumnFilterInfo fltat = view.ActiveFilter[i];
                 fltats[i] = fltat;
             }
             setDataProcess(dv, dtView);
