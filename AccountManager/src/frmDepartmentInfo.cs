@@ -837,8 +837,7 @@ namespace AccountManager
                 // is within the saved array.
                 if (null != arrWidth && arrWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int iWidth = arrWidth[col.AbsoluteIndex];
-                    col.Width = iWidth;
+                    col.Width = arrWidth[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = false;

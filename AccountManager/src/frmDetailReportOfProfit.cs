@@ -857,8 +857,7 @@ namespace AccountManager
                 // applied without going out of range.
                 if (intColWidth != null && intColWidth.Length > c.AbsoluteIndex && c.AbsoluteIndex >= 0)
                 {
-                    int width = intColWidth[c.AbsoluteIndex];
-                    c.Width = width;
+                    c.Width = intColWidth[c.AbsoluteIndex];
                 }
 
                 c.OptionsColumn.AllowEdit = false;

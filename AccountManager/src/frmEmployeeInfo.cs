@@ -857,8 +857,7 @@ namespace AccountManager
                 // count leaves the extra columns at their best-fit width.
                 if (null != width && width.Length > data.AbsoluteIndex && data.AbsoluteIndex >= 0)
                 {
-                    int w = width[data.AbsoluteIndex];
-                    data.Width = w;
+                    data.Width = width[data.AbsoluteIndex];
                 }
 
                 // In name-lookup mode the grid is read-only. Every column's editing is switched

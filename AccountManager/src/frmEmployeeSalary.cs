@@ -1052,8 +1052,7 @@ namespace AccountManager
             {
                 if (colWidth != null && colWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int iColWidth = colWidth[col.AbsoluteIndex];
-                    col.Width = iColWidth;
+                    col.Width = colWidth[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = (!isWindowsMode && "1" != isDB);

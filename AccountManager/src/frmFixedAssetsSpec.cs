@@ -1527,8 +1527,7 @@ namespace AccountManager
                 //열 너비정보로 표시될 컬럼의 너비 설장정
                 if (null != columnWidthInfo && columnWidthInfo.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int nColWidth = columnWidthInfo[col.AbsoluteIndex];
-                    col.Width = nColWidth;
+                    col.Width = columnWidthInfo[col.AbsoluteIndex];
                 }
 
                 //셀의 읽기전용 설정

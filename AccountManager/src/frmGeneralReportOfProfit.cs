@@ -554,8 +554,7 @@ namespace AccountManager {
             foreach (GridColumn column in gridView.Columns) {
                 // static column width setting
                 if (iGridColumnWidthInfo != null && iGridColumnWidthInfo.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0) {
-                    int width = iGridColumnWidthInfo[column.AbsoluteIndex];
-                    column.Width = width;
+                    column.Width = iGridColumnWidthInfo[column.AbsoluteIndex];
                 }
 
                 column.OptionsColumn.AllowEdit = false;

@@ -563,8 +563,7 @@ namespace AccountManager
                 // 칼럼 개별 Width 저장 정보가 있는 경우
                 if (iaColumnWidth != null && iaColumnWidth.Length > column1.AbsoluteIndex && column1.AbsoluteIndex >= 0)
                 {
-                    int width = iaColumnWidth[column1.AbsoluteIndex];
-                    column1.Width = width;
+                    column1.Width = iaColumnWidth[column1.AbsoluteIndex];
                     
                 }
 

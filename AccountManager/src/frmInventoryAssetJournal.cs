@@ -793,8 +793,7 @@ namespace AccountManager
             {
                 if (iGridColumnWidth != null && iGridColumnWidth.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
                 {
-                    int _width = iGridColumnWidth[column.AbsoluteIndex];
-                    column.Width = _width;
+                    column.Width = iGridColumnWidth[column.AbsoluteIndex];
                 }
 
                 column.OptionsColumn.AllowEdit = false;

@@ -1046,8 +1046,7 @@ namespace AccountManager
                 // order would apply widths to the wrong columns.
                 if (null != columnWidthInfos && columnWidthInfos.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int columnWidth = columnWidthInfos[col.AbsoluteIndex];
-                    col.Width = columnWidth;
+                    col.Width = columnWidthInfos[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = false;

@@ -948,8 +948,7 @@ namespace AccountManager
             {
                 if (null != widths && widths.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int width = widths[col.AbsoluteIndex];
-                    col.Width = width;
+                    col.Width = widths[col.AbsoluteIndex];
                 }
                 col.OptionsColumn.AllowEdit = false;
                 col.OptionsColumn.ReadOnly = true;

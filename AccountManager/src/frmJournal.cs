@@ -1313,8 +1313,7 @@ namespace AccountManager
                 }
                 if (ChitInfoGridColumnWidth != null && ChitInfoGridColumnWidth.Length > col1.AbsoluteIndex && col1.AbsoluteIndex >= 0)
                 {
-                    int iWidth = ChitInfoGridColumnWidth[col1.AbsoluteIndex];
-                    col1.Width = iWidth;
+                    col1.Width = ChitInfoGridColumnWidth[col1.AbsoluteIndex];
                 }
 
                 string displayformat = string.Empty;

@@ -1454,8 +1454,7 @@ namespace AccountManager
                     // Saved widths apply only while the stored array covers this column's index.
                     if (widthOfGrid != null && widthOfGrid.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                     {
-                        int wid = widthOfGrid[col.AbsoluteIndex];
-                        col.Width = wid;
+                        col.Width = widthOfGrid[col.AbsoluteIndex];
                     }
 
                     string strDisplayFormat = string.Empty;

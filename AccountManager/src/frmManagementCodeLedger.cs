@@ -753,8 +753,7 @@ namespace AccountManager
                 // current column count leaves the extra columns at their default width.
                 if (widths != null && widths.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
                 {
-                    int w = widths[column.AbsoluteIndex];
-                    column.Width = w;
+                    column.Width = widths[column.AbsoluteIndex];
                 }
 
                 #endregion

@@ -898,8 +898,7 @@ namespace AccountManager
                 // column count leaves the extra columns at their fitted width.
                 if (widthList != null && widthList.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int iWidth = widthList[col.AbsoluteIndex];
-                    col.Width = iWidth;
+                    col.Width = widthList[col.AbsoluteIndex];
                 }
 
 

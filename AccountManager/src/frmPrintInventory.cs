@@ -815,8 +815,7 @@ namespace AccountManager
                 // columns at their best-fit width.
                 if (iGridColumnWidth != null && iGridColumnWidth.Length > _column.AbsoluteIndex && _column.AbsoluteIndex >= 0)
                 {
-                    int columnIndex = iGridColumnWidth[_column.AbsoluteIndex];
-                    _column.Width = columnIndex;
+                    _column.Width = iGridColumnWidth[_column.AbsoluteIndex];
                 }
 
                 _column.OptionsColumn.AllowEdit = false;

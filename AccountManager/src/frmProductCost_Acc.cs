@@ -1369,8 +1369,7 @@ namespace AccountManager
                 // their width.
                 if (null != gridColumnWidth && gridColumnWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int size = gridColumnWidth[col.AbsoluteIndex];
-                    col.Width = size;
+                    col.Width = gridColumnWidth[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = false;
@@ -1543,8 +1542,7 @@ namespace AccountManager
             {
                 if (null != gridColumnWidth && gridColumnWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int size = gridColumnWidth[col.AbsoluteIndex];
-                    col.Width = size;
+                    col.Width = gridColumnWidth[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = false;

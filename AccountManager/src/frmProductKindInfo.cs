@@ -651,8 +651,7 @@ namespace AccountManager
             {
                 if (aryWidth != null && aryWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int width = aryWidth[col.AbsoluteIndex];
-                    col.Width = width;
+                    col.Width = aryWidth[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = false;

@@ -816,8 +816,7 @@ namespace AccountManager
 			{
 				if (ar != null && ar.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
 				{
-					int width = ar[column.AbsoluteIndex];
-					column.Width = width;
+					column.Width = ar[column.AbsoluteIndex];
 				}
 
 				column.OptionsColumn.AllowEdit = false;

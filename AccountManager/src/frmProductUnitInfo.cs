@@ -684,8 +684,7 @@ namespace AccountManager
             {
                 if (_iarrGridWidth != null && _iarrGridWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int iWid = _iarrGridWidth[col.AbsoluteIndex];
-                    col.Width = iWid;
+                    col.Width = _iarrGridWidth[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = false;

@@ -1057,8 +1057,7 @@ namespace AccountManager
 
                 if (saGridColumnWidth != null && saGridColumnWidth.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int iWidth = saGridColumnWidth[col.AbsoluteIndex];
-                    col.Width = iWidth;
+                    col.Width = saGridColumnWidth[col.AbsoluteIndex];
                 }
             }
         }

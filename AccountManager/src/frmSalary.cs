@@ -1561,8 +1561,7 @@ namespace AccountManager
             {
                 if (null != gridWidthInfo && gridWidthInfo.Length > col.AbsoluteIndex && 0 <= col.AbsoluteIndex)
                 {
-                    int width = gridWidthInfo[col.AbsoluteIndex];
-                    col.Width = width;
+                    col.Width = gridWidthInfo[col.AbsoluteIndex];
                 }
 
                 col.OptionsColumn.AllowEdit = false;

@@ -1163,8 +1163,7 @@ namespace AccountManager
                 // index, so a shorter saved array leaves the newer columns at their default width.
                 if (widths != null && widths.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
                 {
-                    int width_ret = widths[column.AbsoluteIndex];
-                    column.Width = width_ret;
+                    column.Width = widths[column.AbsoluteIndex];
                 }
                 column.OptionsColumn.AllowEdit = false;
 

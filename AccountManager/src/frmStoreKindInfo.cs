@@ -940,8 +940,7 @@ namespace AccountManager
             {
                 if (null != arrWidth && arrWidth.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
                 {
-                    int nWidth = arrWidth[column.AbsoluteIndex];
-                    column.Width = nWidth;
+                    column.Width = arrWidth[column.AbsoluteIndex];
                 }
 
                 // Grid cells are never edited in place; all changes go through the editors above

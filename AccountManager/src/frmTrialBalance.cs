@@ -894,8 +894,7 @@ namespace AccountManager
                     // their default width.
                     if (((null != gridColumnWidthInfo) && (gridColumnWidthInfo.Length > column.AbsoluteIndex)) && (column.AbsoluteIndex >= 0))
                     {
-                        int num2 = gridColumnWidthInfo[column.AbsoluteIndex];
-                        column.Width = num2;
+                        column.Width = gridColumnWidthInfo[column.AbsoluteIndex];
                     }
                     column.OptionsColumn.AllowEdit = false;
                     string format = string.Empty;

@@ -508,8 +508,7 @@ namespace AccountManager
             {
                 if (widths != null && widths.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
                 {
-                    int width = widths[column.AbsoluteIndex];
-                    column.Width = width;
+                    column.Width = widths[column.AbsoluteIndex];
                 }
                 column.OptionsColumn.AllowEdit = false;
 
@@ -784,8 +783,7 @@ namespace AccountManager
             {
                 if (widths != null && widths.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
                 {
-                    int width = widths[column.AbsoluteIndex];
-                    column.Width = width;
+                    column.Width = widths[column.AbsoluteIndex];
                 }
                 column.OptionsColumn.AllowEdit = false;
 

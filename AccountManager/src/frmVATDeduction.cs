@@ -720,8 +720,7 @@ namespace AccountManager
                     //저장된 컬럼 폭 적용.
                     if (imsi != null && imsi.Length > column.AbsoluteIndex && column.AbsoluteIndex >= 0)
                     {
-                        int tempwidth = imsi[column.AbsoluteIndex];
-                        column.Width = tempwidth;
+                        column.Width = imsi[column.AbsoluteIndex];
                     }
 
                     string format = string.Empty;

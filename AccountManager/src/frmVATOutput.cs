@@ -733,8 +733,7 @@ namespace AccountManager
 
                 if (gridColumnWidths != null && gridColumnWidths.Length > gc.AbsoluteIndex && gc.AbsoluteIndex >= 0)
                 {
-                    int width = gridColumnWidths[gc.AbsoluteIndex];
-                    gc.Width = width;
+                    gc.Width = gridColumnWidths[gc.AbsoluteIndex];
                 }
 
                 string columnFromateString = string.Empty;

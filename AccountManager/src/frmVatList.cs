@@ -1883,8 +1883,6 @@ namespace AccountManager
                 // while the query returns its columns in the same order.
                 if (null != widths && widths.Length > col.AbsoluteIndex && col.AbsoluteIndex >= 0)
                 {
-                    int w = widths[col.AbsoluteIndex];
-
                     col.Width = widths[col.AbsoluteIndex];
                 }
 
