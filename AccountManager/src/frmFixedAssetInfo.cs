@@ -1125,8 +1125,7 @@ namespace AccountManager
                     if (dt3.Rows.Count == 0) return "";
                     else
                     {
-                        string vat_chit_no = dt3.Rows[0]["VAT_CHIT_NO"].ToString();
-                        return vat_chit_no;
+                        return dt3.Rows[0]["VAT_CHIT_NO"].ToString();
                     }
                 }
             }

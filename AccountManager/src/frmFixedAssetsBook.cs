@@ -1238,8 +1238,7 @@ namespace AccountManager
                 dt = ds.Tables[0];
 
                 if (dt.Rows.Count == 0) return "";
-                string vat_YMD = dt.Rows[0]["VAT_CHIT_NO"].ToString();
-                return vat_YMD;
+                return dt.Rows[0]["VAT_CHIT_NO"].ToString();
             }
         }
 

@@ -1238,8 +1238,7 @@ namespace AccountManager
         {
             TfrmIncomeStatement_Shown(null, null);
 
-            DataTable dt = gridControl.DataSource as DataView == null ? null : (gridControl.DataSource as DataView).Table;
-            return dt;
+            return gridControl.DataSource as DataView == null ? null : (gridControl.DataSource as DataView).Table;
         }
         #endregion
 

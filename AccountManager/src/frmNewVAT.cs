@@ -971,8 +971,7 @@ namespace AccountManager
                     }
                     break;
             }
-            DataView dataview = new DataView(table);
-            return dataview;
+            return new DataView(table);
 
         }
 

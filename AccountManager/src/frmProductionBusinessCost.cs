@@ -1080,8 +1080,7 @@ namespace AccountManager
 
         private string getRowFilter(string colName)
         {
-            string rowFilter = string.Empty;
-            return rowFilter;
+            return string.Empty;
         }
 
         private void grdView_DoubleClick(object sender, EventArgs e)//grdView 전표번호 더블클릭시

@@ -328,8 +328,7 @@ namespace AccountManager
 
         public Object[] getResult()
         {
-            Object[] item = new object[] { comboBox1.SelectedValue, dateTimePicker1.Value, dateTimePicker2.Value };
-            return item;
+            return new object[] { comboBox1.SelectedValue, dateTimePicker1.Value, dateTimePicker2.Value };
         }
     }
 }
