@@ -83,10 +83,10 @@ namespace AccountManager
                 		sACC_CD
                 	});
             if ((((((ds != null) && (ds.Tables.Count > 0))) ? 1 : 0)) != 0)
-                ucType12.init(ds.Tables[0], (code)29, "FA_ACC_CD");
+                ucType12.init(ds.Tables[0], code.Show_All, "FA_ACC_CD");
 
 
-            ucGridNavBar1.init((AccessMenuCode)72);
+            ucGridNavBar1.init(AccessMenuCode.EXCHANGE_RATE_DIFF);
             ucGridNavBar1.setNavGroupVisible("navBarGroup2", false);
         }
 
@@ -316,7 +316,7 @@ namespace AccountManager
                 		sACC_CD
                 	});
             if ((((((ds != null) && (ds.Tables.Count > 0))) ? 1 : 0)) != 0)
-                ucType12.changeLanguage(ds.Tables[0], (code)29);
+                ucType12.changeLanguage(ds.Tables[0], code.Show_All);
 
             this.ucGridNavBar1.changeLanguage(grdView, "");
         }
@@ -1636,7 +1636,7 @@ namespace AccountManager
                 GridColumn col = grdView.Columns[i] as GridColumn;
                 sizes[i] = col.Width;
             }
-            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo((AccessMenuCode)72, grdView.Name, sizes);
+            Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.EXCHANGE_RATE_DIFF, grdView.Name, sizes);
         }
 
         /// <summary>

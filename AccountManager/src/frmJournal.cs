@@ -918,19 +918,19 @@ namespace AccountManager
                 string chitType = string.Empty;
                 switch (slipType)
                 {
-                    case (AM_Enums.전표종류)1:
+                    case AM_Enums.전표종류.입금전표:
                         chitType = LanguageManager.Instance.getLanguage("rpt_txttitle_01");
                         break;
-                    case (AM_Enums.전표종류)2:
+                    case AM_Enums.전표종류.출금전표:
                         chitType = LanguageManager.Instance.getLanguage("rpt_txttitle_02");
                         break;
-                    case (AM_Enums.전표종류)3:
+                    case AM_Enums.전표종류.대체전표:
                         chitType = LanguageManager.Instance.getLanguage("rpt_txttitle_03");
                         break;
-                    case (AM_Enums.전표종류)4:
+                    case AM_Enums.전표종류.Service:
                         chitType = LanguageManager.Instance.getLanguage("rpt_txttitle_04");
                         break;
-                    case (AM_Enums.전표종류)5:
+                    case AM_Enums.전표종류.Clearing_debt:
                         chitType = LanguageManager.Instance.getLanguage("rpt_txttitle_05");
                         break;
                     default:

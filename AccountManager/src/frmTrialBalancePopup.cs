@@ -292,7 +292,7 @@ namespace AccountManager
                 widths[i] = column.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo((AccessMenuCode)14, grdView.Name, widths);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.TRIAL, grdView.Name, widths);
         }   
 
         /// <summary>
@@ -502,7 +502,7 @@ namespace AccountManager
             // Widths are stored per view name under menu code 14 and indexed by AbsoluteIndex. A
             // stored array that is shorter than the column list leaves the extra columns at their
             // default width.
-            int[] widths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo((AccessMenuCode)14, view.Name);
+            int[] widths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.TRIAL, view.Name);
 
             foreach (GridColumn column in view.Columns)
             {
@@ -777,7 +777,7 @@ namespace AccountManager
                 table.DefaultView.Sort = "SORT, ACC_CD";
             }
 
-            int[] widths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo((AccessMenuCode)14, view.Name);
+            int[] widths = UserGridColumnWidthInfo.Instance.getGridColumnWidthInfo(AccessMenuCode.TRIAL, view.Name);
 
             foreach (GridColumn column in view.Columns)
             {
@@ -928,7 +928,7 @@ namespace AccountManager
                 widths[i] = column.Width;
             }
 
-            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo((AccessMenuCode)14, grdView2.Name, widths);
+            UserGridColumnWidthInfo.Instance.setGridColumnWidthInfo(AccessMenuCode.TRIAL, grdView2.Name, widths);
         }
 
         /// <summary>
