@@ -344,8 +344,8 @@ namespace AccountManager
                         // The unit line shows "VND/<currency>" for VND-with-amount display and
                         // just the foreign currency code otherwise. For example, with FC_TYPE
                         // "USD" it shows "VND/USD" or "USD".
-                        string str3 = (displayCurrency.DCWayCode == DisplayCurrencyWay.VND) ? ("VND/" + displayCurrency.FC_TYPE) : displayCurrency.FC_TYPE;
-                        ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), str3);
+                        string unit = (displayCurrency.DCWayCode == DisplayCurrencyWay.VND) ? ("VND/" + displayCurrency.FC_TYPE) : displayCurrency.FC_TYPE;
+                        ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), unit);
                     }
                     BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(from)), Common.StringToShortDateString(Common.DateTimeToString(to)), ValvaVio.ReportCode.DailyAccountReport);
                 }
@@ -771,24 +771,24 @@ namespace AccountManager
             if (dv.Table.Rows.Count > 0)
             {
                 displayCurrencyInGrid = this.ucFCType1.getResult();
-                double num = 0.0;
-                double num2 = 0.0;
-                double num3 = 0.0;
-                double num4 = 0.0;
-                double num5 = 0.0;
-                double num6 = 0.0;
+                double debtorTotal = 0.0;
+                double creditTotal = 0.0;
+                double debtorNoCash = 0.0;
+                double debtorCash = 0.0;
+                double creditNoCash = 0.0;
+                double creditCash = 0.0;
                 foreach (DataRow row in dv.Table.Rows)
                 {
                     // double.Parse throws on a DBNull or empty cell in these columns, and getData
                     // then reports the exception and skips binding the new data.
-                    num += double.Parse(row["DEBTOR_TOT"].ToString());
-                    num2 += double.Parse(row["CREDIT_TOT"].ToString());
+                    debtorTotal += double.Parse(row["DEBTOR_TOT"].ToString());
+                    creditTotal += double.Parse(row["CREDIT_TOT"].ToString());
 
-                    num3 += double.Parse(row["DEBTOR_NOCASH"].ToString());
-                    num5 += double.Parse(row["CREDIT_NOCASH"].ToString());
+                    debtorNoCash += double.Parse(row["DEBTOR_NOCASH"].ToString());
+                    creditNoCash += double.Parse(row["CREDIT_NOCASH"].ToString());
 
-                    num4 += double.Parse(row["DEBTOR_CASH"].ToString());
-                    num6 += double.Parse(row["CREDIT_CASH"].ToString());
+                    debtorCash += double.Parse(row["DEBTOR_CASH"].ToString());
+                    creditCash += double.Parse(row["CREDIT_CASH"].ToString());
                 }
                 foreach (DataRow row in dv.Table.Rows)
                 {
@@ -823,61 +823,61 @@ namespace AccountManager
         /// later non-empty assignment wins, so for "KOR" the order is Korean, then English, then
         /// Vietnamese. An unknown language code returns an empty string.
         /// </summary>
-        private string getLanguage(DataRow row, string str)
+        private string getLanguage(DataRow row, string columnPrefix)
         {
-            string str2 = string.Empty;
-            string strValueKOR = row.Table.Columns.Contains(str + "KOR") ? row[str + "KOR"].ToString() : string.Empty;
-            string strValueENG = row.Table.Columns.Contains(str + "ENG") ? row[str + "ENG"].ToString() : string.Empty;
-            string strValueVIET = row.Table.Columns.Contains(str + "VIET") ? row[str + "VIET"].ToString() : string.Empty;
+            string name = string.Empty;
+            string strValueKOR = row.Table.Columns.Contains(columnPrefix + "KOR") ? row[columnPrefix + "KOR"].ToString() : string.Empty;
+            string strValueENG = row.Table.Columns.Contains(columnPrefix + "ENG") ? row[columnPrefix + "ENG"].ToString() : string.Empty;
+            string strValueVIET = row.Table.Columns.Contains(columnPrefix + "VIET") ? row[columnPrefix + "VIET"].ToString() : string.Empty;
             string languages = BaseSingleton<Config>.Instance.configData.languages;
             switch (languages)
             {
                 case "KOR":
                     if (strValueVIET != string.Empty)
                     {
-                        str2 = strValueVIET;
+                        name = strValueVIET;
                     }
                     if (strValueENG != string.Empty)
                     {
-                        str2 = strValueENG;
+                        name = strValueENG;
                     }
                     if (strValueKOR != string.Empty)
                     {
-                        str2 = strValueKOR;
+                        name = strValueKOR;
                     }
                     break;
 
                 case "ENG":
                     if (strValueVIET != string.Empty)
                     {
-                        str2 = strValueVIET;
+                        name = strValueVIET;
                     }
                     if (strValueKOR != string.Empty)
                     {
-                        str2 = strValueKOR;
+                        name = strValueKOR;
                     }
                     if (strValueENG != string.Empty)
                     {
-                        str2 = strValueENG;
+                        name = strValueENG;
                     }
                     break;
 
                 case "VIET":
                     if (strValueKOR != string.Empty)
                     {
-                        str2 = strValueKOR;
+                        name = strValueKOR;
                     }
                     if (strValueENG != string.Empty)
                     {
-                        str2 = strValueENG;
+                        name = strValueENG;
                     }
                     if (strValueVIET != string.Empty)
                     {
-                        str2 = strValueVIET;
+                        name = strValueVIET;
                     }
                     break;
             }
-            return str2;
+            return name;
         }
 
         private void setGridControlAttribute(GridControl grid)
