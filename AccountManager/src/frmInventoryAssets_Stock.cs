@@ -1124,16 +1124,16 @@ namespace AccountManager
                     {
                         // At level 2, the group's own children are data rows, so the last child
                         // gives the item kind's code and name. All children share them.
-                        List<int> list8 = this.GetChildRowsHandles(sender as GridView, e.GroupRowHandle);
-                        if (list8.Count > 0)
+                        List<int> childRowHandles = this.GetChildRowsHandles(sender as GridView, e.GroupRowHandle);
+                        if (childRowHandles.Count > 0)
                         {
-                            int summaryControl = list8.Last();
-                            string str1 = ((GridView)sender).GetRowCellValue(summaryControl, "PRODUCTKIND_NM").ToString();
-                            string str2 = ((GridView)sender).GetRowCellValue(summaryControl, "PRODUCTKIND_CD").ToString();
-                            string str3 = string.Format("{0} : {1} {2}", LanguageManager.Instance.getLanguage("lblproductkind_cd"), str2, str1);
+                            int lastRowHandle = childRowHandles.Last();
+                            string groupName = ((GridView)sender).GetRowCellValue(lastRowHandle, "PRODUCTKIND_NM").ToString();
+                            string groupCode = ((GridView)sender).GetRowCellValue(lastRowHandle, "PRODUCTKIND_CD").ToString();
+                            string groupCaption = string.Format("{0} : {1} {2}", LanguageManager.Instance.getLanguage("lblproductkind_cd"), groupCode, groupName);
                             // TotalValue becomes the group footer text under PRODUCT_NM, for
                             // example "Total ( Item kind : 01 Raw )".
-                            e.TotalValue = string.Format("{0} ( {1} )", LanguageManager.Instance.getLanguage("lblTOTAL"), str3);
+                            e.TotalValue = string.Format("{0} ( {1} )", LanguageManager.Instance.getLanguage("lblTOTAL"), groupCaption);
                         }
                     }
                     else if (e.GroupLevel == 1 && e.GroupRowHandle < 0)
@@ -1141,14 +1141,14 @@ namespace AccountManager
                         // Group row handles are negative and numbered in display order. handle - 1
                         // is the first level-2 group under this warehouse, which is needed because
                         // GetChildRowsHandles returns only data rows.
-                        List<int> list8 = this.GetChildRowsHandles(sender as GridView, e.GroupRowHandle - 1);
-                        if (list8.Count > 0)
+                        List<int> childRowHandles = this.GetChildRowsHandles(sender as GridView, e.GroupRowHandle - 1);
+                        if (childRowHandles.Count > 0)
                         {
-                            int summaryControl = list8.Last();
-                            string str1 = ((GridView)sender).GetRowCellValue(summaryControl, "STORE_NM").ToString();
-                            string str2 = ((GridView)sender).GetRowCellValue(summaryControl, "STORE_CD").ToString();
-                            string str3 = string.Format("{0} : {1} {2}", LanguageManager.Instance.getLanguage("STORE_CD"), str2, str1);
-                            e.TotalValue = string.Format("{0} ( {1} )", LanguageManager.Instance.getLanguage("lblTOTAL"), str3);
+                            int lastRowHandle = childRowHandles.Last();
+                            string groupName = ((GridView)sender).GetRowCellValue(lastRowHandle, "STORE_NM").ToString();
+                            string groupCode = ((GridView)sender).GetRowCellValue(lastRowHandle, "STORE_CD").ToString();
+                            string groupCaption = string.Format("{0} : {1} {2}", LanguageManager.Instance.getLanguage("STORE_CD"), groupCode, groupName);
+                            e.TotalValue = string.Format("{0} ( {1} )", LanguageManager.Instance.getLanguage("lblTOTAL"), groupCaption);
                         }
                     }
                     else if (e.GroupLevel == 0 && e.GroupRowHandle < 0)
@@ -1156,14 +1156,14 @@ namespace AccountManager
                         // handle - 2 steps past the first warehouse group to its first item-kind
                         // group. That is where data rows start, and they give the warehouse type's
                         // code and name.
-                        List<int> list8 = this.GetChildRowsHandles(sender as GridView, e.GroupRowHandle - 2);
-                        if (list8.Count > 0)
+                        List<int> childRowHandles = this.GetChildRowsHandles(sender as GridView, e.GroupRowHandle - 2);
+                        if (childRowHandles.Count > 0)
                         {
-                            int summaryControl = list8.Last();
-                            string str1 = ((GridView)sender).GetRowCellValue(summaryControl, "STORE_KIND_NM").ToString();
-                            string str2 = ((GridView)sender).GetRowCellValue(summaryControl, "STORE_KIND_CD").ToString();
-                            string str3 = string.Format("{0} : {1} {2}", LanguageManager.Instance.getLanguage("StoreKindCD"), str2, str1);
-                            e.TotalValue = string.Format("{0} ( {1} )", LanguageManager.Instance.getLanguage("lblTOTAL"), str3);
+                            int lastRowHandle = childRowHandles.Last();
+                            string groupName = ((GridView)sender).GetRowCellValue(lastRowHandle, "STORE_KIND_NM").ToString();
+                            string groupCode = ((GridView)sender).GetRowCellValue(lastRowHandle, "STORE_KIND_CD").ToString();
+                            string groupCaption = string.Format("{0} : {1} {2}", LanguageManager.Instance.getLanguage("StoreKindCD"), groupCode, groupName);
+                            e.TotalValue = string.Format("{0} ( {1} )", LanguageManager.Instance.getLanguage("lblTOTAL"), groupCaption);
                         }
                     }
                 }
