@@ -146,8 +146,7 @@ namespace AccountManager
 
                 DateTime fromDate = (DateTime)ucDate11.getResult()[0];
                 DateTime toDate = (DateTime)ucDate11.getResult()[1];
-                // This holds the selected state value, not a culture code.
-                string cultureCD = ucType12.getResult(); //this is actually the state value
+                string state = ucType12.getResult();
 
                 // dictID의 번역열과 기간 정보 제공
                 ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate))
@@ -579,10 +578,10 @@ namespace AccountManager
                 // A value of "5" means all states, and no state filter is added in that case. The
                 // values come from getState.
                 string acc_cd = string.Empty;
-                string cultureCD = ucType12.getResult().ToString();
-                if (cultureCD != "5")
+                string state = ucType12.getResult().ToString();
+                if (state != "5")
                 {
-                    acc_cd = " AND FX.STATE = '" + escapeSqlValue(cultureCD) + "'";
+                    acc_cd = " AND FX.STATE = '" + escapeSqlValue(state) + "'";
                 }
 
                 // "ALL" means every account is checked. A comma-separated list goes through the

@@ -1341,8 +1341,8 @@ namespace AccountManager
         private void bandedGridView_CustomRowFilter(object sender, RowFilterEventArgs e)
         { 
             DataView dataView = grdView.DataSource as DataView;
-            string has333 = (string)dataView[e.ListSourceRow]["ITEM_NM_NO"];
-            if (has333.Equals("338") || has333.Equals("339") ||has333.Equals("422"))
+            string itemNmNo = (string)dataView[e.ListSourceRow]["ITEM_NM_NO"];
+            if (itemNmNo.Equals("338") || itemNmNo.Equals("339") ||itemNmNo.Equals("422"))
             {
                 e.Visible = false;
                 e.Handled = true;
