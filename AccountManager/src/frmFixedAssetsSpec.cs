@@ -868,7 +868,7 @@ namespace AccountManager
 
                 string DEP_MONTH = row["DEP_MONTH"].ToString();
                 DateTime USE_YMD = DateTime.Parse(row["USE_YMD"].ToString());
-                double TEMP100 = 0.0d;
+                double depMonthMoney = 0.0d;
                 
                 Common.Depreciation depStru = Common.GetDepreciation_Period(HANG_MONEY, DEP_MONTH, USE_YMD, new DateTime(applyDateTime.Year, applyDateTime.Month, DateTime.DaysInMonth(applyDateTime.Year, applyDateTime.Month)));
                 double depMonth = 0, depMoney = 0, TEMP2 = 0.0d;
@@ -917,7 +917,7 @@ namespace AccountManager
 
 
                                     depMonth += Math.Round(depStru.depDaysMoney * STOP_DAYS, 0);
-                                    TEMP100 = Math.Round(depStru.depDaysMoney * STOP_DAYS, 0);
+                                    depMonthMoney = Math.Round(depStru.depDaysMoney * STOP_DAYS, 0);
                                     // TEMP2 records that the stop month has been charged. From
                                     // then on the branch below adds no further full months for
                                     // this asset.
@@ -929,7 +929,7 @@ namespace AccountManager
                                 }
                                 else
                                 {
-                                    TEMP100 = 0;
+                                    depMonthMoney = 0;
                                     break;
                                 }
                             }
@@ -940,7 +940,7 @@ namespace AccountManager
                             // month ends the walk and leaves this month's depreciation at 0.
                             if (stopYmd < applyYmd && stRowYmd == applyYmd)
                             {
-                                TEMP100 = 0;
+                                depMonthMoney = 0;
                                 break;
                             }
 
@@ -955,7 +955,7 @@ namespace AccountManager
                                     {
                                         // Only the row for the search month itself sets the
                                         // monthly depreciation shown in DEPMONTHMONEY.
-                                        TEMP100 = Convert.ToDouble(row1[2].ToString());
+                                        depMonthMoney = Convert.ToDouble(row1[2].ToString());
                                     }
 
                                     // This branch, like the branch for active assets, adds to
@@ -985,7 +985,7 @@ namespace AccountManager
                             depMonth += Math.Round(Convert.ToDouble(row1[2].ToString()), 0);
                             if (stRowYmd == applyYmd)
                             {
-                                TEMP100 = Convert.ToDouble(row1[2].ToString());
+                                depMonthMoney = Convert.ToDouble(row1[2].ToString());
                             }
 
                             if (stRowYmd >= applyYmd1)
@@ -1007,7 +1007,7 @@ namespace AccountManager
                 double REMAINMONEY = Convert.ToDouble(HANG_MONEY) - depMonth;
 
                 // The monthly amount is rounded to whole units for display.
-                row["DEPMONTHMONEY"] = Math.Round(TEMP100, 0);
+                row["DEPMONTHMONEY"] = Math.Round(depMonthMoney, 0);
 
                 row["ACCUMONEY"] = Math.Round(depMonth, 0);
 
@@ -1049,7 +1049,7 @@ namespace AccountManager
 
                 ///////////////////////////전년 이월금액///////////
 
-                int TEMP22 = 0;
+                int priorStopDays = 0;
                 double TEMP2222 = 0.0d;
 
                 double piorDepMonth = 0;
@@ -1077,15 +1077,15 @@ namespace AccountManager
                         {
                             // Same stop-day rule as the current-year loop. The day of STOP_YMD
                             // minus one gives the days charged in the stop month.
-                            TEMP22 = Int32.Parse(row["STOP_YMD"].ToString().Substring(6, 2));
-                            TEMP22--; //#S12해결
+                            priorStopDays = Int32.Parse(row["STOP_YMD"].ToString().Substring(6, 2));
+                            priorStopDays--; //#S12해결
                             TEMP2222 = 1;
 
-                            if (TEMP22 != 0)
+                            if (priorStopDays != 0)
                             {
                                 if (stRowYmd <= applyYmd)
                                 {
-                                    piorDepMonth += Math.Round(piorDepStru.depDaysMoney * TEMP22, 0);
+                                    piorDepMonth += Math.Round(piorDepStru.depDaysMoney * priorStopDays, 0);
                                     TEMP2222 = piorDepMonth;
                                 }
                             }
@@ -1128,7 +1128,7 @@ namespace AccountManager
 
 
                 // 당해월상각액을 상각종료월이랑 비교해서.. 금액을 0
-                string TEMP123 = string.Empty;
+                string stopMonthEnd = string.Empty;
 
                 if (!row["STOP_YMD"].ToString().Equals("00010101"))
                 {
@@ -1138,11 +1138,11 @@ namespace AccountManager
                     m = d.Month;
 
                     DateTime dity = new DateTime(y, m, DateTime.DaysInMonth(y, m));
-                    TEMP123 = dity.ToString("yyyyMMdd");
+                    stopMonthEnd = dity.ToString("yyyyMMdd");
                 }
 
-                if ((row["STATE"].ToString() == "2" || row["STATE"].ToString() == "3") && 12 == Common.StringToDateTime(TEMP123).Month && 
-                    ((DateTime)ucDate41.getResult()).Year - 1 == Common.StringToDateTime(TEMP123).Year || row["STOP_YMD"].ToString().Equals("00010101"))
+                if ((row["STATE"].ToString() == "2" || row["STATE"].ToString() == "3") && 12 == Common.StringToDateTime(stopMonthEnd).Month && 
+                    ((DateTime)ucDate41.getResult()).Year - 1 == Common.StringToDateTime(stopMonthEnd).Year || row["STOP_YMD"].ToString().Equals("00010101"))
                 {
                     row["PRIOR_REMAINMONEY"] = Math.Round(PRIOR_REMAINMONEY, 0);
                 }
