@@ -881,7 +881,7 @@ namespace AccountManager
                 foreach (DataRow row1 in depStru.DepMonthlyMoney.Rows)
                 {
                     //중지상태(2)이거나 매각상태(3)이면 중지월까지만 계산
-                    if (row["STATE"].ToString() == "3" || row["STATE"].ToString() == "2")//#S12 
+                    if (row["STATE"].ToString() == "3" || row["STATE"].ToString() == "2")
                     {
                         DateTime STOP_YMD = Common.StringToDateTime(row["STOP_YMD"].ToString());
                         // Example: a schedule date of "2024-03-31" loses its dashes and is cut to
@@ -1060,7 +1060,7 @@ namespace AccountManager
                 foreach (DataRow row1 in piorDepStru.DepMonthlyMoney.Rows)
                 {
                     //중지상태(2)이거나 매각상태(3)이면 중지월까지만 계산
-                    if (row["STATE"].ToString() == "3" || row["STATE"].ToString() == "2")//#S12 
+                    if (row["STATE"].ToString() == "3" || row["STATE"].ToString() == "2")
                     {
                         DateTime STOP_YMD = Common.StringToDateTime(row["STOP_YMD"].ToString());
                         int stRowYmd = Convert.ToInt32(row1[0].ToString().Replace("-", "").Substring(0, 6));
@@ -1078,7 +1078,7 @@ namespace AccountManager
                             // Same stop-day rule as the current-year loop. The day of STOP_YMD
                             // minus one gives the days charged in the stop month.
                             priorStopDays = Int32.Parse(row["STOP_YMD"].ToString().Substring(6, 2));
-                            priorStopDays--; //#S12해결
+                            priorStopDays--;
                             TEMP2222 = 1;
 
                             if (priorStopDays != 0)
@@ -1178,7 +1178,6 @@ namespace AccountManager
                     }
                     else
                     {
-                        //#S02
                         if (StringEx.ToDouble(row["DEPMONTHMONEY"].ToString()) == 0)
                             row["PRIOR_REMAINMONEY"] = 0;
                     }
@@ -1229,7 +1228,7 @@ namespace AccountManager
                     {
                         // Example: with a search month of 202405, an asset used from 202406 is
                         // removed. So is a non-active asset whose STOP_YMD starts with 202404.
-                        if (Int32.Parse(DateTime.Parse(row["USE_YMD"].ToString()).ToString("yyyyMM"))  // 사용일자 년월   #S18
+                        if (Int32.Parse(DateTime.Parse(row["USE_YMD"].ToString()).ToString("yyyyMM"))  // 사용일자 년월
                                                     > Int32.Parse(applyDateTime.ToString("yyyyMM"))        // 검색년월 
                             || (row["STATE"].ToString() != "1"      //상태
                             && Int32.Parse(row["STOP_YMD"].ToString().Substring(0, 6))  
@@ -1241,7 +1240,7 @@ namespace AccountManager
                     }
                     else if (resultType == "ALL_BY_ACQ_YMD")
                     {
-                        if (Int32.Parse(DateTime.Parse(row["ACQ_YMD"].ToString()).ToString("yyyyMM"))  // 취득일자 년월   #S18
+                        if (Int32.Parse(DateTime.Parse(row["ACQ_YMD"].ToString()).ToString("yyyyMM"))  // 취득일자 년월
                                                     > Int32.Parse(applyDateTime.ToString("yyyyMM"))        // 검색년월 
                             || (row["STATE"].ToString() != "1"      //상태
                             && Int32.Parse(row["STOP_YMD"].ToString().Substring(0, 6))
@@ -1253,7 +1252,6 @@ namespace AccountManager
                     }
                     else
                     {
-                        //#S02
                         if (StringEx.ToDouble(row["DEPMONTHMONEY"].ToString()) == 0)
                             row.Delete();
                     }
