@@ -807,12 +807,12 @@ namespace AccountManager
                 // Swapping the lines would change both results.
                 if (row["HANG_MONEY"].ToString() != "0")
                 {
-                    row["ACQ_MONEY"] = (double)(StringEx.ToDouble(row["ACQ_MONEY"].ToString()) + StringEx.ToDouble(row["HANG_MONEY"].ToString()));
-                    row["BALANCE_MONEY"] = (double)(StringEx.ToDouble(row["ACQ_MONEY"].ToString()) - StringEx.ToDouble(row["HANG_MONEY"].ToString()));
+                    row["ACQ_MONEY"] = StringEx.ToDouble(row["ACQ_MONEY"].ToString()) + StringEx.ToDouble(row["HANG_MONEY"].ToString());
+                    row["BALANCE_MONEY"] = StringEx.ToDouble(row["ACQ_MONEY"].ToString()) - StringEx.ToDouble(row["HANG_MONEY"].ToString());
                 }
                 else
                 {
-                    row["BALANCE_MONEY"] = (double)(StringEx.ToDouble(row["ACQ_MONEY"].ToString()));
+                    row["BALANCE_MONEY"] = StringEx.ToDouble(row["ACQ_MONEY"].ToString());
                 }
  
                 row["REMAIN_TERM"] = remainTerm_Calcurate(row["USE_YMD"].ToString(), row["DEP_MONTH"].ToString(), dtTo);

@@ -1833,7 +1833,7 @@ namespace AccountManager
             // Working days are the company's basic working days plus the employee's month leave,
             // rounded to one decimal. For example, 22 + 1.5 gives 23.5. A negative month leave
             // lowers the result.
-            return Math.Round((double)(basicWorking + monthLeave), 1);
+            return Math.Round(basicWorking + monthLeave, 1);
         }
 
         private long getActualSalaryVND(string employeeType, double grossSalary, double basicWorking, double workingDays)
@@ -2010,7 +2010,7 @@ namespace AccountManager
             {
                 // There is no guard against zero here, so a basic working day count of 0 yields
                 // infinity or NaN before Convert.ToInt64.
-                double dayMealAllowance = (double)(mealAllowance / basicWorking);
+                double dayMealAllowance = mealAllowance / basicWorking;
                 result = workingDays * dayMealAllowance;
             }
 
@@ -2025,7 +2025,7 @@ namespace AccountManager
         {
             // 급여니락 유류비(1일 유류비) * (실 근무일수/기본근무일수)
             double result = 0;
-            double dayOilAllowance = (double)(oilAllowance / basicWorking);
+            double dayOilAllowance = oilAllowance / basicWorking;
             result = workingDays * dayOilAllowance;
 
             return Convert.ToInt64(result);
@@ -2035,7 +2035,7 @@ namespace AccountManager
         {
             // 급여입력 전화비(1일 전화비) * (실 근무일수/기본근무일수)
             double result = 0;
-            double dayTelephoneAllowance = (double)(telephoneAllowance / basicWorking);
+            double dayTelephoneAllowance = telephoneAllowance / basicWorking;
             result = workingDays * dayTelephoneAllowance;
 
             return Convert.ToInt64(result);
@@ -2045,7 +2045,7 @@ namespace AccountManager
         {
             // 급여입력  주거지원비(1일 주거지원비) * (실 근무일수/기본근무일수)
             double result = 0;
-            double dayHousingAllowance = (double)(housingAllowance / basicWorking);
+            double dayHousingAllowance = housingAllowance / basicWorking;
             result = workingDays * dayHousingAllowance;
 
             return Convert.ToInt64(result);
@@ -2076,7 +2076,7 @@ namespace AccountManager
         {
             // uniformAllowance = 1일 유니폼 비용 * (실 근무일수 / 기본근무일수)
             double result = 0;
-            double dayUniformAllowance = (double)(uniformAllowance / basicWorking);
+            double dayUniformAllowance = uniformAllowance / basicWorking;
             result = workingDays * dayUniformAllowance;
 
             return Convert.ToInt64(result);
@@ -2086,7 +2086,7 @@ namespace AccountManager
         {
             // hardAllowance = 1일 근무수당(힘든 편) * (실 근무일수 / 기본근무일수)
             double result = 0;
-            double dayHardAllowance = (double)(hardAllowance / basicWorking);
+            double dayHardAllowance = hardAllowance / basicWorking;
             result = workingDays * dayHardAllowance;
 
             return Convert.ToInt64(result);
@@ -2096,7 +2096,7 @@ namespace AccountManager
         {
             // industriousAllowance = 1일 근무수당(전혀 힘들지 않은 편) * (실 근무일수 / 기본근무일수)
             double result = 0;
-            double dayIndustriousAllowance = (double)(industriousAllowance / basicWorking);
+            double dayIndustriousAllowance = industriousAllowance / basicWorking;
             result = workingDays * dayIndustriousAllowance;
 
             return Convert.ToInt64(result);
@@ -2106,7 +2106,7 @@ namespace AccountManager
         {
             // movingAllowance = 1일 이동 수당 * (실 근무일수 / 기본근무일수)
             double result = 0;
-            double dayMovingAllowance = (double)(movingAllowance / basicWorking);
+            double dayMovingAllowance = movingAllowance / basicWorking;
             result = workingDays * dayMovingAllowance;
 
             return Convert.ToInt64(result);
@@ -2116,7 +2116,7 @@ namespace AccountManager
         {
             // harmfulAllowance = 1일 유해수당 * (실 근무일수 / 기본근무일수)
             double result = 0;
-            double dayHarmfulAllowance = (double)(harmfulAllowance / basicWorking);
+            double dayHarmfulAllowance = harmfulAllowance / basicWorking;
             result = workingDays * dayHarmfulAllowance;
 
             return Convert.ToInt64(result);
@@ -2126,7 +2126,7 @@ namespace AccountManager
         {
             // seniorityAllowance = 1일 년차수당 * (실 근무일수 / 기본근무일수)
             double result = 0;
-            double daySeniorityAllowance = (double)(seniorityAllowance / basicWorking);
+            double daySeniorityAllowance = seniorityAllowance / basicWorking;
             result = workingDays * daySeniorityAllowance;
 
             return Convert.ToInt64(result);
@@ -2136,7 +2136,7 @@ namespace AccountManager
         {
             // otherAllowance = 1일 기타 수당 * (실 근무일수 / 기본근무일수)
             double result = 0;
-            double dayOtherAllowance = (double)(otherAllowance / basicWorking);
+            double dayOtherAllowance = otherAllowance / basicWorking;
             result = workingDays * dayOtherAllowance;
 
             return Convert.ToInt64(result);
