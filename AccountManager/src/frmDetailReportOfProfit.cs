@@ -111,17 +111,17 @@ namespace AccountManager
             // When the requested print language differs from the configured one, the culture is
             // switched and the data is reloaded into the preview grid. The finally block always
             // switches back, even if the print fails.
-            bool b = Config.Instance.configData.languages == cultureName;
-            string cultureName2 = Config.Instance.configData.languages;
+            bool sameLanguage = Config.Instance.configData.languages == cultureName;
+            string originalLanguage = Config.Instance.configData.languages;
             try
             {
-                if (!b)
+                if (!sameLanguage)
                 {
                     Common.SetCountry(cultureName);
 
                     getData(ReportManager.Instance.Preview.gridControl);
                     
-                    var list = CommonFunc.DetectingColumnsIsVisible(gridControl, cultureName2);
+                    var list = CommonFunc.DetectingColumnsIsVisible(gridControl, originalLanguage);
                     
                     // For company 2122 the columns already visible are dropped from the list, and
                     // the two description columns for the print language are added if they are
@@ -173,9 +173,9 @@ namespace AccountManager
             }
             finally
             {
-                if (!b)
+                if (!sameLanguage)
                 {
-                    Common.SetCountry(cultureName2);
+                    Common.SetCountry(originalLanguage);
                 }
             }
         }
@@ -589,7 +589,7 @@ namespace AccountManager
             Common.ShowWaitForm(this);
             Common.UseOneConnection();
 
-            bool b = false;
+            bool isClosing = false;
             // ParseExact throws if VarCARRYFORWARD_YMD is not exactly eight digits in yyyyMMdd
             // form. This runs before the try block, so that exception is not caught here, and the
             // wait form and single connection opened above are not closed.
@@ -604,15 +604,15 @@ namespace AccountManager
                 Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("ClosingMonthStatus", true),
                    LanguageManager.Instance.getLanguage("AccountManager", true), MessageBoxExButton.OK);
 
-                b = true;
+                isClosing = true;
             }
             else
-                b = false;
+                isClosing = false;
 
             try
             {
                
-                if (b) { return; }
+                if (isClosing) { return; }
 
                 DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetDetailReportOfProfit, Net_DB.Net_DB_Company,
                     new object[] { ucDepartment1.getResult(), Common.DateTimeToString(begin), Common.DateTimeToString(end) });
