@@ -390,11 +390,11 @@ namespace AccountManager
             {
                 case Keys.Return: // enter
                     {
-                        bool b = false;
+                        bool navBarFocused = false;
 
                         if (null != ucGridNavBar1.ActiveControl)
                         {
-                            b = ucGridNavBar1.ActiveControl.Focused;
+                            navBarFocused = ucGridNavBar1.ActiveControl.Focused;
                         }
 
                         // Enter on the grid acts as the detail shortcut. Elsewhere it searches,
@@ -403,7 +403,7 @@ namespace AccountManager
                         {
                             grdView_DoubleClick(grdView, null);
                         }
-                        else if (b == false)
+                        else if (navBarFocused == false)
                         {
                             getData(gridControl);
                         }
