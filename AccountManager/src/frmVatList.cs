@@ -2243,8 +2243,8 @@ namespace AccountManager
             ChkCb_colums_edit.Properties.SelectAllItemCaption = string.Format("({0})", BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSelectedAll"));
 
             string description2 = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCDESC_VIET");
-            string y = BaseSingleton<LanguageManager>.Instance.getLanguage("ADDRESS");
-            string z = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCOUNT_NUM");
+            string address = BaseSingleton<LanguageManager>.Instance.getLanguage("ADDRESS");
+            string accountNum = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCOUNT_NUM");
 
             string customerCD = BaseSingleton<LanguageManager>.Instance.getLanguage("CUSTOMER_CD");
 
@@ -2261,11 +2261,11 @@ namespace AccountManager
             // resets all choices.
             if (BaseSingleton<Config>.Instance.configData.companyCD == "2026")
             {
-                strCheckign = new string[] { customerCD, description2 + " 1", description2 + " 2", y, z, chitYmdPrint, sInvoiceNm, sSerialNo };
+                strCheckign = new string[] { customerCD, description2 + " 1", description2 + " 2", address, accountNum, chitYmdPrint, sInvoiceNm, sSerialNo };
             }
             else
             {
-                strCheckign = new string[] { customerCD, description2 + " 1", description2 + " 2", y, z, chitYmdPrint };
+                strCheckign = new string[] { customerCD, description2 + " 1", description2 + " 2", address, accountNum, chitYmdPrint };
             }
 
             foreach (string s in strCheckign)
