@@ -610,9 +610,9 @@ namespace AccountManager
             }
 
             // EditValue holds the lookup's VALUE member, which is COMPANY_SALARY_NO and not a
-            // date, despite the variable name.
-            string salaryYearMonth = this.lookUpEdit_Salary_YearMonth.EditValue.ToString();
-            string sQueryEmployeeSalaryInfo = "SELECT EMPLOYEE_SALARY_NO FROM employee_salary_info WHERE IS_DEL <> '1' AND COMPANY_SALARY_NO = " + toSqlNumber(salaryYearMonth);
+            // date.
+            string companySalaryNo = this.lookUpEdit_Salary_YearMonth.EditValue.ToString();
+            string sQueryEmployeeSalaryInfo = "SELECT EMPLOYEE_SALARY_NO FROM employee_salary_info WHERE IS_DEL <> '1' AND COMPANY_SALARY_NO = " + toSqlNumber(companySalaryNo);
 
             DataTable tblEmployeeSalaryInfo = Net_Procedur.Instance.executeTable(sQueryEmployeeSalaryInfo, Net_DB.Net_DB_Company);
             if (null == tblEmployeeSalaryInfo || tblEmployeeSalaryInfo.Rows.Count == 0)
@@ -634,7 +634,7 @@ namespace AccountManager
             {
                 // 퀴리값 변수 선언
                 // 퀴리값 변수에 값을 넣음
-                string queryExe = this.createQuery(salaryYearMonth);
+                string queryExe = this.createQuery(companySalaryNo);
 
                 // 변수명을 입력해줌
                 DataSet ds = Net_Procedur.Instance.execute(queryExe, Net_DB.Net_DB_Company);
