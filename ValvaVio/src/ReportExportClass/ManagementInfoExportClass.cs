@@ -81,7 +81,7 @@ namespace ValvaVio.ReportExportClass
 
                 // Company types 4 and 5 use a three-column signature layout in A, B and C; other
                 // types use A, C and D.
-                if (Common.VarCOMPANY_TYPE == 4 || Common.VarCOMPANY_TYPE == 5)
+                if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG || Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
                 {
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sLSignatureRoot, iMaxRow + 5, 1, 30, string.Format("A{0}", iMaxRow + 5), false, 1, false, ExcelManagement.TextAlignType.CENTER);
                     excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sLSignatureName, iMaxRow + 5, 1, "A", 1, true, true, 5);
@@ -95,7 +95,7 @@ namespace ValvaVio.ReportExportClass
 
             if (rptData._sCSignature != null)
             {
-                if (Common.VarCOMPANY_TYPE == 4 || Common.VarCOMPANY_TYPE == 5)
+                if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG || Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
                 {
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCSignatureRoot, iMaxRow + 5, 2, 30, string.Format("B{0}", iMaxRow + 5), false, 1, false, ExcelManagement.TextAlignType.CENTER);
                     excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sCSignatureName, iMaxRow + 5, 2, "B", 0, true, true, 5);
@@ -110,7 +110,7 @@ namespace ValvaVio.ReportExportClass
 
             if (rptData._sRSignature != null)
             {
-                if (Common.VarCOMPANY_TYPE == 4 || Common.VarCOMPANY_TYPE == 5)
+                if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG || Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
                 {
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, iMaxRow + 5, 3, 30, string.Format("C{0}", iMaxRow + 5), false, 1, false, ExcelManagement.TextAlignType.CENTER);
                     excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, iMaxRow + 5, 3, "C", 0, true, true, 5);
@@ -124,7 +124,7 @@ namespace ValvaVio.ReportExportClass
 
             // Column widths have to match the signature layout chosen above, because the signature
             // cells sit in those columns.
-            if (Common.VarCOMPANY_TYPE == 4 || Common.VarCOMPANY_TYPE == 5)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG || Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
             {
                 excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 40, "A:C");
                 if (bType) excelManager._xlWorkSheet.PageSetup.Zoom = 78;

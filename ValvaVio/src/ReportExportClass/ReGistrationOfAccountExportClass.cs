@@ -69,7 +69,7 @@ namespace ValvaVio.ReportExportClass
                 rptData._sLSignature = "  " + rptData._sLSignature;
                 // Company types 4 and 5 place the three signature blocks in columns A, B and C;
                 // other types place them in A, C and D.
-                if (AccountManager.Common.VarCOMPANY_TYPE == 4 || AccountManager.Common.VarCOMPANY_TYPE == 5)
+                if (AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.VIET_ENG || AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.VIET)
                 {
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sLSignatureRoot, rows + 5, 1, 30, string.Format("A{0}", rows + 5), false, 1, true, ExcelManagement.TextAlignType.CENTER);
                     excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sLSignatureName, rows + 5, 1, "A", 0, true, true, 5);
@@ -82,7 +82,7 @@ namespace ValvaVio.ReportExportClass
             }
             if (rptData._sCSignature != null)
             {
-                if (AccountManager.Common.VarCOMPANY_TYPE == 4 || AccountManager.Common.VarCOMPANY_TYPE == 5)
+                if (AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.VIET_ENG || AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.VIET)
                 {
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCSignatureRoot, rows + 5, 2, 30, string.Format("B{0}", rows + 5), false, 1, false, ExcelManagement.TextAlignType.CENTER);
                     excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sCSignatureName, rows + 5, 2, "B", 0, true, true, 5);
@@ -95,7 +95,7 @@ namespace ValvaVio.ReportExportClass
             }
             if (rptData._sRSignature != null)
             {
-                if (AccountManager.Common.VarCOMPANY_TYPE == 4 || AccountManager.Common.VarCOMPANY_TYPE == 5)
+                if (AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.VIET_ENG || AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.VIET)
                 {
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRSignatureRoot, rows + 5, 3, 30, string.Format("C{0}", rows + 5), false, 1, false, ExcelManagement.TextAlignType.CENTER);
                     excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, rows + 5, 3, "C", 0, true, true, 5);
@@ -108,7 +108,7 @@ namespace ValvaVio.ReportExportClass
             }
             // The column widths must match the signature layout above: one 47-wide band over A:C
             // for types 4 and 5, otherwise 15 for A and 42 for B:F.
-            if (AccountManager.Common.VarCOMPANY_TYPE == 4 || AccountManager.Common.VarCOMPANY_TYPE == 5)
+            if (AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.VIET_ENG || AccountManager.Common.VarCOMPANY_TYPE == (int)AccountManager.COMPANY_TYPE.VIET)
             {
                 excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 47, "A:C");
                 if (bType == true)
