@@ -620,7 +620,7 @@ namespace ValvaVio.ChitReport
         {
             XRTableCell xrColFC = new XRTableCell();
             xrColFC.Name = "xrFC_xrColAmount";
-            xrColFC.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("AMOUNT", 2) + "/ FC " + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("AMOUNT", 1);
+            xrColFC.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("AMOUNT", (int)LanguageType.NATIONAL) + "/ FC " + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("AMOUNT", (int)LanguageType.ENGLISH);
             xrColFC.TextAlignment = TextAlignment.MiddleRight;
             xrColFC.Weight = 1.3857361181222296;
             xrTableRow1.Cells.Add(xrColFC);
@@ -690,9 +690,9 @@ namespace ValvaVio.ChitReport
                             if (dt.Tables[1].Select("FC_AMOUNT <> '0,00' AND FC_AMOUNT <> '0.00' ").Length == 0)
                             {
                                 if (AccountManager.Common.TwiceLanguage == "KOR")
-                                    this.xrEInvoice_Unit.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 2) + "/" + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 0) + ": VND";
+                                    this.xrEInvoice_Unit.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", (int)LanguageType.NATIONAL) + "/" + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 0) + ": VND";
                                 else
-                                    this.xrEInvoice_Unit.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 2) + "/" + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 1) + ": VND";
+                                    this.xrEInvoice_Unit.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", (int)LanguageType.NATIONAL) + "/" + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", (int)LanguageType.ENGLISH) + ": VND";
                             }
                         }
                     }

@@ -69,7 +69,7 @@ namespace ValvaVio.ChitReport.ChitManagementReport {
             // growing.
             DevExpress.XtraReports.UI.XRTableCell xrFC_xrColAmount = new DevExpress.XtraReports.UI.XRTableCell();
             xrFC_xrColAmount.Name = "xrFC_xrColAmount";
-            xrFC_xrColAmount.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("AMOUNT", 2) + "/ FC " + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("AMOUNT", 1);
+            xrFC_xrColAmount.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("AMOUNT", (int)LanguageType.NATIONAL) + "/ FC " + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("AMOUNT", (int)LanguageType.ENGLISH);
             xrFC_xrColAmount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             xrFC_xrColAmount.Weight = 1;
             this.xrTableRow1.Cells.Add(xrFC_xrColAmount);
@@ -134,9 +134,9 @@ namespace ValvaVio.ChitReport.ChitManagementReport {
                             if (dsData.Tables[1].Select("FC_AMOUNT <> '0,00' AND FC_AMOUNT <> '0.00' ").Length == 0) {
                                 #region FC_AMOUNT 가 모두 0인 경우에는 단위(VND) 표시
                                 if (AccountManager.Common.TwiceLanguage == "KOR")
-                                    this.xrEInvoice_Unit.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 2) + "/" + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 0) + ": VND";
+                                    this.xrEInvoice_Unit.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", (int)LanguageType.NATIONAL) + "/" + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 0) + ": VND";
                                 else
-                                    this.xrEInvoice_Unit.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 2) + "/" + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", 1) + ": VND";
+                                    this.xrEInvoice_Unit.Text = Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", (int)LanguageType.NATIONAL) + "/" + Utils.BaseSingleton<AccountManager.LanguageManager>.Instance.getLanguage("xrEInvoice_Unit", (int)LanguageType.ENGLISH) + ": VND";
                                 #endregion
                             }
                         }
