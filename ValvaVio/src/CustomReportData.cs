@@ -225,8 +225,8 @@ namespace ValvaVio
         /// </summary>
         private bool checkRowEmpty(DataRow row, string type)
         {
-            bool flag1 = false;
-            bool flag2 = false;
+            bool invoiceFieldsEmpty = false;
+            bool partyFieldsEmpty = false;
 
             if (string.IsNullOrEmpty(row["INVOICE_NM"].ToString()) &&
                 string.IsNullOrEmpty(row["SERIAL_NO"].ToString()) &&
@@ -237,23 +237,23 @@ namespace ValvaVio
                 string.IsNullOrEmpty(row["VAT_NUM"].ToString()) &&
                 string.IsNullOrEmpty(row["ETC"].ToString()))
             {
-                flag1 = true;
+                invoiceFieldsEmpty = true;
             }
             if (type == "SELL")
             {
                 if (string.IsNullOrEmpty(row["BUYER_NM"].ToString()) && string.IsNullOrEmpty(row["BUY_DUTYNO"].ToString()))
                 {
-                    flag2 = true;
+                    partyFieldsEmpty = true;
                 }
             }
             else
             {
                 if (string.IsNullOrEmpty(row["SALE_NM"].ToString()) && string.IsNullOrEmpty(row["SALE_DUTYNO"].ToString()) && string.IsNullOrEmpty(row["DUTY_RATE"].ToString()))
                 {
-                    flag2 = true;
+                    partyFieldsEmpty = true;
                 }
             }
-            if (flag1 && flag2)
+            if (invoiceFieldsEmpty && partyFieldsEmpty)
             {
                 return true;
             }

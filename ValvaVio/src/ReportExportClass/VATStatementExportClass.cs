@@ -473,7 +473,7 @@ namespace ValvaVio.ReportExportClass
         /// </summary>
         private bool checkRowEmpty(System.Data.DataRow row, string type)
         {
-            bool b1 = false, b2 = false;
+            bool invoiceFieldsEmpty = false, partyFieldsEmpty = false;
 
             if (string.IsNullOrEmpty(row["INVOICE_NM"].ToString()) &&
                 string.IsNullOrEmpty(row["SERIAL_NO"].ToString()) &&
@@ -484,7 +484,7 @@ namespace ValvaVio.ReportExportClass
                 string.IsNullOrEmpty(row["VAT_NUM"].ToString()) &&
                 string.IsNullOrEmpty(row["ETC"].ToString()))
             {
-                b1 = true;
+                invoiceFieldsEmpty = true;
             }
 
             if (type == "SELL")
@@ -492,7 +492,7 @@ namespace ValvaVio.ReportExportClass
                 if (string.IsNullOrEmpty(row["BUYER_NM"].ToString()) &&
                     string.IsNullOrEmpty(row["BUY_DUTYNO"].ToString()))
                 {
-                    b2 = true;
+                    partyFieldsEmpty = true;
                 }
             }
             else
@@ -501,10 +501,10 @@ namespace ValvaVio.ReportExportClass
                     string.IsNullOrEmpty(row["SALE_DUTYNO"].ToString()) &&
                     string.IsNullOrEmpty(row["DUTY_RATE"].ToString()))
                 {
-                    b2 = true;
+                    partyFieldsEmpty = true;
                 }
             }
-            if (b1 && b2)
+            if (invoiceFieldsEmpty && partyFieldsEmpty)
             {
                 return true;
             }
