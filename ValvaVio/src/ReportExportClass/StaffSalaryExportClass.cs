@@ -137,17 +137,15 @@ namespace ValvaVio.ReportExportClass
             // and ends at nMaxRow. For column F and nMaxRow 50 the range is F7 to F50.
             foreach (string str in fList)
             {
-                string str1 = str;
-                string str6 = str1 + "7";
-                string str7 = str1 + nMaxRow;
-                this.excelManager.SetFormatExcel(str6, str7, "VND");
+                string firstCell = str + "7";
+                string lastCell = str + nMaxRow;
+                this.excelManager.SetFormatExcel(firstCell, lastCell, "VND");
             }
             foreach (string str in wList)
             {
-                string str1 = str;
-                string str6 = str1 + "7";
-                string str7 = str1 + nMaxRow;
-                this.excelManager.SetFormatExcel(str6, str7, "USD");
+                string firstCell = str + "7";
+                string lastCell = str + nMaxRow;
+                this.excelManager.SetFormatExcel(firstCell, lastCell, "USD");
             }
             this.excelManager._xlWorkSheet = this.excelManager.ExcelCellIntegrationWidth(this.excelManager._xlWorkSheet, 8, "A1");
             this.excelManager._xlWorkSheet = this.excelManager.ExcelCellIntegrationWidth(this.excelManager._xlWorkSheet, 20, "B1");
