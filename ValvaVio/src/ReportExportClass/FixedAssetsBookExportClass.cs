@@ -249,7 +249,7 @@ namespace ValvaVio.ReportExportClass
             excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 19.29, "S1");
             excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 12, "T1:AA1");
 
-            ((Worksheet)excelManager._xlWorkSheet).PageSetup.Zoom = 48;
+            excelManager._xlWorkSheet.PageSetup.Zoom = 48;
             // Heights are set from row 6 to iLastRow before the deletion, so these row numbers
             // refer to the undeleted layout.
             excelManager._xlWorkSheet = excelManager.ResizeHeightOfGridData(excelManager._xlWorkSheet, string.Format("{0}{1}", "A", 6)
@@ -263,20 +263,20 @@ namespace ValvaVio.ReportExportClass
             {
                 // Each delete covers columns A to AZ of one row. The cells below shift up.
                 string sRowColumnName = string.Format("A{0}:AZ{0}", iRow);
-                Range rng = (Range)((Worksheet)excelManager._xlWorkSheet).get_Range(sRowColumnName, Type.Missing);
+                Range rng = excelManager._xlWorkSheet.get_Range(sRowColumnName, Type.Missing);
                 rng.Delete(Type.Missing);
             }
             // The data now ends at iLastRow minus the number of deleted rows. Rows from 7 to there
             // get wrapped text and auto-fitted heights.
             string sColumnName = string.Format("A7:A{0}", (iLastRow - arrRow.Count).ToString());
-            ((Worksheet)excelManager._xlWorkSheet).get_Range(sColumnName, Type.Missing).EntireRow.RowHeight = 15;
-            ((Worksheet)excelManager._xlWorkSheet).get_Range(sColumnName, Type.Missing).WrapText = true;
-            ((Worksheet)excelManager._xlWorkSheet).get_Range(sColumnName, Type.Missing).EntireRow.AutoFit();
+            excelManager._xlWorkSheet.get_Range(sColumnName, Type.Missing).EntireRow.RowHeight = 15;
+            excelManager._xlWorkSheet.get_Range(sColumnName, Type.Missing).WrapText = true;
+            excelManager._xlWorkSheet.get_Range(sColumnName, Type.Missing).EntireRow.AutoFit();
             
             // Four rows below the new end is where the signature row (iLastRow + 5) lands after
             // the shift. Its height is set to 30.
             sColumnName = string.Format("A{0}:A{0}", (iLastRow - arrRow.Count + 5).ToString());
-            ((Worksheet)excelManager._xlWorkSheet).get_Range(sColumnName, Type.Missing).EntireRow.RowHeight = 30;
+            excelManager._xlWorkSheet.get_Range(sColumnName, Type.Missing).EntireRow.RowHeight = 30;
 
 
             // The progress loop blocks the calling thread for about 4.5 s (91 steps of 50 ms).
