@@ -94,7 +94,7 @@ namespace ValvaVio.ReportExportClass
             // The currency goes in the second-to-last visible column. With 10 columns, strAl[8]
             // gives "I5". It is skipped below 4 columns.
             if (iColCount >= 4)
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCurrencyInfo, 5, (iColCount -1), 18, (string)(strAl[iColCount-2]+"5"), true, 1, true, ExcelClass.ExcelManagement.TextAlignType.RIGHAlign);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCurrencyInfo, 5, (iColCount -1), 18, strAl[iColCount-2]+"5", true, 1, true, ExcelClass.ExcelManagement.TextAlignType.RIGHAlign);
 
             // 리포팅 데이터의 마지막 Row 값을 파악한다.
             int iExcelReportMaxRow = excelManager.GetMaxRow(excelManager._xlWorkSheet, bType);

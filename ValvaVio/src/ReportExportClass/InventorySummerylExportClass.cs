@@ -123,7 +123,7 @@ namespace ValvaVio.ReportExportClass
             }
             // Only rows 6 to maxRow are resized, which leaves the header rows and signature rows
             // at their set heights.
-            this.excelManager._xlWorkSheet = excelManager.ResizeHeightOfGridData(this.excelManager._xlWorkSheet, string.Format("{0}{1}", (object)"A", (object)6), string.Format("{0}{1}", (object)"K", (object)maxRow), 6, maxRow);
+            this.excelManager._xlWorkSheet = excelManager.ResizeHeightOfGridData(this.excelManager._xlWorkSheet, string.Format("{0}{1}", "A", 6), string.Format("{0}{1}", "K", maxRow), 6, maxRow);
 
             // The progress bar moves from 10 to 100 with a 10 ms pause per step, about 0.9
             // seconds, and does not depend on the work done.

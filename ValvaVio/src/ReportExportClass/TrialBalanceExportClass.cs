@@ -142,8 +142,8 @@ namespace ValvaVio.ReportExportClass
             {
                 // The C signature is anchored at column D, spanning from half the visible column
                 // count.
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCSignatureRoot, _rowindex + 3, (int)(iVisibleIndex / 2), 30, string.Format("D{0}", _rowindex + 3), true, 3, true, ExcelManagement.TextAlignType.CENTER);
-                excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sCSignatureName, _rowindex + 3, (int)(iVisibleIndex / 2), "D", 3, true, true, 5);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCSignatureRoot, _rowindex + 3, iVisibleIndex / 2, 30, string.Format("D{0}", _rowindex + 3), true, 3, true, ExcelManagement.TextAlignType.CENTER);
+                excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sCSignatureName, _rowindex + 3, iVisibleIndex / 2, "D", 3, true, true, 5);
             }
 
             if (rptData._sRSignature != null)

@@ -92,7 +92,7 @@ namespace ValvaVio.ReportExportClass
             // indexed from 0, so with 6 columns strAl[4] gives "E5". The block is skipped below 4
             // columns.
             if (iColCount >= 4)
-                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCurrencyInfo, 5, (iColCount - 1), 30, (string)(strAl[iColCount - 2] + "5"), true, 1, true, ExcelClass.ExcelManagement.TextAlignType.RIGHAlign);
+                excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sCurrencyInfo, 5, (iColCount - 1), 30, strAl[iColCount - 2] + "5", true, 1, true, ExcelClass.ExcelManagement.TextAlignType.RIGHAlign);
 
             // 리포팅 데이터의 마지막 Row 값을 파악한다.
             int iExcelReportMaxRow = excelManager.GetMaxRow(excelManager._xlWorkSheet, bType);
