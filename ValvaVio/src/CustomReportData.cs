@@ -146,7 +146,7 @@ namespace ValvaVio
 
             string type = strReportData._oETCData[0].ToString();
             //Check row is empty=> not caculate sum not in ETAX
-            DataTable dt = ((DataView)((BaseView)gv).DataSource).Table;
+            DataTable dt = ((DataView)gv.DataSource).Table;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 DataRow row = dt.Rows[i];

@@ -124,7 +124,7 @@ namespace ValvaVio
 
             // This draws through the printing system's Graph rather than e.Graph. Widths are still
             // taken from e.Graph.ClientPageSize.
-            BrickGraphics graph = ((PrintingSystemBase)this.printSystem).Graph;
+            BrickGraphics graph = this.printSystem.Graph;
             graph.BackColor = _color;
             graph.Font = font;
 
@@ -277,7 +277,7 @@ namespace ValvaVio
             var _color = Color.Transparent;
             DevExpress.XtraPrinting.BrickStringFormat _bs = new DevExpress.XtraPrinting.BrickStringFormat(StringAlignment.Near, StringAlignment.Center);
 
-            BrickGraphics graph = ((PrintingSystemBase)this.printSystem).Graph;
+            BrickGraphics graph = this.printSystem.Graph;
             graph.BackColor = _color;
             graph.Font = font;
 

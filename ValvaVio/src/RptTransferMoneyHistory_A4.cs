@@ -178,7 +178,7 @@ namespace ValvaVio {
 			// rows skipped. For example, 1000 and 2500 show as "3,500".
 			summary.Running				= SummaryRunning.Report;
 
-			((XRTableCell)cell).Summary = summary;
+			cell.Summary = summary;
 		}
 
 

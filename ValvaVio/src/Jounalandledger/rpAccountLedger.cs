@@ -675,9 +675,9 @@ namespace ValvaVio.Jounalandledger
             if (rptData.gcReportData.MainView.GetType().Equals(typeof(BandedGridView)))
             {
                 BandedGridView viewTable = ((BandedGridView)rptData.gcReportData.MainView);
-                DataTable tbSource = ((DataView)((ColumnView)viewTable).DataSource).Table;
+                DataTable tbSource = ((DataView)viewTable.DataSource).Table;
 
-                countVisiableCol = ((ColumnView)viewTable).VisibleColumns.Count;
+                countVisiableCol = viewTable.VisibleColumns.Count;
                 if (countVisiableCol == 6)
                 {
                     // ColumnList rows are added in the same order as the visible columns. The band
@@ -745,7 +745,7 @@ namespace ValvaVio.Jounalandledger
 
                                 ValueCell.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Bottom;
                             }
-                            else if (countBounrColumn == ((ColumnView)viewTable).VisibleColumns.Count - 1)
+                            else if (countBounrColumn == viewTable.VisibleColumns.Count - 1)
                             {
                                 CaptionCell.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right
                                    | DevExpress.XtraPrinting.BorderSide.Bottom;
@@ -1090,7 +1090,7 @@ namespace ValvaVio.Jounalandledger
                 // A plain grid keeps its own captions and widths, with no fixed sizes and no band
                 // rows.
                 GridView viewTable = ((GridView)rptData.gcReportData.MainView);
-                DataTable tbSource = ((DataView)((ColumnView)viewTable).DataSource).Table;
+                DataTable tbSource = ((DataView)viewTable.DataSource).Table;
 
                 foreach (GridColumn item in viewTable.Columns)
                 {
@@ -1132,7 +1132,7 @@ namespace ValvaVio.Jounalandledger
                             ValueCell.Borders = DevExpress.XtraPrinting.BorderSide.Left
                                 | DevExpress.XtraPrinting.BorderSide.Bottom;
                         }
-                        else if (countBounrColumn == ((ColumnView)viewTable).VisibleColumns.Count - 1)
+                        else if (countBounrColumn == viewTable.VisibleColumns.Count - 1)
                         {
                             CaptionCell.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Top
                                | DevExpress.XtraPrinting.BorderSide.Bottom;

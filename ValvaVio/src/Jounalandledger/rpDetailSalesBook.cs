@@ -47,7 +47,7 @@ namespace ValvaVio.Jounalandledger
             ColumnList.Columns.Add("COL_SIZE", typeof(string));
 
             DevExpress.XtraGrid.Views.Grid.GridView grdv = (DevExpress.XtraGrid.Views.Grid.GridView)this.rptData.gcReportData.MainView;
-            DataTable summaryTable = ((DataView)((DevExpress.XtraGrid.Views.Grid.GridView)grdv).DataSource).Table;
+            DataTable summaryTable = ((DataView)grdv.DataSource).Table;
             dsdataset = new System.Data.DataSet("tbJournal");
             DataTable dt = new System.Data.DataTable("tbJournal");
             // Copy detaches the report from the grid's live table, so later grid edits do not
@@ -195,8 +195,8 @@ namespace ValvaVio.Jounalandledger
             if (this.rptData.gcReportData.MainView.GetType().Equals(typeof(DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)))
             {
                 DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gv = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)this.rptData.gcReportData.MainView;
-                DataTable table = ((DataView)((DevExpress.XtraGrid.Views.Grid.GridView)gv).DataSource).Table;
-                columnsCount = ((DevExpress.XtraGrid.Views.Grid.GridView)gv).VisibleColumns.Count;
+                DataTable table = ((DataView)gv.DataSource).Table;
+                columnsCount = gv.VisibleColumns.Count;
 
                 // This walks all columns, but i counts only the visible ones. The last-column
                 // check therefore compares against the visible count.
@@ -351,7 +351,7 @@ namespace ValvaVio.Jounalandledger
                             headerCell.Borders = BorderSide.Left | BorderSide.Bottom;
                             detailCell.Borders = BorderSide.Left | BorderSide.Bottom;
                         }
-                        else if (i == ((DevExpress.XtraGrid.Views.Grid.GridView)gv).VisibleColumns.Count - 1)
+                        else if (i == gv.VisibleColumns.Count - 1)
                         {
                             headerCell.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Bottom;
                             detailCell.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Bottom;
@@ -460,10 +460,10 @@ namespace ValvaVio.Jounalandledger
             else
             {
                 DevExpress.XtraGrid.Views.Grid.GridView gv = (DevExpress.XtraGrid.Views.Grid.GridView)this.rptData.gcReportData.MainView;
-                DataTable table = ((DataView)((DevExpress.XtraGrid.Views.Grid.GridView)gv).DataSource).Table;
-                columnsCount = ((DevExpress.XtraGrid.Views.Grid.GridView)gv).VisibleColumns.Count;
+                DataTable table = ((DataView)gv.DataSource).Table;
+                columnsCount = gv.VisibleColumns.Count;
 
-                foreach (DevExpress.XtraGrid.Columns.GridColumn col in ((DevExpress.XtraGrid.Views.Grid.GridView)gv).Columns)
+                foreach (DevExpress.XtraGrid.Columns.GridColumn col in gv.Columns)
                 {
                     if (col.Visible)
                     {
@@ -607,7 +607,7 @@ namespace ValvaVio.Jounalandledger
                             headerCell.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
                             detailCell.Borders = BorderSide.Left | BorderSide.Bottom;
                         }
-                        else if (i == ((DevExpress.XtraGrid.Views.Grid.GridView)gv).VisibleColumns.Count - 1)
+                        else if (i == gv.VisibleColumns.Count - 1)
                         {
                             headerCell.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom | BorderSide.Right;
                             detailCell.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Bottom;
@@ -628,7 +628,7 @@ namespace ValvaVio.Jounalandledger
                 //check column layout
                 int j2 = 0;
 
-                foreach (DevExpress.XtraGrid.Columns.GridColumn col in ((DevExpress.XtraGrid.Views.Grid.GridView)gv).VisibleColumns)
+                foreach (DevExpress.XtraGrid.Columns.GridColumn col in gv.VisibleColumns)
                 {
                     XRTableCell headerCell = new XRTableCell();
                     headerCell.Text = col.Caption;
@@ -667,12 +667,12 @@ namespace ValvaVio.Jounalandledger
         private void detailRow_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             XRTableRow detailRow = (XRTableRow)sender;
-            ((XRTableRow)detailRow).Font = new System.Drawing.Font(((XRTableRow)detailRow).Font, FontStyle.Regular);
+            detailRow.Font = new System.Drawing.Font(detailRow.Font, FontStyle.Regular);
             foreach (XRTableCell cell in detailRow.Cells)
             {
                 if (cell.Text.Trim().StartsWith("***"))
                 {
-                    ((XRTableRow)detailRow).Font = new System.Drawing.Font(((XRTableRow)detailRow).Font, FontStyle.Bold);
+                    detailRow.Font = new System.Drawing.Font(detailRow.Font, FontStyle.Bold);
                     break;
                 }
             }

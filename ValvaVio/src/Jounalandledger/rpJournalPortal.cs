@@ -1228,7 +1228,7 @@ namespace ValvaVio.Jounalandledger
             xrSummary1.Func = SummaryFunc.Custom;
             xrSummary1.Running = SummaryRunning.Page;
             xrSummary1.IgnoreNullValues = true;
-            ((XRLabel) label).Summary = xrSummary1;
+            label.Summary = xrSummary1;
         }
 
         private void headerCell_Pre_SummaryGetResult(object sender, SummaryGetResultEventArgs e)
