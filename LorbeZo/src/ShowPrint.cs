@@ -1239,7 +1239,7 @@ namespace LorbeZo
                 Form mdiForm = m_grid.TopLevelControl as Form;
                 // The data form is taken as the top-level form's ActiveControl cast to Form, so
                 // this only works when the active control is itself a form, as with an MDI child.
-                Form DataForm = (mdiForm as Form).ActiveControl as Form;
+                Form DataForm = mdiForm.ActiveControl as Form;
 
                 if (DataForm != null)
                 {
