@@ -346,19 +346,16 @@ namespace ValvaVio.BillsReport
         {
             // int.Parse throws on an empty, decimal or non-numeric X, Y, WIDTH or HEIGHT cell, so
             // every layout row needs whole-number values in all four.
-            float value = ToInches(int.Parse(pixel));
-            return value;
+            return ToInches(int.Parse(pixel));
         }
 
         private PointF ToPointInches(string pixelx, string pixely)
         {
-            PointF pointInches = new PointF(ToInches(pixelx), ToInches(pixely));
-            return pointInches;
+            return new PointF(ToInches(pixelx), ToInches(pixely));
         }
         private SizeF ToSizeInches(string pixelw, string pixelh)
         {
-            SizeF pointInches = new SizeF(ToInches(pixelw), ToInches(pixelh));
-            return pointInches;
+            return new SizeF(ToInches(pixelw), ToInches(pixelh));
         }
         DevExpress.XtraReports.UI.XRLine xrEndLine_H;
         private DataSet _fields;     // Bind Fields Layout Information

@@ -964,20 +964,17 @@ namespace ValvaVio.BillsReport
         {
             // int.Parse throws on an empty, non-numeric or fractional X, Y, WIDTH or HEIGHT, so
             // one bad layout row aborts the whole layout pass.
-            float inches = this.ToInches(int.Parse(pixel));
-            return inches;
+            return this.ToInches(int.Parse(pixel));
         }
 
         private System.Drawing.PointF ToPointInches(string pixelx, string pixely)
         {
-            System.Drawing.PointF point = new System.Drawing.PointF(this.ToInches(pixelx), this.ToInches(pixely));
-            return point;
+            return new System.Drawing.PointF(this.ToInches(pixelx), this.ToInches(pixely));
         }
 
         private System.Drawing.SizeF ToSizeInches(string pixelw, string pixelh)
         {
-            System.Drawing.SizeF size = new System.Drawing.SizeF(this.ToInches(pixelw), this.ToInches(pixelh));
-            return size;
+            return new System.Drawing.SizeF(this.ToInches(pixelw), this.ToInches(pixelh));
         }
 
         /// <summary>
