@@ -29,8 +29,7 @@ namespace ValvaVio
         {
             string index = i.ToString();
             // The number is not padded, so the results are TIT_RIGHT_TOP1 through TIT_RIGHT_TOP16.
-            string item = "TIT_RIGHT_TOP" + index;
-            return item;
+            return "TIT_RIGHT_TOP" + index;
         }
 
         public string SetRPT(int i)
@@ -38,8 +37,7 @@ namespace ValvaVio
             string index = i.ToString();
             // The literal "0" is always prefixed, which gives rpt_form_no_01 and rpt_form_no_02.
             // An index of 10 or more would become rpt_form_no_010.
-            string item = "rpt_form_no_0" + index;
-            return item;
+            return "rpt_form_no_0" + index;
         }
 
         /// <summary>

@@ -97,13 +97,11 @@ namespace ValvaVio
         private double Resize()
         {
             //총합을 갯수로 나눠서
-            double width = 0;
             // Takes the average of whatever sum holds. When called after a failed fit check, only
             // the columns counted before the early return are included. For example, widths 60 and
             // 80 give sum 140 and a width of 70. If CountOfColumns is zero, the division yields
             // NaN or infinity rather than throwing.
-            width = (double)sum / CountOfColumns;
-            return width;
+            return sum / CountOfColumns;
         }
 
         /// <summary>
