@@ -20,7 +20,7 @@ namespace ValvaVio.BillsReport
         /// Length of one screen pixel in inches (1/96). ToInches multiplies by it and then by 100,
         /// turning layout-table pixels into report units of 1/100 inch.
         /// </summary>
-        float unic_value = ((float)((float)1 / 96)); 
+        float unic_value = (float)1 / 96; 
         private DevExpress.XtraReports.UI.DetailBand Detail;
         private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
         private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
