@@ -173,17 +173,15 @@ namespace ValvaVio.ReportExportClass
             //Set Format
             foreach (string item in CurrencyAlphabetList)
             {
-                string sCellMin = item;
-                string sPosA = string.Format("{0}9", sCellMin);
-                string sPosB = string.Format("{0}{1}", sCellMin, nMaxRow);
+                string sPosA = string.Format("{0}9", item);
+                string sPosB = string.Format("{0}{1}", item, nMaxRow);
                 excelManager.SetFormatExcel(sPosA, sPosB, "VND");
             }
 
             foreach (string item in QtyAlphabetList)
             {
-                string sCellMin = item;
-                string sPosA = string.Format("{0}9", sCellMin);
-                string sPosB = string.Format("{0}{1}", sCellMin, nMaxRow);
+                string sPosA = string.Format("{0}9", item);
+                string sPosB = string.Format("{0}{1}", item, nMaxRow);
                 excelManager.SetFormatExcel(sPosA, sPosB, "USD");
             }
 
@@ -191,9 +189,8 @@ namespace ValvaVio.ReportExportClass
             // turn them into numbers; like the other formats it starts at row 9.
             foreach (string item in CorAccCDAlphabetList)
             {
-                string sCellMin = item;
-                string sPosA = string.Format("{0}9", sCellMin);
-                string sPosB = string.Format("{0}{1}", sCellMin, nMaxRow);
+                string sPosA = string.Format("{0}9", item);
+                string sPosB = string.Format("{0}{1}", item, nMaxRow);
 
                 excelManager._xlWorkSheet.get_Range(sPosA, sPosB).NumberFormat = "@";
             }                   

@@ -112,19 +112,17 @@ namespace ValvaVio.ReportExportClass
 
             foreach (string item in CurrencyAlphabetList)
             {
-                string sCellMin = item;
                 // Formatting starts at row 9, below the inserted rows and the shifted header; the
                 // range runs down to nMaxRow, so totals rows at the end are formatted too.
-                string sPosA = string.Format("{0}9", sCellMin);
-                string sPosB = string.Format("{0}{1}", sCellMin, nMaxRow);
+                string sPosA = string.Format("{0}9", item);
+                string sPosB = string.Format("{0}{1}", item, nMaxRow);
                 excelManager.SetFormatExcel(sPosA, sPosB, "VND");
             }
 
             foreach (string item in QtyAlphabetList)
             {
-                string sCellMin = item;
-                string sPosA = string.Format("{0}9", sCellMin);
-                string sPosB = string.Format("{0}{1}", sCellMin, nMaxRow);
+                string sPosA = string.Format("{0}9", item);
+                string sPosB = string.Format("{0}{1}", item, nMaxRow);
                 excelManager.SetFormatExcel(sPosA, sPosB, "USD");
             }
 

@@ -130,26 +130,23 @@ namespace ValvaVio.ReportExportClass
             // "USD" format through SetFormatExcel3.
             foreach (String sAlpha in gDataMonney)
             {
-                String _cell1 = sAlpha;
-                String _cell2 = String.Format("{0}{1}", _cell1, "9");
-                String _cell3 = String.Format("{0}{1}", _cell1, max);
-                excelManager.SetFormatExcel(_cell2, _cell3, "VND");
+                String firstCell = String.Format("{0}{1}", sAlpha, "9");
+                String lastCell = String.Format("{0}{1}", sAlpha, max);
+                excelManager.SetFormatExcel(firstCell, lastCell, "VND");
             }
             foreach (String sAlpha in gDataCount)
             {
-                String _cell1 = sAlpha;
-                String _cell2 = String.Format("{0}{1}", _cell1, "9");
-                String _cell3 = String.Format("{0}{1}", _cell1, max);
-                excelManager.SetFormatExcel3(_cell2, _cell3, "USD");
+                String firstCell = String.Format("{0}{1}", sAlpha, "9");
+                String lastCell = String.Format("{0}{1}", sAlpha, max);
+                excelManager.SetFormatExcel3(firstCell, lastCell, "USD");
             }
             // The "@" text format keeps account codes as typed, so leading zeros stay and codes
             // are not turned into numbers.
             foreach (String sAlpha in gDataString)
             {
-                String _cell1 = sAlpha;
-                String _cell2 = String.Format("{0}{1}", _cell1, "9");
-                String _cell3 = String.Format("{0}{1}", _cell1, max);
-                excelManager._xlWorkSheet.get_Range(_cell2, _cell3).NumberFormat = "@";
+                String firstCell = String.Format("{0}{1}", sAlpha, "9");
+                String lastCell = String.Format("{0}{1}", sAlpha, max);
+                excelManager._xlWorkSheet.get_Range(firstCell, lastCell).NumberFormat = "@";
             }
 
             #region [ Integration Data Input - Excel Cell Width Management ]

@@ -132,21 +132,19 @@ namespace ValvaVio.ReportExportClass
             // 서식 숫자
             foreach (string cell in FormatCell)
             {
-                string CellFormat1 = cell;
                 // Number formatting starts at row 9 and runs to MaxRow for each collected column
                 // letter.
-                string CellFormat2 = String.Format("{0}9", CellFormat1);
-                string CellFormat3 = String.Format("{0}{1}", CellFormat1, MaxRow);
-                excelManager.SetFormatExcel(CellFormat2, CellFormat3, "VND"); // 생성된 시트에 커서이동 & 표기방식 변경
+                string firstCell = String.Format("{0}9", cell);
+                string lastCell = String.Format("{0}{1}", cell, MaxRow);
+                excelManager.SetFormatExcel(firstCell, lastCell, "VND"); // 생성된 시트에 커서이동 & 표기방식 변경
             }
 
              // 서식 숫자
             foreach (string cell in FormatCell2)
             {
-                string CellFormat1 = cell;
-                string CellFormat2 = String.Format("{0}9", CellFormat1);
-                string CellFormat3 = String.Format("{0}{1}", CellFormat1, MaxRow);
-                excelManager.SetFormatExcel3(CellFormat2, CellFormat3, "USD"); // 생성된 시트에 커서이동 & 표기방식 변경
+                string firstCell = String.Format("{0}9", cell);
+                string lastCell = String.Format("{0}{1}", cell, MaxRow);
+                excelManager.SetFormatExcel3(firstCell, lastCell, "USD"); // 생성된 시트에 커서이동 & 표기방식 변경
             }
 
             // A:B is set to width 2.29 first. B is then overwritten to 8, so only A keeps 2.29.

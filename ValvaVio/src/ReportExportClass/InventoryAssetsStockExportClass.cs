@@ -268,16 +268,14 @@ namespace ValvaVio.ReportExportClass
             // inserted header rows.
             foreach (string sCell in lstAmountCell)
             {
-                string StartNFEACell = sCell;
-                string StartCell    = string.Format("{0}9", StartNFEACell);
-                string EndCell      = string.Format("{0}{1}", StartNFEACell, MaxRow);
+                string StartCell    = string.Format("{0}9", sCell);
+                string EndCell      = string.Format("{0}{1}", sCell, MaxRow);
                 excelManager.SetFormatExcel(StartCell, EndCell, "VND");
             }
             foreach (string sCell in lstQuanlityCell)
             {
-                string StartNFEACell = sCell;
-                string StartCell    = string.Format("{0}9", StartNFEACell);
-                string EndCell      = string.Format("{0}{1}", StartNFEACell, MaxRow);
+                string StartCell    = string.Format("{0}9", sCell);
+                string EndCell      = string.Format("{0}{1}", sCell, MaxRow);
                 excelManager.SetFormatExcel3(StartCell, EndCell, "USD");
             }
 

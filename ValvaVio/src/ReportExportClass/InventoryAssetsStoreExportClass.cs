@@ -104,32 +104,29 @@ namespace ValvaVio.ReportExportClass
                 excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, rows + 5, 18, "R", 2, true, true, 5);
             }
             //Sets the format of the account number columns to text.
-            foreach (string arrNum in arrAccProcess)
+            foreach (string column in arrAccProcess)
             {
-                string strStartCell = arrNum;
-                // Despite its name, strEndCell is the top of the range, row 9; example: column "F"
+                // firstCell is the top of the range, row 9; example: column "F"
                 // with rows = 40 formats F9:F40.
-                string strEndCell = string.Format("{0}9", strStartCell);
-                string strNumber = string.Format("{0}{1}", strStartCell, rows);
+                string firstCell = string.Format("{0}9", column);
+                string lastCell = string.Format("{0}{1}", column, rows);
                 // The text format "@" keeps account codes as written, so they are not turned into
                 // numbers.
-                excelManager._xlWorkSheet.get_Range(strEndCell, strNumber).NumberFormat = "@";
+                excelManager._xlWorkSheet.get_Range(firstCell, lastCell).NumberFormat = "@";
             }
             //NUMBER CURRENCY SETTING
-            foreach (string arrNum in arrNumProcess)
+            foreach (string column in arrNumProcess)
             {
-                string strStartCell = arrNum;
-                string strEndCell = string.Format("{0}9", strStartCell);
-                string strNumber = string.Format("{0}{1}", strStartCell, rows);
-                excelManager.SetFormatExcel(strEndCell, strNumber, "VND");
+                string firstCell = string.Format("{0}9", column);
+                string lastCell = string.Format("{0}{1}", column, rows);
+                excelManager.SetFormatExcel(firstCell, lastCell, "VND");
             }
             //QUANTITY SETTING
-            foreach (string arrNum in arrQTYProcess)
+            foreach (string column in arrQTYProcess)
             {
-                string strStartCell = arrNum;
-                string strEndCell = string.Format("{0}9", strStartCell);
-                string strNumber = string.Format("{0}{1}", strStartCell, rows);
-                excelManager.SetFormatExcel3(strEndCell, strNumber, "USD");
+                string firstCell = string.Format("{0}9", column);
+                string lastCell = string.Format("{0}{1}", column, rows);
+                excelManager.SetFormatExcel3(firstCell, lastCell, "USD");
             }
 
             // The widths are fixed by column letter and assume the standard column layout of this

@@ -405,17 +405,15 @@ namespace ValvaVio.ReportExportClass
             // with mRow 120 gives D9:D120.
             foreach (string cell in cellsVnd)
             {
-                string cellName = cell;
-                string strtCellName = string.Format("{0}9", cellName);
-                string endCellName = string.Format("{0}{1}", cellName, mRow);
+                string strtCellName = string.Format("{0}9", cell);
+                string endCellName = string.Format("{0}{1}", cell, mRow);
                 excelManager.SetFormatExcel(strtCellName, endCellName, "VND");
             }
 
             foreach (string cell in cellsUsd)
             {
-                string cellName = cell;
-                string strtCellName = string.Format("{0}9", cellName);
-                string endCellName = string.Format("{0}{1}", cellName, mRow);
+                string strtCellName = string.Format("{0}9", cell);
+                string endCellName = string.Format("{0}{1}", cell, mRow);
                 // Quantity columns use SetFormatExcel3, while amount columns use SetFormatExcel.
                 excelManager.SetFormatExcel3(strtCellName, endCellName, "USD");
             }
