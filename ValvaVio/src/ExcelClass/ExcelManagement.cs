@@ -260,7 +260,7 @@ namespace ValvaVio.ExcelClass
         /// <summary>
         /// 수량 서식: VND quantities with Common.NUMBER_DIGIT_QTY decimals, others with up to that many.
         /// </summary>
-        public void SetFormatExcel3(string sFrom, string sTo, string sCurrency)
+        public void SetQuantityFormatExcel(string sFrom, string sTo, string sCurrency)
         {
             string format = "#,##0";
             if (Common.NUMBER_DIGIT_QTY > 0)

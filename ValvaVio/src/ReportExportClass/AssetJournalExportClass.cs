@@ -123,7 +123,7 @@ namespace ValvaVio.ReportExportClass
                 //AMT
                 sRange = string.Format("{0}6", sHeaderName);
                 sFormat = string.Format("{0}{1}", sHeaderName, iMaxRow);
-                excelManager.SetFormatExcel3(sRange, sFormat, "USD");
+                excelManager.SetQuantityFormatExcel(sRange, sFormat, "USD");
             }
 
 

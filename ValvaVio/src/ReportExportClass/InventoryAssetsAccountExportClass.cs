@@ -127,7 +127,7 @@ namespace ValvaVio.ReportExportClass
             }
             // Formats run from row 9 to max; rows 6 to 8 are left alone, as a data body starting
             // at row 9 is assumed. Money columns get the "VND" format and quantity columns the
-            // "USD" format through SetFormatExcel3.
+            // "USD" format through SetQuantityFormatExcel.
             foreach (String sAlpha in gDataMonney)
             {
                 String firstCell = String.Format("{0}{1}", sAlpha, "9");
@@ -138,7 +138,7 @@ namespace ValvaVio.ReportExportClass
             {
                 String firstCell = String.Format("{0}{1}", sAlpha, "9");
                 String lastCell = String.Format("{0}{1}", sAlpha, max);
-                excelManager.SetFormatExcel3(firstCell, lastCell, "USD");
+                excelManager.SetQuantityFormatExcel(firstCell, lastCell, "USD");
             }
             // The "@" text format keeps account codes as typed, so leading zeros stay and codes
             // are not turned into numbers.

@@ -144,7 +144,7 @@ namespace ValvaVio.ReportExportClass
             {
                 string firstCell = String.Format("{0}9", cell);
                 string lastCell = String.Format("{0}{1}", cell, MaxRow);
-                excelManager.SetFormatExcel3(firstCell, lastCell, "USD"); // 생성된 시트에 커서이동 & 표기방식 변경
+                excelManager.SetQuantityFormatExcel(firstCell, lastCell, "USD"); // 생성된 시트에 커서이동 & 표기방식 변경
             }
 
             // A:B is set to width 2.29 first. B is then overwritten to 8, so only A keeps 2.29.

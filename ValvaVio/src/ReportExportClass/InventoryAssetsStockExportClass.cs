@@ -276,7 +276,7 @@ namespace ValvaVio.ReportExportClass
             {
                 string StartCell    = string.Format("{0}9", sCell);
                 string EndCell      = string.Format("{0}{1}", sCell, MaxRow);
-                excelManager.SetFormatExcel3(StartCell, EndCell, "USD");
+                excelManager.SetQuantityFormatExcel(StartCell, EndCell, "USD");
             }
 
             excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 1, "A1");

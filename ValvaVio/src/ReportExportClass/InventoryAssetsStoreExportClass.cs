@@ -126,7 +126,7 @@ namespace ValvaVio.ReportExportClass
             {
                 string firstCell = string.Format("{0}9", column);
                 string lastCell = string.Format("{0}{1}", column, rows);
-                excelManager.SetFormatExcel3(firstCell, lastCell, "USD");
+                excelManager.SetQuantityFormatExcel(firstCell, lastCell, "USD");
             }
 
             // The widths are fixed by column letter and assume the standard column layout of this

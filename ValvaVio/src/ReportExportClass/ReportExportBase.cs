@@ -414,8 +414,8 @@ namespace ValvaVio.ReportExportClass
             {
                 string strtCellName = string.Format("{0}9", cell);
                 string endCellName = string.Format("{0}{1}", cell, mRow);
-                // Quantity columns use SetFormatExcel3, while amount columns use SetFormatExcel.
-                excelManager.SetFormatExcel3(strtCellName, endCellName, "USD");
+                // Quantity columns use SetQuantityFormatExcel, while amount columns use SetFormatExcel.
+                excelManager.SetQuantityFormatExcel(strtCellName, endCellName, "USD");
             }
 
             excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 2.29, "A:B");
