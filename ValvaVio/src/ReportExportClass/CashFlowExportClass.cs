@@ -186,10 +186,10 @@ namespace ValvaVio.ReportExportClass
             excelManager._xlWorkSheet.get_Range("B:C", System.Reflection.Missing.Value).VerticalAlignment = (int)Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
 
             // 그리드 행 높이 조절_달력
-            string str1 = String.Format("A{0}:E{1}", TitleLine + 4, MaxRow);
+            string GridRowRange = String.Format("A{0}:E{1}", TitleLine + 4, MaxRow);
             // Every row from TitleLine + 4 through MaxRow is given a height of 30, including the
             // grid's data rows.
-            excelManager._xlWorkSheet.get_Range(str1, System.Reflection.Missing.Value).EntireRow.RowHeight = 30;
+            excelManager._xlWorkSheet.get_Range(GridRowRange, System.Reflection.Missing.Value).EntireRow.RowHeight = 30;
 
            
             if (bType == true)
