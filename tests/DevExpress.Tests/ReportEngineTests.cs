@@ -11,7 +11,7 @@ using Xunit;
 namespace StandIn.Tests
 {
     /// <summary>Jobs of the program that rest on the stand-in's report engine, run through the program's own code.</summary>
-    public class DevExpress2Tests
+    public class ReportEngineTests
     {
         [Fact]
         public void ATransferSlipPrintsItsAmountWithThousandsSeparators()
