@@ -919,12 +919,12 @@ namespace LorbeZo
                 {
                     string strStartDate = (false == StringUtil.IsNullOrWhiteSpace(m_args.StartYMD) ? DateTime.Parse(m_args.StartYMD).ToString(GetDateTimeFormat()) : "");
                     string strEndDate = (false == StringUtil.IsNullOrWhiteSpace(m_args.EndYMD) ? DateTime.Parse(m_args.EndYMD).ToString(GetDateTimeFormat()) : "");
-                    string temp = strStartDate + " ~ " + strEndDate;
+                    string dateRange = strStartDate + " ~ " + strEndDate;
 
                     graph.Font = m_fontBold;
                     graph.StringFormat = graph.StringFormat.ChangeAlignment(StringAlignment.Center);
                     graph.StringFormat = graph.StringFormat.ChangeLineAlignment(StringAlignment.Center);
-                    graph.DrawString(temp
+                    graph.DrawString(dateRange
                                     , Color.Black
                                     , new RectangleF(0, headerRight = headerRight + 20, e.Graph.ClientPageSize.Width - m_space, 30f)
                                     , borderSide);
