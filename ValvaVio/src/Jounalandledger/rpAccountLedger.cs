@@ -563,15 +563,15 @@ namespace ValvaVio.Jounalandledger
             // The left header must contain at least two '\n' separators (three parts). The first
             // part goes on the top line and the next two are stacked below it; fewer parts throw
             // IndexOutOfRangeException.
-            string[] temp = rptData._sLHeader.Split('\n');
-            xrLeftTitleTop.Text = temp[0];
-            xrLeftTitle.Text = temp[1] + "\n" + temp[2];
+            string[] leftHeaderParts = rptData._sLHeader.Split('\n');
+            xrLeftTitleTop.Text = leftHeaderParts[0];
+            xrLeftTitle.Text = leftHeaderParts[1] + "\n" + leftHeaderParts[2];
 
-            string[] temp1 = rptData._sRHeader.Split('\n');
-            xrRightTitle.Text = (temp1.Length > 0) ? temp1[0] : string.Empty;
+            string[] rightHeaderParts = rptData._sRHeader.Split('\n');
+            xrRightTitle.Text = (rightHeaderParts.Length > 0) ? rightHeaderParts[0] : string.Empty;
             // The second and third right-header parts are joined with no separator, and only when
             // there are at least three parts. Otherwise the second label is empty.
-            xrRightTitle2.Text = (temp1.Length > 2) ? temp1[1] + temp1[2] : string.Empty;
+            xrRightTitle2.Text = (rightHeaderParts.Length > 2) ? rightHeaderParts[1] + rightHeaderParts[2] : string.Empty;
             xrRightTitle.Font = new Font(xrRightTitle.Font, FontStyle.Bold);
             xrDate.Text = rptData._sDateInfo;
             xrDate.Font = new Font(xrDate.Font, FontStyle.Bold);
@@ -588,12 +588,12 @@ namespace ValvaVio.Jounalandledger
         {
             // The registration date is tab-separated day, month, year. With fewer than three parts
             // the labels keep their "Day", "Month", "Year" designer text.
-            string[] temp = rptData._sRegistDate.Split('\t');
-            if (temp.Length >= 3)
+            string[] dateParts = rptData._sRegistDate.Split('\t');
+            if (dateParts.Length >= 3)
             {
-                lblYearTitle.Text = temp[2];
-                lblMonthTitle.Text = temp[1];
-                lblDayTitle.Text = temp[0];
+                lblYearTitle.Text = dateParts[2];
+                lblMonthTitle.Text = dateParts[1];
+                lblDayTitle.Text = dateParts[0];
             }
             // Each signature root must hold at least two non-empty CRLF-separated lines: the title
             // on line one and the sub-title on line two. Otherwise indexing throws.
