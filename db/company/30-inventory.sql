@@ -787,7 +787,7 @@ BEGIN
 END //
 
 -- Saves an asset: pcsType 1 new, 2 modify, 3 delete. Parameter order of frmFixedAssetManager.3 /
--- FormCHIT_INPUT.3 / FixedAssetImportClass (34 values).
+-- FormCHIT_INPUT.FixedAssets / FixedAssetImportClass (34 values).
 CREATE OR REPLACE PROCEDURE setfixedassets_info(IN pcsType INT, IN pFA_CD VARCHAR(30), IN pFA_ACC_CD VARCHAR(20),
     IN pFADEP_ACC_CD VARCHAR(20), IN pFAEX_ACC_CD VARCHAR(20), IN pDEPARTMENT_CD VARCHAR(20), IN pFA_NM VARCHAR(200),
     IN pFA_NM_EN VARCHAR(200), IN pFC_ACQMONEY DOUBLE, IN pEX_RATE DOUBLE, IN pACQ_MONEY DOUBLE, IN pACQ_YMD VARCHAR(10),
