@@ -3,8 +3,8 @@ namespace AccountManager
     /// <summary>
     /// How Function_Statements.GetMoney nets an account's debit (DR) and credit (CR) sums, and the
     /// display modes of the customer ledger and the balance-sheet drill-down.
-    /// The two GetMoney versions name the same eight nettings differently (Function_Statements.2
-    /// by account kind, .4 by side); the statement builders call them by the TYPE_* names.
+    /// The two GetMoney versions name the same eight nettings differently (Function_Statements.Trial
+    /// by account kind, .ManufacturingCost by side); the statement builders call them by the TYPE_* names.
     /// </summary>
     public enum ACC_TYPE
     {

@@ -4,7 +4,7 @@
 -- The statements' figures come from the trial balance (getTrial_info, frmTrial) and from the voucher
 -- lines of chitline_vw (db/company/20-vouchers.sql).
 
--- The lines of a statement, in the order the statement builders (Function_Statements.3-.5) read
+-- The lines of a statement, in the order the statement builders (Function_Statements.BalanceSheet, .ManufacturingCost, .Profit) read
 -- them: STATEMENT_TYPE is the `statements` value (1 income statement, also by period; 2 balance
 -- sheet; 8 manufacturing cost), per chart DECISION. ITEM_NM_NO is the item code the builders switch
 -- on, ISBOLD '1' a heading or total.
@@ -182,7 +182,7 @@ UPDATE itemsinfo SET ITEM_NM_JAPAN = ITEM_NM_ENG, ITEM_NM_CHINA = ITEM_NM_ENG WH
 -- Decision 200 names the same C200 chart (91-basic-data.sql).
 INSERT INTO itemsinfo SELECT STATEMENT_TYPE, '200', SORT_NO, ITEM_NM_NO, ITEM_NM_KOR, ITEM_NM_ENG, ITEM_NM_VIET, ITEM_NM_JAPAN,
     ITEM_NM_CHINA, ITEM_NM_DESC, ISBOLD FROM itemsinfo WHERE DECISION = '15';
--- Decision 48 (Circular 133, the C133 code's layouts of Function_Statements.3 and .5): the balance sheet
+-- Decision 48 (Circular 133, the C133 code's layouts of Function_Statements.BalanceSheet and .Profit): the balance sheet
 -- B01a-DNN (FormNo_B01a; its receivables and payables by customer: table "001" of GetDataSetTrial) and
 -- the income statement B02-DNN; the manufacturing cost statement as decision 15's.
 INSERT INTO itemsinfo (STATEMENT_TYPE, DECISION, SORT_NO, ITEM_NM_NO, ITEM_NM_KOR, ITEM_NM_ENG, ITEM_NM_VIET, ISBOLD) VALUES
