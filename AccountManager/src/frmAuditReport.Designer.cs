@@ -1,6 +1,0 @@
-namespace AccountManager
-{
-    partial class frmAuditReport
-    {
-    }
-}
