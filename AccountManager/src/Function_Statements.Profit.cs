@@ -61,10 +61,10 @@ namespace AccountManager
             // clears it, which skips the write step and keeps that row's stored values as they
             // were.
             bool empty = true;
-            // flag7 is true only when columnIndex is below 3. It selects two things at once:
+            // namedPairLayout is true only when columnIndex is below 3. It selects two things at once:
             // results go to the named THISYEARMONEY and LASTYEARMONEY columns, and ledger rows are
             // not filtered by month.
-            bool flag7 = false;
+            bool namedPairLayout = false;
             bool flag8 = false;
             // These four names are defaults for the named-pair layout. For a month target, the two
             // THIS names are replaced by the target column and its neighbour. That way subtotal
@@ -89,10 +89,10 @@ namespace AccountManager
             }
             else
             {
-                flag7 = true;
+                namedPairLayout = true;
             }
             int currMonth = 0;
-            if (!flag7)
+            if (!namedPairLayout)
             {
                 // Maps the target column to a calendar month. Example: columnIndex 8, startDate in
                 // April, iIndexFor 0 gives (8 - 8 + 4 - 0) % 12 = 4, so April. columnIndex 16
@@ -176,13 +176,13 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        // With flag7 every selected row counts. Otherwise a row
+                                        // With namedPairLayout every selected row counts. Otherwise a row
                                         // counts only when its CHIT_YMD month equals currMonth.
                                         // Only the month number is compared, so rows from the same
                                         // month of different years would be added together.
                                         // CHIT_YMD must hold a DateTime; the cast throws on
                                         // DBNull.
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -195,7 +195,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -238,7 +238,7 @@ namespace AccountManager
                                     {
                                         foreach (DataRow dr in dataRowArray)
                                         {
-                                            if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                            if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                             {
                                                 dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                                 dArray[3] -= StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -249,7 +249,7 @@ namespace AccountManager
                                     {
                                         foreach (DataRow dr in dataRowArray)
                                         {
-                                            if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                            if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                             {
                                                 dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             }
@@ -377,7 +377,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -388,7 +388,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -406,7 +406,7 @@ namespace AccountManager
                                 dArray[3] = System.Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 // Prior-year columns are read only in the named-pair layout. A
                                 // month column pair has no prior-year counterpart.
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -418,7 +418,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] - System.Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] - System.Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] - System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -495,7 +495,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -508,7 +508,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -527,7 +527,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '10'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -536,7 +536,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '11'");
                                 dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -594,7 +594,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -607,7 +607,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
@@ -673,7 +673,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -686,7 +686,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -727,7 +727,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -738,7 +738,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -775,7 +775,7 @@ namespace AccountManager
                                     {
                                         foreach (DataRow dr in dataRowArray)
                                         {
-                                            if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                            if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                             {
                                                 dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                                 dArray[3] -= StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -786,7 +786,7 @@ namespace AccountManager
                                     {
                                         foreach (DataRow dr in dataRowArray)
                                         {
-                                            if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                            if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                             {
                                                 dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             }
@@ -831,7 +831,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -844,7 +844,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -900,7 +900,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -913,7 +913,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -938,7 +938,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '20'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -947,7 +947,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '21'");
                                 dArray_5511[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_5511[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray_5511[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_5511[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -956,7 +956,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '22'");
                                 dArray_5512[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_5512[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray_5512[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_5512[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -966,7 +966,7 @@ namespace AccountManager
                                 // reload below does not lose them.
                                 dArray[1] = dArray[1] + dArray_5511[1] - dArray_5512[1];
                                 dArray[3] = dArray[3] + dArray_5511[3] - dArray_5512[3];
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] + dArray_5511[0] - dArray_5512[0];
                                     dArray[2] = dArray[2] + dArray_5511[2] - dArray_5512[2];
@@ -975,7 +975,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '25'");
                                 dArray_5511[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_5511[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray_5511[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_5511[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -988,7 +988,7 @@ namespace AccountManager
                                     dArray_5512[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                     dArray_5512[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 }
-                                if (isDecision && flag7)
+                                if (isDecision && namedPairLayout)
                                 {
                                     dArray_5512[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_5512[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -997,7 +997,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] - dArray_5511[1] - dArray_5512[1];
                                 dArray[3] = dArray[3] - dArray_5511[3] - dArray_5512[3];
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - dArray_5511[0] - dArray_5512[0];
                                     dArray[2] = dArray[2] - dArray_5511[2] - dArray_5512[2];
@@ -1081,7 +1081,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -1094,7 +1094,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
@@ -1138,7 +1138,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -1151,7 +1151,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -1169,7 +1169,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '31'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1179,7 +1179,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] - Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] - Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] - Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1209,7 +1209,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '30'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1219,7 +1219,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] + Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] + Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] + Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] + Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1275,7 +1275,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -1288,7 +1288,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -1332,7 +1332,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -1345,7 +1345,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -1363,7 +1363,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '50'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1372,7 +1372,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '51'");
                                 dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1386,7 +1386,7 @@ namespace AccountManager
                                     dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                     dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 }
-                                if (isDecision && flag7)
+                                if (isDecision && namedPairLayout)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1427,13 +1427,13 @@ namespace AccountManager
 
                     if (empty)
                     {
-                        // The write step. With flag7 in accumulated mode, all four named columns
-                        // are written. With flag7 in monthly mode, only the two local named
+                        // The write step. With namedPairLayout in accumulated mode, all four named columns
+                        // are written. With namedPairLayout in monthly mode, only the two local named
                         // columns are written and the USD columns keep their values. With a month
                         // target and _bMoneyType, slots 2 and 3 go to the column pair. Otherwise
                         // slot 1 goes to the local column and the foreign-currency column is set
                         // to 0.
-                        if (flag7)
+                        if (namedPairLayout)
                         {
                             if (!this._bProfitLoss)
                             {
@@ -1513,7 +1513,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -1524,7 +1524,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -1567,7 +1567,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -1578,7 +1578,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -1594,7 +1594,7 @@ namespace AccountManager
                             {
                                 dArray[1] = System.Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = System.Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1604,7 +1604,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] - System.Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] - System.Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] - System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1653,7 +1653,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -1664,7 +1664,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -1680,7 +1680,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 10");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1689,7 +1689,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 11");
                                 dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1740,7 +1740,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -1751,7 +1751,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                         }
@@ -1787,7 +1787,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -1798,7 +1798,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -1845,7 +1845,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -1856,7 +1856,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -1896,7 +1896,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -1907,7 +1907,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -1928,7 +1928,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 20");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1937,7 +1937,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 21");
                                 dArray_51[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_51[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray_51[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_51[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1946,7 +1946,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 22");
                                 dArray_52[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_52[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray_52[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_52[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1956,7 +1956,7 @@ namespace AccountManager
                                 // and '25'.
                                 dArray[1] = dArray[1] + dArray_51[1] - dArray_52[1];
                                 dArray[3] = dArray[3] + dArray_51[3] - dArray_52[3];
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] + dArray_51[0] - dArray_52[0];
                                     dArray[2] = dArray[2] + dArray_51[2] - dArray_52[2];
@@ -1965,7 +1965,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 24");
                                 dArray_51[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray_51[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray_51[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_51[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1978,7 +1978,7 @@ namespace AccountManager
                                     dArray_52[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                     dArray_52[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 }
-                                if (isDecision && flag7)
+                                if (isDecision && namedPairLayout)
                                 {
                                     dArray_52[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray_52[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -1987,7 +1987,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] - dArray_51[1] - dArray_52[1];
                                 dArray[3] = dArray[3] - dArray_51[3] - dArray_52[3];
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - dArray_51[0] - dArray_52[0];
                                     dArray[2] = dArray[2] - dArray_51[2] - dArray_52[2];
@@ -2065,7 +2065,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -2076,7 +2076,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                         }
@@ -2115,7 +2115,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -2126,7 +2126,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -2142,7 +2142,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 31");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2152,7 +2152,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] - Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] - Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] - Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2181,7 +2181,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 30");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2191,7 +2191,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] + Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] + Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] + Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] + Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2246,7 +2246,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -2259,7 +2259,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -2302,7 +2302,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -2315,7 +2315,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -2332,7 +2332,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 50");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2341,7 +2341,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = 51");
                                 dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2353,7 +2353,7 @@ namespace AccountManager
                                     dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                     dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
                                 }
-                                if (isDecision && flag7)
+                                if (isDecision && namedPairLayout)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2389,7 +2389,7 @@ namespace AccountManager
 
                     if (empty)
                     {
-                        if (flag7)
+                        if (namedPairLayout)
                         {
                             if (!this._bProfitLoss)
                             {
@@ -2464,7 +2464,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -2475,7 +2475,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -2519,7 +2519,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -2530,7 +2530,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                         }
@@ -2548,7 +2548,7 @@ namespace AccountManager
                             {
                                 dArray[1] = System.Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = System.Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2558,7 +2558,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] - System.Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] - System.Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] - System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2608,7 +2608,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -2619,7 +2619,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -2635,7 +2635,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '10'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2644,7 +2644,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '11'");
                                 dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -2694,7 +2694,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -2705,7 +2705,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                         }
@@ -2742,7 +2742,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -2753,7 +2753,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -2792,7 +2792,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -2803,7 +2803,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -2841,7 +2841,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -2852,7 +2852,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -2890,7 +2890,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -2901,7 +2901,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -2912,7 +2912,7 @@ namespace AccountManager
 
                         // In accumulated mode pre-tax profit here is '20' plus '21' minus '22'
                         // minus '24'. Item '25' is not used. Both periods are computed whatever
-                        // flag7 is, always from the fixed LAST column names. Example: 180 + 50 -
+                        // namedPairLayout is, always from the fixed LAST column names. Example: 180 + 50 -
                         // 30 - 10 = 190.
                         case "30": //법인세비용차감전순이익
                             double[] dArray_133_51 = new double[4];
@@ -3008,7 +3008,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -3019,7 +3019,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                         }
@@ -3056,7 +3056,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -3067,7 +3067,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -3084,7 +3084,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '31'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3093,7 +3093,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '32'");
                                 dArray[1] = dArray[1] - Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] - Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] - Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3124,7 +3124,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '30'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3134,7 +3134,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] + Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] + Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] + Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] + Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3189,7 +3189,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -3202,7 +3202,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -3245,7 +3245,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -3258,7 +3258,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -3274,20 +3274,20 @@ namespace AccountManager
                             // from the named columns, including the LAST ones.
                             if (!this._bProfitLoss)
                             {
-                                DataRow[] dt_5511 = dtItem.Select("ITEM_NM_NO = '50'"); // 당기총포괄이익
-                                DataRow[] dt_5512 = dtItem.Select("ITEM_NM_NO = '51'"); // 소수주주지분
-                                DataRow[] dt_5513 = dtItem.Select("ITEM_NM_NO = '52'"); // 수수주주권지분손실
+                                DataRow[] dt_50 = dtItem.Select("ITEM_NM_NO = '50'"); // 당기총포괄이익
+                                DataRow[] dt_51 = dtItem.Select("ITEM_NM_NO = '51'"); // 소수주주지분
+                                DataRow[] dt_52 = dtItem.Select("ITEM_NM_NO = '52'"); // 수수주주권지분손실
 
                                 // A missing '52' row counts as zero here, but '50' and '51' must
                                 // exist. Example: 260 - 20 - 0 = 240 when '52' is absent.
-                                dArray[1] = StringEx.ToDouble(dt_5511[0][THISYEARMONEY].ToString()) - StringEx.ToDouble(dt_5512[0][THISYEARMONEY].ToString())
-                                             - (dt_5513.Length > 0 ? StringEx.ToDouble(dt_5513[0][THISYEARMONEY].ToString()) : 0);
-                                dArray[3] = StringEx.ToDouble(dt_5511[0][THISYEARMONEYUSD].ToString()) - StringEx.ToDouble(dt_5512[0][THISYEARMONEYUSD].ToString())
-                                         - (dt_5513.Length > 0 ? StringEx.ToDouble(dt_5513[0][THISYEARMONEYUSD].ToString()) : 0);
-                                dArray[0] = StringEx.ToDouble(dt_5511[0][LASTYEARMONEY].ToString()) - StringEx.ToDouble(dt_5512[0][LASTYEARMONEY].ToString())
-                                         - (dt_5513.Length > 0 ? StringEx.ToDouble(dt_5513[0][LASTYEARMONEY].ToString()) : 0);
-                                dArray[2] = StringEx.ToDouble(dt_5511[0][LASTYEARMONEYUSD].ToString()) - StringEx.ToDouble(dt_5512[0][LASTYEARMONEYUSD].ToString())
-                                         - (dt_5513.Length > 0 ? StringEx.ToDouble(dt_5513[0][LASTYEARMONEYUSD].ToString()) : 0);
+                                dArray[1] = StringEx.ToDouble(dt_50[0][THISYEARMONEY].ToString()) - StringEx.ToDouble(dt_51[0][THISYEARMONEY].ToString())
+                                             - (dt_52.Length > 0 ? StringEx.ToDouble(dt_52[0][THISYEARMONEY].ToString()) : 0);
+                                dArray[3] = StringEx.ToDouble(dt_50[0][THISYEARMONEYUSD].ToString()) - StringEx.ToDouble(dt_51[0][THISYEARMONEYUSD].ToString())
+                                         - (dt_52.Length > 0 ? StringEx.ToDouble(dt_52[0][THISYEARMONEYUSD].ToString()) : 0);
+                                dArray[0] = StringEx.ToDouble(dt_50[0][LASTYEARMONEY].ToString()) - StringEx.ToDouble(dt_51[0][LASTYEARMONEY].ToString())
+                                         - (dt_52.Length > 0 ? StringEx.ToDouble(dt_52[0][LASTYEARMONEY].ToString()) : 0);
+                                dArray[2] = StringEx.ToDouble(dt_50[0][LASTYEARMONEYUSD].ToString()) - StringEx.ToDouble(dt_51[0][LASTYEARMONEYUSD].ToString())
+                                         - (dt_52.Length > 0 ? StringEx.ToDouble(dt_52[0][LASTYEARMONEYUSD].ToString()) : 0);
                             }
                             else
                             {
@@ -3319,7 +3319,7 @@ namespace AccountManager
 
                     if (empty)
                     {
-                        if (flag7)
+                        if (namedPairLayout)
                         {
                             if (!this._bProfitLoss)
                             {
@@ -3396,7 +3396,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -3407,7 +3407,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -3448,7 +3448,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -3459,7 +3459,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -3475,7 +3475,7 @@ namespace AccountManager
                             {
                                 dArray[1] = System.Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = System.Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3485,7 +3485,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] - System.Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] - System.Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] - System.Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3534,7 +3534,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -3545,7 +3545,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -3561,7 +3561,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '10'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3570,7 +3570,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '11'");
                                 dArray[1] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] -= Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] -= Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3620,7 +3620,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -3631,7 +3631,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                         }
@@ -3668,7 +3668,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -3679,7 +3679,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -3723,7 +3723,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -3734,7 +3734,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -3772,7 +3772,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -3783,7 +3783,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -3793,7 +3793,7 @@ namespace AccountManager
                             break;//end 기타의 대손상각비
 
                         // In accumulated mode pre-tax profit here is '20' plus '21' minus '22'
-                        // minus '24', computed for both periods whatever flag7 is.
+                        // minus '24', computed for both periods whatever namedPairLayout is.
                         case "30": //법인세비용차감전순이익
                             double[] dArray_51 = new double[4];
                             double[] dArray_52 = new double[4];
@@ -3888,7 +3888,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["DEBIT_FC_AMOUNT"].ToString());
@@ -3899,7 +3899,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
                                         }
@@ -3938,7 +3938,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[3] += StringEx.ToDouble(dr["CREDIT_FC_AMOUNT"].ToString());
@@ -3949,7 +3949,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                         }
@@ -3965,7 +3965,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '31'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -3974,7 +3974,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '32'");
                                 dArray[1] = dArray[1] - Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] - Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] - Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] - Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -4004,7 +4004,7 @@ namespace AccountManager
                                 dataRowArray = dtItem.Select("ITEM_NM_NO = '30'");
                                 dArray[1] = Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -4014,7 +4014,7 @@ namespace AccountManager
 
                                 dArray[1] = dArray[1] + Convert.ToDouble(dataRowArray[0][THISYEARMONEY].ToString());
                                 dArray[3] = dArray[3] + Convert.ToDouble(dataRowArray[0][THISYEARMONEYUSD].ToString());
-                                if (flag7)
+                                if (namedPairLayout)
                                 {
                                     dArray[0] = dArray[0] + Convert.ToDouble(dataRowArray[0][LASTYEARMONEY].ToString());
                                     dArray[2] = dArray[2] + Convert.ToDouble(dataRowArray[0][LASTYEARMONEYUSD].ToString());
@@ -4069,7 +4069,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -4082,7 +4082,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -4125,7 +4125,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[2] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[2] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -4138,7 +4138,7 @@ namespace AccountManager
                                 {
                                     foreach (DataRow dr in dataRowArray)
                                     {
-                                        if (flag7 || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
+                                        if (namedPairLayout || ((DateTime)dr["CHIT_YMD"]).Month == currMonth)
                                         {
                                             dArray[1] += StringEx.ToDouble(dr["CREDIT_AMOUNT"].ToString());
                                             dArray[1] -= StringEx.ToDouble(dr["DEBIT_AMOUNT"].ToString());
@@ -4151,20 +4151,20 @@ namespace AccountManager
                         case "60":
                             if (!this._bProfitLoss)
                             {
-                                DataRow[] dt_5511 = dtItem.Select("ITEM_NM_NO = '50'"); // 당기총포괄이익
-                                DataRow[] dt_5512 = dtItem.Select("ITEM_NM_NO = '51'"); // 소수주주지분
-                                DataRow[] dt_5513 = dtItem.Select("ITEM_NM_NO = '52'"); // 수수주주권지분손실
+                                DataRow[] dt_50 = dtItem.Select("ITEM_NM_NO = '50'"); // 당기총포괄이익
+                                DataRow[] dt_51 = dtItem.Select("ITEM_NM_NO = '51'"); // 소수주주지분
+                                DataRow[] dt_52 = dtItem.Select("ITEM_NM_NO = '52'"); // 수수주주권지분손실
 
                                 // A missing '52' row counts as zero here; '50' and '51' are still
                                 // required.
-                                dArray[1] = StringEx.ToDouble(dt_5511[0][THISYEARMONEY].ToString()) - StringEx.ToDouble(dt_5512[0][THISYEARMONEY].ToString())
-                                             - (dt_5513.Length > 0 ? StringEx.ToDouble(dt_5513[0][THISYEARMONEY].ToString()) : 0);
-                                dArray[3] = StringEx.ToDouble(dt_5511[0][THISYEARMONEYUSD].ToString()) - StringEx.ToDouble(dt_5512[0][THISYEARMONEYUSD].ToString())
-                                         - (dt_5513.Length > 0 ? StringEx.ToDouble(dt_5513[0][THISYEARMONEYUSD].ToString()) : 0);
-                                dArray[0] = StringEx.ToDouble(dt_5511[0][LASTYEARMONEY].ToString()) - StringEx.ToDouble(dt_5512[0][LASTYEARMONEY].ToString())
-                                         - (dt_5513.Length > 0 ? StringEx.ToDouble(dt_5513[0][LASTYEARMONEY].ToString()) : 0);
-                                dArray[2] = StringEx.ToDouble(dt_5511[0][LASTYEARMONEYUSD].ToString()) - StringEx.ToDouble(dt_5512[0][LASTYEARMONEYUSD].ToString())
-                                         - (dt_5513.Length > 0 ? StringEx.ToDouble(dt_5513[0][LASTYEARMONEYUSD].ToString()) : 0);
+                                dArray[1] = StringEx.ToDouble(dt_50[0][THISYEARMONEY].ToString()) - StringEx.ToDouble(dt_51[0][THISYEARMONEY].ToString())
+                                             - (dt_52.Length > 0 ? StringEx.ToDouble(dt_52[0][THISYEARMONEY].ToString()) : 0);
+                                dArray[3] = StringEx.ToDouble(dt_50[0][THISYEARMONEYUSD].ToString()) - StringEx.ToDouble(dt_51[0][THISYEARMONEYUSD].ToString())
+                                         - (dt_52.Length > 0 ? StringEx.ToDouble(dt_52[0][THISYEARMONEYUSD].ToString()) : 0);
+                                dArray[0] = StringEx.ToDouble(dt_50[0][LASTYEARMONEY].ToString()) - StringEx.ToDouble(dt_51[0][LASTYEARMONEY].ToString())
+                                         - (dt_52.Length > 0 ? StringEx.ToDouble(dt_52[0][LASTYEARMONEY].ToString()) : 0);
+                                dArray[2] = StringEx.ToDouble(dt_50[0][LASTYEARMONEYUSD].ToString()) - StringEx.ToDouble(dt_51[0][LASTYEARMONEYUSD].ToString())
+                                         - (dt_52.Length > 0 ? StringEx.ToDouble(dt_52[0][LASTYEARMONEYUSD].ToString()) : 0);
                             }
                             else
                             {
@@ -4199,8 +4199,8 @@ namespace AccountManager
                     if (empty)
                     {
                         // The same write step as in the other branches: the named columns when
-                        // flag7 is set, otherwise the target column pair.
-                        if (flag7)
+                        // namedPairLayout is set, otherwise the target column pair.
+                        if (namedPairLayout)
                         {
                             if (!this._bProfitLoss)
                             {
