@@ -28,9 +28,7 @@ namespace AccountManager
             string qry = string.Format("SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET, ISABLEINPUT FROM acclist_info where (isdel is null or isdel<>'1') and decision={0}",
                     BaseSingleton<GlobalData>.Instance.data.decision);
             // The query runs against the Bravo database.
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.Net_DB_Company);
-
-            return ds;
+            return BaseSingleton<Net_Procedur>.Instance.execute(qry, Net_DB.Net_DB_Company);
         }
     }
 }

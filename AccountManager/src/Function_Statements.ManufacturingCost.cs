@@ -526,7 +526,7 @@ namespace AccountManager
             foreach (DataRow row_item in rows)
             {
                 //계정으로 나눠 진 계산서들을 row에 넣어주고 스트링을 double(숫자)으로 바꾸어 더해준다.
-                row = (DataRow)row_item;
+                row = row_item;
 
 
                 // Values are read as strings and parsed, so each column must hold a number written
@@ -542,7 +542,7 @@ namespace AccountManager
             //값을 넣어 준다.
             foreach (DataRow row_item in dt_Item.Rows)
             {
-                row = (DataRow)row_item;
+                row = row_item;
                 // Only the first row with the group number is written; later duplicates keep their
                 // old amounts.
                 if (row["ITEM_NM_NO"].ToString() == Group_item_no)

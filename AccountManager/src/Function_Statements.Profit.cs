@@ -65,7 +65,6 @@ namespace AccountManager
             // results go to the named THISYEARMONEY and LASTYEARMONEY columns, and ledger rows are
             // not filtered by month.
             bool namedPairLayout = false;
-            bool flag8 = false;
             // These four names are defaults for the named-pair layout. For a month target, the two
             // THIS names are replaced by the target column and its neighbour. That way subtotal
             // items read back exactly the column pair the leaf items just wrote. The LAST names
@@ -454,10 +453,8 @@ namespace AccountManager
                             // keeps the base filter.
                             if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2026")
                             {
-                                // flag8 only copies _bProfitLoss, so the extra clause is added
-                                // exactly when the mode is accumulated.
-                                flag8 = this._bProfitLoss;
-                                if (!flag8)
+                                // The extra clause is added exactly when the mode is accumulated.
+                                if (!this._bProfitLoss)
                                 {
                                     // The base filter is already parenthesised, so this OR adds a
                                     // second group instead of loosening the '911' test.
@@ -865,8 +862,7 @@ namespace AccountManager
                             // CSD_ACC_CD starts with _s4212, the same pattern as item '11'.
                             if (Utils.BaseSingleton<Config>.Instance.configData.companyCD == "2026")
                             {
-                                flag8 = this._bProfitLoss;
-                                if (!flag8)
+                                if (!this._bProfitLoss)
                                 {
                                     txt_Select = txt_Select + string.Format(" OR (ACC_CD LIKE '{0}%' AND CSD_ACC_CD LIKE '{1}%') "
                                                              , Account_C200_Manager._s642, Account_C200_Manager._s4212);
