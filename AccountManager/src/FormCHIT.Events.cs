@@ -70,7 +70,7 @@ namespace AccountManager
         /// </summary>
         private void FormCHIT_KeyDown(Object sender, KeyEventArgs e)
         {
-            Keys key = (Keys)e.KeyData;
+            Keys key = e.KeyData;
             switch (key)
             {
                 case Keys.Return:
@@ -533,7 +533,7 @@ namespace AccountManager
         }
         public void grdView_KeyDown(Object sender, KeyEventArgs e)
         {
-            Keys key = (Keys)e.KeyData;
+            Keys key = e.KeyData;
             switch (key)
             {
                 case Keys.Return:

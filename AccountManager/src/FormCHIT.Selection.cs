@@ -172,9 +172,7 @@ namespace AccountManager
         {
             // Always returns true, so the "used cost" message in the callers is never shown
             // through this path.
-            bool result = true;
-
-            return result;
+            return true;
         }
 
         public void ShareData()
@@ -490,7 +488,7 @@ namespace AccountManager
             if (rowIndex != -1)
             {
                 // 스크롤 이동
-                gridView.MakeRowVisible((int)rowIndex);
+                gridView.MakeRowVisible(rowIndex);
             }
             else
             {
@@ -503,7 +501,7 @@ namespace AccountManager
                         // With no row for the code, the first selected handle is scrolled to
                         // instead.
                         int i = gridView.GetSelectedRows()[0];
-                        gridView.MakeRowVisible((int)i);
+                        gridView.MakeRowVisible(i);
                     }
 
                 }
