@@ -774,7 +774,7 @@ namespace AccountManager
                         displayPoint.X += grdView.VisibleColumns[i].VisibleWidth;
                     }
 
-                    if (((GridView)grdView).OptionsView.ShowGroupPanel)
+                    if (grdView.OptionsView.ShowGroupPanel)
                         displayPoint.Y += 35; // Group Panel Height
 
                     int showTooltipPostionX = this.Left;
@@ -797,7 +797,7 @@ namespace AccountManager
                     // A fixed row height of 21 pixels is assumed. Row handle 0 moves the tip one
                     // row down.
                     displayPoint.Y += (grdView.FocusedRowHandle + 1) * 21;
-                    int startPointX = ((GridView)grdView).LeftCoord;
+                    int startPointX = grdView.LeftCoord;
                     // The horizontal scroll offset is subtracted so the tip follows the columns
                     // when the grid is scrolled.
                     displayPoint.X = showTooltipPostionX - startPointX;

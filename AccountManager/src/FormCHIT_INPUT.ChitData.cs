@@ -823,7 +823,7 @@ namespace AccountManager
                 button.Location = getDescriptionControlPoint(button, y);
                 this.textBoxDescriptionList[index].Location = getDescriptionControlPoint(this.textBoxDescriptionList[index], y);
                 LookUpEdit tempCtl = this.lookUpEditDescriptionList[index];
-                tempCtl.Location = getDescriptionControlPoint((object)tempCtl, y);
+                tempCtl.Location = getDescriptionControlPoint(tempCtl, y);
 
                 y = button.Location.Y;
                 index++;

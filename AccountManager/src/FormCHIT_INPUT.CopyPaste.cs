@@ -661,7 +661,7 @@ namespace AccountManager
             // The lookup source is refilled first, so a code just created in the help window can
             // be shown before it is assigned.
             this.fillDepartmentInfo_LookUpEdit();
-            DataRow currentRow = (DataRow)this.grdView.GetFocusedDataRow();
+            DataRow currentRow = this.grdView.GetFocusedDataRow();
             if (null != currentRow)
             {
                 currentRow["DEPARTMENT_CD"] = info.DepartmentCD;               
@@ -672,7 +672,7 @@ namespace AccountManager
         public void managementInfo_SelectManagement(Management_Info info)
         {
             this.fillManagementInfo_LookUpEdit();
-            DataRow currentRow = (DataRow)this.grdView.GetFocusedDataRow();
+            DataRow currentRow = this.grdView.GetFocusedDataRow();
             if (null != currentRow)
             {
                 currentRow["MG_CD"] = info.ManagementCD;
@@ -707,7 +707,7 @@ namespace AccountManager
         public void customer_own_Info_SelectCustomer(Customer_Info info)
         {
             this.fillCustomer_Own_LookUpEdit();
-            DataRow currentRow = (DataRow)this.grdView.GetFocusedDataRow();
+            DataRow currentRow = this.grdView.GetFocusedDataRow();
             if (null != currentRow)
             {
                 currentRow["CUSTOMER_OWN_CD"] = info.Customer_OWN_CD;
@@ -718,7 +718,7 @@ namespace AccountManager
         public void bankInfo_SelectBank(Bank_Info info)
         {
             this.fillBankLookUpEdit();
-            DataRow currentRow = (DataRow)this.grdView.GetFocusedDataRow();
+            DataRow currentRow = this.grdView.GetFocusedDataRow();
             if (null != currentRow)
             {
                 currentRow["BANK_CD"] = info.BankCD;
@@ -730,7 +730,7 @@ namespace AccountManager
         public void bank_own_Info_SelectBank(Bank_Info info)
         {
             this.fillBank_OWN_LookUpEdit();
-            DataRow currentRow = (DataRow)this.grdView.GetFocusedDataRow();
+            DataRow currentRow = this.grdView.GetFocusedDataRow();
             if (null != currentRow)
             {
                 currentRow["BANK_OWN_CD"] = info.Bank_OWN_CD;
