@@ -642,8 +642,8 @@ namespace AccountManager
         {
             // Company type 4 allows 2 description rows and type 5 allows 1, counting the fixed
             // box. Other types keep the current descriptionCount.
-            if (Common.VarCOMPANY_TYPE == 4) descriptionCount = 2;
-            else if (Common.VarCOMPANY_TYPE == 5) descriptionCount = 1;
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG) descriptionCount = 2;
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET) descriptionCount = 1;
             // The "+ 1" counts the fixed description box. For example, with descriptionCount 2 one
             // extra row is allowed, and with 1 none are.
             if (this.textBoxDescriptionList.Count + 1 < this.descriptionCount)

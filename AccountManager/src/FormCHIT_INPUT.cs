@@ -606,7 +606,7 @@ namespace AccountManager
             this.lookUpEditDescription.ItemIndex = 0;
 
             // 베트남 due to customer request, easier to work: no need select [Key] = [Vietnamese] for input
-            if (Common.VarCOMPANY_TYPE == 5)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
             {
                 lookUpEditDescription.Visible = false;
                 this.buttonDescription.Visible = false;
@@ -687,7 +687,7 @@ namespace AccountManager
             // Company type 4 removes the KOR option from the description language list. The
             // existing RowFilter is joined with " and ", so it is expected to be non-empty
             // already.
-            if (Common.VarCOMPANY_TYPE == 4)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG)
             {
                 excludeCondition = "'KOR'";
                 editDesciption.RowFilter = editDesciption.RowFilter + " and VALUE NOT IN (" + excludeCondition + ")";
