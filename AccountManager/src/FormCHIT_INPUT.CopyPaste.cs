@@ -166,12 +166,12 @@ namespace AccountManager
                                     }
                                 }
 
-                                string str1 = row.Row["DEBIT"].ToString();
-                                string str2 = row.Row["CREDIT"].ToString();
+                                string debitCode = row.Row["DEBIT"].ToString();
+                                string creditCode = row.Row["CREDIT"].ToString();
                                 // Either side starting with the _s1122 account prefix opens the
                                 // special rate dialog instead of the plain one.
-                                if ((str1.StartsWith(Account_C200_Manager._s1122
-                                        ) || str2.StartsWith(Account_C200_Manager._s1122
+                                if ((debitCode.StartsWith(Account_C200_Manager._s1122
+                                        ) || creditCode.StartsWith(Account_C200_Manager._s1122
                                                 )))
                                 {
                                     bool bIsCheck = true;
@@ -180,19 +180,19 @@ namespace AccountManager
                                     // flag stays true. Only a match on the debit side alone clears
                                     // it, so the flag is false just when the debit side is the one
                                     // passed.
-                                    if (str1.StartsWith(Account_C200_Manager._s1122) == true && str2.StartsWith(Account_C200_Manager._s1122) == true)
+                                    if (debitCode.StartsWith(Account_C200_Manager._s1122) == true && creditCode.StartsWith(Account_C200_Manager._s1122) == true)
                                     {
-                                        tempCD = str2;
+                                        tempCD = creditCode;
                                     }
                                     else
-                                        if (str1.StartsWith(Account_C200_Manager._s1122) == true)
+                                        if (debitCode.StartsWith(Account_C200_Manager._s1122) == true)
                                         {
-                                            tempCD = str1;
+                                            tempCD = debitCode;
                                             bIsCheck = false;
                                         }
                                         else
                                         {
-                                            tempCD = str2;
+                                            tempCD = creditCode;
                                         }
 
                                     frmExrate1122 frm1122 = new frmExrate1122(exInfo, tempCD, bIsCheck);
