@@ -84,8 +84,8 @@ namespace AccountManager
 
         public void simpleButton_Search_Click(object sender, System.EventArgs e)
         {
-            DateTime dt1 = (DateTime)ucDate11.getResult()[0];
-            DateTime dt2 = (DateTime)ucDate11.getResult()[1];
+            DateTime fromDate = (DateTime)ucDate11.getResult()[0];
+            DateTime toDate = (DateTime)ucDate11.getResult()[1];
 
             _sFilter = "";
             _sWhere = "";
@@ -100,11 +100,11 @@ namespace AccountManager
                 // If the mode flag does not match the side of the start date the range falls on,
                 // the decision type has to change before searching. A range on the wrong side of
                 // the start date never loads data.
-                if (Common.is200 == true && ((dt1.Date < _startc200Day.Date) || (dt2.Date < _startc200Day.Date)))
+                if (Common.is200 == true && ((fromDate.Date < _startc200Day.Date) || (toDate.Date < _startc200Day.Date)))
                 {
                     Common.SearchChangeDecisionType(this.MdiParent);
                 }
-                else if (Common.is200 == false && ((dt1.Date >= _startc200Day.Date) || (dt2.Date >= _startc200Day.Date)))
+                else if (Common.is200 == false && ((fromDate.Date >= _startc200Day.Date) || (toDate.Date >= _startc200Day.Date)))
                 {
                     Common.SearchChangeDecisionType(this.MdiParent);
                 }
@@ -112,7 +112,7 @@ namespace AccountManager
                 {
                     // When the closing day is not the 30th or 31st and the range ends on the last
                     // day of one month, a notice is shown. The search still runs.
-                    if (Common.sClosingDay != "30" && Common.sClosingDay != "31" && dt1.Month == dt2.Month && dt2.Day == DateTime.DaysInMonth(dt2.Year, dt2.Month))
+                    if (Common.sClosingDay != "30" && Common.sClosingDay != "31" && fromDate.Month == toDate.Month && toDate.Day == DateTime.DaysInMonth(toDate.Year, toDate.Month))
                     {
                         BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_CLOSEDAY_NOTICE", true), "Info", MessageBoxExButton.OK);
                     }
@@ -125,17 +125,17 @@ namespace AccountManager
                 string _startc133Date = DatabaseC133Query.getStartC133Date(Utils.BaseSingleton<Config>.Instance.configData.companyCD);
                 DateTime _startc133Day = Common.StringToDateTime(_startc133Date);
 
-                if (Common.is133 == true && ((dt1.Date < _startc133Day.Date) || (dt2.Date < _startc133Day.Date)))
+                if (Common.is133 == true && ((fromDate.Date < _startc133Day.Date) || (toDate.Date < _startc133Day.Date)))
                 {
                     Common.SearchChangeDecisionType(this.MdiParent);
                 }
-                else if (Common.is133 == false && ((dt1.Date >= _startc133Day.Date) || (dt2.Date >= _startc133Day.Date)))
+                else if (Common.is133 == false && ((fromDate.Date >= _startc133Day.Date) || (toDate.Date >= _startc133Day.Date)))
                 {
                     Common.SearchChangeDecisionType(this.MdiParent);
                 }
                 else
                 {
-                    if (Common.sClosingDay != "30" && Common.sClosingDay != "31" && dt1.Month == dt2.Month && dt2.Day == DateTime.DaysInMonth(dt2.Year, dt2.Month))
+                    if (Common.sClosingDay != "30" && Common.sClosingDay != "31" && fromDate.Month == toDate.Month && toDate.Day == DateTime.DaysInMonth(toDate.Year, toDate.Month))
                     {
                         BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_CLOSEDAY_NOTICE", true), "Info", MessageBoxExButton.OK);
                     }
@@ -145,7 +145,7 @@ namespace AccountManager
             }
             else
             {
-                if (Common.sClosingDay != "30" && Common.sClosingDay != "31" && dt1.Month == dt2.Month && dt2.Day == DateTime.DaysInMonth(dt2.Year, dt2.Month))
+                if (Common.sClosingDay != "30" && Common.sClosingDay != "31" && fromDate.Month == toDate.Month && toDate.Day == DateTime.DaysInMonth(toDate.Year, toDate.Month))
                 {
                     BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_CLOSEDAY_NOTICE", true), "Info", MessageBoxExButton.OK);
                 }
@@ -164,15 +164,15 @@ namespace AccountManager
             Common.UseOneConnection();
             bool noPass = false;
             DateTime c_date = DateTime.ParseExact(Common.VarCARRYFORWARD_YMD, "yyyyMMdd", null);
-            DateTime dt1 = (DateTime)ucDate11.getResult()[0];
-            DateTime dt2 = (DateTime)ucDate11.getResult()[1];
+            DateTime fromDate = (DateTime)ucDate11.getResult()[0];
+            DateTime toDate = (DateTime)ucDate11.getResult()[1];
             string accCds = (string)ucCheckedCombobox1.getResult();
 
             // Search is allowed only when the start month is not earlier than the carry-forward
             // month, compared as yyyyMM integers. For example, carry-forward 20240315 gives
             // 202403, so a start of 2024-02-28 (202402) is refused and a start of 2024-03-01
             // passes.
-            if (!(StringEx.ToInt32(Common.DateTimeToString(c_date).Substring(0, 6)) > StringEx.ToInt32(Common.DateTimeToString(dt1).Substring(0, 6))))
+            if (!(StringEx.ToInt32(Common.DateTimeToString(c_date).Substring(0, 6)) > StringEx.ToInt32(Common.DateTimeToString(fromDate).Substring(0, 6))))
             {
                 // When the start month is at or after carry-forward, the closing check alone
                 // decides. If it is on, the grid is emptied and the search is blocked.
@@ -220,8 +220,8 @@ namespace AccountManager
                 var Ds = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAccDetail, Net_DB.Net_DB_Company, new object[]{
                     ucFCType1.getResult().FC_TYPE,
                     ucCheckedCombobox1.getResult(),
-                    Common.DateTimeToString(dt1),
-                    Common.DateTimeToString(dt2),
+                    Common.DateTimeToString(fromDate),
+                    Common.DateTimeToString(toDate),
                     ucDepartment1.getResult(),_sWhere});
                 if (Ds != null && Ds.Tables.Count > 0)
                 {
