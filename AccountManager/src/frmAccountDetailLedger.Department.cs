@@ -36,7 +36,7 @@ namespace AccountManager
 
             DateTime startDate = (DateTime)(ucDate11.getResult())[0];
             DateTime endDate = (DateTime)(ucDate11.getResult())[1];
-            string sDepartment_cd = (string)ucDepartment1.getResult();
+            string sDepartment_cd = ucDepartment1.getResult();
 
             // Account - 다중선택 체크하기;
             string _value = (string)ucCheckedCombobox1.getResult();

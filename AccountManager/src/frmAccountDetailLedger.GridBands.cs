@@ -53,7 +53,7 @@ namespace AccountManager
 			}
             // Clearing the bands also drops the old owner bands of the columns, so each visible
             // column must be reassigned below.
-            Common.SetAutoHeightGridView(grid, (GridView)bandedGridView, 0);
+            Common.SetAutoHeightGridView(grid, bandedGridView, 0);
             // 화면표시통화 조건
             stDisplayCurrency fcType = ucFCType1.getResult();
 
@@ -536,7 +536,7 @@ namespace AccountManager
 
                 (sender as DevExpress.XtraEditors.MRUEdit).BeginInvoke(new MethodInvoker(delegate
 				{
-					((sender as DevExpress.XtraEditors.MRUEdit).Properties as DevExpress.XtraEditors.Repository.RepositoryItemMRUEdit).OnKeyDown(args);
+					(sender as DevExpress.XtraEditors.MRUEdit).Properties.OnKeyDown(args);
 				}));
 			}
 		}

@@ -265,12 +265,12 @@ namespace AccountManager
                 grdView.OptionsFind.ShowCloseButton = false;
             }
 
-            ((GridView)grdView).OptionsView.ShowAutoFilterRow = true;
+            grdView.OptionsView.ShowAutoFilterRow = true;
             grdView.OptionsView.ShowFilterPanelMode = ShowFilterPanelMode.Never;
             grdView.OptionsSelection.MultiSelect = true;
-            ((GridView)grdView).OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
+            grdView.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
             grdView.OptionsBehavior.Editable = false;
-            ((GridView)grdView).OptionsSelection.EnableAppearanceFocusedCell = false;
+            grdView.OptionsSelection.EnableAppearanceFocusedCell = false;
 
             // Grouping by department is a flag on the shared ReportManager singleton, so each form
             // resets it when it initializes. Printing sets it again from the checkbox.
@@ -422,16 +422,16 @@ namespace AccountManager
                 ReportManager.Instance._rptStruct._oETCData = new object[2];
                 if ("ALL" == accCds)
                 {
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("ACC"), LanguageManager.Instance.getLanguage("ALL"));
+                    ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("ACC"), LanguageManager.Instance.getLanguage("ALL"));
                 }
                 if (displayCode.DCWayCode == DisplayCurrencyWay.VND)
                 {
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT"));
+                    ReportManager.Instance._rptStruct._oETCData[1] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT"));
                 }
                 else
                 {
                     string unit = displayCode.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + displayCode.FC_TYPE : displayCode.FC_TYPE;
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), unit);
+                    ReportManager.Instance._rptStruct._oETCData[1] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), unit);
                 }
                 // sub query report
                 DataSet dsAccList = Function_Statements.LoadAccList();
