@@ -172,7 +172,7 @@ namespace AccountManager
             // The DCWayCode value decides the layout. 0 shows local amounts only, 1 shows foreign
             // amounts only, and any other value nests the local and foreign amounts under both the
             // debit and credit bands.
-            if (fcType.DCWayCode == 0)
+            if (fcType.DCWayCode == DisplayCurrencyWay.VND)
             {
                 bandDebit = bandedGridView.Bands.Add();
                 bandDebit.Caption = LanguageManager.Instance.getLanguage("DEBIT", true);
@@ -195,7 +195,7 @@ namespace AccountManager
                 bandedGridView.Columns["CREDIT_AMOUNT"].OwnerBand = bandCredit;
                 bandedGridView.Columns["CREDIT_AMOUNT"].Visible = true;
             }
-            else if (fcType.DCWayCode == (DisplayCurrencyWay)1)
+            else if (fcType.DCWayCode == DisplayCurrencyWay.FC)
             {
                 bandFCDebit = bandedGridView.Bands.Add();
                 bandFCDebit.Caption = LanguageManager.Instance.getLanguage("DEBIT_FC_AMOUNT", true);
@@ -313,11 +313,11 @@ namespace AccountManager
 			string prefix = Utils.StringUtil.IsNullOrWhiteSpace(colName) ? string.Empty : colName + " LIKE '***%' OR ";
 			string sum = " DEBIT_{0}AMOUNT <> 0 OR CREDIT_{0}AMOUNT <> 0";
 			stDisplayCurrency fcType = ucFCType1.getResult();
-			if( fcType.DCWayCode == (DisplayCurrencyWay)0 )
+			if( fcType.DCWayCode == DisplayCurrencyWay.VND )
 			{
 				return prefix + string.Format(sum, "");
 			}
-			else if( fcType.DCWayCode == (DisplayCurrencyWay)1 )
+			else if( fcType.DCWayCode == DisplayCurrencyWay.FC )
 			{
 				return prefix + string.Format(sum, "FC_");
 			}
