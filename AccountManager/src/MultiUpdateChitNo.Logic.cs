@@ -403,7 +403,7 @@ namespace AccountManager
         /// </summary>
         public void progressBarInit(ProgressBarControl progressBarControl, int maxValue)
         {
-            progressBarControl.BeginInvoke(new Action(() => ((DevExpress.XtraEditors.BaseEdit)progressBarControl).EditValue = 0));
+            progressBarControl.BeginInvoke(new Action(() => progressBarControl.EditValue = 0));
             progressBarControl.BeginInvoke(new Action(() => progressBarControl.Properties.Step = 1));
             progressBarControl.BeginInvoke(new Action(() => progressBarControl.Properties.ShowTitle = true));
             progressBarControl.BeginInvoke(new Action(() => progressBarControl.Properties.PercentView = true));
@@ -946,8 +946,7 @@ namespace AccountManager
 		        FROM chitinfo A
    	            WHERE CHIT_NO LIKE '{0}%' AND CHIT_YMD BETWEEN '{1}' AND '{2}' AND (ISDEL IS NULL OR ISDEL != '1') ORDER BY CHIT_YMD,VAT_CHIT_NO,CHIT_NO;", escapeSql(chitNo), escapeSql(fromDate), escapeSql(toDate));
             }
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(_exeString);
-            return ds;
+            return Utils.BaseSingleton<Net_Procedur>.Instance.execute(_exeString);
         }
 
         /// <summary>
