@@ -786,7 +786,7 @@ BEGIN
    ORDER BY FA_CD, CLOSE_YM;
 END //
 
--- Saves an asset: pcsType 1 new, 2 modify, 3 delete. Parameter order of frmFixedAssetManager.3 /
+-- Saves an asset: pcsType 1 new, 2 modify, 3 delete. Parameter order of frmFixedAssetManager.Save /
 -- FormCHIT_INPUT.FixedAssets / FixedAssetImportClass (34 values).
 CREATE OR REPLACE PROCEDURE setfixedassets_info(IN pcsType INT, IN pFA_CD VARCHAR(30), IN pFA_ACC_CD VARCHAR(20),
     IN pFADEP_ACC_CD VARCHAR(20), IN pFAEX_ACC_CD VARCHAR(20), IN pDEPARTMENT_CD VARCHAR(20), IN pFA_NM VARCHAR(200),
