@@ -40,7 +40,7 @@ namespace AccountManager
                 item = getRepositoryItemTextEdit("N0");
                 item.ReadOnly = true;
 
-                c.ColumnEdit = (RepositoryItemTextEdit)item;
+                c.ColumnEdit = item;
                 c.DisplayFormat.FormatType = FormatType.Numeric;
             }
 
@@ -49,7 +49,7 @@ namespace AccountManager
             if (null != c)
             {
                 DevExpress.XtraEditors.Repository.RepositoryItemTextEdit itemText;
-                itemText = (RepositoryItemTextEdit)getRepositoryItemTextEdit("N2");
+                itemText = getRepositoryItemTextEdit("N2");
                 // Each editable amount column gets its own change handler, so an edit in one cell
                 // can recompute the related amounts.
                 itemText.EditValueChanged += new EventHandler(item_EditValueChanged_QUANTITY);
@@ -62,7 +62,7 @@ namespace AccountManager
             if (null != c)
             {
                 DevExpress.XtraEditors.Repository.RepositoryItemTextEdit itemText;
-                itemText = (RepositoryItemTextEdit)getRepositoryItemTextEdit("N0");
+                itemText = getRepositoryItemTextEdit("N0");
                 itemText.EditValueChanged += new EventHandler(item_EditValueChanged_UNITPRICE);
 
                 c.ColumnEdit = itemText;
@@ -73,7 +73,7 @@ namespace AccountManager
             if (null != c)
             {
                 DevExpress.XtraEditors.Repository.RepositoryItemTextEdit itemText;
-                itemText = (RepositoryItemTextEdit)getRepositoryItemTextEdit("N" + Common.NUMBER_DIGIT);
+                itemText = getRepositoryItemTextEdit("N" + Common.NUMBER_DIGIT);
                 itemText.EditValueChanged += new EventHandler(item_EditValueChanged_UNIT_PRICE_FC);
 
                 c.ColumnEdit = itemText;
@@ -87,7 +87,7 @@ namespace AccountManager
                 item = getRepositoryItemTextEdit("N0");
                 item.EditValueChanged += new EventHandler(item_EditValueChanged_BILL_AMOUNT);
 
-                c.ColumnEdit = (RepositoryItemTextEdit)item;
+                c.ColumnEdit = item;
                 c.DisplayFormat.FormatType = FormatType.Numeric;
             }
 
@@ -97,7 +97,7 @@ namespace AccountManager
                 item = getRepositoryItemTextEdit("N" + Common.NUMBER_DIGIT);
                 item.EditValueChanged += new EventHandler(item_EditValueChanged_BILL_AMOUNT_FC);
 
-                c.ColumnEdit = (RepositoryItemTextEdit)item;
+                c.ColumnEdit = item;
                 c.DisplayFormat.FormatType = FormatType.Numeric;
             }
 
@@ -161,7 +161,7 @@ namespace AccountManager
                     // yields true and the VAT rate is read-only.
                     item.ReadOnly = (Config.Instance.configData.companyCD != "1652");
 
-                    c.ColumnEdit = (RepositoryItemTextEdit)item;
+                    c.ColumnEdit = item;
                     c.DisplayFormat.FormatType = FormatType.Numeric;
                 }
             }
@@ -173,7 +173,7 @@ namespace AccountManager
                 item = getRepositoryItemTextEdit("N0");
                 item.EditValueChanged += new EventHandler(item_EditValueChanged_VAT_AMOUNT);
 
-                c.ColumnEdit = (RepositoryItemTextEdit)item;
+                c.ColumnEdit = item;
                 c.DisplayFormat.FormatType = FormatType.Numeric;
             }
 
@@ -182,7 +182,7 @@ namespace AccountManager
             {
                 item = getRepositoryItemTextEdit("N" + Common.NUMBER_DIGIT);
                 item.EditValueChanged += new EventHandler(item_EditValueChanged_VAT_AMOUNT_FC);
-                c.ColumnEdit = (RepositoryItemTextEdit)item;
+                c.ColumnEdit = item;
                 c.DisplayFormat.FormatType = FormatType.Numeric;
             }
 
@@ -193,7 +193,7 @@ namespace AccountManager
                 item = getRepositoryItemTextEdit("N0");
                 item.ReadOnly = true;
 
-                c.ColumnEdit = (RepositoryItemTextEdit)item;
+                c.ColumnEdit = item;
                 c.DisplayFormat.FormatType = FormatType.Numeric;
             }
 
@@ -203,7 +203,7 @@ namespace AccountManager
                 item = getRepositoryItemTextEdit("N" + Common.NUMBER_DIGIT);
                 item.ReadOnly = true;
 
-                c.ColumnEdit = (RepositoryItemTextEdit)item;
+                c.ColumnEdit = item;
                 c.DisplayFormat.FormatType = FormatType.Numeric;
             }
 
