@@ -474,14 +474,14 @@ namespace AccountManager
                 }
             }
 
-            int iINPUT_TYPE = 2;
+            int iINPUT_TYPE = (int)AM_Enums.입력상태.수정;
             foreach (DataRow row in _dtBillDetail.Rows)
             {
                 // Once an added row is seen, every later row in the loop is also flagged as new,
                 // because the flag is never set back to 2.
                 if (row.RowState == DataRowState.Added)
                 {
-                    iINPUT_TYPE = 1;
+                    iINPUT_TYPE = (int)AM_Enums.입력상태.입력;
                 }
 
                 //Row가 삭제 되었을때 넘어간다.

@@ -199,28 +199,28 @@ namespace AccountManager
                     case "buttonModify":
                         ctrl.Enabled = (inputState == 입력상태.조회);
                         // User level "41" disables every action button, whatever the input state.
-                        if ("41" == GlobalData.Instance.data.userLV)
+                        if (Common.USER_LV[4] == GlobalData.Instance.data.userLV)
                         {
                             ctrl.Enabled = false;
                         }
                         break;
                     case "buttonSave":
                         ctrl.Enabled = !(inputState == 입력상태.조회);
-                        if ("41" == GlobalData.Instance.data.userLV)
+                        if (Common.USER_LV[4] == GlobalData.Instance.data.userLV)
                         {
                             ctrl.Enabled = false;
                         }
                         break;
                     case "buttonDelete":
                         ctrl.Enabled = !(inputState == 입력상태.입력);
-                        if ("41" == GlobalData.Instance.data.userLV)
+                        if (Common.USER_LV[4] == GlobalData.Instance.data.userLV)
                         {
                             ctrl.Enabled = false;
                         }
                         break;
                     case "buttonPrint":
                         ctrl.Enabled = !(inputState == 입력상태.입력);
-                        if ("41" == GlobalData.Instance.data.userLV)
+                        if (Common.USER_LV[4] == GlobalData.Instance.data.userLV)
                         {
                             ctrl.Enabled = false;
                         }
@@ -432,7 +432,7 @@ namespace AccountManager
                         deleteFocusedRow();
                         break;
                     case (Keys.Control | Keys.S):
-                        if ("41" != GlobalData.Instance.data.userLV)
+                        if (Common.USER_LV[4] != GlobalData.Instance.data.userLV)
                         {
                             buttonSave_Click(null, null);
                         }
@@ -460,7 +460,7 @@ namespace AccountManager
                 switch (e.KeyData)
                 {
                     case (Keys.Control | Keys.M):
-                        if ("41" != GlobalData.Instance.data.userLV)
+                        if (Common.USER_LV[4] != GlobalData.Instance.data.userLV)
                         {
                             buttonModify_Click(null, null);
                         }
