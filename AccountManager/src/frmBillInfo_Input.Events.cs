@@ -200,7 +200,7 @@ namespace AccountManager
         void item_EditValueChanged_QUANTITY(object sender, EventArgs e)
         {
             TextEdit txt = (TextEdit)sender;
-            double amt1 = StringEx.ToDouble(txt.Text);
+            double quantity = StringEx.ToDouble(txt.Text);
             double vat = StringEx.ToDouble(grdView.GetFocusedRowCellValue("VAT").ToString());
             double unitPrice;
             double billAmount;
@@ -214,7 +214,7 @@ namespace AccountManager
                 // Foreign amounts are rounded to Common.NUMBER_DIGIT decimals, local amounts to
                 // whole units with midpoints away from zero (2.5 becomes 3 rather than the default
                 // banker's 2).
-                billAmount = Math.Round(amt1 * unitPrice, Common.NUMBER_DIGIT);
+                billAmount = Math.Round(quantity * unitPrice, Common.NUMBER_DIGIT);
                 vatAmount = Math.Round(billAmount * vat / 100d, Common.NUMBER_DIGIT);
                 payment = billAmount + vatAmount;
 
@@ -226,7 +226,7 @@ namespace AccountManager
             else
             {
                 unitPrice = StringEx.ToDouble(grdView.GetFocusedRowCellValue("UNIT_PRICE").ToString());
-                billAmount = Math.Round(amt1 * unitPrice, MidpointRounding.AwayFromZero);
+                billAmount = Math.Round(quantity * unitPrice, MidpointRounding.AwayFromZero);
                 vatAmount = Math.Round(billAmount * vat / 100d, MidpointRounding.AwayFromZero);
                 payment = billAmount + vatAmount;
 
