@@ -173,7 +173,7 @@ namespace AccountManager
                         // The argument array is positional and must keep all 25 entries. The
                         // trailing zeros fill the amount parameters that a load does not use.
                         dt = Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance,
-                            (Net_DB)0,
+                            Net_DB.Net_DB_Company,
                             new object[]{   Config.Instance.configData.companyCD, Config.Instance.configData.languages,
                                             4, (int)code, accCD, 
                                             0d, 0d, Config.Instance.configData.userID, string.Empty,
@@ -189,7 +189,7 @@ namespace AccountManager
                             break;
                         }
                         dt = Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance,
-                            (Net_DB)0,
+                            Net_DB.Net_DB_Company,
                             new object[]{   Config.Instance.configData.companyCD, Config.Instance.configData.languages,
                                             4, (int)code, accCD, 
                                             0d, 0d, Config.Instance.configData.userID, string.Empty,
@@ -200,7 +200,7 @@ namespace AccountManager
                         break;
                     case OpeningInputType.은행:
                         dt = Net_Procedur.Instance.executeTable(Net_Define.Net_PcsOpeningBalance,
-                            (Net_DB)0,
+                            Net_DB.Net_DB_Company,
                             new object[]{   Config.Instance.configData.companyCD, Config.Instance.configData.languages,
                                             4, (int)code, accCD, 
                                             0d, 0d, Config.Instance.configData.userID, string.Empty,
@@ -416,7 +416,7 @@ namespace AccountManager
             // Deletion goes through the same procedure as loading. The operation is chosen by
             // sCode, and _Decision is passed in the text parameter slot.
             Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(Net_Define.Net_PcsOpeningBalance,
-                (Net_DB)0,
+                Net_DB.Net_DB_Company,
                 new object[]{   Config.Instance.configData.companyCD, Config.Instance.configData.languages,
                                             (int)sCode, (int)sOpeningInputType, _accCD, 
                                             0d, 0d, Config.Instance.configData.userID, _Decision,

@@ -377,7 +377,7 @@ namespace AccountManager
       {
         // -999997 is the auto-filter row handle. Writing a value into it reapplies each saved
         // filter.
-        grdView.SetRowCellValue(-999997, filter.Column, filter.Filter.Value);
+        grdView.SetRowCellValue(GridControl.AutoFilterRowHandle, filter.Column, filter.Filter.Value);
       }
 
       ScrollToFocusedRow();
