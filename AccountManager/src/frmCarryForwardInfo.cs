@@ -218,10 +218,9 @@ namespace AccountManager
       {
         // The key is deferred with BeginInvoke so Tab becomes a Down key press after the current
         // key handling ends.
-        var state = new { sender = sender };
         var args = new KeyEventArgs(Keys.Down);
         args.Handled = true;
-        (state.sender as MRUEdit).BeginInvoke(new MethodInvoker(() => { (state.sender as MRUEdit).SendKey(args); }));
+        (sender as MRUEdit).BeginInvoke(new MethodInvoker(() => { (sender as MRUEdit).SendKey(args); }));
       }
     }
 
