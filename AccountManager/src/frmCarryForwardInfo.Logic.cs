@@ -53,8 +53,8 @@ namespace AccountManager
                 if (checkData(index) == true)
                 {
                     string strAccCd = grdView.GetRowCellValue(index, "ACC_CD").ToString();
-                    var isAble = StringEx.ToInt32(grdView.GetRowCellValue(index, "ISABLETYPE").ToString());
-                    switch ((OpeningInputType)isAble)
+                    var inputType = StringEx.ToInt32(grdView.GetRowCellValue(index, "ISABLETYPE").ToString());
+                    switch ((OpeningInputType)inputType)
                     {
                         case OpeningInputType.LAW_CLOSE:
                             {
@@ -353,9 +353,9 @@ namespace AccountManager
         {
             // ISABLETYPE decides which kind of balance the row holds. NONE means there is nothing
             // to save.
-            OpeningInputType isAble = (OpeningInputType)StringEx.ToInt32(grdView.GetRowCellValue(index, "ISABLETYPE").ToString());
+            OpeningInputType inputType = (OpeningInputType)StringEx.ToInt32(grdView.GetRowCellValue(index, "ISABLETYPE").ToString());
 
-            if (OpeningInputType.NONE == isAble)
+            if (OpeningInputType.NONE == inputType)
             {
                 return false;
             }
