@@ -402,11 +402,11 @@ namespace AccountManager
             {
                 // The CODE column may be absent from this grid. Without this check,
                 // GetRowCellDisplayText would be asked for a column that does not exist.
-                var arrDoc = ((GridView)grdView).Columns["CODE"];
+                var arrDoc = grdView.Columns["CODE"];
                 //arrDoc == null 계정코드 테이블에는 속하지 않지만 합계표에 추가된 컬럼
                 if (arrDoc != null)
                 {
-                    string strDoc = ((GridView)grdView).GetRowCellDisplayText(e.RowHandle, "CODE");
+                    string strDoc = grdView.GetRowCellDisplayText(e.RowHandle, "CODE");
                     // A row with empty CODE text is treated as a total row. It gets bold text and
                     // a shaded background.
                     if (strDoc == "")
@@ -436,7 +436,7 @@ namespace AccountManager
             // bold font and shaded background.
             if (e.RowHandle > -1)
             {
-                string strDoc = ((GridView)grdView).GetRowCellDisplayText(e.RowHandle, "CODE");
+                string strDoc = grdView.GetRowCellDisplayText(e.RowHandle, "CODE");
                 if (strDoc == "")
                 {
                     e.Appearance.Font = new Font(gridControl.Font, FontStyle.Bold);
