@@ -26,8 +26,6 @@ namespace AccountManager
             // Every row index used below points into the layout built by createDataTable. If rows
             // are added to or removed from that layout, fromRow through prevtermRow must move with
             // it, or totals are written onto the wrong lines.
-            var temp = new DataTable();
-
             DataRow[] FROMROW = null;
             DataRow[] SALESROW = null;
             DataRow[] COSTROW = null;
@@ -226,8 +224,6 @@ namespace AccountManager
             // Unlike MixCashFlowData, this method matches rows by CODE, so the source tables may
             // be in any order. The subtotals, however, depend on dt's row order: every detail row
             // must come before the subtotal row that reports it.
-            var temp = new DataTable();
-
             DataRow[] dataRow1 = null;
             DataRow[] dataRow2 = null;
 
