@@ -465,7 +465,7 @@ namespace AccountManager
                 // Managers in a company of level "1" who have a non-zero team number get the
                 // team-scoped procedure. Everyone else gets the common company-info procedure with
                 // the same three arguments.
-                if (BaseSingleton<GlobalData>.Instance.data.companyLV == "1" && BaseSingleton<GlobalData>.Instance.data.is_Manager == true && BaseSingleton<GlobalData>.Instance.data.team_number != 0)
+                if (BaseSingleton<GlobalData>.Instance.data.companyLV == Common.COMPANY_LV[0] && BaseSingleton<GlobalData>.Instance.data.is_Manager == true && BaseSingleton<GlobalData>.Instance.data.team_number != 0)
                 {
                     string SQL = string.Format("Call getCompany_InfoTeam('{0}','{1}','{2}')", EscapeSqlValue(Config.Instance.configData.languages), EscapeSqlValue(Config.Instance.configData.companyCD), EscapeSqlValue(Config.Instance.configData.userID));
                     ds = BaseSingleton<Net_Procedur>.Instance.execute(SQL, Net_DB.Net_DB_Manager);
@@ -553,7 +553,7 @@ namespace AccountManager
                 // Without this step, PopulateColumns and the reset of RowFilter would leave the
                 // refreshed grid unfiltered.
                 DevExpress.XtraGrid.Columns.GridColumn col = gv.Columns[vcfi.Column.FieldName];
-                if (col != null) gv.SetRowCellValue(-999997, col, vcfi.Filter.Value);
+                if (col != null) gv.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, col, vcfi.Filter.Value);
             }
         }
 

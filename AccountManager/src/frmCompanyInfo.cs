@@ -64,7 +64,7 @@ namespace AccountManager
             ucGridNavBar1.setControlEnable(ucGridNavBar1, "simpleButton3", false);
 
             // Company types 3, 4 and 5 cannot change the company type field.
-            if (Common.VarCOMPANY_TYPE == 3 || Common.VarCOMPANY_TYPE == 4 || Common.VarCOMPANY_TYPE == 5)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER || Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG || Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
             {
                 cbx_CompanyType.Properties.ReadOnly = true;
             }
@@ -260,7 +260,7 @@ namespace AccountManager
         /// </summary>
         private void visiblControlByCompanyType()
         {
-            if (Common.VarCOMPANY_TYPE == 3)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
             {
                 lblstockcalc.Visible = false;
                 radioGroup1.Visible = false;
@@ -283,7 +283,7 @@ namespace AccountManager
             }
             // The closing process option shows only for company level "11", and it is hidden there
             // when decision is "48".
-            if(GlobalData.Instance.data.companyLV == "11")
+            if(GlobalData.Instance.data.companyLV == Common.COMPANY_LV[1])
             {
                 lb_CLOSE_INFO_PROCESS.Visible = true;
                 rd_CLOSE_INFO_PROCESS.Visible = true;
@@ -521,7 +521,7 @@ namespace AccountManager
             // bInitInventoryType gates this handler so that setting the radio while loading data
             // does not open the date dialog or write a log row; only a user switch to index 1
             // counts as a change to FIFO.
-            if(radioGroup1.SelectedIndex == 1 && GlobalData.Instance.data.companyLV != "1" && bInitInventoryType)
+            if(radioGroup1.SelectedIndex == 1 && GlobalData.Instance.data.companyLV != Common.COMPANY_LV[0] && bInitInventoryType)
             {
                 frmIventoryDate V_FRM = new frmIventoryDate();
                 V_FRM.ShowDialog();
@@ -537,7 +537,7 @@ namespace AccountManager
                     // the outside IP and the machine details, any of which could hold a quote or a
                     // backslash.
                     V_STRQUERY = string.Format("CALL setLogDataInput('{0}',{1});", escapeQuery(Config.Instance.configData.userID + " Convert to FIFO: " + vIP_Info + ", " + vComputerInfo), 2);
-                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(V_STRQUERY, default(Net_DB));
+                    Utils.BaseSingleton<Net_Procedur>.Instance.execute(V_STRQUERY, Net_DB.Net_DB_Company);
                     Ne_MessageBox.Instance.show(LanguageManager.Instance.getLanguage("msg_Complete", true), "Note", MessageBoxExButton.OK);
                 }
                 else
