@@ -19,7 +19,7 @@ namespace AccountManager
 		{
 			// BeginInvoke queues the call on the UI thread, so SendKey runs after this handler
 			// returns.
-			base.BeginInvoke(new Action(() => ((BaseEdit)(sender as MRUEdit)).SendKey(args)));
+			base.BeginInvoke(new Action(() => (sender as MRUEdit).SendKey(args)));
 		}
 	}
 }

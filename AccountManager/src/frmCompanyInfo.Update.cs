@@ -344,8 +344,7 @@ namespace AccountManager
 						BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("msglimitAdmin", true), "info", MessageBoxExButton.OK);
 						string traceText = "create Company [ " + BaseSingleton<Config>.Instance.configData.companyCD + " : " + BaseSingleton<Config>.Instance.configData.userID + " ]";
 						BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.NORMAL, traceText, new object[0]);
-						result = false;
-						return result;
+						return false;
 					}
 				}
 				else
@@ -355,14 +354,12 @@ namespace AccountManager
 						if (!isAdminUser)
 						{
 							BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("MsgTopAdminMustModify", true), "info", MessageBoxExButton.OK);
-							result = false;
-							return result;
+							return false;
 						}
 					}
 					else
 					{
-						result = false;
-						return result;
+						return false;
 					}
 				}
 				

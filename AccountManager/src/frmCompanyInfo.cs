@@ -601,8 +601,7 @@ namespace AccountManager
             }
             // The host name is always added, so the result is never empty even when every lookup
             // fails and is left only as ", host".
-            vIP = (vIP + ", " + System.Net.Dns.GetHostName()).Trim();
-            return vIP;
+            return (vIP + ", " + System.Net.Dns.GetHostName()).Trim();
         }
         /// <summary>
         /// 사용자 현황 보기
