@@ -122,9 +122,9 @@ namespace AccountManager
 
             // Reloading the lookup items resets the selection, so the previous index is saved
             // before the reload and restored after it.
-            int a = cbx_CompanyType.ItemIndex;
+            int companyTypeIndex = cbx_CompanyType.ItemIndex;
             Common.GetCodeToLookUpEdit(cbx_CompanyType, "company_info", "COMPANYTYPE", false, false);
-            cbx_CompanyType.ItemIndex = a;
+            cbx_CompanyType.ItemIndex = companyTypeIndex;
             grUserCharge.Text = LanguageManager.Instance.getLanguage("lblResponsibleUser");
 
             btn_viewWorkStatus.Text = LanguageManager.Instance.getLanguage("AccountWorkStatus");
