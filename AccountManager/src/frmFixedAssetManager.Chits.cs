@@ -99,7 +99,7 @@ namespace AccountManager
                                 bnt_saveAll.Focus();
                                 bnt_saveAll_Click(null, null);
                             }
-                            else if ("41" != GlobalData.Instance.data.userLV)
+                            else if (Common.USER_LV[4] != GlobalData.Instance.data.userLV)
                             {
                                 btnSave.Focus();
                                 btnSave_Click(null, null);

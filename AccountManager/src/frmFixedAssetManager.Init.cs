@@ -210,7 +210,7 @@ namespace AccountManager
 
             string query = "SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET FROM acclist_info WHERE ACC_CD='" + (Temp ?? "").Replace("'", "''") + "'";
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, default(Net_DB));
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             if (ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
                 ACCNM = ds.Tables[0].Rows[0]["ACCTITLE_NM_" + Utils.BaseSingleton<Config>.Instance.configData.languages].ToString();
 
@@ -229,7 +229,7 @@ namespace AccountManager
 
             string query = "SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET FROM acclist_info WHERE ACC_CD='" + (Temp ?? "").Replace("'", "''") + "'";
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, default(Net_DB));
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             if (ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
                 ACCNM = ds.Tables[0].Rows[0]["ACCTITLE_NM_" + Utils.BaseSingleton<Config>.Instance.configData.languages].ToString();
             return ACCNM;
@@ -246,7 +246,7 @@ namespace AccountManager
 
             string query = "SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET FROM acclist_info where ACC_CD='" + Temp.Replace("'", "''") + "'";
 
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, default(Net_DB));
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             if (ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
                 ACCNM = ds.Tables[0].Rows[0]["ACCTITLE_NM_" + Utils.BaseSingleton<Config>.Instance.configData.languages].ToString();
             return ACCNM;
@@ -347,7 +347,7 @@ namespace AccountManager
             {
                 // The date range 2000 to 2100 is wide enough that the voucher code and decision
                 // alone pick the data.
-                chitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select, default(Net_DB),
+                chitDS = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_Chit_Select, Net_DB.Net_DB_Company,
                                                  new object[] {
                                                             new DateTime(2000,1,1) ,
                                                             new DateTime(2100,1,1) ,
@@ -424,7 +424,7 @@ namespace AccountManager
             Common.SetFont(rItemDateEdit_StopYMD);
             Common.SetFont(rItemLookUpEdit_ManagementInfo);
             // Users at level "41" can view the screen but cannot save.
-            if (GlobalData.Instance.data.userLV == "41")
+            if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
             {
                 btnSave.Enabled = false;
             }
@@ -462,7 +462,7 @@ namespace AccountManager
             // input allowed are kept.
             SelectBaseDataQuery = SelectBaseDataQuery + " ) AND (ISDEL is NULL) AND ISABLEINPUT = '1';";
 
-            DataTable tableBaseData = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SelectBaseDataQuery, default(Net_DB)).Tables[0];
+            DataTable tableBaseData = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SelectBaseDataQuery, Net_DB.Net_DB_Company).Tables[0];
 
             // Sorting the DefaultView orders the dropdown by code without changing the table
             // itself.
@@ -483,7 +483,7 @@ namespace AccountManager
                                          "(ACC_CD LIKE '214%' OR ACC_CD LIKE '142%' OR ACC_CD LIKE '242%') " +
                                          "AND ISABLEINPUT = '1' AND (ISDEL IS NULL OR ISDEL !='1')";
 
-            DataTable tableBaseData = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SelectBaseDataQuery, default(Net_DB)).Tables[0];
+            DataTable tableBaseData = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SelectBaseDataQuery, Net_DB.Net_DB_Company).Tables[0];
             tableBaseData.DefaultView.Sort = "CD asc";
             rItemLookUpEdit_Title_2.DataSource = tableBaseData;
             rItemLookUpEdit_Title_2.ValueMember = "CD";
@@ -507,7 +507,7 @@ namespace AccountManager
                                      "AND ISABLEINPUT = '1' AND (ISDEL IS NULL OR ISDEL !='1');";
 
             SelectBaseDataQuery = string.Format(SelectBaseDataQuery, Account_C200_Manager._s211, Account_C200_Manager._s212, Account_C200_Manager._s213, Account_C200_Manager._s217, Account_C200_Manager._s142, Account_C200_Manager._s242);
-            DataTable tableBaseData = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SelectBaseDataQuery, default(Net_DB)).Tables[0];
+            DataTable tableBaseData = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SelectBaseDataQuery, Net_DB.Net_DB_Company).Tables[0];
             tableBaseData.DefaultView.Sort = "CD asc";
             rItemLookUpEdit_Title_3.DataSource = tableBaseData;
             rItemLookUpEdit_Title_3.ValueMember = "CD";
@@ -520,7 +520,7 @@ namespace AccountManager
             // The query loads every language column, so DisplayMember can pick the one matching
             // the configured language.
             string SelectCountryCode = "SELECT CULTURE_CD, CULTURE_NM_KOR, CULTURE_NM_VIET, CULTURE_NM_ENG, CULTURE_NM_NATURE FROM cultures_vw";
-            DataTable tableCountry = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SelectCountryCode, default(Net_DB)).Tables[0];
+            DataTable tableCountry = Utils.BaseSingleton<Net_Procedur>.Instance.execute(SelectCountryCode, Net_DB.Net_DB_Company).Tables[0];
             string sLang = Utils.BaseSingleton<Config>.Instance.configData.languages;
             rItemLookUpEdit_Country.ValueMember = "CULTURE_CD";
             rItemLookUpEdit_Country.DisplayMember = ("CULTURE_NM_" + sLang);

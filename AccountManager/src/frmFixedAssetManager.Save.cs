@@ -268,11 +268,11 @@ namespace AccountManager
             string _OUT_CHIT_VALUE = "";
             if (m_chitInfoOUT != null)
             {
-                if (m_chitInfoOUT.stCHIT_INFO.CHIT_TYPE == 2)
+                if (m_chitInfoOUT.stCHIT_INFO.CHIT_TYPE == (int)AM_Enums.전표종류.출금전표)
                 {
                     _OUT_CHIT_VALUE = vGridControl_Main.Rows[0].ChildRows[12].ChildRows[1].Properties.Value.ToString();
                 }
-                if (m_chitInfoOUT.stCHIT_INFO.CHIT_TYPE == 3)
+                if (m_chitInfoOUT.stCHIT_INFO.CHIT_TYPE == (int)AM_Enums.전표종류.대체전표)
                 {
                     _OUT_CHIT_VALUE = vGridControl_Main.Rows[0].ChildRows[12].ChildRows[2].Properties.Value.ToString();
                 }
