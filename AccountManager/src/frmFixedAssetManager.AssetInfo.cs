@@ -249,9 +249,7 @@ namespace AccountManager
                 }
             }
             // The value is already whole at this point, so rounding only normalises the double.
-            amount = Math.Round(amount, 0);
-
-            return amount;
+            return Math.Round(amount, 0);
         }
 
         /// <summary>

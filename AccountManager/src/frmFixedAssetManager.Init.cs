@@ -258,10 +258,8 @@ namespace AccountManager
         /// </summary>
         public string GetStateName(int state)
         {
-            string STATE = "";
             string STATE_NAME = sNAMESTATE[state];
-            STATE = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(STATE_NAME);
-            return STATE;
+            return Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(STATE_NAME);
         }
 
         /// <summary>
