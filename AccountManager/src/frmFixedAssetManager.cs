@@ -275,18 +275,18 @@ namespace AccountManager
             foreach (AccountManager.Class.FixedAssetManagement row in dv)
             {
                 // Type values outside 1 to 4 leave TYPE_NM unchanged.
-                switch ((int)row.Type)
+                switch (row.Type)
                 {
-                    case 1:
+                    case AM_Enums.입력상태.입력:
                         row.TYPE_NM = BaseSingleton<LanguageManager>.Instance.getLanguage("TIT_ENTER", true);
                         break;
-                    case 2: //수정
+                    case AM_Enums.입력상태.수정: //수정
                         row.TYPE_NM = BaseSingleton<LanguageManager>.Instance.getLanguage("UPDATE", true);
                         break;
-                    case 3: //삭제
+                    case AM_Enums.입력상태.삭제: //삭제
                         row.TYPE_NM = BaseSingleton<LanguageManager>.Instance.getLanguage("btndelete", true);
                         break;
-                    case 4: //보기상태
+                    case AM_Enums.입력상태.조회: //보기상태
                         row.TYPE_NM = BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_VIEW", true); ;
                         break;
                 }
