@@ -154,7 +154,7 @@ namespace AccountManager
                         deleteFocusedRow();
                         break;
                     case Keys.S | Keys.Control:
-                        if ("41" != GlobalData.Instance.data.userLV)
+                        if (Common.USER_LV[4] != GlobalData.Instance.data.userLV)
                         {
                             buttonSave.Focus();
                             buttonSave_Click(null, null);
@@ -193,7 +193,7 @@ namespace AccountManager
                         break;
 
                     case Keys.M | Keys.Control: //수정
-                        if ("41" != GlobalData.Instance.data.userLV)
+                        if (Common.USER_LV[4] != GlobalData.Instance.data.userLV)
                         {
                             buttonModify_Click(null, null);
                         }

@@ -623,8 +623,8 @@ namespace AccountManager
         {
             // The number of description rows depends on company type: type 4 allows two, type 5
             // allows one, and other types keep the current descriptionCount.
-            if (Common.VarCOMPANY_TYPE == 4) descriptionCount = 2; 
-            else if (Common.VarCOMPANY_TYPE == 5) descriptionCount = 1;
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG) descriptionCount = 2; 
+            else if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET) descriptionCount = 1;
             // The fixed description box counts as one row, so with descriptionCount 2 the first
             // extra row is added (0 + 1 < 2) and a second is refused (1 + 1 < 2 is false).
             if (textBoxDescriptionList.Count + 1 < descriptionCount)
@@ -700,26 +700,26 @@ namespace AccountManager
                     // outside new entry. User level "41" turns off all four buttons; the lock flag
                     // "1" turns off all but Print.
                     case "buttonModify": control.Enabled = inputState == AM_Enums.입력상태.조회; 
-                        if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+                        if (BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
                         { control.Enabled = false; }
 
                         if (isLock == "1")
                             control.Enabled = false;
                         break;
                     case "buttonSave": control.Enabled = !(inputState == AM_Enums.입력상태.조회); 
-                        if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+                        if (BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
                         { control.Enabled = false; }
                         if (isLock == "1")
                             control.Enabled = false;
                         break;
                     case "buttonDelete": control.Enabled = !(inputState == AM_Enums.입력상태.입력);
-                        if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+                        if (BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
                         { control.Enabled = false; }
                         if (isLock == "1")
                             control.Enabled = false;
                         break;
                     case "buttonPrint": control.Enabled = inputState == AM_Enums.입력상태.조회;
-                        if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+                        if (BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
                         { control.Enabled = false; }
                         break;
                 }

@@ -125,7 +125,7 @@ namespace AccountManager
             setEnabledInputcontrols(this.inputState == AM_Enums.입력상태.입력);
             // Only a non-zero type is pushed into the lookup and locked as requested. A zero type
             // leaves the lookup editable and unset.
-            if(0 != (int)chitType)
+            if(AM_Enums.Change_Stock.NONE != chitType)
             {
                 lookUpEditChitType.EditValue = ((int)chitType).ToString();
                 lookUpEditChitType.Enabled = bEnabledChitType;
@@ -307,14 +307,14 @@ namespace AccountManager
 
             this.lookUpEditDescription.EditValueChanged += new EventHandler(lookUpEdit_EditValueChanged);
             lookUpEditDescription.ItemIndex = 0;
-            if (Common.VarCOMPANY_TYPE == 5)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET)
             {
                 lookUpEditDescription.Visible = false;
                 buttonDescription.Visible = false;
             }
 
             // User level "41" gets a read-only form, with save and modify disabled.
-            if (GlobalData.Instance.data.userLV == "41")
+            if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
             {
                 buttonModify.Enabled = false;
                 buttonSave.Enabled = false;
@@ -345,7 +345,7 @@ namespace AccountManager
         {
             DataView dv = lookUpEditDescription.Properties.DataSource as DataView;
             string filterString = string.Empty;
-            if (Common.VarCOMPANY_TYPE == 4)
+            if (Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG)
             {
                 filterString = "'KOR'";
                 // Appends to an existing RowFilter. If the filter is empty, the result starts with

@@ -130,7 +130,7 @@ namespace AccountManager
                             // For company type 4, 'KOR' is excluded together with each taken
                             // language. Example: taken "ENG" gives the filter "... and VALUE <>
                             // 'ENG' and VALUE NOT IN ('KOR')".
-                            if(Common.VarCOMPANY_TYPE == 4)
+                            if(Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.VIET_ENG)
                             {
                                 delLangType = "'" + _langtype + "' and VALUE NOT IN ('KOR')";
                             }
