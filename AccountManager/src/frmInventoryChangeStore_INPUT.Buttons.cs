@@ -589,8 +589,8 @@ namespace AccountManager
 
                 if (!StringUtil.IsNullOrWhiteSpace(formName))
                 {
-                    System.Drawing.Point loc = new Point(((System.Windows.Forms.Control)((GridView)e.FocusedColumn.View).GridControl).Left, ((System.Windows.Forms.Control)((GridView)e.FocusedColumn.View).GridControl).Top);
-                    loc = ((System.Windows.Forms.Control)((GridView)e.FocusedColumn.View).GridControl).PointToScreen(loc);
+                    System.Drawing.Point loc = new Point(e.FocusedColumn.View.GridControl.Left, e.FocusedColumn.View.GridControl.Top);
+                    loc = e.FocusedColumn.View.GridControl.PointToScreen(loc);
                     Int32 i;
                     // Adds the widths of the visible columns up to and including the focused one,
                     // so the tooltip starts at that column's right edge.

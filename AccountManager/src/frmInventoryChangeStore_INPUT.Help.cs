@@ -591,8 +591,7 @@ namespace AccountManager
 
         public bool checkValidWithFC_Type(List<ChangeStoreDetail_Insert> mChitDetail)
         {
-            bool RV = true;
-            return RV;
+            return true;
         }
     }
 }
