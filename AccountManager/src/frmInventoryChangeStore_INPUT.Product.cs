@@ -29,11 +29,11 @@ namespace AccountManager
             TextEdit item = (TextEdit)sender;
 
             double quantity = StringEx.ToDouble(grdView.GetFocusedRowCellValue("QUANTITY").ToString());
-            double unitprice = StringEx.ToDouble(grdView.GetFocusedRowCellValue("UNIT_PRICE_FC").ToString());
-            double fcamt = StringEx.ToDouble(item.Text);
+            double unitPriceFc = StringEx.ToDouble(grdView.GetFocusedRowCellValue("UNIT_PRICE_FC").ToString());
+            double unitPrice = StringEx.ToDouble(item.Text);
 
-            double amount = Math.Round(quantity * fcamt,iNumberDegit2100);
-            double amount_fc = Math.Round(quantity * unitprice, Common.NUMBER_DIGIT);
+            double amount = Math.Round(quantity * unitPrice,iNumberDegit2100);
+            double amount_fc = Math.Round(quantity * unitPriceFc, Common.NUMBER_DIGIT);
 
             System.Data.DataRowView View = (System.Data.DataRowView)grdView.GetRow(grdView.FocusedRowHandle);
             View["FC_AMOUNT"] = amount_fc;
@@ -116,15 +116,15 @@ namespace AccountManager
             TextEdit item = (TextEdit)sender;
 
             double quantity = StringEx.ToDouble(grdView.GetFocusedRowCellValue("QUANTITY").ToString());
-            double unitprice = StringEx.ToDouble(item.Text);
-            double amount = StringEx.ToDouble(grdView.GetFocusedRowCellValue("UNIT_PRICE").ToString());
+            double unitPriceFc = StringEx.ToDouble(item.Text);
+            double unitPrice = StringEx.ToDouble(grdView.GetFocusedRowCellValue("UNIT_PRICE").ToString());
 
-            double fc_amount = Math.Round(quantity * amount,iNumberDegit2100);
-            double amount_fc = Math.Round(quantity * unitprice, Common.NUMBER_DIGIT);
+            double amount = Math.Round(quantity * unitPrice,iNumberDegit2100);
+            double amount_fc = Math.Round(quantity * unitPriceFc, Common.NUMBER_DIGIT);
 
             System.Data.DataRowView View = (System.Data.DataRowView)grdView.GetRow(grdView.FocusedRowHandle);
             View["FC_AMOUNT"] = amount_fc;
-            View["AMOUNT"] = fc_amount;
+            View["AMOUNT"] = amount;
         }
         private void item_EditValueChanged_AMOUNT(object sender, EventArgs e)
         {
