@@ -761,9 +761,7 @@ namespace AccountManager
                 provider.CurrencySymbol = "";
             }
 
-            string rtn = value.ToString("C0", provider);
-
-            return rtn;
+            return value.ToString("C0", provider);
         }
 
         /// <summary>
@@ -1701,11 +1699,10 @@ namespace AccountManager
         /// <returns></returns>
         public static bool CheckValid(string txtobject, TextBox sender)
         {
-            TextBox cboName = sender;
-            if (StringUtil.IsNullOrWhiteSpace(cboName.Text.Trim()))
+            if (StringUtil.IsNullOrWhiteSpace(sender.Text.Trim()))
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(string.Format(txtobject + " : " + BaseSingleton<LanguageManager>.Instance.getLanguage("msgTextvalid")), BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"));
-                cboName.Focus();
+                sender.Focus();
                 return false;
             }
             return true;
@@ -1737,11 +1734,10 @@ namespace AccountManager
         /// <returns></returns>
         public static bool CheckValid(string txtobject, ComboBox sender, int value)
         {
-            ComboBox cboName = sender;
-            if (cboName.SelectedIndex < value)
+            if (sender.SelectedIndex < value)
             {
                 BaseSingleton<Ne_MessageBox>.Instance.show(string.Format(txtobject + BaseSingleton<LanguageManager>.Instance.getLanguage("plzsel")), BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager"));
-                cboName.Focus();
+                sender.Focus();
                 return false;
             }
             return true;
@@ -2053,8 +2049,6 @@ namespace AccountManager
         /// <returns></returns>
         public static DataTable GetEtcDatas(EtcDataCode etcCode, string _param1, string _param2 = "")
         {
-            DataTable dt = null;
-
             #region Switch Code
 
             switch (etcCode)
@@ -2080,9 +2074,7 @@ namespace AccountManager
 
             string Query = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getEtcData_info", (int)etcCode, BaseSingleton<Config>.Instance.configData.languages, _param1, _param2, param3);
 
-            dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
-
-            return dt;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
         }
         #endregion
 
@@ -2092,9 +2084,7 @@ namespace AccountManager
         public static DataTable GetAccCDGroup()
         {
             string Query = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getEtcData_info", (int)EtcDataCode.Account_Group, BaseSingleton<Config>.Instance.configData.languages, BaseSingleton<GlobalData>.Instance.data.decision, string.Empty, string.Empty);
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
-
-            return dt;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
         }
         #endregion
 
@@ -2102,9 +2092,7 @@ namespace AccountManager
         public static DataTable GetAccSUBGroup()
         {
             string Query = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getEtcData_info", (int)EtcDataCode.Account_Sub_Group, BaseSingleton<Config>.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
-
-            return dt;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
         }
         #endregion
 
@@ -2112,9 +2100,7 @@ namespace AccountManager
         public static DataTable GetManagementGroup()
         {
             string Query = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getEtcData_info", (int)EtcDataCode.Managemnet_Group, BaseSingleton<Config>.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
-
-            return dt;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
         }
         #endregion
 
@@ -2298,8 +2284,6 @@ namespace AccountManager
 
         public static DataTable GetSumMoneyfromACCCD(string _searchYMD, params object[] AccountCodes)
         {
-            DataTable rtn = new DataTable();
-
             int inc = 0;
 
             string strCD = string.Empty;
@@ -2315,15 +2299,11 @@ namespace AccountManager
 
             string strSQL = "call getSumAccountAmount('" + EscapeSql(_searchYMD) + "', \"" + strCD + "\", '" + VarCARRYFORWARD_YMD.Substring(0, 6) + "');";
 
-            rtn = BaseSingleton<Net_Procedur>.Instance.executeTable(strSQL);
-
-            return rtn;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(strSQL);
         }
 
         public static DataTable GetSumMoneyfromACCCD(string _startYMD, string _endYMD, params object[] AccountCodes)
         {
-            DataTable rtn = new DataTable();
-
             int inc = 0;
 
             string strCD = string.Empty;
@@ -2339,9 +2319,7 @@ namespace AccountManager
 
             string strSQL = "call getSumAccountAmount_Exception('" + EscapeSql(_startYMD) + "','" + EscapeSql(_endYMD) + "', \"" + strCD + "\", '" + VarCARRYFORWARD_YMD.Substring(0, 6) + "');";
 
-            rtn = BaseSingleton<Net_Procedur>.Instance.executeTable(strSQL);
-
-            return rtn;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(strSQL);
         }
         #endregion
 
@@ -2733,11 +2711,7 @@ namespace AccountManager
         /// <returns></returns>
         public static string makeQueryINCondition(string colName, string strInput)
         {
-            string strCondition = string.Empty;
-
-            strCondition = colName + " IN (" + strInput + ")";
-
-            return strCondition;
+            return colName + " IN (" + strInput + ")";
         }
         #endregion
 
@@ -2765,7 +2739,7 @@ namespace AccountManager
                 Query = "UPDATE user_setting_info SET USER_ID = '" + EscapeSql(BaseSingleton<Config>.Instance.configData.userID) + "', VALUE = '" + EscapeSql(value) + "' WHERE KEY_NAME = '" + EscapeSql(key) + "' and NAME = '" + EscapeSql(name) + "'";
             }
 
-            chk_ds = BaseSingleton<Net_Procedur>.Instance.execute(Query);
+            BaseSingleton<Net_Procedur>.Instance.execute(Query);
             Query = "call setLogDataInput(\"" + EscapeSql(Query) + "\", '0');";
             BaseSingleton<Net_Procedur>.Instance.execute(Query);
         }
@@ -2787,9 +2761,7 @@ namespace AccountManager
 
             string Query = "SELECT KEY_NAME, NAME, VALUE FROM user_setting_info WHERE KEY_NAME = '" + EscapeSql(key) + "'" + addWhere;
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Query);
-
-            return ds;
+            return BaseSingleton<Net_Procedur>.Instance.execute(Query);
         }
         #endregion
 
@@ -3030,9 +3002,7 @@ namespace AccountManager
             string strSQL = string.Format("call getCloseMonth_Search('{0}' )", EscapeSql(sMonth));
 
             DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(strSQL);
-            DataTable dt = ds.Tables[0];
-
-            return dt;
+            return ds.Tables[0];
         }
 
         /// <summary>
@@ -3043,9 +3013,7 @@ namespace AccountManager
         {
             string strSQL = "call getBeginChitYMD( )";
             DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(strSQL);
-            DataTable dt = ds.Tables[0];
-
-            return dt;
+            return ds.Tables[0];
         }
 
         /// <summary>
@@ -3059,9 +3027,7 @@ namespace AccountManager
             string strSQL = string.Format("call getRecentUseInfo_Search('{0}','{1}' )", EscapeSql(sStartMonth), EscapeSql(sEndMonth));
 
             DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(strSQL);
-            DataTable dt = ds.Tables[0];
-
-            return dt;
+            return ds.Tables[0];
         }
         #endregion
 
@@ -3077,9 +3043,7 @@ namespace AccountManager
             string strSQL = string.Format("call getTotalYear_Accumulated({0},'{1}','{2}','{3}', '{4}' )", iType, EscapeSql(sStartMonth), EscapeSql(sEndMonth), EscapeSql(sAcc_cd), EscapeSql(sDep_cd));
 
             DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(strSQL);
-            DataTable dt = ds.Tables[0];
-
-            return dt;
+            return ds.Tables[0];
         }
         #endregion
 
@@ -3886,18 +3850,14 @@ namespace AccountManager
         public static DataTable GetCustomerGroup()
         {
             string Query = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getEtcData_info", (int)EtcDataCode.Customer_Group, BaseSingleton<Config>.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
-
-            return dt;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
         }
 
         // 은행그룹
         public static DataTable GetBankGroup()
         {
             string Query = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("getEtcData_info", (int)EtcDataCode.Bank_Group, BaseSingleton<Config>.Instance.configData.languages, string.Empty, string.Empty, string.Empty);
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
-
-            return dt;
+            return BaseSingleton<Net_Procedur>.Instance.executeTable(Query);
         }
 
         #endregion
@@ -4026,10 +3986,7 @@ namespace AccountManager
         /// <returns></returns>
         public static string ConvertToCurrency(double iInput, string language)
         {
-            ArrayList temp = new ArrayList();
-
             string strInput = iInput.ToString();
-            double dt = iInput;
 
             string rtnStr = string.Empty;
 
@@ -4141,17 +4098,12 @@ namespace AccountManager
         /// <returns></returns>
         public static string ConvertToCurrencyRate(double iInput, string language)
         {
-            ArrayList temp = new ArrayList();
-
             // 반올림를 통해 소숫점 자리 구함!!!
             // 소숫점 없는 경우 : 숫자 + 부
             // 소숫점 있는 경우 : 숫자 + ( 부분 영문 수치가 다르므로 정의 )
             // 환율 표시되는 값은 둘다 $로 고정 숫자에 따라 $의 단수/복수 표현
 
             iInput = Math.Round(iInput, Common.NUMBER_DIGIT);
-
-            string strInput = iInput.ToString();
-            double dt = iInput;
 
             string rtnStr = string.Empty;
 
@@ -4166,19 +4118,15 @@ namespace AccountManager
                     else
                         strRB = iInput.ToString().Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
-                    string[] numArr = strRB;
-
-                    string stp = string.Empty;
-
                     List<double> vals = new List<double>();
 
-                    if (numArr.Length > 0)
+                    if (strRB.Length > 0)
                     {
-                        foreach (string s in numArr)
+                        foreach (string s in strRB)
                         {
                             vals.Add(System.Convert.ToInt64(s));
                         }
-                        if (numArr.Length > 1 && numArr[1].Length == 1) vals[1] *= 10;
+                        if (strRB.Length > 1 && strRB[1].Length == 1) vals[1] *= 10;
                     }
 
                     string getTmp = string.Empty;
@@ -4203,8 +4151,6 @@ namespace AccountManager
                     else
                         strDP = iInput.ToString().Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
 
-                    string[] numArrEn = strDP;
-
                     string stEn = string.Empty;
 
                     List<Int64> valsEn = new List<Int64>();
@@ -4215,9 +4161,9 @@ namespace AccountManager
                     string[] Twenties = { "zero", "ten", "twenty", "thirty", "forty", "fifty", "sixty", "seventy", "eighty", "ninety" };
 
 
-                    if (numArrEn.Length > 0)
+                    if (strDP.Length > 0)
                     {
-                        foreach (string s in numArrEn)
+                        foreach (string s in strDP)
                         {
                             valsEn.Add(System.Convert.ToInt64(s));
                         }
@@ -4230,11 +4176,10 @@ namespace AccountManager
                     {
                         if (valsEn[1] != 0x0)
                         {
-                            long ecent = valsEn[1];
-                            long cent = long.Parse(ecent.ToString());
+                            long cent = valsEn[1];
 
                             // 소수 한자리인 경우 두자리 cent로 맞춤 (3 -> 30)
-                            cent = numArrEn[1].Length == 1 ? cent * 10 : cent;
+                            cent = strDP[1].Length == 1 ? cent * 10 : cent;
 
                             stEn = NumberToEngWords(cent);
 
@@ -4323,17 +4268,12 @@ namespace AccountManager
         /// <returns></returns>
         public static string ConvertToCurrencyRate_VN(double iInput, string sCurrency)
         {
-            ArrayList temp = new ArrayList();
-
             // 반올림를 통해 소숫점 자리 구함!!!
             // 소숫점 없는 경우 : 숫자 + 부
             // 소숫점 있는 경우 : 숫자 + ( 부분 영문 수치가 다르므로 정의 )
             // 환율 표시되는 값은 둘다 $로 고정 숫자에 따라 $의 단수/복수 표현
 
             iInput = Math.Round(iInput, Common.NUMBER_DIGIT);
-
-            string strInput = iInput.ToString();
-            double dt = iInput;
 
             string rtnStr = string.Empty;
 
@@ -4497,7 +4437,7 @@ namespace AccountManager
                         "and KEY_NAME = '" + EscapeSql(key) + "' and NAME = '" + EscapeSql(name) + "'";
             }
 
-            chk_ds = BaseSingleton<Net_Procedur>.Instance.execute(Query);
+            BaseSingleton<Net_Procedur>.Instance.execute(Query);
             Query = "call setLogDataInput(\"" + EscapeSql(Query) + "\", '0');";
             BaseSingleton<Net_Procedur>.Instance.execute(Query);
         }
@@ -4523,9 +4463,7 @@ namespace AccountManager
                             "where USER_ID = '" + EscapeSql(userID) + "' " +
                             "and KEY_NAME = '" + EscapeSql(key) + "'" + sAddWhere;
 
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Query);
-
-            return ds;
+            return BaseSingleton<Net_Procedur>.Instance.execute(Query);
         }
 
         /// <summary>
@@ -4538,7 +4476,7 @@ namespace AccountManager
         public static void removeUserSettingInfo(string userID, string key, string name)
         {
             string Query = "delete from user_setting_info where USER_ID = '" + EscapeSql(BaseSingleton<Config>.Instance.configData.userID) + "' and KEY_NAME = '" + EscapeSql(key) + "' and NAME = '" + EscapeSql(name) + "'";
-            DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(Query);
+            BaseSingleton<Net_Procedur>.Instance.execute(Query);
 
         }
         #endregion
@@ -5200,9 +5138,7 @@ namespace AccountManager
         /// <returns></returns>
         public static System.Globalization.DateTimeFormatInfo GetDateTimeFormat()
         {
-            System.Globalization.DateTimeFormatInfo result = (System.Globalization.DateTimeFormatInfo)System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.Clone();
-
-            return result;
+            return (System.Globalization.DateTimeFormatInfo)System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.Clone();
         }
         #endregion
 
