@@ -1839,15 +1839,15 @@ namespace AccountManager
                 return "";
             if (tach3.Length == 3)
             {
-                string tr = tach3.Trim().Substring(0, 1).ToString().Trim();
-                string ch = tach3.Trim().Substring(1, 1).ToString().Trim();
-                string dv = tach3.Trim().Substring(2, 1).ToString().Trim();
+                string tr = tach3.Trim().Substring(0, 1).Trim();
+                string ch = tach3.Trim().Substring(1, 1).Trim();
+                string dv = tach3.Trim().Substring(2, 1).Trim();
                 if (tr.Equals("0") && ch.Equals("0"))
-                    Ktach = " không trăm lẻ " + Chu(dv.ToString().Trim()) + " ";
+                    Ktach = " không trăm lẻ " + Chu(dv.Trim()) + " ";
                 if (!tr.Equals("0") && ch.Equals("0") && dv.Equals("0"))
-                    Ktach = Chu(tr.ToString().Trim()).Trim() + " trăm ";
+                    Ktach = Chu(tr.Trim()).Trim() + " trăm ";
                 if (!tr.Equals("0") && ch.Equals("0") && !dv.Equals("0"))
-                    Ktach = Chu(tr.ToString().Trim()).Trim() + " trăm lẻ " + Chu(dv.Trim()).Trim() + " ";
+                    Ktach = Chu(tr.Trim()).Trim() + " trăm lẻ " + Chu(dv.Trim()).Trim() + " ";
                 if (tr.Equals("0") && Convert.ToInt32(ch) > 1 && Convert.ToInt32(dv) > 0 && !dv.Equals("5"))
                     Ktach = " không trăm " + Chu(ch.Trim()).Trim() + " mươi " + Chu(dv.Trim()).Trim() + " ";
                 if (tr.Equals("0") && Convert.ToInt32(ch) > 1 && dv.Equals("0"))
@@ -1896,7 +1896,7 @@ namespace AccountManager
             string tach_conlai = "";
             double Num = Math.Round((double)gNum, 0);
             string gN = Convert.ToString(Num);
-            int m = Convert.ToInt32(gN.Length / 3);
+            int m = gN.Length / 3;
             int mod = gN.Length - m * 3;
             string dau = "";
 
@@ -1909,22 +1909,22 @@ namespace AccountManager
 
             // Tach hang lon nhat
             if (mod.Equals(1))
-                tach_mod = "00" + Convert.ToString(Num.ToString().Trim().Substring(0, 1)).Trim();
+                tach_mod = "00" + Num.ToString().Trim().Substring(0, 1).Trim();
 
             if (mod.Equals(2))
-                tach_mod = "0" + Convert.ToString(Num.ToString().Trim().Substring(0, 2)).Trim();
+                tach_mod = "0" + Num.ToString().Trim().Substring(0, 2).Trim();
 
             if (mod.Equals(0))
                 tach_mod = "000";
             // Tach hang con lai sau mod :
             if (Num.ToString().Length > 2)
-                tach_conlai = Convert.ToString(Num.ToString().Trim().Substring(mod, Num.ToString().Length - mod)).Trim();
+                tach_conlai = Num.ToString().Trim().Substring(mod, Num.ToString().Length - mod).Trim();
 
             // don vi hang mod
             int ViTri = m + 1;
 
             if (mod > 0)
-                lso_chu = Tach(tach_mod).ToString().Trim() + " " + Donvi(ViTri.ToString().Trim());
+                lso_chu = Tach(tach_mod).Trim() + " " + Donvi(ViTri.ToString().Trim());
 
             //Tach 3 trong tach_conlai
             int GiaTri = m;
@@ -1957,7 +1957,7 @@ namespace AccountManager
             if (lso_chu.Trim().Length > 0)
                 lso_chu = dau.Trim() + " " + lso_chu.Trim().Substring(0, 1).Trim().ToUpper() + lso_chu.Trim().Substring(1, lso_chu.Trim().Length - 1).Trim() + " đồng";
 
-            return lso_chu.ToString().Trim();
+            return lso_chu.Trim();
         }
 
         #endregion
@@ -3245,7 +3245,7 @@ namespace AccountManager
 
                             _dtRecentCloseInfo = RecentCloseMonthInfo(closeYMD);
 
-                            if (Convert.ToInt32(VarCARRYFORWARD_YMD.Substring(0, 6).ToString()) <= Convert.ToInt32(closeYMD))
+                            if (Convert.ToInt32(VarCARRYFORWARD_YMD.Substring(0, 6)) <= Convert.ToInt32(closeYMD))
                             {
                                 if (_dtRecentCloseInfo.Rows.Count != 0)
                                 {
@@ -4212,7 +4212,7 @@ namespace AccountManager
                     if (strVN.Length == 2)
                     {
                         long centVal = long.Parse(strVN[1].Length == 1 ? strVN[1] + "0" : strVN[1]);
-                        long dollarVal = long.Parse(strVN[0].ToString());
+                        long dollarVal = long.Parse(strVN[0]);
 
                         string tmpVal = docso(dollarVal).Trim();
                         tmpVal = tmpVal.Replace("đồng", " đô la Mỹ");
@@ -4289,8 +4289,8 @@ namespace AccountManager
 
                     if (strPOint.Length == 2)
                     {
-                        long lastVal = long.Parse(strPOint[1].ToString().Length == 1 ? strPOint[1].ToString() + "0" : strPOint[1].ToString());
-                        long firstVal = long.Parse(strPOint[0].ToString());
+                        long lastVal = long.Parse(strPOint[1].Length == 1 ? strPOint[1] + "0" : strPOint[1]);
+                        long firstVal = long.Parse(strPOint[0]);
 
 
                         string tmpVal = docso(firstVal).Trim();
