@@ -1295,7 +1295,7 @@ namespace AccountManager
         {
             if (dtCombo != null)
             {
-                int strNm = 0, strOrdinal = 0;
+                int nmCdCount = 0, nmOrdinal = 0;
 
                 DataRow dr;
 
@@ -1303,17 +1303,17 @@ namespace AccountManager
                 {
                     if (dc.ColumnName.Equals("NM"))
                     {
-                        strNm++;
-                        strOrdinal = dc.Ordinal;
+                        nmCdCount++;
+                        nmOrdinal = dc.Ordinal;
                     }
 
                     if (dc.ColumnName.Equals("CD"))
                     {
-                        strNm++;
+                        nmCdCount++;
                     }
                 }
 
-                if (strNm == 2)
+                if (nmCdCount == 2)
                 {
                     switch (type)
                     {
@@ -1377,7 +1377,7 @@ namespace AccountManager
                 }
 
                 cbo.DataSource = dtCombo.DefaultView;
-                setComboBoxDropWidth(cbo, strOrdinal);
+                setComboBoxDropWidth(cbo, nmOrdinal);
 
             }
         }
@@ -3183,13 +3183,13 @@ namespace AccountManager
                         }
 
 
-                        string SQLStmt = string.Format("{0}{1}", sReqYear, sReqMonth);
+                        string reqYM = string.Format("{0}{1}", sReqYear, sReqMonth);
 
                         for (int i = dt_closedDates.Rows.Count - 1; i > -1; i--)
                         {
                             drDateRow = dt_closedDates.Rows[i];
 
-                            if (SQLStmt == drDateRow["close_ymd"].ToString())
+                            if (reqYM == drDateRow["close_ymd"].ToString())
                             {
                                 closeIndex = i;
                                 break;
@@ -3208,13 +3208,13 @@ namespace AccountManager
                         year = Convert.ToInt32(sReqYear);
                         sReqYear = string.Format("{0}", year - 1);
 
-                        string SQLStmt = string.Format("{0}{1}", sReqYear, sReqMonth);
+                        string reqYM = string.Format("{0}{1}", sReqYear, sReqMonth);
 
                         for (int i = dt_closedDates.Rows.Count - 1; i > -1; i--)
                         {
                             drDateRow = dt_closedDates.Rows[i];
 
-                            if (SQLStmt == drDateRow["close_ymd"].ToString())
+                            if (reqYM == drDateRow["close_ymd"].ToString())
                             {
                                 closeIndex = i;
                                 break;
@@ -3566,7 +3566,7 @@ namespace AccountManager
             {
                 dtInfo = ds.Tables[0].Copy();
 
-                string drBuffer = string.Empty;
+                string rowFilter = string.Empty;
 
                 // 거래처 필터 선언
                 // 고객코드 필터 list
@@ -3574,26 +3574,26 @@ namespace AccountManager
                 {
 
                     if (100 > sCustomCD.Split(',').Length)
-                        drBuffer = Common.makeAccCDCondition("CUSTOMER_CD", sCustomCD);
+                        rowFilter = Common.makeAccCDCondition("CUSTOMER_CD", sCustomCD);
                     else
-                        drBuffer = Common.makeQueryINCondition("CUSTOMER_CD", "'" + sCustomCD.Replace(",", "','") + "'");
+                        rowFilter = Common.makeQueryINCondition("CUSTOMER_CD", "'" + sCustomCD.Replace(",", "','") + "'");
                 }
                 // 계정과목 필터
                 if (sACC_CD != "ALL")
                 {
-                    if (string.IsNullOrEmpty(drBuffer))
+                    if (string.IsNullOrEmpty(rowFilter))
                     {
-                        drBuffer = string.Format("ACC_CD LIKE '{0}%'", sACC_CD);
+                        rowFilter = string.Format("ACC_CD LIKE '{0}%'", sACC_CD);
                     }
                     else
                     {
-                        drBuffer = string.Format("{0} AND {1}", drBuffer, string.Format("ACC_CD LIKE '{0}%'", sACC_CD));
+                        rowFilter = string.Format("{0} AND {1}", rowFilter, string.Format("ACC_CD LIKE '{0}%'", sACC_CD));
                     }
                 }
 
-                if (!string.IsNullOrEmpty(drBuffer))
+                if (!string.IsNullOrEmpty(rowFilter))
                 {
-                    DataRow[] drAdd = dtInfo.Select(drBuffer);
+                    DataRow[] drAdd = dtInfo.Select(rowFilter);
 
                     if (drAdd != null && drAdd.Length > 0)
                     {
@@ -4518,28 +4518,28 @@ namespace AccountManager
         {
             string Languages = BaseSingleton<Config>.Instance.configData.languages;
 
-            string fomt_Csutom = string.Empty;
+            string format = string.Empty;
 
             switch (Languages)
             {
                 case "KOR":
-                    fomt_Csutom = "yyyy-MM-dd";
+                    format = "yyyy-MM-dd";
                     break;
 
                 case "ENG":
-                    fomt_Csutom = "dd/MM/yyyy";
+                    format = "dd/MM/yyyy";
                     break;
 
                 case "VIET":
-                    fomt_Csutom = "dd/MM/yyyy";
+                    format = "dd/MM/yyyy";
                     break;
 
                 default:
-                    fomt_Csutom = "yyyy/MM/dd";
+                    format = "yyyy/MM/dd";
                     break;
             }
 
-            return fomt_Csutom;
+            return format;
         }
 
         #endregion
@@ -4586,28 +4586,28 @@ namespace AccountManager
             DateTime tmpS = new DateTime();
             DateTime tmpE = new DateTime();
 
-            int scope = Convert.ToInt32((lue.Properties.DataSource as DataTable).Rows[0]["CD"].ToString()); // 회계 시작년도
+            int year = Convert.ToInt32((lue.Properties.DataSource as DataTable).Rows[0]["CD"].ToString()); // 회계 시작년도
 
             string edit = string.Empty;
 
-            int startYY_M = 0, startYMax = 0, endYMax = 0;
+            int startMonth = 0, endMonth = 0, endDay = 0;
 
-            if (lue.EditValue.ToString().Equals(scope.ToString()))
+            if (lue.EditValue.ToString().Equals(year.ToString()))
             {
-                tmpS = DateTime.Parse(scope.ToString() + "/01/01");
-                tmpE = DateTime.Parse(scope.ToString() + "/12/31");
+                tmpS = DateTime.Parse(year.ToString() + "/01/01");
+                tmpE = DateTime.Parse(year.ToString() + "/12/31");
             }
             else
             {
                 edit = lue.EditValue.ToString();
 
-                startYY_M = Convert.ToInt32(edit.Substring(0, 2));
-                startYMax = Convert.ToInt32(edit.Substring(2, 2));
+                startMonth = Convert.ToInt32(edit.Substring(0, 2));
+                endMonth = Convert.ToInt32(edit.Substring(2, 2));
 
-                endYMax = DateTime.DaysInMonth(scope, startYMax);
+                endDay = DateTime.DaysInMonth(year, endMonth);
 
-                tmpS = DateTime.Parse(scope + "/" + startYY_M + "/01");
-                tmpE = DateTime.Parse(scope.ToString() + "/" + startYMax.ToString() + "/" + endYMax.ToString());
+                tmpS = DateTime.Parse(year + "/" + startMonth + "/01");
+                tmpE = DateTime.Parse(year.ToString() + "/" + endMonth.ToString() + "/" + endDay.ToString());
             }
 
             // 해당 년 / 월 / 분기를 선택했을 때 시작일이 종료일보다 클 경우 error 메시지 출력 이면 설정 안됨
