@@ -548,7 +548,7 @@ namespace AccountManager
 
             try
             {
-                bool flag = false;
+                bool searchRefused = false;
                 //From Date, To Date 조건
                 DateTime Prevday = DateTime.ParseExact(Common.VarCARRYFORWARD_YMD, "yyyyMMdd", null);
                 DateTime FromDate = (DateTime)this.ucDate11.getResult()[0];
@@ -565,11 +565,11 @@ namespace AccountManager
                         this.gridControl.DataSource = null;
                         BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("ClosingMonthStatus", true), BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true)
                             , MessageBoxExButton.OK);
-                        flag = true;
+                        searchRefused = true;
                     }
                     else
                     {
-                        flag = false;
+                        searchRefused = false;
                     }
                 }
                 else
@@ -578,12 +578,12 @@ namespace AccountManager
                     string strMsg = string.Format(BaseSingleton<LanguageManager>.Instance.getLanguage("MSG_SEARCH_FAIL", true), prevDay.ToShortDateString());
                     BaseSingleton<Ne_MessageBox>.Instance.show(strMsg, BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true)
                         , MessageBoxExButton.OK);
-                    flag = true;
+                    searchRefused = true;
                 }
 
                 // Both refusal branches end here before the procedure runs. The finally block
                 // still relabels the grid and closes the wait form.
-                if (flag)
+                if (searchRefused)
                 {
                     return;
                 }
@@ -1078,8 +1078,8 @@ namespace AccountManager
             // obtain the child row count
             int childRowCount = view.GetChildRowCount(parentRowHandle);
             // hiding the group row footers for groups with only one child row
-            bool flag = (childRowCount > 1) && (view.GetRowLevel(e.RowHandle) == e.FooterLevel);
-            e.Visible = flag;
+            bool showFooter = (childRowCount > 1) && (view.GetRowLevel(e.RowHandle) == e.FooterLevel);
+            e.Visible = showFooter;
         }
 
         private void grdView_RowStyle(object sender, RowStyleEventArgs e)
