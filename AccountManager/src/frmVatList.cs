@@ -1449,9 +1449,9 @@ namespace AccountManager
             // CHIT_ITEM. The amount columns stay empty, so the line sums are unchanged.
             infoType = 0;
             //항목이 하나도 없는 구분은 빈 행을 추가한다.
-            foreach (bool b in bItemCustomCaption)
+            foreach (bool hasRows in bItemCustomCaption)
             {
-                if (!b)
+                if (!hasRows)
                 {
                     DataRow dr1 = dv.Table.NewRow();
                     dr1["CHIT_ITEM"] = ItemCustomCaption[infoType];
@@ -1737,9 +1737,9 @@ namespace AccountManager
             }
             infoType = 0;
             //항목이 하나도 없는 구분은 빈 행을 추가한다.
-            foreach (bool b in bItemCustomCaption)
+            foreach (bool hasRows in bItemCustomCaption)
             {
-                if (!b)
+                if (!hasRows)
                 {
                     DataRow dr1 = dv.Table.NewRow();
                     dr1["CHIT_ITEM"] = ItemCustomCaption[infoType];
