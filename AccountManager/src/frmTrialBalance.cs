@@ -315,11 +315,11 @@ namespace AccountManager
                 // Printing in another language reloads the data into the report's own grid under
                 // that culture and copies this grid's visible columns. The finally block restores
                 // the configured language even when the report fails.
-                bool flag = BaseSingleton<Config>.Instance.configData.languages == cultureName;
+                bool isSameCulture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
                 string cultureName2 = BaseSingleton<Config>.Instance.configData.languages;
                 try
                 {
-                    if (!flag)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(cultureName);
                         this.getData(BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl);
@@ -355,7 +355,7 @@ namespace AccountManager
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(cultureName2);
                     }
@@ -529,16 +529,16 @@ namespace AccountManager
                 // is inside the navigation bar's active control.
                 case Keys.Return:
                 {
-                    bool flag = false;
+                    bool navBarFocused = false;
                     if (null != this.ucGridNavBar1.ActiveControl)
                     {
-                        flag = this.ucGridNavBar1.ActiveControl.Focused;
+                        navBarFocused = this.ucGridNavBar1.ActiveControl.Focused;
                     }
                     if (this.gridControl.Focused)
                     {
                         this.grdView_DoubleClick(this.grdView, null);
                     }
-                    else if (!flag)
+                    else if (!navBarFocused)
                     {
                         this.getData(this.gridControl);
                         this.ucGridNavBar1.setCurrentVisibleValue();
@@ -1221,16 +1221,16 @@ namespace AccountManager
 
         private int getLogDataInputMax()
         {
-            int num = 0;
-            string name = "select max(INPUT_LOG_CD) as MAX from log_data_input";
-            DataSet set = BaseSingleton<Net_Procedur>.Instance.execute(name, Net_DB.Net_DB_Company);
+            int result = 0;
+            string query = "select max(INPUT_LOG_CD) as MAX from log_data_input";
+            DataSet set = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             if (((set != null) && (set.Tables.Count > 0)) && (set.Tables[0].Rows.Count > 0))
             {
                 // A table without rows, or a NULL max, gives 0, so an empty log never triggers a
                 // reload.
-                num = set.Tables[0].Rows[0]["MAX"].ToString().ToInt32();
+                result = set.Tables[0].Rows[0]["MAX"].ToString().ToInt32();
             }
-            return num;
+            return result;
         }
     }
 }
