@@ -248,17 +248,17 @@ namespace AccountManager
             ucType12.changeLanguage(Common.GetEtcDatas(EtcDataCode.Accnt_cd_group, string.Join(",",lsACCRoot.ToArray()), ""), code.Show_All);
 
             this.grdView.Columns["AMOUNT"].Visible = false;
-            foreach (string str in lsACC)
+            foreach (string accCode in lsACC)
             {
-                this.grdView.Columns["TK_" + str].Visible = false;
+                this.grdView.Columns["TK_" + accCode].Visible = false;
             }
 
             ucGridNavBar1.changeLanguage(_grdView, this.displayCurrencyInGrid.FC_TYPE );
 
             for (int i = lsACC.Count - 1; i >= 0; i--)
             {
-                string str = lsACC[i];
-                this.grdView.Columns["TK_" + str].Visible = true;
+                string accCode = lsACC[i];
+                this.grdView.Columns["TK_" + accCode].Visible = true;
             }
             this.grdView.Columns["AMOUNT"].Visible = true;
         }
@@ -661,9 +661,9 @@ namespace AccountManager
 
                 for (int i = lsACC.Count - 1; i >= 0; i--)
                 {
-                    string str = lsACC[i];
-                    string sAccCodeAM = "TK_" + str;
-                    string sAccCodeFC = "TK_" + str + "_FC";
+                    string accCode = lsACC[i];
+                    string sAccCodeAM = "TK_" + accCode;
+                    string sAccCodeFC = "TK_" + accCode + "_FC";
                     dv.Table.Columns.Add(sAccCodeAM, typeof(double));
                     dv.Table.Columns.Add(sAccCodeFC, typeof(double));
                     dv.Table.Columns[sAccCodeAM].SetOrdinal(dv.Table.Columns["AMOUNT"].Ordinal + 2);
