@@ -98,12 +98,12 @@ namespace AccountManager
 
             // Printing in a language other than the current UI language reloads the data into the
             // hidden second grid in that language. The visible grid is left unchanged.
-            bool inBool = Config.Instance.configData.languages == cultureName;
+            bool isSameCulture = Config.Instance.configData.languages == cultureName;
             string curLanguage = Config.Instance.configData.languages;
 
             try
             {
-                if (!inBool)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     getData(myGridControl1);
@@ -128,7 +128,7 @@ namespace AccountManager
             finally
             {
                 // The UI language is restored even when building the report throws an exception.
-                if (!inBool) { Common.SetCountry(curLanguage); }
+                if (!isSameCulture) { Common.SetCountry(curLanguage); }
             }
 
         }
