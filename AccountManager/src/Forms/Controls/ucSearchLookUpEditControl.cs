@@ -109,7 +109,7 @@ namespace AccountManager.Forms.Controls
 
             // e.Value is the new check state; checking points the caption at "all selected",
             // unchecking at the selection prompt.
-            string text = (bool)e.Value ? "MsgSelectedAll" : searchvalue;
+            string captionKey = (bool)e.Value ? "MsgSelectedAll" : searchvalue;
 
             // Row 0 is taken as the "select all" row only when its CD is "-1"; the tables passed
             // to init are expected to carry that row first when they offer "All".
@@ -128,7 +128,7 @@ namespace AccountManager.Forms.Controls
                 }
 
                 
-                popupContainerEdit1.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(text, true);
+                popupContainerEdit1.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(captionKey, true);
             }
             else //아닌경우
             {
@@ -141,9 +141,9 @@ namespace AccountManager.Forms.Controls
                 int checkedValue1 = 0;
                 for (int i = init; i < gridView1.RowCount; i++)
                 {
-                    bool flag = (bool)gridView1.GetRowCellValue(i, "CHECK");
+                    bool isChecked = (bool)gridView1.GetRowCellValue(i, "CHECK");
 
-                    if (flag)
+                    if (isChecked)
                     {
                         // The caption shows the name of the first checked item in grid order, and
                         // any partial selection clears the "All" tick.
@@ -169,7 +169,7 @@ namespace AccountManager.Forms.Controls
                 if (cdItemAll == "-1" && (checkedValue == originalCount - 1 || checkedValue1 == originalCount - 1))
                 {
                     gridView1.SetRowCellValue(0, "CHECK", (bool)e.Value);
-                    menuName = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(text, true);
+                    menuName = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(captionKey, true);
                 }
 
                 // An empty caption means nothing is checked, so the "select a product/customer"
