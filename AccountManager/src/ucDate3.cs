@@ -104,9 +104,9 @@ namespace AccountManager
             setLanguageforControls();
             setDataTimeCountry(false, dateTimePicker1, dateTimePicker2);
             
-            object obj = this.comboBox1.SelectedValue;
+            object selectedValue = this.comboBox1.SelectedValue;
 
-            this.comboBox1.SelectedValue = obj;
+            this.comboBox1.SelectedValue = selectedValue;
         }
 
         // 콤보박스 엔터, 클릭하면 자유형식 입된값을 콤보박스 아이템화시킴
@@ -190,20 +190,20 @@ namespace AccountManager
                 }
                 else
                 {
-                    string str = comboBox1.Text.ToString();
+                    string yearText = comboBox1.Text.ToString();
                     if (bAllMonth)
                     {
                         // With bAllMonth set, the range is the whole calendar year, for example
                         // 2015-01-01 to 2015-12-31. The end is set explicitly after the
                         // ValueChanged handler has run.
-                        dateTimePicker1.Value = new DateTime(Convert.ToInt32(str), 1, 1);
+                        dateTimePicker1.Value = new DateTime(Convert.ToInt32(yearText), 1, 1);
                         this.dateTimePicker2.Value = dateTimePicker1.Value.AddYears(1).AddDays(-1);                        
                     }
                     else
                     {
                         // Without bAllMonth, the start is the current month in the typed year, and
                         // the end follows from ValueChanged as that month's last day.
-                        dateTimePicker1.Value = new DateTime(Convert.ToInt32(str), DateTime.Now.Month, 1);                        
+                        dateTimePicker1.Value = new DateTime(Convert.ToInt32(yearText), DateTime.Now.Month, 1);                        
                     }
 
                     if (Common.isHaveOldDB && Common.isHave200 && !Common.is200)
