@@ -109,14 +109,14 @@ namespace AccountManager
 
             Common.languages_print = cultureName;
             Common.exportLanguage = BaseSingleton<Config>.Instance.configData.languages;
-            bool flag = BaseSingleton<Config>.Instance.configData.languages == cultureName;
+            bool isSameCulture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
             string previousLanguage = BaseSingleton<Config>.Instance.configData.languages;
 
             try
             {
                 BaseSingleton<ReportManager>.Instance._rptStruct.Orientation = true;
 
-                if (!flag)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                 }
@@ -135,7 +135,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!flag)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(previousLanguage);
                 }
