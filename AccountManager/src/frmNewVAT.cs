@@ -251,15 +251,15 @@ namespace AccountManager
             {
                 this.lblVatInvoiceNM.Visible = this.txtVatInvoiceNM.Visible = true;
 
-                bool flag = Type == "BUY";
-                this.txtINVOICE_SYMBOL.Visible = flag;
-                this.lookUpEditINVOICE_SYMBOL.Visible = !flag;
+                bool isPurchase = Type == "BUY";
+                this.txtINVOICE_SYMBOL.Visible = isPurchase;
+                this.lookUpEditINVOICE_SYMBOL.Visible = !isPurchase;
             }
             else if (isWhere2100)
             {
-                bool flag = Type == "BUY";
-                this.txtINVOICE_SYMBOL.Visible = flag;
-                this.lookUpEditINVOICE_SYMBOL.Visible = !flag;
+                bool isPurchase = Type == "BUY";
+                this.txtINVOICE_SYMBOL.Visible = isPurchase;
+                this.lookUpEditINVOICE_SYMBOL.Visible = !isPurchase;
             }
 
             // A serial that is already stored goes into whichever serial editor is shown for this
