@@ -860,9 +860,8 @@ namespace AccountManager
             {
                 string[] _langCd = new string[] { "KOR", "ENG", "VIET", "JAPAN", "CHINA" };
                 string sLanguage = Config.getInstance().configData.languages;
-                foreach (object obj in gridV.Columns)
+                foreach (GridColumn col in gridV.Columns)
                 {
-                    GridColumn col = (GridColumn)obj;
                     // Only the ITEM_NM column for the configured language stays visible. The other
                     // four language columns are hidden but stay in the data, so the print path can
                     // switch language.
@@ -889,10 +888,8 @@ namespace AccountManager
             int[] widthList = UserGridColumnWidthInfo.getInstance().getGridColumnWidthInfo(AccessMenuCode.MANUFACTURING_COST_STATEMENT, gridV.Name);
 
             stDisplayCurrency dc = ucFCType1.getResult();
-            foreach (object obj in gridV.Columns)
+            foreach (GridColumn col in gridV.Columns)
             {
-                GridColumn col = (GridColumn)obj;
-
                 // Saved widths are matched by AbsoluteIndex, so they stay correct only while
                 // createDataSource keeps its column order. A saved list that is shorter than the
                 // column count leaves the extra columns at their fitted width.
@@ -1012,10 +1009,8 @@ namespace AccountManager
                 }
             }
             
-            foreach (object obj in gridV.Columns)
+            foreach (GridColumn col in gridV.Columns)
             {
-                GridColumn col = (GridColumn)obj;
-
                 col.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
             }
         }
