@@ -53,7 +53,6 @@ namespace AccountManager
             // carry-forward date.
             ucDate31.init(Common.VarCARRYFORWARD_YMD.Substring(0, 4), "lblACCYEAR", false);
 
-            //svc330
             ucType41.init(new object[] { "State_Use", "State_Pause", "State_Sell", "State_Disabled" });
 
             ucGridNavBar1.init(AccessMenuCode.FIXED_ASSET_INFO);
@@ -162,7 +161,7 @@ namespace AccountManager
             ucGridNavBar1.NavBarModify += new ucGridNavBar.NavBarEventHandler(ucGridNavBar1_NavBarModify);
         }
 
-        //svc216 고정자산 관리 수정기능 추가
+        // 고정자산 관리 수정기능 추가
         void ucGridNavBar1_NavBarModify()
         {
             strFA_CDNeedColor = string.Empty;
@@ -173,7 +172,7 @@ namespace AccountManager
                 string selectedFa_cd = grdView.GetRowCellValue(grdView.FocusedRowHandle, "FA_CD").ToString();
                 // Only non-deleted assets can be opened. A deleted or missing asset gets the
                 // permission message instead.
-                string queryStringVAT = "select CHITDETAIL_CD from FIXEDASSETS_INFO where FA_CD='" + toSqlValue(selectedFa_cd) + "' and (ISDEL IS NULL OR ISDEL != '1')";//svc279
+                string queryStringVAT = "select CHITDETAIL_CD from FIXEDASSETS_INFO where FA_CD='" + toSqlValue(selectedFa_cd) + "' and (ISDEL IS NULL OR ISDEL != '1')";
                 DataSet dsVAT = Net_Procedur.Instance.execute(queryStringVAT);
                 if (dsVAT != null && dsVAT.Tables.Count > 0)
                 {
@@ -191,7 +190,7 @@ namespace AccountManager
                             // The highlight is set after reloading, so the refreshed row is the
                             // one that is colored.
                             strFA_CDNeedColor = selectedFa_cd;
-                            scrollToRowWithCD(selectedFa_cd);//svc238but
+                            scrollToRowWithCD(selectedFa_cd);
                         }
                     }
                     else
@@ -205,7 +204,7 @@ namespace AccountManager
 
         void ucGridNavBar1_NavBarDelete()
         {
-            string deleteQueryString = "UPDATE fixedassets_info SET ISDEL = '1' WHERE FA_CD = '{0}'";//svc355
+            string deleteQueryString = "UPDATE fixedassets_info SET ISDEL = '1' WHERE FA_CD = '{0}'";
             string deleteExceptionString = "UPDATE fixedassets_exception SET ISDEL = '1' WHERE FA_CD = '{0}'";//28bsvc355
             // The focus check only gates the action. Every selected row is deleted, not only the
             // focused one.
@@ -222,8 +221,8 @@ namespace AccountManager
                     foreach (int dr in selectedRowHandles)
                     {
                         string FA_CD_Parameter = toSqlValue(grdView.GetRowCellValue(dr, "FA_CD").ToString());
-                        Net_Procedur.Instance.execute(string.Format(deleteQueryString, FA_CD_Parameter));//svc238but
-                        Net_Procedur.Instance.execute(string.Format(deleteExceptionString, FA_CD_Parameter)); //svc293
+                        Net_Procedur.Instance.execute(string.Format(deleteQueryString, FA_CD_Parameter));
+                        Net_Procedur.Instance.execute(string.Format(deleteExceptionString, FA_CD_Parameter));
                     } 
                     // The grid is reloaded once after all updates rather than once per row.
                     getData(gridControl);
@@ -235,12 +234,12 @@ namespace AccountManager
 
         #region 고정자산 등록
 
-        void ucGridNavBar1_NavBarInsert()//svc216
+        void ucGridNavBar1_NavBarInsert()
         {
             frmFixedAssetManager frmFixedAssetManager = new frmFixedAssetManager();
             if (null == frmFixedAssetManager) return;
 
-            frmFixedAssetManager.MaximizeBox = false;//svc136but.
+            frmFixedAssetManager.MaximizeBox = false;
 
             if (frmFixedAssetManager.ShowDialog() == DialogResult.OK)
             {
@@ -253,7 +252,7 @@ namespace AccountManager
 
             // The reload always runs, even when the dialog is cancelled.
             getData(gridControl);
-            scrollToRowWithCD(strFA_CDNeedColor);//svc238but
+            scrollToRowWithCD(strFA_CDNeedColor);
         }
 
         #endregion
@@ -283,7 +282,7 @@ namespace AccountManager
             GridView view = grid.DefaultView as GridView;
 
 
-            view.OptionsView.ColumnAutoWidth = false;//svc252
+            view.OptionsView.ColumnAutoWidth = false;
             view.GroupFooterShowMode = GroupFooterShowMode.VisibleAlways;
             view.HorzScrollVisibility = ScrollVisibility.Always;
             view.OptionsView.ShowFooter = true;
@@ -469,7 +468,7 @@ namespace AccountManager
 
         public void frmFixedAssetInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
-            //svc201 실행화면 닫을 시 화면안내 닫기.
+            // 실행화면 닫을 시 화면안내 닫기.
             Ne_ToolTip.Instance.closeCurToolTip();
         }
 
@@ -577,7 +576,7 @@ namespace AccountManager
             // When the company has data under both accounting systems, a search whose dates fall
             // on the wrong side of the changeover date asks to switch the system instead of
             // loading the data.
-            if (Common.isHave200 && Common.isHaveOldDB)//svc255vat
+            if (Common.isHave200 && Common.isHaveOldDB)
             {
                 string c200StartDate = DatabaseC200Query.getStartC200Date(Config.Instance.configData.companyCD);
                 DateTime c200StartDateTime = Common.StringToDateTime(c200StartDate);
@@ -634,7 +633,7 @@ namespace AccountManager
         /// <summary>
         /// 고정자산 조회
         /// </summary>
-        private void getData(DevExpress.XtraGrid.GridControl grid)//svc261
+        private void getData(DevExpress.XtraGrid.GridControl grid)
         {
             Common.ShowWaitForm(this);
 
@@ -657,12 +656,12 @@ namespace AccountManager
                 // The second table takes VAT data from the linked chit detail. The outgoing chit
                 // (CHIT_CD_OUT) is used when present, and the incoming chit only otherwise.
                 string VatInfoQueryString = "SELECT FA_CD,CDI.VAT_YMD,CDI.VAT_CHIT_NO from fixedassets_info FX LEFT JOIN chitdetailinfo AS CDI ON ((FX.CHIT_CD_OUT IS NOT NULL AND FX.CHIT_CD_OUT != '' AND CDI.CHIT_CD = FX.CHIT_CD_OUT) OR ((FX.CHIT_CD_OUT IS NULL OR FX.CHIT_CD_OUT = '') AND FX.CHIT_CD_IN IS NOT NULL AND FX.CHIT_CD_IN != '' AND CDI.CHIT_CD = FX.CHIT_CD_IN)) AND CDI.VAT_YMD != '' AND (CDI.ISDEL IS NULL OR CDI.ISDEL != '1')\r\n                            WHERE FX.STATE = '" + strState + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND CAST(ACQ_YMD AS datetime) >= CAST('" + dtFrom.ToString("yyyy-MM-dd") + "' AS datetime) AND CAST(ACQ_YMD AS datetime) <= CAST('" + dtTo.ToString("yyyy-MM-dd") + "' AS datetime) ";
-                DataTable vatInfoTable2 = Net_Procedur.Instance.executeTable(VatInfoQueryString);//svc261
+                DataTable vatInfoTable2 = Net_Procedur.Instance.executeTable(VatInfoQueryString);
 
                 // The chit-derived rows are merged in only for assets that have no row of their
                 // own yet. VAT stored on the asset therefore always takes precedence over chit
                 // data.
-                foreach (DataRow row in vatInfoTable2.Rows)//svc261
+                foreach (DataRow row in vatInfoTable2.Rows)
                 {
                     DataRow[] rows2Change = vatInfoTable.Select("FA_CD = '" + row["FA_CD"].ToString() + "'");
                     if (rows2Change.Length == 0)
@@ -675,7 +674,7 @@ namespace AccountManager
 
                     // The language-specific department column must exist before binding, because
                     // setGridControlAttribute hides it and groups by it.
-                    addCustomDepartmentCDColumn(dataTable);//svc238but
+                    addCustomDepartmentCDColumn(dataTable);
 
                     DataView dataView = dataTable.DefaultView;
 
@@ -760,7 +759,7 @@ namespace AccountManager
             // Derived values (money, remaining term, names, VAT) are computed on the table before
             // it is bound. Setting bDataProcess to false binds the raw data.
             if (bDataProcess)
-                setDataProcess(dv);//svc237
+                setDataProcess(dv);
             grid.DataSource = dv;
             view.PopulateColumns();
             view.BestFitColumns();
@@ -782,7 +781,6 @@ namespace AccountManager
                 DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo viewColumnFilterInfo = tempViewActiveFilter[i];
                 DevExpress.XtraGrid.Columns.GridColumn col = view.Columns[viewColumnFilterInfo.Column.FieldName];
                 if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, viewColumnFilterInfo.Filter.Value);
-                //svc238but
             }
         }
 
@@ -1025,7 +1023,7 @@ namespace AccountManager
 
         #region 자산 할부 정보 vat-date
 
-        public string GetDateVAT(string FA_CD)//svc279대상으로 
+        public string GetDateVAT(string FA_CD)
         {
             string queryString = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + toSqlValue(FA_CD) + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
@@ -1085,7 +1083,7 @@ namespace AccountManager
         #endregion
         #region 자산 할부 정보 vat-number
 
-        public string GetNumberVat(string FA_CD)//svc279대상으로 
+        public string GetNumberVat(string FA_CD)
         {
             string queryString = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + toSqlValue(FA_CD) + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
@@ -1138,7 +1136,7 @@ namespace AccountManager
         {
             if (grid == null || null == grid.DefaultView)
                 return;
-            GridView view = grid.DefaultView as GridView;//svc238but
+            GridView view = grid.DefaultView as GridView;
             string strState = (string)ucType41.getResult();
 
             strState = setRadioIndex(strState);
@@ -1173,13 +1171,13 @@ namespace AccountManager
 
             // Rows group first by department code and then by the current-language asset account
             // name, in that order. A name that doesn't exist as a column is skipped.
-            setGroupColumn(grid, "CUSTOM_DEPARTMENT_CD", "FA_ACC_NM_" + Config.Instance.configData.languages);//svc249but
+            setGroupColumn(grid, "CUSTOM_DEPARTMENT_CD", "FA_ACC_NM_" + Config.Instance.configData.languages);
 
             // Sale money is relevant only for the Sell ("3") and Disabled ("4") states, so it is
             // hidden for the others.
             if (strState.Equals("3") || strState.Equals("4"))
             {
-                view.Columns["SALE_MONEY"].Visible = true;//svc255vat
+                view.Columns["SALE_MONEY"].Visible = true;
                 view.Columns["SALE_MONEY"].Caption = LanguageManager.Instance.getLanguage("SALEMONEY");
             }
             else
@@ -1234,7 +1232,6 @@ namespace AccountManager
             }
 
             //금액의 경우 DisplayFormat을 직접 설정.
-            //svc265gridalign
             view.Columns["ACQ_MONEY"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             view.Columns["ACQ_MONEY"].DisplayFormat.FormatString = Common.VarNumberFormatSharp;
             view.Columns["ACQ_MONEY"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
@@ -1268,7 +1265,6 @@ namespace AccountManager
             if (grdView.FocusedColumn != null && grdView.FocusedRowHandle >= 0)
             {
                 string selectedFa_cd = grdView.GetRowCellValue(grdView.FocusedRowHandle, "FA_CD").ToString();
-                //svc279vat
                 string queryStringVAT = @"SELECT CDI.VAT_CHIT_NO,CDI.VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX
                 LEFT JOIN chitdetailinfo AS CDI ON ((FX.CHIT_CD_OUT IS NOT NULL AND FX.CHIT_CD_OUT != '' AND CDI.CHIT_CD = FX.CHIT_CD_OUT) OR ((FX.CHIT_CD_OUT IS NULL OR FX.CHIT_CD_OUT = '') AND FX.CHIT_CD_IN IS NOT NULL AND FX.CHIT_CD_IN != '' AND CDI.CHIT_CD = FX.CHIT_CD_IN)) AND (FX.ISDEL IS NULL OR FX.ISDEL != '1')
                 WHERE FA_CD='" + toSqlValue(selectedFa_cd) + "' AND (CDI.ISDEL IS NULL OR CDI.ISDEL != '1') AND CDI.VAT_YMD != ''  ";
@@ -1282,7 +1278,6 @@ namespace AccountManager
                     // tried first.
                     if (dsVAT.Tables[0].Rows.Count > 0)
                     {
-                        //svc279vat
                         string queryString_Base = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                                 WHERE FA_CD='" + toSqlValue(selectedFa_cd) + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
                         //svcdifference vat부가세,부가세처리
@@ -1308,14 +1303,14 @@ namespace AccountManager
                         {
                             getData(gridControl);
                             strFA_CDNeedColor = selectedFa_cd;
-                            scrollToRowWithCD(selectedFa_cd);//svc238but
+                            scrollToRowWithCD(selectedFa_cd);
                         }
                     }
                     else
                     {
                         // No chit VAT exists, so the form opens with whatever the asset row holds,
                         // including empty VAT fields.
-                        string queryStringCN = "select VAT_CHIT_NO,VAT_YMD,CHITDETAIL_CD from FIXEDASSETS_INFO where FA_CD='" + toSqlValue(selectedFa_cd) + "' and (ISDEL IS NULL OR ISDEL != '1')";//svc279
+                        string queryStringCN = "select VAT_CHIT_NO,VAT_YMD,CHITDETAIL_CD from FIXEDASSETS_INFO where FA_CD='" + toSqlValue(selectedFa_cd) + "' and (ISDEL IS NULL OR ISDEL != '1')";
                         dsVAT = Net_Procedur.Instance.execute(queryStringCN);
                         if (dsVAT != null && dsVAT.Tables.Count > 0)
                         {
@@ -1333,7 +1328,7 @@ namespace AccountManager
                                 {
                                     getData(gridControl);
                                     strFA_CDNeedColor = selectedFa_cd;
-                                    scrollToRowWithCD(selectedFa_cd);//svc238but
+                                    scrollToRowWithCD(selectedFa_cd);
                                 }
                             }
                             else
@@ -1442,7 +1437,6 @@ namespace AccountManager
 
             }
         }
-        //svc238but
         private void selectRows(GridView view, int startRow, int endRow)
         {
             if ((startRow > -1) && (endRow > -1))
@@ -1606,7 +1600,6 @@ namespace AccountManager
         }
         #endregion
 
-        //svc238but
         private void scrollToRowWithCD(string strFA_CD)
         {
             int foundRowHandle = -1;

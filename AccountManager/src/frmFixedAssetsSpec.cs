@@ -1594,7 +1594,6 @@ namespace AccountManager
                 {
                     col.Visible = false;
                 }
-                // JIRA 1071
                 if (col.FieldName.IndexOf("MANAGEMENT_NM_") == 0)
                 {
                     if (col.FieldName != "MANAGEMENT_NM_" + BaseSingleton<Config>.Instance.configData.languages)
