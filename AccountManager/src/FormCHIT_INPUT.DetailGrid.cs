@@ -50,7 +50,7 @@ namespace AccountManager
 				this.chitDS = new DataSet();
 				if (null != this.chitDS)
 				{
-					DataTable dataTable2 = new DataTable();
+					DataTable detailTableCopy = new DataTable();
 					DataTable table = new DataTable();
 					// The argument order is positional and must match what the voucher service
 					// expects. The order is an empty key, the voucher type as an int, the
@@ -67,8 +67,8 @@ namespace AccountManager
 					// lines would not find it.
 					table.TableName = AM_CommonAPI.GetStringValue(AM_Enums.전표데이터테이블구분.서브전표데이터테이블);
 					// A copy is added to the DataSet rather than the fetched table itself.
-					dataTable2 = table.Copy();
-					this.chitDS.Tables.Add(dataTable2);
+					detailTableCopy = table.Copy();
+					this.chitDS.Tables.Add(detailTableCopy);
 					// AcceptChanges marks the freshly loaded rows as unchanged. Later change
 					// tracking then shows only what the user edits.
 					this.chitDS.AcceptChanges();
@@ -462,46 +462,46 @@ namespace AccountManager
 				// The currency list is built locally as a fixed set of codes, with NAME equal to
 				// VALUE. The last row holds empty strings, so a line can be set back to having no
 				// currency.
-				DataTable dataTable2 = new DataTable();
-				dataTable2.Columns.Add("NAME");
-				dataTable2.Columns.Add("VALUE");
-				dataTable2.Rows.Add(new object[]
+				DataTable currencyTable = new DataTable();
+				currencyTable.Columns.Add("NAME");
+				currencyTable.Columns.Add("VALUE");
+				currencyTable.Rows.Add(new object[]
 				{
 					"USD",
 					"USD"
 				});
-				dataTable2.Rows.Add(new object[]
+				currencyTable.Rows.Add(new object[]
 				{
 					"KRW",
 					"KRW"
 				});
-				dataTable2.Rows.Add(new object[]
+				currencyTable.Rows.Add(new object[]
 				{
 					"EUR",
 					"EUR"
 				});
-				dataTable2.Rows.Add(new object[]
+				currencyTable.Rows.Add(new object[]
 				{
 					"HKD",
 					"HKD"
 				});
-				dataTable2.Rows.Add(new object[]
+				currencyTable.Rows.Add(new object[]
 				{
 					"JPY",
 					"JPY"
 				});
-				dataTable2.Rows.Add(new object[]
+				currencyTable.Rows.Add(new object[]
 				{
 					"SGD",
 					"SGD"
 				});
-				dataTable2.Rows.Add(new object[]
+				currencyTable.Rows.Add(new object[]
 				{
 					"",
 					""
 				});
 				// The table is wrapped in a DataView before it is bound to the lookup.
-				DataView dataSource = new DataView(dataTable2);
+				DataView dataSource = new DataView(currencyTable);
 				repositoryItemLookUpEdit4.DataSource = dataSource;
 				repositoryItemLookUpEdit4.ForceInitialize();
 				repositoryItemLookUpEdit4.PopulateColumns();
