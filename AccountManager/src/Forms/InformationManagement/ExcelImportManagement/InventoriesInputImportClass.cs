@@ -65,10 +65,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 // Validation runs over the whole list before anything is written; one bad row
                 // stops the import of all rows.
-                List<KeyValuePair<int, string>> list2;
+                List<KeyValuePair<int, string>> listError;
                 try
                 {
-                    list2 = checkListImport(list);
+                    listError = checkListImport(list);
                 }
                 finally
                 {
@@ -76,9 +76,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
 
                 //若有一個欄位以上含有不正確的資料
-                if (list2.Any())
+                if (listError.Any())
                 {
-                    showMessageCheckImportValue(memoEditWindowStatus, list2);
+                    showMessageCheckImportValue(memoEditWindowStatus, listError);
 
                     //--"檢查EXCEL檔中資料是否有誤:完成"
                     memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n";

@@ -214,24 +214,24 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     // Calls the same procedure five times with parts '1' to '5'. All five results
                     // are passed, in that order, to the stock calculation.
                     string sql1 = "call " + sproc + "('1',  '" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable1 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql1, Net_DB.Net_DB_Company); 
+                    var baseInfo = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql1, Net_DB.Net_DB_Company); 
 
                     string sql2 = "call "+ sproc + "('2','" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable2 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql2, Net_DB.Net_DB_Company);
+                    var inputInfo = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql2, Net_DB.Net_DB_Company);
 
 
                     string sql3 = "call " + sproc + "('3', '" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable3 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql3, Net_DB.Net_DB_Company);
+                    var outputInfo = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql3, Net_DB.Net_DB_Company);
                     string sql4 = "call " + sproc + "('4', '" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable4 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql4, Net_DB.Net_DB_Company);
+                    var nInputInfo = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql4, Net_DB.Net_DB_Company);
 
                     string sql5 = "call " + sproc + "('5','" + dtTime + "', '" + dtEndTime + "', '" + language + "');";
-                    var dataTable5 = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql5, Net_DB.Net_DB_Company);
+                    var nOutputInfo = Utils.BaseSingleton<Net_Procedur>.Instance.execute(sql5, Net_DB.Net_DB_Company);
 
                     if(Common.INVENTORY_TYPE == 0)
-                        bizInventoryStocks = frmCalculatingPriceOutward.SetBaseInventoryCalculateNotByStock(dataTable1, dataTable2, dataTable3, dataTable4, dataTable5);
+                        bizInventoryStocks = frmCalculatingPriceOutward.SetBaseInventoryCalculateNotByStock(baseInfo, inputInfo, outputInfo, nInputInfo, nOutputInfo);
                     else
-                        bizInventoryStocks = frmCalculatingPriceOutward.SetBaseInventoryCalculateVND(dataTable1, dataTable2, dataTable3, dataTable4, dataTable5);
+                        bizInventoryStocks = frmCalculatingPriceOutward.SetBaseInventoryCalculateVND(baseInfo, inputInfo, outputInfo, nInputInfo, nOutputInfo);
                     frmCalculatingPriceOutward = null;
                 }
                 // Index is the position in the list, not the sheet row. Sheet row = index + 2.
