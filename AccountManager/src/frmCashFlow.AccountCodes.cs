@@ -66,7 +66,7 @@ namespace AccountManager
                         arrAcc2.Add(Account_C200._s112); // 현금및예금
 
                         // With "*", the full result for code 1 has the form
-                        // list1&list2|list1&list2*.
+                        // arrAcc1&arrAcc2|arrAcc1&arrAcc2*.
                         account += StringACCCreate(arrAcc1) + "&" + StringACCCreate(arrAcc2) + "*";
                         break;
 
@@ -576,7 +576,7 @@ namespace AccountManager
                         arrAcc2.Add(Account_C200._s112); // 현금및예금
 
                         // The suffix here is "*|" rather than "|". With the second segment
-                        // appended, the full result for case 7 is list1&list2*|list1&list2*.
+                        // appended, the full result for case 7 is arrAcc1&arrAcc2*|arrAcc1&arrAcc2*.
                         account = StringACCCreate(arrAcc1) + "&" + StringACCCreate(arrAcc2) + "*|";
 
                         arrAcc1.Clear();

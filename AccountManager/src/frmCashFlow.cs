@@ -224,8 +224,8 @@ namespace AccountManager
             // Unlike MixCashFlowData, this method matches rows by CODE, so the source tables may
             // be in any order. The subtotals, however, depend on dt's row order: every detail row
             // must come before the subtotal row that reports it.
-            DataRow[] dataRow1 = null;
-            DataRow[] dataRow2 = null;
+            DataRow[] previousRows = null;
+            DataRow[] thisYearRows = null;
 
             // 전년도
             double sPreBalance = 0;
@@ -275,15 +275,15 @@ namespace AccountManager
                     continue;
                 }
 
-                dataRow1 = dtPrevious.Select("CODE = '" + strCode + "'");
-                dataRow2 = dtThisYear.Select("CODE = '" + strCode + "'");
+                previousRows = dtPrevious.Select("CODE = '" + strCode + "'");
+                thisYearRows = dtThisYear.Select("CODE = '" + strCode + "'");
 
                 // Only the first match per code is used. Any duplicate code rows in a source table
                 // are ignored.
-                if (dataRow1 != null && dataRow1.Count() > 0)
+                if (previousRows != null && previousRows.Count() > 0)
                 {
-                    sPreBalance = Common.AsDouble(dataRow1[0]["PREPERIOD"]);
-                    sPreBalanceFC = Common.AsDouble(dataRow1[0]["PREPERIOD_FC"]);
+                    sPreBalance = Common.AsDouble(previousRows[0]["PREPERIOD"]);
+                    sPreBalanceFC = Common.AsDouble(previousRows[0]["PREPERIOD_FC"]);
                 }
                 else
                 {
@@ -291,10 +291,10 @@ namespace AccountManager
                     sPreBalanceFC = 0;
                 }
 
-                if (dataRow2 != null && dataRow2.Count() > 0)
+                if (thisYearRows != null && thisYearRows.Count() > 0)
                 {
-                    sThisBalance = Common.AsDouble(dataRow2[0]["THISPERIOD"]);
-                    sThisBalanceFC = Common.AsDouble(dataRow2[0]["THISPERIOD_FC"]);
+                    sThisBalance = Common.AsDouble(thisYearRows[0]["THISPERIOD"]);
+                    sThisBalanceFC = Common.AsDouble(thisYearRows[0]["THISPERIOD_FC"]);
                 }
                 else
                 {
