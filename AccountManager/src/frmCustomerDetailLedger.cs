@@ -1787,8 +1787,8 @@ namespace AccountManager {
                             // getting more than one opening row. It is cleared at the end so the
                             // next query starts empty.
                             if (!alCustomerCD.Contains(dataRow["CUSTOMER_CD"].ToString())) {
-                                DataRow[] dataRow2 = dv.Table.Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
-                                if (dataRow2.Length == 0) {
+                                DataRow[] customerRows = dv.Table.Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
+                                if (customerRows.Length == 0) {
                                     DataRow[] dataReturn = dsAllData.Tables[0].Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
                                     if (dataReturn.Length != 0) {
                                         alCustomerCD.Add(dataRow["CUSTOMER_CD"].ToString());
@@ -1857,8 +1857,8 @@ namespace AccountManager {
                     foreach (DataRow dataRow in dsAllData.Tables[0].Rows) {
                         if (DataRowState.Deleted == dataRow.RowState) continue;
                         if (!alCustomerCD.Contains(dataRow["CUSTOMER_CD"].ToString())) {
-                            DataRow[] dataRow2 = dv.Table.Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
-                            if (dataRow2.Length == 0) {
+                            DataRow[] customerRows = dv.Table.Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
+                            if (customerRows.Length == 0) {
                                 DataRow[] dataReturn = dsAllData.Tables[0].Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
                                 if (dataReturn.Length != 0) {
                                     alCustomerCD.Add(dataRow["CUSTOMER_CD"].ToString());
@@ -2236,8 +2236,8 @@ namespace AccountManager {
                         foreach (DataRow dataRow in drAllData) {
                             if (DataRowState.Deleted == dataRow.RowState) continue;
                             if (!alCustomerCD.Contains(dataRow["CUSTOMER_CD"].ToString())) {
-                                DataRow[] dataRow2 = dv.Table.Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
-                                if (dataRow2.Length == 0) {
+                                DataRow[] customerRows = dv.Table.Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
+                                if (customerRows.Length == 0) {
                                     DataRow[] dataReturn = dsAllData.Tables[0].Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
                                     if (dataReturn.Length != 0) {
                                         alCustomerCD.Add(dataRow["CUSTOMER_CD"].ToString());
@@ -2294,8 +2294,8 @@ namespace AccountManager {
                     foreach (DataRow dataRow in dsAllData.Tables[0].Rows) {
                         if (DataRowState.Deleted == dataRow.RowState) continue;
                         if (!alCustomerCD.Contains(dataRow["CUSTOMER_CD"].ToString())) {
-                            DataRow[] dataRow2 = dv.Table.Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
-                            if (dataRow2.Length == 0) {
+                            DataRow[] customerRows = dv.Table.Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
+                            if (customerRows.Length == 0) {
                                 DataRow[] dataReturn = dsAllData.Tables[0].Select(string.Format("CUSTOMER_CD = '{0}'", dataRow["CUSTOMER_CD"].ToString()));
                                 if (dataReturn.Length != 0) {
                                     alCustomerCD.Add(dataRow["CUSTOMER_CD"].ToString());
