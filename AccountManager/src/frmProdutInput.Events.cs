@@ -525,32 +525,32 @@ namespace AccountManager
             DataTable dataTable = BaseSingleton<Net_Procedur>.Instance.executeTable(sql3, Net_DB.Net_DB_Company);
             foreach (System.Data.DataRow dataRow in dataTable_InventoryInfo_Base_Out.Rows)
             {
-                System.Data.DataRow dataRow2 = dataTable_InventoryInfo_Base_InFIFO.NewRow();
-                dataRow2.BeginEdit();
-                dataRow2["PRODUCT_CD"] = dataRow["PRODUCT_CD"].ToString();
-                dataRow2["INPUT_QUANTITY"] = Math.Round(dataRow["INPUT_QUANTITY"].ToString().ToDouble(), 0);
-                dataRow2["INPUT_AMOUNT"] = Math.Round(dataRow["INPUT_AMOUNT"].ToString().ToDouble(), 0);
-                dataRow2["UNIT_PRICE_CC"] = dataRow["UNIT_PRICE_CC"].ToString().ToDouble();
-                dataRow2["STORE_CD"] = dataRow["STORE_CD"].ToString();
-                dataRow2["PRODUCT_NM"] = dataRow["PRODUCT_NM"].ToString();
-                dataRow2.EndEdit();
-                dataTable_InventoryInfo_Base_InFIFO.Rows.Add(dataRow2);
+                System.Data.DataRow newRow = dataTable_InventoryInfo_Base_InFIFO.NewRow();
+                newRow.BeginEdit();
+                newRow["PRODUCT_CD"] = dataRow["PRODUCT_CD"].ToString();
+                newRow["INPUT_QUANTITY"] = Math.Round(dataRow["INPUT_QUANTITY"].ToString().ToDouble(), 0);
+                newRow["INPUT_AMOUNT"] = Math.Round(dataRow["INPUT_AMOUNT"].ToString().ToDouble(), 0);
+                newRow["UNIT_PRICE_CC"] = dataRow["UNIT_PRICE_CC"].ToString().ToDouble();
+                newRow["STORE_CD"] = dataRow["STORE_CD"].ToString();
+                newRow["PRODUCT_NM"] = dataRow["PRODUCT_NM"].ToString();
+                newRow.EndEdit();
+                dataTable_InventoryInfo_Base_InFIFO.Rows.Add(newRow);
             }
-            foreach (System.Data.DataRow dataRow3 in dataTable.Rows)
+            foreach (System.Data.DataRow outputRow in dataTable.Rows)
             {
-                double num = (!string.IsNullOrEmpty(dataRow3["OUTPUT_QUANTITY"].ToString())) ? System.Convert.ToDouble(dataRow3["OUTPUT_QUANTITY"].ToString()) : 0.0;
+                double outputQuantity = (!string.IsNullOrEmpty(outputRow["OUTPUT_QUANTITY"].ToString())) ? System.Convert.ToDouble(outputRow["OUTPUT_QUANTITY"].ToString()) : 0.0;
                 foreach (System.Data.DataRowView dataRowView in new System.Data.DataView(dataTable_InventoryInfo_Base_InFIFO)) // AsDataView is not supported under Mono
                 {
                     dataRowView.BeginEdit();
-                    double num2 = (!string.IsNullOrEmpty(dataRowView["INPUT_QUANTITY"].ToString())) ? System.Convert.ToDouble(dataRowView["INPUT_QUANTITY"].ToString()) : 0.0;
-                    if (num - num2 > 0.0)
+                    double inputQuantity = (!string.IsNullOrEmpty(dataRowView["INPUT_QUANTITY"].ToString())) ? System.Convert.ToDouble(dataRowView["INPUT_QUANTITY"].ToString()) : 0.0;
+                    if (outputQuantity - inputQuantity > 0.0)
                     {
                         dataRowView["INPUT_QUANTITY"] = 0;
-                        num -= num2;
+                        outputQuantity -= inputQuantity;
                     }
                     else
                     {
-                        dataRowView["INPUT_QUANTITY"] = num2 - num;
+                        dataRowView["INPUT_QUANTITY"] = inputQuantity - outputQuantity;
                         break;
                     }
                     dataRowView.EndEdit();
@@ -559,10 +559,10 @@ namespace AccountManager
             List<System.Data.DataRow> list = new List<System.Data.DataRow>();
             for (int i = 0; i < dataTable_InventoryInfo_Base_InFIFO.Rows.Count; i++)
             {
-                System.Data.DataRow dataRow4 = dataTable_InventoryInfo_Base_InFIFO.Rows[i];
-                if (!string.IsNullOrEmpty(dataRow4["INPUT_QUANTITY"].ToString()) && System.Convert.ToDouble(dataRow4["INPUT_QUANTITY"].ToString()) == 0.0)
+                System.Data.DataRow fifoRow = dataTable_InventoryInfo_Base_InFIFO.Rows[i];
+                if (!string.IsNullOrEmpty(fifoRow["INPUT_QUANTITY"].ToString()) && System.Convert.ToDouble(fifoRow["INPUT_QUANTITY"].ToString()) == 0.0)
                 {
-                    list.Add(dataRow4);
+                    list.Add(fifoRow);
                 }
             }
             list.ForEach(new System.Action<System.Data.DataRow>(dataTable_InventoryInfo_Base_InFIFO.Rows.Remove));
