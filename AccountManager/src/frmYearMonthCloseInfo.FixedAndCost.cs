@@ -231,7 +231,7 @@ namespace AccountManager
             closeDataList.Clear();
 
             // Starts at zero; pcsAutoCostofSale_Journal sets it through ref, and the value is
-            // written as the debit on account str632.
+            // written as the debit on account strAccount632.
             double costofsale = 0;
 
             // 매출원가 분개 데이타 셋팅
@@ -271,7 +271,7 @@ namespace AccountManager
                 }
 
                 // 매출원가
-                strQuerySub = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("setCloseDetail_info_cost", new object[] { strYearMonth, str632, costofsale, 0d, string.Empty });
+                strQuerySub = BaseSingleton<Net_Procedur>.Instance.getSQLQuery("setCloseDetail_info_cost", new object[] { strYearMonth, strAccount632, costofsale, 0d, string.Empty });
                 queryList.Add(strQuerySub);
             }
             catch (Exception ex)

@@ -32,7 +32,7 @@ namespace AccountManager
         /// <summary>company_info.IS_DIFF_CLOSE: "1" when cancelling the general closing keeps the other two.</summary>
         private string IS_DIFF_CLOSE = "0";
         /// <summary>The cost of goods sold account (632 or its deepest sub-account).</summary>
-        private string str632 { get { return getRealAccountTransfer(accountTable, Account_C200_Manager._s632); } }
+        private string strAccount632 { get { return getRealAccountTransfer(accountTable, Account_C200_Manager._s632); } }
 
         public frmYearMonthCloseInfo()
         {

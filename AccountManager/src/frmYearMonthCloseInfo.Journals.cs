@@ -51,9 +51,9 @@ namespace AccountManager
             List<string> costofsaleList = null;
             // Order matters: each account's balance is added to the running total and then moved
             // into the next account in the list. For example, 154 then 155 then 632.
-            if (chk_CostofSale_154_155.Checked) costofsaleList = new List<string>() { strAccount154, strAccount_155, str632 };
-            else if (chk_CostofSale_154_632.Checked) costofsaleList = new List<string>() { strAccount154, str632 };
-            else costofsaleList = new List<string>() { str632 };
+            if (chk_CostofSale_154_155.Checked) costofsaleList = new List<string>() { strAccount154, strAccount_155, strAccount632 };
+            else if (chk_CostofSale_154_632.Checked) costofsaleList = new List<string>() { strAccount154, strAccount632 };
+            else costofsaleList = new List<string>() { strAccount632 };
 
             //////////////////////////////////////////////
             // 제조원가 및 취득부대비용 List 가져오기(재료비(구매계정) 등)
@@ -145,7 +145,7 @@ namespace AccountManager
             for (int i = 0; i < costofsaleList.Count; i++)
             {
                 string account = costofsaleList[i];
-                if (str632 == account)
+                if (strAccount632 == account)
                 {
                     // The assignment also folds the adjustment into PerCompanyCostofSales, so the
                     // cost of sales includes it.
@@ -169,7 +169,7 @@ namespace AccountManager
                     // No transfer entry is written for the carry-forward month.
                     if (strYearMonth != Common.VarCARRYFORWARD_YMD.Substring(0, 6))
                     {
-                        // costofsaleList always ends with str632, and that entry takes the other
+                        // costofsaleList always ends with strAccount632, and that entry takes the other
                         // branch, so i + 1 always exists here. Each transfer is booked for the
                         // running total so far, not only for this account's own balance.
                         setValues(costofsaleList[i + 1], account, PerCompanyCostofSales, 0, strYearMonth, queryList, string.Empty, "CLOSE_INFO",
@@ -548,17 +548,17 @@ namespace AccountManager
                 if (costofsale > 0)
                 {
                     TB_Acc_CD = Account_C200_Manager._s911;
-                    TB_Acc_CD2 = str632;
+                    TB_Acc_CD2 = strAccount632;
                 }
                 else
                 {
-                    TB_Acc_CD = str632;
+                    TB_Acc_CD = strAccount632;
                     TB_Acc_CD2 = Account_C200_Manager._s911;
                 }
                 if (chk_CostofSale_154_155.Checked || chk_CostofSale_154_632.Checked)
                 {
                     // Cost of sales counts toward the debit total only when one of the inventory
-                    // options is on. With only str632 it is neither counted nor booked here.
+                    // options is on. With only strAccount632 it is neither counted nor booked here.
                     totalDebit += costofsale;
                     
                     if (strYearMonth != Common.VarCARRYFORWARD_YMD.Substring(0, 6))
@@ -643,9 +643,9 @@ namespace AccountManager
             System.Data.DataTable dtCost = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
             foreach (DataRowView row in new DataView(dtCost))
             {
-                // The str632 row only sets costofsale from its debit and is never added to the
+                // The strAccount632 row only sets costofsale from its debit and is never added to the
                 // list. If there are several such rows, the last one wins.
-                if (row["ACC_CD"].ToString() == str632)
+                if (row["ACC_CD"].ToString() == strAccount632)
                 {
                     costofsale = string.IsNullOrEmpty(row["DEBIT"].ToString()) ? 0 : Convert.ToDouble(row["DEBIT"].ToString());
                 }
