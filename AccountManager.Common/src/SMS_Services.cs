@@ -239,10 +239,10 @@ namespace AccountManager
                     string[] strs = _sms_DESTINATION.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     obj_RQST.DESTINATION = new DESTINATION[strs.Length];
                     int i = 0;
-                    foreach (string str1 in strs)
+                    foreach (string phoneNumber in strs)
                     {
                         DESTINATION obj_Tmp = new DESTINATION();
-                        obj_Tmp.MSISDN = Common.CheckPhoneNumber(str1);
+                        obj_Tmp.MSISDN = Common.CheckPhoneNumber(phoneNumber);
                         obj_Tmp.MSGID = obj_RQST.REQID + "_" + obj_Tmp.MSISDN;
                         obj_Tmp.CHECKSUM = getCheckSum(obj_RQST.SENDTIME, obj_Tmp.MSGID, obj_RQST.TEXTMSG, obj_Tmp.MSISDN);
                         obj_RQST.DESTINATION[i] = obj_Tmp;

@@ -550,13 +550,13 @@ namespace AccountManager
                 }
                 else
                 {
-                    string str1 = e.Value1.ToString();
-                    string str2 = e.Value2.ToString();
-                    if (str1 == str2)
+                    string value1 = e.Value1.ToString();
+                    string value2 = e.Value2.ToString();
+                    if (value1 == value2)
                     {
                         nReturn = 0;
                     }
-                    nReturn = System.Collections.Comparer.Default.Compare(str1, str2);
+                    nReturn = System.Collections.Comparer.Default.Compare(value1, value2);
                 }
             }
 
