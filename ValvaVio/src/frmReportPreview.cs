@@ -704,7 +704,6 @@ namespace ValvaVio
         public float CalculateHeaderPanelHeight(GridView gridView, Graphics graphic, Font font)
         {
             float height = 0f;
-            int num2 = 0;
             foreach (GridColumn column in gridView.VisibleColumns)
             {
                 // Each column's printed width is its share of the page: Width × pageWidth /
@@ -725,14 +724,12 @@ namespace ValvaVio
                     height = captionHeight;
                 }
             }
-            // num2 is always zero, so the result is just the tallest caption height.
-            return (height + num2);
+            return height;
         }
 
         public float CalculateBandPanelHeight(BandedGridView gridView, Graphics graphic, Font font)
         {
             float height = 0f;
-            int num2 = 0;
             foreach (GridBand band in gridView.Bands)
             {
                 // Bands are scaled with the same column-width total and page width as the header
@@ -747,8 +744,7 @@ namespace ValvaVio
                     height = captionHeight;
                 }
             }
-            // num2 is always zero, so the result is just the tallest band caption height.
-            return (height + num2);
+            return height;
         }
     }
 }
