@@ -151,7 +151,7 @@ namespace AccountManager
 			      // order: carry-forward date, the date range, the decision flag, currency type
 			      // and department code.
 			      DataSet datasource = BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetCustomerledger,
-				   default(Net_DB), new System.Object[]{Common.VarCARRYFORWARD_YMD, "ALL", startDay, endDay, "-1", "ALL",
+				   Net_DB.Net_DB_Company, new System.Object[]{Common.VarCARRYFORWARD_YMD, "ALL", startDay, endDay, "-1", "ALL",
 					   glo.data.decision, FC_Type, "", departmentCD});
 			
             DataTable dataTable = datasource.Tables[0];

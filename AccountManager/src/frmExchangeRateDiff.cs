@@ -76,7 +76,7 @@ namespace AccountManager
 
             string sACC_CD = string.Format("(ACC_CD like '{0}%')",
                                         Account_C200_Manager._s1122);
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)46, (Net_DB)0, new object[]
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)46, Net_DB.Net_DB_Company, new object[]
                 	{
                 		"8",
                         Utils.BaseSingleton<Config>.Instance.configData.languages,
@@ -309,7 +309,7 @@ namespace AccountManager
 
             string sACC_CD = string.Format("(ACC_CD like '{0}%')",
                                         Account_C200_Manager._s1122);
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)46, (Net_DB)0, new object[]
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)46, Net_DB.Net_DB_Company, new object[]
                 	{
                 		"8",
                         Utils.BaseSingleton<Config>.Instance.configData.languages,
@@ -524,16 +524,16 @@ namespace AccountManager
                                                        + sCURRENCY_CD + "', '" 
                                                        + sYYMMDD_FROM + "', '"
                                                        + sYYMMDD_TO + "');";
-                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryCurrencyLedger, (Net_DB)0);
+                    DataTable dt = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryCurrencyLedger, Net_DB.Net_DB_Company);
 
                     //통화코드 테이블 조회
                     queryType1 = "SELECT FIELD_VALUE, DESC_KOR, DESC_ENG, DESC_VIET from codedesc_info AS CDI WHERE CDI.TABLE_NM = 'currency_info' AND CDI.FIELD_NM = 'CURRENCY_CD';";
-                    currencyTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryType1, (Net_DB)0);
+                    currencyTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryType1, Net_DB.Net_DB_Company);
 
                     //계정코드 테이블 조회
                     queryType1 = string.Format("SELECT ACC_CD, ACCTITLE_NM_KOR, ACCTITLE_NM_ENG, ACCTITLE_NM_VIET " +
                                                 "FROM acclist_info WHERE decision ='{0}' AND (ISDEL IS NULL OR ISDEL != '1')", Utils.BaseSingleton<GlobalData>.Instance.data.decision);
-                    accountTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryType1, (Net_DB)0);
+                    accountTable = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryType1, Net_DB.Net_DB_Company);
 
                     addCustomGroupTextColumn(dt);
                     setGridData(grid, dt.DefaultView);
@@ -689,10 +689,10 @@ namespace AccountManager
 
             // Procedure modes 2 to 5 feed calculateOpenningCurrencyInfo positionally. Their order
             // here must match the parameter order of that method.
-            DataTable dtBaseIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryBeginningBalance, (Net_DB)0);
-            DataTable dtBaseOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryPeriodIn, (Net_DB)0);
-            DataTable dtChitIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryPeriodOut, (Net_DB)0);
-            DataTable dtChitOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryCurrency, (Net_DB)0);
+            DataTable dtBaseIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryBeginningBalance, Net_DB.Net_DB_Company);
+            DataTable dtBaseOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryPeriodIn, Net_DB.Net_DB_Company);
+            DataTable dtChitIn = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryPeriodOut, Net_DB.Net_DB_Company);
+            DataTable dtChitOut = Utils.BaseSingleton<Net_Procedur>.Instance.executeTable(queryCurrency, Net_DB.Net_DB_Company);
 
             // Filter used with DataTable.Select to pick every movement row of one currency and
             // account pair. The codes are inserted unescaped.
@@ -1762,7 +1762,7 @@ namespace AccountManager
 
         private DataTable GetProduct()
         {
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)74, (Net_DB)0, new object[]
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)74, Net_DB.Net_DB_Company, new object[]
                 	{
                 		"4",
                         Utils.BaseSingleton<Config>.Instance.configData.languages,
@@ -1783,7 +1783,7 @@ namespace AccountManager
         {
             int resultValue = 0;
             string query = "SELECT COUNT(INPUT_LOG_CD) AS COUNT FROM log_data_input WHERE BODY like '%setFixedassets_Info%'";
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, (Net_DB)0);
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
             if (null != ds && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 resultValue = StringEx.ToInt32(ds.Tables[0].Rows[0]["Count"].ToString());

@@ -550,7 +550,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<Customer_Info> returnList = new List<Customer_Info>();
             try
             {
-                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomer_Info, default(Net_DB), new object[] { "1", Config.Instance.configData.languages, string.Empty });
+                DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company, new object[] { "1", Config.Instance.configData.languages, string.Empty });
                 if (ds != null && ds.Tables.Count > 0)
                 {
                     // Keeps the first table for the TAX_CD lookup in checkData, as a side effect
