@@ -76,7 +76,7 @@ namespace AccountManager
 
             string sACC_CD = string.Format("(ACC_CD like '{0}%')",
                                         Account_C200_Manager._s1122);
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)46, Net_DB.Net_DB_Company, new object[]
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, new object[]
                 	{
                 		"8",
                         Utils.BaseSingleton<Config>.Instance.configData.languages,
@@ -309,7 +309,7 @@ namespace AccountManager
 
             string sACC_CD = string.Format("(ACC_CD like '{0}%')",
                                         Account_C200_Manager._s1122);
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)46, Net_DB.Net_DB_Company, new object[]
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetAcclist_Info, Net_DB.Net_DB_Company, new object[]
                 	{
                 		"8",
                         Utils.BaseSingleton<Config>.Instance.configData.languages,
@@ -1762,7 +1762,7 @@ namespace AccountManager
 
         private DataTable GetProduct()
         {
-            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute((Net_Define)74, Net_DB.Net_DB_Company, new object[]
+            DataSet ds = Utils.BaseSingleton<Net_Procedur>.Instance.execute(Net_Define.Net_GetProduct_Info, Net_DB.Net_DB_Company, new object[]
                 	{
                 		"4",
                         Utils.BaseSingleton<Config>.Instance.configData.languages,
