@@ -82,7 +82,7 @@ namespace AccountManager
             initControl();
 
             // 제품 마스터 정보 가져오기. 
-            initComboProduct((code)29);
+            initComboProduct(code.Show_All);
 
 
             // 메뉴 권한에 대한 버튼 활성화 

@@ -83,7 +83,7 @@ namespace AccountManager
             this.displayCurrencyInGrid.DCWayCode = AccountManager.DisplayCurrencyWay.VND;
 
             this.ucDate11.init();
-            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
+            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), AccountManager.code.NORMAL_TYPE, "lblType");
 
             this.ucDepartment1.init();
 
@@ -109,7 +109,7 @@ namespace AccountManager
 
             this.ucFCType1.init(dc);
             this.ucDate11.init(begin, end);
-            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54, "lblType");
+            this.ucType11.init(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), AccountManager.code.NORMAL_TYPE, "lblType");
             this.ucDepartment1.init();
 
             this.ucGridNavBar1.init(AccessMenuCode.JOURNAL);
@@ -426,7 +426,7 @@ namespace AccountManager
 
             this.ucFCType1.changeLanguage();
             this.ucDate11.changeLanguage();
-            this.ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), (AccountManager.code)54);
+            this.ucType11.changeLanguage(Common.GetEtcDatas(EtcDataCode.datBasicCode, "COMMON_INFO", "NORMAL_TYPE"), AccountManager.code.NORMAL_TYPE);
             this.ucDepartment1.changeLanguage();
 
             stDisplayCurrency dc = ucFCType1.getResult();
