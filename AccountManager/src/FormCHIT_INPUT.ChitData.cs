@@ -722,7 +722,7 @@ namespace AccountManager
                         // User level "41" can never modify, save, delete or print, and a locked
                         // voucher ("1") can never be modified, saved or deleted. These checks come
                         // after the state check so that they override it.
-                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
                         {
                             control.Enabled = false;
                         }
@@ -730,7 +730,7 @@ namespace AccountManager
                         break;
                     case "buttonSave":
                         control.Enabled = !inputState.Equals(AM_Enums.입력상태.조회);
-                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
                         {
                             control.Enabled = false;
                         }
@@ -738,7 +738,7 @@ namespace AccountManager
                         break;
                     case "buttonDelete":
                         control.Enabled = !inputState.Equals(AM_Enums.입력상태.입력);
-                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
                         {
                             control.Enabled = false;
                         }
@@ -746,7 +746,7 @@ namespace AccountManager
                         break;
                     case "buttonPrint":
                         control.Enabled = inputState.Equals(AM_Enums.입력상태.조회);
-                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
                         {
                             control.Enabled = false;
                         }

@@ -58,7 +58,7 @@ namespace AccountManager
                     case Keys.Control | Keys.S:
                         // Focus moves to the save button before saving, so the cell being edited
                         // finishes its edit and its value is included.
-                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV != "41") {
+                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV != Common.USER_LV[4]) {
                             buttonSave.Focus();
                             buttonSave_Click(null, null);
                         }
@@ -86,7 +86,7 @@ namespace AccountManager
                 // In view mode, only modify (Ctrl+M) and close (Escape or Ctrl+Q) do anything.
                 switch(e.KeyData) {
                     case Keys.Control | Keys.M:
-                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV != "41") buttonModify_Click(null, null);
+                        if (Utils.BaseSingleton<GlobalData>.Instance.data.userLV != Common.USER_LV[4]) buttonModify_Click(null, null);
                         break;
                     case Keys.Escape:
                     case Keys.Control | Keys.Q:

@@ -614,7 +614,7 @@ namespace AccountManager
 
             // User level "41" can only view: modify, save and delete are disabled regardless of
             // voucher state.
-            if (GlobalData.Instance.data.userLV == "41")
+            if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
             {
                 this.buttonModify.Enabled = false;
                 this.buttonSave.Enabled = false;
