@@ -654,7 +654,7 @@ namespace AccountManager
                 {
                     // Users at level "41" skip automatic processing and the reload. The finally
                     // block still relabels the grid and closes the wait form.
-                    if (BaseSingleton<GlobalData>.Instance.data.userLV == "41") return;
+                    if (BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4]) return;
 
                     autoProcessingEmployeeSalary();
                 }

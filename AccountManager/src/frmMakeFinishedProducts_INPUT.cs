@@ -67,7 +67,7 @@ namespace AccountManager
         {
             // User level "41" has OK disabled here. The call made after Init keeps it disabled
             // for that level.
-            if (GlobalData.Instance.data.userLV == "41")
+            if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
             {
                 btn_OK.Enabled = false;
             }
@@ -75,7 +75,7 @@ namespace AccountManager
 
         private void setEnabledInputcontrols(bool isEnable)
         {
-            btn_OK.Enabled = isEnable && GlobalData.Instance.data.userLV != "41";
+            btn_OK.Enabled = isEnable && GlobalData.Instance.data.userLV != Common.USER_LV[4];
         }
 
         protected override FormPainter CreateFormBorderPainter()
@@ -461,7 +461,7 @@ namespace AccountManager
                 // KeyPreview is set on the form, so these shortcuts fire even while a grid cell
                 // has focus.
                 case Keys.S | Keys.Control:
-                    if ("41" != GlobalData.Instance.data.userLV)
+                    if (Common.USER_LV[4] != GlobalData.Instance.data.userLV)
                     {
                         btn_OK.Focus();
                         btn_OK_Click(null, null);

@@ -63,7 +63,7 @@ namespace AccountManager
         {
             // User level "41" starts with OK disabled. The constructors call
             // setEnabledInputcontrols(true) before this, so the restriction holds.
-            if (BaseSingleton<GlobalData>.Instance.data.userLV == "41")
+            if (BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[4])
             {
                 btn_OK.Enabled = false;
             }
@@ -246,7 +246,7 @@ namespace AccountManager
                 // Ctrl+S focuses OK first so that the grid ends any open edit and commits it
                 // before the tables are copied.
                 case Keys.Control | Keys.S:
-                    if ("41" != BaseSingleton<GlobalData>.Instance.data.userLV)
+                    if (Common.USER_LV[4] != BaseSingleton<GlobalData>.Instance.data.userLV)
                     {
                         btn_OK.Focus();
                         btn_OK_Click(null, null);

@@ -409,7 +409,7 @@ namespace AccountManager
             navBarGroupControlContainer2.AutoScrollMinSize = MinSize;
             navBarGroupControlContainer3.AutoScrollMinSize = MinSize;
 
-            if (GlobalData.Instance.data.userLV == "41")
+            if (GlobalData.Instance.data.userLV == Common.USER_LV[4])
             {
                 setNavGroupVisible("navBarGroup2", false);
             }
