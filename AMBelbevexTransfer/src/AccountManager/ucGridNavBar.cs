@@ -65,7 +65,7 @@ namespace AccountManager
             this.navBarGroupControlContainer3.AutoScrollMinSize = MinSize;
 
             // For this user level the edit group (insert, edit and delete) is hidden.
-            if (GlobalData.Instance.data.userLV == "41")//BS
+            if (GlobalData.Instance.data.userLV == Common.USER_LV[4])//BS
             {
                 setNavGroupVisible("navBarGroup2", false); //EDIT 버튼들 invisible 처리
             }

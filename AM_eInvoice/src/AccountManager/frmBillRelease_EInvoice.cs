@@ -844,13 +844,13 @@ namespace AccountManager
                 // Approved ranges (REGISTER_EINVOICE = "1") lock register, approval and the two
                 // nav bar buttons, and only they can be cancelled or reopened; user level "41" is
                 // refused all of these actions.
-                btnRegister.Enabled = btnAcceptRegister.Enabled = registerEInvoice != "1" && GlobalData.Instance.data.userLV != "41";
-                this.ucGridNavBar.setControlEnable(this.ucGridNavBar, "simpleButton2", registerEInvoice != "1" && GlobalData.Instance.data.userLV != "41");
-                this.ucGridNavBar.setControlEnable(this.ucGridNavBar, "simpleButton3", registerEInvoice != "1" && GlobalData.Instance.data.userLV != "41");
+                btnRegister.Enabled = btnAcceptRegister.Enabled = registerEInvoice != "1" && GlobalData.Instance.data.userLV != Common.USER_LV[4];
+                this.ucGridNavBar.setControlEnable(this.ucGridNavBar, "simpleButton2", registerEInvoice != "1" && GlobalData.Instance.data.userLV != Common.USER_LV[4]);
+                this.ucGridNavBar.setControlEnable(this.ucGridNavBar, "simpleButton3", registerEInvoice != "1" && GlobalData.Instance.data.userLV != Common.USER_LV[4]);
                 // Cancel is offered only once per range: after IS_CANCEL_RELEASE becomes "1" the
                 // button stays disabled.
-                btn_Cancel_Release.Enabled = registerEInvoice == "1" && cancelRelease == "0" && GlobalData.Instance.data.userLV != "41";
-                btn_Adjust_Release.Enabled = registerEInvoice == "1" && GlobalData.Instance.data.userLV != "41";
+                btn_Cancel_Release.Enabled = registerEInvoice == "1" && cancelRelease == "0" && GlobalData.Instance.data.userLV != Common.USER_LV[4];
+                btn_Adjust_Release.Enabled = registerEInvoice == "1" && GlobalData.Instance.data.userLV != Common.USER_LV[4];
             }
             else
             {
