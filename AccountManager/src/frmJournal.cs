@@ -149,7 +149,7 @@ namespace AccountManager
         /// </summary>
         void initcbIsLock()
         {
-            cbIsLock.Visible = BaseSingleton<GlobalData>.Instance.data.userLV == "1" || BaseSingleton<GlobalData>.Instance.data.user_CanLock == "1";
+            cbIsLock.Visible = BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[0] || BaseSingleton<GlobalData>.Instance.data.user_CanLock == "1";
             System.Collections.Generic.Dictionary<int, string> dic = new System.Collections.Generic.Dictionary<int, string>();
             dic.Add(-1, LanguageManager.Instance.getLanguage("DONSEL", true));
             dic.Add(1, LanguageManager.Instance.getLanguage("lblLock", true));
@@ -1231,7 +1231,7 @@ namespace AccountManager
                 col.OptionsColumn.ShowCaption = true;
                 // Only user level "1" or users with the lock right may tick the box. Everyone else
                 // sees it read-only.
-                if (BaseSingleton<GlobalData>.Instance.data.userLV == "1" || BaseSingleton<GlobalData>.Instance.data.user_CanLock == "1")
+                if (BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[0] || BaseSingleton<GlobalData>.Instance.data.user_CanLock == "1")
                 {
                     col.OptionsColumn.AllowEdit = true;
                 }
@@ -1255,7 +1255,7 @@ namespace AccountManager
 
                 if (col1.FieldName == "IS_LOCK")
                 {
-                    if (BaseSingleton<GlobalData>.Instance.data.userLV == "1" || BaseSingleton<GlobalData>.Instance.data.user_CanLock == "1")
+                    if (BaseSingleton<GlobalData>.Instance.data.userLV == Common.USER_LV[0] || BaseSingleton<GlobalData>.Instance.data.user_CanLock == "1")
                         col1.OptionsColumn.AllowEdit = true;
                     else
                         col1.OptionsColumn.AllowEdit = false;

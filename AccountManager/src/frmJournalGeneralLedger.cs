@@ -127,7 +127,7 @@ namespace AccountManager
         private void initcbIsLock()
         {
             // Only user level "1" or users with lock rights see the bulk lock selector.
-            cbIsLock.Visible = GlobalData.Instance.data.userLV == "1" || GlobalData.Instance.data.user_CanLock == "1";
+            cbIsLock.Visible = GlobalData.Instance.data.userLV == Common.USER_LV[0] || GlobalData.Instance.data.user_CanLock == "1";
 
             Dictionary<int, string> dto = new Dictionary<int, string>();
             // Keys: -1 does nothing, 1 locks, 0 unlocks. SelectedIndex 0 starts on the neutral
@@ -1368,7 +1368,7 @@ namespace AccountManager
                 repositoryItemCheckEdit.ValueChecked = "1";
                 repositoryItemCheckEdit.ValueUnchecked = "0";
                 LOCKGridColumn.OptionsColumn.ShowCaption = true;
-                if (GlobalData.Instance.data.userLV == "1" || GlobalData.Instance.data.user_CanLock == "1")
+                if (GlobalData.Instance.data.userLV == Common.USER_LV[0] || GlobalData.Instance.data.user_CanLock == "1")
                 {
                     LOCKGridColumn.OptionsColumn.AllowEdit = true;
                 }
@@ -1396,7 +1396,7 @@ namespace AccountManager
                         col.OptionsColumn.AllowEdit = false;
                     else
                     {
-                        if (GlobalData.Instance.data.userLV == "1" || GlobalData.Instance.data.user_CanLock == "1")
+                        if (GlobalData.Instance.data.userLV == Common.USER_LV[0] || GlobalData.Instance.data.user_CanLock == "1")
                             col.OptionsColumn.AllowEdit = true;
                         else col.OptionsColumn.AllowEdit = false;
                     }
