@@ -42,7 +42,7 @@ namespace AccountManager
 	    DataSet dsUserInfo =
 		Utils.BaseSingleton<Net_Procedur>.Instance.execute(
 		    "SELECT USERID, USERNM FROM user_info WHERE (ISDEL IS NULL OR ISDEL != '1')",
-		    (Net_DB) 0);
+		    Net_DB.Net_DB_Company);
 	    if (dsUserInfo != null && dsUserInfo.Tables.Count > 0)
 	    {
 		// Single quotes are doubled so the user ID cannot break the DataTable filter expression.
