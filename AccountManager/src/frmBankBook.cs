@@ -197,7 +197,7 @@ namespace AccountManager
 
             // True when the requested culture is already active. In that case nothing is switched
             // or restored.
-            bool isChanged = (Utils.BaseSingleton<Config>.Instance.configData.languages == cultureName);
+            bool isSameCulture = (Utils.BaseSingleton<Config>.Instance.configData.languages == cultureName);
 
             string oldLang = Utils.BaseSingleton<Config>.Instance.configData.languages;
             bool gridChecked = ucGridNavBar1.getResult_Chk("FORM_NO_2_BANK_BOOK");
@@ -206,7 +206,7 @@ namespace AccountManager
             Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.Orientation = true;
             try
             {
-                if (!isChanged)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
 
@@ -312,7 +312,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!isChanged)
+                if (!isSameCulture)
                 {
                     // The language changed for printing is always restored here, even if building
                     // the report throws.
