@@ -99,16 +99,16 @@ namespace AccountManager
                 return;
             }
 
-            // change is true when the requested print language already matches the UI language. In
+            // isSameCulture is true when the requested print language already matches the UI language. In
             // that case the on-screen grid is printed as is. Otherwise the culture is switched
             // only for the print and restored in the finally block.
-            bool change = Config.Instance.configData.languages == cultureName;
+            bool isSameCulture = Config.Instance.configData.languages == cultureName;
             string cultureNameSave = Config.Instance.configData.languages;
             try
             {
                 // printGridControl is rebuilt under the temporary culture so that its captions
                 // come out in the print language. The visible grid keeps the UI language.
-                if (!change)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     getData(printGridControl);
@@ -174,7 +174,7 @@ namespace AccountManager
             {
                 // The culture is restored only when it was switched, and this also happens when
                 // building the print failed.
-                if (!change)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureNameSave);
                 }
