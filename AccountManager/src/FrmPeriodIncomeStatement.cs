@@ -106,12 +106,12 @@ namespace AccountManager
 
             // When printing in a different language, the culture is switched temporarily and
             // restored in finally, even if building the report fails.
-            bool flag = (Config.GetInstance().configData.languages == cultureName);
+            bool isSameCulture = (Config.GetInstance().configData.languages == cultureName);
             string languages = Config.GetInstance().configData.languages;
 
             try
             {
-                if (!flag)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     GridView GridView = (GridView)ValvaVio.ReportManager.GetInstance().Preview.gridControl.DefaultView;
@@ -160,7 +160,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!flag)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(languages);
                 }

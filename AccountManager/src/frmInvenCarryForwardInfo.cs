@@ -82,12 +82,12 @@ namespace AccountManager
                 // When the print language equals the screen language, the on-screen grid is handed
                 // to the report as it is. Otherwise the culture is switched, and the preview grid
                 // is filled again so captions and names come out in the requested language.
-                bool flag = BaseSingleton<Config>.Instance.configData.languages == cultureName;
+                bool isSameCulture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
                 string lang = BaseSingleton<Config>.Instance.configData.languages;
 
                 try
                 {
-                    if (!flag)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(cultureName);
                         getData(BaseSingleton<ReportManager>.Instance.Preview.gridControl);
@@ -106,7 +106,7 @@ namespace AccountManager
                 {
                     // The culture is switched back only if it was changed, and this happens even
                     // when the report fails.
-                    if (!flag)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(lang);
                     }
