@@ -113,12 +113,12 @@ namespace AccountManager
                 return;
             }
             
-            bool bFlag = Utils.BaseSingleton<Config>.Instance.configData.languages == cultureName;
+            bool isSameCulture = Utils.BaseSingleton<Config>.Instance.configData.languages == cultureName;
             string sPreLanguage = Utils.BaseSingleton<Config>.Instance.configData.languages;
 
             try
             {
-                if( !bFlag )
+                if( !isSameCulture )
                 {
                     Common.SetCountry(cultureName);
 
@@ -144,7 +144,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!bFlag)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(sPreLanguage);                    
                 }

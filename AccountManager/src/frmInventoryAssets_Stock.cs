@@ -132,11 +132,11 @@ namespace AccountManager
 
             // When the requested culture differs, the language is switched, the hidden grid is
             // refilled in that language and previewed, and the finally block switches back.
-            bool bReturn = (Config.Instance.configData.languages == cultureName);
+            bool isSameCulture = (Config.Instance.configData.languages == cultureName);
             string curCultureName = Config.Instance.configData.languages;
             try
             {
-                if (!bReturn)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     // The hidden grid is filled by the full getData path, so it runs all five
@@ -167,7 +167,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!bReturn)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(curCultureName);
                     // After switching back, the main grid is only re-laid out from its current
