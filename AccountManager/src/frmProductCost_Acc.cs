@@ -131,12 +131,12 @@ namespace AccountManager
             {
                 // True when the report language equals the configured one, in which case no data
                 // reload is needed.
-                bool curcountry = BaseSingleton<Config>.Instance.configData.languages == cultureName;
+                bool isSameCulture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
                 string curlanguage = BaseSingleton<Config>.Instance.configData.languages;
 
                 try
                 {
-                    if (!curcountry)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(cultureName);
                         // getData and getDataRightGrid rebuild both tables under the report
@@ -197,7 +197,7 @@ namespace AccountManager
                 finally
                 {
                     // The configured language is restored even when building the report fails.
-                    if (!curcountry)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(curlanguage);
                     }
