@@ -207,7 +207,7 @@ namespace AccountManager
             // With no visible rows there is nothing to print, and no culture switch happens.
             if (grdView.RowCount < 1) return;
             //현재 세션에서 사용중인 언어와 사용자가 출력하기 위해 선택한 언어 구분.
-            bool isSameDB = Config.Instance.configData.languages == cultureName;
+            bool isSameCulture = Config.Instance.configData.languages == cultureName;
 
             //전역변수에 현재 세션에서 사용중인  언어를 기지고 있는다.
             string culture = Config.Instance.configData.languages;
@@ -215,7 +215,7 @@ namespace AccountManager
             try
             {
                 //사용자가 출력하기 위해 선택한 언어가 세션에서 사용중인 언어와 다르다면 언어를 변경한다.
-                if (!isSameDB)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     Common.languages_print = cultureName;
@@ -257,7 +257,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!isSameDB) Common.SetCountry(culture);
+                if (!isSameCulture) Common.SetCountry(culture);
             }
         }
         #endregion

@@ -404,9 +404,9 @@ namespace AccountManager
 			// Printing is skipped when the grid has no rows.
 			if (grdView.RowCount < 1) return;
 
-            bool bSwitchLanguage = true;
+            bool isSameCulture = true;
             // The current language is stored before printing so the finally block can restore it.
-            // bSwitchLanguage stays true, so that restore never runs here.
+            // isSameCulture stays true, so that restore never runs here.
             string backupCoutry = Config.Instance.configData.languages;
             Common.languages_print = backupCoutry;
             try
@@ -430,7 +430,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!bSwitchLanguage)
+                if (!isSameCulture)
                     Common.SetCountry(backupCoutry);
 
             }
