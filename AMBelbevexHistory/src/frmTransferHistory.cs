@@ -491,7 +491,7 @@ namespace AccountManager
 
             // When the print culture differs from the UI language, the country is switched just
             // for the report. Each finally restores orgLang.
-            bool langis = Config.Instance.configData.languages == cultureName;
+            bool isSameCulture = Config.Instance.configData.languages == cultureName;
             string orgLang = Config.Instance.configData.languages;
 
             Common.languages_print = cultureName;
@@ -504,7 +504,7 @@ namespace AccountManager
                     Common.languages_print = cultureName;
 
                     Common.ShowWaitForm(this);
-                    if (!langis)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(cultureName);
                     }
@@ -527,7 +527,7 @@ namespace AccountManager
                 }
                 finally
                 {
-                    if (!langis)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(orgLang);
                     }
@@ -544,7 +544,7 @@ namespace AccountManager
                 {
                     Common.ShowWaitForm(this);
 
-                    if (!langis)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(cultureName);
                         Common.languages_print = cultureName;
@@ -595,7 +595,7 @@ namespace AccountManager
                 }
                 finally
                 {
-                    if (!langis)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(orgLang);
                     }

@@ -766,7 +766,7 @@ namespace AccountManager
 
             DateTime sFromDay = (DateTime)ucDate11.getResult()[0];
             DateTime sToDay = (DateTime)ucDate11.getResult()[1];
-            bool cultureIsVI = BaseSingleton<Config>.Instance.configData.languages == cultureName;
+            bool isSameCulture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
             string curCultureName = BaseSingleton<Config>.Instance.configData.languages;
 
             Common.languages_print = cultureName;
@@ -778,7 +778,7 @@ namespace AccountManager
                     Common.languages_print = cultureName;
                     Common.ShowWaitForm(this); ;
 
-                    if (!cultureIsVI)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(cultureName);
                         getData(BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl);
@@ -801,7 +801,7 @@ namespace AccountManager
                     Common.StringToShortDateString(Common.DateTimeToString(sToDay)),
                     ValvaVio.ReportCode.Asset_frmTransferMoney_Inquiry
                     );
-                    if (cultureIsVI)
+                    if (isSameCulture)
                     {
                         setLanguageforGridControl(gridControl);
                     }
@@ -819,7 +819,7 @@ namespace AccountManager
                 }
                 finally
                 {
-                    if (!cultureIsVI)
+                    if (!isSameCulture)
                         Common.SetCountry(curCultureName);
                     Common.CloseWaitForm();
                 }
@@ -830,7 +830,7 @@ namespace AccountManager
                 {
 
                     Common.ShowWaitForm(this); ;
-                    if (!cultureIsVI)
+                    if (!isSameCulture)
                     {
                         Common.SetCountry(cultureName);
                         Common.languages_print = cultureName;
@@ -871,7 +871,7 @@ namespace AccountManager
                 }
                 finally
                 {
-                    if (!cultureIsVI)
+                    if (!isSameCulture)
                         Common.SetCountry(curCultureName);
                     Common.CloseWaitForm();
                 }
