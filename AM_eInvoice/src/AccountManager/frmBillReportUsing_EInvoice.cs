@@ -85,17 +85,17 @@ namespace AccountManager
                 return;
             }
 
-            // bLangChange is true when the requested print language matches the current one. Only
+            // isSameCulture is true when the requested print language matches the current one. Only
             // when it differs is the culture switched and the hidden print grid reloaded in that
             // language.
-            bool bLangChange = (BaseSingleton<Config>.Instance.configData.languages == cultureName);
+            bool isSameCulture = (BaseSingleton<Config>.Instance.configData.languages == cultureName);
             //프린트 언어 셋팅
             // 선택 언어국가 설정
             string culture = BaseSingleton<Config>.Instance.configData.languages;
 
             try
             {
-                if (!bLangChange)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     getData(printGridControl);
@@ -160,7 +160,7 @@ namespace AccountManager
             {
                 // The culture is restored even when building the report throws, so the application
                 // never stays in the print language.
-                if (!bLangChange)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(culture);
                 }
