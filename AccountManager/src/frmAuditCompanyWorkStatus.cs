@@ -199,15 +199,15 @@ namespace AccountManager
             }
 
 
-            // isNewculture is true when the requested culture equals the current one. In that case
+            // isSameCulture is true when the requested culture equals the current one. In that case
             // the on-screen grid is handed to the preview as is.
-            bool isNewculture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
+            bool isSameCulture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
             string preculture = BaseSingleton<Config>.Instance.configData.languages;
 
             try
             {
 
-                if (!isNewculture)
+                if (!isSameCulture)
                 {
                     // For another culture, the global culture is switched and the data is reloaded
                     // into the preview's own grid. The finally block restores the previous culture
@@ -230,7 +230,7 @@ namespace AccountManager
             finally
             {
 
-                if (!isNewculture)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(preculture);
                 }

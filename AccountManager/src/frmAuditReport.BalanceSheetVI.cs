@@ -283,7 +283,7 @@ namespace AccountManager
             Common.languages_print = cultureName;
             string defaultLang = BaseSingleton<Config>.Instance.configData.languages;
             // Decides both the switch here and the restore in finally, so the two stay paired.
-            bool setOriginalLanguage = BaseSingleton<Config>.Instance.configData.languages == cultureName;
+            bool isSameCulture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
 
             DataSet dsPrintAuditReport = new DataSet();
             DataTable tbAuditReportGrid = null;
@@ -291,7 +291,7 @@ namespace AccountManager
             {
                 Common.ShowWaitForm();
 
-                if (!setOriginalLanguage)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                 }
@@ -330,7 +330,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!setOriginalLanguage)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(defaultLang);
                 }

@@ -70,12 +70,12 @@ namespace AccountManager
             // The flag is true when the requested print culture equals the current one; then the
             // live grid is printed as is. Otherwise the culture is switched and the report's own
             // grid is filled anew.
-            bool bLanguageChange = (Config.Instance.configData.languages == cultureName);
+            bool isSameCulture = (Config.Instance.configData.languages == cultureName);
             string OldcultureName = Config.Instance.configData.languages;
 
             try
             {
-                if (!bLanguageChange)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     getData(ReportManager.Instance.Preview.gridControl);
@@ -98,7 +98,7 @@ namespace AccountManager
             {
                 // The culture is restored in finally so a failed report never leaves the whole
                 // program in the print language.
-                if (!bLanguageChange)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(OldcultureName);
                 }
