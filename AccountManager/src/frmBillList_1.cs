@@ -78,14 +78,14 @@ namespace AccountManager
             // Printing in a language other than the configured one temporarily switches the whole
             // application's country, and the finally block always switches it back, even when
             // building the report throws.
-            bool bCountryConfig = BaseSingleton<Config>.Instance.configData.languages == cultureName;
+            bool isSameCulture = BaseSingleton<Config>.Instance.configData.languages == cultureName;
             string orgCountry = BaseSingleton<Config>.Instance.configData.languages;
             try
             {
                 // In a foreign language the hidden print grid is reloaded so captions come out in
                 // that language, and it shows the same columns that are visible on screen under
                 // the original language.
-                if (!bCountryConfig)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     getData(printGridControl);
@@ -131,7 +131,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!bCountryConfig)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(orgCountry);
                 }

@@ -119,11 +119,11 @@ namespace AccountManager
             // When the requested print language differs from the configured one, the culture is
             // switched, the hidden grid is filled in that language and handed to the report. The
             // finally block restores the original culture, even if the report setup throws.
-            Boolean isCompare = (Utils.BaseSingleton<Config>.Instance.configData.languages == cultureName);
+            Boolean isSameCulture = (Utils.BaseSingleton<Config>.Instance.configData.languages == cultureName);
             string oriCultureName = Utils.BaseSingleton<Config>.Instance.configData.languages;
             try
             {
-                if (!isCompare)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     // Fills myGridControl1 rather than gridControl, so the on-screen grid keeps
@@ -150,7 +150,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!isCompare)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(oriCultureName);
                 }
