@@ -240,12 +240,12 @@ namespace AccountManager
             // When the chosen print language is not the current one, the UI culture is switched
             // for a moment and the data is reloaded into the report's own grid so that captions
             // come out in that language. The finally block always restores the original culture.
-            bool bCulture = Config.Instance.configData.languages == cultureName.ToString();
+            bool isSameCulture = Config.Instance.configData.languages == cultureName.ToString();
             string orgCultureName = Config.Instance.configData.languages;
 
             try
             {
-                if (!bCulture)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName.ToString());
                     // DevExpress.XtraGrid.Views.Grid.GridView에 얻어오려고 다시..
@@ -266,7 +266,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!bCulture)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(orgCultureName);
                 }

@@ -202,11 +202,11 @@ namespace AccountManager
                 return;
             }
 
-            bool bCulture = Config.Instance.configData.languages == cultureName;
+            bool isSameCulture = Config.Instance.configData.languages == cultureName;
             string orgCultureName = Config.Instance.configData.languages;
             try
             {
-                if (!bCulture)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     getData(ReportManager.Instance.Preview.gridControl);
@@ -223,7 +223,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!bCulture) Common.SetCountry(orgCultureName);
+                if (!isSameCulture) Common.SetCountry(orgCultureName);
             }
         }
 
