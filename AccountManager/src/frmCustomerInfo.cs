@@ -188,15 +188,15 @@ namespace AccountManager
                 return;
             }
 
-            bool bPrintCulture = false;
+            bool isSameCulture = false;
             if (Config.Instance.configData.languages == cultureName)
-                bPrintCulture = true;
+                isSameCulture = true;
 
             string curCulture = Config.Instance.configData.languages;
 
             try
             {
-                if (!bPrintCulture)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(cultureName);
                     getData(ValvaVio.ReportManager.Instance.Preview.gridControl);
@@ -214,7 +214,7 @@ namespace AccountManager
             }
             finally
             {
-                if (!bPrintCulture)
+                if (!isSameCulture)
                 {
                     Common.SetCountry(curCulture);
                 }
