@@ -41,11 +41,11 @@ namespace AccountManager
                 {
                     try
                     {
-                        ((Control)memoEditWindowStatus).Text = ((Control)memoEditWindowStatus).Text + LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_116") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
+                        memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("ACCESS_MENU_NAME_116") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
 						// ProcessFinished is set to false while the export runs and is reset in
 						// the finally block, so it ends up true even when an exception occurs.
 						frmExcelIE.ProcessFinished = false;
-						((Control)memoEditWindowStatus).Text = ((Control)memoEditWindowStatus).Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_36") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
+						memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_36") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
 
 						// The wait form wraps only the building of the header list. It is closed
 						// before the Excel save, so it is not left open if that save fails.
@@ -53,13 +53,13 @@ namespace AccountManager
                         List<string> columnNames = initExcelBaseFileColumnNames();
 						Common.CloseWaitForm();
 
-						((Control)memoEditWindowStatus).Text = ((Control)memoEditWindowStatus).Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_37") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
+						memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_37") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
 						SaveToExcelBaseFile(columnNames, exportFileDir);
-                        ((Control)memoEditWindowStatus).Text = ((Control)memoEditWindowStatus).Text + exportFileDir + "\r\n";
+                        memoEditWindowStatus.Text = memoEditWindowStatus.Text + exportFileDir + "\r\n";
                     }
                     catch (Exception ex)
                     {
-                        ((Control)memoEditWindowStatus).Text = ((Control)memoEditWindowStatus).Text + ex.Message + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
+                        memoEditWindowStatus.Text = memoEditWindowStatus.Text + ex.Message + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
                         // Errors are written to both the on-screen log and the trace output, and
                         // are not rethrown to the caller.
                         Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.ERROR, ex.Message);
@@ -67,7 +67,7 @@ namespace AccountManager
                     finally
                     {
 						frmExcelIE.ProcessFinished = true;
-						((Control)memoEditWindowStatus).Text = ((Control)memoEditWindowStatus).Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_40") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
+						memoEditWindowStatus.Text = memoEditWindowStatus.Text + LanguageManager.Instance.getLanguage("FILE_MANAGER_40") + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n";
 					}
                 }
             }

@@ -101,7 +101,7 @@ namespace AccountManager.Forms.Controls
             {
                 foreach (DateTimePicker d in arrDT)
                 {
-                    dt = (DateTimePicker)d;
+                    dt = d;
 
                     if (isMonth)    dt.CustomFormat = "MM/yyyy";
                     else            dt.CustomFormat = "dd/MM/yyyy";
@@ -113,7 +113,7 @@ namespace AccountManager.Forms.Controls
             {
                 foreach (DateTimePicker d in arrDT)
                 {
-                    dt = (DateTimePicker)d;
+                    dt = d;
 
                     if (isMonth)    dt.CustomFormat = "MM/yyyy";
                     else            dt.CustomFormat = "dd/MM/yyyy";
@@ -125,7 +125,7 @@ namespace AccountManager.Forms.Controls
             {
                 foreach (DateTimePicker d in arrDT)
                 {
-                    dt = (DateTimePicker)d;
+                    dt = d;
 
                     if (isMonth)    dt.CustomFormat = "yyyy-MM";
                     else            dt.CustomFormat = "yyyy-MM-dd";

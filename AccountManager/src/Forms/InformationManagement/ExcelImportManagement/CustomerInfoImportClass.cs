@@ -109,7 +109,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 {
                     frmExcelIE.BeginInvoke((System.Action)(() => frmExcelIE.ProcessFinished = false));
                     DateTime dateTimeNow = DateTime.Now;
-                    memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_16", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }) );
+                    memoEditWindowStatus.BeginInvoke(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_16", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; } );
                     gcProgressBar.BeginInvoke((System.Action)(() => gcProgressBar.Text = LanguageManager.Instance.getLanguage("FILE_MANAGER_03", true)));
                     progressBarInit(this.progressBarControl, listImport.Count);
                     if (listImport != null && listImport.Any())
@@ -125,7 +125,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                             if(i == listImport.Count - 1)
                             {
                                 dateTimeNow = System.DateTime.Now;
-                                memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }));
+                                memoEditWindowStatus.BeginInvoke(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; });
                             }
                         }
                     }
@@ -133,7 +133,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     {
                         // With an empty list, only the finish message is logged and nothing is
                         // inserted.
-                        memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; }));
+                        memoEditWindowStatus.BeginInvoke(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]\r\n"; });
                     }
 
                     frmExcelIE.BeginInvoke((System.Action)(() => frmExcelIE.ProcessFinished = true));
@@ -340,7 +340,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ex)
             {
-                memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += ex.Message + "\r\n"; }));
+                memoEditWindowStatus.BeginInvoke(() => { memoEditWindowStatus.Text += ex.Message + "\r\n"; });
                 
             }
             finally

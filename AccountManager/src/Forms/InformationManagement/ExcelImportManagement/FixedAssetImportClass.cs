@@ -84,8 +84,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     frmExcelIE.BeginInvoke(new System.Action(() => frmExcelIE.ProcessFinished = false));
                     DateTime dateTimeNow = DateTime.Now;
 
-                    memoEditWindowStatus.BeginInvoke((System.Action)(() => 
-                    { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_16", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n"; }));
+                    memoEditWindowStatus.BeginInvoke(() => 
+                    { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_16", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n"; });
 
                     gcProgressBar.BeginInvoke((System.Action)(() => gcProgressBar.Text = LanguageManager.Instance.getLanguage("FILE_MANAGER_03", true)));
                     progressBarInit(progressBarControl, listImport.Count);
@@ -100,14 +100,14 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                             if (i == listImport.Count - 1)
                             {
                                 dateTimeNow = DateTime.Now;
-                                memoEditWindowStatus.BeginInvoke((System.Action)(() => 
-                                { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n"; }));
+                                memoEditWindowStatus.BeginInvoke(() => 
+                                { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n"; });
                             }
                         }
                     }
                     else
                     {
-                        memoEditWindowStatus.BeginInvoke((System.Action)(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n"; }));
+                        memoEditWindowStatus.BeginInvoke(() => { memoEditWindowStatus.Text += LanguageManager.Instance.getLanguage("FILE_MANAGER_17", true) + " [" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "\r\n"; });
                     }
                     frmExcelIE.BeginInvoke(new System.Action(() => frmExcelIE.ProcessFinished = true));
                 });
@@ -348,7 +348,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ex)
             {
-                this.memoEditWindowStatus.BeginInvoke((System.Action)(() => { this.memoEditWindowStatus.Text += ex.Message + "\r\n"; }));
+                this.memoEditWindowStatus.BeginInvoke(() => { this.memoEditWindowStatus.Text += ex.Message + "\r\n"; });
             }
             finally
             {

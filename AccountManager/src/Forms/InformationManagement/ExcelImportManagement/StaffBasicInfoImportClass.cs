@@ -161,49 +161,49 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement {
                     }
                     switch (index) {
                         case 0:
-                            info.employeeCode = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.employeeCode = (cell.Text).ToString().Trim();
                             break;
                         case 1:
-                            info.name = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.name = (cell.Text).ToString().Trim();
                             break;
                         case 2:
-                            info.joiningDate = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.joiningDate = (cell.Text).ToString().Trim();
                             break;
                         case 3:
-                            info.resignDate = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.resignDate = (cell.Text).ToString().Trim();
                             break;
                         case 4:
-                            info.sex = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.sex = (cell.Text).ToString().Trim();
                             break;
                         case 5:
-                            info.idNumber = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.idNumber = (cell.Text).ToString().Trim();
                             break;
                         case 6:
-                            info.departmentCD = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.departmentCD = (cell.Text).ToString().Trim();
                             break;
                         case 7:
-                            info.mobilePhone = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.mobilePhone = (cell.Text).ToString().Trim();
                             break;
                         case 8:
-                            info.bankName = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.bankName = (cell.Text).ToString().Trim();
                             break;
                         case 9:
-                            info.bankAccountNumber = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.bankAccountNumber = (cell.Text).ToString().Trim();
                             break;
                         case 10:
-                            info.address = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.address = (cell.Text).ToString().Trim();
                             break;
                         case 11:
-                            info.permanentAddress = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.permanentAddress = (cell.Text).ToString().Trim();
                             break;
                         case 12:
-                            info.email = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.email = (cell.Text).ToString().Trim();
                             break;
                         case 13:
-                            info.personalTaxCode = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.personalTaxCode = (cell.Text).ToString().Trim();
                             break;
                         case 14:
-                            info.personalInsuranceCode = ((cell as Excel.Range).Text).ToString().Trim();
+                            info.personalInsuranceCode = (cell.Text).ToString().Trim();
                             break;
                     }
                 }

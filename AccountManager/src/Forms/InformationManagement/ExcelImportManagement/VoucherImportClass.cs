@@ -487,7 +487,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             {
                 mod = (div - 1) % 26;
                 colLetter = (char)(65 + mod) + colLetter;
-                div = (int)((div - mod) / 26);
+                div = (div - mod) / 26;
             }
             return colLetter;
         }
