@@ -282,11 +282,11 @@ namespace AccountManager
                 // first header slot stays null.
                 if (search_Txt == "ALL")
                 {
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = String.Format("{0} : {1}", LanguageManager.Instance.getLanguage("ACC", true), LanguageManager.Instance.getLanguage("ALL", true));
+                    ReportManager.Instance._rptStruct._oETCData[0] = String.Format("{0} : {1}", LanguageManager.Instance.getLanguage("ACC", true), LanguageManager.Instance.getLanguage("ALL", true));
                 }
                 if (dc.DCWayCode == DisplayCurrencyWay.VND)
                 {
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = String.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT", true));
+                    ReportManager.Instance._rptStruct._oETCData[1] = String.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT", true));
                 }
                 else
                 {
@@ -294,7 +294,7 @@ namespace AccountManager
                     // example "VND/USD".
                     string sTemp = dc.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
 
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = String.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT", true), sTemp);
+                    ReportManager.Instance._rptStruct._oETCData[1] = String.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT", true), sTemp);
                 }
 
                 DataSet dataSet = Function_Statements.LoadAccList();
@@ -2229,7 +2229,7 @@ namespace AccountManager
             // Whether the main description is printed depends on its visibility in the screen grid
             // grdView, not in this banded view. For company 2100, DESCRIPTION2 is always printed
             // instead.
-            GridColumn GridColumn = ((DevExpress.XtraGrid.Views.Grid.GridView)grdView).Columns.ColumnByFieldName("DESCRIPTION_" + Config.Instance.configData.languages);
+            GridColumn GridColumn = grdView.Columns.ColumnByFieldName("DESCRIPTION_" + Config.Instance.configData.languages);
             if (null != GridColumn && GridColumn.Visible) hasDescription = true;
             else
             {

@@ -270,13 +270,13 @@ namespace AccountManager
                 // "VND/USD".
                 if (dc.DCWayCode == DisplayCurrencyWay.VND)
                 {
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] = string.Format("{0} : VND", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT"));
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[1] = string.Format("{0} : VND", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT"));
                 }
                 else
                 {
                     string FC_TYPE = (dc.DCWayCode == DisplayCurrencyWay.VND_FC) ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
 
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] = string.Format("{0} : {1}",
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[1] = string.Format("{0} : {1}",
                         Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT"), FC_TYPE);
                 }
 
@@ -285,16 +285,16 @@ namespace AccountManager
                 // account line is appended below.
                 if (BankCD != "ALL")
                 {
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}({2})\n",
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}({2})\n",
                         Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("BANK_CD"), BankCD, Common.GetBankNM(BankCD));
                 }
                 else
                 {
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}\n",
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}\n",
                         Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("BANK_CD"), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ALL"));
                 }
 
-                var arr = ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData);
+                var arr = Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData;
                 var item = arr;
 
                 // item is the same array as arr, so this appends to the bank line already stored
@@ -831,7 +831,7 @@ namespace AccountManager
             ViewColumnFilterInfo[] vFilter = new ViewColumnFilterInfo[grdView.ActiveFilter.Count];
             for (int i = 0; i < grdView.ActiveFilter.Count; i++)
             {
-                ViewColumnFilterInfo filter = (ViewColumnFilterInfo)grdView.ActiveFilter[i];
+                ViewColumnFilterInfo filter = grdView.ActiveFilter[i];
                 vFilter[i] = filter;
             }
 
@@ -2101,7 +2101,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
             {
                 // The find panel's search box is reached by its position in the layout, the third
                 // item.
-                var findForm = ((GridControl)gridControl).Controls.OfType<FindControl>().FirstOrDefault();
+                var findForm = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
                 var mainLayout = findForm.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 MRUEdit findMRUEdit = ((mainLayout.Items[2]) as DevExpress.XtraLayout.LayoutControlItem).Control as MRUEdit;
                 findMRUEdit.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);

@@ -272,15 +272,15 @@ namespace AccountManager
 
                     //Report_2_CashBook Footer에 들어가는 계정과목 입금은행 등등
                     BaseSingleton<ReportManager>.Instance._rptStruct._oETCData = new Object[2];
-                    ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = (String.Format("{0} : {1}({2})", BaseSingleton<LanguageManager>.Instance.getLanguage("ACC", true), account, Common.GetAccCode(account.ToInt32(), BaseSingleton<Config>.Instance.configData.languages)));
+                    BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = (String.Format("{0} : {1}({2})", BaseSingleton<LanguageManager>.Instance.getLanguage("ACC", true), account, Common.GetAccCode(account.ToInt32(), BaseSingleton<Config>.Instance.configData.languages)));
                     if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
-                        ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[1] = String.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
+                        BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[1] = String.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                     else
                     {
                         // Mixed mode shows the unit as "VND/" followed by the FC code; FC mode
                         // shows the FC code only.
                         String str = displayCurrency.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + displayCurrency.FC_TYPE : displayCurrency.FC_TYPE;
-                        ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[1] = String.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), str);
+                        BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[1] = String.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), str);
                     }
 
                     BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(begin)), Common.StringToShortDateString(Common.DateTimeToString(end)), ReportCode.CashBook);

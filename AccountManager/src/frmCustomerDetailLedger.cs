@@ -295,7 +295,7 @@ namespace AccountManager {
                     if (!isSameLanguages) {
                         Common.SetCountry(cultureName);
 
-                        if (ReportManager.Instance.Preview.gridControl != null && null != ((GridControl)ReportManager.Instance.Preview.gridControl).DefaultView) {
+                        if (ReportManager.Instance.Preview.gridControl != null && null != ReportManager.Instance.Preview.gridControl.DefaultView) {
                             getData(ReportManager.Instance.Preview.gridControl);
                             List<GridColumn> listGC = CommonFunc.DetectingColumnsIsVisible(this.gridControl, originalLanguage);
                             if (Config.Instance.configData.companyCD == "2122") {
@@ -309,10 +309,10 @@ namespace AccountManager {
                             CommonFunc.SetVisibleColumnsForReport(ReportManager.Instance.Preview.gridControl, listGC);
 
                             if (Config.Instance.configData.companyCD != "2122") {
-                                DataTable returnDT = ((DataView)((GridControl)ReportManager.Instance.Preview.gridControl).DataSource).Table;
+                                DataTable returnDT = ((DataView)ReportManager.Instance.Preview.gridControl.DataSource).Table;
                                 string description1 = CommonFunc.getColNameLanguage(returnDT, "DESCRIPTION_");      //3.설명
                                 string description2 = CommonFunc.getColNameLanguage(returnDT, "DESCRIPTION2_");     //5.설명2
-                                CommonFunc.resetSummaryInsertRowPosition(((GridControl)ReportManager.Instance.Preview.gridControl).DefaultView as GridView, description1, description2, "CHIT_CD");
+                                CommonFunc.resetSummaryInsertRowPosition(ReportManager.Instance.Preview.gridControl.DefaultView as GridView, description1, description2, "CHIT_CD");
                             }
 
                             ucGridNavBar1.resetGridColumnVisibleIndex(ReportManager.Instance.Preview.gridControl);
@@ -1616,7 +1616,7 @@ namespace AccountManager {
             if (e.KeyCode == Keys.Tab) {
                 KeyEventArgs args = new KeyEventArgs(Keys.Down);
                 args.Handled = true;
-                (sender as MRUEdit).BeginInvoke(new MethodInvoker(delegate() { ((DevExpress.XtraEditors.BaseEdit)(sender as MRUEdit)).SendKey(args); }));
+                (sender as MRUEdit).BeginInvoke(new MethodInvoker(delegate() { (sender as MRUEdit).SendKey(args); }));
             }
         }
 
@@ -2127,7 +2127,7 @@ namespace AccountManager {
                     if (null != insRow["VAT_YMD"] && !String.IsNullOrEmpty(insRow["VAT_YMD"].ToString()))//일때 날짜 변경
                     {
                         insRow["VAT_YMD"] = Common.StringToDateTime(insRow["VAT_YMD"].ToString()).ToString(Common.getDateTimeFormat());
-                        if (!htCustormer.ContainsKey(insRow["CHITDETAIL_CD"].ToString() as string)) {
+                        if (!htCustormer.ContainsKey(insRow["CHITDETAIL_CD"].ToString())) {
                             string[] tempBuf = new string[4];
                             if (insRow["VAT_CHIT_NO"].ToString() != "") {
                                 tempBuf[0] = insRow["VAT_CHIT_NO"].ToString();

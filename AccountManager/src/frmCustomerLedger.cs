@@ -176,25 +176,25 @@ namespace AccountManager
                         }
                         else
                             accName = Common.GetAccCode(acc.ToInt32(), "VIET");
-                        ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}({2})", BaseSingleton<LanguageManager>.Instance.getLanguage("ACC", true), acc, accName);
+                        BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}({2})", BaseSingleton<LanguageManager>.Instance.getLanguage("ACC", true), acc, accName);
                     }
                     else
                     {
                         //만일 ALL이라면.. "ALL"..
-                        ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("ACC", true), BaseSingleton<LanguageManager>.Instance.getLanguage("ALL", true));
+                        BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("ACC", true), BaseSingleton<LanguageManager>.Instance.getLanguage("ALL", true));
                     }
 
                     //단위(VND, USD...)
                     if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
                     {
-                        ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[1] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
+                        BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[1] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                     }
                     else
                     {
                         // Mixed mode shows the unit as "VND/" followed by the foreign code. For
                         // example, with a foreign code of USD this gives "VND/USD".
                         string fc = displayCurrency.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + displayCurrency.FC_TYPE : displayCurrency.FC_TYPE;
-                        ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[1] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), fc);
+                        BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[1] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), fc);
                     }
 
                     #region 보고서 데이터 세팅..
