@@ -253,16 +253,16 @@ namespace AccountManager
                 // carried-over-summary caption and [2] the page-summary caption.
                 ValvaVio.ReportManager.Instance._rptStruct._oETCData = new object[3];
                 if (dc.DCWayCode == DisplayCurrencyWay.VND)
-                    ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT"));
+                    ValvaVio.ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT"));
                 else
                 {
                     // In BOTH mode the unit reads "VND/" followed by the FC type. In FC-only mode
                     // it is the FC type alone.
                     string Unit = dc.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
-                    ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), Unit);
+                    ValvaVio.ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), Unit);
                 }
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[1] = LanguageManager.Instance.getLanguage("SUMMARY_PRE_PAGE");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[2] = LanguageManager.Instance.getLanguage("SUMMARY_ON_PAGE");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[1] = LanguageManager.Instance.getLanguage("SUMMARY_PRE_PAGE");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[2] = LanguageManager.Instance.getLanguage("SUMMARY_ON_PAGE");
                 ValvaVio.ReportManager.Instance._rptStruct._totalStr = string.Format("{0}", LanguageManager.Instance.getLanguage("lblTOTAL"));
 
                 ValvaVio.ReportManager.Instance._rptStruct.dsLocationFields = new DataSet();
@@ -370,7 +370,7 @@ namespace AccountManager
             {
                 string COMCD = grdView.GetRowCellValue(grdView.FocusedRowHandle, "CHIT_CD").ToString();
 
-                string islock = (e.Value as object).ToString();
+                string islock = e.Value.ToString();
 
                 string query = string.Format("UPDATE chitinfo set IS_LOCK = '{0}' WHERE CHIT_CD  = '{1}' AND (ISDEL IS NULL OR ISDEL != '1')", islock.Replace("'", "''"), COMCD.Replace("'", "''"));
 
@@ -1340,7 +1340,7 @@ namespace AccountManager
                 if (col1.FieldName.IndexOf("LATEST_YMD1") > -1)
                 {
                     grdView2.Columns["LATEST_YMD1"].DisplayFormat.FormatString = "d";
-                    grdView2.Columns["LATEST_YMD1"].DisplayFormat.Format = (IFormatProvider)AM_CommonAPI.GetDateTimeFormat();
+                    grdView2.Columns["LATEST_YMD1"].DisplayFormat.Format = AM_CommonAPI.GetDateTimeFormat();
                 }
 
 

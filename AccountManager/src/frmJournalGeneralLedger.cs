@@ -178,10 +178,10 @@ namespace AccountManager
                     // Slot 0 is the unit label, 1 and 2 are page summary captions, 3 is the
                     // display currency.
                     ReportManager.Instance._rptStruct._oETCData = new object[4];
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[3] = dc;
+                    ReportManager.Instance._rptStruct._oETCData[3] = dc;
                     if (dc.DCWayCode == DisplayCurrencyWay.VND)
                     {
-                        ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND",
+                        ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND",
                                                                                         LanguageManager.Instance.getLanguage(
                                                                                             "lblUNIT", true));
                     }
@@ -189,12 +189,12 @@ namespace AccountManager
                     {
                         // Mixed mode shows both, for example "VND/USD" when FC_TYPE is USD.
                         string unit = dc.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
-                        ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}",
+                        ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}",
                                                                                         LanguageManager.Instance.getLanguage(
                                                                                             "lblUNIT", true), unit);
                     }
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = LanguageManager.Instance.getLanguage("SUMMARY_PRE_PAGE",true);
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[2] = LanguageManager.Instance.getLanguage("SUMMARY_ON_PAGE", true);
+                    ReportManager.Instance._rptStruct._oETCData[1] = LanguageManager.Instance.getLanguage("SUMMARY_PRE_PAGE",true);
+                    ReportManager.Instance._rptStruct._oETCData[2] = LanguageManager.Instance.getLanguage("SUMMARY_ON_PAGE", true);
                     ReportManager.Instance._rptStruct._totalStr = string.Format("{0}", LanguageManager.Instance.getLanguage("lblTOTAL", true));
                     ReportManager.Instance._rptStruct.dsLocationFields = new DataSet();
 

@@ -499,7 +499,7 @@ namespace AccountManager
             //마감 여부 확인
             if (Common._bCheckClosing)
             {
-                ((DevExpress.XtraGrid.GridControl)gridControl).DataSource = null;
+                gridControl.DataSource = null;
                 BaseSingleton<Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("ClosingMonthStatus", true), BaseSingleton<LanguageManager>.Instance.getLanguage("AccountManager", true), MessageBoxExButton.Confirm);
                 bClosingMonth = true;
             }
