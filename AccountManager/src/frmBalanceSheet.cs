@@ -254,19 +254,19 @@ namespace AccountManager
 
                 if (dc.DCWayCode == DisplayCurrencyWay.VND)
                 {
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND"
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND"
                                 , Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT"));
                 }
                 if (dc.DCWayCode == DisplayCurrencyWay.FC)
                 {
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}"
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}"
                                 , Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT")
                                 , dc.FC_TYPE);
                 }
 
                 if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND/{1}"
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND/{1}"
                                 , Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT")
                                 , dc.FC_TYPE);
                 }
@@ -1309,7 +1309,7 @@ namespace AccountManager
                         // element.
                         frmAccountDetailLedger finm = new frmAccountDetailLedger(accCD[0]
                             , (DateTime)ucDate31.getResult()[1], (DateTime)ucDate31.getResult()[2]
-                            , false, (List<string>)null, true, this.ucFCType1.getResult(), accCD[1])
+                            , false, null, true, this.ucFCType1.getResult(), accCD[1])
                             {
                                 WindowState = FormWindowState.Normal,
                                 ShowInTaskbar = true

@@ -164,7 +164,7 @@ namespace AccountManager
 
                 BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[1];
                 stDisplayCurrency dc = displayCurrencyInGrid;
-                ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format(
+                BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format(
                     dc.DCWayCode == DisplayCurrencyWay.VND ? "{0} : VND" : dc.DCWayCode == DisplayCurrencyWay.FC ? "{0} : {1}" : "{0} : VND/{1}",
                     BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT"), dc.FC_TYPE);
 

@@ -182,17 +182,17 @@ namespace AccountManager
                 stDisplayCurrency dc = displayCurrencyInGrid;
                 if (dc.DCWayCode == DisplayCurrencyWay.VND)
                 {
-                    ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
+                    BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                 }
                 else if (dc.DCWayCode == DisplayCurrencyWay.FC)
                 {
-                    ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}",
+                    BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}",
                         BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dc.FC_TYPE);
 
                 }
                 else if (dc.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
-                    ((object[])BaseSingleton<ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND/{1}",
+                    BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND/{1}",
                         BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dc.FC_TYPE);
                 }
                 if (ucGridNavBar1.getResult_Chk("langPrintDate")) Common.isPrintDate = true;
@@ -984,7 +984,7 @@ namespace AccountManager
                 return;
             }
          
-            frmAccountDetailLedger frm = new frmAccountDetailLedger(account_code, (DateTime)(ucDate31.getResult()[1]), (DateTime)(ucDate31.getResult()[2]), false, (List<string>)null, true, ucFCType1.getResult(), "");
+            frmAccountDetailLedger frm = new frmAccountDetailLedger(account_code, (DateTime)(ucDate31.getResult()[1]), (DateTime)(ucDate31.getResult()[2]), false, null, true, ucFCType1.getResult(), "");
             frm.WindowState = FormWindowState.Normal;
             frm.ShowInTaskbar = true;
 

@@ -77,7 +77,7 @@ namespace AccountManager
 
         protected override DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter()
         {
-            return new MyFormPainter(this, (DevExpress.Skins.ISkinProvider)base.LookAndFeel);
+            return new MyFormPainter(this, base.LookAndFeel);
         }
 
         private void initGridView()
@@ -143,11 +143,11 @@ namespace AccountManager
                 // The unit line in the report header follows the currency display from the last
                 // search, not the current selection in ucFCType1.
                 if (result.DCWayCode == DisplayCurrencyWay.VND)
-                    ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND", LanguageManager.GetInstance().getLanguage("lblUNIT", true));
+                    ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData[0] = String.Format("{0} : VND", LanguageManager.GetInstance().getLanguage("lblUNIT", true));
                 else if (result.DCWayCode == DisplayCurrencyWay.FC)
-                    ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : {1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
+                    ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData[0] = String.Format("{0} : {1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
                 else if (result.DCWayCode == DisplayCurrencyWay.VND_FC)
-                    ((object[])ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND/{1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
+                    ValvaVio.ReportManager.GetInstance()._rptStruct._oETCData[0] = String.Format("{0} : VND/{1}", LanguageManager.GetInstance().getLanguage("lblUNIT", true), result.FC_TYPE);
 
 
                 ValvaVio.ReportManager.GetInstance().SetReportData(Common.StringToShortDateString(Common.DateTimeToString(fromDate)), Common.StringToShortDateString(Common.DateTimeToString(toDate)), ValvaVio.ReportCode.IncomingStatementReport);
