@@ -1089,7 +1089,7 @@ namespace AccountManager
 
                 mru.BeginInvoke((MethodInvoker)delegate()
                 {
-                    (mru as BaseEdit).SendKey(shiftTab);
+                    mru.SendKey(shiftTab);
                 });
             }
         }

@@ -85,7 +85,7 @@ namespace AccountManager {
                     break;
                 }
                 ReportManager.Instance._rptStruct._oETCData = new object[1];
-                ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT"));
+                ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND", LanguageManager.Instance.getLanguage("lblUNIT"));
                 ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtpStDate)),
                                                      Common.StringToShortDateString(Common.DateTimeToString(dtpEndDate)), ReportCode.GeneralReportExcel_frmGeneralReport);
             } catch (Exception e) {
@@ -701,7 +701,7 @@ namespace AccountManager {
         public void grdView_Layout(object sender, System.EventArgs e) {
             if (grdView.IsFindPanelVisible) {
                 FindControl item2 = gridControl.Controls.OfType<FindControl>().FirstOrDefault();
-                DevExpress.XtraLayout.LayoutControl layoutControl = (DevExpress.XtraLayout.LayoutControl)(item2.Controls[0] as DevExpress.XtraLayout.LayoutControl);
+                DevExpress.XtraLayout.LayoutControl layoutControl = item2.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 // The search box is found by its position in the find panel's layout, as the third
                 // item.
                 DevExpress.XtraEditors.MRUEdit searchEdit = ((layoutControl.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as DevExpress.XtraEditors.MRUEdit);

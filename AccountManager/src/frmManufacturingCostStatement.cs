@@ -135,7 +135,7 @@ namespace AccountManager
                 {
                     Common.SetCountry(cultureName);
 
-                    DevExpress.XtraGrid.Views.Grid.GridView grid2 = ((GridControl)ReportManager.getInstance().Preview.gridControl).DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
+                    DevExpress.XtraGrid.Views.Grid.GridView grid2 = ReportManager.getInstance().Preview.gridControl.DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
                     // The handler is attached on every print, and the preview grid is shared through
                     // ReportManager. Any earlier attachment is removed first so handlers do not stack.
                     grid2.RowStyle -= grdViewPrint_RowStyle;
@@ -153,7 +153,7 @@ namespace AccountManager
                 }
                 else
                 {
-                    DevExpress.XtraGrid.Views.Grid.GridView grid2 = ((GridControl)ReportManager.getInstance().Preview.gridControl).DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
+                    DevExpress.XtraGrid.Views.Grid.GridView grid2 = ReportManager.getInstance().Preview.gridControl.DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
                     grid2.RowStyle -= grdViewPrint_RowStyle;
                     grid2.RowStyle += grdViewPrint_RowStyle;
                     _printView = grid2;
@@ -176,15 +176,15 @@ namespace AccountManager
                 // leaves the slot null.
                 if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND)
                 {
-                    ((object[])ReportManager.getInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND", LanguageManager.getInstance().getLanguage("lblUNIT"));
+                    ReportManager.getInstance()._rptStruct._oETCData[0] = String.Format("{0} : VND", LanguageManager.getInstance().getLanguage("lblUNIT"));
                 }
                 if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.FC)
                 {
-                    ((object[])ReportManager.getInstance()._rptStruct._oETCData)[0] = String.Format("{0} : {1}", LanguageManager.getInstance().getLanguage("lblUNIT"), displayCurrencyInGrid.FC_TYPE);
+                    ReportManager.getInstance()._rptStruct._oETCData[0] = String.Format("{0} : {1}", LanguageManager.getInstance().getLanguage("lblUNIT"), displayCurrencyInGrid.FC_TYPE);
                 }
                 if (displayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC)
                 {
-                    ((object[])ReportManager.getInstance()._rptStruct._oETCData)[0] = String.Format("{0} : VND/{1}", LanguageManager.getInstance().getLanguage("lblUNIT"), displayCurrencyInGrid.FC_TYPE);
+                    ReportManager.getInstance()._rptStruct._oETCData[0] = String.Format("{0} : VND/{1}", LanguageManager.getInstance().getLanguage("lblUNIT"), displayCurrencyInGrid.FC_TYPE);
                 }
                 if (ucGridNavBar1.getResult_Chk("langPrintDate")) Common.isPrintDate = true;
                 else Common.isPrintDate = false;

@@ -142,18 +142,18 @@ namespace AccountManager
 
                 stDisplayCurrency dc = displayCurrencyInGrid;
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[5];
-                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[3] = dc;
-                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[4] = lsACCRoot;
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[3] = dc;
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[4] = lsACCRoot;
 
                 if (dc.DCWayCode == DisplayCurrencyWay.VND)
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                 else
                 {
                     string currencyUnit = dc.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + dc.FC_TYPE : dc.FC_TYPE;
-                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), currencyUnit);
+                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), currencyUnit);
                 }
-                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("SUMMARY_PRE_PAGE", true);
-                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[2] = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("SUMMARY_ON_PAGE", true);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[1] = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("SUMMARY_PRE_PAGE", true);
+                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[2] = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("SUMMARY_ON_PAGE", true);
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._totalStr = string.Format("{0}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblTOTAL", true));
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct.dsLocationFields = new DataSet();
                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(date_begin)), Common.StringToShortDateString(Common.DateTimeToString(date_end)), ValvaVio.ReportCode.DailyAccountReport);

@@ -1024,7 +1024,7 @@ namespace AccountManager
                 ucGridNavBar1.addColumnVisible("LASTYEARMONEY_USD");
             }
 
-            int[] widths = (int[])BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PROFIT_LOSS, view.Name);
+            int[] widths = BaseSingleton<UserGridColumnWidthInfo>.Instance.getGridColumnWidthInfo(AccessMenuCode.PROFIT_LOSS, view.Name);
 
             foreach (GridColumn gc in view.Columns)
             {
