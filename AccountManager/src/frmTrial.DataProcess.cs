@@ -244,9 +244,9 @@ namespace AccountManager
                 // Each dictionary is keyed by every column whose name contains "Deb" or "Cdt".
                 // That covers the local and foreign-currency opening, period and closing columns,
                 // all starting at 0.
-                if (column.ColumnName.IndexOf("Deb") > -1 || column.ColumnName.IndexOf("Cdt") > -1) pDC1.Add(column.ColumnName, (double)0);
-                if (column.ColumnName.IndexOf("Deb") > -1 || column.ColumnName.IndexOf("Cdt") > -1) pDC2.Add(column.ColumnName, (double)0);
-                if (column.ColumnName.IndexOf("Deb") > -1 || column.ColumnName.IndexOf("Cdt") > -1) pDC3.Add(column.ColumnName, (double)0);
+                if (column.ColumnName.IndexOf("Deb") > -1 || column.ColumnName.IndexOf("Cdt") > -1) pDC1.Add(column.ColumnName, 0);
+                if (column.ColumnName.IndexOf("Deb") > -1 || column.ColumnName.IndexOf("Cdt") > -1) pDC2.Add(column.ColumnName, 0);
+                if (column.ColumnName.IndexOf("Deb") > -1 || column.ColumnName.IndexOf("Cdt") > -1) pDC3.Add(column.ColumnName, 0);
             }
 
             // Sorting by code descending puts every child before its parent, for example "13111"

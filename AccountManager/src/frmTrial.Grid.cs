@@ -32,7 +32,7 @@ namespace AccountManager
             DateTime fromDate = (DateTime)ucDate11.getResult()[0];
             DateTime toDate = (DateTime)ucDate11.getResult()[1];
 
-            ((System.Collections.CollectionBase)(grdView.Bands)).Clear();
+            grdView.Bands.Clear();
             DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandAccCD = grdView.Bands.Add();
             gridBandAccCD.Caption = LanguageManager.Instance.getLanguage("ACC_CD", true);
             gridBandAccCD.AppearanceHeader.Font = new Font(Common.GetFontFamily(), gridBandAccCD.AppearanceHeader.Font.Size); 

@@ -199,14 +199,14 @@ namespace AccountManager
                 ReportManager.Instance._rptStruct._oETCData = new object[1];
                 if (localdisplayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND)
                 {
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), "VND");
+                    ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), "VND");
                 }
                 else
                 {
                     // Converted mode shows both currencies, e.g. "VND/USD"; other modes show just
                     // the foreign type.
                     string curr = localdisplayCurrencyInGrid.DCWayCode == DisplayCurrencyWay.VND_FC ? "VND/" + localdisplayCurrencyInGrid.FC_TYPE : localdisplayCurrencyInGrid.FC_TYPE;
-                    ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), curr);
+                    ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", LanguageManager.Instance.getLanguage("lblUNIT"), curr);
                 }
 
                 bool _IsPrintDateEnable = ucGridNavBar1.getResult_Chk("langPrintDate");

@@ -337,7 +337,7 @@ namespace AccountManager
                     BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[1];
                     if (displayCurrency.DCWayCode == DisplayCurrencyWay.VND)
                     {
-                        ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), "VND");
+                        BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), "VND");
                     }
                     else
                     {
@@ -345,7 +345,7 @@ namespace AccountManager
                         // just the foreign currency code otherwise. For example, with FC_TYPE
                         // "USD" it shows "VND/USD" or "USD".
                         string unit = (displayCurrency.DCWayCode == DisplayCurrencyWay.VND) ? ("VND/" + displayCurrency.FC_TYPE) : displayCurrency.FC_TYPE;
-                        ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), unit);
+                        BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), unit);
                     }
                     BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(from)), Common.StringToShortDateString(Common.DateTimeToString(to)), ValvaVio.ReportCode.DailyAccountReport);
                 }

@@ -464,7 +464,7 @@ namespace AccountManager
             {
                 ViewColumnFilterInfo info = infos[i];
                 GridColumn col = view.Columns[info.Column.FieldName];
-                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, (info.Filter.Value as object));
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
@@ -720,7 +720,7 @@ namespace AccountManager
             {
                 ViewColumnFilterInfo info = infos[i];
                 GridColumn col = view.Columns[info.Column.FieldName];
-                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, (info.Filter.Value as object));
+                if (col != null) view.SetRowCellValue(GridControl.AutoFilterRowHandle, col, info.Filter.Value);
             }
         }
 
