@@ -333,9 +333,9 @@ namespace AccountManager
                                 // Slots 1 to 3 stay null for this report. Slot 0 is the currency
                                 // caption, and slots 4 and 5 hold the end month and year as text.
                                 Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[6];
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblmonetary"), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("UNIT_VN"));
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[4] = dtpToValue.Month.ToString("D2"); //End Date month
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[5] = dtpToValue.Year.ToString(); //End Date year
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblmonetary"), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("UNIT_VN"));
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[4] = dtpToValue.Month.ToString("D2"); //End Date month
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[5] = dtpToValue.Year.ToString(); //End Date year
 
                                 vtVATNotification.getData(Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl);
                                 Common.ShowWaitForm(this);
@@ -362,11 +362,11 @@ namespace AccountManager
                                 string sAdditionalString2 = string.Format("{0}: [33]=[31]", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TIL_TLSIGN_EA03"));
                                 string sAdditionalString3 = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TIL_TLSIGN_EA03");
 
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] = sAdditionalString1;
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[2] = sAdditionalString2;
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[3] = sAdditionalString3;
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[4] = dtpFromValue;
-                                ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[5] = dtpToValue;
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[1] = sAdditionalString1;
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[2] = sAdditionalString2;
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[3] = sAdditionalString3;
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[4] = dtpFromValue;
+                                Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[5] = dtpToValue;
 
                                 // The sales item was given the default MenuData code minus 1 when
                                 // the list was built, and the purchase item minus 2. This
@@ -384,7 +384,7 @@ namespace AccountManager
                                     {
                                         _reportCode = ValvaVio.ReportCode.MENU_ETAX_VAT_1_A;
                                     }
-                                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = "SELL";
+                                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = "SELL";
                                     // The sales data is loaded into the shared preview grid after
                                     // slot 0 is set. In the purchase branch below, slot 0 is set
                                     // after the data is loaded.
@@ -402,7 +402,7 @@ namespace AccountManager
                                     frmVatList vatTNLTData = new frmVatList(dtpFromValue, dtpToValue, "BUY");
 
                                     vatTNLTData.getDataToExportExcel(Utils.BaseSingleton<ValvaVio.ReportManager>.Instance.Preview.gridControl);
-                                    ((object[])Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = "BUY";
+                                    Utils.BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = "BUY";
                                     Common.ShowWaitForm(this);
                                     memoEdit.Text += " -> " + btnFinishMessage + "\r\n";
                                     progressBarControl.Position = (iV2 = iV2 + 1) * 100 / nSetProcessBar;

@@ -924,8 +924,8 @@ namespace AccountManager
                 var layoutControl = control.Controls[0] as DevExpress.XtraLayout.LayoutControl;
                 var editor = (layoutControl.Items[2] as DevExpress.XtraLayout.LayoutControlItem).Control as MRUEdit;
 
-                (editor as Control).PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
-                (editor as Control).PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
+                editor.PreviewKeyDown -= new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
+                editor.PreviewKeyDown += new PreviewKeyDownEventHandler(mru_PreviewKeyDown);
             }
         }
 

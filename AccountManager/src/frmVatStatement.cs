@@ -110,10 +110,10 @@ namespace AccountManager
                 // Only slots 0, 4 and 5 of the six report extras are filled: the currency caption,
                 // then the two-digit end month and the end year.
                 ReportManager.Instance._rptStruct._oETCData = new object[6];
-                ((Object[])ReportManager.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}",
+                ReportManager.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}",
                     LanguageManager.Instance.getLanguage("lblmonetary", true), LanguageManager.Instance.getLanguage("UNIT_VN", true));
-                ((Object[])ReportManager.Instance._rptStruct._oETCData)[4] = endYear.Month.ToString("D2");
-                ((Object[])ReportManager.Instance._rptStruct._oETCData)[5] = endYear.Year.ToString();
+                ReportManager.Instance._rptStruct._oETCData[4] = endYear.Month.ToString("D2");
+                ReportManager.Instance._rptStruct._oETCData[5] = endYear.Year.ToString();
                 if (Common.sVATMethodType == "1")
                 {
                     ReportManager.Instance.SetReportData(
