@@ -973,7 +973,7 @@ namespace AccountManager
                 // it.
                 if (gridView.RowCount > 0)
                 {
-                    DataRowView row = (DataRowView)(gridView as GridView).GetRow(0);
+                    DataRowView row = (DataRowView)gridView.GetRow(0);
 
                     if (null != row)
                     {
@@ -1506,7 +1506,7 @@ namespace AccountManager
 
                             foreach (DataRow dRow in dRows)
                             {
-                                DataRow drDetail = dRow as DataRow;
+                                DataRow drDetail = dRow;
                                 vat += StringEx.ToDouble(drDetail["VAT_AMOUNT"].ToString());
                                 payment += StringEx.ToDouble(drDetail["PAYMENT_AMOUNT"].ToString());
                             }
@@ -1527,7 +1527,7 @@ namespace AccountManager
 
                             foreach (DataRow dRow in dRows)
                             {
-                                DataRow drDetail = dRow as DataRow;
+                                DataRow drDetail = dRow;
                                 vat += StringEx.ToDouble(drDetail["VAT_AMOUNT_FC"].ToString());
                                 payment += StringEx.ToDouble(drDetail["PAYMENT_AMOUNT_FC"].ToString());
                             }

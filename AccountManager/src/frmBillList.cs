@@ -111,15 +111,15 @@ namespace AccountManager
                 stDisplayCurrency dcObj = displayCurrencyInGrid;
                 if (dcObj.DCWayCode == DisplayCurrencyWay.VND)
                 {
-                    ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
+                    BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true));
                 }
                 else if (dcObj.DCWayCode == DisplayCurrencyWay.FC)
                 {
-                    ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dcObj.FC_TYPE);
+                    BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dcObj.FC_TYPE);
                 }
                 else
                 {
-                    ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : VND/{1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dcObj.FC_TYPE);
+                    BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : VND/{1}", BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true), dcObj.FC_TYPE);
                 }
 
                 BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(dtFrom)), Common.StringToShortDateString(Common.DateTimeToString(dtTo)), ValvaVio.ReportCode.BillListExcel_frmBillList);
@@ -408,7 +408,7 @@ namespace AccountManager
             DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo[] vFilterInfos = new DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo[view.ActiveFilter.Count];
             for (int i = 0; i < view.ActiveFilter.Count; i++)
             {
-                DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo item = (view as DevExpress.XtraGrid.Views.Base.ColumnView).ActiveFilter[i];
+                DevExpress.XtraGrid.Views.Base.ViewColumnFilterInfo item = view.ActiveFilter[i];
                 vFilterInfos[i] = item;
             }
             // Row processing writes into the DataTable itself, so calling it a second time on the

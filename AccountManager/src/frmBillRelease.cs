@@ -1276,7 +1276,7 @@ namespace AccountManager
 		{
 			if (this.grdView.IsFindPanelVisible)
 			{
-				FindControl fc = ((FindControl)this.gridControl.Controls.OfType<FindControl>().FirstOrDefault());
+				FindControl fc = this.gridControl.Controls.OfType<FindControl>().FirstOrDefault();
 
 				LayoutControl lc = fc.Controls[0] as LayoutControl;
 				MRUEdit mru = (lc.Items[2] as LayoutControlItem).Control as MRUEdit;

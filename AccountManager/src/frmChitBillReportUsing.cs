@@ -142,26 +142,26 @@ namespace AccountManager
                 // The report reads these 20 captions by position, so the slot order must stay in
                 // step with the report layout. Slot 19 joins two captions with a space.
                 ValvaVio.ReportManager.Instance._rptStruct._oETCData = new object[20];
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[0] = LanguageManager.Instance.getLanguage("MsgOrgIndName");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[1] = LanguageManager.Instance.getLanguage("lbl_TaxCode");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[2] = LanguageManager.Instance.getLanguage("rpt_txtaddress");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[3] = LanguageManager.Instance.getLanguage("STT");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[4] = LanguageManager.Instance.getLanguage("IMENU_MSG18");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[5] = LanguageManager.Instance.getLanguage("IMENU_MSG34");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[6] = LanguageManager.Instance.getLanguage("IMENU_MSG38");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[7] = LanguageManager.Instance.getLanguage("IMENU_MSG40");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[8] = LanguageManager.Instance.getLanguage("IMENU_MSG35");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[9] = LanguageManager.Instance.getLanguage("IMENU_MSG36");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[10] = LanguageManager.Instance.getLanguage("IMENU_MSG37");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[11] = LanguageManager.Instance.getLanguage("MsgInclude");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[12] = LanguageManager.Instance.getLanguage("IMENU_MSG39");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[13] = LanguageManager.Instance.getLanguage("btndelete");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[14] = LanguageManager.Instance.getLanguage("IMENU_MSG25");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[15] = LanguageManager.Instance.getLanguage("btncancel2");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[16] = LanguageManager.Instance.getLanguage("MsgLegalRep");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[17] = LanguageManager.Instance.getLanguage("MsgReportDate");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[18] = LanguageManager.Instance.getLanguage("txtprepared");
-                ((object[])ValvaVio.ReportManager.Instance._rptStruct._oETCData)[19] = string.Format("{0} {1}",LanguageManager.Instance.getLanguage("txtcalunit"),LanguageManager.Instance.getLanguage("txt_No"));
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[0] = LanguageManager.Instance.getLanguage("MsgOrgIndName");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[1] = LanguageManager.Instance.getLanguage("lbl_TaxCode");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[2] = LanguageManager.Instance.getLanguage("rpt_txtaddress");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[3] = LanguageManager.Instance.getLanguage("STT");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[4] = LanguageManager.Instance.getLanguage("IMENU_MSG18");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[5] = LanguageManager.Instance.getLanguage("IMENU_MSG34");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[6] = LanguageManager.Instance.getLanguage("IMENU_MSG38");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[7] = LanguageManager.Instance.getLanguage("IMENU_MSG40");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[8] = LanguageManager.Instance.getLanguage("IMENU_MSG35");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[9] = LanguageManager.Instance.getLanguage("IMENU_MSG36");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[10] = LanguageManager.Instance.getLanguage("IMENU_MSG37");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[11] = LanguageManager.Instance.getLanguage("MsgInclude");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[12] = LanguageManager.Instance.getLanguage("IMENU_MSG39");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[13] = LanguageManager.Instance.getLanguage("btndelete");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[14] = LanguageManager.Instance.getLanguage("IMENU_MSG25");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[15] = LanguageManager.Instance.getLanguage("btncancel2");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[16] = LanguageManager.Instance.getLanguage("MsgLegalRep");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[17] = LanguageManager.Instance.getLanguage("MsgReportDate");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[18] = LanguageManager.Instance.getLanguage("txtprepared");
+                ValvaVio.ReportManager.Instance._rptStruct._oETCData[19] = string.Format("{0} {1}",LanguageManager.Instance.getLanguage("txtcalunit"),LanguageManager.Instance.getLanguage("txt_No"));
 
                 ValvaVio.ReportManager.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(startDate)), Common.StringToShortDateString(Common.DateTimeToString(endDate)),ValvaVio.ReportCode.BillReportUsing);
 
