@@ -181,7 +181,7 @@ namespace AccountManager
                         DataRow dr = dsVAT.Tables[0].Rows[0];
                         string CHITDETAIL_CD = dr["CHITDETAIL_CD"].ToString();
 
-                        frmFixedAssetManager frmFixedAssetManager = new frmFixedAssetManager(selectedFa_cd, grdView as GridView, 입력상태.수정, "", "", CHITDETAIL_CD);
+                        frmFixedAssetManager frmFixedAssetManager = new frmFixedAssetManager(selectedFa_cd, grdView, 입력상태.수정, "", "", CHITDETAIL_CD);
                         if (null == frmFixedAssetManager) return;
 
                         if (frmFixedAssetManager.ShowDialog() == DialogResult.OK)
@@ -1296,7 +1296,7 @@ namespace AccountManager
                             CHITDETAIL_CD = dr["CHITDETAIL_CD"].ToString();
                         }
 
-                        frmFixedAssetManager frmFixedAssetManager = new frmFixedAssetManager(selectedFa_cd, grdView as GridView, 입력상태.수정, VAT_CHIT_NO, VAT_YMD, CHITDETAIL_CD);
+                        frmFixedAssetManager frmFixedAssetManager = new frmFixedAssetManager(selectedFa_cd, grdView, 입력상태.수정, VAT_CHIT_NO, VAT_YMD, CHITDETAIL_CD);
                         if (null == frmFixedAssetManager) return;
 
                         if (frmFixedAssetManager.ShowDialog() == DialogResult.OK)
@@ -1321,7 +1321,7 @@ namespace AccountManager
                                 VAT_YMD = dr["VAT_YMD"].ToString();
                                 CHITDETAIL_CD = dr["CHITDETAIL_CD"].ToString();
 
-                                frmFixedAssetManager frmFixedAssetManager = new frmFixedAssetManager(selectedFa_cd, grdView as GridView, 입력상태.수정, VAT_CHIT_NO, VAT_YMD, CHITDETAIL_CD);
+                                frmFixedAssetManager frmFixedAssetManager = new frmFixedAssetManager(selectedFa_cd, grdView, 입력상태.수정, VAT_CHIT_NO, VAT_YMD, CHITDETAIL_CD);
                                 if (null == frmFixedAssetManager) return;
 
                                 if (frmFixedAssetManager.ShowDialog() == DialogResult.OK)

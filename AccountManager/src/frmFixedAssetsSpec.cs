@@ -157,7 +157,7 @@ namespace AccountManager
                 else
                    title = string.Format("{0}", BaseSingleton<LanguageManager>.Instance.getLanguage("TSFixedAssetsSpec"));
                 
-                (BaseSingleton<ReportManager>.Instance._rptStruct._oETCData as object[])[0] = title;
+                BaseSingleton<ReportManager>.Instance._rptStruct._oETCData[0] = title;
 
                // The search date goes to the report as a short date string.
                BaseSingleton<ReportManager>.Instance.SetReportData(Common.StringToShortDateString(Common.DateTimeToString(applyDate)), ReportCode.FixedAssetsSpecExcel_frmFixedAssetsSpec, false);

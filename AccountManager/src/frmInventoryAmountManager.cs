@@ -85,8 +85,8 @@ namespace AccountManager
                 // Four slots are made but only the first two are filled here, with the current
                 // percent and name text.
                 ReportManager.Instance._rptStruct._oETCData = new object[4];
-                ((object[])ReportManager.Instance._rptStruct._oETCData)[0] = txtProductKindPercent.Text;
-                ((object[])ReportManager.Instance._rptStruct._oETCData)[1] = txtProductKindNM.Text;
+                ReportManager.Instance._rptStruct._oETCData[0] = txtProductKindPercent.Text;
+                ReportManager.Instance._rptStruct._oETCData[1] = txtProductKindNM.Text;
 
                 ReportManager.Instance.SetReportDataManagement(ReportCode.InventoryAmountManagerExcel_frmInventoryAmountManager, DateTime.Now.ToShortDateString());
             }

@@ -444,7 +444,7 @@ namespace AccountManager
         /// </summary>
         protected override FormPainter CreateFormBorderPainter()
         {
-            return new Utils.MyFormPainter(this, this.LookAndFeel as ISkinProvider);
+            return new Utils.MyFormPainter(this, this.LookAndFeel);
         }
 
         /// <summary>

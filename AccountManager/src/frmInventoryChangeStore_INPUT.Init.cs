@@ -487,7 +487,7 @@ namespace AccountManager
             {
                 for (int i = 0; i < columnListStoreChange.Count; i++)
                 {
-                    GridColumn gc = (GridColumn)grdView.Columns.ColumnByFieldName(columnListStoreChange[i]);
+                    GridColumn gc = grdView.Columns.ColumnByFieldName(columnListStoreChange[i]);
                     
                     if (null != gc)
                     {
@@ -512,7 +512,7 @@ namespace AccountManager
             {
                 for (int i = 0; i < columnListStoreChangeGo.Count; i++)
                 {
-                    GridColumn gc = (GridColumn)grdView.Columns.ColumnByFieldName(columnListStoreChangeGo[i]);
+                    GridColumn gc = grdView.Columns.ColumnByFieldName(columnListStoreChangeGo[i]);
 
                     if (null != gc)
                     {
@@ -530,7 +530,7 @@ namespace AccountManager
             {
                 for (int i = 0; i < columnListProductType.Count; i++)
                 {
-                    GridColumn gc = (GridColumn)grdView.Columns.ColumnByFieldName(columnListProductType[i]);
+                    GridColumn gc = grdView.Columns.ColumnByFieldName(columnListProductType[i]);
 
                     if (null != gc)
                     {
