@@ -1148,7 +1148,7 @@ namespace AccountManager
         /// </summary>
         private void grdView_RowStyle(object sender, RowStyleEventArgs e)
         {
-            if(((GridView)grdView).IsRowSelected(e.RowHandle))
+            if(grdView.IsRowSelected(e.RowHandle))
             {
                 // HighPriority makes the selected colour override other row appearance rules,
                 // since focused-cell highlighting is disabled.

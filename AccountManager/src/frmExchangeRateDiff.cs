@@ -1633,7 +1633,7 @@ namespace AccountManager
             int[] sizes = new int[grdView.Columns.Count];
             for (int i = 0; i < grdView.Columns.Count; i++)
             {
-                GridColumn col = grdView.Columns[i] as GridColumn;
+                GridColumn col = grdView.Columns[i];
                 sizes[i] = col.Width;
             }
             Utils.BaseSingleton<UserGridColumnWidthInfo>.Instance.setGridColumnWidthInfo(AccessMenuCode.EXCHANGE_RATE_DIFF, grdView.Name, sizes);

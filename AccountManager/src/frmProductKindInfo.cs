@@ -413,7 +413,7 @@ namespace AccountManager
                 // The result set here is always overwritten by the Compare call on the next line,
                 // which also returns 0 for equal values.
                 if (value1 == value2) iResult = 0;
-                iResult = Comparer.Default.Compare((object) value1, (object) value2);
+                iResult = Comparer.Default.Compare(value1, value2);
             }
             else
             {

@@ -74,7 +74,7 @@ namespace AccountManager
                             // first of the month, so the stock range runs from the month start to
                             // the chosen inventory date. Example: the 17th moves back 16 days to
                             // the 1st.
-                            string m_strDateAfter15 = Common.DateTimeToString(datestTemp.AddDays(-datestTemp.Day + (int)1));
+                            string m_strDateAfter15 = Common.DateTimeToString(datestTemp.AddDays(-datestTemp.Day + 1));
                             string m_strDateBefore = Common.DateTimeToString(datestTemp);
                             string sSPName = "";
                             if (Common.INVENTORY_TYPE == 0) //창고코드 미사용

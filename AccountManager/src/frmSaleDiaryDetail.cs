@@ -224,7 +224,7 @@ namespace AccountManager
                 // currency unit line, for example "Unit : VND/USD" in local-plus-foreign mode.
                 BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData = new object[2];
                 if (dcResult.DCWayCode == DisplayCurrencyWay.VND)
-                    ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] =
+                    BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[1] =
                     string.Format("{0} : VND",
                         BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true)
                         );
@@ -232,7 +232,7 @@ namespace AccountManager
                 {
                     string strFCandKind = dcResult.DCWayCode == DisplayCurrencyWay.VND_FC ?
                         "VND/" + dcResult.FC_TYPE : dcResult.FC_TYPE;
-                    ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[1] =
+                    BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[1] =
                     string.Format("{0} : {1}",
                     BaseSingleton<LanguageManager>.Instance.getLanguage("lblUNIT", true),
                     strFCandKind
@@ -245,19 +245,19 @@ namespace AccountManager
                 // "ALL" prints the translated "all" caption. Any other value prints the code
                 // together with its looked-up product name.
                 if (sSelPC != "ALL")
-                    ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] = string.Format("{0} : {1}({2})\n",
+                    BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] = string.Format("{0} : {1}({2})\n",
                         BaseSingleton<LanguageManager>.Instance.getLanguage("ACCDETAIL", true),
                         sSelPC,
                         Common.GetProductNM(sSelPC)
                         );
                 else
-                    ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] =
+                    BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] =
                     string.Format("{0} : {1}",
                     BaseSingleton<LanguageManager>.Instance.getLanguage("ACCDETAIL", true),
                     BaseSingleton<LanguageManager>.Instance.getLanguage("ALL", true)
                     );
 
-                ((object[])BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData)[0] +=
+                BaseSingleton<ValvaVio.ReportManager>.Instance._rptStruct._oETCData[0] +=
                     string.Empty;
 
                 BaseSingleton<ValvaVio.ReportManager>.Instance.SetReportData(
@@ -1151,7 +1151,7 @@ namespace AccountManager
             // and is never shown as a data column.
             setGroupColumn(grid, "GROUPTEXT");
 
-            GridColumn col = (GridColumn)view.Columns.ColumnByFieldName("PRODUCT_CD");
+            GridColumn col = view.Columns.ColumnByFieldName("PRODUCT_CD");
             if (null != col)
             {                
             }
@@ -1179,7 +1179,7 @@ namespace AccountManager
                     {
                         if (column.FieldName == "DESCRIPTION_" + BaseSingleton<Config>.Instance.configData.languages)
                         {
-                            GridColumn columnForSetVisible = (GridColumn)view.Columns.ColumnByFieldName(column.FieldName);
+                            GridColumn columnForSetVisible = view.Columns.ColumnByFieldName(column.FieldName);
                             if (null != columnForSetVisible)
                             {
                                 column.Visible = true;
@@ -1199,7 +1199,7 @@ namespace AccountManager
                     {
                         if (column.FieldName == "DESCRIPTION2_" + BaseSingleton<Config>.Instance.configData.languages)
                         {
-                            GridColumn columnForSetVisible = (GridColumn)view.Columns.ColumnByFieldName(column.FieldName);
+                            GridColumn columnForSetVisible = view.Columns.ColumnByFieldName(column.FieldName);
                             if (null != columnForSetVisible)
                             {
                                 column.Visible = true;
@@ -1490,7 +1490,7 @@ namespace AccountManager
 
             (sender as MRUEdit).BeginInvoke(
                     new MethodInvoker(
-                        () => ((BaseEdit)(sender as MRUEdit)).SendKey(new KeyEventArgs(Keys.Down) { Handled = true })
+                        () => (sender as MRUEdit).SendKey(new KeyEventArgs(Keys.Down) { Handled = true })
                     )
                 );
         }
