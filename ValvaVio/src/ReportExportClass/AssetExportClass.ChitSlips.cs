@@ -90,7 +90,7 @@ namespace ValvaVio.ReportExportClass
                     // The value stays between 0 and 100, so the Int16 conversion cannot overflow.
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int) Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sLHeader, i, 1, 60, string.Format("A{0}", i), true, 4, true, ExcelManagement.TextAlignType.LEFTAlign);
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRHeader, i, 7, 60, string.Format("G{0}", i), true, 2, true, ExcelManagement.TextAlignType.CENTER);
@@ -128,7 +128,7 @@ namespace ValvaVio.ReportExportClass
 
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
                     //적요
                     string[] CustomInfoArr = TopInfoConvert(row["CUSTOM_INFO"].ToString());
@@ -156,7 +156,7 @@ namespace ValvaVio.ReportExportClass
 
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
 
                     //표제목행 폰트적용
@@ -185,7 +185,7 @@ namespace ValvaVio.ReportExportClass
 
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
                   
                     //통합계정 경우
                     int nSTT = i;
@@ -218,7 +218,7 @@ namespace ValvaVio.ReportExportClass
 
                         dStatus = (++nStatus * 100) / dTotalStatus;
                         Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                        progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                        progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
                     }
 
                     // After the loop, i is the total row. It gets the same box borders as the item
@@ -270,7 +270,7 @@ namespace ValvaVio.ReportExportClass
                     i++;
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, sFooter,
                                                                                 i, 1, 0, string.Format("A{0}", i), true, 8, true, ExcelManagement.TextAlignType.LEFTAlign);
                     // Wrapping is set over both rows, the remark and the footer, so that long text
@@ -292,7 +292,7 @@ namespace ValvaVio.ReportExportClass
                     i++;
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
                     //결재정보 , 결재 위치에 대한 정보 넘피드바 회사별로 셋팅
                     if (BaseSingleton<Config>.Instance.configData.companyCD == "1666")
@@ -367,7 +367,7 @@ namespace ValvaVio.ReportExportClass
 
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
                 }  // foreach (DataRow row in dtRpt.Rows)
 
                 // Column widths are set once after all slips are written, because a width applies
@@ -429,7 +429,7 @@ namespace ValvaVio.ReportExportClass
                     // count used in dTotalStatus for the other layout.
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sLHeader, i, 1, 75.75, string.Format("A{0}", i), true, 4, true, ExcelManagement.TextAlignType.LEFTAlign);
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, rptData._sRHeader, i, 10, 75.75, string.Format("J{0}", i), true, 3, true, ExcelManagement.TextAlignType.CENTER);
@@ -466,7 +466,7 @@ namespace ValvaVio.ReportExportClass
                     i++;
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
                     //적요
                     string[] CustomInfoArr = TopInfoConvert(row["CUSTOM_INFO"].ToString());
@@ -503,7 +503,7 @@ namespace ValvaVio.ReportExportClass
 
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
                     //표제목행 폰트적용
                     excelManager._xlWorkSheet.get_Range(string.Format("A{0}:M{1}", i, i + 1)).EntireRow.Font.Bold = true;
@@ -525,7 +525,7 @@ namespace ValvaVio.ReportExportClass
                     int nWhitespace = 21;
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
                   
                     //통합계정 경우
                     int nSTT = i;
@@ -562,7 +562,7 @@ namespace ValvaVio.ReportExportClass
 
                         dStatus = (++nStatus * 100) / dTotalStatus;
                         Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                        progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                        progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
                     }
                     // After the loop, i is the total row, and it gets box borders like the item
                     // rows.
@@ -608,7 +608,7 @@ namespace ValvaVio.ReportExportClass
                     i++;
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
                     excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, sFooter,
                                                                                 i, 1, 0, string.Format("A{0}", i), true, 12, true, ExcelManagement.TextAlignType.LEFTAlign);
@@ -628,7 +628,7 @@ namespace ValvaVio.ReportExportClass
                     i++;
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
 
                     //결재정보 , 결재 위치에 대한 정보 넘피드바 회사별로 셋팅
                     if (BaseSingleton<Config>.Instance.configData.companyCD == "1666")
@@ -693,7 +693,7 @@ namespace ValvaVio.ReportExportClass
 
                     dStatus = (++nStatus * 100) / dTotalStatus;
                     Labelprogress.Text = Labelprogress.Tag + @" " + dStatus.ToString("N2") + @" %";
-                    progressBar1.Value = (int)Convert.ToInt16(dStatus.ToString("N0"));
+                    progressBar1.Value = Convert.ToInt16(dStatus.ToString("N0"));
                 }
 
                 excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 5.71, "A1");
