@@ -126,8 +126,8 @@ namespace ValvaVio.ReportExportClass
                 excelManager._xlWorkSheet.PageSetup.Zoom = 98;
 
             // The H width is set after A:G, so only column H differs, at 18.
-            excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, (double)17.29, "A:G");
-            excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, (double)18, "H1");
+            excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 17.29, "A:G");
+            excelManager._xlWorkSheet = excelManager.ExcelCellIntegrationWidth(excelManager._xlWorkSheet, 18, "H1");
 
             // A fixed animation from 10 to 100 taking about 0.9 s. It does not track real
             // progress.
