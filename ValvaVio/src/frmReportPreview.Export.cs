@@ -421,7 +421,7 @@ namespace ValvaVio
                 System.Threading.ThreadPool.SetMaxThreads(1000, 1000);
                 // The export is queued to the thread pool so the dialog returns at once and the
                 // window stays responsive. The integer argument is ignored by the callback.
-                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(ExportExcel), (object)iParam);
+                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(ExportExcel), iParam);
             }
             else
             {
@@ -444,7 +444,7 @@ namespace ValvaVio
 
                 int iParam = 0;
                 System.Threading.ThreadPool.SetMaxThreads(1000, 1000);
-                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(ExportExcelXLSX), (object)iParam);
+                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(ExportExcelXLSX), iParam);
             }
             else
             {

@@ -672,7 +672,7 @@ namespace ValvaVio
             {
                 maxLength = MaxCaption;
             }
-            this.ListColumnsLenght.Add((double)maxLength);
+            this.ListColumnsLenght.Add(maxLength);
         }
 
         public void SetColumnsWidthOnly(double Lenght)
@@ -698,7 +698,7 @@ namespace ValvaVio
                 table = this.gridControl.DataSource as DataTable;
             }
             // The entry is only the length of the column caption, ignoring the cell values.
-            this.ListColumnsLenght.Add((double)table.Columns[indexColumns].Caption.Length);
+            this.ListColumnsLenght.Add(table.Columns[indexColumns].Caption.Length);
         }
 
         public float CalculateHeaderPanelHeight(GridView gridView, Graphics graphic, Font font)
@@ -710,7 +710,7 @@ namespace ValvaVio
                 // nTotalWidth. For example, a 100-wide column in grids totalling 500, on a
                 // 750-wide page, gets 150. nTotalWidth must already hold the sum from the loop in
                 // setStypeGridControl, and pageWidth must be read, before this method runs.
-                float width = (column.Width * this.pageWidth) / ((float)this.nTotalWidth);
+                float width = (column.Width * this.pageWidth) / this.nTotalWidth;
                 float captionHeight = 0f;
                 SizeF ef = graphic.MeasureString(column.GetCaption(), font);
                 // The caption always takes at least one line, plus one more for each full column
@@ -734,7 +734,7 @@ namespace ValvaVio
             {
                 // Bands are scaled with the same column-width total and page width as the header
                 // captions, so both panels agree on how much printed room each caption has.
-                float width = (band.Width * this.pageWidth) / ((float)this.nTotalWidth);
+                float width = (band.Width * this.pageWidth) / this.nTotalWidth;
                 float captionHeight = 0f;
                 SizeF ef = graphic.MeasureString(band.Caption.ToString(), font);
                 int lineCount = 1 + ((int)(ef.Width / width));
