@@ -17,7 +17,7 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Print scale in percent; false lets FitToPagesWide/FitToPagesTall decide.</summary>
         public dynamic Zoom
         {
-            get { return ps.PagesWide > 0 || ps.PagesTall > 0 ? (object)false : ps.Scale; }
+            get { return ps.PagesWide > 0 || ps.PagesTall > 0 ? false : ps.Scale; }
             set { if (!(value is bool)) ps.AdjustTo(Arg.Int(value)); }
         }
 

@@ -150,7 +150,7 @@ namespace Microsoft.Office.Interop.Excel
                 case XLDataType.Blank: return null;
                 case XLDataType.Boolean: return v.GetBoolean();
                 case XLDataType.Number: return v.GetNumber();
-                case XLDataType.DateTime: return oleDates ? (object)v.GetDateTime().ToOADate() : v.GetDateTime();
+                case XLDataType.DateTime: return oleDates ? v.GetDateTime().ToOADate() : v.GetDateTime();
                 case XLDataType.TimeSpan: return v.GetTimeSpan().TotalDays;
                 case XLDataType.Error: return v.ToString();
                 default: return v.GetText();
@@ -226,13 +226,13 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Excel's alignment numbers (XlHAlign, Constants, or plain ints).</summary>
         public dynamic HorizontalAlignment
         {
-            get { return (int)Align.FromH(First.Style.Alignment.Horizontal); }
+            get { return Align.FromH(First.Style.Alignment.Horizontal); }
             set { Style.Alignment.Horizontal = Align.ToH(Arg.Int(value)); }
         }
 
         public dynamic VerticalAlignment
         {
-            get { return (int)Align.FromV(First.Style.Alignment.Vertical); }
+            get { return Align.FromV(First.Style.Alignment.Vertical); }
             set { Style.Alignment.Vertical = Align.ToV(Arg.Int(value)); }
         }
 
