@@ -43,7 +43,7 @@ namespace DevExpress.XtraEditors
             try
             {
                 object v = new DataTable().Compute(expression, null);
-                return v == null || v is DBNull ? null : (object)Math.Round(Convert.ToDecimal(v, CultureInfo.InvariantCulture), 10);
+                return v == null || v is DBNull ? null : Math.Round(Convert.ToDecimal(v, CultureInfo.InvariantCulture), 10);
             }
             catch (Exception) { return null; }
         }

@@ -27,7 +27,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 object v = value;
-                if (v is string) { DateTime d; v = DateTime.TryParse((string)v, out d) ? (object)d : null; }
+                if (v is string) { DateTime d; v = DateTime.TryParse((string)v, out d) ? d : null; }
                 base.EditValue = v;
             }
         }

@@ -28,7 +28,7 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateView(BarItemLink link, BarViewPlace place)
         {
             ToolStripDropDownItem view = place == BarViewPlace.ToolBar || place == BarViewPlace.StatusBar
-                ? (ToolStripDropDownItem)new ToolStripDropDownButton() : new ToolStripMenuItem();
+                ? new ToolStripDropDownButton() : new ToolStripMenuItem();
             view.DropDownOpening += (s, e) => BarMdiChildrenListItem.RefreshLists(view.DropDownItems);
             BarManager.FillItems(view.DropDownItems, itemLinks, BarViewPlace.Menu);
             return view;

@@ -126,7 +126,7 @@ namespace DevExpress.XtraGrid.Views.Base
             switch (item.SummaryType)
             {
                 case SummaryItemType.Sum: return sum;
-                case SummaryItemType.Average: return n == 0 ? (object)null : sum / n;
+                case SummaryItemType.Average: return n == 0 ? null : sum / n;
                 case SummaryItemType.Min: return min;
                 case SummaryItemType.Max: return max;
             }

@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid.Views.Base
             decimal? v = e.Sum();
             e.Skip();
             if (e.pos < e.text.Length) throw new FormatException("Unexpected '" + e.text.Substring(e.pos) + "' in " + expression);
-            return v.HasValue ? (object)v.Value : null;
+            return v.HasValue ? v.Value : null;
         }
 
         void Skip() { while (pos < text.Length && char.IsWhiteSpace(text[pos])) pos++; }
@@ -77,7 +77,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 object o = field(name);
                 if (o == null || o is DBNull) return null;
                 decimal d;
-                return decimal.TryParse(Convert.ToString(o, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : (decimal?)null;
+                return decimal.TryParse(Convert.ToString(o, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : null;
             }
             int start = pos;
             while (pos < text.Length && (char.IsDigit(text[pos]) || text[pos] == '.')) pos++;

@@ -91,7 +91,7 @@ namespace DevExpress.XtraReports.UI
             object l = Mul();
             for (;;)
             {
-                if (Accept("+")) { object r = Mul(); l = (l is string || r is string) ? (object)(Str(l) + Str(r)) : Num(l) + Num(r); }
+                if (Accept("+")) { object r = Mul(); l = (l is string || r is string) ? Str(l) + Str(r) : Num(l) + Num(r); }
                 else if (Accept("-")) l = Num(l) - Num(Mul());
                 else return l;
             }
@@ -103,7 +103,7 @@ namespace DevExpress.XtraReports.UI
             for (;;)
             {
                 if (Accept("*")) l = Num(l) * Num(Unary());
-                else if (Accept("/")) { decimal d = Num(Unary()); l = d == 0 ? (object)null : Num(l) / d; }
+                else if (Accept("/")) { decimal d = Num(Unary()); l = d == 0 ? null : Num(l) / d; }
                 else return l;
             }
         }
@@ -152,7 +152,7 @@ namespace DevExpress.XtraReports.UI
                 case "upper": return Str(a[0]).ToUpperInvariant();
                 case "lower": return Str(a[0]).ToLowerInvariant();
                 case "tostr": return Str(a[0]);
-                case "isnull": return a.Count > 1 ? (a[0] ?? a[1]) : (object)(a[0] == null);
+                case "isnull": return a.Count > 1 ? (a[0] ?? a[1]) : a[0] == null;
                 case "isnullorempty": return string.IsNullOrEmpty(Str(a[0]));
                 case "iif":
                     for (int i = 0; i + 1 < a.Count; i += 2) if (Bool(a[i])) return a[i + 1];

@@ -46,7 +46,7 @@ namespace DevExpress.XtraReports.UI
             ps.Margins = new Margins(m.Left, m.Right, top != null ? 0 : m.Top, bottom != null ? 0 : m.Bottom);
             foreach (XRLabel l in summaries) l.OnSummaryReset(EventArgs.Empty);
 
-            report.CurrentRows = report.DataSource == null ? (IList)new object[] { null } : report.GetDataRows();
+            report.CurrentRows = report.DataSource == null ? new object[] { null } : report.GetDataRows();
             report.CurrentIndex = report.CurrentRows.Count > 0 ? 0 : -1;
             PrintBand(report, top, BrickModifier.InnerPageHeader);
             PrintBand(report, Find<PageHeaderBand>(report), BrickModifier.InnerPageHeader);
@@ -175,7 +175,7 @@ namespace DevExpress.XtraReports.UI
             rb.CurrentRows = sorted.ToList();
         }
 
-        static object SortKey(object v) { return v == null || v is DBNull ? (object)string.Empty : v is IComparable ? v : Convert.ToString(v); }
+        static object SortKey(object v) { return v == null || v is DBNull ? string.Empty : v is IComparable ? v : Convert.ToString(v); }
 
         sealed class Comparer : IComparer<object>
         {
@@ -346,11 +346,11 @@ namespace DevExpress.XtraReports.UI
                 case SummaryFunc.Count:
                 case SummaryFunc.RecordNumber: return values.Count;
                 case SummaryFunc.DCount: return values.Select(v => Convert.ToString(v)).Distinct().Count();
-                case SummaryFunc.Avg: return nums.Count == 0 ? (object)null : nums.Average();
-                case SummaryFunc.DAvg: return nums.Count == 0 ? (object)null : nums.Distinct().Average();
+                case SummaryFunc.Avg: return nums.Count == 0 ? null : nums.Average();
+                case SummaryFunc.DAvg: return nums.Count == 0 ? null : nums.Distinct().Average();
                 case SummaryFunc.DSum: return nums.Distinct().Sum();
-                case SummaryFunc.Max: return nums.Count == 0 ? (object)null : nums.Max();
-                case SummaryFunc.Min: return nums.Count == 0 ? (object)null : nums.Min();
+                case SummaryFunc.Max: return nums.Count == 0 ? null : nums.Max();
+                case SummaryFunc.Min: return nums.Count == 0 ? null : nums.Min();
                 case SummaryFunc.Median:
                     {
                         if (nums.Count == 0) return null;
