@@ -633,7 +633,7 @@ namespace AMBelbevexTransfer
                         BarDockControl _ctr_child_root = _ctr_root as BarDockControl;
                         if (_ctr_child_root.Controls.Count > 0)
                         {
-                            DevExpress.XtraBars.Controls.CustomControl _customCtr = _ctr_child_root as DevExpress.XtraBars.Controls.CustomControl;
+                            DevExpress.XtraBars.Controls.CustomControl _customCtr = _ctr_child_root;
                             if (_customCtr != null)
                             {
                                 if (_customCtr.Manager != null)

@@ -325,7 +325,7 @@ namespace AccountManager
                             "ORDER BY " +
                             "    b." + strDataCode + " ;";
 
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Manager) as DataTable;
+            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Manager);
             // The id column is moved to ordinal 0 so that PopulateColumns creates it as
             // Columns[0]. That is the column the ascending sort below is set on.
             dt.Columns["id"].SetOrdinal(0);
@@ -437,7 +437,7 @@ namespace AccountManager
                 // becomes ''.
                 string strQuery = string.Format("CALL Beneficiary_Account_Management_Select({0},'{1}')", category, cbox_TrxType.EditValue);
 
-                DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company) as DataTable;
+                DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
                 grid.DataSource = dt.DefaultView;
                 g.PopulateColumns();
 
@@ -593,7 +593,7 @@ namespace AccountManager
                                                                         );
             }
 
-            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company) as DataTable;
+            DataTable dt = BaseSingleton<Net_Procedur>.Instance.executeTable(strQuery, Net_DB.Net_DB_Company);
             // Success is judged only by the procedure returning at least one row. An empty result
             // counts as a failure, with no message shown.
             if (dt.Rows.Count > 0)

@@ -137,7 +137,7 @@ namespace AccountManager
                 chk[i] = new DevExpress.XtraEditors.CheckEdit();
                 chk[i].Name = param[i].ToString();
                 chk[i].Text = LanguageManager.Instance.getLanguage(param[i].ToString());
-                chk[i].Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                chk[i].Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
                 chk[i].AutoSize = true;
                 chk[i].Width = panelCtrl_Chk.Width;
                 chk[i].CheckedChanged += new EventHandler(ucGridNavBar_CheckedChanged);
