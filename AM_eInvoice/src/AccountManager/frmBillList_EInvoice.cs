@@ -623,8 +623,8 @@ namespace AccountManager
         {
             Common.ShowWaitForm(this);
 
-            DateTime ymdBegin = (DateTime)((object[])ucDate11.getResult())[0];
-            DateTime ymdEnd = (DateTime)((object[])ucDate11.getResult())[1];
+            DateTime ymdBegin = (DateTime)ucDate11.getResult()[0];
+            DateTime ymdEnd = (DateTime)ucDate11.getResult()[1];
 
             stDisplayCurrency displayCurrency = ucFCType1.getResult();
             this.displayCurrencyInGrid = displayCurrency;
@@ -1099,8 +1099,8 @@ namespace AccountManager
                     {
                         if (mainDS.Tables[0].Rows.Count > 0)
                         {
-                            DateTime ymdBegin = (DateTime)((object[])ucDate11.getResult())[0];
-                            DateTime ymdEnd = (DateTime)((object[])ucDate11.getResult())[1];
+                            DateTime ymdBegin = (DateTime)ucDate11.getResult()[0];
+                            DateTime ymdEnd = (DateTime)ucDate11.getResult()[1];
 
                             var frm = new frmBillInfo_Input_EInvoice(billCD, ymdBegin, ymdEnd);
                             if (frm != null)
@@ -1554,8 +1554,8 @@ namespace AccountManager
                     {
                         if (mainDS.Tables[0].Rows.Count > 0)
                         {
-                            DateTime ymdBegin = (DateTime)((object[])ucDate11.getResult())[0];
-                            DateTime ymdEnd = (DateTime)((object[])ucDate11.getResult())[1];
+                            DateTime ymdBegin = (DateTime)ucDate11.getResult()[0];
+                            DateTime ymdEnd = (DateTime)ucDate11.getResult()[1];
 
                             var frm = new frmBillInfo_Input_EInvoice(billCD, ymdBegin, ymdEnd);
                             if (frm != null)

@@ -706,8 +706,8 @@ namespace AccountManager
             {
                 // getResult is expected to return an object array whose first and second items are
                 // DateTime values. Any other shape throws and is reported by the catch.
-                DateTime startYear = (DateTime)(((object[])ucDate_Error.getResult())[0]);
-                DateTime endYear = (DateTime)(((object[])ucDate_Error.getResult())[1]);
+                DateTime startYear = (DateTime)(ucDate_Error.getResult()[0]);
+                DateTime endYear = (DateTime)(ucDate_Error.getResult()[1]);
 
                 int[] selectedRowHandles = selection_error.GetSelectedRows();
                 List<string[]> listBillSeleted = new List<string[]>(); ;
@@ -754,8 +754,8 @@ namespace AccountManager
             {
                 // The same date range used to list the rows is passed on to send_Mail, which uses
                 // it to reload the bill data.
-                DateTime startYear = (DateTime)(((object[])ucDate_Send.getResult())[0]);
-                DateTime endYear = (DateTime)(((object[])ucDate_Send.getResult())[1]);
+                DateTime startYear = (DateTime)(ucDate_Send.getResult()[0]);
+                DateTime endYear = (DateTime)(ucDate_Send.getResult()[1]);
 
                 int[] selectedRowHandles = selection.GetSelectedRows();
                 List<string[]> listBillSeleted = new List<string[]>(); ;
@@ -823,8 +823,8 @@ namespace AccountManager
                 // "ALL" and applies the filter with an empty value.
                 string billkind = string.Concat(ucType1BillKindCD.getResult());
                 string status = string.Concat(ucType21.getResult());
-                DateTime startYear = (DateTime)(((object[])ucDate_Send.getResult())[0]);
-                DateTime endYear = (DateTime)(((object[])ucDate_Send.getResult())[1]);
+                DateTime startYear = (DateTime)(ucDate_Send.getResult()[0]);
+                DateTime endYear = (DateTime)(ucDate_Send.getResult()[1]);
                 string fromCompanyCd = string.Concat(ucSearchCustomer.getResult());
                 // The company code is escaped here once and reused in both the WHERE clause and
                 // the user-name subquery.
@@ -1016,8 +1016,8 @@ namespace AccountManager
             {
                 string query_where = string.Empty;
                 string billkind = string.Concat(ucType1BillKindCDError.getResult());
-                DateTime startYear = (DateTime)(((object[])ucDate_Error.getResult())[0]);
-                DateTime endYear = (DateTime)(((object[])ucDate_Error.getResult())[1]);
+                DateTime startYear = (DateTime)(ucDate_Error.getResult()[0]);
+                DateTime endYear = (DateTime)(ucDate_Error.getResult()[1]);
                 string fromCompanyCd = string.Concat(ucSearchCustomerError.getResult());
                 string companyCd = escapeSqlString(Utils.BaseSingleton<Config>.Instance.configData.companyCD);
 

@@ -103,7 +103,7 @@ namespace AccountManager
             proc.Load(xslt);
 
             MemoryStream stream = new System.IO.MemoryStream();
-            proc.Transform((IXPathNavigable)XMLDoc, null, stream);
+            proc.Transform(XMLDoc, null, stream);
             stream.Position = 0;
             StreamReader reader = new StreamReader(stream);
             string code = reader.ReadToEnd();
