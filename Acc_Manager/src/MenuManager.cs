@@ -72,7 +72,7 @@ namespace AccountManager
                 // the next line throws; the catch below then closes the wait form, reports the
                 // error and returns null.
                 _childForm = ( Form )asOBJ.CreateInstance( assemblyName + "." + formName, true, BindingFlags.CreateInstance, null, paramArray, System.Globalization.CultureInfo.CurrentCulture, null );
-                ( ( Form )_childForm ).Font = new Font( Common.currentFont, ( ( Form )_childForm ).Font.Size, ( ( Form )_childForm ).Font.Style );
+                _childForm.Font = new Font( Common.currentFont, _childForm.Font.Size, _childForm.Font.Style );
                 _childForm.Tag = menuName;
                 _childForm.KeyPreview = true; // letters typed go first to the form. used for keyDown event
                 _childForm.Load += new EventHandler( _childForm_Load );

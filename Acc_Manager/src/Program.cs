@@ -72,7 +72,7 @@ namespace AccountManager
                     }
                     // Windows are matched by process id among processes named Acc_Manager, so a
                     // stored process that has already exited matches nothing.
-                    foreach (Process _p in (Process[])Process.GetProcessesByName("Acc_Manager"))
+                    foreach (Process _p in Process.GetProcessesByName("Acc_Manager"))
                     {
                         if (_p.Id == process.Id)
                             _p.CloseMainWindow();

@@ -32,7 +32,7 @@ namespace AccountManager
         /// <param name="sParentText">부모 텍스트</param>
         private void updateUI_Menus(BarItemLinkCollection barItems, string sParentText = "")
         {
-            int symbol = (int)'A';
+            int symbol = 'A';
             string fontName = Common.GetFontFamily();
             foreach (BarItemLink item in barItems)
             {
@@ -147,7 +147,7 @@ namespace AccountManager
             }
 
             BarButtonItem bBtnItem = null;
-            foreach (BarItemLink link in ((BarCustomContainerItem)TSLanguageMain).ItemLinks)
+            foreach (BarItemLink link in TSLanguageMain.ItemLinks)
             {
                 bBtnItem = link.Item as BarButtonItem;
                 bBtnItem.Down = ("TSLanguage_" + BaseSingleton<Config>.Instance.configData.languages == bBtnItem.Name);
