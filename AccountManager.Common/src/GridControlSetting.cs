@@ -1018,8 +1018,8 @@ namespace AccountManager
             {
                 // The band is captioned with the form title only when exactly one band exists and
                 // the grid sits on a form. Multi-band screens keep their translated band captions.
-                if (this.m_bandedGridView.Bands.Count == 1 && ((GridControl)(this.m_bandedGridView.GridControl)).FindForm() != null)
-                    m_bandedGridView.Bands[0].Caption = ((GridControl)(this.m_bandedGridView.GridControl)).FindForm().Text;
+                if (this.m_bandedGridView.Bands.Count == 1 && this.m_bandedGridView.GridControl.FindForm() != null)
+                    m_bandedGridView.Bands[0].Caption = this.m_bandedGridView.GridControl.FindForm().Text;
             }
 
             foreach (GridBand band in this.m_bandedGridView.Bands)
@@ -1045,8 +1045,8 @@ namespace AccountManager
                 if (band.ColumnType.Equals(typeof(int)) || band.ColumnType.Equals(typeof(long)) || band.ColumnType.Equals(typeof(double)) || band.ColumnType.Equals(typeof(decimal)))
                 {
                     // 표시숫자 3자리마다 콤마(,)추가
-                    ((BandedGridColumn)band).DisplayFormat.FormatType = FormatType.Numeric;
-                    ((BandedGridColumn)band).DisplayFormat.FormatString = Common.VarNumberFormatSharp;
+                    band.DisplayFormat.FormatType = FormatType.Numeric;
+                    band.DisplayFormat.FormatString = Common.VarNumberFormatSharp;
                 }
 
                 // Grouping by column drag is turned off on view-only grids and on for the other
