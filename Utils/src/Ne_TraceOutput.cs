@@ -279,8 +279,8 @@ namespace Utils
         public void inputLogWindow(TRACE_TYPE type, StackFrame sf, string log)
         {
             if (null == m_traceWindow && null == m_traceWindowDX) return;
-            m_traceWindow.inputLog(type, sf, log, (DataTable)null);
-            m_traceWindowDX.inputLog(type, sf, log, (DataTable)null);
+            m_traceWindow.inputLog(type, sf, log, null);
+            m_traceWindowDX.inputLog(type, sf, log, null);
         }
 
         public void initLogFile()
