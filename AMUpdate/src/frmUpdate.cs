@@ -491,7 +491,7 @@ namespace Update
         // 업데이트 파일 갭신
         private bool patch(BackgroundWorker mWorker, DoWorkEventArgs e, Hashtable downLoadFileList)
         {
-            float maxCount = (float)downLoadFileList.Count;
+            float maxCount = downLoadFileList.Count;
             float curCount = 0.0f;
 
             foreach (DictionaryEntry Item in downLoadFileList)
