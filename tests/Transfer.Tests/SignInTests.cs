@@ -91,11 +91,11 @@ namespace TransferTests
                 f.Controls.Find("txtAnswer", true)[0].Text = text;
                 // clicked after this tick: a wrong answer opens a message box, then the window
                 // stays open for the next try
-                f.BeginInvoke((Action)(() =>
+                f.BeginInvoke(() =>
                 {
                     ((IButtonControl)f.Controls.Find("btnOK", true)[0]).PerformClick();
                     f.Tag = null;
-                }));
+                });
             };
         }
 
