@@ -249,7 +249,7 @@ namespace AccountManager
             // is the IP; fewer than two fields makes strTemp[1] throw.
             string[] strTemp = strCom.Split(',');
 
-            chit_Insert result = new chit_Insert()
+            return new chit_Insert()
             {
                 CHIT_CD = _chitCD,
                 CHIT_NO = _chitNo,
@@ -263,8 +263,6 @@ namespace AccountManager
                 RECENT_IP = strTemp[1],
                 REF_CHIT_NO = sRefChit
             };
-
-            return result;
         }
 
         /// <summary>

@@ -2443,9 +2443,7 @@ namespace AccountManager
         }
         private bool CheckPermission(List<string> ListChitChosed)
         {
-            bool result = true;
-
-            return result;
+            return true;
         }
         private double GetTotalChitDetail(List<string> chits)
         {
