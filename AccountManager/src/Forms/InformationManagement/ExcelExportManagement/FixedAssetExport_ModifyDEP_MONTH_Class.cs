@@ -187,12 +187,11 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
         /// </summary>
         private List<string> initExcelBaseFileColumnNames()
         {
-            List<string> columnNames = new List<string>() {
+            return new List<string>() {
                             LanguageManager.Instance.getLanguage("FA_PRODUCT_CD", true),
                             LanguageManager.Instance.getLanguage("lblFA_NM", true),
                             LanguageManager.Instance.getLanguage("TOTAL_DEP_MONTH", true)
                             };
-            return columnNames;
         }
     }
 }

@@ -196,15 +196,13 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
         {
             // The order here fixes which data each column gets: index 0 is the code, 1 the local
             // name, 2 the English name, matching the branches that fill the sheet.
-            List<string> columnNames = new List<string>()
+            return new List<string>()
             {
                 //品番	旧名       新名
                 BaseSingleton<LanguageManager>.Instance.getLanguage("FA_PRODUCT_CD", true),           
                 BaseSingleton<LanguageManager>.Instance.getLanguage("lblFA_NM", true),                    
                 BaseSingleton<LanguageManager>.Instance.getLanguage("lblFA_NM", true) + "(ENG)"
             };
-
-            return columnNames;
         }
         #endregion
 

@@ -191,7 +191,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
         /// </summary>
         private List<string> initExcelBaseFileColumnNames()
         {
-            var columns = new List<string>() {LanguageManager.Instance.getLanguage("DATE", true),
+            return new List<string>() {LanguageManager.Instance.getLanguage("DATE", true),
                                               LanguageManager.Instance.getLanguage("CHIT_NO", true),
                                               LanguageManager.Instance.getLanguage("ACC_CD", true),
                                               LanguageManager.Instance.getLanguage("lblPRODUCT_CD", true),
@@ -205,7 +205,6 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                                               LanguageManager.Instance.getLanguage("VAT_ETC", true),
                                               LanguageManager.Instance.getLanguage("Caption_ShareAmount", true)
                                               };
-            return columns;
         }
     }
 }

@@ -128,13 +128,11 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
         {
             // The order of this list sets the column order: the product code goes in A and the
             // quantity in B.
-            List<string> columnNames = new List<string>()
+            return new List<string>()
             {
                 AccountManager.LanguageManager.Instance.getLanguage("PRODUCT_CD", true),
                 AccountManager.LanguageManager.Instance.getLanguage("lblQUANTITY", true)
             };
-
-            return columnNames;
         }
     }
 }

@@ -223,7 +223,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
         /// </summary>
         private List<string> initExcelBaseFileColumnNames()
         {
-            List<string> list = new List<string>{ 
+            return new List<string>{ 
                 LanguageManager.Instance.getLanguage("lblPLACEZONE"), 
                 LanguageManager.Instance.getLanguage("lblDIVISION"), 
                 LanguageManager.Instance.getLanguage("lblProductKind"), 
@@ -237,8 +237,6 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 LanguageManager.Instance.getLanguage("BasicUnitPrice") + "[" + LanguageManager.Instance.getLanguage("UNIT_VN") + "]", 
                 LanguageManager.Instance.getLanguage("BasicUnitPrice") + "[" + LanguageManager.Instance.getLanguage("UNIT_USD") + "]", 
                 LanguageManager.Instance.getLanguage("EX_RATE"), LanguageManager.Instance.getLanguage("SUMMARY"), LanguageManager.Instance.getLanguage("IsUse") };
-
-            return list;
         }
     }
 }

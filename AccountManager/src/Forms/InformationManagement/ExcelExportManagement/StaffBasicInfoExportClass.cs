@@ -165,7 +165,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
         /// </summary>
         private List<string> initExcelBaseFileColumnNames()
         {
-            List<string> list = new List<string>{ 
+            return new List<string>{ 
                 LanguageManager.Instance.getLanguage("EMPLOYEE_CODE"), 
                 LanguageManager.Instance.getLanguage("NAME"), 
                 LanguageManager.Instance.getLanguage("JOINING_DATE"), 
@@ -181,8 +181,6 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
                 LanguageManager.Instance.getLanguage("EMAIL"), 
                 LanguageManager.Instance.getLanguage("PERSONAL_TAX_CODE"), 
                 LanguageManager.Instance.getLanguage("PERSONAL_INSURANCE_CODE")};
-
-            return list;
         }
         
         /// <summary>
