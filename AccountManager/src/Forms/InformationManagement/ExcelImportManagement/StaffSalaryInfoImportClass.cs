@@ -902,13 +902,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
         /// </summary>
         private double calculateTotalBonusAllowance(Employee_Salary info)
         {
-            double totalBonusAllowance = 0;
             double totalAllowance = calculateTotalAllowance(info);
             double bonus = info.bonus;
 
-            totalBonusAllowance = totalAllowance + bonus;
-
-            return totalBonusAllowance;
+            return totalAllowance + bonus;
         }
 
         private void GetStaffSalaryExportInfo(frmStaffSalarySearchInfo frm)
