@@ -965,7 +965,7 @@ namespace AccountManager
             // such as "5-8" gives the parts "5" and "8", and a single number gives one part and an
             // empty second value. The number passed in is padded to seven digits, so "42" is
             // stored as "0000042".
-            BillLoss info = new BillLoss("",
+            return new BillLoss("",
                               txtBillReleaseCD.Text.Trim(),
                               Slips[0].ToString(),
                               (Slips.Length == 2 ? Slips[1].ToString() : ""),
@@ -976,8 +976,6 @@ namespace AccountManager
                               "0",
                               ((this.lookUpEditVATType.EditValue == null) ? "" : this.lookUpEditVATType.EditValue.ToString())
                 );
-
-            return info;
         }
 
         #endregion

@@ -829,12 +829,10 @@ namespace AccountManager
             string cdStr = "CUSTOMER_CD = '" + escapeSQL(cd) + "'";
             if (string.Empty == cd) cdStr = string.Empty;
 
-            DataSet ds = Net_Procedur.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company
+            return Net_Procedur.Instance.execute(Net_Define.Net_GetCustomer_Info, Net_DB.Net_DB_Company
                     , type
                     , Config.Instance.configData.languages
                     , cdStr);
-
-            return ds;
         }
         private void setDataProcess(DataView dv)
         {
