@@ -578,7 +578,7 @@ namespace AccountManager
 
             // STT is returned as 0 and numbered afterwards by setNoColumnForGrid. OUT_PUT comes
             // from company_salary_info, so every row of one period carries the same value.
-            string query = @"select distinct
+            return @"select distinct
                                         0 as STT,
                 	                    EMPLOYEE_SALARY_NO,
                 	                    A.COMPANY_SALARY_NO,
@@ -614,8 +614,6 @@ namespace AccountManager
                 	                    left join employee_info B on A.EMPLOYEE_NO = B.EMPLOYEE_NO and B.IS_DEL <> '1'
                 	                    left join company_salary_info C on A.COMPANY_SALARY_NO = C.COMPANY_SALARY_NO and C.IS_DEL <> '1'
                 	                    where A.IS_DEL <> '1' AND A.COMPANY_SALARY_NO = " + StringEx.ToInt32(companySalaryNo) + @"  AND '" + endMonth.ToString("yyyy-MM-dd") + @"' >=(date(B.JOINING_DATE)) AND (B.RESIGN_DATE = ' ' OR (B.RESIGN_DATE != ' ' AND '" + startMonth.ToString("yyyy-MM-dd") + @"' <= date_add(date(B.RESIGN_DATE), interval -1 day)))";
-
-            return query;
         }
 
         private void getData(GridControl grid)
@@ -2214,13 +2212,10 @@ namespace AccountManager
         /// </summary>
         private double calculateTotalBonusAllowance(bool hasMealAllowance, DataRowView row) 
         {
-            double total = 0.0;
             double subtotal = calculateTotalAllowance(hasMealAllowance, row);
             double bonus = StringEx.ToDouble(row["BONUS"].ToString());
 
-            total = subtotal + bonus;
-            
-            return total;
+            return subtotal + bonus;
         }
 
         /// <summary>

@@ -510,7 +510,7 @@ namespace AccountManager
 
             // The numeric columns start as 0.0 placeholders. setDataProcess overwrites them per
             // row, and the grid binds to these names.
-            string queryExe = @"select
+            return @"select
 	                    B.EMPLOYEE_TYPE,
 	                    0 as STT,
 	                    COMPANY_SALARY_NO,
@@ -581,8 +581,6 @@ namespace AccountManager
 	                    left join employee_salary_info B on A.EMPLOYEE_NO = B.EMPLOYEE_NO and B.IS_DEL <> '1'
 	                    where A.IS_DEL <> '1' AND B.COMPANY_SALARY_NO =" + toSqlNumber(companySalaryNo) 
 		            + "  AND '" + endMonth.ToString("yyyy-MM-dd") + "' >=(date(A.JOINING_DATE)) AND (A.RESIGN_DATE = ' ' OR (A.RESIGN_DATE != ' ' AND '" + startMonth.ToString("yyyy-MM-dd") + "' <= date_add(date(A.RESIGN_DATE), interval -1 day)))";
-
-            return queryExe;
         }
 
         /// <summary>
@@ -1817,15 +1815,11 @@ namespace AccountManager
         #region AUTO COLCULATE
         private int getNumberOfMonth(DateTime endMonth, DateTime joining)
         {
-            int numberOfMonth = 0;
-
             // Counts whole months from the joining month up to and including the end month, and
             // counts the joining month only when the joining day is on or before the 15th. For
             // example, joining 2023-03-10 with an end month of 2023-05 gives (0 * 12) + (5 - 3) +
             // 1 = 3, while joining 2023-03-20 gives 2.
-            numberOfMonth = (endMonth.Year - joining.Year) * 12 + (endMonth.Month - joining.Month) + (joining.Day > 15 ? 0 : 1);
-
-            return numberOfMonth;
+            return (endMonth.Year - joining.Year) * 12 + (endMonth.Month - joining.Month) + (joining.Day > 15 ? 0 : 1);
         }
 
         private double getWorkingDays(double basicWorking, double monthLeave)
