@@ -1065,15 +1065,13 @@ namespace AccountManager
                     if (dt3.Rows.Count == 0) { return ""; }
                     else
                     {
-                        string vat_date = "";
                         string vat_date_temp = dt3.Rows[0]["VAT_YMD"].ToString();
                         if (vat_date_temp == "" || null == vat_date_temp) return "";
                         else
                         {
                             // A VAT date found on the chit is returned as a short date, while a
                             // date found on the asset is returned as stored.
-                            vat_date = Common.StringToDateTime(vat_date_temp).ToShortDateString();
-                            return vat_date;
+                            return Common.StringToDateTime(vat_date_temp).ToShortDateString();
                         }
                     }
                 }

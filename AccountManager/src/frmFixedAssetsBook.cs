@@ -1167,17 +1167,13 @@ namespace AccountManager
                     return "";
                 }
 
-                string vat_date = "";
-
                 string vat_YMD = dt.Rows[0]["VAT_YMD"].ToString();
 
 
                 if (vat_YMD == "" || vat_YMD == null)
                     return "";
 
-                vat_date = Common.StringToDateTime(vat_YMD).ToShortDateString();
-
-                return vat_date;
+                return Common.StringToDateTime(vat_YMD).ToShortDateString();
 
             }
 

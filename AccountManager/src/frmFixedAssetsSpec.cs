@@ -1260,9 +1260,7 @@ namespace AccountManager
                 row.EndEdit();
             }
 
-            DataView newDv = dv;
-
-            return newDv;
+            return dv;
         }   // end setDataProcess
 
         /// <summary>
@@ -1368,11 +1366,9 @@ namespace AccountManager
                 }
                 else
                 {
-                    string result_date = "";
                     string VAT_YMD = dataT2.Rows[0]["VAT_YMD"].ToString();
                     if (VAT_YMD == "" || VAT_YMD == null) return "";
-                    result_date = Common.StringToDateTime(VAT_YMD).ToShortDateString();
-                    return result_date;
+                    return Common.StringToDateTime(VAT_YMD).ToShortDateString();
                 }
             }
         } //end of GetDateVAT
@@ -1382,8 +1378,6 @@ namespace AccountManager
         /// </summary>
         public string GetNumberVat(string FA_CD)
         {
-            string resultNo = string.Empty;
-
             string commandText = @"SELECT VAT_CHIT_NO,VAT_YMD,FX.CHITDETAIL_CD FROM fixedassets_info FX                
                 WHERE FA_CD='" + escapeSql(FA_CD) + "' AND (FX.ISDEL IS NULL OR FX.ISDEL != '1') AND VAT_YMD!=''";
             DataTable dataT = BaseSingleton<Net_Procedur>.Instance.executeTable(commandText, Net_DB.Net_DB_Company);
@@ -1431,8 +1425,7 @@ namespace AccountManager
                 if (dataT2.Rows.Count == 0)
                     return "";
 
-                resultNo = dataT2.Rows[0]["VAT_CHIT_NO"].ToString();
-                return resultNo;
+                return dataT2.Rows[0]["VAT_CHIT_NO"].ToString();
             }
         }    //end of GetNumberVat
 
