@@ -1558,7 +1558,6 @@ namespace AccountManager
         /// </summary>
         private DataSet SetBaseInventoryCalculateNotByStore_Account(DataSet baseInfo, DataSet InputInfo, DataSet OutputInfo, DataSet NInputInfo, DataSet NOutputInfo)
         {
-            DataSet dsRet = new DataSet();
             DataTable dtInput = InputInfo.Tables[0];
             DataTable dtOutput = OutputInfo.Tables[0];
             DataTable dtNInput = NInputInfo.Tables[0];
@@ -1809,15 +1808,12 @@ namespace AccountManager
                 row.EndEdit();
             }
 
-            dsRet = baseInfo;
-
-            return dsRet;
+            return baseInfo;
         }
 
         private DataSet SetBaseInventoryCalculateNotByStore(DataSet baseInfo, DataSet InputInfo, 
             DataSet OutputInfo, DataSet NInputInfo, DataSet NOutputInfo)
         {
-            DataSet dsRet = new DataSet();
             DataTable dtInput = InputInfo.Tables[0];
             DataTable dtOutput = OutputInfo.Tables[0];
             DataTable dtNInput = NInputInfo.Tables[0];
@@ -1958,9 +1954,7 @@ namespace AccountManager
                 row.EndEdit();
             }
 
-            dsRet = baseInfo;
-
-            return dsRet;
+            return baseInfo;
         }
 
         /// <summary>
@@ -1968,7 +1962,6 @@ namespace AccountManager
         /// </summary>
         private DataSet SetBaseInventoryCalculate(DataSet baseInfo, DataSet InputInfo, DataSet OutputInfo, DataSet NInputInfo, DataSet NOutputInfo)
         {
-            DataSet dsRet = new DataSet();
             DataTable dtInput = InputInfo.Tables[0];
             DataTable dtOutput = OutputInfo.Tables[0];
             DataTable dtNInput = NInputInfo.Tables[0];
@@ -2229,9 +2222,7 @@ namespace AccountManager
             // AcceptChanges marks the edits and added rows as unchanged. The later removal and
             // AcceptChanges then work on committed rows.
             baseInfo.Tables[0].AcceptChanges();
-            dsRet = baseInfo;
-
-            return dsRet;
+            return baseInfo;
         }
 
         /// <summary>

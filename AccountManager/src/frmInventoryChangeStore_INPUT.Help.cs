@@ -113,7 +113,7 @@ namespace AccountManager
             // stored as RECENT_IP. A string with no comma makes the index below throw.
             string[] _network = _NetworkInfor.Split(',');
 
-            ChangeStore_Insert mChit = new ChangeStore_Insert()
+            return new ChangeStore_Insert()
             {
                 CHANGE_STORE_CD = _chitCD,
                 CHANGE_STORE_NO = _chitNo,
@@ -124,8 +124,6 @@ namespace AccountManager
                 Modify_UserID = BaseSingleton<Config>.Instance.configData.userID,
                 RECENT_IP = _network[1]
             };
-
-            return mChit;
         }
 
         private string GetMAXCode(string ChitCode)

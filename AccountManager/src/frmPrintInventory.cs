@@ -962,10 +962,7 @@ namespace AccountManager
 
         private string getRowFilter(string colName)
         {
-            string retValue;
-
-            retValue = string.Empty;
-            return retValue;
+            return string.Empty;
         }
 
         /// <summary>

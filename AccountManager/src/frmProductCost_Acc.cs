@@ -541,11 +541,7 @@ namespace AccountManager
         /// </summary>
         private DataTable createRightGridDataSource(DataTable temp)
         {
-            DataTable dt = new DataTable("TableDetail");
-
-            dt = temp.Copy();
-
-            return dt;
+            return temp.Copy();
         }
 
         private bool addRowsToDataSource(DataRow[] drSelectData)
