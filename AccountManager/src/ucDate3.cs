@@ -284,9 +284,7 @@ namespace AccountManager
         public object[] getResult()
         {
             // The order is year, start date, end date, and callers index it in that order.
-            object[] os = { comboBox1.SelectedValue, dateTimePicker1.Value, dateTimePicker2.Value };
-
-            return os;
+            return new object[] { comboBox1.SelectedValue, dateTimePicker1.Value, dateTimePicker2.Value };
         }
 
      
