@@ -636,8 +636,7 @@ namespace AccountManager
 
         string getCHIT_CD(string[] ArrValue)
         {
-            string Chit_CD = "";
-            return Chit_CD;
+            return "";
         }
 
         private static string EscapeSql(object value)

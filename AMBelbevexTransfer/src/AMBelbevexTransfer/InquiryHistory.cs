@@ -913,7 +913,7 @@ namespace AMBelbevexTransfer
 
         public SessionOptions InitServer_FTP()
         {
-            SessionOptions sessionOptions = new SessionOptions
+            return new SessionOptions
             {
                 Protocol = Protocol.Ftp,
                 HostName = AMServerConfig.AMServer_HostName,
@@ -921,7 +921,6 @@ namespace AMBelbevexTransfer
                 Password = AMServerConfig.AMServer_Password,
                 PortNumber = AMServerConfig.AMServer_PortNumber
             };
-            return sessionOptions;
         }
 
         /// <summary>

@@ -192,14 +192,12 @@ namespace AMBelbevexTransfer.TransferOnline
         }
         int Random()
         {
-            int number = 0;
             byte[] bytes = new byte[4];
             using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
             {
                 rng.GetBytes(bytes);
             }
-            number = 100000 + (int)(BitConverter.ToUInt32(bytes, 0) % 899999);
-            return number;
+            return 100000 + (int)(BitConverter.ToUInt32(bytes, 0) % 899999);
         }
 
         void timer1_Tick(object sender, EventArgs e)
