@@ -659,24 +659,17 @@ namespace AccountManager
         /// </summary>
         public string getSQLQuery(Net_Define net, params object[] param)
         {
-            string query = string.Empty;
-
             // Procedure Name 가져오기.
             string procedureName = this.getProcedureName(net);
             if (string.Empty == procedureName)
                 return null;
 
-            query = netExecute.getSQLQuery(procedureName, param);
-            return query;
+            return netExecute.getSQLQuery(procedureName, param);
         }
 
         public string getSQLQuery(string procedureName, params object[] param)
         {
-            string query = string.Empty;
-
-            query = netExecute.getSQLQuery(procedureName, param);
-
-            return query;
+            return netExecute.getSQLQuery(procedureName, param);
         }
 
         /// <summary>
