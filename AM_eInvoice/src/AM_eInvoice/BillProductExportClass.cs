@@ -92,7 +92,7 @@ namespace AM_eInvoice
         private List<string> initExcelBaseFileColumnNames()
         {
             // The order here sets the column order A to F used by the sheet writer.
-            List<string> result = new List<string>
+            return new List<string>
             {
                 BaseSingleton<LanguageManager>.Instance.getLanguage("PRODUCT_NM"),
                 BaseSingleton<LanguageManager>.Instance.getLanguage("UnitNM"),
@@ -101,8 +101,6 @@ namespace AM_eInvoice
                 BaseSingleton<LanguageManager>.Instance.getLanguage("AMOUNT"),
                 BaseSingleton<LanguageManager>.Instance.getLanguage("lblVAT")
             };
-
-            return result;
         }
 
         #endregion

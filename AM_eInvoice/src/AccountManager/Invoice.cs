@@ -171,12 +171,8 @@ namespace AccountManager
         {
             get
             {
-                System.Xml.XmlCDataSection cdata;
-
                 var xmldoc = new System.Xml.XmlDocument();
-                cdata = xmldoc.CreateCDataSection(userDefines);
-
-                return cdata;
+                return xmldoc.CreateCDataSection(userDefines);
             }
             // On deserialization this copies the CDATA text back into userDefines.
             set

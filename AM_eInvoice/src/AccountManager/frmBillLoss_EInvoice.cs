@@ -822,9 +822,8 @@ namespace AccountManager
                 // constructor argument takes the second part only when the first part has exactly
                 // two characters.
                 string[] billNum_CD = this.txtBillNumber.Text.Split(new char[] { '-' });
-                BillLoss_EInvoice DedData = new BillLoss_EInvoice("", this.txtBillReleaseCD.Text.Trim(),
+                return new BillLoss_EInvoice("", this.txtBillReleaseCD.Text.Trim(),
                                                     billNum_CD[0].ToString(), (billNum_CD.Length > 1 && billNum_CD[0].Length == 2) ? billNum_CD[1].ToString() : "",StringEx.ToInt32(billNum).ToString("D7"), "0", this.txtReason.Text.Trim(), this.dtClosedate.Value, "0", "");
-                return DedData;
             
         }
 
