@@ -55,7 +55,7 @@ namespace AccountManager
         {
             // Each entry is a single statement meant to be run separately. Unlike the other
             // methods, these have no trailing semicolon.
-            List<string> listResult = new List<string>() 
+            return new List<string>() 
             {
                 #region 기본정보 Copy
                 "INSERT INTO `am_c133_"+companyCD+"`.`accgroup_info` SELECT * FROM `am_"+companyCD+"`.`accgroup_info`",
@@ -116,7 +116,6 @@ namespace AccountManager
                 "INSERT INTO `am_c133_"+companyCD+"`.`balance_history` SELECT * FROM `am_"+companyCD+"`.`balance_history`"
                 #endregion
             };
-            return listResult;
         }
         /// <summary>
         /// Returns the voucher, stock transfer and inventory copy statements. startC133YMD is
@@ -134,7 +133,7 @@ namespace AccountManager
             // with "00". They run after every insert so that rows copied in both date blocks are
             // flagged. chitdetailinfo is flagged last. Its debit and credit codes are what the
             // other updates match on, so they still find the rows whatever its isdel value is.
-            List<string> listResult = new List<string>() 
+            return new List<string>() 
             {
                 #region 증빙데이터 Copy
                 "INSERT INTO `am_c133_"+companyCD+"`.`chitinfo` SELECT * FROM `am_"+companyCD+"`.`chitinfo` WHERE CHIT_YMD >= '"+startC133YMD+"' AND INPUT_TYPE <> '1';",
@@ -170,7 +169,6 @@ namespace AccountManager
                 @"UPDATE `am_c133_"+companyCD+@"`.`chitdetailinfo` set isdel = '1' WHERE (debit like '00%' or credit like '00%' );"
                 #endregion
             };
-            return listResult;
         }
         /// <summary>
         /// Copies fixed assets in full with no date filter. getQueryConvertC133Again later replaces
@@ -180,7 +178,7 @@ namespace AccountManager
         {
             // fixedassets_exception is copied here but never deleted or re-copied in
             // getQueryConvertC133Again.
-            List<string> listResult = new List<string>() 
+            return new List<string>() 
             {
                 #region 고정자산 Copy
                 "INSERT INTO `am_c133_"+companyCD+"`.`fixedassets_exception` SELECT * FROM `am_"+companyCD+"`.`fixedassets_exception`;",
@@ -188,7 +186,6 @@ namespace AccountManager
                 "INSERT INTO `am_c133_"+companyCD+"`.`monthlyfixedassets_info` SELECT * FROM `am_"+companyCD+"`.`monthlyfixedassets_info`;"
                 #endregion
             };
-            return listResult;
         }
         /// <summary>
         /// Returns the statements that rebuild the pre-cutover part of the am_c133_ schema from

@@ -493,7 +493,6 @@ namespace AccountManager
         /// </summary>
         private DataSet SetBaseInventoryCalculate(DataSet baseInfo, DataSet InputInfo, DataSet OutputInfo, DataSet NInputInfo, DataSet NOutputInfo)
         {
-            DataSet dsResult = new DataSet();
             DataTable dtInputInfo = InputInfo.Tables[0];
             DataTable dtOutputInfo = OutputInfo.Tables[0];
             DataTable dtnInputInfo = NInputInfo.Tables[0];
@@ -739,9 +738,7 @@ namespace AccountManager
             // Marks every edited and added row as unchanged.
             baseInfo.Tables[0].AcceptChanges();
 
-            dsResult = baseInfo;
-
-            return dsResult;
+            return baseInfo;
 
         }
 
