@@ -446,11 +446,9 @@ namespace ValvaVio
 
         DevExpress.XtraPrintingLinks.CompositeLink GridControlReport(DevExpress.XtraGrid.GridControl gcReportData, bool bLandscape = true)
         {
-            DevExpress.XtraPrintingLinks.CompositeLink compositeLink = new DevExpress.XtraPrintingLinks.CompositeLink();
             GroupGridDataReportConverter oReportConverter = new GroupGridDataReportConverter();
             oReportConverter.SetGridData(gcReportData, _strReportData, bLandscape);
-            compositeLink = oReportConverter.GetGridData();
-            return compositeLink;
+            return oReportConverter.GetGridData();
         }
 
         DevExpress.XtraReports.UI.XtraReport ChitReport()

@@ -338,8 +338,7 @@ namespace ValvaVio.BillsReport
         {
             // Worked example: 96 pixels * (1/96) * 100 = 100 units, which is one inch. One pixel
             // gives about 1.04 units.
-            float value = pixel * unic_value * 100;
-            return value;
+            return pixel * unic_value * 100;
         }
 
         private float ToInches(string pixel)

@@ -956,8 +956,7 @@ namespace ValvaVio.BillsReport
         {
             // unic_value is 1/96, so this turns 96-dpi pixels into hundredths of an inch, the
             // report's unit: 96 px gives 96 * 0.010416667 * 100 = 100, one inch.
-            float inches = (pixel * unic_value) * 100f;
-            return inches;
+            return (pixel * unic_value) * 100f;
         }
 
         private float ToInches(string pixel)

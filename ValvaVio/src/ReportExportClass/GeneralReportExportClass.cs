@@ -40,7 +40,6 @@ namespace ValvaVio.ReportExportClass
         private int GetMaxRow(bool bType)
         {
             List<int> LogRow = new List<int>();
-            int maxRow = 0;
 
             List<string> lstAlphabet = GetAlphaBet();
             for (int i = 0; i < lstAlphabet.Count; i++)
@@ -61,9 +60,7 @@ namespace ValvaVio.ReportExportClass
                     MaxRow = LogRow[i];
                 }
             }
-            maxRow = MaxRow;
-
-            return maxRow;
+            return MaxRow;
         }
 
         public void SetExportExcel(ReportManager.ReportData rptData, bool bType, ProgressBar progressBar1, Label Labelprogress)

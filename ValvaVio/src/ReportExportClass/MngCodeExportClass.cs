@@ -42,8 +42,6 @@ namespace ValvaVio.ReportExportClass
         {
             List<int> cellCount = new List<int>();
 
-            int MaxRowCount = 0;
-
             // 알파벳(A~X 까지)을 index로 이용
             List<string> aCHAR = GetAlphaBet();
             for (int i = 0; i < aCHAR.Count; i++)
@@ -62,9 +60,7 @@ namespace ValvaVio.ReportExportClass
                 }
             }
 
-            MaxRowCount = tMax;
-
-            return MaxRowCount;
+            return tMax;
         }
         #endregion
 
