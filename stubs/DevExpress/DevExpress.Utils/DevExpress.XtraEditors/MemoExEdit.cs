@@ -13,8 +13,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoExEdit Properties { get { return (RepositoryItemMemoExEdit)base.Properties; } }
         protected override Control CreatePopupControl()
         {
-            TextBox box = new TextBox { Multiline = true, AcceptsReturn = true, WordWrap = Properties.WordWrap, ScrollBars = Properties.ScrollBars, Text = Text, Height = 120, Width = System.Math.Max(Width, 200) };
-            return box;
+            return new TextBox { Multiline = true, AcceptsReturn = true, WordWrap = Properties.WordWrap, ScrollBars = Properties.ScrollBars, Text = Text, Height = 120, Width = System.Math.Max(Width, 200) };
         }
         protected override object GetPopupValue() { TextBox b = PopupContent as TextBox; return b != null ? b.Text : EditValue; }
     }
