@@ -64,9 +64,8 @@ namespace AccountManager
                     ,"valNOTE"
                 };
 
-            foreach (string item in ChitInfoLabelHeaders)
+            foreach (string header in ChitInfoLabelHeaders)
             {
-                string header = item;
                 ChitInfo.Columns.Add(header);
             }
 
@@ -90,9 +89,8 @@ namespace AccountManager
 
             };
 
-            foreach (string item in ChitDetailInfoHeaders)
+            foreach (string header in ChitDetailInfoHeaders)
             {
-                string header = item;
                 ChitDetailInfo.Columns.Add(header);
             }
 

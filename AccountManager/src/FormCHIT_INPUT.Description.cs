@@ -200,9 +200,8 @@ namespace AccountManager
                     #endregion
                 }
 
-                foreach (LookUpEdit computboBox in lookUpEditDescriptionList)
+                foreach (LookUpEdit cBox in lookUpEditDescriptionList)
                 {
-                    var cBox = computboBox;
                     if (cBox.EditValue != null && langForRemove == cBox.EditValue.ToString())
                     {
                         addRemoveLang = false;
@@ -225,9 +224,8 @@ namespace AccountManager
                         #endregion
                     }
 
-                    foreach (LookUpEdit computboBox in lookUpEditDescriptionList)
+                    foreach (LookUpEdit cBox in lookUpEditDescriptionList)
                     {
-                        var cBox = computboBox;
                         dataView = (DataView)cBox.Properties.DataSource;
 
                         if (senderLookUpEdit != cBox)
@@ -258,9 +256,8 @@ namespace AccountManager
                 }
             }
 
-            foreach (LookUpEdit comBoBox in lookUpEditDescriptionList)
+            foreach (LookUpEdit cBox in lookUpEditDescriptionList)
             {
-                var cBox = comBoBox;
                 dataView = (DataView)cBox.Properties.DataSource;
                 if (dataView != null && senderLookUpEdit != cBox)
                 {
