@@ -139,14 +139,13 @@ namespace AccountManager
                     {
                         foreach (DataRow row1 in rows)
                         {
-                            DataRow rows1 = row1;
                             // Opening debits and credits are summed across all matched balance
                             // rows. The FC amounts are rounded row by row to Common.NUMBER_DIGIT
                             // before being added.
-                            arrayList[0] = arrayList[0] + (StringEx.ToDouble(rows1["preDeb"].ToString()));
-                            arrayList[1] = arrayList[1] + (StringEx.ToDouble(rows1["preCdt"].ToString()));
-                            arrayList[2] = arrayList[2] + (Math.Round(StringEx.ToDouble(rows1["FC_preDeb"].ToString()), Common.NUMBER_DIGIT));
-                            arrayList[3] = arrayList[3] + (Math.Round(StringEx.ToDouble(rows1["FC_preCdt"].ToString()), Common.NUMBER_DIGIT));
+                            arrayList[0] = arrayList[0] + (StringEx.ToDouble(row1["preDeb"].ToString()));
+                            arrayList[1] = arrayList[1] + (StringEx.ToDouble(row1["preCdt"].ToString()));
+                            arrayList[2] = arrayList[2] + (Math.Round(StringEx.ToDouble(row1["FC_preDeb"].ToString()), Common.NUMBER_DIGIT));
+                            arrayList[3] = arrayList[3] + (Math.Round(StringEx.ToDouble(row1["FC_preCdt"].ToString()), Common.NUMBER_DIGIT));
                         }
                     }
                     #endregion
@@ -207,14 +206,13 @@ namespace AccountManager
                             DataRow[] rows = stmt_dt.Select(_filter);
                             foreach (DataRow row1 in rows)
                             {
-                                DataRow rows1 = row1;
-                                string depCd = "" + rows1["DEPARTMENT_CD"];
+                                string depCd = "" + row1["DEPARTMENT_CD"];
                                 // Each balance row makes its own opening row here; rows for the
                                 // same account and department are not summed together.
-                                arrayList[0] = StringEx.ToDouble(rows1["preDeb"].ToString());
-                                arrayList[1] = StringEx.ToDouble(rows1["preCdt"].ToString());
-                                arrayList[2] = Math.Round(StringEx.ToDouble(rows1["FC_preDeb"].ToString()), Common.NUMBER_DIGIT);
-                                arrayList[3] = Math.Round(StringEx.ToDouble(rows1["FC_preCdt"].ToString()), Common.NUMBER_DIGIT);
+                                arrayList[0] = StringEx.ToDouble(row1["preDeb"].ToString());
+                                arrayList[1] = StringEx.ToDouble(row1["preCdt"].ToString());
+                                arrayList[2] = Math.Round(StringEx.ToDouble(row1["FC_preDeb"].ToString()), Common.NUMBER_DIGIT);
+                                arrayList[3] = Math.Round(StringEx.ToDouble(row1["FC_preCdt"].ToString()), Common.NUMBER_DIGIT);
 
                                 double preDebt = 0; // 기초_차변
                                 double preCred = 0; // 기초_대변
@@ -423,18 +421,17 @@ namespace AccountManager
                     {
                         foreach (DataRow row in arrRows)
                         {
-                            DataRow tmpRow = row;
-                            if (DataRowState.Deleted == tmpRow.RowState) continue;
+                            if (DataRowState.Deleted == row.RowState) continue;
 
                             // This is an exact match on account and department, unlike the prefix
                             // match used for the opening sums.
-                            DataRow[] arrTmp = dv.Table.Select(string.Format("ACC_CD = '{0}' AND DEPARTMENT_CD = '{1}'", tmpRow["ACC_CD"], tmpRow["DEPARTMENT_CD"]));
+                            DataRow[] arrTmp = dv.Table.Select(string.Format("ACC_CD = '{0}' AND DEPARTMENT_CD = '{1}'", row["ACC_CD"], row["DEPARTMENT_CD"]));
                             if (arrTmp.Length == 0)
                             {
-                                double preDeb = (tmpRow["predeb"].ToString() != "") ? Convert.ToDouble(tmpRow["predeb"].ToString()) : 0;
-                                double preCdt = (tmpRow["preCdt"].ToString() != "") ? Convert.ToDouble(tmpRow["preCdt"].ToString()) : 0;
-                                double FC_preDeb = (tmpRow["FC_preDeb"].ToString() != "") ? Convert.ToDouble(tmpRow["FC_preDeb"].ToString()) : 0;
-                                double FC_preCdt = (tmpRow["FC_preCdt"].ToString() != "") ? Convert.ToDouble(tmpRow["FC_preCdt"].ToString()) : 0;
+                                double preDeb = (row["predeb"].ToString() != "") ? Convert.ToDouble(row["predeb"].ToString()) : 0;
+                                double preCdt = (row["preCdt"].ToString() != "") ? Convert.ToDouble(row["preCdt"].ToString()) : 0;
+                                double FC_preDeb = (row["FC_preDeb"].ToString() != "") ? Convert.ToDouble(row["FC_preDeb"].ToString()) : 0;
+                                double FC_preCdt = (row["FC_preCdt"].ToString() != "") ? Convert.ToDouble(row["FC_preCdt"].ToString()) : 0;
 
                                 double preDebt = 0; // 기초_차변
                                 double preCred = 0; // 기초_대변
@@ -468,7 +465,7 @@ namespace AccountManager
                                     // This calls the overload with split balances, so the FC
                                     // columns get the netted debit and credit, and all balance
                                     // columns are 0.
-                                    dv.Table.Rows.InsertAt(getOpeningRow(dv.Table, preDebt, preCred, 0, 0, FC_preDebt, FC_preCred, 0, 0, "" + tmpRow["ACC_CD"], "" + tmpRow["DEPARTMENT_CD"]), 0);
+                                    dv.Table.Rows.InsertAt(getOpeningRow(dv.Table, preDebt, preCred, 0, 0, FC_preDebt, FC_preCred, 0, 0, "" + row["ACC_CD"], "" + row["DEPARTMENT_CD"]), 0);
                                 }
 
                                 #endregion
