@@ -1504,9 +1504,8 @@ namespace AccountManager
                             double vat = 0;
                             double payment = 0;
 
-                            foreach (DataRow dRow in dRows)
+                            foreach (DataRow drDetail in dRows)
                             {
-                                DataRow drDetail = dRow;
                                 vat += StringEx.ToDouble(drDetail["VAT_AMOUNT"].ToString());
                                 payment += StringEx.ToDouble(drDetail["PAYMENT_AMOUNT"].ToString());
                             }
@@ -1525,9 +1524,8 @@ namespace AccountManager
                             double vat = 0;
                             double payment = 0;
 
-                            foreach (DataRow dRow in dRows)
+                            foreach (DataRow drDetail in dRows)
                             {
-                                DataRow drDetail = dRow;
                                 vat += StringEx.ToDouble(drDetail["VAT_AMOUNT_FC"].ToString());
                                 payment += StringEx.ToDouble(drDetail["PAYMENT_AMOUNT_FC"].ToString());
                             }

@@ -869,9 +869,7 @@ namespace AccountManager
 
                 foreach (Currency_Ledger cl in listCL)
                 {
-                    Currency_Ledger clCurrencyLedger = cl;
-                    
-                    DataRow[] drExist = dv.Table.Select(string.Format(sExpression, clCurrencyLedger.currencyCD, clCurrencyLedger.accCD));
+                    DataRow[] drExist = dv.Table.Select(string.Format(sExpression, cl.currencyCD, cl.accCD));
                     if (drExist.Length == 0) continue;
 
                     foreach (DataRow drSub in drExist)
