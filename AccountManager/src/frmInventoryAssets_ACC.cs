@@ -882,10 +882,8 @@ namespace AccountManager
                             dAmount = Convert.ToDouble(System.Data.DataTableExtensions.CopyToDataTable(baseInfo).Compute("SUM(AMOUNT)", ""));
                             dAmountFC = Convert.ToDouble(System.Data.DataTableExtensions.CopyToDataTable(baseInfo).Compute("SUM(AMOUNT_FC)", ""));
 
-                            foreach (DataRow found in founds)
+                            foreach (DataRow calcrow in founds)
                             {
-                                DataRow calcrow = found;
-
                                 calcrow.BeginEdit();
                                 dAmount = System.Math.Round(dAmount, 1);
                                 calcrow["BASE_QTY"] = dQty;
@@ -944,9 +942,8 @@ namespace AccountManager
                         DataRow[] founds = dv.Table.Select(string.Format(filter + "AND ACC_CD = '{1}'", p_pdtCd, acc_cd));
                         if (founds.Length != 0)
                         {
-                            foreach (DataRow found in founds)
+                            foreach (DataRow basicrow in founds)
                             {
-                                DataRow basicrow = found;
                                 basicrow.BeginEdit();
                                 dAmount = Math.Round(dAmount, 2);
                                 basicrow["BASE_QTY"] = dQty;
@@ -1035,9 +1032,8 @@ namespace AccountManager
                         DataRow[] founds = dv.Table.Select(string.Format(filter + "AND ACC_CD = '{1}'", p_pdtCd, acc_cd));
                         if (founds != null)
                         {
-                            foreach (DataRow found in founds)
+                            foreach (DataRow basicrow in founds)
                             {
-                                DataRow basicrow = found;
                                 basicrow.BeginEdit();
 
                                 if (!isFirst)
@@ -1149,10 +1145,9 @@ namespace AccountManager
                 {
                     foreach (DataRow foundrow in foundrows)
                     {
-                        DataRow calrow = foundrow;
-                        if (!alInfo.Contains(string.Format("{0},{1}", info, calrow["PRODUCT_CD"].ToString())))
+                        if (!alInfo.Contains(string.Format("{0},{1}", info, foundrow["PRODUCT_CD"].ToString())))
                         {
-                            alInfo.Add(string.Format("{0},{1}", info, calrow["PRODUCT_CD"].ToString()));
+                            alInfo.Add(string.Format("{0},{1}", info, foundrow["PRODUCT_CD"].ToString()));
                         }
                     }
                 }
@@ -1191,9 +1186,8 @@ namespace AccountManager
                         acc_cdS = foundrows[0]["ACC_CD"].ToString();
                         acc_nmS = foundrows[0]["ACC_NM"].ToString();
 
-                        foreach (DataRow foundrow in foundrows)
+                        foreach (DataRow calcrow in foundrows)
                         {
-                            DataRow calcrow = foundrow;
                             dInputQty += StringEx.ToDouble(calcrow["INPUT_QUANTITY"].ToString());
                             dInputAmount += StringEx.ToDouble(calcrow["INPUT_AMOUNT"].ToString());
                             dInputAmount_fc += StringEx.ToDouble(calcrow["INPUT_AMOUNT_FC"].ToString());

@@ -194,10 +194,8 @@ namespace AccountManager
                     }
                 }
 
-                foreach(LookUpEdit lookupEdit in lookUpEditDescriptionList)
+                foreach(LookUpEdit comboBox in lookUpEditDescriptionList)
                 {
-                    LookUpEdit comboBox = lookupEdit;
-
                     if(comboBox.EditValue != null && oldValue == comboBox.EditValue.ToString())
                     {
                         isSuccess = false;
@@ -217,9 +215,8 @@ namespace AccountManager
                         dv.RowFilter = dv.RowFilter.Replace(" and VALUE <> '" + oldValue + "'", "");
                     }
 
-                    foreach(LookUpEdit lookupEdit in lookUpEditDescriptionList)
+                    foreach(LookUpEdit comboBox in lookUpEditDescriptionList)
                     {
-                        LookUpEdit comboBox = lookupEdit;
                         dv = (DataView)comboBox.Properties.DataSource;
 
                         if (cbo != comboBox)
@@ -261,9 +258,8 @@ namespace AccountManager
                 }                
             }
 
-            foreach (LookUpEdit lookupEdit in lookUpEditDescriptionList)
+            foreach (LookUpEdit comboBox in lookUpEditDescriptionList)
             {
-                LookUpEdit comboBox = lookupEdit;
                 dv = (DataView)comboBox.Properties.DataSource;
 
                 if (dv != null)
