@@ -859,9 +859,8 @@ namespace AccountManager
                                 DataRow[] rows = dtOpening.Select(string.Format("ACC_CD like '{0}%'", Account_C200_Manager._s133));
                                 if (null != rows)
                                 {
-                                    foreach (var _row in rows)
+                                    foreach (var row2 in rows)
                                     {
-                                        DataRow row2 = _row;
                                         year01 = year01 + StringEx.ToDouble(row2["DEBIT"].ToString());
                                     }
                                 }
@@ -898,10 +897,8 @@ namespace AccountManager
                                 if (gridInfo.Tables[0].Rows.Count > 0)
                                     year01 = 0;
 
-                                foreach (DataRow _row in gridInfo.Tables[0].Rows)
+                                foreach (DataRow row2 in gridInfo.Tables[0].Rows)
                                 {
-                                    DataRow row2 = _row;
-
                                     // From 2015 under method 1, purchases with INFO_TYPE empty,
                                     // "0" or "2" count. Otherwise "3" replaces "2".
                                     if (startYear.Year >= 2015 && Common.sVATMethodType == "1")
@@ -950,10 +947,8 @@ namespace AccountManager
                                    , Common.DateTimeToString(startYear), Common.DateTimeToString(endYear)});
                                 if (gridInfo.Tables.Count > 0)
                                 {
-                                    foreach (DataRow _row in gridInfo.Tables[0].Rows)
+                                    foreach (DataRow row2 in gridInfo.Tables[0].Rows)
                                     {
-                                        DataRow row2 = _row;
-
                                         if (startYear.Year >= 2015 && Common.sVATMethodType == "1")
                                         {
                                             if ("" == row2["INFO_TYPE"] + "" || "0" == row2["INFO_TYPE"] + "" || row2["INFO_TYPE"] + "" == "2")
