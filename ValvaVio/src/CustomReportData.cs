@@ -792,10 +792,8 @@ namespace ValvaVio
                         string[] args = end.Split(':');
                         if (args.Length > 1)
                         {
-                            foreach (var item in table1.Select("VAT_CHIT_NO <> '' and VAT_CHIT_NO IS NOT NULL AND IDX = '" + chitno + "'"))
+                            foreach (var drsub in table1.Select("VAT_CHIT_NO <> '' and VAT_CHIT_NO IS NOT NULL AND IDX = '" + chitno + "'"))
                             {
-                                DataRow drsub = item;
-
                                 if ("" + drsub["ChitType"] == "1" || "" + drsub["ChitType"] == "2" || "" + drsub["ChitType"] == "3")
                                 {
                                     end = args[0] + ":                 " + drsub["VAT_CHIT_NO"] + "                              " + args[1].Replace(".", "");
@@ -863,9 +861,8 @@ namespace ValvaVio
                             string[] args2 = endline2.Split(':');
                             if (args2.Length > 1)
                             {
-                                foreach (var item in table1.Select("VAT_CHIT_NO <> '' and VAT_CHIT_NO IS NOT NULL AND IDX = '" + chitno + "'"))
+                                foreach (var drsub in table1.Select("VAT_CHIT_NO <> '' and VAT_CHIT_NO IS NOT NULL AND IDX = '" + chitno + "'"))
                                 {
-                                    DataRow drsub = item;
                                     if ("" + drsub["ChitType"] == "1" || "" + drsub["ChitType"] == "2" || "" + drsub["ChitType"] == "3")
                                     {
                                         endline2 = args2[0] + ":                 " + drsub["VAT_CHIT_NO"] + "                              " + args2[1].Replace(".", "");
