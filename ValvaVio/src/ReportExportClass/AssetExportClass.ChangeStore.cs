@@ -85,8 +85,7 @@ namespace ValvaVio.ReportExportClass
                 String[] sCustomInfo = rptData._sCustomInfo.Split('\t');
                 foreach (String customData in sCustomInfo)
                 {
-                    String sCustomInfodata = customData;
-                    excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, sCustomInfodata, iLine, 1, 0, String.Format("A{0}", iLine), true, 7, true, ExcelManagement.TextAlignType.LEFTAlign);
+                    excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, customData, iLine, 1, 0, String.Format("A{0}", iLine), true, 7, true, ExcelManagement.TextAlignType.LEFTAlign);
                     // The merge covers this row and the next one, from A to H. The top alignment
                     // keeps the text at the top of that taller block.
                     excelManager._xlWorkSheet.get_Range(String.Format("A{0}:H{1}", iLine, iLine + 1), System.Reflection.Missing.Value).MergeCells = true;
@@ -285,10 +284,9 @@ namespace ValvaVio.ReportExportClass
                 String[] sCustomInfo = rptData._sCustomInfo.Split('\t');
                 foreach (String customData in sCustomInfo)
                 {
-                    String sCustomInfodata = customData;
                     // Each custom entry is merged over A to G for two rows and top-aligned, like
                     // the compact layout but one column narrower.
-                    excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, sCustomInfodata, iLine, 1, 18, String.Format("A{0}", iLine), true, 6, true, ExcelManagement.TextAlignType.LEFTAlign);
+                    excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, customData, iLine, 1, 18, String.Format("A{0}", iLine), true, 6, true, ExcelManagement.TextAlignType.LEFTAlign);
                     excelManager._xlWorkSheet.get_Range(String.Format("A{0}:G{1}", iLine, iLine + 1), System.Reflection.Missing.Value).MergeCells = true;
                     excelManager._xlWorkSheet.get_Range(String.Format("A{0}:G{0}", iLine), System.Reflection.Missing.Value).VerticalAlignment = Excel.Constants.xlTop;
                     iLine++;

@@ -127,9 +127,8 @@ namespace ValvaVio.ReportExportClass
                     // Each string from TopInfoConvert takes one row. An empty result adds no rows,
                     // and the table header then follows directly after the CREDIT row.
                     string[] strCustomInfo = this.TopInfoConvert(dr1["CUSTOM_INFO"].ToString());
-                    foreach (string strcustom in strCustomInfo)
+                    foreach (string strCustomString in strCustomInfo)
                     {
-                        string strCustomString = strcustom;
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strCustomString, i, 1, 0, string.Format("B{0}", i), true, 12, true, ExcelManagement.TextAlignType.LEFTAlign);
                         i++;
                     }
@@ -417,9 +416,8 @@ namespace ValvaVio.ReportExportClass
                     Labelprogress.Text = Labelprogress.Tag + " " + percentage.ToString("N2") + " %";
                     progressBar1.Value = System.Convert.ToInt16(percentage.ToString("N0"));
                     string[] strCustomInfo = this.TopInfoConvert(dr1["CUSTOM_INFO"].ToString());
-                    foreach (string strcustom in strCustomInfo)
+                    foreach (string strCustomString in strCustomInfo)
                     {
-                        string strCustomString = strcustom;
                         // In the wide layout each custom-info row gets a fixed height of 18.
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strCustomString, i, 1, 18, string.Format("A{0}", i), true, 12, true, ExcelManagement.TextAlignType.LEFTAlign);
                         i++;

@@ -96,9 +96,8 @@ namespace ValvaVio.ReportExportClass
                     progressBar1.Value = System.Convert.ToInt16(dbPercent.ToString("N0"));
 
                     string[] stringArray = TopInfoConvert(dr["CUSTOM_INFO"].ToString());
-                    foreach (string top in stringArray)
+                    foreach (string strTopInfo in stringArray)
                     {
-                        string strTopInfo = top;
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strTopInfo, rowCount, 1, 0, string.Format("B{0}", rowCount), true, 9, true, ValvaVio.ExcelClass.ExcelManagement.TextAlignType.LEFTAlign);
                         rowCount++;
                     }
@@ -376,9 +375,8 @@ namespace ValvaVio.ReportExportClass
                     Labelprogress.Text = Labelprogress.Tag + " " + dbPercent.ToString("N2") + " %";
                     progressBar1.Value = System.Convert.ToInt16(dbPercent.ToString("N0"));
                     string[] stringArray = TopInfoConvert(dr["CUSTOM_INFO"].ToString());
-                    foreach (string top in stringArray)
+                    foreach (string strTopInfo in stringArray)
                     {
-                        string strTopInfo = top;
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strTopInfo, rowCount, 1, 18, string.Format("A{0}", rowCount), true, 7, true, ValvaVio.ExcelClass.ExcelManagement.TextAlignType.LEFTAlign);
                         rowCount++;
                     }

@@ -152,9 +152,8 @@ namespace ValvaVio.ReportExportClass
                 excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName, _rowindex + 3, iVisibleIndex - 1, "H", 1, true, true, 5);
             }
 
-            foreach (string vnd in lstCellVND)
+            foreach (string columnName in lstCellVND)
             {
-                string columnName = vnd;
                 // Number formats start at row 8, below the inserted header rows and the exported
                 // column header.
                 string fromRange = string.Format("{0}8", columnName);
@@ -162,9 +161,8 @@ namespace ValvaVio.ReportExportClass
                 excelManager.SetFormatExcel(fromRange, toRange, "VND");
             }
 
-            foreach (string usd in lstCellUSD)
+            foreach (string columnName in lstCellUSD)
             {
-                string columnName = usd;
                 string fromRange = string.Format("{0}8", columnName);
                 string toRange = string.Format("{0}{1}", columnName, _rowindex);
                 excelManager.SetFormatExcel(fromRange, toRange, "USD");
@@ -174,17 +172,15 @@ namespace ValvaVio.ReportExportClass
             // every amount column, including the VND ones.
             int row007 = FindRowAccount007(excelManager._xlWorkSheet, _rowindex);
             if(row007 != -1) {
-                foreach (string vnd in lstCellVND)
+                foreach (string columnName in lstCellVND)
                 {
-                    string columnName = vnd;
                     string fromRange = string.Format("{0}{1}", columnName, row007);
                     string toRange = string.Format("{0}{1}", columnName, row007);
                     excelManager.SetFormatExcel(fromRange, toRange, "USD");
                 }
 
-                foreach (string usd in lstCellUSD)
+                foreach (string columnName in lstCellUSD)
                 {
-                    string columnName = usd;
                     string fromRange = string.Format("{0}{1}", columnName, row007);
                     string toRange = string.Format("{0}{1}", columnName, row007);
                     excelManager.SetFormatExcel(fromRange, toRange, "USD");
