@@ -158,8 +158,8 @@ namespace AM_Net_Manager
 
                     else if (typeof(double) == param[idx].GetType() || typeof(float) == param[idx].GetType())
                     {
-                        string temp = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-                        tempParam = tempParam.Replace(temp, ".");
+                        string decimalSeparator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                        tempParam = tempParam.Replace(decimalSeparator, ".");
                     }
 
                     else

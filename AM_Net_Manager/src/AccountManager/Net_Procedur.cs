@@ -768,7 +768,7 @@ namespace AccountManager
          */
         public bool createNewDatabaseC200(string companyCD)
         {
-            bool bReturn = false;
+            bool created = false;
 
             try
             {
@@ -787,14 +787,14 @@ namespace AccountManager
                     // MySQL reports one affected row for a new database and zero when it already
                     // exists, so an existing database also returns false.
                     if (cnt > 0)
-                        bReturn = true;
+                        created = true;
                 }
             }
             catch (Exception)
             {
             }
 
-            return bReturn;
+            return created;
         }
 
         /**
@@ -802,7 +802,7 @@ namespace AccountManager
          */
         public bool dropDatabaseC200(string companyCD)
         {
-            bool bReturn = false;
+            bool tablesDropped = false;
 
             try
             {
@@ -821,14 +821,14 @@ namespace AccountManager
                     // MySQL reports the number of tables dropped, so an empty or missing database
                     // returns false even if the call succeeded.
                     if (cnt > 0)
-                        bReturn = true;
+                        tablesDropped = true;
                 }
             }
             catch (Exception)
             {
             }
 
-            return bReturn;
+            return tablesDropped;
         }
 
         /**
@@ -836,7 +836,7 @@ namespace AccountManager
          */
         public bool createNewDatabaseC133(string companyCD)
         {
-            bool bReturn = false;
+            bool created = false;
 
             try
             {
@@ -853,14 +853,14 @@ namespace AccountManager
                     var cnt = cmd.ExecuteNonQuery();
 
                     if (cnt > 0)
-                        bReturn = true;
+                        created = true;
                 }
             }
             catch (Exception)
             {
             }
 
-            return bReturn;
+            return created;
         }
 
         /**
@@ -868,7 +868,7 @@ namespace AccountManager
          */
         public bool dropDatabaseC133(string companyCD)
         {
-            bool bReturn = false;
+            bool tablesDropped = false;
 
             try
             {
@@ -885,14 +885,14 @@ namespace AccountManager
                     var cnt = cmd.ExecuteNonQuery();
 
                     if (cnt > 0)
-                        bReturn = true;
+                        tablesDropped = true;
                 }
             }
             catch (Exception)
             {
             }
 
-            return bReturn;
+            return tablesDropped;
         }
     };
 }
