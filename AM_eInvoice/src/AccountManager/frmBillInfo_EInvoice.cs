@@ -164,15 +164,15 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         {
             case Keys.Return:
                 {
-                    bool b = false;
+                    bool navBarFocused = false;
                     if (ucGridNavBar1.ActiveControl != null)
-                        b = ucGridNavBar1.ActiveControl.Focused;
+                        navBarFocused = ucGridNavBar1.ActiveControl.Focused;
 
 
                     // Enter reloads the list unless the main grid or a nav-bar control has focus.
                     // In the grid, Enter opens the focused bill instead.
                     if (gridControlMain.Focused) break;
-                    else if (b) break;
+                    else if (navBarFocused) break;
 
                     getData(gridControlMain, gridControlSub); break;
                 }
@@ -1194,8 +1194,8 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
         for (int i = 0; i < grdView.RowCount; i++)
         {
             DataRowView dr = ((grdView).GetRow(i)) as DataRowView;
-            string tmp = dr["BILL_CD"].ToString();
-            if (tmp == strBillCD)
+            string billCD = dr["BILL_CD"].ToString();
+            if (billCD == strBillCD)
             {
                 rowHandle = i;
             }
@@ -1210,8 +1210,8 @@ public class frmBillInfo_EInvoice : DevExpress.XtraEditors.XtraForm
             int[] val = selection.GetSelectedRows();
             if (val != null && val.Length > 0)
             {
-                int tmp = val[0];
-                grdView.MakeRowVisible(tmp);
+                int handleRow = val[0];
+                grdView.MakeRowVisible(handleRow);
             }
         }
     }

@@ -665,18 +665,18 @@ namespace AccountManager
                     continue;
 
                 #region [무결성 검증]
-                string temp = string.Empty;
+                string value = string.Empty;
                 foreach (DataColumn column in _dtBillDetail.Columns)
                 {
-                    temp = string.Empty;
+                    value = string.Empty;
                     //입력되어 있는 상태에서만
                     if (null != row[column])
-                        temp = row[column].ToString();
+                        value = row[column].ToString();
 
                     switch (column.ColumnName)
                     {
                         case "PRODUCT_NM":
-                            if (StringUtil.IsNullOrWhiteSpace(temp))
+                            if (StringUtil.IsNullOrWhiteSpace(value))
                             {
                                 string message = string.Format("{0} {1}",
                                     Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("PRODUCT_NM"),
@@ -688,7 +688,7 @@ namespace AccountManager
                         case "BILL_AMOUNT":
                             if (false == cbExportInvoice.Checked)
                             {
-                                if (StringUtil.IsNullOrWhiteSpace(temp))
+                                if (StringUtil.IsNullOrWhiteSpace(value))
                                 {
                                     string message = String.Format("{0}(VND) {1}",
                                         Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AMOUNT"),
@@ -700,7 +700,7 @@ namespace AccountManager
                         case "BILL_AMOUNT_FC":
                             if (cbExportInvoice.Checked)
                             {
-                                if (StringUtil.IsNullOrWhiteSpace(temp))
+                                if (StringUtil.IsNullOrWhiteSpace(value))
                                 {
                                     string message = String.Format("{0}(USD) {1}",
                                         Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AMOUNT"),

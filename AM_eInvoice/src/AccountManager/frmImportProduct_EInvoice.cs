@@ -758,7 +758,7 @@ namespace AccountManager
             {
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    bool flag = false;
+                    bool duplicateFound = false;
 
                     // When the codes collide, a new candidate is drawn and the whole table is
                     // scanned again from the start.
@@ -769,10 +769,10 @@ namespace AccountManager
                         {
                             num = rd.Next();
                             rand = "Rand_" + Common.VarUSERSN + num;
-                            flag = true;
+                            duplicateFound = true;
                         }
 
-                        if (flag)
+                        if (duplicateFound)
                         {
                             reRand = true;
                             break;
