@@ -527,19 +527,19 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             List<KeyValuePair<string, string>> acc_CD_List = ExplainInfoUtils.getAccCode(
                     string.Format("ACC_CD like '{0}%' OR ACC_CD like '{1}%' OR ACC_CD like '{2}%' OR ACC_CD like '{3}%'", Account_C200._s152, Account_C200._s153, Account_C200._s156, Account_C200._s155));
 
-            var flag = false;
+            var found = false;
 
             for (int i = 0; i < acc_CD_List.Count; i++)
             {
                 KeyValuePair<string, string> kvp = acc_CD_List[i];
                 if (kvp.Key.ToString().Equals(info.ACC_CD))
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
             }
 
-            if (!flag)
+            if (!found)
             {
                 message.Content = columnName + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_26", true);
                 return false;
@@ -600,7 +600,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                 List<KeyValuePair<string, string>> list_product_cd = ExplainInfoUtils.getProduc_CD("");
 
-                flag = false;
+                found = false;
 
                 //檢查來源資料是否和正確資料相互吻合(只限於以下情況會使用)
                 for (int i = 0; i < list_product_cd.Count; i++)
@@ -608,12 +608,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     KeyValuePair<string, string> kvp = list_product_cd[i];
                     if (kvp.Key.ToString().Equals(info.PRODUCT_CD))
                     {
-                        flag = true;
+                        found = true;
                         break;
                     }
                 }
 
-                if (!flag)
+                if (!found)
                 {
                     message.Content = columnName + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_26", true);
                     return false;
@@ -629,7 +629,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                 }
                 List<KeyValuePair<string, string>> list_store = ExplainInfoUtils.getStores();
 
-                flag = false;
+                found = false;
 
                 //檢查來源資料是否和正確資料相互吻合(只限於以下情況會使用)
                 for (int i = 0; i < list_store.Count; i++)
@@ -637,12 +637,12 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
                     KeyValuePair<string, string> kvp = list_store[i];
                     if (kvp.Key.ToString().Equals(info.STORE_CD))
                     {
-                        flag = true;
+                        found = true;
                         break;
                     }
                 }
 
-                if (!flag)
+                if (!found)
                 {
                     message.Content = columnName + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_26", true);
                     return false;

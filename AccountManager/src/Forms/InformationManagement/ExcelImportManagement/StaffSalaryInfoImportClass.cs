@@ -391,9 +391,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
 
             //社員CD
-            var tmp = getValue(info.employeeCode, listEmployeeCodeNo);
+            var empNo = getValue(info.employeeCode, listEmployeeCodeNo);
             // getValue returns an empty string when the code is not in the employee list.
-            if (string.Empty == tmp)
+            if (string.Empty == empNo)
             {
                 message.Content = BaseSingleton<LanguageManager>.Instance.getLanguage(@"MSG_NOT_OK_EMPLOYEE");
                 return false;
@@ -578,9 +578,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
             if (dataTable == null) return false;
 
-            // The filter values are built into the Select string. tmp is an employee number from
+            // The filter values are built into the Select string. empNo is an employee number from
             // the lookup and companySalaryNo is an int.
-            var dr = dataTable.Select("COMPANY_SALARY_NO='" + companySalaryNo + "'" + " AND EMPLOYEE_NO='" + tmp + "'");
+            var dr = dataTable.Select("COMPANY_SALARY_NO='" + companySalaryNo + "'" + " AND EMPLOYEE_NO='" + empNo + "'");
 
             if (dr != null && dr.Length > 0)
             {
