@@ -289,8 +289,8 @@ namespace AccountManager
                         {
                             // The first detail row with a non-blank customer name supplies both
                             // the name and the code for the whole slip.
-                            string tmp = dr_1["CUSTOMER_NM"] as string;
-                            if (StringUtil.IsNullOrWhiteSpace(customerName) && !StringUtil.IsNullOrWhiteSpace(tmp))
+                            string rowCustomerName = dr_1["CUSTOMER_NM"] as string;
+                            if (StringUtil.IsNullOrWhiteSpace(customerName) && !StringUtil.IsNullOrWhiteSpace(rowCustomerName))
                             {
                                 customerCD = dr_1["CUSTOMER_CD"] as string;
                                 customerName = dr_1["CUSTOMER_NM"] as string;

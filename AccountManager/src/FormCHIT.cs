@@ -196,14 +196,14 @@ namespace AccountManager
                     + "' AND u.company_cd='" + EscapeSql(Config.Instance.configData.companyCD) + "' ";
             // IS_Not_Delete = "1" hides the delete button and sets the flag that makes
             // ucGridNavBar1_NavBarDelete return at once.
-            DataTable temp = Net_Procedur.Instance.executeTable(selquery, Net_DB.Net_DB_Manager);
-            if (temp.Rows.Count > 0)
-                if (("1").Equals(temp.Rows[0]["IS_Not_Delete"] + ""))
+            DataTable userInfo = Net_Procedur.Instance.executeTable(selquery, Net_DB.Net_DB_Manager);
+            if (userInfo.Rows.Count > 0)
+                if (("1").Equals(userInfo.Rows[0]["IS_Not_Delete"] + ""))
                 {
                     ucGridNavBar1.setControlVisible(ucGridNavBar1, "simpleButton3", false);
                     IS_Not_Delete = true;
                 }
-            temp = null;
+            userInfo = null;
         }
 
         private System.Data.DataTable managementTable = null;
@@ -230,12 +230,12 @@ namespace AccountManager
             // preselected.
             if (this.chittype != AM_Enums.전표종류.AUTO)
             {
-                System.Data.DataTable temp = (System.Data.DataTable)this.lookUpEditChitType.Properties.DataSource;
+                System.Data.DataTable chitTypeTable = (System.Data.DataTable)this.lookUpEditChitType.Properties.DataSource;
 
-                if (null != temp)
+                if (null != chitTypeTable)
                 {
-                    DataRow row = temp.NewRow();
-                    temp.Rows.InsertAt(row, 0);
+                    DataRow row = chitTypeTable.NewRow();
+                    chitTypeTable.Rows.InsertAt(row, 0);
 
                     row["NAME"] = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("ALL", true);
                     row["VALUE"] = "";
