@@ -440,9 +440,9 @@ namespace AccountManager
                     // A copy is added so the form's own departermentTable is not moved into the
                     // report DataSet; a DataTable can belong to only one DataSet. The table name
                     // "tbDepparterment" must match the name the report looks up.
-                    DataTable temp = departermentTable.Copy();
-                    temp.TableName = "tbDepparterment";
-                    dsAccList.Tables.Add(temp);
+                    DataTable departmentCopy = departermentTable.Copy();
+                    departmentCopy.TableName = "tbDepparterment";
+                    dsAccList.Tables.Add(departmentCopy);
                 }
                 ReportManager.Instance.SetAccListForJounalLedger(dsAccList);
                 // The detail ledger reuses the general-ledger report code. Dates are passed as

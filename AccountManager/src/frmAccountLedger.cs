@@ -1732,7 +1732,7 @@ namespace AccountManager
             // The caption is looked up in the language that the column suffix names, so each
             // language column shows its own wording. The previous language is always restored
             // afterwards. VIET is tested before ENG and KOR.
-            string temp = Config.Instance.configData.languages;
+            string prevLanguage = Config.Instance.configData.languages;
             if (colName.IndexOf("VIET") > -1)
                 Common.SetCountry("VIET");
             else if (colName.IndexOf("ENG") > -1)
@@ -1740,7 +1740,7 @@ namespace AccountManager
             else if (colName.IndexOf("KOR") > -1)
                 Common.SetCountry("KOR");
             row[colName] = string.Format("*** {0} ***", LanguageManager.Instance.getLanguage(sLanguageCD, true));
-            Common.SetCountry(temp);
+            Common.SetCountry(prevLanguage);
         }
         /// <summary>
         /// 그리드에 삽입되는 Row 설정
