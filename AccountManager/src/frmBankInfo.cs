@@ -1075,7 +1075,7 @@ namespace AccountManager
 			DataTable dt = getDataTable();
 			if (null == dt) return;
 
-			bool b = false;
+			bool saveSuccess = false;
 
 			// 은행정보를 구성
 			Bank_Info info = new Bank_Info();
@@ -1094,7 +1094,7 @@ namespace AccountManager
 				iIndex = dt.Rows.Count;
 
 				// 은행정보 추가
-				b = insertData(info);
+				saveSuccess = insertData(info);
 			}
 			// 수정모드
 			else
@@ -1105,11 +1105,11 @@ namespace AccountManager
 				info.BankCD = grdView.GetFocusedRowCellValue("BANK_CD").ToString();
 
 				// 은행정보 수정
-				b = updateData(info);
+				saveSuccess = updateData(info);
 			}
 
 			// 저장이 성공하였으면
-			if (b)
+			if (saveSuccess)
 			{
 				getData(gridControl);
 
