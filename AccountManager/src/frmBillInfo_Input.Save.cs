@@ -500,8 +500,8 @@ namespace AccountManager
                         case ("PRODUCT_NM"):
                             if (StringUtil.IsNullOrWhiteSpace(value))
                             {
-                                string temp = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("PRODUCT_NM", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
-                                throw new Exception(temp);
+                                string message = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("PRODUCT_NM", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
+                                throw new Exception(message);
                             }
                             break;
                         case ("BILL_AMOUNT"):
@@ -513,8 +513,8 @@ namespace AccountManager
                             }
                             if (StringUtil.IsNullOrWhiteSpace(value))
                             {
-                                string temp = String.Format("{0}(VND) {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AMOUNT", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
-                                throw new Exception(temp);
+                                string message = String.Format("{0}(VND) {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AMOUNT", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
+                                throw new Exception(message);
                             }
                             break;
                         case ("BILL_AMOUNT_FC"):
@@ -524,8 +524,8 @@ namespace AccountManager
                             }
                             if (StringUtil.IsNullOrWhiteSpace(value))
                             {
-                                string temp = String.Format("{0}(USD) {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AMOUNT", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
-                                throw new Exception(temp);
+                                string message = String.Format("{0}(USD) {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("AMOUNT", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
+                                throw new Exception(message);
                             }
                             break;
                     }
@@ -674,8 +674,8 @@ namespace AccountManager
             // A blank number is rejected before any database lookup.
             if (StringUtil.IsNullOrWhiteSpace(_billNo))
             {
-                string temp = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblVAT_NO", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
-                throw new Exception(temp);
+                string message = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblVAT_NO", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
+                throw new Exception(message);
             }
 
 
@@ -705,16 +705,16 @@ namespace AccountManager
                 else
                 {
                     // If the localized text is empty, a fallback message key is used instead.
-                    string temp = string.Format(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSelectBillReleaseCD", true), new object[] { });
-                    temp = temp == string.Empty ? Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG29", true) : temp;
-                    throw new Exception(temp);
+                    string message = string.Format(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSelectBillReleaseCD", true), new object[] { });
+                    message = message == string.Empty ? Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG29", true) : message;
+                    throw new Exception(message);
                 }
             }
             else
             {
-                string temp = string.Format(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSelectBillReleaseCD", true), new object[] { });
-                temp = temp == string.Empty ? Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG29", true) : temp;
-                throw new Exception(temp);
+                string message = string.Format(Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("MsgSelectBillReleaseCD", true), new object[] { });
+                message = message == string.Empty ? Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG29", true) : message;
+                throw new Exception(message);
             }
 
             //송장분실정보 리스트를 가지고 옴
@@ -726,8 +726,8 @@ namespace AccountManager
 
             if (selevtRowLoss != null && selevtRowLoss.Length > 0)
             {
-                string temp = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblVAT_NO", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG4", true));
-                throw new Exception(temp);
+                string message = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblVAT_NO", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG4", true));
+                throw new Exception(message);
             }
 
             //송장발행사용자관리의 시작번호 ~ 끝번호 범위의 번호를 입력했는지
@@ -775,30 +775,30 @@ namespace AccountManager
 
                 if (!ValidBillNomber)
                 {
-                    string temp = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblVAT_NO", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG32", true));
-                    throw new Exception(temp);
+                    string message = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblVAT_NO", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG32", true));
+                    throw new Exception(message);
                 }
 
                 if (ValidDate)
                 {
-                    string temp = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG5", true);
+                    string message = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("IMENU_MSG5", true);
 
-                    throw new Exception(temp);
+                    throw new Exception(message);
                 }
             }
 
             //받는사람과 회사명이 모두 공백일때
             if (StringUtil.IsNullOrWhiteSpace(sBuyerNM) && StringUtil.IsNullOrWhiteSpace(sVatCompanyIssue))
             {
-                string temp = String.Format("{0} or {1} {2}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("BUYER_NM", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("CUSTOMER_NM", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
-                throw new Exception(temp);
+                string message = String.Format("{0} or {1} {2}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("BUYER_NM", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("CUSTOMER_NM", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
+                throw new Exception(message);
             }
 
             //지불방식이 공백일때
             if (StringUtil.IsNullOrWhiteSpace(sPaymentForm))
             {
-                string temp = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblPayWay", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
-                throw new Exception(temp);
+                string message = String.Format("{0} {1}", Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblPayWay", true), Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("FILE_MANAGER_21", true));
+                throw new Exception(message);
             }
 
             string sopenMessage = Common.NetworkInformation();
