@@ -909,7 +909,7 @@ namespace AccountManager
         /// </summary>
         private string getLanguage(DataRow row, string str)
         {
-            string temp = string.Empty;
+            string result = string.Empty;
             string kor = row.Table.Columns.Contains(str + "KOR") ? row[str + "KOR"].ToString() : string.Empty;
             string eng = row.Table.Columns.Contains(str + "ENG") ? row[str + "ENG"].ToString() : string.Empty;
             string viet = row.Table.Columns.Contains(str + "VIET") ? row[str + "VIET"].ToString() : string.Empty;
@@ -918,23 +918,23 @@ namespace AccountManager
             switch (country)
             {
                 case "KOR":
-                    if (viet != string.Empty) temp = viet;
-                    if (eng != string.Empty) temp = eng;
-                    if (kor != string.Empty) temp = kor;
+                    if (viet != string.Empty) result = viet;
+                    if (eng != string.Empty) result = eng;
+                    if (kor != string.Empty) result = kor;
                     break;
                 case "ENG":
-                    if (viet != string.Empty) temp = viet;
-                    if (kor != string.Empty) temp = kor;
-                    if (eng != string.Empty) temp = eng;
+                    if (viet != string.Empty) result = viet;
+                    if (kor != string.Empty) result = kor;
+                    if (eng != string.Empty) result = eng;
                     break;
                 case "VIET":
-                    if (kor != string.Empty) temp = kor;
-                    if (eng != string.Empty) temp = eng;
-                    if (viet != string.Empty) temp = viet;
+                    if (kor != string.Empty) result = kor;
+                    if (eng != string.Empty) result = eng;
+                    if (viet != string.Empty) result = viet;
                     break;
             }
 
-            return temp;
+            return result;
         }
     }
 }

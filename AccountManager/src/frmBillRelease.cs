@@ -940,11 +940,11 @@ namespace AccountManager
 		{
 			if(Common.VarCOMPANY_TYPE == (int)COMPANY_TYPE.BILLER)
 			{
-				string temp = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_58", true);
-				int index = temp.IndexOf(']');
+				string caption = BaseSingleton<LanguageManager>.Instance.getLanguage("ACCESS_MENU_NAME_58", true);
+				int index = caption.IndexOf(']');
 				// For company type 3, the menu name carries a "]"-ended prefix plus one following
 				// character, which are both cut off. For example, "[X] Name" becomes "Name".
-				this.Text = temp.Substring(index + 2, temp.Length - index - 2);
+				this.Text = caption.Substring(index + 2, caption.Length - index - 2);
 			}
 			else
 			{

@@ -135,13 +135,13 @@ namespace AccountManager
 
         private void setLanguageforControls()
         {
-            string text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(string.Concat(this.Tag), true);
+            string title = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage(string.Concat(this.Tag), true);
 
             int idx = this.Text.IndexOf(']');
 
             // The text up to and including the character after ']' is kept, and the localized
             // title is appended. With no ']' the index is -1 and the whole old text is replaced.
-            this.Text = this.Text.Substring(0, idx + 2) + text;
+            this.Text = this.Text.Substring(0, idx + 2) + title;
 
             this.gcCurrencyInfo.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("CURRENCY_NM", true);
             this.gcOption.Text = Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("OptionMsg", true);
