@@ -167,8 +167,8 @@ namespace AccountManager
                 }
                 // Every row is reset to unticked before the saved selections are applied. The
                 // column default only covers rows added later, not the rows already loaded.
-                var a = (from u in ListChit.AsEnumerable() select u).ToList();
-                a.ForEach(x => x.SetField<bool>("choice", false));
+                var rows = (from u in ListChit.AsEnumerable() select u).ToList();
+                rows.ForEach(x => x.SetField<bool>("choice", false));
 
                 // Saved collection rows are laid over the fresh list by matching
                 // RECEIVABLES_CHITDETAIL_CD. Those vouchers reopen ticked, with their earlier
@@ -208,13 +208,13 @@ namespace AccountManager
                DataTable viewtable = this.gridControl.DataSource as DataTable;
                 if (viewtable != null)
                 {
-                    var a = (from u in viewtable.AsEnumerable() select u).ToList();
-                    a.ForEach(x => x.SetField<bool>("choice", ckSelectedAll.Checked));
+                    var rows = (from u in viewtable.AsEnumerable() select u).ToList();
+                    rows.ForEach(x => x.SetField<bool>("choice", ckSelectedAll.Checked));
                     // Select-all applies the same rule to every row. Field<Double> needs
                     // RemainAmount and RemainAmount_FC to be non-null doubles, or the loop stops
                     // at that row.
-                    a.ForEach(x => x.SetField<Double>("CollectAmount", ckSelectedAll.Checked ? x.Field<Double>("RemainAmount") : 0));
-                    a.ForEach(x => x.SetField<Double>("CollectAmount_FC", ckSelectedAll.Checked ? x.Field<Double>("RemainAmount_FC") : 0));
+                    rows.ForEach(x => x.SetField<Double>("CollectAmount", ckSelectedAll.Checked ? x.Field<Double>("RemainAmount") : 0));
+                    rows.ForEach(x => x.SetField<Double>("CollectAmount_FC", ckSelectedAll.Checked ? x.Field<Double>("RemainAmount_FC") : 0));
                 }                  
             }
             catch (Exception)
