@@ -662,8 +662,8 @@ namespace AccountManager {
             int childCount = view.GetChildRowCount(parentHandle);
             // A group footer is shown only when its parent group has more than one child and the
             // footer belongs to the row's own level. Single-item groups show no footer.
-            bool flag = childCount > 1 && view.GetRowLevel(e.RowHandle) == e.FooterLevel;
-            e.Visible = flag;
+            bool showFooter = childCount > 1 && view.GetRowLevel(e.RowHandle) == e.FooterLevel;
+            e.Visible = showFooter;
         }
 
         /// <summary>

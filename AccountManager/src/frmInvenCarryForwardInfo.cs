@@ -376,10 +376,10 @@ namespace AccountManager
             switch (e.KeyData)
             {
                 case Keys.Return:
-                    bool flag = false;
+                    bool navBarFocused = false;
                     if (null != ucGridNavBar1.ActiveControl)
                     {
-                        flag = ucGridNavBar1.ActiveControl.Focused;
+                        navBarFocused = ucGridNavBar1.ActiveControl.Focused;
                     }
 
                     // When the grid has focus, Enter opens the focused product. Otherwise it
@@ -388,7 +388,7 @@ namespace AccountManager
                     {
                         grdView_DoubleClick(grdView, null);
                     }
-                    else if (false == flag)
+                    else if (false == navBarFocused)
                     {
                         getData(gridControl);
                     }
