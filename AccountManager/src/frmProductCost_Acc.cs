@@ -142,14 +142,14 @@ namespace AccountManager
                         // getData and getDataRightGrid rebuild both tables under the report
                         // culture. The snapshots put back the on-screen data once the report grid
                         // has been filled.
-                        DataTable temp = this.detailTable.Copy();
-                        DataTable temp1 = this.rightGridDataSource.Copy();
+                        DataTable detailSnapshot = this.detailTable.Copy();
+                        DataTable rightGridSnapshot = this.rightGridDataSource.Copy();
 
                         getData(BaseSingleton<ReportManager>.Instance.Preview.gridControl);
                         getDataRightGrid(BaseSingleton<ReportManager>.Instance.Preview.gridControl);
 
-                        this.detailTable = temp.Copy();
-                        this.rightGridDataSource = temp1.Copy();
+                        this.detailTable = detailSnapshot.Copy();
+                        this.rightGridDataSource = rightGridSnapshot.Copy();
                     }
                     else
                     {
