@@ -248,14 +248,14 @@ namespace AccountManager
                 // With either one empty, only the store info above is applied.
                 if (store_cd != "" && product_cd != "")
                 {
-                    bool flag = getFCTypeByProduct_Store(store_cd, product_cd, drv.Row);
+                    bool bFCType = getFCTypeByProduct_Store(store_cd, product_cd, drv.Row);
 
                     if (m_AdjustType == AM_Enums.AdjustType.출고)
                     {
                         // On an outward entry, a warehouse with no matching currency type for this
                         // product is rejected. Both store columns are cleared and no rate is
                         // looked up.
-                        if (!flag)
+                        if (!bFCType)
                         {
                             drv.Row["STORE_CD"] = DBNull.Value;
                             drv.Row["STORE_NM"] = DBNull.Value;

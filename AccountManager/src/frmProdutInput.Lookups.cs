@@ -412,7 +412,7 @@ namespace AccountManager
         private void setEnabledInputcontrols()
         {
             // In inquiry mode every input control and editable column is disabled.
-            bool flag = (inputState != 입력상태.조회) ? true : false;
+            bool isEditable = (inputState != 입력상태.조회) ? true : false;
 
             foreach (object temp in panelActionButton.Controls)
             {
@@ -420,13 +420,13 @@ namespace AccountManager
                 switch (control.Name)
                 {
                     case "buttonSave":
-                        control.Enabled = flag;
+                        control.Enabled = isEditable;
                         break;
                     case "buttonAddChit":
-                        control.Enabled = flag;
+                        control.Enabled = isEditable;
                         break;
                     case "btnUnShare":
-                        control.Enabled = flag;
+                        control.Enabled = isEditable;
                         break;
                 }
             }
@@ -434,7 +434,7 @@ namespace AccountManager
             foreach (object temp in panelControl1.Controls)
             {
                 Control control = (Control)temp;
-                control.Enabled = flag;
+                control.Enabled = isEditable;
             }
 
             foreach (GridColumn column in grdViewProduct.Columns)
@@ -459,7 +459,7 @@ namespace AccountManager
                 }
                 else
                 {
-                    column.OptionsColumn.AllowEdit = flag;
+                    column.OptionsColumn.AllowEdit = isEditable;
                 }
             }
         }

@@ -230,7 +230,7 @@ namespace AccountManager
             DataTable inputList = SelectMonthInformation_FIFO( storeCD, productCD, departmentCD );
 
             double amount = quantity;
-            double temp = 0;
+            double totalCost = 0;
 
 
             // Lots are consumed in the order the query returns them. For lots 10@100 and 5@120
@@ -247,11 +247,11 @@ namespace AccountManager
                 if ( amount - dbQty > 0 )
                 {
                     amount -= dbQty;
-                    temp += dbQty * dbPrice;
+                    totalCost += dbQty * dbPrice;
                 }
                 else
                 {
-                    temp += amount * dbPrice;
+                    totalCost += amount * dbPrice;
                     break;
                 }
             }
@@ -260,7 +260,7 @@ namespace AccountManager
             // is still divided by the full quantity.
             if ( quantity != 0d )
             {
-                retVal = ( temp / quantity );
+                retVal = ( totalCost / quantity );
             }
 
             return retVal;
