@@ -1503,8 +1503,8 @@ namespace AccountManager
             }
 
             DataRow[] rows;
-            double temp = 0;
-            double tempTaxable = 0;
+            double vatAmount = 0;
+            double taxableAmount = 0;
 
             DataSet getds = Net_Procedur.Instance.execute("CALL getVATList_info_Direct('" + Common.DateTimeToString(from) + "', '" + Common.DateTimeToString(to) + "');");
 
@@ -1516,57 +1516,57 @@ namespace AccountManager
                 rows = getds.Tables[0].Select(string.Format(filter, "0"));
                 foreach (DataRow row in rows)
                 {
-                    temp += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
+                    vatAmount += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
                 }
-                dv.Table.Rows[0][3] = temp;
+                dv.Table.Rows[0][3] = vatAmount;
 
                 // 수출실적명세서 수출금액 - 수출, 외국인도수탁
-                temp = 0;
-                tempTaxable = 0;
+                vatAmount = 0;
+                taxableAmount = 0;
                 rows = getds.Tables[0].Select(string.Format(filter, "1"));
                 foreach (DataRow row in rows)
                 {
-                    temp += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
-                    tempTaxable += StringEx.ToDouble(row["VAT_TAXABLE_AMOUNT"].ToString());
+                    vatAmount += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
+                    taxableAmount += StringEx.ToDouble(row["VAT_TAXABLE_AMOUNT"].ToString());
                 }
-                dv.Table.Rows[0][5] = temp;
-                dv.Table.Rows[0][7] = tempTaxable;
+                dv.Table.Rows[0][5] = vatAmount;
+                dv.Table.Rows[0][7] = taxableAmount;
 
                 // 해외사업 공급가액(현금) - 선수금
-                temp = 0;
-                tempTaxable = 0;
+                vatAmount = 0;
+                taxableAmount = 0;
                 rows = getds.Tables[0].Select(string.Format(filter, "2"));
                 foreach (DataRow row in rows)
                 {
-                    temp += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
-                    tempTaxable += StringEx.ToDouble(row["VAT_TAXABLE_AMOUNT"].ToString());
+                    vatAmount += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
+                    taxableAmount += StringEx.ToDouble(row["VAT_TAXABLE_AMOUNT"].ToString());
                 }
-                dv.Table.Rows[1][5] = temp;
-                dv.Table.Rows[1][7] = tempTaxable;
+                dv.Table.Rows[1][5] = vatAmount;
+                dv.Table.Rows[1][7] = taxableAmount;
 
                 // 해외사업서비스 비거주자 개지정매출제외목록(용역) - 용역
-                temp = 0;
-                tempTaxable = 0;
+                vatAmount = 0;
+                taxableAmount = 0;
                 rows = getds.Tables[0].Select(string.Format(filter, "3"));
                 foreach (DataRow row in rows)
                 {
-                    temp += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
-                    tempTaxable += StringEx.ToDouble(row["VAT_TAXABLE_AMOUNT"].ToString());
+                    vatAmount += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
+                    taxableAmount += StringEx.ToDouble(row["VAT_TAXABLE_AMOUNT"].ToString());
                 }
-                dv.Table.Rows[2][5] = temp;
-                dv.Table.Rows[2][7] = tempTaxable;
+                dv.Table.Rows[2][5] = vatAmount;
+                dv.Table.Rows[2][7] = taxableAmount;
 
                 // 전자세금계산서 및 매입매출세금계산서 - 기타
-                temp = 0;
-                tempTaxable = 0;
+                vatAmount = 0;
+                taxableAmount = 0;
                 rows = getds.Tables[0].Select(string.Format(filter, "4"));
                 foreach (DataRow row in rows)
                 {
-                    temp += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
-                    tempTaxable += StringEx.ToDouble(row["VAT_TAXABLE_AMOUNT"].ToString());
+                    vatAmount += StringEx.ToDouble(row["VAT_AMOUNT"].ToString());
+                    taxableAmount += StringEx.ToDouble(row["VAT_TAXABLE_AMOUNT"].ToString());
                 }
-                dv.Table.Rows[3][5] = temp;
-                dv.Table.Rows[3][7] = tempTaxable;
+                dv.Table.Rows[3][5] = vatAmount;
+                dv.Table.Rows[3][7] = taxableAmount;
             }
 
 
