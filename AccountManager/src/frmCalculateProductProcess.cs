@@ -397,13 +397,13 @@ namespace AccountManager
 
                 if (queryList.Count > 0)
                 {
-                    string sDelete = string.Format("delete ct,cdt from chitinfo ct inner join chitdetailinfo cdt on ct.chit_cd = cdt.chit_cd where ct.chit_ymd between '{0}01' and '{0}31' and input_type = '4' and cdt.department_cd in ({1})", yearMonth, this.strDepartmentCD);
-                    Net_Procedur.Instance.execute(sDelete, Net_DB.Net_DB_Company);
-
                     string sUpdate = string.Format(@"UPDATE inventory_input set ISDEL = '1' where STATE_CD in (
                                                         SELECT CHITDETAIL_CD FROM CHITDETAILINFO WHERE CHIT_CD IN (
-                                                        SELECT CHIT_CD FROM CHITINFO WHERE  chit_ymd between '{0}01' and '{0}01' and input_type = '4') and department_cd in ({1}));", yearMonth, this.strDepartmentCD);
+                                                        SELECT CHIT_CD FROM CHITINFO WHERE  chit_ymd between '{0}01' and '{0}31' and input_type = '4') and department_cd in ({1}));", yearMonth, this.strDepartmentCD);
                     Net_Procedur.Instance.execute(sUpdate, Net_DB.Net_DB_Company);
+
+                    string sDelete = string.Format("delete ct,cdt from chitinfo ct inner join chitdetailinfo cdt on ct.chit_cd = cdt.chit_cd where ct.chit_ymd between '{0}01' and '{0}31' and input_type = '4' and cdt.department_cd in ({1})", yearMonth, this.strDepartmentCD);
+                    Net_Procedur.Instance.execute(sDelete, Net_DB.Net_DB_Company);
 
                     sDelete = @"call setLogDataInput(" + "\"" + selectAccList + "\"" + ",'3')";
                     Net_Procedur.Instance.execute(sDelete, Net_DB.Net_DB_Company);

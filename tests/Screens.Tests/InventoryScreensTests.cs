@@ -553,6 +553,36 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheWipPriceFinishedAgainInTheMonthReplacesTheCakesReceivedTheFirstTime()
+        {
+            InProgram.Sql(ClearCakeLine + ";" + CakeLineMaterials);
+            try
+            {
+                program.Run(nameof(CalculateWipPrice), typeof(InventoryScreensTests));
+                program.Run(nameof(FinishWipPriceAgain), typeof(InventoryScreensTests));
+                Assert.Equal("1 8000000", string.Join(" ", InProgram.Sql("SELECT COUNT(*), SUM(AMOUNT_CC) FROM am_c200_1483.inventory_input" +
+                    " WHERE DEPARTMENT_CD = 'DINV1' AND (ISDEL IS NULL OR ISDEL != '1')").Rows[0].ItemArray.Select(v => Convert.ToDouble(v).ToString("0"))));
+            }
+            finally { InProgram.Sql(ClearCakeLine); }
+        }
+
+        /// <summary>The cake line's wizard run through to its finish once more, with the same 80 cakes and 20 in progress.</summary>
+        static void FinishWipPriceAgain(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSCalculatingProductPrice");
+            GridView incomplete = Dialogs.Field<GridView>(f, "grdView_Incomplete");
+            int line = Enumerable.Range(0, incomplete.RowCount).Single(i => incomplete.GetRowCellValue(i, "DEPARTMENT_CD").ToString() == "DINV1");
+            incomplete.SetRowCellValue(line, "COMPLETE_QUANTITY", 80);
+            incomplete.SetRowCellValue(line, "INCOMPLETE_QUANTITY", 20);
+            Dialogs.Press(f, "btnCalculate");
+            Dialogs.Press(f, "btnNextFinish");
+            Dialogs.Press(f, "btnNextFinish");
+            GridView products = Dialogs.Field<GridView>(f, "grdViewProduct");
+            for (int i = 0; i < products.RowCount; i++) products.SetRowCellValue(i, "STORE_CD", "S01");
+            Dialogs.Press(f, "btnNextFinish");
+        }
+
+        [Fact]
         public void AProductKindsShareOfProductionCostIsAddedChangedAndPrintedInItsScreen()
         {
             Run(nameof(ShareProductionCost), "DELETE FROM am_c200_1483.product_basic_rate WHERE PRODUCTKIND_CD = 'PK01'");
