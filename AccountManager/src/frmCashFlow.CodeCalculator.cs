@@ -79,11 +79,10 @@ namespace AccountManager
                     
                     result = AmountCalulate(arrA, arrB, dtData);
 
-                    // The sign is flipped by putting a minus in front of the formatted value and
-                    // parsing the text back, so the result depends on how Common.AsDouble reads
-                    // that text. The same step appears in every outflow case below.
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    // The sign is flipped, so cash paid out counts negative (and a negative pass,
+                    // e.g. reversals, positive). The same step appears in every outflow case below.
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     // Net customer receipts are cash debited against sales and receivables, minus
                     // cash paid out against _s521. For example, 1000 received and 150 paid out
@@ -114,8 +113,8 @@ namespace AccountManager
                     // outflow.
                     result = AmountCalulate(arrA, arrB, dtData);
 
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 3:     // 종업원에 대한 현금유출액
@@ -131,8 +130,8 @@ namespace AccountManager
 
                     result = AmountCalulate(arrA, arrB, dtData);
 
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 4:     // 이자(영업활동으로 인한 현금흐름)
@@ -143,8 +142,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
 
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));      // 유출
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));      // 유출
+                    result[0] = -result[0];      // 유출
+                    result[1] = -result[1];      // 유출
 
                     // For this company code only, the reverse entries (cash debited, _s6351
                     // credited) are added back without a sign flip. The line becomes -(interest
@@ -181,8 +180,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
 
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 6:     // 원가투입명세서
@@ -273,8 +272,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
 
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 21:    // 단기차입금의 증가에서 오는 현금유입액
@@ -291,8 +290,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
 
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 22:    // 단기차입금의 감소로 인한 현금유출액
@@ -325,8 +324,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
                     
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 24:    // 전기에 미지급한 퇴직금지급으로 인한 현금유출액
@@ -356,8 +355,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
 
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 26:    // 퇴직금 추계액
@@ -408,8 +407,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
 
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 33:    // 대여금의 회수로 인한 현금유입액
@@ -439,8 +438,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
                     
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
                 case 35:    // 토지의 취득으로 인한 현금유출액
@@ -452,8 +451,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
 
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
                     
                     break;
                 case 36:    // 토지의 처분으로 인한 현금유입액
@@ -464,8 +463,8 @@ namespace AccountManager
                     arrB.Add(Account_C200._s113);
 
                     result = AmountCalulate(arrA, arrB, dtData);
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     break;
 
@@ -544,8 +543,8 @@ namespace AccountManager
                     result = AmountCalulate(arrA, arrB, dtData);
 
                     // Only the outflow pass is negated before netting.
-                    result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                    result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                    result[0] = -result[0];
+                    result[1] = -result[1];
 
                     result[0] = dblAmount + result[0];
                     result[1] = dblAmountUSD + result[1];
@@ -589,8 +588,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 3:     // 종업원에 대한 현금유출액
@@ -601,8 +600,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 4:     // 이자(영업활동으로 인한 현금흐름)
@@ -619,8 +618,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));      // 유출
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));      // 유출
+                        result[0] = -result[0];      // 유출
+                        result[1] = -result[1];      // 유출
 
                         break;
 
@@ -632,8 +631,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 6:     // 원가투입명세서
@@ -701,15 +700,15 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         result[0] = dblAmount + result[0];
                         result[1] = dblAmountUSD + result[1];
                         // The second negation turns the net into an outflow. Dropping it would
                         // report the cost line as a positive inflow.
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
                         break;
                     case 21:    // 단기차입금의 증가에서 오는 현금유입액
                         arrA.Add(Account_C200._s3411);
@@ -721,8 +720,8 @@ namespace AccountManager
                         arrB.Add(Account_C200._s112);
 
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
                         break;
                     // Cash received against _s711 and _s5118, minus cash paid against _s8112. For
                     // example, 900 - 100 = 800.
@@ -748,8 +747,8 @@ namespace AccountManager
                         result = AmountCalulate(arrA, arrB, dtData);
 
                         // Only the _s8112 outflow is negated before it is added to the inflow.
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         result[0] = dblAmount + result[0];
                         result[1] = dblAmountUSD + result[1];
@@ -764,8 +763,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 24:    // 전기에 미지급한 퇴직금지급으로 인한 현금유출액
@@ -809,8 +808,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
                         
                         break;
                     case 33:	// 대여금의 회수로 인한 현금유입액
@@ -828,8 +827,8 @@ namespace AccountManager
                         arrB.Add(Account_C200._s112);
 
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
                         break;
                     // This line sums _s421 against cash and reports the result as negative.
                     case 35:	// 토지의 처분으로 인한 현금유출액
@@ -839,8 +838,8 @@ namespace AccountManager
                         arrB.Add(Account_C200._s112);
 
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
                         break;
                     // Returns {0, 0} in the 133 chart.
                     case 36:	// 토지의 취득으로 인한 현금유출액
@@ -881,8 +880,8 @@ namespace AccountManager
                         
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         result[0] = dblAmount + result[0];
                         result[1] = dblAmountUSD + result[1];
@@ -924,8 +923,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         // The Manager chart deducts both _s521 and _s532. For example, 1000 - 120
                         // - 30 = 850.
@@ -954,8 +953,8 @@ namespace AccountManager
                         
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 3:     // 종업원에 대한 현금유출액
@@ -970,8 +969,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 4:     // 이자(영업활동으로 인한 현금흐름)
@@ -982,8 +981,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));      // 유출
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));      // 유출
+                        result[0] = -result[0];      // 유출
+                        result[1] = -result[1];      // 유출
 
                         break;
 
@@ -995,8 +994,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 6:     // 원가투입명세서
@@ -1069,8 +1068,8 @@ namespace AccountManager
                         arrB.Add(Account_C200_Manager._s113);
 
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 21:    // 단기차입금의 증가에서 오는 현금유입액
@@ -1084,8 +1083,8 @@ namespace AccountManager
                         arrB.Add(Account_C200_Manager._s113);
 
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
                         break;
                     case 22:    // 단기차입금의 감소로 인한 현금유출액
                         arrA.Add(Account_C200_Manager._s111);
@@ -1110,8 +1109,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 24:    // 전기에 미지급한 퇴직금지급으로 인한 현금유출액
@@ -1134,8 +1133,8 @@ namespace AccountManager
                         arrB.Add(Account_C200_Manager._s112);
 
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
                         break;
                     case 26:    // 퇴직금 추계액
                         arrA.Add(Account_C200_Manager._s111);
@@ -1175,8 +1174,8 @@ namespace AccountManager
 
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     case 33:	// 대여금의 회수로 인한 현금유입액
@@ -1198,8 +1197,8 @@ namespace AccountManager
                         arrB.Add(Account_C200_Manager._s112);
 
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
                     // This line sums _s315 against cash and reports the result as negative.
@@ -1210,8 +1209,8 @@ namespace AccountManager
                         arrB.Add(Account_C200_Manager._s112);
 
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
                         
                         break;
                     // This line sums _s421 against cash and reports the result as negative.
@@ -1222,8 +1221,8 @@ namespace AccountManager
                         arrB.Add(Account_C200_Manager._s112);
                         
                         result = AmountCalulate(arrA, arrB, dtData);
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         break;
 
@@ -1265,8 +1264,8 @@ namespace AccountManager
                         
                         result = AmountCalulate(arrA, arrB, dtData);
 
-                        result[0] = Common.AsDouble(string.Format("-{0}", result[0]));
-                        result[1] = Common.AsDouble(string.Format("-{0}", result[1]));
+                        result[0] = -result[0];
+                        result[1] = -result[1];
 
                         // The outflow was negated just above, so adding it subtracts the payments
                         // from the receipts.

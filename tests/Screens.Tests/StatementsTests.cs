@@ -165,6 +165,27 @@ namespace ScreensTests
             Assert.Equal(Cash("2027-02-28"), line("70"));
         }
 
+        const string ClearReversal = "DELETE c, d FROM am_c200_1483.chitinfo c JOIN am_c200_1483.chitdetailinfo d ON d.CHIT_CD = c.CHIT_CD WHERE c.CHIT_CD = 'STMT-REV'";
+
+        [Fact]
+        public void ASupplierPaymentReversedInAMonthOfNoOtherPaymentsComesBackAsCash()
+        {
+            InProgram.Sql(ClearReversal + ";INSERT INTO am_c200_1483.chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, USERID, AMOUNT)" +
+                " VALUES ('STMT-REV', 'TF-STMT-REV', '2027-03-10', 3, 'admin', -500000);" +
+                "INSERT INTO am_c200_1483.chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, CUSTOMER_CD, FC_TYPE)" +
+                " VALUES ('STMT-REV-1', 'STMT-REV', '2027-03-10', '', '331', '1111', -500000, '', 'VND')");
+            try { program.Run(nameof(CashFlowOfAReversal), typeof(StatementsTests)); }
+            finally { InProgram.Sql(ClearReversal); }
+        }
+
+        static void CashFlowOfAReversal(frmMain m, MenuManager menus)
+        {
+            DataTable t = Rows(Search(m, menus, "TSCashFlow", new DateTime(2027, 3, 1), new DateTime(2027, 3, 31)));
+            Func<string, double> line = code => Convert.ToDouble(t.Select("CODE = '" + code + "'")[0]["THISPERIOD"]);
+            Assert.Equal(500000.0, line("02"));                                  // the purchases line, negated
+            Assert.Equal(Cash("2027-03-31"), line("70"));
+        }
+
         [Fact]
         public void TheProductionCostsByManagementCodeShowEachListedCodesCostsOfThePeriodAndItsShare()
         {
