@@ -950,10 +950,10 @@ namespace AccountManager
                                                                         + "', '" + info.accCD
                                                                         + "', '" + info.currencyCD
                                                                         + "', " + info.quantity.ToString().Replace(',', '.')
-                                                                        + ", " + info.exchangeRate
-                                                                        + ", " + info.amountCC
-                                                                        + ", " + info.bankExchangeRate
-                                                                        + ", " + info.avExchangeRate
+                                                                        + ", " + info.exchangeRate.ToString().Replace(',', '.')
+                                                                        + ", " + info.amountCC.ToString().Replace(',', '.')
+                                                                        + ", " + info.bankExchangeRate.ToString().Replace(',', '.')
+                                                                        + ", " + info.avExchangeRate.ToString().Replace(',', '.')
                                                                         + ", '" + info.summary
                                                                         + "', '" + 0
                                                                         + "', '" + info.stateCD
@@ -998,10 +998,10 @@ namespace AccountManager
                                                                         + "', '" + info.accCD
                                                                         + "', '" + info.currencyCD
                                                                         + "', " + info.quantity.ToString().Replace(',', '.')
-                                                                        + ", " + info.exchangeRate
-                                                                        + ", " + info.amountCC
-                                                                        + ", " + info.bankExchangeRate
-                                                                        + ", " + info.avExchangeRate
+                                                                        + ", " + info.exchangeRate.ToString().Replace(',', '.')
+                                                                        + ", " + info.amountCC.ToString().Replace(',', '.')
+                                                                        + ", " + info.bankExchangeRate.ToString().Replace(',', '.')
+                                                                        + ", " + info.avExchangeRate.ToString().Replace(',', '.')
                                                                         + ", '" + info.summary
                                                                         + "', '" + 0
                                                                         + "', '" + info.stateCD

@@ -58,6 +58,42 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void ACurrencyOpeningWithFractionsIsSavedAndModifiedUnderADecimalCommaCulture()
+        {
+            try { program.Run(nameof(SaveOpeningWithDecimalComma), typeof(CurrencySalaryTests)); }
+            finally { InProgram.Sql("DELETE FROM am_c200_1483.currency_input WHERE CURRENCY_CD = 'JPY'"); }
+        }
+
+        static void SaveOpeningWithDecimalComma(frmMain m, MenuManager menus)
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");   // 0,5 for a half
+                frmCurrencyOpenning f = (frmCurrencyOpenning)Open(m, menus, "TSCurrencyOpenning");
+                int seen = Dialogs.Log.Count;
+                f.ucGridNavBar1_NavBarInsert();
+                Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cbAccountCode").EditValue = "1122";
+                Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cbCurrencyCode").EditValue = "JPY";
+                Dialogs.Field<Control>(f, "txtQuantity").Text = "100000";
+                Dialogs.Field<Control>(f, "txtAmount").Text = "17500000,5";
+                Dialogs.Field<Control>(f, "txtAvExchangeRate").Text = "175,25";
+                f.ucGridNavBar1_NavBarInsert();                                  // save
+                Func<string> saved = () => string.Join(" ", Net_Procedur.Instance.executeTable("SELECT AMOUNT_CC, AV_EXCHANGE_RATE FROM currency_input" +
+                    " WHERE ISDEL <> '1' AND CURRENCY_CD = 'JPY'").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + "/" + Convert.ToDouble(r[1])));
+                Assert.Equal("17500000,5/175,25", saved());
+                var grid = Dialogs.Field<GridView>(f, "grdView");
+                grid.FocusedRowHandle = Rows(f, "gridControl").Rows.IndexOf(Rows(f, "gridControl").Select("CURRENCY_CD = 'JPY'").Single());
+                Call(f, "selectRow", grid.FocusedRowHandle);                     // as a click on the row: modify
+                Dialogs.Field<Control>(f, "txtAmount").Text = "17500000,75";
+                f.ucGridNavBar1_NavBarModify();
+                Assert.Equal("17500000,75/175,25", saved());
+                Assert.Empty(Messages(seen));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void TheCurrencyLedgerRunsFromTheOpeningThroughTheVouchersToTheClosingInTheCurrencyAndInVnd()
         {
             program.Run(nameof(ReadLedger), typeof(CurrencySalaryTests));
