@@ -378,8 +378,8 @@ namespace AccountManager
         private void rItemLookUpEdit_VAT_CHIT_NO_EditValueChanged(object sender, EventArgs e)
         {
             LookUpEdit sendlookup = sender as LookUpEdit;
-            // EditValue is dereferenced directly, so clearing the lookup to null throws here.
-            string sKey = sendlookup.EditValue.ToString();
+            // A cleared lookup (null) reads as an empty key, which finds no source row.
+            string sKey = Convert.ToString(sendlookup.EditValue);
             DataRowView drv = (DataRowView)rItemLookUpEdit_VAT_CHIT_NO.GetDataSourceRowByKeyValue(sKey);
             // Only a key that resolves to a source row copies its VAT_YMD into the date row. An
             // unknown key leaves the date unchanged.

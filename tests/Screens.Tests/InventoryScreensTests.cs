@@ -392,6 +392,19 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AnAssetsVatInvoiceClearedInItsEditorIsSavedAsNone()
+        {
+            Run(nameof(ClearAssetVatInvoice), ClearAssets + ";" + Scanner + ";UPDATE am_c200_1483.fixedassets_info SET VAT_CHIT_NO = 'HD-0042' WHERE FA_CD = 'FA-INVT-1'");
+            InProgram.Sql(ClearAssets);
+        }
+
+        static void ClearAssetVatInvoice(frmMain m, MenuManager menus)
+        {
+            EditScanner(m, menus, f => Type(f, "vGridControl_Main", "row_TITLE_23", null));          // its VAT invoice lookup cleared
+            Assert.Equal("", SavedScanner()["VAT_CHIT_NO"]);
+        }
+
+        [Fact]
         public void AnAssetDisposedInItsEditorLeavesTheAssetsInUseWithItsDateAndReason()
         {
             Run(nameof(DisposeAsset), ClearAssets + ";" + Scanner);
