@@ -521,7 +521,22 @@ namespace AccountManager
             double ans_value = 0;
 
             frmCalculatingPriceOutward frmcpoTemp = new frmCalculatingPriceOutward();
-            ans_value = frmcpoTemp.SelectMonthInformationVND(ls_FromYMDT, ls_ToYMDT, ls_ProductCD_FromTo, ls_StoreCD, isGetQuantity);
+            if (!isGetQuantity && !string.IsNullOrEmpty(sFC_Type))
+            {
+                // A foreign unit price averages the stock held in that currency: its foreign amount
+                // over its quantity (opening stock and inputs), as the local price does in local currency.
+                double fcQuantity = 0, fcAmount = 0;
+                foreach (DataRow r in frmcpoTemp.getPriceTable(ls_FromYMDT, ls_ToYMDT).Rows)
+                {
+                    if ((string)r["PRODUCT_CD"] != (ls_ProductCD_FromTo ?? "") || (string)r["FC_TYPE"] != sFC_Type) continue;
+                    if (Common.INVENTORY_TYPE != 0 && !string.IsNullOrEmpty(ls_StoreCD) && (string)r["STORE_CD"] != ls_StoreCD) continue;
+                    fcQuantity += (double)r["OPEN_QUANTITY"] + (double)(decimal)r["INPUT_QUANTITY"];
+                    fcAmount += (double)r["OPEN_AMOUNT_FC"] + (double)(decimal)r["INPUT_AMOUNT_FC"];
+                }
+                ans_value = fcQuantity > 0 ? Math.Round(fcAmount / fcQuantity, 3) : 0;
+            }
+            else
+                ans_value = frmcpoTemp.SelectMonthInformationVND(ls_FromYMDT, ls_ToYMDT, ls_ProductCD_FromTo, ls_StoreCD, isGetQuantity);
 
             frmcpoTemp = null;
 

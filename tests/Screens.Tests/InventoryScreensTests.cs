@@ -925,6 +925,38 @@ namespace ScreensTests
             foreach (DataRow move in moves) Assert.Equal(8 * Convert.ToDouble(move["UNIT_PRICE_CC"]), Convert.ToDouble(move["AMOUNT"]), 0);
         }
 
+        [Fact]
+        public void AStoreTransfersLineInAForeignCurrencyTakesTheUnitPriceOfTheStockBoughtInThatCurrency()
+        {
+            Run(nameof(TransferInCurrency), ClearTransfers + ";DELETE FROM am_c200_1483.inventory_input WHERE INPUT_CD = 'IN-INVT-USD'");
+        }
+
+        /// <summary>10 more gift boxes bought today in the main store for USD 100 (2,500,000); a line in USD offers them at USD 10 each.</summary>
+        static void TransferInCurrency(frmMain m, MenuManager menus)
+        {
+            Net_Procedur.Instance.executeTable("INSERT INTO inventory_input (INPUT_CD, PRODUCT_CD, STORE_CD, DEPARTMENT_CD, QUANTITY, UNIT_PRICE_CC, UNIT_PRICE_FC," +
+                " AMOUNT_CC, AMOUNT_FC, AMOUNT_TOTAL, FC_TYPE, INVENTORY_YMD, USERID) VALUES ('IN-INVT-USD', 'P0003', 'S01', 'D02', 10, 250000, 10, 2500000, 100, 2500000, 'USD', CURDATE(), 'admin')");
+            Form list = Open(m, menus, "TSInventoryChangeStore");
+            Dialogs.Field<LookUpEdit>(list, "lookUpEditChitType").EditValue = "1";
+            double[] line = null;
+            Answer = d =>
+            {
+                frmInventoryChangeStore_INPUT entry = d as frmInventoryChangeStore_INPUT;
+                if (entry == null) return false;
+                GridView lines = Dialogs.Field<GridView>(d, "grdView");
+                lines.FocusedRowHandle = 0;
+                lines.GetFocusedDataRow()["FC_TYPE"] = "USD";
+                entry.storefromInfo_SelectStore(frmStoreInfo.getDataSimple("S01", "2"));
+                entry.productInfo_SelectProduct(frmProductInfo.getDataSimple("P0003", "3"));
+                line = new[] { "QUANTITY", "UNIT_PRICE_FC", "FC_AMOUNT" }.Select(c => Convert.ToDouble(lines.GetFocusedDataRow()[c])).ToArray();
+                d.Close();
+                return true;
+            };
+            Call(list, "ucGridNavBar1_NavBarInsert");
+            list.Close();
+            Assert.Equal(new[] { line[0], 10.0, line[0] * 10 }, line);
+        }
+
         /// <summary>Opens a new store-to-store transfer of the main store's gift boxes to the shop's store; <paramref name="number"/> numbers and saves it.</summary>
         static void EnterTransfer(frmMain m, MenuManager menus, Action<frmInventoryChangeStore_INPUT> number)
         {
