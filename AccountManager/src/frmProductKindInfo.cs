@@ -83,10 +83,10 @@ namespace AccountManager
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
             ucGridNavBar1.showGroup("navBarGroup2");
 
-            // The code passed in is applied as a filter string on the grid. This overload sets
-            // picker mode, which changes Enter, Escape and column sizing and lets a double click
-            // return the row.
-            grdView.ActiveFilterString = productKindCD;
+            // The code passed in is searched for in the grid's find panel (an empty code shows every
+            // kind). This overload sets picker mode, which changes Enter, Escape and column sizing
+            // and lets a double click return the row.
+            grdView.ApplyFindFilter(productKindCD);
 
             isWindowsMode = true;
             Size = new Size(1024, 500);

@@ -596,6 +596,23 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheProductKindPickerOpenedWithACodeListsThatKind()
+        {
+            Run(nameof(PickKindByCode));
+        }
+
+        static void PickKindByCode(frmMain m, MenuManager menus)
+        {
+            using (frmProductKindInfo picker = new frmProductKindInfo("PK02"))
+            {
+                picker.Show();
+                Application.DoEvents();
+                GridView kinds = Dialogs.Field<GridView>(picker, "grdView");
+                Assert.Equal(new[] { "PK02" }, Enumerable.Range(0, kinds.RowCount).Select(i => kinds.GetRowCellValue(i, "PRODUCTKIND_CD").ToString()).ToArray());
+            }
+        }
+
+        [Fact]
         public void AProductKindsShareOfProductionCostIsAddedChangedAndPrintedInItsScreen()
         {
             Run(nameof(ShareProductionCost), "DELETE FROM am_c200_1483.product_basic_rate WHERE PRODUCTKIND_CD = 'PK01'");
