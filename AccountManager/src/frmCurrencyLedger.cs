@@ -604,10 +604,6 @@ namespace AccountManager
                 searchTypeInfo = "";
             }
 
-            // With no period rows the opening queries are never run. The grid then shows nothing,
-            // even for pairs that have an opening balance.
-            if (dv.Table.Rows.Count == 0) return;
-
             string commandFix_Base_In = "CALL getCurrency_Ledger('2', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "', '" + reportGroup 
                 + "', '" + searchTypeInfo + "', '" + startDate + "', '" + endDate + "');";
             string commandFix_Base_Out = "CALL getCurrency_Ledger('3', '" + Utils.BaseSingleton<Config>.Instance.configData.languages + "', '" + reportGroup

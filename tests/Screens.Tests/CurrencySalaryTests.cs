@@ -112,6 +112,10 @@ namespace ScreensTests
             Assert.Equal(25000000 + lines.Sum(r => Num(r, "INPUT_AMOUNT") - Num(r, "OUTPUT_AMOUNT")), Num(closing, "STOCK_AMOUNT"));
             Assert.Equal(new[] { 2500d, 63100000d }, new[] { Num(closing, "STOCK_QUANTITY"), Num(closing, "STOCK_AMOUNT") });
             Assert.Equal(new[] { 700d, 18900000d }, new[] { Num(Search(f, "EUR").Last(), "STOCK_QUANTITY"), Num(Search(f, "EUR").Last(), "STOCK_AMOUNT") });
+
+            // a day with no vouchers at all shows the balance carried forward: the opening and the USD 2,000 of 15 April
+            DataRow carried = Search(f, "USD", new DateTime(2026, 6, 10)).Single();
+            Assert.Equal(new[] { 3000d, 75800000d }, new[] { Num(carried, "STOCK_QUANTITY"), Num(carried, "STOCK_AMOUNT") });
         }
 
         [Fact]
