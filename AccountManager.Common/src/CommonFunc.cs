@@ -1103,7 +1103,11 @@ namespace AccountManager
           queryX = string.Format("call ChangeStore_Update('{0}','{1}','{2}',{3},'{4}','{5}','{6}','{7}')",
             EscapeSql(chit.CHANGE_STORE_CD), EscapeSql(chit.CHANGE_STORE_NO), EscapeSql(chit.CHANGE_TYPE), EscapeSql(chit.CHANGE_STORE_YMD), EscapeSql(chit.AMOUNT), EscapeSql(chit.USERID), EscapeSql(chit.Modify_UserID), EscapeSql(chit.RECENT_IP));
         }
-        else if (_inputType != AM_Enums.입력상태.삭제)
+        else if (_inputType == AM_Enums.입력상태.삭제)
+        {
+          queryX = Net_Procedur.Instance.getSQLQuery("ChangeStore_Delete", chit.CHANGE_STORE_CD, chit.RECENT_IP);
+        }
+        else
         {
           return false;
         }

@@ -114,5 +114,21 @@ namespace CommonTests
             DataView kinds = CommonFunc.chitType;
             Assert.Equal(new[] { "1", "2", "3", "4", "5" }, new[] { 0, 1, 2, 3, 4 }.Select(i => (string)kinds[i]["VALUE"]).ToArray());
         }
+
+        [Fact]
+        public void A_store_transfer_header_is_added_and_deleted()
+        {
+            Env.UseDb();
+            const string cd = "CS-TEST-DEL";
+            var chit = new ChangeStore_Insert { CHANGE_STORE_CD = cd, CHANGE_STORE_NO = "CS-1", CHANGE_STORE_YMD = "20260115", RECENT_IP = "127.0.0.1" };
+            Env.Answering(() =>
+            {
+                Assert.True(CommonFunc.InputDataProcess_changestore(AM_Enums.입력상태.입력, chit));
+                Assert.Equal("0", Env.Sql("SELECT ISDEL FROM change_store_info WHERE CHANGE_STORE_CD = '" + cd + "'", "am_9001").Rows[0][0]);
+                Assert.True(CommonFunc.InputDataProcess_changestore(AM_Enums.입력상태.삭제, chit));
+            });
+            Assert.Equal("1", Env.Sql("SELECT ISDEL FROM change_store_info WHERE CHANGE_STORE_CD = '" + cd + "'", "am_9001").Rows[0][0]);
+            Env.Sql("DELETE FROM change_store_info WHERE CHANGE_STORE_CD = '" + cd + "'", "am_9001");
+        }
     }
 }
