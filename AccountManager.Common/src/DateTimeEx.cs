@@ -35,13 +35,12 @@ namespace AccountManager
         private static string Result(this DateTime date,string format,string symbol)
         {
             string res = string.Empty;
-            // 읽기 전용 문화권이면 복제 후 설정
-            if (CultureInfo.CurrentUICulture.IsReadOnly)
-                System.Threading.Thread.CurrentThread.CurrentUICulture = (CultureInfo)CultureInfo.CurrentUICulture.Clone();
-            CultureInfo.CurrentUICulture.DateTimeFormat.DateSeparator = symbol;
+            // 복제한 문화권에만 구분자 설정
+            CultureInfo culture = (CultureInfo)CultureInfo.CurrentUICulture.Clone();
+            culture.DateTimeFormat.DateSeparator = symbol;
             try
             {
-                res = date.ToString(format, CultureInfo.CurrentUICulture);
+                res = date.ToString(format, culture);
             }
             catch (Exception ex)
             {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using AccountManager;
 using Xunit;
@@ -46,6 +47,21 @@ namespace CommonTests
             Assert.Equal("2024-01", Common.StringToShortDateString("2024-01"));
             Assert.Equal("20240105", Common.DateTimeToString(new DateTime(2024, 1, 5)));
             Assert.Equal(new DateTime(2024, 1, 31), Common.StringToDateTime("20240131"));
+        }
+
+        [Fact]
+        public void Date_helpers_leave_the_ui_culture_alone()
+        {
+            CultureInfo old = Thread.CurrentThread.CurrentUICulture;
+            var ui = new CultureInfo("en-US");
+            Thread.CurrentThread.CurrentUICulture = ui;
+            try
+            {
+                Assert.Equal("1-31-2024", DateTimeEx.ToYMD(new DateTime(2024, 1, 31), "-"));
+                Assert.Same(ui, Thread.CurrentThread.CurrentUICulture);
+                Assert.Equal("/", ui.DateTimeFormat.DateSeparator);
+            }
+            finally { Thread.CurrentThread.CurrentUICulture = old; }
         }
 
         [Fact]
