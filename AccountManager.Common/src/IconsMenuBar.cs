@@ -583,9 +583,11 @@ namespace AccountManager
             {
                 // A host form that lacks the named method raises MissingMethodException. That
                 // exception is swallowed, so forms only need to implement the actions they use.
-                // Any other failure from the invoked method is shown and traced.
+                // Any other failure from the invoked method is shown and traced with its own
+                // text, unwrapped from the TargetInvocationException that reflection adds.
                 if(ex.GetType() != typeof(System.MissingMethodException))
                 {
+                    if (ex is TargetInvocationException && null != ex.InnerException) ex = ex.InnerException;
                     Ne_MessageBox.Instance.show(ex.Message, "error", MessageBoxExButton.OK);
                     Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.HINT, ex.Message);
                 }
