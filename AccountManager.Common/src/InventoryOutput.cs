@@ -88,7 +88,7 @@ namespace AccountManager
       double amountFC = 0;
 
       //단가(외화)가 0보다 큰 경우
-      if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceCC != 0)
+      if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceFC != 0)
         amountFC = invertoryOutput_Info.Quantity * invertoryOutput_Info.UnitPriceFC;
       #endregion
 
@@ -163,7 +163,7 @@ namespace AccountManager
       double amountFC = 0;
 
       //단가(외화)가 0보다 큰 경우
-      if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceCC != 0)
+      if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceFC != 0)
         amountFC = invertoryOutput_Info.Quantity * invertoryOutput_Info.UnitPriceFC;
       #endregion
 
@@ -235,7 +235,7 @@ namespace AccountManager
       double amountFC = 0;
 
       //단가(외화)가 0보다 큰 경우
-      if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceCC != 0)
+      if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceFC != 0)
         amountFC = invertoryOutput_Info.Quantity * invertoryOutput_Info.UnitPriceFC;
       #endregion
 
@@ -311,7 +311,7 @@ namespace AccountManager
       if (invertoryOutput_Info.AmountFC != 0)
         amountFC = invertoryOutput_Info.AmountFC;
       //단가(외화)가 0보다 큰 경우
-      else if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceCC != 0)
+      else if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceFC != 0)
         amountFC = invertoryOutput_Info.Quantity * invertoryOutput_Info.UnitPriceFC;
       #endregion
 
@@ -383,7 +383,7 @@ namespace AccountManager
         amountFC = invertoryOutput_Info.AmountFC;
 
         //단가(외화)가 0보다 큰 경우
-      else if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceCC != 0)
+      else if (invertoryOutput_Info.Quantity != 0 && invertoryOutput_Info.UnitPriceFC != 0)
         amountFC = invertoryOutput_Info.Quantity * invertoryOutput_Info.UnitPriceFC;
       #endregion
 

@@ -73,6 +73,13 @@ namespace CommonTests
         }
 
         [Fact]
+        public void Issue_foreign_amount_follows_the_foreign_price_alone()
+        {
+            var info = new InventoryOutput_Info { OutputCD = "OUT-4", Quantity = 3, UnitPriceCC = 0, UnitPriceFC = 2 };
+            Assert.Equal(6, new InventoryOutput().GetUpdateData(0, info).amountFC);
+        }
+
+        [Fact]
         public void Missing_issue_line_is_reported_and_gives_an_empty_packet()
         {
             setInventory_Output packet = default(setInventory_Output);
