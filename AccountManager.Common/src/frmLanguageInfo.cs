@@ -170,10 +170,11 @@ namespace AccountManager
                     if (deleteData(info))
                     {
                         // The row is looked up after deleteData returns, so the focused row must
-                        // not change while the confirmation dialogs are open.
+                        // not change while the confirmation dialogs are open. AcceptChanges drops
+                        // it from the table, because the database delete has already happened.
                         DataRow row = grdView.GetFocusedDataRow();
 
-                        if (null != row) { row.Delete(); }
+                        if (null != row) { row.Delete(); row.AcceptChanges(); }
                     }
                 }
             }

@@ -1,4 +1,9 @@
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using AccountManager;
 using Xunit;
 
@@ -46,6 +51,40 @@ namespace CommonTests
             Assert.Equal(Row("TIT_BTSIGN4")["US"], LanguageManager.Instance.getLanguage("txtchief"));
             Env.UseDb("9001");
             Assert.Equal(Row("txtchief")["US"], LanguageManager.Instance.getLanguage("txtchief"));
+        }
+
+        [Fact]
+        public void Captions_sync_after_a_caption_was_deleted_in_the_editor()
+        {
+            Env.UseDb();
+            // The key sorts first, so the sync reads its row before any other.
+            Env.Sql("REPLACE INTO t_message_info (`KEY`, KR, US, VN, JP, TH, CN, COMMENT) VALUES ('0_TEST_GONE', '', 'Gone', '', '', '', '', '')");
+            int server = Config.Instance.configData.testServerConnect;
+            List<string> shown;
+            try
+            {
+                shown = Env.Answering(() =>
+                {
+                    Assert.True(LanguageManager.Instance.init());
+                    using (var editor = new frmLanguageInfo())
+                    {
+                        editor.Show();
+                        Application.DoEvents();
+                        var view = (GridView)typeof(frmLanguageInfo).GetField("grdView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+                        view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => view.GetRowCellValue(i, "KEY").ToString() == "0_TEST_GONE");
+                        editor.ucGridNavBar1_NavBarDelete();
+                        editor.setTool();
+                        Config.Instance.configData.testServerConnect = 1;
+                        editor.simpleButton_Synchronization_Click(null, null);
+                    }
+                });
+            }
+            finally
+            {
+                Config.Instance.configData.testServerConnect = server;
+                Env.Sql("DELETE FROM t_message_info WHERE `KEY` = '0_TEST_GONE'");
+            }
+            Assert.Contains(shown, s => s.StartsWith("동기화 목록은"));
         }
     }
 }
