@@ -84,14 +84,13 @@ namespace AccountManager
             double amountCC = 0;
             double amountFC = 0;
 
-            // Both amounts are zero unless quantity and the currency unit price are non-zero. For
-            // example, 3 × 1500 gives 4500. The foreign amount is also gated on the currency
-            // price, so a zero currency price leaves amountFC at 0 even when a foreign price is
-            // set.
+            // The currency amount is zero unless quantity and the currency unit price are non-zero. For
+            // example, 3 × 1500 gives 4500. The foreign amount likewise needs a non-zero foreign
+            // price.
             if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceCC != 0)
                 amountCC = this.invertoryInput_Info.Quantity * this.invertoryInput_Info.UnitPriceCC;
 
-            if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceCC != 0)
+            if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceFC != 0)
                 amountFC = this.invertoryInput_Info.Quantity * this.invertoryInput_Info.UnitPriceFC;
 
             try
@@ -157,7 +156,7 @@ namespace AccountManager
             if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceCC != 0)
                 amountCC = this.invertoryInput_Info.Quantity * this.invertoryInput_Info.UnitPriceCC;
 
-            if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceCC != 0)
+            if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceFC != 0)
                 amountFC = this.invertoryInput_Info.Quantity * this.invertoryInput_Info.UnitPriceFC;
 
             try
@@ -218,7 +217,7 @@ namespace AccountManager
             if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceCC != 0)
                 amountCC = this.invertoryInput_Info.Quantity * this.invertoryInput_Info.UnitPriceCC;
 
-            if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceCC != 0)
+            if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceFC != 0)
                 amountFC = this.invertoryInput_Info.Quantity * this.invertoryInput_Info.UnitPriceFC;
 
             try
@@ -290,7 +289,7 @@ namespace AccountManager
             if (BaseSingleton<Config>.Instance.configData.companyCD == "2075"
                 || BaseSingleton<Config>.Instance.configData.companyCD == "2100" )
                 amountFC = this.invertoryInput_Info.AmountFC;
-            else if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceCC != 0)
+            else if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceFC != 0)
                 amountFC = this.invertoryInput_Info.Quantity * this.invertoryInput_Info.UnitPriceFC;
 
             try
@@ -355,7 +354,7 @@ namespace AccountManager
             if (BaseSingleton<Config>.Instance.configData.companyCD == "2075"
                 || BaseSingleton<Config>.Instance.configData.companyCD == "2100" )
                 amountFC = this.invertoryInput_Info.AmountFC; // 원화 반올림된 금액, 아래 계산값과 차이있음. 
-            else if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceCC != 0)
+            else if (this.invertoryInput_Info.Quantity != 0 && this.invertoryInput_Info.UnitPriceFC != 0)
                 amountFC = this.invertoryInput_Info.Quantity * this.invertoryInput_Info.UnitPriceFC;
             
             try

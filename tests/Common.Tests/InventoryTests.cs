@@ -100,7 +100,7 @@ namespace CommonTests
 
             Config.Instance.configData.companyCD = "9001";
             info.UnitPriceCC = 0;
-            Assert.Equal(0, new InventoryInput().GetUpdateData(0, info).amountFC);
+            Assert.Equal(12, new InventoryInput().GetUpdateData(0, info).amountFC);
         }
 
         [Fact]
