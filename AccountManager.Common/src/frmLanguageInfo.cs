@@ -75,7 +75,7 @@ namespace AccountManager
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
 
-            grdView.ActiveFilterString = key;
+            grdView.ApplyFindFilter(key);
             isWindowsMode = true;
             this.Size = new Size(1024, 500);
         }

@@ -131,7 +131,7 @@ namespace AccountManager
 			ucGridNavBar1.showGroup("navBarGroup2");
 
 			// 선택된 code를 출력 
-			grdView.ActiveFilterString = bankCD;
+			grdView.ApplyFindFilter(bankCD);
             initCb_Abbreviated_NM();
 			// Set after initControl and the combo setup, so isWindowsMode is still false during
 			// them. It takes effect for the first data load in frmBankInfo_Shown.

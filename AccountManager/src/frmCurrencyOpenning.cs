@@ -72,7 +72,7 @@ namespace AccountManager
             this.ucGridNavBar.init(AccessMenuCode.CURRENCY_OPENNING);
             this.ucGridNavBar.setNavGroupVisible("navBarGroup1", false);
 
-            this.grdView.ActiveFilterString = BillReleaseCD;
+            this.grdView.ApplyFindFilter(BillReleaseCD);
 
             this.isWindowsMode = true;
 

@@ -65,7 +65,7 @@ namespace AccountManager
             ucGridNavBar1.init(AccessMenuCode.CUSTOMER_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
-            grdView.ActiveFilterString = customerCD;
+            grdView.ApplyFindFilter(customerCD);
 
             this.isWindowsMode = true;
             this.Size = new Size(1024, 500);

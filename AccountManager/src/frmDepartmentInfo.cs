@@ -91,8 +91,8 @@ namespace AccountManager
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
 
-            // In picker mode the passed code is used directly as the grid's filter expression.
-            grdView.ActiveFilterString = departmentCD;
+            // In picker mode the passed code is searched for in the grid's find panel.
+            grdView.ApplyFindFilter(departmentCD);
 
             isWindowsMode = true;
 

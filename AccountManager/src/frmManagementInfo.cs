@@ -69,9 +69,9 @@ namespace AccountManager
             ucGridNavBar1.init(AccessMenuCode.MANAGEMENT_INFO);
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2"); //필수입력
-            // This constructor opens the form as a picker. mgCD is applied as the grid's filter
-            // string, and isWindowsMode changes Enter, Escape, focus and column sizing.
-            grdView.ActiveFilterString = mgCD;
+            // This constructor opens the form as a picker. mgCD is searched for in the grid's find
+            // panel, and isWindowsMode changes Enter, Escape, focus and column sizing.
+            grdView.ApplyFindFilter(mgCD);
 
             isWindowsMode = true;
             this.Size = new System.Drawing.Size(1024, 500);

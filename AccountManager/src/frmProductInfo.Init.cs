@@ -54,9 +54,9 @@ namespace AccountManager
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.showGroup("navBarGroup2");
 
-            // The product code is used as the grid filter string, so the form opens showing only
-            // the matching rows.
-            grdView.ActiveFilterString = productCD;
+            // The product code is searched for in the grid's find panel, so the form opens showing
+            // only the matching rows.
+            grdView.ApplyFindFilter(productCD);
 
             isWindowsMode = true;
 

@@ -95,8 +95,8 @@ namespace AccountManager
 			this.ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
 			this.ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
 
-			// This value is used as a grid filter expression as it stands, not as a plain code.
-			grdView.ActiveFilterString = productStandardCD;
+			// The code is searched for in the grid's find panel.
+			grdView.ApplyFindFilter(productStandardCD);
 
 			this.isWindowsMode = true;
 

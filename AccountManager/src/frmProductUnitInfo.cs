@@ -73,7 +73,7 @@ namespace AccountManager
             ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
 
-            grdView.ActiveFilterString = storeKindCD;
+            grdView.ApplyFindFilter(storeKindCD);
 
             isWindowsMode = true;
             this.Size = new System.Drawing.Size(1024, 500);

@@ -380,8 +380,8 @@ namespace AccountManager
             this.ucGridNavBar1.init(AccessMenuCode.STORE_KIND_INFO);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup1", false);
             this.ucGridNavBar1.setNavGroupVisible("navBarGroup3", false);
-            // The argument is used as a whole filter expression, not as a bare code value.
-            this.grdView.ActiveFilterString = storeKindCD;
+            // The code is searched for in the grid's find panel.
+            this.grdView.ApplyFindFilter(storeKindCD);
 
             this.isWindowsMode = true;
             this.Size = new System.Drawing.Size(1024, 500);
