@@ -1,4 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Office is not available here): see stubs/Office/README.md.
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using ClosedXML.Excel;
 
@@ -20,6 +22,13 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        IXLFormattedText<IXLRichText> Part() { return cell.GetRichText().Substring(start - 1, length); }
+        /// <summary>As in Excel, the part past the end of the text is left out (an empty cell has no part).</summary>
+        IEnumerable<IXLRichString> Part()
+        {
+            IXLRichText text = cell.GetRichText();
+            int from = Math.Max(start, 1) - 1;
+            int count = Math.Min(length, text.Length - from);
+            return count > 0 ? text.Substring(from, count) : Enumerable.Empty<IXLRichString>();
+        }
     }
 }
