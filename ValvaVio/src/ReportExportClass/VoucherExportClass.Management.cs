@@ -332,6 +332,7 @@ namespace ValvaVio.ReportExportClass
                         string[] sChitInfo = dr["CHITINFO_ND"].ToString().Split(new string[] { "\r\n" }, StringSplitOptions.None);
                         string strChit_Info = sChitInfo[0].Replace("  ", "");
                         string strChit = "";
+                        strChit = strChit_Info + " " + Chit_No;
                         int si_Chit = strChit.IndexOf(" ") + 3;
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strChit, 6 + iAccRow, 8, 0, "H" + (5 + iAccRow).ToString(), false, 1, false, ExcelManagement.TextAlignType.LEFTAlign);
                         excelManager._xlWorkSheet.get_Range("H" + (6 + iAccRow).ToString(), System.Reflection.Missing.Value).get_Characters(si_Chit, Chit_No.Length + 1).Font.Bold = true;
