@@ -76,13 +76,13 @@ namespace AccountManager
                 {
                     if (Common.IsNetworkConnected())
                     {
-                        barStaticNWItem.Caption = "NW OnLine!";
+                        this.Invoke(new Action(delegate() { barStaticNWItem.Caption = "NW OnLine!"; }));
 
                         sNetWorkInfo = Common.NetworkInformation();
                     }
                     else
                     {
-                        barStaticNWItem.Caption = "NW OffLine!";
+                        this.Invoke(new Action(delegate() { barStaticNWItem.Caption = "NW OffLine!"; }));
                         // _bTroubleActive is set on failure and never cleared in this method, so
                         // one outage stops all later session inserts and updates.
                         _bTroubleActive = true;
@@ -90,11 +90,11 @@ namespace AccountManager
 
                     if (BaseSingleton<Net_Procedur>.Instance.isDBConn(Net_DB.Net_DB_Manager))
                     {
-                        barStaticDBItem.Caption = "DB OnLine!";
+                        this.Invoke(new Action(delegate() { barStaticDBItem.Caption = "DB OnLine!"; }));
                     }
                     else
                     {
-                        barStaticDBItem.Caption = "DB OffLine!";
+                        this.Invoke(new Action(delegate() { barStaticDBItem.Caption = "DB OffLine!"; }));
                         _bTroubleActive = true;
                     }
                     _bSessionInsert = true;
@@ -118,30 +118,30 @@ namespace AccountManager
 
                 // The clock caption refreshes once per loop pass, so it lags by up to one
                 // interval.
-                barStaticTimeItem.Caption = string.Format("{0:D2}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}",
-                            DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                this.Invoke(new Action(delegate() { barStaticTimeItem.Caption = string.Format("{0:D2}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}",
+                            DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second); }));
                 _iSystemChkCount++;
 
                 if (Common.IsNetworkConnected())
                 {
-                    barStaticNWItem.Caption = "NW OnLine!";
+                    this.Invoke(new Action(delegate() { barStaticNWItem.Caption = "NW OnLine!"; }));
 
                     sNetWorkInfo = Common.NetworkInformation();
                 }
                 else
                 {
-                    barStaticNWItem.Caption = "NW OffLine!";
+                    this.Invoke(new Action(delegate() { barStaticNWItem.Caption = "NW OffLine!"; }));
                     _bTroubleActive = true;
                 }
 
 
                 if (BaseSingleton<Net_Procedur>.Instance.isDBConn(Net_DB.Net_DB_Manager))
                 {
-                    barStaticDBItem.Caption = "DB OnLine!";
+                    this.Invoke(new Action(delegate() { barStaticDBItem.Caption = "DB OnLine!"; }));
                 }
                 else
                 {
-                    barStaticDBItem.Caption = "DB OffLine!";
+                    this.Invoke(new Action(delegate() { barStaticDBItem.Caption = "DB OffLine!"; }));
                     _bTroubleActive = true;
                 }
 
@@ -166,7 +166,7 @@ namespace AccountManager
                             BaseSingleton<Utils.Ne_MessageBox>.Instance.show(BaseSingleton<LanguageManager>.Instance.getLanguage("UPDATE_NOTICE"));
                         }
 
-                        barStaticDBItem.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage("UPDATE_NOTICE");
+                        this.Invoke(new Action(delegate() { barStaticDBItem.Caption = BaseSingleton<LanguageManager>.Instance.getLanguage("UPDATE_NOTICE"); }));
                     }
                 }
 
