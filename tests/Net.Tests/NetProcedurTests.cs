@@ -48,6 +48,16 @@ namespace Net.Tests
         }
 
         [Fact]
+        public void ExecuteProcess_passes_a_value_with_an_apostrophe_as_it_is()
+        {
+            Net_Procedur.Instance.execute("insert into department_info values ('O''K', 'Okay', 'XX')");
+            object[] values = { "O'K", string.Empty };
+
+            Assert.Equal("Y", Net_Procedur.Instance.executeProcess(Net_Define.Net_IsUseMg, Net_DB.Net_DB_Company, values));
+            Assert.Equal("O'K", values[0]);
+        }
+
+        [Fact]
         public void ExecuteProcess_with_a_wrong_value_count_shows_it_and_returns_empty()
         {
             string result = null;

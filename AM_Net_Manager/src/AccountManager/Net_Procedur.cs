@@ -478,17 +478,8 @@ namespace AccountManager
                 //Param 셋팅
                 for (int index = 0; index < cmd.Parameters.Count; ++index)
                 {
-                    //'文' char를 '\'' char로 인식해서 쿼리에서 문제발생. \'로 변경해서 저장해야 한다.
-                    if (param[index] != null && param[index].GetType() == typeof(string))
-                    {
-                        string tmp = param[index].ToString();
-                        if (tmp.IndexOf("'") != -1)
-                        {
-                            tmp = tmp.Replace("'", "\\'");
-                            param[index] = tmp;
-                        }
-                    }
-
+                    // The value is bound as it is: the driver escapes it, so an apostrophe is stored
+                    // as typed.
                     cmd.Parameters[index].Value = param[index];
                 }
 
