@@ -1044,9 +1044,9 @@ namespace AccountManager
 
         public void grdView_ColumnFilterChanged(object sender, EventArgs e)
         {
-            // After a filter change the first visible row is loaded, or the editors are cleared
-            // when no rows remain.
-            selectRow(0);
+            // After a filter change the focused row is loaded, or the editors are cleared when no
+            // rows remain. The auto-filter row, while it has the focus, holds no row to load.
+            if (this.grdView.FocusedRowHandle != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) selectRow(0);
         }
 
         public void grdView_ColumnWidthChanged(object sender, DevExpress.XtraGrid.Views.Base.ColumnEventArgs e)

@@ -415,6 +415,29 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void ANumberTypedInTheLostInvoicesFilterRowKeepsItsRowWhichThenOpensInTheEditors()
+        {
+            InProgram.Run(() =>
+            {
+                string[] kept = null;
+                string loaded = null;
+                InDemoCompany((m, menus) =>
+                {
+                    Form f = Open(m, menus, "TSInvoiceLoss");
+                    DevExpress.XtraGrid.Views.Grid.GridView grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+                    grid.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;     // a click into the filter row
+                    grid.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, "BILL_NUM", "0000003");
+                    kept = Enumerable.Range(0, grid.DataRowCount).Select(h => grid.GetRowCellValue(h, "BILL_NUM").ToString()).ToArray();
+                    grid.FocusedRowHandle = 0;                                                          // then a click on the row kept
+                    loaded = Dialogs.Field<Control>(f, "txtBillNumber").Text;
+                    f.Close();
+                });
+                Assert.Equal(new[] { "0000003" }, kept);
+                Assert.Equal("0000003", loaded);
+            });
+        }
+
+        [Fact]
         public void TheInvoiceListShowsTheInvoicesOfThePeriod()
         {
             InProgram.Run(() =>
