@@ -297,14 +297,8 @@ namespace AccountManager
 						}
 					}
 					
-					if (input.fc_type != "")
-					{
-						if (input.InputCD != "")
-						{
-							if (inputList != "")
-								inputList += ",";
-						}
-					}
+					if (inputList != "")
+						inputList += ",";
 					inputList += "'" + sqlQuote(input.InputCD) + "'";
 				}
 
@@ -327,14 +321,8 @@ namespace AccountManager
 						}
 					}
 
-					if (output.fc_type != "")
-					{
-						if (output.OutputCD != "")
-						{
-							if (outputList != "")
-								outputList += ",";
-						}
-					}
+					if (outputList != "")
+						outputList += ",";
 					outputList += "'" + sqlQuote(output.OutputCD) + "'";
 				}
 			}

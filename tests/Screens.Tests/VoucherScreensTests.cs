@@ -1016,6 +1016,58 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void StockMovesChangedToTheLinesCurrencyAreNotCheckedAgainstTheCurrencyTheyWereStoredIn()
+        {
+            // Two receipts and two issues of line T-FC-L stored in EUR, which the stock screen changes to the line's USD,
+            // the second of each left without a currency.
+            const string clear = "DELETE FROM am_c200_1483.inventory_input WHERE INPUT_CD LIKE 'T-FC-%'; DELETE FROM am_c200_1483.inventory_output WHERE OUTPUT_CD LIKE 'T-FC-%'";
+            InProgram.Sql(clear + "; INSERT INTO am_c200_1483.inventory_input (INPUT_CD, PRODUCT_CD, STORE_CD, STATE_CD, FC_TYPE, INVENTORY_YMD) VALUES" +
+                " ('T-FC-1', 'T-FC-P', 'S01', 'T-FC-L', 'EUR', '2026-11-27'), ('T-FC-2', 'T-FC-P', 'S01', 'T-FC-L', 'EUR', '2026-11-27');" +
+                " INSERT INTO am_c200_1483.inventory_output (OUTPUT_CD, PRODUCT_CD, STORE_CD, STATE_CD, FC_TYPE, INVENTORY_YMD) VALUES" +
+                " ('T-FC-3', 'T-FC-P', 'S01', 'T-FC-L', 'EUR', '2026-11-27'), ('T-FC-4', 'T-FC-P', 'S01', 'T-FC-L', 'EUR', '2026-11-27')");
+            try
+            {
+                InProgram.Run(() =>
+                {
+                    List<bool> passed = new List<bool>();
+                    dialog = null;
+                    entry = f =>
+                    {
+                        foreach (bool receipts in new[] { true, false })
+                        {
+                            InventoryData stock = new InventoryData { inputList = new DataTable(), outputList = new DataTable() };
+                            stock.inputList.Columns.Add("Type");
+                            stock.inputList.Columns.Add("Value", typeof(InventoryInput_Info));
+                            stock.outputList.Columns.Add("Type");
+                            stock.outputList.Columns.Add("Value", typeof(InventoryOutput_Info));
+                            foreach (string[] move in new[] { new[] { "1", "USD" }, new[] { "2", "" } })
+                            {
+                                if (receipts) stock.inputList.Rows.Add("1", new InventoryInput_Info { InputCD = "T-FC-" + move[0], StateCD = "T-FC-L", fc_type = move[1] });
+                                else stock.outputList.Rows.Add("1", new InventoryOutput_Info { OutputCD = "T-FC-" + (int.Parse(move[0]) + 2), StateCD = "T-FC-L", fc_type = move[1] });
+                            }
+                            System.Collections.Hashtable held = Dialogs.Field<System.Collections.Hashtable>(f, "inventoryDataHashList");
+                            held.Clear();
+                            held["T-FC-L"] = stock;
+                            passed.Add(f.checkValidWithFC_Type(new List<chitDetail_Insert> { new chitDetail_Insert
+                                { CHITDETAIL_CD = "T-FC-L", DEBIT = receipts ? "156" : "632", CREDIT = receipts ? "331" : "156", FC_TYPE = "USD" } }));
+                            held.Clear();
+                        }
+                        f.Close();
+                    };
+                    InDemoCompany((m, menus) =>
+                    {
+                        FormCHIT list = List(m, menus, new DateTime(2026, 11, 27));
+                        Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "3";
+                        list.ucGridNavBar1_NavBarInsert();
+                        list.Close();
+                    });
+                    Assert.Equal(new[] { true, true }, passed);
+                });
+            }
+            finally { InProgram.Sql(clear); }
+        }
+
+        [Fact]
         public void TheBankBookOfADepartmentAtOneBankRunsOnFromThatDepartmentsEarlierBalance()
         {
             // A November receipt of D02 into 1121 at bank 1; before October D02 took 33,000,000 there (the September sale).
