@@ -553,13 +553,17 @@ namespace AccountManager
                 if (saveChitData())
                 {
                     // When the save returned true but no chitinfo row exists for globalChitCD, the
-                    // cached hash data and saveChitInfo are reset and the save runs once more. The result of
-                    // that second save is not checked.
+                    // cached hash data and saveChitInfo are reset and the save runs once more. If that
+                    // second save fails, the form stays open as after a failed first save.
                     if (!CheckEsxitChitCD())
                     {
                         saveChitInfo = null;
                         ResetDataHashList();
-                        saveChitData();
+                        if (!saveChitData())
+                        {
+                            ResetDataHashList();
+                            return;
+                        }
                     }
                     // The cost voucher opens only after the parent voucher is saved, because its
                     // code comes from globalChitCD and the link is written back to that row.

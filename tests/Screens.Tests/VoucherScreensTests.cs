@@ -1068,6 +1068,40 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AVoucherHandedToItsCallerButRefusedByItsOwnSaveKeepsTheEntryScreenOpen()
+        {
+            InProgram.Run(() =>
+            {
+                Forget("Payer over the limit");
+                int handed = 0;
+                DialogResult result = DialogResult.None;
+                dialog = null;
+                entry = f =>
+                {
+                    f.saveChitInfo += c => handed++;                      // a caller that takes the voucher, as the stock and asset screens do
+                    TypeLine(f, "1111", "131", 100000);
+                    Dialogs.Field<Control>(f, "textBoxPayer").Text = string.Concat(Enumerable.Repeat("Cong ty Thanh Cong ", 6));   // over 100 characters
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "Payer over the limit";
+                    Dialogs.Press(f, "buttonAutoInputChitNo");
+                    Dialogs.Press(f, "buttonSave");
+                    result = f.DialogResult;
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 27));
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                long saved = Convert.ToInt64(InProgram.Sql("SELECT COUNT(*) FROM am_c200_1483.chitdescriptioninfo WHERE DESCRIPTION = 'Payer over the limit'").Rows[0][0]);
+                Forget("Payer over the limit");
+                Assert.Equal(1, handed);
+                Assert.Equal(0, saved);
+                Assert.NotEqual(DialogResult.OK, result);
+            });
+        }
+
+        [Fact]
         public void TheBankBookOfADepartmentAtOneBankRunsOnFromThatDepartmentsEarlierBalance()
         {
             // A November receipt of D02 into 1121 at bank 1; before October D02 took 33,000,000 there (the September sale).
