@@ -436,6 +436,27 @@ namespace EInvoiceTests
         }
 
         [Fact]
+        public void ANumberTypedInTheLostInvoicesFilterRowKeepsItsRowWhichThenOpensInTheEditors()
+        {
+            InProgram.Run(() => In("1483", (m, menus) =>
+            {
+                var loss = Open<frmBillLoss_EInvoice>(m, "TSInvoiceLoss_EInvoice");
+                modal = Pickers;
+                loss.ucGridNavBar1_NavBarInsert();
+                Dialogs.Press(loss, "btnBroseBillRelease");
+                loss.Controls.Find("txtBillNumber", true)[0].Text = "0000002";
+                loss.Controls.Find("txtReason", true)[0].Text = "Printed with a wrong buyer";
+                loss.ucGridNavBar1_NavBarInsert();                     // save
+                var grid = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(loss, "grdView");
+                grid.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;     // a click into the filter row
+                grid.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, "BILL_NUM", "0000002");
+                Assert.Equal(new object[] { "0000002" }, Enumerable.Range(0, grid.DataRowCount).Select(h => grid.GetRowCellValue(h, "BILL_NUM")).ToArray());
+                grid.FocusedRowHandle = 0;                                                          // then a click on the row kept
+                Assert.Equal("Printed with a wrong buyer", loss.Controls.Find("txtReason", true)[0].Text);
+            }));
+        }
+
+        [Fact]
         public void ACertifiedInvoiceIsCancelledWithTheTaxOffice()
         {
             InProgram.Run(() => In("2088", (m, menus) =>

@@ -542,12 +542,12 @@ namespace AccountManager
         }
 
         /// <summary>
-        /// After a filter changes, the first visible row is loaded into the form, or the form is
-        /// cleared when no rows remain.
+        /// After a filter changes, the focused row is loaded into the form, or the form is cleared
+        /// when no rows remain. The auto-filter row, while it has the focus, holds no row to load.
         /// </summary>
         public void grdView_ColumnFilterChanged(object sender, System.EventArgs e)
         {
-            this.selectRow(0);
+            if (this.grdView.FocusedRowHandle != GridControl.AutoFilterRowHandle) this.selectRow(0);
         }
 
         public void grdView_ColumnWidthChanged(object sender, ColumnEventArgs e)
