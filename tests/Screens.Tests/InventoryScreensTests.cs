@@ -539,6 +539,7 @@ namespace ScreensTests
         /// <summary>
         /// The cake line finished 80 cakes and left 20 in progress: 10,000,000 / 100 x 20 = 2,000,000 stays in progress,
         /// 8,000,000 goes to finished goods (its deepest account, 1551 / 1541) at 100,000 a cake, received into the main store.
+        /// Run again in the month, it replaces what the first run booked.
         /// </summary>
         static void CalculateWipPrice(frmMain m, MenuManager menus)
         {
@@ -560,7 +561,7 @@ namespace ScreensTests
             DataTable transfer = Net_Procedur.Instance.executeTable("SELECT d.DEBIT, d.CREDIT, d.AMOUNT FROM chitinfo c JOIN chitdetailinfo d ON d.CHIT_CD = c.CHIT_CD" +
                 " WHERE c.INPUT_TYPE = '4' AND d.DEPARTMENT_CD = 'DINV1'");
             Assert.Equal("1551/1541 8000000", string.Join(";", transfer.Rows.Cast<DataRow>().Select(r => r["DEBIT"] + "/" + r["CREDIT"] + " " + Convert.ToDouble(r["AMOUNT"]))));
-            DataRow received = Net_Procedur.Instance.executeTable("SELECT PRODUCT_CD, STORE_CD, QUANTITY, UNIT_PRICE_CC, AMOUNT_CC FROM inventory_input WHERE DEPARTMENT_CD = 'DINV1'").Rows.Cast<DataRow>().Single();
+            DataRow received = Net_Procedur.Instance.executeTable("SELECT PRODUCT_CD, STORE_CD, QUANTITY, UNIT_PRICE_CC, AMOUNT_CC FROM inventory_input WHERE DEPARTMENT_CD = 'DINV1' AND (ISDEL IS NULL OR ISDEL != '1')").Rows.Cast<DataRow>().Single();
             Assert.Equal("P0002 S01 80 100000 8000000", string.Join(" ", received.ItemArray.Select(v => v is double ? ((double)v).ToString("0") : v.ToString())));
             Assert.Equal(100000.0, Convert.ToDouble(Net_Procedur.Instance.executeTable("SELECT PRODUCT_PRICE FROM product_price WHERE DEPARTMENT_CD = 'DINV1' AND ISDEL IS NULL").Rows[0][0]));
         }
@@ -572,27 +573,9 @@ namespace ScreensTests
             try
             {
                 program.Run(nameof(CalculateWipPrice), typeof(InventoryScreensTests));
-                program.Run(nameof(FinishWipPriceAgain), typeof(InventoryScreensTests));
-                Assert.Equal("1 8000000", string.Join(" ", InProgram.Sql("SELECT COUNT(*), SUM(AMOUNT_CC) FROM am_c200_1483.inventory_input" +
-                    " WHERE DEPARTMENT_CD = 'DINV1' AND (ISDEL IS NULL OR ISDEL != '1')").Rows[0].ItemArray.Select(v => Convert.ToDouble(v).ToString("0"))));
+                program.Run(nameof(CalculateWipPrice), typeof(InventoryScreensTests));
             }
             finally { InProgram.Sql(ClearCakeLine); }
-        }
-
-        /// <summary>The cake line's wizard run through to its finish once more, with the same 80 cakes and 20 in progress.</summary>
-        static void FinishWipPriceAgain(frmMain m, MenuManager menus)
-        {
-            Form f = Open(m, menus, "TSCalculatingProductPrice");
-            GridView incomplete = Dialogs.Field<GridView>(f, "grdView_Incomplete");
-            int line = Enumerable.Range(0, incomplete.RowCount).Single(i => incomplete.GetRowCellValue(i, "DEPARTMENT_CD").ToString() == "DINV1");
-            incomplete.SetRowCellValue(line, "COMPLETE_QUANTITY", 80);
-            incomplete.SetRowCellValue(line, "INCOMPLETE_QUANTITY", 20);
-            Dialogs.Press(f, "btnCalculate");
-            Dialogs.Press(f, "btnNextFinish");
-            Dialogs.Press(f, "btnNextFinish");
-            GridView products = Dialogs.Field<GridView>(f, "grdViewProduct");
-            for (int i = 0; i < products.RowCount; i++) products.SetRowCellValue(i, "STORE_CD", "S01");
-            Dialogs.Press(f, "btnNextFinish");
         }
 
         [Fact]
