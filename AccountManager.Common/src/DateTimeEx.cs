@@ -14,7 +14,7 @@ namespace AccountManager
         /// <returns></returns>
         public static string ToYM(this DateTime date, string symbol = "-")
         {
-            return Result(date, "y", symbol);
+            return Result(date, "yyyy/MM", symbol);
         }
 
         /// <summary>
@@ -25,11 +25,11 @@ namespace AccountManager
         /// <returns></returns>
         public static string ToYMD(this DateTime date, string symbol = "-")
         {
-            return Result(date, "d", symbol);
+            return Result(date, "yyyy/MM/dd", symbol);
         }
         public static string ToYMDHMS(this DateTime date, string symbol = "-")
         {
-            return Result(date, "G", symbol);
+            return Result(date, "yyyy/MM/dd HH:mm:ss", symbol);
         }
 
         private static string Result(this DateTime date,string format,string symbol)

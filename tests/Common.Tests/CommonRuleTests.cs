@@ -57,7 +57,9 @@ namespace CommonTests
             Thread.CurrentThread.CurrentUICulture = ui;
             try
             {
-                Assert.Equal("1-31-2024", DateTimeEx.ToYMD(new DateTime(2024, 1, 31), "-"));
+                Assert.Equal("2024-01-31", DateTimeEx.ToYMD(new DateTime(2024, 1, 31), "-"));
+                Assert.Equal("2024/01", DateTimeEx.ToYM(new DateTime(2024, 1, 31), "/"));
+                Assert.Equal("2024-01-31 13:05:09", DateTimeEx.ToYMDHMS(new DateTime(2024, 1, 31, 13, 5, 9)));
                 Assert.Same(ui, Thread.CurrentThread.CurrentUICulture);
                 Assert.Equal("/", ui.DateTimeFormat.DateSeparator);
             }
