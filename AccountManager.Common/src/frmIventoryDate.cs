@@ -176,7 +176,7 @@ namespace AccountManager
 
                     // Each opening row is stamped with the month-end and tagged "OPEN". Product
                     // and store codes are escaped because they sit inside quotes in the call text.
-                    query = string.Format(@" call setInventory_Status_Info('{0}','{1}','{2}','{3}','{4}',{5},'{6}',{7},{8},{9},'{10}','{11}');", "1", escapeSqlString(sProductCD), escapeSqlString(sStoreCD), string.Empty, dDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "1", "*", dQuantity, dAmount, "0", "OPEN", string.Empty);
+                    query = string.Format(System.Globalization.CultureInfo.InvariantCulture, @" call setInventory_Status_Info('{0}','{1}','{2}','{3}','{4}',{5},'{6}',{7},{8},{9},'{10}','{11}');", "1", escapeSqlString(sProductCD), escapeSqlString(sStoreCD), string.Empty, dDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "1", "*", dQuantity, dAmount, "0", "OPEN", string.Empty);
                     BaseSingleton<Net_Procedur>.Instance.execute(query);
                 }
                 // Stored as yyyyMMdd, such as 20231231, and only after at least one opening row
