@@ -314,7 +314,7 @@ namespace AccountManager
                     double dQuantity = Math.Round(row["QUANTITY"].ToString().ToDouble(), Common.NUMBER_DIGIT);
                     double dAmount = Math.Round(row["AMOUNT"].ToString().ToDouble(), Common.NUMBER_DIGIT);
 
-                    query = string.Format(@" call setInventory_Status_Info('{0}','{1}','{2}','{3}','{4}',{5},{6},{7},'{8}','{9}');", "1", escapeSqlString(sProductCD), "", string.Empty, dDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "1", "*", dQuantity, dAmount, "0", "OPEN", string.Empty);
+                    query = string.Format(System.Globalization.CultureInfo.InvariantCulture, @" call setInventory_Status_Info('{0}','{1}','{2}','{3}','{4}',{5},'{6}',{7},{8},{9},'{10}','{11}');", "1", escapeSqlString(sProductCD), "", string.Empty, dDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "1", "*", dQuantity, dAmount, "0", "OPEN", string.Empty);
 
                     BaseSingleton<Net_Procedur>.Instance.execute(query);
                 }
