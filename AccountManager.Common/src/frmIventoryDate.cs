@@ -305,7 +305,7 @@ namespace AccountManager
             DataTable dtCalculateOpenningInventoryInfo;
             dtCalculateOpenningInventoryInfo = calculateOpenningInventoryInfo_NotByStock(dtInventoryInfo);
 
-            if (dtCalculateOpenningInventoryInfo.Rows.Count > 0)
+            if (dtCalculateOpenningInventoryInfo != null && dtCalculateOpenningInventoryInfo.Rows.Count > 0)
             {
                 foreach (DataRow row in dtCalculateOpenningInventoryInfo.Rows)
                 {
