@@ -964,8 +964,8 @@ namespace AccountManager
                 }
                 else
                 {
-                    // KEY is written back as well, but the UPDATE statement only matches on KEY,
-                    // so an edited key changes the grid row without renaming the database row.
+                    // KEY is written back as well; the UPDATE statement matched the row's old KEY
+                    // and renamed it, so an edited key renames the database row too.
                     dr = grdView.GetFocusedDataRow();
                     dr.BeginEdit();
                     // 편집갱신
@@ -1031,7 +1031,7 @@ namespace AccountManager
                 if (checkData(info))
                 {
                     //수정 실행
-                    string sqlQuery = "update t_message_info set KR = '" + escapeSqlString(info.kr) + "', US = '" + escapeSqlString(info.us) + "', VN = '" + escapeSqlString(info.vn) + "', JP = '" + escapeSqlString(info.jp) + "', TH = '" + escapeSqlString(info.th) + "', CN = '" + escapeSqlString(info.cn) + "', COMMENT = '" + escapeSqlString(info.comment) + "' where `KEY` = '" + escapeSqlString(info.key) + "';";
+                    string sqlQuery = "update t_message_info set KR = '" + escapeSqlString(info.kr) + "', US = '" + escapeSqlString(info.us) + "', VN = '" + escapeSqlString(info.vn) + "', JP = '" + escapeSqlString(info.jp) + "', TH = '" + escapeSqlString(info.th) + "', CN = '" + escapeSqlString(info.cn) + "', COMMENT = '" + escapeSqlString(info.comment) + "', `KEY` = '" + escapeSqlString(info.key) + "' where `KEY` = '" + escapeSqlString(grdView.GetFocusedRowCellValue("KEY").ToString()) + "';";
                     Net_Procedur.Instance.execute(sqlQuery, Net_DB.Net_DB_Manager);
                     return true;
                 }
@@ -1063,13 +1063,13 @@ namespace AccountManager
 
             // 중복 체크
             int offset = 0;
-            if (입력상태.수정 == inputState)
+            if (입력상태.수정 == inputState && string.Equals(info.key, grdView.GetFocusedRowCellValue("KEY").ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 offset = 1;
             }
 
-            // In edit mode the row being edited already matches its own KEY, so one hit is
-            // allowed; in insert mode any hit is a duplicate.
+            // In edit mode with the key unchanged the row being edited matches its own KEY, so one
+            // hit is allowed; in insert mode or with a changed key any hit is a duplicate.
             DataRow[] dr = table.Select("KEY='" + escapeQuote(info.key) + "'");
             if (null != dr && dr.Length > offset)
             {

@@ -86,5 +86,35 @@ namespace CommonTests
             }
             Assert.Contains(shown, s => s.StartsWith("동기화 목록은"));
         }
+
+        [Fact]
+        public void An_edited_key_is_renamed_but_may_not_take_another_rows_key()
+        {
+            Env.UseDb();
+            Env.Sql("REPLACE INTO t_message_info (`KEY`, KR, US, VN, JP, TH, CN, COMMENT) VALUES ('zz_g2_a', '', 'A', '', '', '', '', ''), ('zz_g2_b', '', 'B', '', '', '', '', '')");
+            try
+            {
+                List<string> shown = Env.Answering(() =>
+                {
+                    Assert.True(LanguageManager.Instance.init());
+                    using (var editor = new frmLanguageInfo())
+                    {
+                        editor.Show();
+                        Application.DoEvents();
+                        var view = (GridView)typeof(frmLanguageInfo).GetField("grdView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+                        var key = (Control)typeof(frmLanguageInfo).GetField("txt_Key", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+                        view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => view.GetRowCellValue(i, "KEY").ToString() == "zz_g2_a");
+                        key.Text = "zz_g2_b";
+                        editor.ucGridNavBar1_NavBarModify();
+                        key.Text = "zz_g2_c";
+                        editor.ucGridNavBar1_NavBarModify();
+                    }
+                });
+                Assert.Single(shown);
+                DataTable rows = Env.Sql("SELECT `KEY`, US FROM t_message_info WHERE `KEY` IN ('zz_g2_a', 'zz_g2_b', 'zz_g2_c') ORDER BY `KEY`");
+                Assert.Equal(new[] { "zz_g2_b:B", "zz_g2_c:A" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+            }
+            finally { Env.Sql("DELETE FROM t_message_info WHERE `KEY` IN ('zz_g2_a', 'zz_g2_b', 'zz_g2_c')"); }
+        }
     }
 }
