@@ -409,6 +409,24 @@ namespace EInvoiceTests
         }
 
         [Fact]
+        public void ASeriesWithoutItsFirstNumberIsNotSaved()
+        {
+            InProgram.Run(() => In("2088", (m, menus) =>
+            {
+                var release = Open<frmBillRelease_EInvoice>(m, "TSInvoiceRelease_EInvoice");
+                int seen = Dialogs.Log.Count;
+                release.ucGridNavBar1_NavBarInsert();                  // new series, the first number left empty
+                release.Controls.Find("txtBillFormSymbol", true)[0].Text = "01GTKT0/002";
+                release.Controls.Find("txtBillSymbol", true)[0].Text = "AB/26E";
+                release.Controls.Find("txtBillReleaseCount", true)[0].Text = "100";
+                release.Controls.Find("txtToNumber", true)[0].Text = "100";
+                release.ucGridNavBar1_NavBarInsert();                  // save
+                Assert.DoesNotContain(Rows(release, "gridControl").Cast<DataRowView>(), r => (string)r["FORM_SYMBOL"] == "01GTKT0/002");
+                Assert.Equal(new[] { Text("IMENU_MSG16") + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_21", true) }, Messages(seen));
+            }));
+        }
+
+        [Fact]
         public void ACancelledNumberAndTheUsedOnesAddUpToTheSeriesInTheUsageReport()
         {
             InProgram.Run(() => In("1483", (m, menus) =>

@@ -928,9 +928,9 @@ namespace AccountManager
             info.billReleaseCount = txtBillReleaseCount.Text.Replace(",", "").Replace(".", "");
             info.useDate = Common.DateTimeToString(dtpUseDate.Value);
             // Numbers are stored as seven-digit strings to match the seven-character limit on both
-            // number editors.
-            info.fromNumber = txtFromNumber.Text.PadLeft(7, '0');
-            info.toNumber = txtToNumber.Text.PadLeft(7, '0');
+            // number editors; an empty editor stays empty so that checkData reports it.
+            info.fromNumber = string.IsNullOrEmpty(txtFromNumber.Text) ? string.Empty : txtFromNumber.Text.PadLeft(7, '0');
+            info.toNumber = string.IsNullOrEmpty(txtToNumber.Text) ? string.Empty : txtToNumber.Text.PadLeft(7, '0');
             info.is_remove_email = chk_RemoveEmail.Checked ? "1" : "0";
             info.auto_save = chkAuto_Save.Checked ? "1" : "0";
             int focusedRow = -1;
