@@ -1855,13 +1855,14 @@ namespace AccountManager
 			try
 			{
 				DataSet ds = BaseSingleton<Net_Procedur>.Instance.execute(query, Net_DB.Net_DB_Company);
-				if(null != ds && ds.Tables.Count > 0)
+				if(null != ds && ds.Tables.Count > 1)
 				{
 					//--- 등록된 계산서 번호의 계산서 양식번호
 					if (ds.Tables[0].Rows.Count > 0 || ds.Tables[1].Rows.Count > 0)
 					{
 						return true;	//--- 등록된 계산서 번호의 계산서 양식번호를 사용하고 있다.
 					}
+					return false;
 				}
 			}
 			catch (System.Exception ex)
@@ -1869,7 +1870,9 @@ namespace AccountManager
 				BaseSingleton<Ne_MessageBox>.Instance.show(ex.Message, "error", Utils.MessageBoxExButton.OK);
 				BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.HINT, ex.Message);
 			}
-			return false;
+			// The check failed (an error, or not both tables came back): the series counts as used
+			// so that it is not deleted.
+			return true;
 		}
 
 		/// <summary>

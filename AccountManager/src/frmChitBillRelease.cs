@@ -1169,13 +1169,14 @@ namespace AccountManager
             try
             {
                 DataSet ds = Net_Procedur.Instance.execute(strSql);
-                if (ds != null && ds.Tables.Count > 0)
+                if (ds != null && ds.Tables.Count > 1)
                 {
                     // The first statement's table is read as table 0 and the second as table 1.
                     if (ds.Tables[0].Rows.Count > 0 || ds.Tables[1].Rows.Count > 0)
                     {
                         return true;
                     }
+                    return false;
                 }
             }
             catch (Exception e1)
@@ -1184,7 +1185,8 @@ namespace AccountManager
                 Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.NORMAL, e1.Message);
             }
 
-            return false;
+            // The check failed (an error, or not both tables came back): the code counts as used.
+            return true;
         }
 
         /// <summary>

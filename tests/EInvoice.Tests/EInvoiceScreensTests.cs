@@ -409,7 +409,7 @@ namespace EInvoiceTests
         }
 
         [Fact]
-        public void ASeriesWithoutItsFirstNumberIsNotSaved()
+        public void ASeriesWithoutItsFirstNumberIsNotSavedAndOneWhoseUseCannotBeCheckedCountsAsUsed()
         {
             InProgram.Run(() => In("2088", (m, menus) =>
             {
@@ -423,6 +423,11 @@ namespace EInvoiceTests
                 release.ucGridNavBar1_NavBarInsert();                  // save
                 Assert.DoesNotContain(Rows(release, "gridControl").Cast<DataRowView>(), r => (string)r["FORM_SYMBOL"] == "01GTKT0/002");
                 Assert.Equal(new[] { Text("IMENU_MSG16") + " " + LanguageManager.Instance.getLanguage("FILE_MANAGER_21", true) }, Messages(seen));
+                string db = DBConnectManager.Instance.type_DB;
+                DBConnectManager.Instance.type_DB = "c999_";             // the company DB cannot be reached
+                bool used = release.IsUsedBillRelease("0000000001");
+                DBConnectManager.Instance.type_DB = db;
+                Assert.True(used);
             }));
         }
 

@@ -275,6 +275,7 @@ namespace ScreensTests
             InProgram.Run(() =>
             {
                 string[] listed = null;
+                bool used = false;
                 InDemoCompany((m, menus) =>
                 {
                     Form f = Open(m, menus, "TSInvoiceRelease");
@@ -289,9 +290,14 @@ namespace ScreensTests
                     Dialogs.Field<DateTimePicker>(f, "dtpUseDate").Value = new DateTime(2026, 3, 5);
                     ((frmBillRelease)f).ucGridNavBar1_NavBarInsert();   // save
                     listed = Rows(f).Rows.Cast<DataRow>().Select(r => r["FORM_SYMBOL"] + "/" + r["BILL_SYMBOL"] + " " + r["FROM_NUM"] + "-" + r["TO_NUM"]).ToArray();
+                    string db = DBConnectManager.Instance.type_DB;
+                    DBConnectManager.Instance.type_DB = "c999_";         // the company DB cannot be reached
+                    used = ((frmBillRelease)f).IsUsedBillRelease("0000000001");
+                    DBConnectManager.Instance.type_DB = db;
                 });
                 Assert.Contains("01GTKT3/001/AA/17P 0000001-0000050", listed);
                 Assert.Contains("01GTKT3/009/RT/26P 0000001-0000100", listed);
+                Assert.True(used);                                  // a release whose use cannot be checked counts as used
             });
         }
 
@@ -482,6 +488,7 @@ namespace ScreensTests
             InProgram.Run(() =>
             {
                 string[] listed = null;
+                bool used = false;
                 InDemoCompany((m, menus) =>
                 {
                     Form f = Open(m, menus, "TSChitBillRelease");
@@ -495,8 +502,13 @@ namespace ScreensTests
                     Dialogs.Field<DateTimePicker>(f, "dtpUseDate").Value = new DateTime(2026, 3, 5);
                     Call(f, "ucGridNavBar1_NavBarInsert");            // save
                     listed = Rows(f).Rows.Cast<DataRow>().Select(r => r["BILL_SYMBOL"] + " " + r["RELEASE_COUNT"] + " " + r["FROM_NUM"] + "-" + r["TO_NUM"]).ToArray();
+                    string db = DBConnectManager.Instance.type_DB;
+                    DBConnectManager.Instance.type_DB = "c999_";         // the company DB cannot be reached
+                    used = ((frmChitBillRelease)f).IsUsedBillRelease("0000000001");
+                    DBConnectManager.Instance.type_DB = db;
                 });
                 Assert.Contains("RT/26E 200 0000001-0000200", listed);
+                Assert.True(used);                                  // a release whose use cannot be checked counts as used
             });
         }
 

@@ -1181,7 +1181,7 @@ namespace AccountManager
             try
             {
                 DataSet ds = Net_Procedur.Instance.execute(sql);
-                if (ds != null && ds.Tables.Count > 0)
+                if (ds != null && ds.Tables.Count > 1)
                 {
                     // Both statements run in one batch; their results come back as the first and
                     // second table.
@@ -1189,6 +1189,7 @@ namespace AccountManager
                     {
                         return true;
                     }
+                    return false;
                 }
             }
             catch (Exception e)
@@ -1197,7 +1198,9 @@ namespace AccountManager
                 Ne_TraceOutput.Instance.NE_TRACE(TRACE_TYPE.HINT, e.Message);
             }
 
-            return false;
+            // The check failed (an error, or not both tables came back): the range counts as used
+            // so that it is not deleted.
+            return true;
         }
 
         private int getLogDataInputMax()
