@@ -236,6 +236,13 @@ namespace EInvoiceTests
                 templates.ucGridNavBar1_NavBarModify();
                 Assert.Equal(name, Rows(templates, "gridControlMain").Cast<DataRowView>().Single(r => (string)r["TEMPLATE_CD"] == (string)made["TEMPLATE_CD"])["TEMPLATE_NM_ENG"]);
                 Assert.Empty(Messages(seen));
+                Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.IsSplashFormVisible);
+                view.ClearSelection();
+                for (int h = 0; h < view.RowCount; h++)
+                    if ((string)view.GetRowCellValue(h, "TEMPLATE_CD") == (string)made["TEMPLATE_CD"]) { view.FocusedRowHandle = h; view.SelectRow(h); }   // a click on its row
+                modal = f => f.Name == "Ne_MessageBox" && Dialogs.Answer(f, "btnNo");
+                templates.ucGridNavBar1_NavBarDelete();                 // "delete?" answered No
+                Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.IsSplashFormVisible);
             }));
         }
 

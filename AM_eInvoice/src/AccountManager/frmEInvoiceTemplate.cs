@@ -89,6 +89,7 @@ namespace AccountManager {
                     Common.CloseWaitForm();
                     return;
                 }
+                Common.CloseWaitForm();
                 selectData(EInvoiceTemplateInput.modify);
             }
         }
@@ -132,6 +133,8 @@ namespace AccountManager {
 
                     Common.CloseWaitForm();
                     getData(gridControlMain);
+                } else {
+                    Common.CloseWaitForm();
                 }
             }
         }
