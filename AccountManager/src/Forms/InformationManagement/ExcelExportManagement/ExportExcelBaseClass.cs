@@ -262,8 +262,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             // table name must be a valid sheet name.
             ws.Name = table.TableName;
             autoFitColumns(ws);
-            // xlWorkbookNormal saves in the older .xls format, whatever extension the path has.
-            wb.SaveAs(exportFileDir, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
+            // An .xlsx name is saved as an Open XML workbook, any other in the older .xls format
+            // (xlWorkbookNormal).
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook : Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
                 Nothing, Nothing, Nothing, Nothing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, Nothing, Nothing, Nothing, Nothing, Nothing);
         }
         #endregion
