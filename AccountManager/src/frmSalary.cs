@@ -608,8 +608,8 @@ namespace AccountManager
             }
 
             // EditValue holds the lookup's VALUE member, which is COMPANY_SALARY_NO and not a
-            // date.
-            string companySalaryNo = this.lookUpEdit_Salary_YearMonth.EditValue.ToString();
+            // date. With no month selected it is null and reads as empty, which matches no employee.
+            string companySalaryNo = Convert.ToString(this.lookUpEdit_Salary_YearMonth.EditValue);
             string sQueryEmployeeSalaryInfo = "SELECT EMPLOYEE_SALARY_NO FROM employee_salary_info WHERE IS_DEL <> '1' AND COMPANY_SALARY_NO = " + toSqlNumber(companySalaryNo);
 
             DataTable tblEmployeeSalaryInfo = Net_Procedur.Instance.executeTable(sQueryEmployeeSalaryInfo, Net_DB.Net_DB_Company);

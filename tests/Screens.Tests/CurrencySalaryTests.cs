@@ -349,6 +349,22 @@ DELETE FROM am_c200_1483.chitdescriptioninfo WHERE DESCRIPTION = 'Currency sold'
         }
 
         [Fact]
+        public void ThePayrollWithNoMonthChosenSaysThereIsNoEmployeeAndClosesItsWaitForm()
+        {
+            program.Run(nameof(ComputeNoMonth), typeof(CurrencySalaryTests));
+        }
+
+        static void ComputeNoMonth(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "barButtonItem_Salary");
+            int seen = Dialogs.Log.Count, waiting = Common.showWaitFormCount;
+            Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit_Salary_YearMonth").EditValue = null;   // its change loads the month
+            Assert.Single(Messages(seen));
+            Assert.Equal(waiting, Common.showWaitFormCount);
+            f.Close();
+        }
+
+        [Fact]
         public void TheCurrencyAndSalaryScreensPrintThroughTheReportPreview()
         {
             try { program.Run(nameof(PrintScreens), typeof(CurrencySalaryTests)); }
