@@ -1127,10 +1127,10 @@ namespace AccountManager
 
         #region [ Check Data ] ==========
         /// <summary>
-        /// Rejects a name already present in the loaded list. In edit mode one match is tolerated,
-        /// since the row keeps its own name. For example, saving an unchanged name gives 1 match
-        /// and passes, while inserting that name gives 1 &gt; 0 and fails. An empty name fails
-        /// without any message.
+        /// Rejects a name already present in the loaded list. In edit mode the edited row's own
+        /// match is tolerated, since the row keeps its own name. For example, saving an unchanged
+        /// name gives 1 match and passes, while inserting that name, or renaming a row to the name
+        /// of another row, fails. An empty name fails without any message.
         /// </summary>
         private bool checkData(StoreKind_Info info)
         {
@@ -1140,7 +1140,8 @@ namespace AccountManager
             int add = 0;
             if (this.inputState == 입력상태.수정)
             {
-                add = 1;
+                // Only the edited row itself (by its code) may already carry the name.
+                add = dt.Select("STORE_KIND_CD='" + (info.StoreKindCD ?? string.Empty).Replace("'", "''") + "' AND STORE_KIND_NM='" + (info.StoreKindNM ?? string.Empty).Replace("'", "''") + "'").Length;
             }
             // Quotes are doubled so that DataTable.Select parses names containing an apostrophe.
             DataRow[] rows = dt.Select("STORE_KIND_NM='" + (info.StoreKindNM ?? string.Empty).Replace("'", "''") + "'");

@@ -421,6 +421,16 @@ DELETE FROM am_c200_1483.monthlyfixedassets_info WHERE CLOSE_YM >= '202512';";
             Dialogs.Field<Control>(f, "txtStoreKindCD").Text = "K09";
             Dialogs.Field<Control>(f, "txtStoreKindNM").Text = "Kho phụ";
             Call(f, "ucGridNavBar1_NavBarInsert");
+            var kinds = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdView");
+            kinds.FocusedRowHandle = Enumerable.Range(0, kinds.RowCount).First(h => kinds.GetRowCellValue(h, "STORE_KIND_CD").ToString() == "K09");
+            Call(f, "selectRow", kinds.FocusedRowHandle);   // as a click on the row: modify
+            Dialogs.Field<Control>(f, "txtStoreKindNM").Text = "Kho nguyên liệu";   // the name of K01
+            int taken = Dialogs.Log.Count;
+            Call(f, "ucGridNavBar1_NavBarModify");
+            Assert.Single(Messages(taken));
+            Dialogs.Field<Control>(f, "txtStoreKindNM").Text = "Kho phụ";           // its own name
+            Call(f, "ucGridNavBar1_NavBarModify");
+            Assert.Single(Messages(taken));
             f.Close();
             f = Open(m, menus, "Menu_StoreInfo");
             Call(f, "ucGridNavBar1_NavBarInsert");
