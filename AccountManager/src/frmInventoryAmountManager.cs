@@ -240,12 +240,14 @@ namespace AccountManager
                 if (txtProductKindNM.Text != "")
                 {
                     // This is a soft delete: the row stays and every query here filters out ISDEL
-                    // = '1'. Like the update, it matches by name, not by the focused row's code.
+                    // = '1'. It deletes the focused row's product, not the one named in the box, and
+                    // like the update it matches by name, not by code.
+                    string sName = grdView.GetRowCellValue(grdView.FocusedRowHandle, "PRODUCT_NM").ToString();
                     string sql = "UPDATE product_basic_rate SET ISDEL='1' WHERE  PRODUCT_NM= '{0}'";
-                    BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sql, escapeSqlText(txtProductKindNM.Text)), Net_DB.Net_DB_Company);
+                    BaseSingleton<Net_Procedur>.Instance.execute(string.Format(sql, escapeSqlText(sName)), Net_DB.Net_DB_Company);
 
                     //-- LOG
-                    BaseSingleton<Net_Procedur>.Instance.execute("CALL setLogDataInput (\"" + escapeSqlDoubleQuotedText(string.Format(sql, escapeSqlText(txtProductKindNM.Text))) + "\", '1');", Net_DB.Net_DB_Company);
+                    BaseSingleton<Net_Procedur>.Instance.execute("CALL setLogDataInput (\"" + escapeSqlDoubleQuotedText(string.Format(sql, escapeSqlText(sName))) + "\", '1');", Net_DB.Net_DB_Company);
                 }
             }
 

@@ -666,6 +666,27 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheShareDeletedIsTheRowThatHasTheFocusNotTheKindChosenBeforeByADoubleClick()
+        {
+            Run(nameof(DeleteFocusedShare), "DELETE FROM am_c200_1483.product_basic_rate WHERE PRODUCTKIND_CD IN ('PK01', 'PK09')");
+        }
+
+        /// <summary>Raw materials is chosen by a double click; a kind PK09 has the focus when Delete is pressed in the grid.</summary>
+        static void DeleteFocusedShare(frmMain m, MenuManager menus)
+        {
+            Net_Procedur.Instance.executeTable("INSERT INTO product_basic_rate (PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCENT, PRODUCT_GROUP) VALUES ('PK01', 'Nguyên liệu', 60, 1), ('PK09', 'Kind nine', 40, 1)");
+            Form f = Open(m, menus, "TSProductionCost");
+            DataTable shares = Rows(f);
+            GridView view = Dialogs.Field<GridView>(f, "grdView");
+            view.FocusedColumn = view.Columns["PRODUCT_PERCENT"];
+            view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK01'").Single());
+            Call(f, "grdView_DoubleClick", view, EventArgs.Empty);
+            view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK09'").Single());
+            Call(f, "ucGridNavBar1_NavBarDelete");
+            Assert.Equal(new[] { "PK01" }, Rows(f).Select("PRODUCTKIND_CD IN ('PK01', 'PK09')").Select(r => r["PRODUCTKIND_CD"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void AReceiptSlipIsPrintedFromTheSlipListThroughThePreviewToThePrinter()
         {
             string printer = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "am-printer-inventory");
