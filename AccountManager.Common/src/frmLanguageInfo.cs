@@ -964,8 +964,8 @@ namespace AccountManager
                 }
                 else
                 {
-                    // KEY is written back as well; the UPDATE statement matched the row's old KEY
-                    // and renamed it, so an edited key renames the database row too.
+                    // KEY is written back as well; the UPDATE statement matches the row's old KEY
+                    // and sets the new one, so an edited key renames the database row too.
                     dr = grdView.GetFocusedDataRow();
                     dr.BeginEdit();
                     // 편집갱신
