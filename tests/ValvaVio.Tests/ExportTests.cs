@@ -229,6 +229,23 @@ namespace ValvaVio.Tests
         [Fact]
         public void Two_language_voucher_export_writes_the_voucher_number_on_both_copies()
         {
+            string[] written = Vouchers(true, false, true, 1, r => { });
+            Assert.Contains("Book: 01 VN-000001", written);
+            Assert.Contains("Book: 01 KR-000001", written);
+        }
+
+        [Fact]
+        public void Korean_copy_signs_with_the_last_line_of_a_two_line_left_signature()
+        {
+            Assert.Contains("Kim", Vouchers(true, false, true, 1, r => r._sLSignature_Kor = "Writer\nKim"));
+        }
+
+        /// <summary>
+        /// One voucher (G1) with <paramref name="lines"/> detail lines through the voucher export, in the layout the flags choose;
+        /// the texts written in the workbook.
+        /// </summary>
+        static string[] Vouchers(bool twoLanguages, bool twice, bool a4, int lines, Action<ReportManager.ReportData> adjust)
+        {
             string path = Path.Combine(Path.GetTempPath(), "voucher-" + Guid.NewGuid().ToString("N") + ".xlsx");
             OnSta(() =>
             {
@@ -237,19 +254,20 @@ namespace ValvaVio.Tests
                     head.Columns.Add(c);
                 string customer = "\nName: ACME\nAddress: 1 Main St\nTax: 0101\nType: Sales\nPay: cash\nNote";
                 head.Rows.Add("Form 01", "VOUCHER", "Date 01/12/2026\nUSD", "VN-000001", "Book: 01", customer, "G1", "5,000,000", "Signed", "");
-                DataTable lines = new DataTable();
+                DataTable detail = new DataTable();
                 foreach (string c in new[] { "GROUPCHITNO", "GROUPCHITNO_ND", "Description", "MG_NM", "Debit", "Credit", "Amount", "Description_ND", "Debit_ND", "Credit_ND", "Amount_ND" })
-                    lines.Columns.Add(c);
-                lines.Rows.Add("G1", "G1", "Sales", "", "1111", "511", "5,000,000", "Sales", "1111", "511", "5,000,000");
+                    detail.Columns.Add(c);
+                for (int i = 0; i < lines; i++)
+                    detail.Rows.Add("G1", "G1", "Sales", "", "1111", "511", "5,000,000", "Sales", "1111", "511", "5,000,000");
                 DataTable headKor = new DataTable();
                 foreach (DataColumn c in head.Columns) headKor.Columns.Add(c.ColumnName + "_ND");
                 headKor.Rows.Add("Form 01", "VOUCHER", "Date 01/12/2026\nUSD", "KR-000001", "Book: 01", customer, "G1", "5,000,000", "Signed", "");
 
                 ReportManager.ReportData rpt = new ReportManager.ReportData();
-                rpt.bReportType = true;
+                rpt.bReportType = a4;
                 rpt._sFilePath = path;
                 rpt.dsData.Tables.Add(head);
-                rpt.dsData.Tables.Add(lines);
+                rpt.dsData.Tables.Add(detail);
                 rpt.dsData_Kor.Tables.Add(headKor);
                 rpt._sLHeader = rpt._sLHeader_Kor = "Company\nStreet\nTax";
                 rpt.arrColumnName.AddRange(new[] { "Description", "Debit", "Credit", "Amount", "Total", "Management" });
@@ -258,24 +276,24 @@ namespace ValvaVio.Tests
                 rpt._sLSignature_Kor = rpt._sLSignature_SUB_Kor = rpt._sCSignature_Kor = rpt._sRSignature_SUB_Kor = rpt._sRSignature_Kor = "Signer";
                 rpt._sLSignatureName = rpt._sRSignatureSubName = rpt._sRSignatureName = "";
                 rpt._sLSignatureName_Kor = rpt._sRSignatureSubName_Kor = rpt._sRSignatureName_Kor = "";
+                adjust(rpt);
 
                 ReportManager rm = BaseSingleton<ReportManager>.Instance;
-                Common.Twince_Viet_Korean = true;
+                Common.Twince_Viet_Korean = twoLanguages;
+                Common.Twice = twice;
                 try
                 {
                     rm.Preview._strReportData = rpt;
                     rm.Preview.SelectExportClass(ReportCode.VoucherExcel_frmVoucherList_Manage, false);
                 }
-                finally { Common.Twince_Viet_Korean = false; }
+                finally { Common.Twince_Viet_Korean = Common.Twice = false; }
             });
 
+            string[] written;
             using (XLWorkbook wb = new XLWorkbook(path))
-            {
-                string[] written = wb.Worksheet(1).CellsUsed().Select(c => c.GetString()).ToArray();
-                Assert.Contains("Book: 01 VN-000001", written);
-                Assert.Contains("Book: 01 KR-000001", written);
-            }
+                written = wb.Worksheet(1).CellsUsed().Select(c => c.GetString()).ToArray();
             File.Delete(path);
+            return written;
         }
     }
 }

@@ -414,7 +414,7 @@ namespace ValvaVio.ReportExportClass
                         {
                             excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], count_row + 2 + iAccRow, 1, 15, "A" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                             if (rptData._sLSignatureName_Kor != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sLSignatureName_Kor.Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
-                            else if (strSignature[3].ToString() != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, strSignature[3], count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
+                            else if (strSignature[strSignature.Length - 1] != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, strSignature[strSignature.Length - 1].Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
                         }
 
                         rptData._sLSignature_SUB = rptData._sLSignature_SUB_Kor.Replace("\r", "");
