@@ -240,6 +240,15 @@ namespace ValvaVio.Tests
             Assert.Contains("Kim", Vouchers(true, false, true, 1, r => r._sLSignature_Kor = "Writer\nKim"));
         }
 
+        [Fact]
+        public void Every_voucher_layout_exports_one_line_signatures_and_an_empty_sub_signature()
+        {
+            // (A4, three-line form, detail lines): the A5 layout within a page and overflowing, the plain and the three-line forms
+            foreach (Tuple<bool, bool, int> layout in new[] { Tuple.Create(false, false, 1), Tuple.Create(false, false, 3), Tuple.Create(true, false, 1),
+                Tuple.Create(true, true, 1), Tuple.Create(false, true, 1) })
+                Assert.Contains("Signer", Vouchers(false, layout.Item2, layout.Item1, layout.Item3, r => r._sLSignature_SUB = r._sRSignature_SUB = ""));
+        }
+
         /// <summary>
         /// One voucher (G1) with <paramref name="lines"/> detail lines through the voucher export, in the layout the flags choose;
         /// the texts written in the workbook.

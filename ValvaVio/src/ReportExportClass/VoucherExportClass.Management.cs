@@ -567,9 +567,8 @@ namespace ValvaVio.ReportExportClass
                         rptData._sLSignature = rptData._sLSignature.Replace("\r", "");
                         string[] strSignature = rptData._sLSignature.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[0], count_row + 1 + iAccRow, 1, 15, "A" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                        // Line 1 is read without a length check, so the left signature text must
-                        // contain a newline.
-                        excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], count_row + 2 + iAccRow, 1, 15, "A" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                        // The second line is written only when the text has one.
+                        if (strSignature.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], count_row + 2 + iAccRow, 1, 15, "A" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (rptData._sLSignatureName != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sLSignatureName.Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
                         else if (strSignature[strSignature.Length - 1] != string.Empty && strSignature.Length != 1) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, strSignature[strSignature.Length - 1].Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
 
@@ -577,7 +576,7 @@ namespace ValvaVio.ReportExportClass
                         rptData._sRSignature_SUB = rptData._sRSignature_SUB.Replace("\r", "");
                         string[] strSignature_sub = rptData._sRSignature_SUB.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[0], count_row + 1 + iAccRow, 5, 15, "E" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                        excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[1], count_row + 2 + iAccRow, 5, 15, "E" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                        if (strSignature_sub.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[1], count_row + 2 + iAccRow, 5, 15, "E" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (rptData._sRSignatureSubName.Trim() != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureSubName.Trim(), count_row + 1 + iAccRow, 5, "E", 1, true, true, 5);
 
                         rptData._sRSignature = rptData._sRSignature.Replace("\r", "");
@@ -711,9 +710,8 @@ namespace ValvaVio.ReportExportClass
                         rptData._sLSignature = rptData._sLSignature.Replace("\r", "");
                         string[] strSignature = rptData._sLSignature.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[0], count_row + 1 + iAccRow, 1, 15, "A" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                        // Line 1 is read without a length check, so the left signature text must
-                        // contain a newline.
-                        excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], count_row + 2 + iAccRow, 1, 15, "A" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                        // The second line is written only when the text has one.
+                        if (strSignature.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], count_row + 2 + iAccRow, 1, 15, "A" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (rptData._sLSignatureName != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sLSignatureName.Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
                         else if (strSignature[strSignature.Length - 1] != string.Empty && strSignature.Length != 1) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, strSignature[strSignature.Length - 1].Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
                         setProgress(ref progressBar1, ref Labelprogress, ref count, itermCnt);
@@ -721,7 +719,7 @@ namespace ValvaVio.ReportExportClass
                         rptData._sRSignature_SUB = rptData._sRSignature_SUB.Replace("\r", "");
                         string[] strSignature_sub = rptData._sRSignature_SUB.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[0], count_row + 1 + iAccRow, 5, 15, "E" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                        excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[1], count_row + 2 + iAccRow, 5, 15, "E" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                        if (strSignature_sub.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[1], count_row + 2 + iAccRow, 5, 15, "E" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (rptData._sRSignatureSubName.Trim() != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureSubName.Trim(), count_row + 1 + iAccRow, 5, "E", 1, true, true, 5);
 
                         rptData._sRSignature = rptData._sRSignature.Replace("\r", "");
@@ -823,7 +821,7 @@ namespace ValvaVio.ReportExportClass
                         rptData._sLSignature = rptData._sLSignature.Replace("\r", "");
                         string[] strSignature = rptData._sLSignature.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[0], 17 + iAccRow, 1, 15, "A" + (17 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                        excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], 18 + iAccRow, 1, 15, "A" + (18 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                        if (strSignature.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], 18 + iAccRow, 1, 15, "A" + (18 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         setProgress(ref progressBar1, ref Labelprogress, ref count, itermCnt);
                         // Signature names sit one row below the two title rows, at row 19, with a
                         // merge width of 2.
@@ -833,7 +831,7 @@ namespace ValvaVio.ReportExportClass
                         rptData._sRSignature_SUB = rptData._sRSignature_SUB.Replace("\r", "");
                         string[] strSignature_sub = rptData._sRSignature_SUB.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[0], 17 + iAccRow, 5, 15, "E" + (17 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                        excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[1], 18 + iAccRow, 5, 15, "E" + (18 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                        if (strSignature_sub.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[1], 18 + iAccRow, 5, 15, "E" + (18 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (rptData._sRSignatureSubName != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureSubName.Trim(), 19 + iAccRow, 5, "e", 1, true, true, 2);
 
                         setProgress(ref progressBar1, ref Labelprogress, ref count, itermCnt);
@@ -976,9 +974,9 @@ namespace ValvaVio.ReportExportClass
                             rptData._sLSignature = rptData._sLSignature.Replace("\r", "");
                             string[] strSignature = rptData._sLSignature.Split('\n');
                             excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[0], 18 + iAccRow, 1, 15, "A" + (18 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                            // Lines 1 of the left, sub and right signature texts are read without
-                            // length checks in this branch.
-                            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], 19 + iAccRow, 1, 15, "A" + (19 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                            // The second lines of the left, sub and right signature texts are
+                            // written only when the texts have them.
+                            if (strSignature.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], 19 + iAccRow, 1, 15, "A" + (19 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                             if (rptData._sLSignatureName != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sLSignatureName.Trim(), 19 + iAccRow, 1, "A", 1, true, true, 5);
                             else if (strSignature[strSignature.Length - 1] != string.Empty && strSignature.Length != 1) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, strSignature[strSignature.Length - 1].Trim(), 19 + iAccRow, 1, "A", 1, true, true, 5);
 
@@ -989,13 +987,13 @@ namespace ValvaVio.ReportExportClass
                             string[] strRSignature_SUB = rptData._sRSignature_SUB.Split('\n');
                             setProgress(ref progressBar1, ref Labelprogress, ref count, itermCnt);
                             excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature_SUB[0], 18 + iAccRow, 5, 15, "E" + (18 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature_SUB[1], 19 + iAccRow, 5, 15, "E" + (19 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                            if (strRSignature_SUB.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature_SUB[1], 19 + iAccRow, 5, 15, "E" + (19 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                             if (rptData._sRSignatureSubName.Trim() != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureSubName.Trim(), 19 + iAccRow, 5, "E", 1, true, true, 5);
 
                             rptData._sRSignature = rptData._sRSignature.Replace("\r", "");
                             string[] strRSignature = rptData._sRSignature.Split('\n');
                             excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature[0], 18 + iAccRow, 9, 15, "I" + (18 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature[1], 19 + iAccRow, 9, 15, "I" + (19 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                            if (strRSignature.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature[1], 19 + iAccRow, 9, 15, "I" + (19 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                             if (rptData._sRSignatureName != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureName.Trim(), 19 + iAccRow, 9, "I", 1, true, true, 5);
 
                             excelManager._xlWorkSheet.get_Range("A" + (18 + iAccRow).ToString() + ":" + "J" + (19 + iAccRow).ToString(), System.Reflection.Missing.Value).Font.Size = 11;
@@ -1088,7 +1086,7 @@ namespace ValvaVio.ReportExportClass
                             rptData._sLSignature = rptData._sLSignature.Replace("\r", "");
                             string[] strSignature = rptData._sLSignature.Split('\n');
                             excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[0], count_row + 1 + iAccRow, 1, 15, "A" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], count_row + 2 + iAccRow, 1, 15, "A" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                            if (strSignature.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[1], count_row + 2 + iAccRow, 1, 15, "A" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                             if (rptData._sLSignatureName != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sLSignatureName.Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
                             else if (strSignature[strSignature.Length - 1] != string.Empty && strSignature.Length != 1) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, strSignature[strSignature.Length - 1].Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
                             setProgress(ref progressBar1, ref Labelprogress, ref count, itermCnt);
@@ -1096,7 +1094,7 @@ namespace ValvaVio.ReportExportClass
                             rptData._sRSignature_SUB = rptData._sRSignature_SUB.Replace("\r", "");
                             string[] strSignature_sub = rptData._sRSignature_SUB.Split('\n');
                             excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[0], count_row + 1 + iAccRow, 5, 15, "E" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
-                            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[1], count_row + 2 + iAccRow, 5, 15, "E" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
+                            if (strSignature_sub.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature_sub[1], count_row + 2 + iAccRow, 5, 15, "E" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                             if (rptData._sRSignatureSubName.Trim() != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureSubName.Trim(), count_row + 1 + iAccRow, 5, "E", 1, true, true, 5);
 
                             rptData._sRSignature = rptData._sRSignature.Replace("\r", "");
