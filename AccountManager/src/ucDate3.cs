@@ -191,19 +191,23 @@ namespace AccountManager
                 else
                 {
                     string yearText = comboBox1.Text.ToString();
+                    int year;
+                    // Text that is no year the pickers can show leaves the period as it was.
+                    if (!int.TryParse(yearText, out year) || year < DateTimePicker.MinimumDateTime.Year || year > DateTimePicker.MaximumDateTime.Year)
+                        return;
                     if (bAllMonth)
                     {
                         // With bAllMonth set, the range is the whole calendar year, for example
                         // 2015-01-01 to 2015-12-31. The end is set explicitly after the
                         // ValueChanged handler has run.
-                        dateTimePicker1.Value = new DateTime(Convert.ToInt32(yearText), 1, 1);
+                        dateTimePicker1.Value = new DateTime(year, 1, 1);
                         this.dateTimePicker2.Value = dateTimePicker1.Value.AddYears(1).AddDays(-1);                        
                     }
                     else
                     {
                         // Without bAllMonth, the start is the current month in the typed year, and
                         // the end follows from ValueChanged as that month's last day.
-                        dateTimePicker1.Value = new DateTime(Convert.ToInt32(yearText), DateTime.Now.Month, 1);                        
+                        dateTimePicker1.Value = new DateTime(year, DateTime.Now.Month, 1);                        
                     }
 
                     if (Common.isHaveOldDB && Common.isHave200 && !Common.is200)

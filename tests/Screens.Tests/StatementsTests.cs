@@ -42,6 +42,25 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AYearTypedIntoTheBalanceSheetMovesItsPeriodOnlyWhenItIsAYear()
+        {
+            program.Run(nameof(TypedYears), typeof(StatementsTests));
+        }
+
+        static void TypedYears(frmMain m, MenuManager menus)
+        {
+            ucDate3 dates = Dialogs.Field<ucDate3>(Search(m, menus, "TSBalancesheet", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)), "ucDate31");
+            ComboBox year = Dialogs.Field<ComboBox>(dates, "comboBox1");
+            MethodInfo enter = typeof(ucDate3).GetMethod("comboBox1_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (string text in new[] { "20x6", "1500", "2025" })
+            {
+                year.Text = text;
+                enter.Invoke(dates, new object[] { year, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal(text == "2025" ? 2025 : 2026, ((DateTime)dates.getResult()[1]).Year);
+            }
+        }
+
+        [Fact]
         public void TheBalanceSheetOfTheWholeCompanyBalances()
         {
             program.Run(nameof(CompanyBalanceSheet), typeof(StatementsTests));
