@@ -185,8 +185,8 @@ namespace AccountManager
             {
                 if (comboBox1.Text == "")
                 {
-                    // SelectedIndex 0 throws when the list is empty.
-                    comboBox1.SelectedIndex = 0;
+                    // An empty list is left with no selection, since setting index 0 would throw.
+                    if (comboBox1.Items.Count > 0) comboBox1.SelectedIndex = 0;
                 }
                 else
                 {

@@ -61,6 +61,22 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AYearComboWithNoYearsIsLeftEmptyWithoutAnError()
+        {
+            program.Run(nameof(NoYears), typeof(StatementsTests));
+        }
+
+        static void NoYears(frmMain m, MenuManager menus)
+        {
+            ucDate3 dates = new ucDate3();
+            dates.init((DateTime.Now.Year + 1).ToString(), "lblACCYEAR");     // an accounting year that starts next year lists no year yet
+            DateTime start = (DateTime)dates.getResult()[1];
+            typeof(ucDate3).GetMethod("comboBox1_LostFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dates, new object[] { null, EventArgs.Empty });
+            Assert.Equal(0, dates.GetItemCount());
+            Assert.Equal(start, (DateTime)dates.getResult()[1]);
+        }
+
+        [Fact]
         public void TheBalanceSheetOfTheWholeCompanyBalances()
         {
             program.Run(nameof(CompanyBalanceSheet), typeof(StatementsTests));
