@@ -88,7 +88,7 @@ namespace AccountManager
             }
             
             autoFitColumns(sheet);
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, misValue,
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, misValue,
                  misValue, misValue, misValue, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive,
                  misValue, misValue, misValue, misValue, misValue);
         }

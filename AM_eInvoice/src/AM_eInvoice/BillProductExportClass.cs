@@ -80,8 +80,9 @@ namespace AM_eInvoice
             }
 
             base.autoFitColumns(worksheet);
-            // Saves in the legacy workbook format with exclusive access mode.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+            // Saves with exclusive access mode: an .xlsx name as an Open XML workbook, any other in
+            // the legacy workbook format.
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
         }
 
         #region private methods

@@ -92,7 +92,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             //auto fit columns
             autoFitColumns(worksheet);
 
-            wb.SaveAs(exportFileDir, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, otherParams, otherParams, otherParams, otherParams, Excel.XlSaveAsAccessMode.xlExclusive, otherParams, otherParams, otherParams, otherParams, otherParams);
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook : Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, otherParams, otherParams, otherParams, otherParams, Excel.XlSaveAsAccessMode.xlExclusive, otherParams, otherParams, otherParams, otherParams, otherParams);
         }
 
         private List<string> initExcelBaseFileColumnNames()

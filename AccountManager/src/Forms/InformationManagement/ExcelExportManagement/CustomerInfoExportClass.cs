@@ -197,9 +197,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 
             autoFitColumns(ws);
 
-            // Saved in the legacy xlWorkbookNormal format with exclusive access. The file name
-            // extension comes from the dialog.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue,
+            // An .xlsx name is saved as an Open XML workbook, any other in the legacy
+            // xlWorkbookNormal format, with exclusive access. The file name extension comes from
+            // the dialog.
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue,
                 XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
         }
 

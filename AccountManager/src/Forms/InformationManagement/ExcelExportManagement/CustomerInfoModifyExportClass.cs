@@ -136,9 +136,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement {
                 i++;
             }
             autoFitColumns(worksheet);
-            // Saved in the older binary workbook format with exclusive access, at the path the
-            // user chose.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+            // Saved with exclusive access at the path the user chose: an .xlsx name as an Open XML
+            // workbook, any other in the older binary workbook format.
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
         }
 
         ///<summary>

@@ -107,8 +107,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
         }
 
         /// <summary>
-        /// Fills the sheet that is active when the workbook is handed over, then saves in the
-        /// classic .xls format with exclusive access.
+        /// Fills the sheet that is active when the workbook is handed over, then saves with
+        /// exclusive access: an .xlsx name as an Open XML workbook, any other in the classic .xls
+        /// format.
         /// </summary>
         public override void saveToExcelBaseFileFromWorkBook(List<string> columnNames, Workbook wb, string exportFileDir)
         {
@@ -165,7 +166,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 
             ((Worksheet)wb.Sheets[1]).Select(Missing.Value);
 
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, missingValue,
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, missingValue,
                         missingValue, missingValue, missingValue, XlSaveAsAccessMode.xlExclusive,
                         missingValue, missingValue, missingValue, missingValue, missingValue);
         }

@@ -194,9 +194,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 
             autoFitColumns(worksheet);
             
-            // The file format is fixed here regardless of the name chosen in the dialog. Exclusive
-            // access mode is requested for the save.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal,
+            // An .xlsx name chosen in the dialog is saved as an Open XML workbook, any other in the
+            // older format (xlWorkbookNormal). Exclusive access mode is requested for the save.
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal,
                 optionalValue, optionalValue, optionalValue, optionalValue,
                 XlSaveAsAccessMode.xlExclusive, optionalValue, optionalValue,
                 optionalValue, optionalValue, optionalValue);
@@ -463,7 +463,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 
 
             autoFitColumns(worksheet);
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, 
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, 
                 optionalValue, optionalValue, optionalValue, optionalValue,
                 XlSaveAsAccessMode.xlExclusive, optionalValue, optionalValue,
                 optionalValue, optionalValue, optionalValue);

@@ -214,7 +214,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             //autofit columns
             autoFitColumns(ws);
             // save file
-            wb.SaveAs(exportFileDir, XlFileFormat.xlExcel8, missing, missing, missing, missing, XlSaveAsAccessMode.xlShared, missing, missing, missing, missing, missing);
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlExcel8, missing, missing, missing, missing, XlSaveAsAccessMode.xlShared, missing, missing, missing, missing, missing);
         }
 
         private List<string> initExcelBaseFileColumnNames()

@@ -168,7 +168,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             // Ext Save
             wb.SaveAs(
                 exportFileDir,
-                Excel.XlFileFormat.xlWorkbookNormal,
+                exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? Excel.XlFileFormat.xlOpenXMLWorkbook : Excel.XlFileFormat.xlWorkbookNormal,
                 missing,
                 missing,
                 missing,

@@ -173,7 +173,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             // 保存
             wb.SaveAs(
                 exportFileDir,
-                XlFileFormat.xlWorkbookNormal,
+                exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal,
                 misValue,
                 misValue,
                 misValue,

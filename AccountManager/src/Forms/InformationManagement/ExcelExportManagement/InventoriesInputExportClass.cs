@@ -180,8 +180,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             //auto fit columns
             autoFitColumns(ws);
 
-            // The file is saved in xlExcel8 format, the .xls format of Excel 97–2003.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlExcel8, oMissing, oMissing, oMissing, oMissing, 
+            // An .xlsx name is saved as an Open XML workbook, any other in xlExcel8 format, the
+            // .xls format of Excel 97–2003.
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlExcel8, oMissing, oMissing, oMissing, oMissing, 
                         XlSaveAsAccessMode.xlExclusive, oMissing, oMissing, oMissing, oMissing, oMissing);
         }
 

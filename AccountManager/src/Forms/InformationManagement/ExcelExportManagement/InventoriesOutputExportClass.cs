@@ -200,7 +200,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             autoFitColumns(worksheet);
 
             // The sheet is not reselected before saving, unlike the department export.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, missingValue,
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, missingValue,
                         missingValue, missingValue, missingValue, XlSaveAsAccessMode.xlExclusive,
                         missingValue, missingValue, missingValue, missingValue, missingValue);
         }

@@ -146,9 +146,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement {
 
             autoFitColumns(ws);
 
-            // xlWorkbookNormal saves in the legacy workbook format, so the chosen file name should
-            // match that format.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal,
+            // An .xlsx name is saved as an Open XML workbook, any other in the legacy workbook
+            // format (xlWorkbookNormal).
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal,
                 Optional, Optional, Optional, Optional, XlSaveAsAccessMode.xlNoChange,
                 Optional, Optional, Optional, Optional, Optional);
         }

@@ -111,9 +111,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 
             autoFitColumns(worksheet);
 
-            // xlWorkbookNormal writes the classic workbook format, so the path chosen in the
-            // dialog should use an extension that matches it.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, XlSaveAsAccessMode.xlExclusive,
+            // An .xlsx path chosen in the dialog is saved as an Open XML workbook, any other in the
+            // classic workbook format (xlWorkbookNormal).
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, XlSaveAsAccessMode.xlExclusive,
             misValue, misValue, misValue, misValue, misValue);
         }
 

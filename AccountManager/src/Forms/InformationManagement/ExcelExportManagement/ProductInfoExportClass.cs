@@ -213,8 +213,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             }
 
             autoFitColumns(ws);
-            // Format 56 is the Excel 97-2003 workbook format, so the path should end in .xls.
-            wb.SaveAs(exportFileDir, 56, misValue, misValue, misValue, misValue, XlSaveAsAccessMode.xlNoChange, misValue, misValue, misValue, misValue, misValue);
+            // An .xlsx path is saved as an Open XML workbook, any other in format 56, the Excel
+            // 97-2003 workbook format.
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : (XlFileFormat)56, misValue, misValue, misValue, misValue, XlSaveAsAccessMode.xlNoChange, misValue, misValue, misValue, misValue, misValue);
         }
 
         /// <summary>

@@ -106,9 +106,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 
             autoFitColumns(sheet);
 
-            // Saved in the legacy workbook format with exclusive access; the file's extension
-            // should match that format.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, misValue,
+            // Saved with exclusive access: an .xlsx name as an Open XML workbook, any other in the
+            // legacy workbook format.
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, misValue,
                  misValue, misValue, misValue, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive,
                  misValue, misValue, misValue, misValue, misValue);
         }

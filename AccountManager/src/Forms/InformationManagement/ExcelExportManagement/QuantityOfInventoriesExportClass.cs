@@ -114,9 +114,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
 
             autoFitColumns(worksheet);
 
-            // xlWorkbookNormal saves in the legacy .xls format whatever extension the chosen file
-            // name has.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+            // An .xlsx file name is saved as an Open XML workbook, any other in the legacy .xls
+            // format (xlWorkbookNormal).
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
         }
         private List<string> initExcelBaseFileColumnNames()
         {

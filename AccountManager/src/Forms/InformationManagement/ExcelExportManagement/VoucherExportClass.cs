@@ -278,9 +278,10 @@ namespace AccountManager.Forms.InformationManagement.ExcelExportManagement
             }
 
             autoFitColumns(ws);
-            // xlExcel8 saves in the Excel 97-2003 format, which is limited to 65,536 rows. Because
-            // the values start at row 4, a list longer than 65,533 entries cannot fit.
-            wb.SaveAs(exportFileDir, XlFileFormat.xlExcel8, missingType, missingType, missingType, missingType, XlSaveAsAccessMode.xlExclusive, missingType, missingType, missingType, missingType, missingType);
+            // An .xlsx name is saved as an Open XML workbook; any other in xlExcel8, the Excel
+            // 97-2003 format, which is limited to 65,536 rows. Because the values start at row 4,
+            // a list longer than 65,533 entries cannot fit there.
+            wb.SaveAs(exportFileDir, exportFileDir.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlExcel8, missingType, missingType, missingType, missingType, XlSaveAsAccessMode.xlExclusive, missingType, missingType, missingType, missingType, missingType);
         }
 
         /// <summary>
