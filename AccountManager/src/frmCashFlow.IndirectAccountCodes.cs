@@ -79,9 +79,8 @@ namespace AccountManager
                         arrAdd.Add(Account_C200._s811);
                         arrMinus.Add(Account_C200._s711);
                         arrMinus.Add(Account_C200._s5151);
-                        // This line separates the added and subtracted groups with "," instead of
-                        // "&", and has no trailing mark.
-                        str = StringACCCreate(arrAdd) + "," + StringACCCreate(arrMinus);
+                        // This line has no trailing mark.
+                        str = StringACCCreate(arrAdd) + "&" + StringACCCreate(arrMinus);
                         break;
                     case 7://비유동부채증가
                         arrAdd.Add(Account_C200._s356);

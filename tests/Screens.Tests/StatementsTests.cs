@@ -222,6 +222,26 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheIndirectOtherLineTakesOnlyTheLinesDebitingItsAddedAccountsAndCreditingItsSubtractedOnes()
+        {
+            program.Run(nameof(IndirectOtherLine), typeof(StatementsTests));
+        }
+
+        static void IndirectOtherLine(frmMain m, MenuManager menus)
+        {
+            // Other expense 811 against other income 711, and cash 1111 received as other income 711.
+            Form f = Search(m, menus, "TSCashFlow", new DateTime(2026, 1, 1), new DateTime(2026, 9, 30));
+            DataTable lines = new DataTable();
+            foreach (string column in new[] { "DEBIT", "CREDIT", "AMOUNT", "FC_AMOUNT" }) lines.Columns.Add(column);
+            lines.Rows.Add("811", "711", "200000", "0");
+            lines.Rows.Add("1111", "711", "500000", "0");
+            DataTable t = (DataTable)f.GetType().GetMethod("CalculateCashFlowInfo_Indirect", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(f, new object[] { lines, null, null, null, true });
+            f.Close();
+            Assert.Equal(200000d, Convert.ToDouble(t.Select("CODE = '05'")[0]["THISPERIOD"]));
+        }
+
+        [Fact]
         public void TheProductionCostsByManagementCodeShowEachListedCodesCostsOfThePeriodAndItsShare()
         {
             program.Run(nameof(ProductCostByManagementCode), typeof(StatementsTests));
