@@ -338,10 +338,10 @@ namespace AccountManager
                         var de = (DictionaryEntry)item;
                         var inventoryData = (InventoryData)de.Value;
 
-                        //재고 데이터가 없으면 바로 Return
+                        //재고 데이터가 없으면 다음 항목으로
                         if (inventoryData.inputList.Rows.Count == 0 && inventoryData.outputList.Rows.Count == 0)
                         {
-                            return true;
+                            continue;
                         }
 
                         var inventoryResult = false;

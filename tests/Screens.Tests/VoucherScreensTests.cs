@@ -564,6 +564,62 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AStockEntryLeftEmptyDoesNotStopTheStockOfTheEntriesAfterItBeingSaved()
+        {
+            InProgram.Run(() =>
+            {
+                ForgetWithStock("Gift boxes after an empty stock entry");
+                dialog = f =>
+                {
+                    if (!(f is frmProdutInput)) return false;
+                    DevExpress.XtraGrid.Views.Grid.GridView products = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewProduct");
+                    products.FocusedRowHandle = 0;
+                    products.SetRowCellValue(0, "STORE_CD", "S01");
+                    products.SetRowCellValue(0, "PRODUCT_CD", "P0003");
+                    products.FocusedColumn = products.Columns["QUANTITY"];
+                    products.SetRowCellValue(0, "QUANTITY", 4d);
+                    products.FocusedColumn = products.Columns["UNIT_PRICE_CC"];
+                    products.SetRowCellValue(0, "UNIT_PRICE_CC", 50000d);
+                    ((frmProdutInput)f).buttonSave_Click(f, EventArgs.Empty);
+                    if (f.Visible) f.Close();
+                    return true;
+                };
+                entry = f =>
+                {
+                    TypeLine(f, "156", "1111", 200000);
+                    f.buttonInventory_Click(new DevExpress.XtraEditors.ButtonEdit(), null);
+                    // An entry without receipts or issues (a line whose stock window was emptied), held before the line's own.
+                    System.Reflection.FieldInfo field = typeof(FormCHIT_INPUT).GetField("inventoryDataHashList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    InKeyOrder held = new InKeyOrder((System.Collections.Hashtable)field.GetValue(f));
+                    held.Add("!empty", new InventoryData { inputList = new DataTable(), outputList = new DataTable() });
+                    field.SetValue(f, held);
+                    Dialogs.Field<Control>(f, "textBoxDescription").Text = "Gift boxes after an empty stock entry";
+                    Dialogs.Press(f, "buttonAutoInputChitNo");
+                    Dialogs.Press(f, "buttonSave");
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                };
+                InDemoCompany((m, menus) =>
+                {
+                    FormCHIT list = List(m, menus, new DateTime(2026, 11, 26));
+                    Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(list, "lookUpEditChitType").EditValue = "2";
+                    list.ucGridNavBar1_NavBarInsert();
+                    list.Close();
+                });
+                DataTable stock = InProgram.Sql("SELECT i.AMOUNT_CC FROM am_c200_1483.inventory_input i JOIN am_c200_1483.chitdetailinfo d ON d.CHITDETAIL_CD = i.STATE_CD AND d.ISDEL <> '1'" +
+                    " JOIN am_c200_1483.chitdescriptioninfo s ON s.CHIT_CD = d.CHIT_CD AND s.DESCRIPTION = 'Gift boxes after an empty stock entry'");
+                ForgetWithStock("Gift boxes after an empty stock entry");
+                Assert.Equal(new object[] { 200000d }, stock.Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+            });
+        }
+
+        /// <summary>A hashtable handing its entries out in the ordinal order of their keys.</summary>
+        class InKeyOrder : System.Collections.Hashtable
+        {
+            public InKeyOrder(System.Collections.IDictionary entries) : base(entries) { }
+            public override System.Collections.IDictionaryEnumerator GetEnumerator() { return new System.Collections.SortedList(this, StringComparer.Ordinal).GetEnumerator(); }
+        }
+
+        [Fact]
         public void AnAssetRegisteredFromAPaymentLineIsSavedWithTheVoucher()
         {
             InProgram.Run(() =>
