@@ -437,9 +437,10 @@ namespace AccountManager
                     // The merge runs only when at least one report step has moved the counter.
                     if (iV2 > 1)
                     {
-                        // The merged workbook is named from the form title key and the company
-                        // code, and any older copy is removed first.
-                        string pathFileName = this.txtFolderpath.Text + @"/" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("TSPrintVATStatements") + "_" + Utils.BaseSingleton<Config>.Instance.configData.companyCD + "." + simpleButton.Tag;
+                        // The merged workbook is named from the merge-all item's caption and the
+                        // company code (the form title is the return's own file name), and any
+                        // older copy is removed first.
+                        string pathFileName = this.txtFolderpath.Text + @"/" + Utils.BaseSingleton<LanguageManager>.Instance.getLanguage("lblExportFileAllOnly") + "_" + Utils.BaseSingleton<Config>.Instance.configData.companyCD + "." + simpleButton.Tag;
                         if (System.IO.File.Exists(pathFileName))
                             System.IO.File.Delete(pathFileName);
                         MergeSheet(listFileNameSave, pathFileName);

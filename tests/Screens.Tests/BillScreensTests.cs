@@ -244,6 +244,36 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheVatStatementsExportedToOneFileKeepTheReturnInItsOwnFileAndInTheMergedOne()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vat-statements-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("VAT_STATEMENTS_FOLDER", folder);
+            InProgram.Run(() => InDemoCompany((m, menus) => ExportToOneFile(m, menus, Environment.GetEnvironmentVariable("VAT_STATEMENTS_FOLDER"))));
+            try
+            {
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "Print VAT statements_1483.xlsx")));     // the return, ticked
+                using (var xlsx = System.IO.Compression.ZipFile.OpenRead(System.IO.Path.Combine(folder, "Export to one file_1483.xlsx")))
+                using (var book = new System.IO.StreamReader(xlsx.GetEntry("xl/workbook.xml").Open()))
+                    Assert.Contains("name=\"Print VAT statements_1483\"", book.ReadToEnd());
+            }
+            finally { System.IO.Directory.Delete(folder, true); }
+        }
+
+        /// <summary>Exports every VAT statement of November 2026 into the folder and into one workbook; the messages shown.</summary>
+        static string[] ExportToOneFile(frmMain m, MenuManager menus, string folder)
+        {
+            Form f = Open(m, menus, "TSPrintVATStatements", new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
+            Dialogs.Field<Control>(f, "txtFolderpath").Text = folder;
+            DevExpress.XtraEditors.CheckedListBoxControl list = Dialogs.Field<DevExpress.XtraEditors.CheckedListBoxControl>(f, "checkedListBoxControl_MenuAccess");
+            list.Items[list.Items.Count - 1].CheckState = CheckState.Checked;                                // all, also merged into one workbook
+            int seen = Dialogs.Log.Count;
+            // The merge ends by looking Excel's process up through user32, which Mono does not have.
+            try { Dialogs.Press(f, "simpleButtonExportXLSX"); } catch (EntryPointNotFoundException) { }
+            return Dialogs.Log.Skip(seen).Where(l => l.StartsWith("Ne_MessageBox")).ToArray();
+        }
+
+        [Fact]
         public void TheVatAllocationTableKeepsTheTaxableShareOfTheSavedCommonVat()
         {
             InProgram.Sql(Company("DELETE FROM {db}.vat_allocation_save"));
