@@ -541,8 +541,8 @@ namespace AccountManager
                 try
                 {
                     // The template sheet can be deleted only when at least one sheet was copied,
-                    // since a workbook cannot lose its last sheet. Errors in this cleanup are
-                    // swallowed.
+                    // since a workbook cannot lose its last sheet. Errors here, a failed save among
+                    // them, are shown as in the catch above.
                     wsTemplate.Delete();
                     if (!bActivite)
                         excelWorkbookCopy.Close(XlSaveAction.xlDoNotSaveChanges, Missing.Value, Missing.Value);
@@ -554,7 +554,7 @@ namespace AccountManager
                 }
                 catch (Exception ex)
                 {
-                    Exception exlException = ex;
+                    Utils.BaseSingleton<Utils.Ne_MessageBox>.Instance.show(ex.Message, MessageBoxExButton.OK);
                 }
                 Process myExcelProcess;
                 // Excel started through Interop can outlive the COM objects. The process is found

@@ -260,6 +260,20 @@ namespace ScreensTests
             finally { System.IO.Directory.Delete(folder, true); }
         }
 
+        [Fact]
+        public void AMergedVatWorkbookThatCannotBeSavedIsReportedAsAnError()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vat-statements-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, "Export to one file_1483.xlsx"));   // a folder in the way of the merged workbook
+            Environment.SetEnvironmentVariable("VAT_STATEMENTS_FOLDER", folder);
+            try
+            {
+                InProgram.Run(() => InDemoCompany((m, menus) =>
+                    Assert.Contains(ExportToOneFile(m, menus, Environment.GetEnvironmentVariable("VAT_STATEMENTS_FOLDER")), l => l.Contains("Export to one file_1483.xlsx"))));
+            }
+            finally { System.IO.Directory.Delete(folder, true); }
+        }
+
         /// <summary>Exports every VAT statement of November 2026 into the folder and into one workbook; the messages shown.</summary>
         static string[] ExportToOneFile(frmMain m, MenuManager menus, string folder)
         {
