@@ -653,10 +653,7 @@ namespace ScreensTests
             Net_Procedur.Instance.executeTable("INSERT INTO product_basic_rate (PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCENT, PRODUCT_GROUP) VALUES ('PK01', 'Nguyên liệu', 60, 1)");
             Form f = Open(m, menus, "TSProductionCost");
             DataTable shares = Rows(f);
-            GridView view = Dialogs.Field<GridView>(f, "grdView");
-            view.FocusedColumn = view.Columns["PRODUCT_PERCENT"];
-            view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK01'").Single());
-            Call(f, "grdView_DoubleClick", view, EventArgs.Empty);
+            GridView view = ChooseRawMaterials(f, shares);
             Dialogs.Field<TextEdit>(f, "txtProductKindPercent").Text = "75";
             view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK02'").Single());
             Call(f, "ucGridNavBar1_NavBarModify");
@@ -677,13 +674,20 @@ namespace ScreensTests
             Net_Procedur.Instance.executeTable("INSERT INTO product_basic_rate (PRODUCTKIND_CD, PRODUCT_NM, PRODUCT_PERCENT, PRODUCT_GROUP) VALUES ('PK01', 'Nguyên liệu', 60, 1), ('PK09', 'Kind nine', 40, 1)");
             Form f = Open(m, menus, "TSProductionCost");
             DataTable shares = Rows(f);
+            GridView view = ChooseRawMaterials(f, shares);
+            view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK09'").Single());
+            Call(f, "ucGridNavBar1_NavBarDelete");
+            Assert.Equal(new[] { "PK01" }, Rows(f).Select("PRODUCTKIND_CD IN ('PK01', 'PK09')").Select(r => r["PRODUCTKIND_CD"].ToString()).ToArray());
+        }
+
+        /// <summary>Chooses raw materials (PK01) by a double click on its share, as a user picks the kind to change.</summary>
+        static GridView ChooseRawMaterials(Form f, DataTable shares)
+        {
             GridView view = Dialogs.Field<GridView>(f, "grdView");
             view.FocusedColumn = view.Columns["PRODUCT_PERCENT"];
             view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK01'").Single());
             Call(f, "grdView_DoubleClick", view, EventArgs.Empty);
-            view.FocusedRowHandle = shares.Rows.IndexOf(shares.Select("PRODUCTKIND_CD = 'PK09'").Single());
-            Call(f, "ucGridNavBar1_NavBarDelete");
-            Assert.Equal(new[] { "PK01" }, Rows(f).Select("PRODUCTKIND_CD IN ('PK01', 'PK09')").Select(r => r["PRODUCTKIND_CD"].ToString()).ToArray());
+            return view;
         }
 
         [Fact]
