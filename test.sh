@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the solution and runs every test assembly (tests/*/ -> build/bin/*.Tests.dll) under Mono and Xvfb.
-# Results: build/test-results/<name>.xml (xunit v2 XML). Exit code: non-zero if the build or a test fails.
+# Results: build/test-results/<name>.xml (xunit v2 XML) and <name>.log (each test as it starts and ends). Exit code: non-zero if the build or a test fails.
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
