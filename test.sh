@@ -20,15 +20,15 @@ for proj in tests/*/*.Tests.csproj; do
   dll="$AM_BUILD/bin/$name.dll"
   [ -f "$dll" ] || { echo "missing $dll"; rc=1; continue; }
   # Mono under Xvfb now and then hangs for good in native code, where no test's own time limit reaches: a run
-  # still going after 20 minutes is stopped, the test it was in named from its log, and the assembly run once more.
+  # still going after 30 minutes is stopped, the test it was in named from its log, and the assembly run once more.
   for try in 1 2; do
     display=$((display + 1))
-    (cd "$AM_BUILD/bin" && xvfb-run -a -n $display -s "-screen 0 1280x1024x24" timeout -k 30 1200 mono xunit.console.exe "$dll" -noappdomain -parallel none \
+    (cd "$AM_BUILD/bin" && xvfb-run -a -n $display -s "-screen 0 1280x1024x24" timeout -k 30 1800 mono xunit.console.exe "$dll" -noappdomain -parallel none \
         -verbose -xml "$AM_BUILD/test-results/$name.xml" > "$AM_BUILD/test-results/$name.log" 2>&1)
     status=$?
     grep -v "\[STARTING\]\|\[FINISHED\]" "$AM_BUILD/test-results/$name.log"
     [ $status -eq 124 ] || [ $status -eq 137 ] || break
-    echo "$name stopped after 20 minutes in: $(grep '\[STARTING\]' "$AM_BUILD/test-results/$name.log" | tail -1)"
+    echo "$name stopped after 30 minutes in: $(grep '\[STARTING\]' "$AM_BUILD/test-results/$name.log" | tail -1)"
   done
   [ $status -eq 0 ] || rc=1
 done
