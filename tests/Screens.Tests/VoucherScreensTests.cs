@@ -1161,15 +1161,18 @@ namespace ScreensTests
         public void TheBankBookOfADepartmentAtOneBankRunsOnFromThatDepartmentsEarlierBalance()
         {
             // A November receipt of D02 into 1121 at bank 1; before October D02 took 33,000,000 there (the September sale).
-            const string clear = "DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_CD = 'T-BBD'; DELETE FROM am_c200_1483.chitinfo WHERE CHIT_CD = 'T-BBD'";
+            // Bank 1 on 1121 has a stored opening of 5,000,000, which the book adds whether or not earlier lines precede the search.
+            const string clear = "DELETE FROM am_c200_1483.chitdetailinfo WHERE CHIT_CD = 'T-BBD'; DELETE FROM am_c200_1483.chitinfo WHERE CHIT_CD = 'T-BBD';" +
+                " DELETE FROM am_c200_1483.before_states_bank WHERE ACC_CD = '1121' AND BANK_CD = '1'";
             InProgram.Sql(clear + "; INSERT INTO am_c200_1483.chitinfo (CHIT_CD, CHIT_NO, CHIT_YMD, CHIT_TYPE, ISDEL, USERID, AMOUNT) VALUES ('T-BBD', 'TF-T-BBD', '2026-11-10', 3, '0', 'admin', 1000000);" +
                 " INSERT INTO am_c200_1483.chitdetailinfo (CHITDETAIL_CD, CHIT_CD, CHIT_YMD, DEPARTMENT_CD, DEBIT, CREDIT, AMOUNT, BANK_CD, FC_TYPE) VALUES" +
-                " ('T-BBD-1', 'T-BBD', '2026-11-10', 'D02', '1121', '511', 1000000, '1', 'VND')");
+                " ('T-BBD-1', 'T-BBD', '2026-11-10', 'D02', '1121', '511', 1000000, '1', 'VND');" +
+                " INSERT INTO am_c200_1483.before_states_bank (ACC_CD, BANK_CD, DEBIT) VALUES ('1121', '1', 5000000)");
             try
             {
                 InProgram.Run(() =>
                 {
-                    DataRow[] book = null;
+                    DataRow[] book = null, year = null;
                     InDemoCompany((m, menus) =>
                     {
                         Form bank = Open(m, menus, "rptBANKBOOK");
@@ -1177,9 +1180,11 @@ namespace ScreensTests
                         Dialogs.Field<AccountManager.Forms.Controls.ucSearchLookUpEditControl>(bank, "ucSearchLookUpEditControl1").setSelectValue("1");
                         Dialogs.Field<ucDepartment>(bank, "ucDepartment1").setSelectValue("D02");
                         book = Search(bank, new DateTime(2026, 10, 1), new DateTime(2026, 12, 31));
+                        year = Search(bank, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
                         bank.Close();
                     });
-                    Assert.Equal(new[] { "TF-T-BBD 34000000" }, book.Select(r => r["CHIT_NO"] + " " + Convert.ToDouble(r["BALANCE"])).ToArray());
+                    Assert.Equal(new[] { "TF-T-BBD 39000000" }, book.Select(r => r["CHIT_NO"] + " " + Convert.ToDouble(r["BALANCE"])).ToArray());
+                    Assert.Equal(39000000d, Convert.ToDouble(year.Last()["BALANCE"]));
                 });
             }
             finally { InProgram.Sql(clear); }
