@@ -2250,10 +2250,9 @@ namespace AccountManager
                 uniformActual = uniform;
             }
 
-            // The positivity test looks only at the personal and dependent deductions. After the
-            // meal and uniform caps are also subtracted, the result can still be negative. For
-            // example, 10,000,000 - 9,000,000 - 0 - 410,000 - 680,000 = -90,000.
-            if (totalIncome - taxDeducable - dependent > 0)
+            // A result that is not positive after the meal and uniform caps are also subtracted
+            // gives 0. For example, 10,000,000 - 9,000,000 - 0 - 410,000 - 680,000 gives 0.
+            if (totalIncome - taxDeducable - dependent - uniformActual - mealActual > 0)
             {
                 result = totalIncome - taxDeducable - dependent - uniformActual - mealActual;
             }
@@ -2375,8 +2374,8 @@ namespace AccountManager
                     }
                     else
                     {
-                        // A negative base produces negative tax here, which then increases final
-                        // income for Gross.
+                        // A negative base would produce negative tax here; getTaxableIncome gives
+                        // none.
                         result = calc * 0.05;
                     }
                 }

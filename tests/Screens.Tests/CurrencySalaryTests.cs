@@ -334,7 +334,8 @@ DELETE FROM am_c200_1483.chitdescriptioninfo WHERE DESCRIPTION = 'Currency sold'
         [Fact]
         public void ThePayrollComputesEachEmployeesInsuranceFromTheMonthsRates()
         {
-            program.Run(nameof(ComputePayroll), typeof(CurrencySalaryTests));
+            try { program.Run(nameof(ComputePayroll), typeof(CurrencySalaryTests)); }
+            finally { InProgram.Sql("UPDATE am_c200_1483.employee_salary_info SET GROSS_SALARY = 20000000, NUMBER_OF_DEPENDENT = 1 WHERE EMPLOYEE_SALARY_NO = 601"); }
         }
 
         static void ComputePayroll(frmMain m, MenuManager menus)
@@ -346,6 +347,11 @@ DELETE FROM am_c200_1483.chitdescriptioninfo WHERE DESCRIPTION = 'Currency sold'
             // 20,000,000 x (8% + 1.5% + 1%); a foreigner pays health insurance only, on at most 46,800,000
             Assert.Equal(2100000d, Num(binh, "TOTAL_INS_CHARGE_EMPLOYEE"));
             Assert.Equal(new[] { 0d, 702000d, 0d }, new[] { Num(john, "SOCIAL_INS_EMPLOYEE"), Num(john, "HEALTH_INS_EMPLOYEE"), Num(john, "UNEMPLOYMENT_INS_EMPLOYEE") });
+            // At 12,000,000 without dependents E601's income of 11,470,000 is above the 11,000,000 deduction by less than the meal cap: no tax
+            InProgram.Sql("UPDATE am_c200_1483.employee_salary_info SET GROSS_SALARY = 12000000, NUMBER_OF_DEPENDENT = 0 WHERE EMPLOYEE_SALARY_NO = 601");
+            Call(f, "simpleButton_Search_Click", null, EventArgs.Empty);
+            binh = Rows(f, "gridControl").Select("EMPLOYEE_CODE = 'E601'").Single();
+            Assert.Equal(new[] { 11470000d, 0d, 0d, 11470000d }, new[] { Num(binh, "TOTAL_INCOME"), Num(binh, "TAXABLE_INCOME"), Num(binh, "PIT"), Num(binh, "FINAL_INCOME") });
         }
 
         [Fact]
