@@ -985,7 +985,7 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
 
                         // With no journal rows, the opening comes from before_states_bank alone, as in
                         // the branch below.
-                        if (filteredRow2.Length != 0)
+                        if (filteredRow2.Length != 0 || filteredRow.Length != 0)
                         {
                             if (filteredRow.Length != 0)
                             {
@@ -1006,17 +1006,6 @@ SELECT ACC_CD, BANK_CD, DEBIT, CREDIT, DEBIT_USD, CREDIT_USD, DEBIT_KRW, CREDIT_
 
                                 beforeC_tot_Fc_Amt += row["CREDIT_FC_AMOUNT"].ToString().ToDouble();
                                 beforeD_tot_Fc_Amt += row["DEBIT_FC_AMOUNT"].ToString().ToDouble();
-                            }
-                        }
-                        else
-                        {
-                            foreach (DataRow row in filteredRow)
-                            {
-                                beforeC_tot_Amt += row["CREDIT"].ToString().ToDouble();
-                                beforeD_tot_Amt += row["DEBIT"].ToString().ToDouble();
-
-                                beforeC_tot_Fc_Amt += row["CREDIT_" + ucFCType1.getResult().FC_TYPE].ToString().ToDouble();
-                                beforeD_tot_Fc_Amt += row["DEBIT_" + ucFCType1.getResult().FC_TYPE].ToString().ToDouble();
                             }
                         }
 
