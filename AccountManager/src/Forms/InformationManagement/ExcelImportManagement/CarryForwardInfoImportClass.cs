@@ -180,8 +180,8 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
 
                     Excel.Range a1_1 = range.get_Range("A" + i);
                     item.ACC_CD = a1_1.Text.ToString();
-                    item.DEBIT = !String.IsNullOrEmpty(a1.Text.ToString()) ? a1.Text.ToString() : "0";
-                    item.CREDIT = !String.IsNullOrEmpty(b1.Text.ToString()) ? b1.Text.ToString() : "0";
+                    item.DEBIT = !String.IsNullOrEmpty(a1.Text.ToString()) ? Convert.ToString(a1.Value2) : "0";
+                    item.CREDIT = !String.IsNullOrEmpty(b1.Text.ToString()) ? Convert.ToString(b1.Value2) : "0";
 
                     resultLists.Add(item);
                 }
