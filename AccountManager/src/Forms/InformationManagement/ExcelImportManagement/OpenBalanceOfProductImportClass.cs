@@ -134,8 +134,9 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ex)
             {
-                // Errors raised before the worker thread starts are shown in the status box and
-                // traced. Any error stops the remaining steps.
+                // Errors raised before the worker thread starts close the wait form and are shown
+                // in the status box and traced. Any error stops the remaining steps.
+                Common.CloseWaitForm();
                 memoEditWindowStatus.Text += ex.Message + "\r\n";
                 Utils.BaseSingleton<Utils.Ne_TraceOutput>.Instance.NE_TRACE(Utils.TRACE_TYPE.ERROR, ex.Message);
             }
