@@ -117,6 +117,7 @@ namespace AccountManager.Forms.InformationManagement.ExcelImportManagement
             }
             catch (Exception ee)
             {
+                Common.CloseWaitForm();
                 memoEditWindowStatus.Text = memoEditWindowStatus.Text + ee.Message + "\r\n";
                 BaseSingleton<Ne_TraceOutput>.Instance.NE_TRACE(TRACE_TYPE.ERROR, ee.Message);
             }
