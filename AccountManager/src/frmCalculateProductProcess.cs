@@ -608,7 +608,7 @@ namespace AccountManager
                     }
 
                     d154To155 = beforeIncomplete + debitAmount - incompletePrice_Quantity;
-                    productprice = d154To155 / completeQuantity;
+                    productprice = completeQuantity != 0 ? d154To155 / completeQuantity : 0;
                     foreach (DataRowView row in dvProduct)
                     {
                         if (row["DEPARTMENT_CD"].ToString() == strDepartmentCD)

@@ -579,6 +579,33 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheWipPriceOfALineThatFinishedNothingIsZero()
+        {
+            InProgram.Sql(ClearCakeLine + ";" + CakeLineMaterials);
+            try { program.Run(nameof(CalculateWipPriceNothingFinished), typeof(InventoryScreensTests)); }
+            finally { InProgram.Sql(ClearCakeLine); }
+        }
+
+        /// <summary>Company 2015 may leave more in progress than it finished: the cake line finished none and left 100 in progress.</summary>
+        static void CalculateWipPriceNothingFinished(frmMain m, MenuManager menus)
+        {
+            Form f = Open(m, menus, "TSCalculatingProductPrice");
+            string company = Config.Instance.configData.companyCD;
+            Common.UseOneConnection();                                                                    // still on the demo company's database
+            Config.Instance.configData.companyCD = "2015";
+            try
+            {
+                GridView incomplete = Dialogs.Field<GridView>(f, "grdView_Incomplete");
+                int line = Enumerable.Range(0, incomplete.RowCount).Single(i => incomplete.GetRowCellValue(i, "DEPARTMENT_CD").ToString() == "DINV1");
+                incomplete.SetRowCellValue(line, "INCOMPLETE_QUANTITY", 100);
+                Dialogs.Press(f, "btnCalculate");
+                Dialogs.Press(f, "btnNextFinish");                                                        // the product price
+                Assert.Equal(0.0, Convert.ToDouble(Rows(f, "gridControl_ProductPrice").Select("DEPARTMENT_CD = 'DINV1'").Single()["PRODUCT_PRICE"]));
+            }
+            finally { Config.Instance.configData.companyCD = company; Common.EndUseOneConnection(); f.Close(); }
+        }
+
+        [Fact]
         public void TheProductKindPickerOpenedWithACodeListsThatKind()
         {
             Run(nameof(PickKindByCode));
