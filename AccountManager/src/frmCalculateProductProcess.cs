@@ -463,7 +463,7 @@ namespace AccountManager
             else
             {
                 int closingDate = Math.Min(DateTime.DaysInMonth(yyyy.ToInt32(), mm.ToInt32()), Common.sClosingDay.ToInt32());
-                realYMD = strYearMonth + closingDate.ToString();
+                realYMD = strYearMonth + closingDate.ToString("00");
             }
 
             strInventoryYMD = realYMD;

@@ -606,6 +606,24 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void TheWipPriceTransferIsDatedOnAClosingDayBeforeTheTenth()
+        {
+            InProgram.Sql(ClearCakeLine + ";" + CakeLineMaterials);
+            try { program.Run(nameof(CalculateWipPriceClosingOnThe5th), typeof(InventoryScreensTests)); }
+            finally { InProgram.Sql(ClearCakeLine); }
+        }
+
+        static void CalculateWipPriceClosingOnThe5th(frmMain m, MenuManager menus)
+        {
+            string closingDay = Common.sClosingDay;
+            Common.sClosingDay = "5";
+            try { CalculateWipPrice(m, menus); }
+            finally { Common.sClosingDay = closingDay; }
+            DataTable transfer = Net_Procedur.Instance.executeTable("SELECT c.CHIT_YMD FROM chitinfo c JOIN chitdetailinfo d ON d.CHIT_CD = c.CHIT_CD WHERE c.INPUT_TYPE = '4' AND d.DEPARTMENT_CD = 'DINV1'");
+            Assert.Equal(new DateTime(Common.VarToday.Year, Common.VarToday.Month, 5), Convert.ToDateTime(transfer.Rows.Cast<DataRow>().Single()[0]));
+        }
+
+        [Fact]
         public void TheProductKindPickerOpenedWithACodeListsThatKind()
         {
             Run(nameof(PickKindByCode));
