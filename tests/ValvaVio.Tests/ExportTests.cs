@@ -249,6 +249,13 @@ namespace ValvaVio.Tests
                 Assert.Contains("Signer", Vouchers(false, layout.Item2, layout.Item1, layout.Item3, r => r._sLSignature_SUB = r._sRSignature_SUB = ""));
         }
 
+        [Fact]
+        public void A5_voucher_layout_exports_the_notes_within_a_page_and_overflowing()
+        {
+            foreach (int lines in new[] { 1, 3 })
+                Assert.Contains("Paid in full", Vouchers(false, false, false, lines, r => { r._sLSignature_SUB = ""; r.dsData.Tables[0].Rows[0]["ETC"] = "Paid in full"; }));
+        }
+
         /// <summary>
         /// One voucher (G1) with <paramref name="lines"/> detail lines through the voucher export, in the layout the flags choose;
         /// the texts written in the workbook.

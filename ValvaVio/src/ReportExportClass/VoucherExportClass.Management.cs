@@ -998,8 +998,10 @@ namespace ValvaVio.ReportExportClass
 
                             excelManager._xlWorkSheet.get_Range("A" + (18 + iAccRow).ToString() + ":" + "J" + (19 + iAccRow).ToString(), System.Reflection.Missing.Value).Font.Size = 11;
 
-                            excelManager._xlWorkSheet.get_Range("A" + (24 + iAccRow).ToString(), "A" + (24 + iAccRow).ToString()).WrapText = true;
-                            excelManager._xlWorkSheet.get_Range("A" + (24 + iAccRow).ToString(), "A" + (24 + iAccRow).ToString()).Font.Size = 10;
+                            // The notes go five rows below the sign date, as within a page.
+                            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, dr["ETC"].ToString(), 22 + iAccRow, 2, 31.5, "B" + (22 + iAccRow).ToString(), true, 8, true, ExcelManagement.TextAlignType.LEFTAlign);
+                            excelManager._xlWorkSheet.get_Range("B" + (22 + iAccRow).ToString(), "B" + (22 + iAccRow).ToString()).WrapText = true;
+                            excelManager._xlWorkSheet.get_Range("B" + (22 + iAccRow).ToString(), "B" + (22 + iAccRow).ToString()).Font.Size = 10;
                             #endregion
 
                             #region "한페이지 초과인 경우 Detail 입력"
@@ -1105,6 +1107,7 @@ namespace ValvaVio.ReportExportClass
 
                             excelManager._xlWorkSheet.get_Range("A" + (count_row + iAccRow).ToString() + ":" + "J" + (count_row + 1 + iAccRow).ToString(), System.Reflection.Missing.Value).Font.Size = 11;
 
+                            excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, dr["ETC"].ToString(), count_row + 5 + iAccRow, 2, 31.5, "B" + (count_row + 5 + iAccRow).ToString(), true, 8, true, ExcelManagement.TextAlignType.LEFTAlign);
                             excelManager._xlWorkSheet.get_Range("B" + (count_row + 5 + iAccRow).ToString(), "B" + (count_row + 5 + iAccRow).ToString()).WrapText = true;
                             excelManager._xlWorkSheet.get_Range("B" + (count_row + 5 + iAccRow).ToString(), "B" + (count_row + 5 + iAccRow).ToString()).Font.Size = 10;
                             #endregion
