@@ -1,4 +1,6 @@
 using System.Data;
+using System.Globalization;
+using System.Threading;
 using AccountManager;
 using Xunit;
 
@@ -75,6 +77,18 @@ namespace Net.Tests
 
             Assert.Equal("chit_Select", dt.Rows[0]["ProcedureName"]);
             Assert.Equal("Kho", ds.Tables[0].Rows[0]["DEPARTMENT_NM"]);
+        }
+
+        [Fact]
+        public void A_decimal_value_is_written_with_a_point_whatever_the_culture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
+            try
+            {
+                Assert.Equal("call getDepartment_Info(1234.5);", Net_Procedur.Instance.getSQLQuery(Net_Define.Net_GetDepartment_Info, 1234.5m));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]

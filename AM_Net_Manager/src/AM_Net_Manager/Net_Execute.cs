@@ -156,7 +156,7 @@ namespace AM_Net_Manager
 
                     }
 
-                    else if (typeof(double) == param[idx].GetType() || typeof(float) == param[idx].GetType())
+                    else if (typeof(double) == param[idx].GetType() || typeof(float) == param[idx].GetType() || typeof(decimal) == param[idx].GetType())
                     {
                         string decimalSeparator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                         tempParam = tempParam.Replace(decimalSeparator, ".");
