@@ -241,6 +241,12 @@ namespace ValvaVio.Tests
         }
 
         [Fact]
+        public void Two_language_voucher_export_keeps_the_Vietnamese_signature_for_the_next_export()
+        {
+            Assert.Contains("Writer", Vouchers(true, false, true, 1, r => r._sLSignature = "Writer", 2));
+        }
+
+        [Fact]
         public void Every_voucher_layout_exports_one_line_signatures_and_an_empty_sub_signature()
         {
             // (A4, three-line form, detail lines): the A5 layout within a page and overflowing, the plain and the three-line forms
@@ -257,10 +263,10 @@ namespace ValvaVio.Tests
         }
 
         /// <summary>
-        /// One voucher (G1) with <paramref name="lines"/> detail lines through the voucher export, in the layout the flags choose;
+        /// One voucher (G1) with <paramref name="lines"/> detail lines through the voucher export (<paramref name="exports"/> times), in the layout the flags choose;
         /// the texts written in the workbook.
         /// </summary>
-        static string[] Vouchers(bool twoLanguages, bool twice, bool a4, int lines, Action<ReportManager.ReportData> adjust)
+        static string[] Vouchers(bool twoLanguages, bool twice, bool a4, int lines, Action<ReportManager.ReportData> adjust, int exports = 1)
         {
             string path = Path.Combine(Path.GetTempPath(), "voucher-" + Guid.NewGuid().ToString("N") + ".xlsx");
             OnSta(() =>
@@ -300,7 +306,8 @@ namespace ValvaVio.Tests
                 try
                 {
                     rm.Preview._strReportData = rpt;
-                    rm.Preview.SelectExportClass(ReportCode.VoucherExcel_frmVoucherList_Manage, false);
+                    for (int i = 0; i < exports; i++)
+                        rm.Preview.SelectExportClass(ReportCode.VoucherExcel_frmVoucherList_Manage, false);
                 }
                 finally { Common.Twince_Viet_Korean = Common.Twice = false; }
             });

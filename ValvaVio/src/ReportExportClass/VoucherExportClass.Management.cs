@@ -405,9 +405,9 @@ namespace ValvaVio.ReportExportClass
                         string Sign_Date = ((string)dr["SIGNDATE_ND"]).Replace("\t", "          ");
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, Sign_Date, count_row + iAccRow, 7, 0, "G" + (count_row + iAccRow).ToString(), true, 3, true, ExcelManagement.TextAlignType.RIGHAlign);
                         excelManager._xlWorkSheet.get_Range("G" + (count_row + iAccRow).ToString() + ":" + "J" + (count_row + iAccRow).ToString(), System.Reflection.Missing.Value).Font.Italic = true;
-                        // The Korean signature texts overwrite the shared rptData fields. The
-                        // values split below come from the _Kor fields themselves.
-                        rptData._sLSignature = rptData._sLSignature_Kor.Replace("\r", "");
+                        // The Korean signature texts are cleaned in their own _Kor fields, so the
+                        // Vietnamese texts stay for the next export.
+                        rptData._sLSignature_Kor = rptData._sLSignature_Kor.Replace("\r", "");
                         string[] strSignature = rptData._sLSignature_Kor.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strSignature[0], count_row + 1 + iAccRow, 1, 15, "A" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (strSignature.Length > 1)
@@ -417,20 +417,20 @@ namespace ValvaVio.ReportExportClass
                             else if (strSignature[strSignature.Length - 1] != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, strSignature[strSignature.Length - 1].Trim(), count_row + 1 + iAccRow, 1, "A", 1, true, true, 5);
                         }
 
-                        rptData._sLSignature_SUB = rptData._sLSignature_SUB_Kor.Replace("\r", "");
+                        rptData._sLSignature_SUB_Kor = rptData._sLSignature_SUB_Kor.Replace("\r", "");
                         string[] strSignature_SUB = rptData._sLSignature_SUB_Kor.Split('\n');
 
                         // This is step 3 for the Korean copy.
                         setProgress(ref progressBar1, ref Labelprogress, ref count, itermCnt);
-                        rptData._sCSignature = rptData._sCSignature_Kor.Replace("\r", "");
+                        rptData._sCSignature_Kor = rptData._sCSignature_Kor.Replace("\r", "");
                         string[] strCSignature = rptData._sCSignature_Kor.Split('\n');
 
-                        rptData._sRSignature_SUB = rptData._sRSignature_SUB_Kor.Replace("\r", "");
+                        rptData._sRSignature_SUB_Kor = rptData._sRSignature_SUB_Kor.Replace("\r", "");
                         string[] strRSignature_SUB = rptData._sRSignature_SUB_Kor.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature_SUB[0], count_row + 1 + iAccRow, 5, 15, "E" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (strRSignature_SUB.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature_SUB[1], count_row + 2 + iAccRow, 5, 15, "E" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (rptData._sRSignatureSubName_Kor.Trim() != string.Empty) excelManager._xlWorkSheet = excelManager.SetSignature(excelManager._xlWorkSheet, rptData._sRSignatureSubName_Kor.Trim(), count_row + 1 + iAccRow, 5, "E", 1, true, true, 5);
-                        rptData._sRSignature = rptData._sRSignature_Kor.Replace("\r", "");
+                        rptData._sRSignature_Kor = rptData._sRSignature_Kor.Replace("\r", "");
                         string[] strRSignature = rptData._sRSignature_Kor.Split('\n');
                         excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature[0], count_row + 1 + iAccRow, 9, 15, "I" + (count_row + 1 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
                         if (strRSignature.Length > 1) excelManager._xlWorkSheet = excelManager.ExcelDataInfoInput(excelManager._xlWorkSheet, strRSignature[1], count_row + 2 + iAccRow, 9, 15, "I" + (count_row + 2 + iAccRow).ToString(), true, 1, true, ExcelManagement.TextAlignType.CENTER);
