@@ -241,7 +241,7 @@ namespace AccountManager
                     // credit columns; e.g. 0.4 becomes 0 while 1.2 and 0 are left. Values that
                     // cannot convert are ignored.
                     if (Math.Abs(Convert.ToDouble(e.Value)) < 1 && Convert.ToDouble(e.Value) != 0)
-                        bandedGridView1.SetRowCellValue(e.RowHandle, e.Column, 0);
+                        ((GridView)sender).SetRowCellValue(e.RowHandle, e.Column, 0);
                 }
                 catch { }
             }

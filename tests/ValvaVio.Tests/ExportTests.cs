@@ -189,6 +189,10 @@ namespace ValvaVio.Tests
                 Dialogs.Field<DateTimePicker>(period, "dateTimePicker2").Value = new DateTime(2026, 12, 31);
                 trial.simpleButton_Search_Click(null, EventArgs.Empty);
                 DataView rows = (DataView)Dialogs.Field<GridControl>(trial, "gridControl").DataSource;
+                GridView shown = Dialogs.Field<GridView>(trial, "grdView");
+                shown.SetRowCellValue(0, "Deb", 0.4);              // a debit below 1 shows, and is kept, as 0 on the screen's grid
+                shown.GetRowCellDisplayText(0, "Deb");
+                Assert.Equal(0d, Convert.ToDouble(shown.GetRowCellValue(0, "Deb")));
                 File.WriteAllLines(path + ".accounts", rows.Cast<DataRowView>().Select(r => r["ACC_CD"].ToString()).Where(a => a != "").ToArray());
                 trial.ucGridNavBar1_NavBarPrint("ENG");
                 m.Close();
