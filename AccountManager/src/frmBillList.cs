@@ -422,9 +422,9 @@ namespace AccountManager
 
             grid.DataSource = dv;
             view.PopulateColumns();
-            grdView.BestFitColumns();
+            view.BestFitColumns();
             view.ApplyFindFilter(view.FindFilterText);
-            grdView.OptionsView.ColumnAutoWidth = false;       
+            view.OptionsView.ColumnAutoWidth = false;       
             setGridControlAttribute(grid);
             setGridColumnSummaryItem(grid);
 
@@ -610,30 +610,30 @@ namespace AccountManager
             if (grid == null || null == grid.DefaultView) return;
             DevExpress.XtraGrid.Views.Grid.GridView view = grid.DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
             stDisplayCurrency dcObj = ucFCType1.getResult();
-            grdView.Columns["BILL_CD"].Visible = false;
-            grdView.Columns["BILL_RELEASE_CD"].Visible = false;
+            view.Columns["BILL_CD"].Visible = false;
+            view.Columns["BILL_RELEASE_CD"].Visible = false;
             view.Columns["FORMAT_YEAR"].Visible = false;
-            grdView.Columns["CUSTOMER_CD"].Visible = false;
-            grdView.Columns["CUSTOMER_NM"].Visible = false;
-            grdView.Columns["ADDRESS"].Visible = false;
-            grdView.Columns["USERNM"].Visible = false;
-            grdView.Columns["USERID"].Visible = false;
-            grdView.Columns["ISNOTUSE"].Visible = false;
-            grdView.Columns["ISEXPORT_INVOICE"].Visible = false;
-            grdView.Columns["PAYMENT_CD"].Visible = false;
+            view.Columns["CUSTOMER_CD"].Visible = false;
+            view.Columns["CUSTOMER_NM"].Visible = false;
+            view.Columns["ADDRESS"].Visible = false;
+            view.Columns["USERNM"].Visible = false;
+            view.Columns["USERID"].Visible = false;
+            view.Columns["ISNOTUSE"].Visible = false;
+            view.Columns["ISEXPORT_INVOICE"].Visible = false;
+            view.Columns["PAYMENT_CD"].Visible = false;
 
             // These two columns are shown only for one configured company code.
-            grdView.Columns["NUM_ORDER"].Visible = grdView.Columns["DELIVERY_NOTES"].Visible = BaseSingleton<Config>.Instance.configData.companyCD == "2026";
+            view.Columns["NUM_ORDER"].Visible = view.Columns["DELIVERY_NOTES"].Visible = BaseSingleton<Config>.Instance.configData.companyCD == "2026";
 
             setGroupColumn(grid, "FORM_SYMBOL", "BILL_SYMBOL");
 
             #region BILL_YMD Format 설정
             // BILL_YMD is indexed directly, so the check only guards against a grid with no
             // columns at all, not against that single column being absent.
-            if (grdView.Columns.Count > 0)
+            if (view.Columns.Count > 0)
             {
-                grdView.Columns["BILL_YMD"].DisplayFormat.FormatString = "d";
-                grdView.Columns["BILL_YMD"].DisplayFormat.Format = AM_CommonAPI.GetDateTimeFormat();
+                view.Columns["BILL_YMD"].DisplayFormat.FormatString = "d";
+                view.Columns["BILL_YMD"].DisplayFormat.Format = AM_CommonAPI.GetDateTimeFormat();
             }
             #endregion
 

@@ -493,14 +493,17 @@ namespace ScreensTests
             InProgram.Run(() =>
             {
                 string[] listed = null;
+                List<string> printed = null;
                 InDemoCompany((m, menus) =>
                 {
                     Form f = Open(m, menus, "TSInvoiceList", new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
                     Call(f, "buttonSearch_Click");
                     listed = Rows(f).Rows.Cast<DataRow>().Select(r => r["BILL_NO"] + " " + r["VAT_COMPANY_ISSUE"] + " " + r["AMOUNT"]).ToArray();
+                    ((frmBillList)f).ucGridNavBar1_NavBarPrint("VIET");            // printed in Vietnamese from the English screen
                     f.Dispose();
-                });
+                }, f => { if (f.GetType().Name != "frmReportPreview") return false; printed = PrintedTexts(f); return true; });
                 Assert.Contains("0000001 Saigon Trading Co., Ltd 10000000", listed);
+                Assert.Contains(printed, t => t.StartsWith("12/01/2026"));           // the invoice's date as Vietnamese dates read (day first)
             });
         }
 
