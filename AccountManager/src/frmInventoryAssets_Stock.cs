@@ -1311,11 +1311,11 @@ namespace AccountManager
                 strInfoCaption = info.Column.Caption;
                 // Child 0 of an item-kind group is a data row, so its code and name can replace
                 // the group caption.
-                int childRowHandle = this.grdView.GetChildRowHandle(e.RowHandle, 0);
+                int childRowHandle = ((GridView)sender).GetChildRowHandle(e.RowHandle, 0);
                 if (childRowHandle >= 0)
                 {
-                    string productKindCd = this.grdView.GetRowCellValue(childRowHandle, "PRODUCTKIND_CD").ToString();
-                    string productKindNm = this.grdView.GetRowCellValue(childRowHandle, "PRODUCTKIND_NM").ToString();
+                    string productKindCd = ((GridView)sender).GetRowCellValue(childRowHandle, "PRODUCTKIND_CD").ToString();
+                    string productKindNm = ((GridView)sender).GetRowCellValue(childRowHandle, "PRODUCTKIND_NM").ToString();
                     // The caption is rewritten only when the code is not empty. An empty code
                     // leaves the default group text.
                     if (string.Empty != productKindCd)
@@ -1329,11 +1329,11 @@ namespace AccountManager
                 strInfoCaption = info.Column.Caption;
                 // For a warehouse group, e.RowHandle - 1 is its first item-kind group. Child 0 of
                 // that group is a data row holding the warehouse code and name.
-                int childRowHandle = this.grdView.GetChildRowHandle(e.RowHandle -1, 0);
+                int childRowHandle = ((GridView)sender).GetChildRowHandle(e.RowHandle -1, 0);
                 if (childRowHandle >= 0)
                 {
-                    string storeCd = this.grdView.GetRowCellValue(childRowHandle, "STORE_CD").ToString();
-                    string storeNm = this.grdView.GetRowCellValue(childRowHandle, "STORE_NM").ToString();
+                    string storeCd = ((GridView)sender).GetRowCellValue(childRowHandle, "STORE_CD").ToString();
+                    string storeNm = ((GridView)sender).GetRowCellValue(childRowHandle, "STORE_NM").ToString();
                     if (string.Empty != storeCd)
                     {
                         info.GroupText = string.Format("{0} : {1} {2}", strInfoCaption, storeCd, storeNm);
@@ -1345,11 +1345,11 @@ namespace AccountManager
                 strInfoCaption = info.Column.Caption;
                 // For a warehouse-type group, e.RowHandle - 2 reaches the first item-kind group
                 // two levels down. Its first data row supplies the type code and name.
-                int childRowHandle = this.grdView.GetChildRowHandle(e.RowHandle - 2, 0);
+                int childRowHandle = ((GridView)sender).GetChildRowHandle(e.RowHandle - 2, 0);
                 if (childRowHandle >= 0)
                 {
-                    string storekindCd = this.grdView.GetRowCellValue(childRowHandle, "STORE_KIND_CD").ToString();
-                    string storekindNm = this.grdView.GetRowCellValue(childRowHandle, "STORE_KIND_NM").ToString();
+                    string storekindCd = ((GridView)sender).GetRowCellValue(childRowHandle, "STORE_KIND_CD").ToString();
+                    string storekindNm = ((GridView)sender).GetRowCellValue(childRowHandle, "STORE_KIND_NM").ToString();
                     if (string.Empty != storekindCd)
                     {
                         info.GroupText = string.Format("{0} : {1} {2}", strInfoCaption, storekindCd, storekindNm);
