@@ -162,11 +162,12 @@ namespace EInvoiceTests
             return list;
         }
 
-        /// <summary>In the invoice form: the invoice is cancelled with the tax office (processing type 7).</summary>
-        static void CancelWithTheTaxOffice(Form input)
+        /// <summary>In the invoice form: the invoice is cancelled with the tax office (processing type 7), its certificate chosen unless <paramref name="sign"/> is false.</summary>
+        static void CancelWithTheTaxOffice(Form input, bool sign = true)
         {
             modal = p =>
             {
+                if (!sign && p.Name == "X509Certificate2UI") { Dialogs.Press(p, "btnCancel"); return true; }
                 if (Pickers(p)) return true;
                 if (!(p is frmEInvoice_Processing)) return false;
                 Dialogs.Field<DevExpress.XtraEditors.RadioGroup>(p, "radioGroup_PROCESS_TYPE").EditValue = "7";
@@ -293,7 +294,7 @@ namespace EInvoiceTests
                     list.selectData();                                 // opens the invoice
                     Assert.Equal(new[] { "Ne_MessageBox: Error code:2001\r\nInvalid seller signature" }, Messages(seen));
 
-                    NewInvoice(m, "btn_eInvoice_Certain", CancelWithTheTaxOffice);    // 0000003, certified then cancelled
+                    NewInvoice(m, "btn_eInvoice_Certain", f => CancelWithTheTaxOffice(f));    // 0000003, certified then cancelled
                     // 0000001 and 0000003 issued, the refused 0000002 cancelled, 0000004-0000050 remaining: the 50 of the series
                     DataRowView series = Usage(m, "AA/26E");
                     Assert.Equal(new[] { 2, 1, 47 }, new[] { "USED_TOTAL", "CANCEL_TOTAL", "CLOSING_TOTAL" }.Select(c => Convert.ToInt32(series[c])).ToArray());
@@ -492,7 +493,7 @@ namespace EInvoiceTests
             InProgram.Run(() => In("2088", (m, menus) =>
             {
                 int seen = Dialogs.Log.Count;
-                NewInvoice(m, "btn_eInvoice_Certain", CancelWithTheTaxOffice);
+                NewInvoice(m, "btn_eInvoice_Certain", f => CancelWithTheTaxOffice(f));
                 Assert.Equal(new[] { Text("MSG_SUCCESS") }, Messages(seen));
             }));
             DataTable bills = Env.Sql2088("SELECT ADJUSTMENT_TYPE, CERTIFIED_ID, ORIGINALCERTIFIED_ID FROM bill_info_einvoice WHERE BILL_NO = '0000002' ORDER BY ADJUSTMENT_TYPE");
@@ -501,6 +502,27 @@ namespace EInvoiceTests
             Assert.StartsWith("LHD", (string)bills.Rows[1]["CERTIFIED_ID"]);
             Assert.Equal(bills.Rows[0]["CERTIFIED_ID"], bills.Rows[1]["ORIGINALCERTIFIED_ID"]);
             Assert.Equal(2, taxOffice.CertifiedInvoices.Count);
+        }
+
+        [Fact]
+        public void ACancellationLeftUnsignedKeepsTheInvoiceAndItsVoucher()
+        {
+            Env.Sql2088("DELETE FROM chitinfo WHERE CHIT_CD = 'EINV-T-CHIT'");
+            Env.Sql2088("INSERT INTO chitinfo (CHIT_CD, CHIT_YMD) VALUES ('EINV-T-CHIT', CURDATE())");
+            InProgram.Run(() => In("2088", (m, menus) =>
+            {
+                int seen = Dialogs.Log.Count;
+                NewInvoice(m, "btn_eInvoice_Certain", f =>
+                {
+                    Env.Sql2088("UPDATE bill_info_einvoice SET AUTO_CHIT_CD = 'EINV-T-CHIT' WHERE BILL_CD NOT LIKE 'DEMO-%'");     // the invoice's voucher
+                    CancelWithTheTaxOffice(f, false);
+                });
+                Assert.Equal(new[] { Text("MSG_SUCCESS"), Text("MSG_TOKEN_INVALID") }, Messages(seen));
+            }));
+            DataTable chit = Env.Sql2088("SELECT ISDEL FROM chitinfo WHERE CHIT_CD = 'EINV-T-CHIT'");
+            Env.Sql2088("DELETE FROM chitinfo WHERE CHIT_CD = 'EINV-T-CHIT'");
+            Assert.Equal(1, Env.Sql2088("SELECT BILL_CD FROM bill_info_einvoice WHERE BILL_CD NOT LIKE 'DEMO-%'").Rows.Count);
+            Assert.Equal("0", chit.Rows[0]["ISDEL"]);
         }
 
         [Fact]

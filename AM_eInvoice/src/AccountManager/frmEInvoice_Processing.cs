@@ -148,17 +148,6 @@ namespace AccountManager
                     "Note", MessageBoxExButton.YesNo) != MessageBoxExResult.Yes)
                     return;
 
-                foreach (bill_Delete_EInvoice item in listBillDelete)
-                {
-                    // delete the chit linked to the bill
-                    string cit_CD = Common.getChit_CD_BillInfo_EInvoice(item.BILL_CD);
-                    if (!string.IsNullOrEmpty(cit_CD))
-                    {
-                        string chitDel = "call chit_Delete('" + sqlText(cit_CD) + "','" + sqlText(listNet[1]) + "');";
-                        Net_Procedur.Instance.execute(chitDel);
-                    }
-                }
-
                 string keyReceive = "" + r["KEY_RECEIVE"];
                 r["ORIGINALBILL_CD"] = r["BILL_CD"];
                 r["BILL_CD"] = this.GetMAXCode("E-Invoice");
@@ -188,6 +177,16 @@ namespace AccountManager
                 Common.ShowWaitForm(this);
                 if (signedXmlString == "")
                     return;
+                foreach (bill_Delete_EInvoice item in listBillDelete)
+                {
+                    // delete the chit linked to the bill
+                    string cit_CD = Common.getChit_CD_BillInfo_EInvoice(item.BILL_CD);
+                    if (!string.IsNullOrEmpty(cit_CD))
+                    {
+                        string chitDel = "call chit_Delete('" + sqlText(cit_CD) + "','" + sqlText(listNet[1]) + "');";
+                        Net_Procedur.Instance.execute(chitDel);
+                    }
+                }
                 itemDoc.LoadXml(signedXmlString);
                 XmlElement xmlItem = itemDoc.DocumentElement;
                 myitem.AppendChild(req.ImportNode(xmlItem, true));
