@@ -646,13 +646,12 @@ namespace AccountManager
                 }
             }
 			
-            // An empty share value is set to zero first; in that case the total and main unit
-            // price are not computed here.
+            // An empty share value is set to zero first.
             if (currentRow["AMOUNT_SHARE"].ToString() == string.Empty)
             {
                 currentRow["AMOUNT_SHARE"] = dAmountShare;
             }
-			else if (string.IsNullOrEmpty(ShareType) ||  ShareType=="0")
+			if (string.IsNullOrEmpty(ShareType) ||  ShareType=="0")
 			{
 				// When there is no share type, the total is the local amount plus import and tax
 				// costs, and the main unit price is that total per unit, e.g. 1000 + 0 + 50 over 4

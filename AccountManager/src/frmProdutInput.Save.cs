@@ -187,12 +187,12 @@ namespace AccountManager
                 }
             }
             // An empty share is written back as the parsed value, which is 0 from the empty check
-            // above. In that case the main price and total are not recomputed on this pass.
+            // above.
             if ( row["AMOUNT_SHARE"].ToString( ) == string.Empty )
             {
                 row["AMOUNT_SHARE"] = amountShare;
             }
-            else if ( ShareType == null || ShareType == "0" )
+            if ( ShareType == null || ShareType == "0" )
             {
                 // Without sharing, the total is the amount plus the import amount, and the main
                 // price is that total per unit.

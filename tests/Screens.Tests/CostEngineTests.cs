@@ -83,6 +83,43 @@ namespace ScreensTests
         }
 
         [Fact]
+        public void AnIssueAddedWhileEditingAStockEntryCountsInItsTotalUnderEitherMethod()
+        {
+            October();
+            try { program.Run(nameof(AddIssueWhileEditing), typeof(CostEngineTests)); }
+            finally { InProgram.Sql(Clean); }
+        }
+
+        /// <summary>The stock entry of a voucher line opened for editing: a line added (Down key), 15 gift baskets issued by their quantity alone.</summary>
+        static void AddIssueWhileEditing(frmMain m, MenuManager menus)
+        {
+            int method = Common.VarSTOCKCALCNO;
+            try
+            {
+                foreach (int calc in new[] { 1, 2 })
+                {
+                    Common.VarSTOCKCALCNO = calc;
+                    frmProdutInput f = new frmProdutInput(AM_Enums.입력상태.수정, AM_Enums.전표종류.입금전표, null, "COST-4", "1561", "1111", 0,
+                        "INV-T", new DateTime(2026, 10, 25, 10, 0, 0), new System.Collections.Hashtable(), "D02", "Demo customer", "1 Demo Street", AM_Enums.전표종류.대체전표, "", "VND");
+                    f.Show();
+                    Application.DoEvents();
+                    f.GetType().GetMethod("addProductRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewProduct");
+                    view.FocusedRowHandle = 0;
+                    view.SetRowCellValue(0, "STORE_CD", "S01");
+                    view.SetRowCellValue(0, "PRODUCT_CD", "PINV1");
+                    view.FocusedColumn = view.Columns["QUANTITY"];
+                    view.SetRowCellValue(0, "QUANTITY", 15d);
+                    string products = Dialogs.Field<Control>(f, "textEditProductsAmount").Text, total = Dialogs.Field<Control>(f, "textEditChitAmount").Text;
+                    f.Close();
+                    Assert.NotEqual("0", products);
+                    Assert.Equal(products, total);              // no costs shared: the voucher's total is the goods' amount
+                }
+            }
+            finally { Common.VarSTOCKCALCNO = method; }
+        }
+
+        [Fact]
         public void UnderFifoASaleEnteredByTheBoxIsCostedAtTheOldestLotsOfItsUnits()
         {
             InProgram.Sql(Clean + ";INSERT INTO am_c200_1483.inventory_input (INPUT_CD, PRODUCT_CD, STORE_CD, QUANTITY, UNIT_PRICE_CC, AMOUNT_CC," +
