@@ -137,7 +137,15 @@ namespace AccountManager
 				string FileName = dlg.FileName;
 				System.Drawing.Image img = System.Drawing.Image.FromFile(FileName);
 				bmp = new Bitmap(FileName);
-				bmp.Save("ABC.png", System.Drawing.Imaging.ImageFormat.Png);
+				ptbAttach.Image = img;
+				// Stored and uploaded as a PDF's pages are: a PNG in a subfolder named after the file, then the month's remote folder.
+				String output = Path.Combine(Path.GetDirectoryName(FileName), Path.GetFileNameWithoutExtension(FileName), Path.GetFileNameWithoutExtension(FileName) + ".png");
+				Directory.CreateDirectory(Path.GetDirectoryName(output));
+				bmp.Save(output, System.Drawing.Imaging.ImageFormat.Png);
+				String remote_path = Config.Instance.configData.companyCD + "/" + DateTime.Today.ToString("yyyyMM") + "/10";
+				string path = "";
+				foreach (string dir in remote_path.Split('/')) ftp.createDirectory(path += dir + "/");
+				ftp.upload(remote_path + "/" + Path.GetFileName(output), output);
 			}
 		}
 

@@ -958,12 +958,24 @@ namespace ScreensTests
                 System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(pdf));
                 System.IO.File.WriteAllText(pdf, "%PDF-1.1\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n" +
                     "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 200 100]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n");
+                string photo = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(pdf), "photo" + DateTime.Now.Ticks + ".jpg");
+                using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(20, 10)) b.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
                 string[] listed = null;
+                bool shown = false;
                 dialog = f =>
                 {
+                    FileDialog open = f.GetType().Name == "DialogForm" ? Dialogs.Field<CommonDialog>(f, "owner") as FileDialog : null;
+                    if (open != null)                                                       // the add button's dialog: the photo
+                    {
+                        Dialogs.Field<ComboBox>(open, "fileNameComboBox").Text = photo;
+                        Dialogs.Field<Button>(open, "openSaveButton").PerformClick();
+                        return true;
+                    }
                     if (!(f is FormAttachCHIT)) return false;
                     // What the upload button does with the file its dialog picked: Ghostscript, then FTP.
                     f.GetType().GetMethod("ConvertSingleImage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { pdf });
+                    Dialogs.Press(f, "btnAdd");
+                    shown = Dialogs.Field<PictureBox>(f, "ptbAttach").Image != null;
                     listed = Dialogs.Field<FTP_Manager>(f, "ftp").directoryListSimple("1483/" + DateTime.Today.ToString("yyyyMM") + "/10");
                     f.Close();
                     return true;
@@ -976,6 +988,8 @@ namespace ScreensTests
                     list.Close();
                 });
                 Assert.Contains("scan1.png", listed);
+                Assert.Contains(System.IO.Path.GetFileNameWithoutExtension(photo) + ".png", listed);
+                Assert.True(shown);
             });
         }
 
